@@ -1,0 +1,6 @@
+namespace ValmeDor.DataMapping
+{
+    public partial class DataMapper
+    {
+    }
+}

@@ -1,0 +1,696 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using ValmeDor.Units.Resources;
+using ValmeDor.Base.Controls;
+using ValmeDor.Controls;
+using ValmeDor.WinForms;
+using ValmeDor.WinForms.Controls.EditSystem;
+using ValmeDor.ViewModel;
+
+namespace ValmeDor.View {
+	internal partial class ShellTubeForm : ExchForm {
+		private void InitializeComponentPart2() {
+			this.tubesLbl.Name = "tubesLbl";
+			this.tubesLbl.Size = new System.Drawing.Size(29, 13);
+			this.tubesLbl.TabIndex = 2;
+			this.tubesLbl.Text = "Tubes";
+			this.tubesLbl.UseMnemonic = false;
+
+			this.shellLbl.Location = new System.Drawing.Point(13, 371);
+			this.shellLbl.Name = "shellLbl";
+			this.shellLbl.Size = new System.Drawing.Size(22, 13);
+			this.shellLbl.TabIndex = 3;
+			this.shellLbl.Text = "Shell";
+			this.shellLbl.UseMnemonic = false;
+
+			this.channelLbl.Location = new System.Drawing.Point(13, 398);
+			this.channelLbl.Name = "channelLbl";
+			this.channelLbl.Size = new System.Drawing.Size(39, 13);
+			this.channelLbl.TabIndex = 4;
+			this.channelLbl.Text = "Channel";
+			this.channelLbl.UseMnemonic = false;
+
+			this.tubeshtLbl.Location = new System.Drawing.Point(13, 425);
+			this.tubeshtLbl.Name = "tubeshtLbl";
+			this.tubeshtLbl.Size = new System.Drawing.Size(51, 13);
+			this.tubeshtLbl.TabIndex = 5;
+			this.tubeshtLbl.Text = "Tubesheet";
+			this.tubeshtLbl.UseMnemonic = false;
+
+			this.tubeFormCB.EditValue = "";
+			this.tubeFormCB.EvvotixValue = null;
+			this.tubeFormCB.Location = new System.Drawing.Point(240, 307);
+			this.tubeFormCB.MaxValue = null;
+			this.tubeFormCB.MinValue = null;
+			this.tubeFormCB.Name = "tubeFormCB";
+			this.tubeFormCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.tubeFormCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.tubeFormCB.Properties.DropDownRows = 25;
+			this.tubeFormCB.Properties.Items.AddRange(new object[] {
+				"Welded Tube",
+				"Seamless Tube"});
+			this.tubeFormCB.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.tubeFormCB.Size = new System.Drawing.Size(120, 20);
+			this.tubeFormCB.TabIndex = 20;
+			this.tubeFormCB.SelectedIndexChanged += new System.EventHandler(this.tubeFormCB_SelectedIndexChanged);
+			this.matTubeCB.Description = null;
+			this.matTubeCB.DisplayName = null;
+			this.matTubeCB.EditorOffset = 0;
+			this.matTubeCB.EditorWidth = 0;
+			this.matTubeCB.EvvotixValue = null;
+			this.matTubeCB.IsRequired = false;
+			this.matTubeCB.Location = new System.Drawing.Point(114, 307);
+			this.matTubeCB.MaxValue = null;
+			this.matTubeCB.MinValue = null;
+			this.matTubeCB.Name = "matTubeCB";
+			this.matTubeCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matTubeCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matTubeCB.Properties.BestFitRowCount = 27;
+			this.matTubeCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matTubeCB.Properties.DropDownRows = 27;
+			this.matTubeCB.Properties.NullText = "";
+			this.matTubeCB.Properties.NullValuePrompt = "Required";
+			this.matTubeCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matTubeCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matTubeCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matTubeCB.Properties.ShowFooter = false;
+			this.matTubeCB.Properties.ShowHeader = false;
+			this.matTubeCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matTubeCB.Size = new System.Drawing.Size(120, 20);
+			this.matTubeCB.TabIndex = 19;
+			this.matShellCB.Description = null;
+			this.matShellCB.DisplayName = null;
+			this.matShellCB.EditorOffset = 0;
+			this.matShellCB.EditorWidth = 0;
+			this.matShellCB.EvvotixValue = null;
+			this.matShellCB.IsRequired = false;
+			this.matShellCB.Location = new System.Drawing.Point(114, 368);
+			this.matShellCB.MaxValue = null;
+			this.matShellCB.MinValue = null;
+			this.matShellCB.Name = "matShellCB";
+			this.matShellCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matShellCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matShellCB.Properties.BestFitRowCount = 27;
+			this.matShellCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matShellCB.Properties.DropDownRows = 27;
+			this.matShellCB.Properties.NullText = "";
+			this.matShellCB.Properties.NullValuePrompt = "Required";
+			this.matShellCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matShellCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matShellCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matShellCB.Properties.ShowFooter = false;
+			this.matShellCB.Properties.ShowHeader = false;
+			this.matShellCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matShellCB.Size = new System.Drawing.Size(120, 20);
+			this.matShellCB.TabIndex = 21;
+			this.matChanCB.Description = null;
+			this.matChanCB.DisplayName = null;
+			this.matChanCB.EditorOffset = 0;
+			this.matChanCB.EditorWidth = 0;
+			this.matChanCB.EvvotixValue = null;
+			this.matChanCB.IsRequired = false;
+			this.matChanCB.Location = new System.Drawing.Point(114, 395);
+			this.matChanCB.MaxValue = null;
+			this.matChanCB.MinValue = null;
+			this.matChanCB.Name = "matChanCB";
+			this.matChanCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matChanCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matChanCB.Properties.BestFitRowCount = 27;
+			this.matChanCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matChanCB.Properties.DropDownRows = 27;
+			this.matChanCB.Properties.NullText = "";
+			this.matChanCB.Properties.NullValuePrompt = "Required";
+			this.matChanCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matChanCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matChanCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matChanCB.Properties.ShowFooter = false;
+			this.matChanCB.Properties.ShowHeader = false;
+			this.matChanCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matChanCB.Size = new System.Drawing.Size(120, 20);
+			this.matChanCB.TabIndex = 23;
+			this.matTubeshtCB.Description = null;
+			this.matTubeshtCB.DisplayName = null;
+			this.matTubeshtCB.EditorOffset = 0;
+			this.matTubeshtCB.EditorWidth = 0;
+			this.matTubeshtCB.EvvotixValue = null;
+			this.matTubeshtCB.IsRequired = false;
+			this.matTubeshtCB.Location = new System.Drawing.Point(114, 422);
+			this.matTubeshtCB.MaxValue = null;
+			this.matTubeshtCB.MinValue = null;
+			this.matTubeshtCB.Name = "matTubeshtCB";
+			this.matTubeshtCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matTubeshtCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matTubeshtCB.Properties.BestFitRowCount = 27;
+			this.matTubeshtCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matTubeshtCB.Properties.DropDownRows = 27;
+			this.matTubeshtCB.Properties.NullText = "";
+			this.matTubeshtCB.Properties.NullValuePrompt = "Required";
+			this.matTubeshtCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matTubeshtCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matTubeshtCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matTubeshtCB.Properties.ShowFooter = false;
+			this.matTubeshtCB.Properties.ShowHeader = false;
+			this.matTubeshtCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matTubeshtCB.Size = new System.Drawing.Size(120, 20);
+			this.matTubeshtCB.TabIndex = 25;
+			this.matShellCladCB.Description = null;
+			this.matShellCladCB.DisplayName = null;
+			this.matShellCladCB.EditorOffset = 0;
+			this.matShellCladCB.EditorWidth = 0;
+			this.matShellCladCB.EvvotixValue = null;
+			this.matShellCladCB.IsRequired = false;
+			this.matShellCladCB.Location = new System.Drawing.Point(240, 368);
+			this.matShellCladCB.MaxValue = null;
+			this.matShellCladCB.MinValue = null;
+			this.matShellCladCB.Name = "matShellCladCB";
+			this.matShellCladCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matShellCladCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matShellCladCB.Properties.BestFitRowCount = 27;
+			this.matShellCladCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matShellCladCB.Properties.DropDownRows = 27;
+			this.matShellCladCB.Properties.NullText = "";
+			this.matShellCladCB.Properties.NullValuePrompt = "Required";
+			this.matShellCladCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matShellCladCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matShellCladCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matShellCladCB.Properties.ShowFooter = false;
+			this.matShellCladCB.Properties.ShowHeader = false;
+			this.matShellCladCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matShellCladCB.Size = new System.Drawing.Size(120, 20);
+			this.matShellCladCB.TabIndex = 22;
+			this.matChanCladCB.Description = null;
+			this.matChanCladCB.DisplayName = null;
+			this.matChanCladCB.EditorOffset = 0;
+			this.matChanCladCB.EditorWidth = 0;
+			this.matChanCladCB.EvvotixValue = null;
+			this.matChanCladCB.IsRequired = false;
+			this.matChanCladCB.Location = new System.Drawing.Point(240, 395);
+			this.matChanCladCB.MaxValue = null;
+			this.matChanCladCB.MinValue = null;
+			this.matChanCladCB.Name = "matChanCladCB";
+			this.matChanCladCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matChanCladCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matChanCladCB.Properties.BestFitRowCount = 27;
+			this.matChanCladCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matChanCladCB.Properties.DropDownRows = 27;
+			this.matChanCladCB.Properties.NullText = "";
+			this.matChanCladCB.Properties.NullValuePrompt = "Required";
+			this.matChanCladCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matChanCladCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matChanCladCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matChanCladCB.Properties.ShowFooter = false;
+			this.matChanCladCB.Properties.ShowHeader = false;
+			this.matChanCladCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matChanCladCB.Size = new System.Drawing.Size(120, 20);
+			this.matChanCladCB.TabIndex = 24;
+			this.matTubeshtClad1CB.Description = null;
+			this.matTubeshtClad1CB.DisplayName = null;
+			this.matTubeshtClad1CB.EditorOffset = 0;
+			this.matTubeshtClad1CB.EditorWidth = 0;
+			this.matTubeshtClad1CB.EvvotixValue = null;
+			this.matTubeshtClad1CB.IsRequired = false;
+			this.matTubeshtClad1CB.Location = new System.Drawing.Point(240, 422);
+			this.matTubeshtClad1CB.MaxValue = null;
+			this.matTubeshtClad1CB.MinValue = null;
+			this.matTubeshtClad1CB.Name = "matTubeshtClad1CB";
+			this.matTubeshtClad1CB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matTubeshtClad1CB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matTubeshtClad1CB.Properties.BestFitRowCount = 27;
+			this.matTubeshtClad1CB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matTubeshtClad1CB.Properties.DropDownRows = 27;
+			this.matTubeshtClad1CB.Properties.NullText = "";
+			this.matTubeshtClad1CB.Properties.NullValuePrompt = "Required";
+			this.matTubeshtClad1CB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matTubeshtClad1CB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matTubeshtClad1CB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matTubeshtClad1CB.Properties.ShowFooter = false;
+			this.matTubeshtClad1CB.Properties.ShowHeader = false;
+			this.matTubeshtClad1CB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matTubeshtClad1CB.Size = new System.Drawing.Size(120, 20);
+			this.matTubeshtClad1CB.TabIndex = 26;
+			this.label33.Location = new System.Drawing.Point(261, 352);
+			this.label33.Name = "label33";
+			this.label33.Size = new System.Drawing.Size(68, 13);
+			this.label33.TabIndex = 20;
+			this.label33.Text = "Lining Material";
+			this.label33.UseMnemonic = false;
+			this.matBafflesCB.Description = null;
+			this.matBafflesCB.DisplayName = null;
+			this.matBafflesCB.EditorOffset = 0;
+			this.matBafflesCB.EditorWidth = 0;
+			this.matBafflesCB.EvvotixValue = null;
+			this.matBafflesCB.IsRequired = false;
+			this.matBafflesCB.Location = new System.Drawing.Point(114, 474);
+			this.matBafflesCB.MaxValue = null;
+			this.matBafflesCB.MinValue = null;
+			this.matBafflesCB.Name = "matBafflesCB";
+			this.matBafflesCB.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matBafflesCB.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matBafflesCB.Properties.BestFitRowCount = 27;
+			this.matBafflesCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matBafflesCB.Properties.DropDownRows = 27;
+			this.matBafflesCB.Properties.NullText = "";
+			this.matBafflesCB.Properties.NullValuePrompt = "Required";
+			this.matBafflesCB.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matBafflesCB.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matBafflesCB.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matBafflesCB.Properties.ShowFooter = false;
+			this.matBafflesCB.Properties.ShowHeader = false;
+			this.matBafflesCB.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matBafflesCB.Size = new System.Drawing.Size(120, 20);
+			this.matBafflesCB.TabIndex = 29;
+			this.baffleLbl.Location = new System.Drawing.Point(13, 477);
+			this.baffleLbl.Name = "baffleLbl";
+			this.baffleLbl.Size = new System.Drawing.Size(33, 13);
+			this.baffleLbl.TabIndex = 26;
+			this.baffleLbl.Text = "Baffles";
+			this.baffleLbl.UseMnemonic = false;
+			this.liningDetailsBtn.Location = new System.Drawing.Point(13, 513);
+			this.liningDetailsBtn.Name = "liningDetailsBtn";
+			this.liningDetailsBtn.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.False;
+			this.liningDetailsBtn.Size = new System.Drawing.Size(123, 23);
+			this.liningDetailsBtn.TabIndex = 30;
+			this.liningDetailsBtn.Text = "Lining Options...";
+			this.matFloatHeadCoverCladEdit.Description = null;
+			this.matFloatHeadCoverCladEdit.DisplayName = null;
+			this.matFloatHeadCoverCladEdit.EditorOffset = 0;
+			this.matFloatHeadCoverCladEdit.EditorWidth = 0;
+			this.matFloatHeadCoverCladEdit.EvvotixValue = null;
+			this.matFloatHeadCoverCladEdit.IsRequired = false;
+			this.matFloatHeadCoverCladEdit.Location = new System.Drawing.Point(240, 448);
+			this.matFloatHeadCoverCladEdit.MaxValue = null;
+			this.matFloatHeadCoverCladEdit.MinValue = null;
+			this.matFloatHeadCoverCladEdit.Name = "matFloatHeadCoverCladEdit";
+			this.matFloatHeadCoverCladEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matFloatHeadCoverCladEdit.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matFloatHeadCoverCladEdit.Properties.BestFitRowCount = 27;
+			this.matFloatHeadCoverCladEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matFloatHeadCoverCladEdit.Properties.DropDownRows = 27;
+			this.matFloatHeadCoverCladEdit.Properties.NullText = "";
+			this.matFloatHeadCoverCladEdit.Properties.NullValuePrompt = "Required";
+			this.matFloatHeadCoverCladEdit.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matFloatHeadCoverCladEdit.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matFloatHeadCoverCladEdit.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matFloatHeadCoverCladEdit.Properties.ShowFooter = false;
+			this.matFloatHeadCoverCladEdit.Properties.ShowHeader = false;
+			this.matFloatHeadCoverCladEdit.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matFloatHeadCoverCladEdit.Size = new System.Drawing.Size(120, 20);
+			this.matFloatHeadCoverCladEdit.TabIndex = 28;
+			this.matFloatHeadCoverEdit.Description = null;
+			this.matFloatHeadCoverEdit.DisplayName = null;
+			this.matFloatHeadCoverEdit.EditorOffset = 0;
+			this.matFloatHeadCoverEdit.EditorWidth = 0;
+			this.matFloatHeadCoverEdit.EvvotixValue = null;
+			this.matFloatHeadCoverEdit.IsRequired = false;
+			this.matFloatHeadCoverEdit.Location = new System.Drawing.Point(114, 448);
+			this.matFloatHeadCoverEdit.MaxValue = null;
+			this.matFloatHeadCoverEdit.MinValue = null;
+			this.matFloatHeadCoverEdit.Name = "matFloatHeadCoverEdit";
+			this.matFloatHeadCoverEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.matFloatHeadCoverEdit.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+			this.matFloatHeadCoverEdit.Properties.BestFitRowCount = 27;
+			this.matFloatHeadCoverEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.matFloatHeadCoverEdit.Properties.DropDownRows = 27;
+			this.matFloatHeadCoverEdit.Properties.NullText = "";
+			this.matFloatHeadCoverEdit.Properties.NullValuePrompt = "Required";
+			this.matFloatHeadCoverEdit.Properties.NullValuePromptShowForEmptyValue = true;
+			this.matFloatHeadCoverEdit.Properties.PopupFormMinSize = new System.Drawing.Size(101, 0);
+			this.matFloatHeadCoverEdit.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+			this.matFloatHeadCoverEdit.Properties.ShowFooter = false;
+			this.matFloatHeadCoverEdit.Properties.ShowHeader = false;
+			this.matFloatHeadCoverEdit.Properties.UseDropDownRowsAsMaxCount = true;
+			this.matFloatHeadCoverEdit.Size = new System.Drawing.Size(120, 20);
+			this.matFloatHeadCoverEdit.TabIndex = 27;
+			this.fltHeadLbl.Location = new System.Drawing.Point(13, 451);
+			this.fltHeadLbl.Name = "fltHeadLbl";
+			this.fltHeadLbl.Size = new System.Drawing.Size(95, 13);
+			this.fltHeadLbl.TabIndex = 28;
+			this.fltHeadLbl.Text = "Floating head cover";
+			this.fltHeadLbl.UseMnemonic = false;
+			this.label34.Location = new System.Drawing.Point(139, 352);
+			this.label34.Name = "label34";
+			this.label34.Size = new System.Drawing.Size(64, 13);
+			this.label34.TabIndex = 11;
+			this.label34.Text = "Base Material";
+			this.label34.UseMnemonic = false;
+
+			this.label30.Location = new System.Drawing.Point(13, 68);
+			this.label30.Name = "label30";
+			this.label30.Size = new System.Drawing.Size(52, 13);
+			this.label30.TabIndex = 3;
+			this.label30.Text = "Connected";
+			this.label30.UseMnemonic = false;
+
+			this.label17.Location = new System.Drawing.Point(13, 42);
+			this.label17.Margin = new System.Windows.Forms.Padding(3, 10, 3, 3);
+			this.label17.Name = "label17";
+			this.label17.Size = new System.Drawing.Size(52, 13);
+			this.label17.TabIndex = 6;
+			this.label17.Text = "TEMA type";
+			this.label17.UseMnemonic = false;
+			this.exchInParallelEdit.EvvotixValue = null;
+			this.exchInParallelEdit.Location = new System.Drawing.Point(73, 65);
+			this.exchInParallelEdit.MaxValue = null;
+			this.exchInParallelEdit.MinValue = null;
+			this.exchInParallelEdit.Name = "exchInParallelEdit";
+			this.exchInParallelEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.exchInParallelEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.exchInParallelEdit.Properties.DropDownRows = 10;
+			this.exchInParallelEdit.Properties.Items.AddRange(new object[] {
+				"1",
+				"2",
+				"3",
+				"4",
+				"5",
+				"6",
+				"7",
+				"8",
+				"9"});
+			this.exchInParallelEdit.Size = new System.Drawing.Size(52, 20);
+			this.exchInParallelEdit.TabIndex = 3;
+			this.orientationEdit.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+			this.orientationEdit.CaptionText = "Orientation";
+			this.orientationEdit.CausesValidation = false;
+			this.orientationEdit.EditorOffset = 96;
+			this.orientationEdit.EditorWidth = 100;
+			this.orientationEdit.IsDataRequired = false;
+			this.orientationEdit.IsReadOnly = false;
+			this.orientationEdit.Location = new System.Drawing.Point(357, 65);
+			this.orientationEdit.Name = "orientationEdit";
+			this.orientationEdit.NullValueText = "Required";
+			this.orientationEdit.ShortCaptionText = null;
+			this.orientationEdit.Size = new System.Drawing.Size(199, 20);
+			this.orientationEdit.TabIndex = 13;
+			this.orientationEdit.TextEditorStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.orientationEdit.ToolTipText = "";
+			this.scopeEdit.EditValue = "";
+			this.scopeEdit.EvvotixValue = null;
+			this.scopeEdit.Location = new System.Drawing.Point(73, 91);
+			this.scopeEdit.MaxValue = null;
+			this.scopeEdit.MinValue = null;
+			this.scopeEdit.Name = "scopeEdit";
+			this.scopeEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.scopeEdit.Properties.Appearance.Options.UseTextOptions = true;
+			this.scopeEdit.Properties.Appearance.TextOptions.Trimming = DevExpress.Utils.Trimming.None;
+			this.scopeEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.scopeEdit.Properties.DropDownRows = 25;
+			this.scopeEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.scopeEdit.Size = new System.Drawing.Size(168, 20);
+			this.scopeEdit.TabIndex = 7;
+			this.myLabelControl2.Location = new System.Drawing.Point(13, 94);
+			this.myLabelControl2.Name = "myLabelControl2";
+			this.myLabelControl2.Size = new System.Drawing.Size(29, 13);
+			this.myLabelControl2.TabIndex = 56;
+			this.myLabelControl2.Text = "Scope";
+			this.myLabelControl2.UseMnemonic = false;
+			this.kettleInsideDiameterEdit.AllowUomSwitching = true;
+			this.kettleInsideDiameterEdit.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+			this.kettleInsideDiameterEdit.CaptionText = "Kettle ID";
+			this.kettleInsideDiameterEdit.CausesValidation = false;
+			this.kettleInsideDiameterEdit.DataAnnotationDisplayNameDisabled = false;
+			this.kettleInsideDiameterEdit.Description = null;
+			this.kettleInsideDiameterEdit.DisplayName = null;
+			this.kettleInsideDiameterEdit.EditorOffset = 60;
+			this.kettleInsideDiameterEdit.EditorWidth = 100;
+			this.kettleInsideDiameterEdit.FormatString = "0.####";
+			this.kettleInsideDiameterEdit.HideControlWithEmptyNullValue = false;
+			this.kettleInsideDiameterEdit.IsDataRequired = true;
+			this.kettleInsideDiameterEdit.IsReadOnly = false;
+			this.kettleInsideDiameterEdit.Location = new System.Drawing.Point(13, 169);
+			this.kettleInsideDiameterEdit.Name = "kettleInsideDiameterEdit";
+			this.kettleInsideDiameterEdit.NullValueText = "Required";
+			this.kettleInsideDiameterEdit.ShortCaptionText = null;
+			this.kettleInsideDiameterEdit.Size = new System.Drawing.Size(199, 20);
+			this.kettleInsideDiameterEdit.TabIndex = 10;
+			this.kettleInsideDiameterEdit.ToolTipText = "";
+			this.kettleInsideDiameterEdit.UomText = "";
+			this.kettleInsideDiameterEdit.UseDataAnnotations = true;
+			this.shellInsideDiamEdit.AllowUomSwitching = true;
+			this.shellInsideDiamEdit.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+			this.shellInsideDiamEdit.CaptionText = "Shell ID";
+			this.shellInsideDiamEdit.CausesValidation = false;
+			this.shellInsideDiamEdit.DataAnnotationDisplayNameDisabled = false;
+			this.shellInsideDiamEdit.Description = null;
+			this.shellInsideDiamEdit.DisplayName = null;
+			this.shellInsideDiamEdit.EditorOffset = 60;
+			this.shellInsideDiamEdit.EditorWidth = 100;
+			this.shellInsideDiamEdit.FormatString = "0.####";
+			this.shellInsideDiamEdit.HideControlWithEmptyNullValue = false;
+			this.shellInsideDiamEdit.IsDataRequired = true;
+			this.shellInsideDiamEdit.IsReadOnly = false;
+			this.shellInsideDiamEdit.Location = new System.Drawing.Point(13, 143);
+			this.shellInsideDiamEdit.Name = "shellInsideDiamEdit";
+			this.shellInsideDiamEdit.NullValueText = "Required";
+			this.shellInsideDiamEdit.ShortCaptionText = null;
+			this.shellInsideDiamEdit.Size = new System.Drawing.Size(239, 20);
+			this.shellInsideDiamEdit.TabIndex = 9;
+			this.shellInsideDiamEdit.ToolTipText = "";
+			this.shellInsideDiamEdit.UomText = "";
+			this.shellInsideDiamEdit.UseDataAnnotations = true;
+			this.shellsSeriesLbl.Location = new System.Drawing.Point(248, 68);
+			this.shellsSeriesLbl.Name = "shellsSeriesLbl";
+			this.shellsSeriesLbl.Size = new System.Drawing.Size(28, 13);
+			this.shellsSeriesLbl.TabIndex = 6;
+			this.shellsSeriesLbl.Text = "series";
+			this.shellsSeriesLbl.UseMnemonic = false;
+			this.shellsParallelLbl.Location = new System.Drawing.Point(131, 68);
+			this.shellsParallelLbl.Name = "shellsParallelLbl";
+			this.shellsParallelLbl.Size = new System.Drawing.Size(34, 13);
+			this.shellsParallelLbl.TabIndex = 4;
+			this.shellsParallelLbl.Text = "parallel";
+			this.shellsParallelLbl.UseMnemonic = false;
+			this.exchInSeriesEdit.EvvotixValue = null;
+			this.exchInSeriesEdit.Location = new System.Drawing.Point(190, 65);
+			this.exchInSeriesEdit.MaxValue = null;
+			this.exchInSeriesEdit.MinValue = null;
+			this.exchInSeriesEdit.Name = "exchInSeriesEdit";
+			this.exchInSeriesEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.exchInSeriesEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.exchInSeriesEdit.Properties.DropDownRows = 10;
+			this.exchInSeriesEdit.Properties.Items.AddRange(new object[] {
+				"1",
+				"2",
+				"3",
+				"4",
+				"5",
+				"6",
+				"7",
+				"8",
+				"9"});
+			this.exchInSeriesEdit.Size = new System.Drawing.Size(52, 20);
+			this.exchInSeriesEdit.TabIndex = 5;
+			this.tubepassComboEdit.EvvotixValue = null;
+			this.tubepassComboEdit.Location = new System.Drawing.Point(73, 117);
+			this.tubepassComboEdit.MaxValue = null;
+			this.tubepassComboEdit.MinValue = null;
+			this.tubepassComboEdit.Name = "tubepassComboEdit";
+			this.tubepassComboEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.tubepassComboEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.tubepassComboEdit.Properties.DisplayFormat.FormatString = "N0";
+			this.tubepassComboEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			this.tubepassComboEdit.Properties.DropDownRows = 25;
+			this.tubepassComboEdit.Properties.EditFormat.FormatString = "N0";
+			this.tubepassComboEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			this.tubepassComboEdit.Properties.Items.AddRange(new object[] {
+				"1",
+				"2",
+				"4",
+				"6",
+				"8",
+				"10",
+				"12",
+				"14",
+				"16",
+				"18",
+				"20"});
+			this.tubepassComboEdit.Size = new System.Drawing.Size(100, 20);
+			this.tubepassComboEdit.TabIndex = 8;
+			this.tubepassLabel.Location = new System.Drawing.Point(13, 120);
+			this.tubepassLabel.Name = "tubepassLabel";
+			this.tubepassLabel.Size = new System.Drawing.Size(57, 13);
+			this.tubepassLabel.TabIndex = 21;
+			this.tubepassLabel.Text = "Tubepasses";
+			this.tubepassLabel.UseMnemonic = false;
+			this.stackedShellsLbl.Location = new System.Drawing.Point(13, 41);
+			this.stackedShellsLbl.Name = "stackedShellsLbl";
+			this.stackedShellsLbl.Size = new System.Drawing.Size(98, 13);
+			this.stackedShellsLbl.TabIndex = 44;
+			this.stackedShellsLbl.Text = "Stacked shells (max)";
+			this.stackedShellsLbl.UseMnemonic = false;
+			this.stackedShellsEdit.EvvotixValue = null;
+			this.stackedShellsEdit.Location = new System.Drawing.Point(132, 38);
+			this.stackedShellsEdit.MaxValue = null;
+			this.stackedShellsEdit.MinValue = null;
+			this.stackedShellsEdit.Name = "stackedShellsEdit";
+			this.stackedShellsEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.stackedShellsEdit.Properties.Items.AddRange(new object[] {
+				"No stacking",
+				"Two shells",
+				"Three shells",
+				"Four shells"});
+			this.stackedShellsEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.stackedShellsEdit.Size = new System.Drawing.Size(100, 20);
+			this.stackedShellsEdit.TabIndex = 45;
+			this.pierHeightAboveGradeEdit.AllowUomSwitching = true;
+			this.pierHeightAboveGradeEdit.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+			this.pierHeightAboveGradeEdit.CaptionText = "Height above grade";
+			this.pierHeightAboveGradeEdit.CausesValidation = false;
+			this.pierHeightAboveGradeEdit.DataAnnotationDisplayNameDisabled = false;
+			this.pierHeightAboveGradeEdit.Description = null;
+			this.pierHeightAboveGradeEdit.DisplayName = null;
+			this.pierHeightAboveGradeEdit.EditorOffset = 119;
+			this.pierHeightAboveGradeEdit.EditorWidth = 100;
+			this.pierHeightAboveGradeEdit.FormatString = "###0.####";
+			this.pierHeightAboveGradeEdit.HideControlWithEmptyNullValue = false;
+			this.pierHeightAboveGradeEdit.IsDataRequired = false;
+			this.pierHeightAboveGradeEdit.IsReadOnly = false;
+			this.pierHeightAboveGradeEdit.Location = new System.Drawing.Point(13, 64);
+			this.pierHeightAboveGradeEdit.Name = "pierHeightAboveGradeEdit";
+			this.pierHeightAboveGradeEdit.NullValueText = "Required";
+			this.pierHeightAboveGradeEdit.ShortCaptionText = null;
+			this.pierHeightAboveGradeEdit.Size = new System.Drawing.Size(239, 20);
+			this.pierHeightAboveGradeEdit.TabIndex = 52;
+			this.pierHeightAboveGradeEdit.ToolTipText = "";
+			this.pierHeightAboveGradeEdit.UomText = "";
+			this.pierHeightAboveGradeEdit.UseDataAnnotations = true;
+			this.unitFlowConfigCB.EvvotixValue = null;
+			this.unitFlowConfigCB.Location = new System.Drawing.Point(132, 90);
+			this.unitFlowConfigCB.MaxValue = null;
+			this.unitFlowConfigCB.MinValue = null;
+			this.unitFlowConfigCB.Name = "unitFlowConfigCB";
+			this.unitFlowConfigCB.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.unitFlowConfigCB.Properties.Items.AddRange(new object[] {
+				"Tubeside and shellside in series",
+				"Tubeside in series, shellside in parallel",
+				"Tubeside in parallel, shellside in series"});
+			this.unitFlowConfigCB.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.unitFlowConfigCB.Size = new System.Drawing.Size(210, 20);
+			this.unitFlowConfigCB.TabIndex = 51;
+			this.flowArrangementLbl.Location = new System.Drawing.Point(13, 93);
+			this.flowArrangementLbl.Name = "flowArrangementLbl";
+			this.flowArrangementLbl.Size = new System.Drawing.Size(113, 13);
+			this.flowArrangementLbl.TabIndex = 49;
+			this.flowArrangementLbl.Text = "Multi-shell configuration";
+			this.flowArrangementLbl.UseMnemonic = false;
+			this.distributorBeltGridUserControl1.Appearance.BackColor = System.Drawing.Color.Transparent;
+			this.distributorBeltGridUserControl1.Appearance.Options.UseBackColor = true;
+			this.distributorBeltGridUserControl1.AutoSize = true;
+			this.distributorBeltGridUserControl1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.distributorBeltGridUserControl1.DistributorLengthUom = null;
+			this.distributorBeltGridUserControl1.HeaderHeight = 36;
+			this.distributorBeltGridUserControl1.Location = new System.Drawing.Point(13, 324);
+			this.distributorBeltGridUserControl1.Margin = new System.Windows.Forms.Padding(0);
+			this.distributorBeltGridUserControl1.Name = "distributorBeltGridUserControl1";
+			this.distributorBeltGridUserControl1.Size = new System.Drawing.Size(543, 176);
+			this.distributorBeltGridUserControl1.TabIndex = 4;
+			this.tubesideInletPositionEdit.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+			this.tubesideInletPositionEdit.CaptionText = null;
+			this.tubesideInletPositionEdit.CausesValidation = false;
+			this.tubesideInletPositionEdit.Description = null;
+			this.tubesideInletPositionEdit.DisplayName = null;
+			this.tubesideInletPositionEdit.EditorOffset = 112;
+			this.tubesideInletPositionEdit.EditorWidth = 100;
+			this.tubesideInletPositionEdit.EvvotixValue = null;
+			this.tubesideInletPositionEdit.IsDataRequired = false;
+			this.tubesideInletPositionEdit.IsReadOnly = false;
+			this.tubesideInletPositionEdit.Location = new System.Drawing.Point(13, 41);
+			this.tubesideInletPositionEdit.Name = "tubesideInletPositionEdit";
+			this.tubesideInletPositionEdit.NullValueText = "Required";
+			this.tubesideInletPositionEdit.ShortCaptionText = null;
+			this.tubesideInletPositionEdit.Size = new System.Drawing.Size(233, 20);
+			this.tubesideInletPositionEdit.TabIndex = 0;
+			this.tubesideInletPositionEdit.TextEditorStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.tubesideInletPositionEdit.ToolTipText = "";
+			this.tubesideInletPositionEdit.UomText = "";
+			this.sealRodDiameterEdit.AllowUomSwitching = true;
+			this.sealRodDiameterEdit.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+			this.sealRodDiameterEdit.CaptionText = "Seal rod OD";
+			this.sealRodDiameterEdit.CausesValidation = false;
+			this.sealRodDiameterEdit.DataAnnotationDisplayNameDisabled = false;
+			this.sealRodDiameterEdit.Description = null;
+			this.sealRodDiameterEdit.DisplayName = null;
+			this.sealRodDiameterEdit.EditorOffset = 78;
+			this.sealRodDiameterEdit.EditorWidth = 100;
+			this.sealRodDiameterEdit.FormatString = "###0.####";
+			this.sealRodDiameterEdit.HideControlWithEmptyNullValue = false;
+			this.sealRodDiameterEdit.IsDataRequired = false;
+			this.sealRodDiameterEdit.IsReadOnly = false;
+			this.sealRodDiameterEdit.Location = new System.Drawing.Point(317, 189);
+			this.sealRodDiameterEdit.Name = "sealRodDiameterEdit";
+			this.sealRodDiameterEdit.NullValueText = "";
+			this.sealRodDiameterEdit.ShortCaptionText = null;
+			this.sealRodDiameterEdit.Size = new System.Drawing.Size(224, 20);
+			this.sealRodDiameterEdit.TabIndex = 7;
+			this.sealRodDiameterEdit.ToolTipText = "";
+			this.sealRodDiameterEdit.UomText = "";
+			this.sealRodDiameterEdit.UseDataAnnotations = true;
+			this.sealRodCountEdit.EvvotixValue = null;
+			this.sealRodCountEdit.Location = new System.Drawing.Point(114, 193);
+			this.sealRodCountEdit.Name = "sealRodCountEdit";
+			this.sealRodCountEdit.Size = new System.Drawing.Size(100, 20);
+			this.sealRodCountEdit.TabIndex = 6;
+			this.sealRodCountLbl.Location = new System.Drawing.Point(13, 196);
+			this.sealRodCountLbl.Name = "sealRodCountLbl";
+			this.sealRodCountLbl.Size = new System.Drawing.Size(69, 13);
+			this.sealRodCountLbl.TabIndex = 77;
+			this.sealRodCountLbl.Text = "Seal rod count";
+			this.sealRodCountLbl.UseMnemonic = false;
+			this.sealStripCountEdit.EvvotixValue = null;
+			this.sealStripCountEdit.Location = new System.Drawing.Point(114, 219);
+			this.sealStripCountEdit.Name = "sealStripCountEdit";
+			this.sealStripCountEdit.Size = new System.Drawing.Size(100, 20);
+			this.sealStripCountEdit.TabIndex = 8;
+			this.myLabelControl5.Location = new System.Drawing.Point(13, 222);
+			this.myLabelControl5.Name = "myLabelControl5";
+			this.myLabelControl5.Size = new System.Drawing.Size(74, 13);
+			this.myLabelControl5.TabIndex = 75;
+			this.myLabelControl5.Text = "Seal strip count";
+			this.myLabelControl5.UseMnemonic = false;
+			this.nozzleInputControl2.AutoSize = true;
+			this.nozzleInputControl2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.nozzleInputControl2.Location = new System.Drawing.Point(13, 109);
+			this.nozzleInputControl2.Name = "nozzleInputControl2";
+			this.nozzleInputControl2.NozzleSizeStandard = null;
+			this.nozzleInputControl2.Size = new System.Drawing.Size(588, 203);
+			this.nozzleInputControl2.TabIndex = 3;
+			this.myLabelControl7.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
+			this.myLabelControl7.Appearance.Options.UseFont = true;
+			this.myLabelControl7.AppearanceDisabled.FontStyleDelta = System.Drawing.FontStyle.Bold;
+			this.myLabelControl7.AppearanceDisabled.Options.UseFont = true;
+			this.myLabelControl7.AppearanceHovered.FontStyleDelta = System.Drawing.FontStyle.Bold;
+			this.myLabelControl7.AppearanceHovered.Options.UseFont = true;
+			this.myLabelControl7.AppearancePressed.FontStyleDelta = System.Drawing.FontStyle.Bold;
+			this.myLabelControl7.AppearancePressed.Options.UseFont = true;
+			this.myLabelControl7.Location = new System.Drawing.Point(13, 15);
+			this.myLabelControl7.Margin = new System.Windows.Forms.Padding(10, 12, 3, 8);
+			this.myLabelControl7.Name = "myLabelControl7";
+			this.myLabelControl7.Size = new System.Drawing.Size(64, 13);
+			this.myLabelControl7.TabIndex = 5;
+			this.myLabelControl7.Text = "Description";
+			this.myLabelControl7.UseMnemonic = false;
+			this.myLabelControl8.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
+			this.myLabelControl8.Appearance.Options.UseFont = true;
+			this.myLabelControl8.AppearanceDisabled.FontStyleDelta = System.Drawing.FontStyle.Bold;
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using ValmeDor.Drawings;
+using ValmeDor.InputForms.TubularExchanger;
+using ValmeDor.Sections;
+using ValmeDor.Sections.ShellAndTube;
+using ValmeDor.Units;
+using ValmeDor.Calc.Enums;
+using ValmeDor.Data;
+using ValmeDor.Signatures;
+using System.Windows.Forms;
+
+namespace ValmeDor.ViewModels
+{
+    /// <summary>
+    /// Date is nullable, so an inquiry can exist without one.
+    /// </summary>
+    public class CustomerInquiryViewModel : InputViewModel
+    {
+        public string RefNo { get; set; }
+        public DateTime? Date { get; set; }
+        public string Revision { get; set; }
+    }
+
+}

@@ -1,0 +1,13 @@
+namespace ValmeDor.Calc.Enums
+{
+    public enum ASCE7RiskCategory
+    {
+        I,
+
+        II,
+
+        III,
+
+        IV
+    }
+}

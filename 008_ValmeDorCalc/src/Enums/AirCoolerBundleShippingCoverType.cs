@@ -1,0 +1,19 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Cover type for a bundle in shipping; None means no cover.
+    /// </summary>
+    public enum AirCoolerBundleShippingCoverType
+    {
+        [Description("None")]
+        None,
+
+        [Description("Plywood")]
+        Plywood,
+
+        [Description("Corrugated sheet")]
+        Sheet
+    }
+}

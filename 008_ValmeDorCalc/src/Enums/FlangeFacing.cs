@@ -1,0 +1,19 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Face type used to seal the flange.
+    /// </summary>
+    public enum FlangeFacing
+    {
+        [Description("Recessed Face")]
+        RecessedFace,
+
+        [Description("Raised Face")]
+        RaisedFace,
+
+        [Description("Flat Face")]
+        FlatFace
+    }
+}

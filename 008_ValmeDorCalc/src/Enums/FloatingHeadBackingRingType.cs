@@ -1,0 +1,16 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// TEMA backing ring style for a floating head.
+    /// </summary>
+    public enum FloatingHeadBackingRingType
+    {
+        [Description("TEMA Style A")]
+        TEMA_A,
+
+        [Description("TEMA Style B")]
+        TEMA_B
+    }
+}

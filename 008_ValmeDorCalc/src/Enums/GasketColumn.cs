@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    public enum GasketColumn
+    {
+        [Description("Column I")]
+        I,
+
+        [Description("Column II")]
+        II
+    }
+}

@@ -1,0 +1,16 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Plug style used in header boxes.
+    /// </summary>
+    public enum HeaderBoxPlugType
+    {
+        [Description("Shoulder plug")]
+        ShoulderPlug,
+
+        [Description("Two-part plug")]
+        TwoPartPlug
+    }
+}

@@ -1,0 +1,32 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Nozzle construction. Values are implicit and follow declaration order, so a new member must
+    /// go at the end to keep stored numbers stable. Program is zero and is the default.
+    /// </summary>
+    public enum NozzleType
+    {
+        [Description("Program")]
+        Program,
+        [Description("Weld Neck")]
+        WeldNeck,
+        [Description("Slip On")]
+        SlipOn,
+        [Description("Long Weld Neck")]
+        LongWeldNeck,
+        [Description("Heavy Barrel")]
+        HeavyBarrel,
+        [Description("I1 Barrel")]
+        I1Barrel,
+        [Description("I2 Barrel")]
+        I2Barrel,
+        [Description("I3 Barrel")]
+        I3Barrel,
+        [Description("Equal Barrel")]
+        EqualBarrel,
+        [Description("Swage")]
+        Swage
+    }
+}

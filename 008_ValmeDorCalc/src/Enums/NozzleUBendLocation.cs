@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Nozzle placement relative to the U-bend; Program, at zero, is the default value.
+    /// </summary>
+    public enum NozzleUBendLocation
+    {
+        [Description("Program")]
+        Program,
+        [Description("At U-bend")]
+        AtUBend,
+        [Description("Before U-bend")]
+        BeforeUBend,
+        [Description("After U-bend")]
+        AfterUBend,
+        [Description("At rear head")]
+        AtRearHead
+    }
+}

@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Whether a rolled part is bought flat or already rolled.
+    /// </summary>
+    public enum RolledPartProcurementForm
+    {
+        [Description("Flat")]
+        Flat,
+        [Description("Rolled")]
+        Rolled
+    }
+}

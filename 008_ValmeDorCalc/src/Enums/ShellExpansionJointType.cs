@@ -1,0 +1,20 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Program and None both equal zero, so they cannot be told apart at runtime; FlangedAndFlued
+    /// is 1 and Bellows is 2.
+    /// </summary>
+    public enum ShellExpansionJointType
+    {
+        [Description("Program")]
+        Program,
+        [Description("None")]
+        None = 0,
+        [Description("Flanged and Flued")]
+        FlangedAndFlued,
+        [Description("Bellows")]
+        Bellows
+    }
+}

@@ -1,0 +1,44 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Nozzle duty on shell and tube units, grouped by channel, shell and tubesheet. Values follow
+    /// declaration order, so new members must go at the end.
+    /// </summary>
+    public enum ShellTubeNozzleService
+    {
+        [Description("Channel Inlet")]
+        ChannelInlet,
+        [Description("Channel Outlet")]
+        ChannelOutlet,
+        [Description("Channel Liquid Outlet")]
+        ChannelLiquidOutlet,
+        [Description("Channel Vent")]
+        ChannelVent,
+        [Description("Channel Drain")]
+        ChannelDrain,
+        [Description("Channel Auxiliary")]
+        ChannelAuxiliary,
+        [Description("Channel Interconnecting")]
+        ChannelInterconnecting,
+        [Description("Shell Inlet")]
+        ShellInlet,
+        [Description("Shell Outlet")]
+        ShellOutlet,
+        [Description("Shell Liquid Outlet")]
+        ShellLiquidOutlet,
+        [Description("Shell Vent")]
+        ShellVent,
+        [Description("Shell Drain")]
+        ShellDrain,
+        [Description("Shell Auxiliary")]
+        ShellAuxiliary,
+        [Description("Shell Interconnecting")]
+        ShellInterconnecting,
+        [Description("Tubesheet Vent")]
+        TubesheetVent,
+        [Description("Tubesheet Drain")]
+        TubesheetDrain
+    }
+}

@@ -1,0 +1,30 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Exchanger service type. Values follow declaration order, so the two reflux condenser members
+    /// are not adjacent in number.
+    /// </summary>
+    public enum ShellTubeServiceType
+    {
+        [Description("Generic Shell and Tube")]
+        GenericShellAndTube,
+        [Description("Flooded Evaporator")]
+        FloodedEvaporator,
+        [Description("Thermosiphon Reboiler")]
+        ThermosiphonReboiler,
+        [Description("Forced Flow Reboiler")]
+        ForcedFlowReboiler,
+        [Description("Kettle Reboiler")]
+        KettleReboiler,
+        [Description("Falling Film Evaporator - Tubeside")]
+        FallingFilmEvaporatorTubeside,
+        [Description("Reflux Condenser - Tubeside")]
+        RefluxCondenserTubeside,
+        [Description("Once Through Reboiler")]
+        OnceThroughReboiler,
+        [Description("Reflux Condenser - Shellside")]
+        RefluxCondenserShellside
+    }
+}

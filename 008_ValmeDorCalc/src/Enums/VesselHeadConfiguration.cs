@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace ValmeDor.Calc.Enums
+{
+    /// <summary>
+    /// Vessel head style; Program, at zero, is the default value.
+    /// </summary>
+    public enum VesselHeadConfiguration
+    {
+        [Description("Program")]
+        Program,
+        [Description("Dished - Integral")]
+        DishedIntegral,
+        [Description("Flat - Removable")]
+        FlatRemovable
+    }
+}

@@ -1,0 +1,17 @@
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
+using DevExpress.Utils.Paint;
+
+namespace ValmeDor.Controls
+{
+    /// <summary>
+    /// The view-info type registered for the custom editor. It adds nothing to the base class.
+    /// </summary>
+    public class MyCheckedComboBoxEditViewInfo : PopupContainerEditViewInfo
+    {
+        public MyCheckedComboBoxEditViewInfo(RepositoryItem item) : base(item)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace MelmeTro.Formatters
+{
+	public class getlength : SingleValueNotNullFormatter, RSBFormatter
+	{
+		public string Info() 
+		{
+			return "<rsb:info title='[rss:attr | getlength()]' desc='Returns the number of characters in the attribute value.'>" + Core.FSTRINGNS + "<output desc='The number of characters.'/></rsb:info>"; 
+		}
+	 
+		public override string Format(string aval, string[] param) 
+		{
+			// Null and empty both report a length of zero.
+			return U.NU(aval) ? U.l(0) : U.l(aval.Length);
+		}
+	}
+}

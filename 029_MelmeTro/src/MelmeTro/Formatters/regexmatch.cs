@@ -1,0 +1,9 @@
+using System.Web;
+
+namespace MelmeTro.Formatters {
+    /// <summary>
+    /// RSSFormatter to return regular expressions.
+    /// </summary>
+    public class regexmatch : match {
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using rqo40A;
+
+namespace MelmeTro.Formatters {
+	/// <summary>
+	/// rsubstring - gets a substring of the attribute value, counting from the right.
+	/// </summary>
+	public class rsubstring : SingleValueNotNullFormatter, RSBFormatter {
+     
+    public string Info(){
+      // Return help info for this RSSFormatter
+	    string result = "<rsb:info title='[rss:attr | substring(index[, length])]' desc='Returns a substring of the attribute value; starts at the index specified by the parameter and counts to the right.'>" + Core.FSTRINGNS + "<input name='index' desc='The index at which the substring starts from the right.' required='true' />" +
+        "<input name='length' desc='The length of characters from start index. The substring to the end is returned if length is not specified.'/>" +
+		    "<output desc='The substring.'/></rsb:info>";
+      return result;
+    }
+		/// <summary>
+		/// format the result.
+		/// </summary>
+		/// <param name="aval">attribute value.</param>
+		/// <param name="param">parameters.</param>
+		/// <returns></returns>
+		public override string Format(string aval, string[] param) {
+			int index, len;
+			
+			if (param.Length < 1) throw new RSBException(Jr.Nl(this), "You must set one parameter.");
+
+			/// <value>extracting the first paramter</value>
+			index = Jr.S(param[0], 0);
+			len = param.Length > 1 ? Jr.S(param[1], -1) : -1;
+				/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
+			if( index >= 0 && aval.Length > index) {
+					if (len < 0)
+						aval = wl.U(aval, 0, aval.Length - index);
+					else{
+						len = Math.Min(aval.Length, index + len);
+						aval = wl.U(aval, aval.Length - len, aval.Length - index);
+					}
+			}
+
+			return aval;
+		}
+	}
+}

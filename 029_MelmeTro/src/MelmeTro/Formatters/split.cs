@@ -1,0 +1,7 @@
+namespace MelmeTro.Formatters {
+	/// <summary>
+	/// RSSFormatter
+	/// </summary>
+	public class split : lsplit {
+	}
+}

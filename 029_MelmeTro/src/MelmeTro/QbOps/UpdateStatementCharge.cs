@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+
+
+using MelmeTro;
+
+using rqo40A;
+
+
+
+using nsoftware.InQB;
+
+namespace MelmeTro.QbOps
+{
+    /// <summary>
+    /// Update operation for an existing statement charge.
+    /// </summary>
+    public class UpdateStatementCharge : StatementChargeBase, RSBOperation
+    {
+
+        /// <summary>
+        /// Required constructor (can do nothing)
+        /// </summary>
+        public UpdateStatementCharge()
+        {
+        }
+
+        /// <summary>
+        /// ExecuteOperation - Do the brunt of the work
+        /// </summary>
+        public void Exec(RSBContext ctx)
+        {
+            // Unlike the other operations, Exec does not check the ID; performQBOperation does it.
+            EStatementCharge inqbObj = new EStatementCharge();
+            try
+            {
+                OpenQBConnection(ctx, inqbObj);
+
+                performQBOperation(ctx, inqbObj);
+            }
+            catch (Exception ex)
+            {
+                throw new JE(ex);
+            }
+            finally
+            {
+                CloseQBConnection(ctx, inqbObj);
+            }
+        }
+
+
+        public string Info()
+        {
+            Kx SBOut = new Kx();
+
+            SBOut.gH("<rsb:info                   desc='Updates a StatementCharge in QuickBooks.'>");
+            SBOut.gH(NS);
+            SBOut.gH(QBBasic);
+            SBOut.gH("<input name=id              desc='The StatementCharge ID. The StatementCharge must exist in QuickBooks StatementCharge list.' required=true/>");
+            // Setting editsequence makes the update fail if the record was changed since that
+            // value was read. Leaving it unset lets this update overwrite other edits.
+            SBOut.gH("<input name=editsequence    desc='Quickbooks assigned value used for versioning. If set, the request will only be accepted if the editsequence is current, preventing the op from overwriting data entered by another user since the editsequence was last obtained. If not set, changes entered here will overwrite any conflicting data.' required=false/>");
+            SBOut.gH("<input name=name            desc='The name of the StatementCharge.' />");
+
+            SBOut.gH(InStatementChargeInfo());
+            SBOut.gH(InCustomField);
+            SBOut.gH(OutStatementChargeInfo);
+
+            SBOut.gH("</rsb:info>");
+
+            return SBOut.U();
+        }
+
+        private void performQBOperation(RSBContext ctx, EStatementCharge vc)
+        {
+            // This object is never opened or filled, but it is still passed to CloseQBConnection
+            // in the finally block.
+            EQBObject o = new EQBObject();
+
+            try
+            {
+                string id = ctx.GetInput("id");
+
+                // A missing ID throws before any data is read, so nothing is sent without a target
+                // record.
+                if (Jr.NU(id))
+                {
+                    throw new JE("Please enter the ID of the StatementCharge you want to update.");
+                }
+                else
+                {
+                    vc.setID(ctx.GetInput("id"));
+                }
+
+                GetData(ctx, vc);
+
+                LogRequest(ctx, vc);
+
+				vc.buildRow();
+
+
+                UpdateCustomFields(ctx, vc);
+
+
+                PushStatementCharge(ctx, vc);
+
+            }
+            catch (Exception e)
+            {
+                throw new JE(e);
+            }
+            finally
+            {
+                // The charge object vc is not closed here; Exec closes it in its own finally
+                // block.
+                CloseQBConnection(ctx, o);
+            }
+        }
+
+
+        protected internal override int GetJobType()
+        {
+            return 1;
+        }        
+    }
+}

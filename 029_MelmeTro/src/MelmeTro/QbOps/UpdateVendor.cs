@@ -1,0 +1,95 @@
+using System;
+
+
+using MelmeTro;
+
+using rqo40A;
+
+
+
+using nsoftware.InQB;
+
+namespace MelmeTro.QbOps
+{
+    /// <summary>
+    /// Update operation for an existing vendor.
+    /// </summary>
+    public class UpdateVendor : VendorBase, RSBOperation
+    {
+        private static string mstrOpID = "updatevendor";
+
+        /// <summary>
+        /// Required constructor (can do nothing)
+        /// </summary>
+        public UpdateVendor()
+        {
+        }
+
+        /// <summary>
+        /// ExecuteOperation - Do the brunt of the work
+        /// </summary>
+        public void Exec(RSBContext ctx)
+        {
+            EVendor inqbObj = new EVendor();
+            try
+            {
+                OpenQBConnection(ctx, inqbObj);
+
+                // Every field is applied to the record with this ID; without an ID the method
+                // throws and nothing is pushed.
+                if (!Jr.NU(ctx.GetInput("id")))
+                {
+                    inqbObj.setID(ctx.GetInput("id"));
+                }
+                else
+                {
+                    throw new JE("Please enter the ID of the Vendor you want to update.");
+                }
+
+                GetData(ctx, inqbObj);
+
+                LogRequest(ctx, inqbObj);
+
+                inqbObj.buildRow();
+
+                // Custom fields are applied after buildRow and before PushVendor, the same order
+                // as the other update operations.
+                UpdateCustomFields(ctx, inqbObj);
+
+                PushVendor(ctx, inqbObj);
+            }
+            catch (Exception ex)
+            {
+                throw new JE(ex);
+            }
+            finally
+            {
+                CloseQBConnection(ctx, inqbObj);
+            }
+        }
+
+
+        public string Info()
+        {
+            Kx SBOut = new Kx();
+
+            SBOut.gH("<rsb:info            desc='Updates a Vendor in QuickBooks.'>");
+            SBOut.gH(NS);
+            SBOut.gH(QBBasic);
+            SBOut.gH("<input name=id       desc='The vendor ID. The vendor must exist in QuickBooks Vendor list.' required=true/>");
+            SBOut.gH("<input name=name     desc='The name of the vendor.'/>");
+            SBOut.gH(InVendorInfo);
+            SBOut.gH(InCustomField);
+            SBOut.gH(OutVendorInfo);
+            SBOut.gH("</rsb:info>");
+
+
+            return SBOut.U();
+        }
+
+        protected internal override int GetJobType()
+        {
+            return 1;
+        }
+    }
+}

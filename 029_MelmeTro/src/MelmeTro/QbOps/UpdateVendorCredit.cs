@@ -1,0 +1,101 @@
+using System.Linq;
+
+
+using MelmeTro;
+
+using rqo40A;
+
+
+
+using nsoftware.InQB;
+
+namespace MelmeTro.QbOps
+{
+    /// <summary>
+    /// Update operation for an existing vendor credit, which can include expense lines, item lines
+    /// and linked transactions.
+    /// </summary>
+    public class UpdateVendorCredit : VendorCreditBase, RSBOperation
+    {
+
+        /// <summary>
+        /// Required constructor (can do nothing)
+        /// </summary>
+        public UpdateVendorCredit()
+        {
+        }
+
+        /// <summary>
+        /// ExecuteOperation - Do the brunt of the work
+        /// </summary>
+        public void Exec(RSBContext ctx)
+        {
+            EVendorCredit inqbObj = new EVendorCredit();
+            try
+            {
+                OpenQBConnection(ctx, inqbObj);
+                string id = ctx.GetInput("id");
+
+                // This checks the ID with string.IsNullOrEmpty rather than Jr.NU, which the other
+                // operations use.
+                if(string.IsNullOrEmpty(id))
+                {
+                    throw new JE("You must specify the id of the VendorCredit to update.");
+                }
+                else
+                {
+                    inqbObj.setID(id);
+                }
+                GetData(ctx, inqbObj);
+                LogRequest(ctx, inqbObj);
+                inqbObj.buildRow();
+                UpdateCustomFields(ctx, inqbObj);
+
+                // There is no catch block here, so exceptions pass through unwrapped. The finally
+                // block still closes the connection.
+                PushVendorCredit(ctx, inqbObj);
+            }
+            finally
+            {
+                CloseQBConnection(ctx, inqbObj);
+            }
+        }
+
+
+
+        public string Info()
+        {
+            Kx SBOut = new Kx();
+
+            SBOut.gH("<rsb:info                   desc='Updates a VendorCredit in QuickBooks.'>");
+            SBOut.gH(NS);
+            SBOut.gH(QBBasic);
+            SBOut.gH("<input name=id              desc='The VendorCredit ID. The VendorCredit must exist in QuickBooks.' required=true/>");
+            SBOut.gH("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,expenseitem,linkedtxn'/>");
+            // deleteabsentlines names the collections, VendorCreditLineItems and
+            // VendorCreditExpenseItems, whose lines are deleted if they are left out of the
+            // update.
+            SBOut.gH("<input name=deleteabsentlines     desc='A comma separated list of line item or other 1-n collections that individual line items should be deleted from if they are absent in the update. Valid entries include: VendorCreditLineItems, VendorCreditExpenseItems.' />");
+
+            SBOut.gH(GetInVendorCreditInfo());
+            SBOut.gH(InCustomField);
+            // The expense and item line descriptions follow the custom-field description, and the
+            // outputs are listed after them in the same grouping.
+            SBOut.gH(GetInExpenseLineInfo());
+            SBOut.gH(GetInItemLineInfo());
+
+            SBOut.gH(OutVendorCreditInfo);
+            SBOut.gH(OutExpenseLineInfo);
+            SBOut.gH(OutItemLineInfo);
+            SBOut.gH(OutLinkedTxnInfo);
+            SBOut.gH("</rsb:info>");
+
+            return SBOut.U();
+        }
+
+        protected internal override int GetJobType()
+        {
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using MelmeTro;
+using rqo40A;
+using System.IO;
+
+namespace MelmeTro.QbippOps {
+	/// <summary>
+	/// Adds one record of the type named by "entityname" by posting an XML body to the service,
+	/// then reads the created record back as output.
+	/// </summary>
+	public class AddObject:Base, RSBOperation	
+	{	
+		
+		/// <summary>
+		/// The HTTPS component is disposed in finally whether or not DoWork succeeds, so one
+		/// instance serves only one Exec call.
+		/// </summary>
+		public void Exec(RSBContext ctx) {
+			try {
+				_ctx = ctx;
+				DoWork();
+			} catch(Exception e) {
+				throw new JE(Jr.NS(e));
+			} finally {
+				_https.Dispose();
+			}
+		}
+
+		public void DoWork() {
+			string server;
+			string responseData = "";
+			CheckFirewall();
+			CheckProxy();
+			SetCommonInput(true);
+			wi parameters = new wi();
+
+			server = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower();
+			string postData;
+			string errorMsg;
+			TextReader reader;
+
+			// The root element keeps the caller's casing of "entityname" while the URL uses it
+			// lower-cased; the service's v3 namespace has to be on the root element.
+			postData = "<" + _ctx.GetInput("entityname") + " xmlns=\"http://schema.intuit.com/finance/v3\">\r\n" + AddProperties() + "</" + _ctx.GetInput("entityname") + ">\r\n";
+			_https.T("application/xml");
+			_qbOAuthContext.SetContentType("application/xml");
+
+			try {
+				LogData("Requesting data from url: " + Jr.NM(server));
+				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
+				responseData = this._qbOAuthContext.Request(_https, "POST", server, parameters, _ctx.GetInput("qbedition"), postData);
+				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+
+			} catch(Exception e) {
+				// A non-empty response body after a failed request means the server answered, so
+				// its status is reported instead of the transport exception.
+				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
+				else throw new JE(Jr.NS(e));
+			} 
+
+			// Request returns an empty string on any non-200 status, so GetError sees that case as
+			// well.
+			errorMsg = GetError(responseData);
+			if(!Jr.NU(errorMsg)) throw new JE(errorMsg);
+
+			reader = new TextReader(_ctx);
+
+			if(!Jr.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
+			if(!Jr.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
+
+			reader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), responseData);
+
+		}
+		
+
+		public string Info() {
+			Kx sb = new Kx();
+			sb.gH("<rsb:info desc='Add the object to QuickBooks via Intuit Partner Platform.'>");
+			sb.gH(NS);
+			sb.gH(OAUTH_INPUTS);
+			sb.gH(IPP_INPUTS);
+			sb.gH(OTHER_COMMON_INPUTS);
+			sb.gH("<rsb:input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
+			sb.gH("<rsb:input  name=property#         desc='The name of the property to be added.' />");
+			sb.gH("<rsb:input  name=propertyvalue#    desc='The value of the property to be added.' />");
+			sb.gH("<rsb:input  name=propertytype#     desc='The type of the property to update.' values='string,date,datetime,double,integer,boolean,aggregate,guid,attr,reference' default='string'/>");
+			sb.gH("<rsb:input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
+			sb.gH(JN.a);
+			sb.gH(JN.o);
+			sb.gH(JN.v);
+			sb.gH("<output name='*' desc='*'/>");
+			sb.gH("</rsb:info>");
+			string r = sb.U();
+			return r;
+		}
+
+		protected internal override int GetJobType(){
+			int jobType = 0;
+			return jobType;
+		}
+
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using MelmeTro;
+using rqo40A;
+using System.Security.Cryptography;
+using MelmeTro.oputils.oauth;
+
+namespace MelmeTro.QbippOps {
+	public class Auth:RSBOperation 	{
+		public string Info() {
+					Kx sb = new Kx();
+					sb.gH("<rsb:info desc='Authenticate to QuickBooks Intuit Partner Platform services. Gets the OAuth Token given a the oauth client id and oauth client secret.'>");
+					sb.gH("<input name='auth_url' desc='The authorization url. for the service.' default='https://appcenter.intuit.com/Connect/Begin'/>");					
+					sb.gH("<input name='verifier' desc='The verifier code. Only available for OAUTH v1.0.'/>");
+					sb.gH("<input name='token' desc='The request token. Only available for OAUTH v1.0.'/>");
+					sb.gH("<input name='secret_key' desc='The request token secret. Only available for OAUTH v1.0.'/>");
+					sb.gH("<input name='oauth_client_id' desc='The consumer key for your Intuit Partner Platform app.'/>");
+					sb.gH("<input name='oauth_client_secret' desc='The consumer secret key for your Intuit Partner Platform app.'/>");
+					sb.gH("<input name='authmode' desc='The mode to get auth request. If you choose the App mode, you do not need specify the verifier, token, secret_key both. It will launch your browser and auth your account. Only available for OAUTH v1.0.' values='App,Web' def='Web'/>");
+					sb.gH(JN.a);
+					sb.gH(JN.o);
+					sb.gH(JN.v);
+					sb.gH(JN.w);
+					sb.gH("</rsb:info>");
+					string r = sb.U();
+					return r;
+		}
+
+		public void Exec(RSBContext ctx) {
+			if(Jr.N()) Jr.NJ(ctx, (string[])null); 
+
+			QuickBooksOAuthContext OAuthContext = new QuickBooksOAuthContext(ctx);
+
+			if(Jr.NU(ctx.GetInput("oauth_client_id")) || Jr.NU(ctx.GetInput("oauth_client_secret"))) throw new JE("A OAuth Client ID and OAuth Client Secret must be specified.");
+
+			string authmode = Jr.l(ctx.GetInput("authmode"), "Web").ToUpper();
+
+			OAuthContext.SetSuccessMsg("QuickBooks Authorization Successful!");
+			OAuthContext.SetFailedMsg("QuickBooks Authorization Failed!");
+
+			if(authmode.Equals("APP")) {
+				// App mode listens on the local machine for the redirect, so the callback is fixed
+				// to the loopback address.
+				OAuthContext.SetCallbackURL("http://127.0.0.1/");
+				OAuthBase.GetAuth(OAuthContext, ctx, true, 1);
+			} else {
+				if(Jr.NU(ctx.GetInput("token")) || Jr.NU(ctx.GetInput("secret_key"))) throw new JE("A token/token_secret must be specified.");
+				OAuthBase.GetAuth(OAuthContext, ctx, true, 0);
+			}
+
+			// This expiry is a fixed value (15552000 seconds is 180 days), not read from the
+			// service.
+			long expiresIn = 15552000;
+
+			ctx.SetOutput("expiresin", expiresIn + "");
+			ctx.SetOutput("oauthaccesstoken", OAuthContext.GetToken());
+			ctx.SetOutput("oauthaccesstokensecret", OAuthContext.GetTokenSecret());
+			// OAuth 1.0 has no refresh token, so the access token is also returned in this field.
+			ctx.SetOutput("oauthrefreshtoken", OAuthContext.GetToken());
+			ctx.PushItem();
+			
+		}
+
+	}
+}

@@ -1,0 +1,95 @@
+using System;
+using MelmeTro;
+using rqo40A;
+using System.IO;
+using MelmeTro.oputils.oauth;
+
+namespace MelmeTro.QbippOps {
+	/// <summary>
+	/// Runs a query statement against the query endpoint and pushes one item per returned record,
+	/// or a single count item.
+	/// </summary>
+	public class GetObject:Base, RSBOperation	
+	{	
+		
+		public void Exec(RSBContext ctx) {
+			try {
+				_ctx = ctx;
+				DoWork();
+			} catch(Exception e) {
+				throw new JE(Jr.NS(e));
+			} finally {
+				_https.Dispose();
+			}
+		}
+
+		public void DoWork() {
+			string server;
+			string responseData = "";
+			CheckFirewall();
+			CheckProxy();
+			SetCommonInput(true);
+			wi parameters = new wi();
+
+			server = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(this._ctx.GetInput("realmid")) + "/query";
+			// The query is encoded before it goes into the parameters, so "(" turns into "%28";
+			// the count test below relies on that form.
+			string query = OAuthBase.Encode(_ctx.GetInput("query"));
+			parameters.gq("query", query);
+
+			string errorMsg;
+			TextReader reader;
+
+			try {
+				LogData("Requesting data from url: " + Jr.NM(server));
+				if(!Jr.NU(query)) LogData("Query: " + query);
+				responseData = this._qbOAuthContext.Request(_https, "GET", server, parameters, _ctx.GetInput("qbedition"), "");
+				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+
+			} catch(Exception e) {
+				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
+				else throw new JE(Jr.NS(e));
+			} 
+
+			errorMsg = GetError(responseData);
+			if(!Jr.NU(errorMsg)) throw new JE(errorMsg);
+
+			reader = new TextReader(_ctx);
+
+			if(!Jr.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
+			if(!Jr.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
+
+			reader.ReadData("/IntuitResponse/QueryResponse", _ctx.GetInput("entityname"), responseData);
+			// A count query returns no records, only a total, so when nothing was pushed the total
+			// is output as one "count" item.
+			if(!reader.PushedResults() && query.ToLower().Contains("count%28")) {
+				_ctx.SetOutput("count", reader.TotalCount() + "");
+				_ctx.PushItem();
+			}
+		}
+
+		public string Info() {
+					Kx sb = new Kx();
+					sb.gH("<rsb:info desc='Performs retrieve operations against QuickBooks. May be used to retrieve a specific object or several objects based on filter inputs.'>");
+					sb.gH(NS);
+					sb.gH(OAUTH_INPUTS);
+					sb.gH(IPP_INPUTS);
+					sb.gH(IPP_SEARCH_INPUTS);
+					sb.gH(OTHER_COMMON_INPUTS);
+					sb.gH("<rsb:input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
+					sb.gH("<rsb:input  name=urlentity         desc='An alternative entity to use in the url if the entityname does not match the entity used in the url. For example, you use Terms in the url but the response entity is SalesTerms.'");
+					sb.gH("<rsb:input  name=queryobject       desc='The name of the query object if it does not match the entityname. For instance, TermsQuery is used to request SalesTerms entities.'");
+					sb.gH("<rsb:input  name=page              desc='The page number to begin returning results on.' />");
+					sb.gH("<rsb:input  name=sort              desc='How to sort the results. Only used for QuickBooks Online.' />");
+					sb.gH("<rsb:input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
+					sb.gH(JN.a);
+					sb.gH(JN.o);
+					sb.gH(JN.v);
+					sb.gH("<output name='*' desc='*'/>");
+					sb.gH("</rsb:info>");
+					string r = sb.U();
+					return r;
+		}
+
+	}
+}

@@ -1,0 +1,45 @@
+using MelmeTro;
+using rqo40A;
+using System.Security.Cryptography;
+using MelmeTro.oputils.oauth;
+
+namespace MelmeTro.QbippOps {
+	public class GetUserAuthorizationURL:RSBOperation 	{
+		public string Info() {
+					Kx sb = new Kx();
+					sb.gH("<rsb:info desc='Generate user authorization url. Only available for OAUTH v1.0.'>");
+					sb.gH(JN.a);
+					sb.gH(JN.o);
+					sb.gH(JN.v);
+					sb.gH(JN.w);
+					sb.gH("<input name='callbackurl' desc='For OAuth 1.0a compliance, The value you specify here will be used as the URL a user is redirected to should they approve your application's access to their account.' />");
+					sb.gH("<input name='oauth_client_id' desc='The consumer key for your twitter app.'/>");
+					sb.gH("<input name='oauth_client_secret' desc='The consumer secret key for your twitter app.'/>");
+					sb.gH("<output name='url' desc='The URL used to be user authorization.'/>");
+					sb.gH("<output name='token' desc='The request token.'/>");
+					sb.gH("<output name='secret_key' desc='The request token secret.'/>");
+					sb.gH("</rsb:info>");
+					string r = sb.U();
+					return r;
+		}
+
+		public void Exec(RSBContext ctx) {
+			QuickBooksOAuthContext OAuthContext = new QuickBooksOAuthContext(ctx);
+
+			// The authorization URL is requested before the client id and secret are checked, so
+			// missing credentials may fail inside that call first.
+			string authorizationURL = OAuthBase.GetUserAuthorizationURL(OAuthContext, ctx, true);
+
+			if(Jr.NU(ctx.GetInput("oauth_client_id")) || Jr.NU(ctx.GetInput("oauth_client_secret"))) throw new JE("An OAuth Client ID and OAuth Client Secret must be specified.");
+
+			ctx.SetOutput("url", authorizationURL);
+			// The request token and its secret go to "authtoken" and "authkey"; Auth reads them
+			// back from "token" and "secret_key".
+			ctx.SetOutput("authtoken", OAuthContext.GetToken());
+			ctx.SetOutput("authkey", OAuthContext.GetTokenSecret());
+
+			ctx.PushItem();
+		}
+
+	}
+}

@@ -1,0 +1,14 @@
+using MelmeTro.Formatters;
+
+namespace rqo40A {
+	internal sealed class HandlerRegistry {
+		private static wf<RegisteredHandler> handlers = new wf<RegisteredHandler>();
+
+		/// <summary>
+		/// Returns the earliest registered handler, or null when the registry is empty.
+		/// </summary>
+		public static RegisteredHandler First() {
+			return (handlers.T() <= 0 ? null : handlers.x(0));
+		}
+	}
+}

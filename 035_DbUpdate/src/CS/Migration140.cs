@@ -1,0 +1,45 @@
+using MigSharp;
+
+namespace DbUpdate.CS
+{
+  [MigrationExport(ModuleName = "CS", Tag = @"s3_procSelectPricingByTempTag (restrict output to PriceType='N')")]
+  class Migration140 : IMigration
+  {
+    public void Up(IDatabase db)
+    {
+			// Only rows with PriceType 'N' are returned; a UPC with no 'N' price drops out of the
+			// tag output entirely.
+			var sql = @"ALTER   PROCEDURE [dbo].[s3_procSelectPricingByTempTag]
+	@tagId INT
+AS
+
+SELECT
+	iv.Upc
+	,BrandName AS [Brand]
+	,branditemdescription AS [Description]
+	,iv.ProductSize AS [Size]
+	,iv.productuom AS [Uom]
+	,iv.DepartmentId
+	,iv.DepartmentName
+	,pp.storeid AS store
+	,CASE 
+		WHEN pp.DealQty IS NULL OR pp.DealQty = 1 THEN RTRIM(LTRIM(CAST(pp.price AS VARCHAR)))
+		ELSE RTRIM(LTRIM(CAST(pp.dealqty AS VARCHAR))) + '/' + RTRIM(LTRIM(CAST(pp.price AS VARCHAR)))
+	END AS price
+FROM
+	ProductPrice AS pp
+INNER JOIN ProductTag AS pt ON
+	pt.UPC = pp.UPC
+	AND pt.TagId = @tagId
+INNER JOIN item_view AS iv ON
+	iv.upc = pt.upc
+WHERE
+	pp.PriceType = 'N'
+
+DELETE FROM ProductTag WHERE TagId = @tagId
+DELETE FROM Tag WHERE TagId = @tagId
+";
+			db.Execute(sql);
+    }
+  }
+}

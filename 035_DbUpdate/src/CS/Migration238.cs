@@ -1,0 +1,168 @@
+using MigSharp;
+
+namespace DbUpdate.CS
+{
+    /// <summary>
+    /// Applied after Migration237 in module CS.
+    /// </summary>
+    [MigrationExport(ModuleName = "CS", Tag = "Add gross margin to price batch item grid")]
+    internal class Migration238 : IMigration
+    {
+        /// <summary>
+        /// The full procedure text is restated because ALTER replaces the entire definition.
+        /// </summary>
+        public void Up(IDatabase db)
+        {
+            // The adjustment totals only count ProductCostAdjustment rows whose StartDate equals
+            // the batch header's StartDate exactly. Items without such rows still appear, with 0
+            // adjustments and 0.00 amount, through the LEFT JOIN. price_diff compares regular unit
+            // price with batch unit price. For example, 3 for 3.00 against 2 for 1.50 is 1.00 -
+            // 0.75 > 0, giving 'D'. A zero divisor yields NULL instead of a divide-by-zero error.
+            // Only items that have an item_view row for @storeId are returned, because that join
+            // is INNER. CouponUPC returns only its last five characters.
+            db.Execute(@"ALTER     PROCEDURE [dbo].[ProductBatchDetail_SelectByBatchId]
+	@batchId INT
+	,@storeId SMALLINT
+AS
+
+-- create temporary table with ProductCostAdjustment details: upc, # of adjustments, sum of adjustment amount
+SET NOCOUNT ON
+SELECT
+	pbd.upc
+	,COUNT(pca.upc) AS number_of_adjustments
+	,SUM(pca.Amount) AS total_adjustment_amount
+INTO 
+	#tempAdjustment
+FROM
+	ProductBatchDetail pbd
+INNER JOIN ProductBatchHeader pbh ON
+	pbh.BatchId = pbd.BatchId
+INNER JOIN ProductCostAdjustment pca ON
+	pca.upc = pbd.upc
+	AND pca.StartDate = pbh.StartDate
+WHERE
+	pbd.BatchId = @batchId
+GROUP BY
+	pbd.upc
+SET NOCOUNT OFF
+
+SELECT
+	pbd.BatchPriceMethod
+	,pbd.BatchSpecialPrice
+	,pbd.BatchDealQty
+	,RIGHT(pbd.CouponUPC,5) AS CouponUPC
+	,pbd.PromoCode
+	,pbd.ForcePosValid
+	,pbd.Advertised
+	,pbd.HasStarted
+	,pbd.HasEnded
+	,pbd.BatchMultiPriceGroup
+	,pbd.BatchDealPrice
+	,ISNULL(ppcoup.Price, 0.00) AS CouponPrice
+	,ISNULL(ppcoup.PriceMethod, '') AS CouponPriceMethod
+	,ISNULL(ppcoup.DealQty, 0) AS CouponDealQty
+	,ISNULL(ppcoup.PriceMult, 0) AS CouponPriceMult
+	,pbd.LabelBatchId
+
+	,iv.UPC
+	,iv.BrandName
+	,iv.BrandItemDescription
+	,iv.ProductSize
+	,iv.ProductUOM
+	,iv.DepartmentId
+	,iv.DepartmentName
+	,iv.PrimSupplier
+	,iv.SupplierName
+	,iv.suppliersku
+	,iv.ProductType
+	,iv.ProductTypeDescription
+	,iv.PosValid
+	,iv.SKU
+	,iv.Pack
+	,iv.RegMultiple
+	,iv.RegPrice
+	,iv.RegPM
+	,iv.RegCPI
+	,iv.CurrMultiple
+	,iv.CurrPrice
+	,iv.CurrPM
+	,iv.ProductStatus
+	,iv.ProductStatusDescription
+	,iv.SupplierId
+	,iv.SMI
+	,iv.TaxA
+	,iv.WIC AS IsWicItem
+	,iv.FoodStamp
+	,iv.CurrentCoupon
+	,iv.ReportingCode
+	,iv.QtyOnHand
+	,iv.DepositUPC
+	,iv.PriceRequired
+	,iv.WeightPriceRequired
+	,iv.QtyAllowed
+	,iv.QtyRequired
+	,iv.User1
+	,iv.User2
+	,iv.User3
+	,iv.User4
+	,iv.UserData1
+	,iv.UserData2
+	,iv.ProductAvailableDate
+	,iv.POSDescription
+	,iv.ItemLinkToDeposit
+	,iv.LabelSize
+	,iv.SectionId
+	,iv.CategoryClassDesc
+	,iv.LabelSizeDescription
+	,iv.RestrictSaleHours
+	,iv.ApplyPoints
+	,iv.CouponMultiple
+	,iv.CouponFamilyCurrent
+	,iv.CouponFamilyPrevious
+	,iv.TaxB
+	,iv.TaxC
+	,iv.TaxD
+
+	,pbh.BatchId AS HeaderBatchId
+	,pbh.Description AS HeaderBatchDescription
+	,pbh.StartDate AS HeaderStartDate
+	,pbh.EndDate AS HeaderEndDate
+
+	,CASE
+		WHEN pbd.BatchDealQty = 0 THEN NULL
+		WHEN iv.RegMultiple = 0 THEN NULL
+		WHEN (iv.RegPrice/iv.RegMultiple) - (pbd.BatchSpecialPrice/pbd.BatchDealQty) > 0 THEN 'D'
+		WHEN (iv.RegPrice/iv.RegMultiple) - (pbd.BatchSpecialPrice/pbd.BatchDealQty) < 0 THEN 'U'
+		ELSE 'S'
+	END AS price_diff
+	
+	,iv.AisleName
+	,iv.AisleSort
+	,iv.PositionName
+	,iv.PositionSort
+	,iv.PositionSeq
+	,iv.Wic
+	,iv.LabelRequestDate
+	,iv.SignRequestDate
+	,ISNULL(ta.number_of_adjustments, 0) AS number_of_adjustments
+	,ISNULL(ta.total_adjustment_amount, 0.00) AS total_adjustment_amount
+	,iv.PrimaryUnitCost
+FROM
+	productbatchdetail pbd
+INNER JOIN item_view iv ON
+	iv.upc = pbd.upc
+	AND iv.StoreId = @storeId
+INNER JOIN productbatchheader pbh ON
+	pbh.batchid = pbd.batchid
+LEFT OUTER JOIN productprice ppcoup ON
+	ppcoup.upc = pbd.couponupc
+	AND ppcoup.pricetype='N'
+	AND ppcoup.StoreId = @storeId
+LEFT JOIN #tempAdjustment ta ON
+	ta.upc = pbd.upc
+WHERE
+	pbd.batchid=@batchId
+");
+        }
+    }
+}

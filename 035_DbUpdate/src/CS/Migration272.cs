@@ -1,0 +1,173 @@
+using System.ComponentModel.Composition;
+using MigSharp;
+
+namespace DbUpdate.CS
+{
+    /// <summary>
+    /// Changes the price batch detail procedure so the listing also returns PrimaryUnitCost, next
+    /// to the adjustment totals and the price direction.
+    /// </summary>
+    [MigrationExport(ModuleName = "CS", Tag = "Show gm% in price batch")]
+    class Migration272 : IMigration
+    {
+        public void Up(IDatabase db)
+        {
+            // The temp table counts and sums cost adjustments per UPC. Only adjustments whose
+            // StartDate equals the batch header StartDate are included. It is left joined, so
+            // items with no such adjustment show 0 and 0.00. NOCOUNT is on only around the temp
+            // table fill, so its row count message does not come before the real result.
+            // price_diff compares regular unit price with batch unit price. For example, a regular
+            // price of 3.00 for 2 gives 1.50 each; a batch price of 1.25 for 1 is lower, so the
+            // result is 'D'. A zero deal quantity or zero regular multiple yields NULL. Those
+            // checks come first so the division is never reached with a zero divisor. Only the
+            // last five characters of the coupon UPC are returned. Items missing from item_view
+            // for @storeId drop out of the result.
+            db.Execute( @"ALTER     PROCEDURE [dbo].[ProductBatchDetail_SelectByBatchId]
+	@batchId INT
+	,@storeId SMALLINT
+AS
+
+-- create temporary table with ProductCostAdjustment details: upc, # of adjustments, sum of adjustment amount
+SET NOCOUNT ON
+SELECT
+	pbd.upc
+	,COUNT(pca.upc) AS number_of_adjustments
+	,SUM(pca.Amount) AS total_adjustment_amount
+INTO 
+	#tempAdjustment
+FROM
+	ProductBatchDetail pbd
+INNER JOIN ProductBatchHeader pbh ON
+	pbh.BatchId = pbd.BatchId
+INNER JOIN ProductCostAdjustment pca ON
+	pca.upc = pbd.upc
+	AND pca.StartDate = pbh.StartDate
+WHERE
+	pbd.BatchId = @batchId
+GROUP BY
+	pbd.upc
+SET NOCOUNT OFF
+
+SELECT
+	pbd.BatchPriceMethod
+	,pbd.BatchSpecialPrice
+	,pbd.BatchDealQty
+	,RIGHT(pbd.CouponUPC,5) AS CouponUPC
+	,pbd.PromoCode
+	,pbd.ForcePosValid
+	,pbd.Advertised
+	,pbd.HasStarted
+	,pbd.HasEnded
+	,pbd.BatchMultiPriceGroup
+	,pbd.BatchDealPrice
+	,ISNULL(ppcoup.Price, 0.00) AS CouponPrice
+	,ISNULL(ppcoup.PriceMethod, '') AS CouponPriceMethod
+	,ISNULL(ppcoup.DealQty, 0) AS CouponDealQty
+	,ISNULL(ppcoup.PriceMult, 0) AS CouponPriceMult
+	,pbd.LabelBatchId
+	
+	,iv.UPC
+	,iv.BrandName
+	,iv.BrandItemDescription
+	,iv.ProductSize
+	,iv.ProductUOM
+	,iv.DepartmentId
+	,iv.DepartmentName
+	,iv.PrimSupplier
+	,iv.SupplierName
+	,iv.suppliersku
+	,iv.ProductType
+	,iv.ProductTypeDescription
+	,iv.PosValid
+	,iv.SKU
+	,iv.Pack
+	,iv.RegMultiple
+	,iv.RegPrice
+	,iv.RegPM
+	,iv.RegCPI
+	,iv.CurrMultiple
+	,iv.CurrPrice
+	,iv.CurrPM
+	,iv.ProductStatus
+	,iv.ProductStatusDescription
+	,iv.SupplierId
+	,iv.SMI
+	,iv.TaxA
+	,iv.WIC AS IsWicItem
+	,iv.FoodStamp
+	,iv.CurrentCoupon
+	,iv.ReportingCode
+	,iv.QtyOnHand
+	,iv.DepositUPC
+	,iv.PriceRequired
+	,iv.WeightPriceRequired
+	,iv.QtyAllowed
+	,iv.QtyRequired
+	,iv.User1
+	,iv.User2
+	,iv.User3
+	,iv.User4
+	,iv.UserData1
+	,iv.UserData2
+	,iv.ProductAvailableDate
+	,iv.POSDescription
+	,iv.ItemLinkToDeposit
+	,iv.LabelSize
+	,iv.SectionId
+	,iv.CategoryClassDesc
+	,iv.LabelSizeDescription
+	,iv.RestrictSaleHours
+	,iv.ApplyPoints
+	,iv.CouponMultiple
+	,iv.CouponFamilyCurrent
+	,iv.CouponFamilyPrevious
+	,iv.TaxB
+	,iv.TaxC
+	,iv.TaxD
+
+	,pbh.BatchId AS HeaderBatchId
+	,pbh.Description AS HeaderBatchDescription
+	,pbh.StartDate AS HeaderStartDate
+	,pbh.EndDate AS HeaderEndDate
+
+	,CASE
+		WHEN pbd.BatchDealQty = 0 THEN NULL
+		WHEN iv.RegMultiple = 0 THEN NULL
+		WHEN (iv.RegPrice/iv.RegMultiple) - (pbd.BatchSpecialPrice/pbd.BatchDealQty) > 0 THEN 'D'
+		WHEN (iv.RegPrice/iv.RegMultiple) - (pbd.BatchSpecialPrice/pbd.BatchDealQty) < 0 THEN 'U'
+		ELSE 'S'
+	END AS price_diff
+	
+	,iv.AisleName
+	,iv.AisleSort
+	,iv.PositionName
+	,iv.PositionSort
+	,iv.PositionSeq
+	,iv.Wic
+	,iv.LabelRequestDate
+	,iv.SignRequestDate
+	,ISNULL(ta.number_of_adjustments, 0) AS number_of_adjustments
+	,ISNULL(ta.total_adjustment_amount, 0.00) AS total_adjustment_amount
+	,iv.PrimaryUnitCost
+	,ISNULL(r4coup.User3,cast(0 as bit)) as CouponUser3
+FROM
+	productbatchdetail pbd
+INNER JOIN item_view iv ON
+	iv.upc = pbd.upc
+	AND iv.StoreId = @storeId
+INNER JOIN productbatchheader pbh ON
+	pbh.batchid = pbd.batchid
+LEFT OUTER JOIN productprice ppcoup ON
+	ppcoup.upc = pbd.couponupc
+	AND ppcoup.pricetype='N'
+	AND ppcoup.StoreId = @storeId
+LEFT OUTER JOIN Register4680 r4Coup on
+	r4Coup.UPC = ppcoup.UPC
+	and r4Coup.StoreID = ppcoup.StoreId
+LEFT JOIN #tempAdjustment ta ON
+	ta.upc = pbd.upc
+WHERE
+	pbd.batchid=@batchId");
+        }
+    }
+}

@@ -1,0 +1,300 @@
+using MigSharp;
+namespace DbUpdate.HQ
+{
+    [MigrationExport(ModuleName = "HQ", Tag = "Recover deleted price batches")]
+    internal class Migration146: IMigration
+    {
+        public void Up(IDatabase db)
+        {
+            // Stores that a deleted batch covered, keyed by the delete session so the same batch
+            // id can be saved more than once.
+            db.Execute(@"
+CREATE TABLE [dbo].[DeletedProductBatchStore](
+	[SessionId] [uniqueidentifier] NOT NULL,
+	[BatchId] [int] NOT NULL,
+	[StoreId] [smallint] NOT NULL
+) ON [PRIMARY]
+");
+
+            // Copy of the batch's log rows; RowId is kept as it was, and a restore writes only a
+            // new log line, never these rows.
+            db.Execute(@"
+CREATE TABLE [dbo].[DeletedProductBatchLog](
+	[SessionId] [uniqueidentifier] NOT NULL,
+	[RowId] [int] NOT NULL,
+	[BatchId] [int] NOT NULL,
+	[LogTime] [datetime] NOT NULL,
+	[UserName] [varchar](50) NULL,
+	[Source] [varchar](1024) NOT NULL,
+	[Message] [varchar](1024) NOT NULL
+) ON [PRIMARY]
+");
+
+            // One row per delete session; SessionId is the key, so each save of a batch gets its
+            // own header even when BatchId repeats.
+            db.Execute(@"
+CREATE TABLE [dbo].[DeletedProductBatchHeader](
+	[SessionId] [uniqueidentifier] NOT NULL,
+	[DeleteUser] [varchar](50) NOT NULL,
+	[DeleteTime] [datetime] NOT NULL,
+	[DeleteSource] [varchar](255) NOT NULL,
+	[BatchId] [int] NOT NULL,
+	[StoreId] [smallint] NOT NULL,
+	[ProductBatchTypeId] [int] NULL,
+	[StartDate] [smalldatetime] NULL,
+	[EndDate] [smalldatetime] NULL,
+	[Description] [varchar](255) NULL,
+	[Sent] [tinyint] NULL,
+	[DateSent] [smalldatetime] NULL,
+	[ShowInProcessItemUpdates] [tinyint] NULL,
+	[IsReadOnly] [bit] NULL,
+	[DateSentToRCP] [smalldatetime] NULL,
+	[ReleasedTime] [datetime] NULL,
+	[CreateTime] [datetime] NULL,
+	[LastChangeTime] [datetime] NULL,
+	[AutoApplyOnTime] [datetime] NULL,
+	[AutoApplyOnSentTime] [datetime] NULL,
+	[AutoApplyOffTime] [datetime] NULL,
+	[AutoApplyOffSentTime] [datetime] NULL,
+	[HqNotes] [text] NULL,
+	[StoreNotes] [text] NULL,
+ CONSTRAINT [PK_DeletedProductBatchHeader_1] PRIMARY KEY CLUSTERED 
+(
+	[SessionId] ASC
+) ON [PRIMARY]
+) ON [PRIMARY] TEXTIMAGE_ON [PRIMARY]
+");
+
+            // Detail lines of a deleted batch, grouped by session. On restore the start/end flags
+            // and label batch are reset.
+            db.Execute(@"
+CREATE TABLE [dbo].[DeletedProductBatchDetail](
+	[SessionId] [uniqueidentifier] NOT NULL,
+	[UPC] [char](13) NOT NULL,
+	[BatchId] [int] NOT NULL,
+	[BatchPriceMethod] [char](1) NULL,
+	[BatchDealQty] [smallint] NULL,
+	[BatchSpecialPrice] [smallmoney] NULL,
+	[BatchDealPrice] [smallmoney] NULL,
+	[BatchMultiPriceGroup] [smallint] NULL,
+	[Advertised] [bit] NOT NULL,
+	[CouponUPC] [char](13) NULL,
+	[PromoCode] [int] NULL,
+	[ForcePosValid] [int] NULL,
+	[HasStarted] [bit] NOT NULL,
+	[HasEnded] [bit] NOT NULL,
+	[LabelBatchId] [int] NULL
+) ON [PRIMARY]
+");
+
+            // Copies header, stores, details and log for one batch under a fresh NEWID session and
+            // returns that id as a result set. It only copies; the caller must save before
+            // deleting the live batch, or nothing is left to copy.
+            db.Execute(@"
+CREATE PROCEDURE PriceBatch_SaveForUndelete
+	@batchId INT,
+	@deleteUser VARCHAR(50),
+	@deleteSource VARCHAR(255)
+AS
+
+DECLARE @now DATETIME
+SET @now = GETDATE()
+
+DECLARE @sessionId UNIQUEIDENTIFIER
+SET @sessionId = NEWID()
+
+INSERT INTO DeletedProductBatchHeader SELECT
+	@sessionId
+	,@deleteUser
+	,@now
+	,@deleteSource
+	,pbh.BatchId
+	,pbh.StoreId
+	,pbh.ProductBatchTypeId
+	,pbh.StartDate
+	,pbh.EndDate
+	,pbh.Description
+	,pbh.Sent
+	,pbh.DateSent
+	,pbh.ShowInProcessItemUpdates
+	,pbh.IsReadOnly
+	,pbh.DateSentToRCP
+	,pbh.ReleasedTime
+	,pbh.CreateTime
+	,pbh.LastChangeTime
+	,pbh.AutoApplyOnTime
+	,pbh.AutoApplyOnSentTime
+	,pbh.AutoApplyOffTime
+	,pbh.AutoApplyOffSentTime
+	,pbh.HqNotes
+	,pbh.StoreNotes
+FROM
+	ProductBatchHeader pbh 
+WHERE
+	pbh.BatchId = @batchId
+
+
+INSERT INTO DeletedProductBatchStore SELECT
+	@sessionId
+	,BatchId
+	,StoreId
+FROM
+	ProductBatchStore pbs
+WHERE
+	pbs.BatchId = @batchId
+	
+INSERT INTO DeletedProductBatchDetail SELECT
+	@sessionId
+	,pbd.UPC
+	,pbd.BatchId
+	,pbd.BatchPriceMethod
+	,pbd.BatchDealQty
+	,pbd.BatchSpecialPrice
+	,pbd.BatchDealPrice
+	,pbd.BatchMultiPriceGroup
+	,pbd.Advertised
+	,pbd.CouponUPC
+	,pbd.PromoCode
+	,pbd.ForcePosValid
+	,pbd.HasStarted
+	,pbd.HasEnded
+	,pbd.LabelBatchId	
+FROM
+	ProductBatchDetail pbd
+WHERE
+	pbd.BatchId = @batchId
+
+INSERT INTO DeletedProductBatchLog SELECT
+	@sessionId
+	,pbl.RowId
+	,pbl.BatchId
+	,pbl.LogTime
+	,pbl.UserName
+	,pbl.Source
+	,pbl.Message
+FROM
+	ProductBatchLog pbl
+WHERE
+	pbl.BatchId = @batchId
+
+SELECT @sessionId
+");
+
+            // Builds a new batch from a saved session and returns the new id through both the
+            // output parameter and RETURN. Send and release fields are cleared so the batch goes
+            // out again; SCOPE_IDENTITY must be read straight after the header insert, before the
+            // other inserts. An unknown session inserts no header and leaves the id NULL.
+            db.Execute(@"
+CREATE PROCEDURE PriceBatch_Recover
+	@sessionId UNIQUEIDENTIFIER,
+	@recoverUser VARCHAR(50),
+	@recoverSource VARCHAR(255),
+	@newBatchId INT OUTPUT
+AS
+
+DECLARE @now DATETIME
+SET @now = GETDATE()
+
+INSERT INTO ProductBatchHeader (
+	StoreId
+	,ProductBatchTypeId
+	,StartDate
+	,EndDate
+	,Description
+	,Sent
+	,DateSent
+	,ShowInProcessItemUpdates
+	,IsReadOnly
+	,DateSentToRCP
+	,ReleasedTime
+	,CreateTime
+	,LastChangeTime
+	,AutoApplyOnTime
+	,AutoApplyOnSentTime
+	,AutoApplyOffTime
+	,AutoApplyOffSentTime
+	,HqNotes
+	,StoreNotes
+) SELECT
+	StoreId
+	,ProductBatchTypeId
+	,StartDate
+	,EndDate
+	,RTRIM(LTRIM(Description)) + ' (RECOVERED)'
+	,NULL -- Sent
+	,NULL -- DateSent
+	,NULL -- ShowInProcessItemUpdates
+	,IsReadOnly
+	,NULL -- DateSentToRCP
+	,NULL -- ReleasedTime
+	,CreateTime
+	,NULL -- LastChangeTime
+	,AutoApplyOnTime
+	,AutoApplyOnSentTime
+	,AutoApplyOffTime
+	,AutoApplyOffSentTime
+	,HqNotes
+	,StoreNotes
+FROM
+	DeletedProductBatchHeader dh
+WHERE
+	dh.SessionId = @sessionId
+
+SET @newBatchId = SCOPE_IDENTITY()
+
+INSERT INTO ProductBatchStore SELECT
+	@newBatchId
+	,ds.StoreId
+FROM
+	DeletedProductBatchStore ds
+WHERE
+	ds.SessionId = @sessionId
+
+INSERT INTO ProductBatchDetail SELECT
+	UPC
+	,@newBatchId
+	,BatchPriceMethod
+	,BatchDealQty
+	,BatchSpecialPrice
+	,BatchDealPrice
+	,BatchMultiPriceGroup
+	,Advertised
+	,CouponUPC
+	,PromoCode
+	,ForcePosValid
+	,0 -- HasStarted
+	,0 -- HasEnded
+	,NULL -- LabelBatchId
+FROM
+	DeletedProductBatchDetail dd
+WHERE
+	dd.SessionId = @sessionId
+	
+	
+DECLARE @deletedBatchId INT
+DEClARE @deletedBatchDescription VARCHAR(255)
+SELECT
+	@deletedBatchId = BatchId
+	,@deletedBatchDescription = Description
+FROM
+	DeletedProductBatchHeader dh 
+WHERE
+	dh.SessionId = @sessionId
+INSERT INTO ProductBatchLog (
+	BatchId
+	,LogTime
+	,UserName
+	,Source
+	,Message
+) SELECT 
+	@newBatchId
+	,@now
+	,@recoverUser
+	,@recoverSource,
+	'RECOVERED FROM DELETED BATCH #' + CAST(@deletedBatchId AS VARCHAR) + ': ' + @deletedBatchDescription
+	
+RETURN @newBatchId
+");
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using MigSharp;
+
+namespace DbUpdate.HQ
+{
+	/// <summary>
+	/// Replaces the detail query so each item also returns its net case cost, net unit cost and
+	/// percent change.
+	/// </summary>
+	[MigrationExport(ModuleName = "HQ", Tag = "AllowanceBatch_SelectDetailByBatchId: allow entry by net unit cost")]
+	class Migration151 : IMigration
+	{
+		/// <summary>
+		/// OtherAllowAmt adds up the allowances from other batches whose dates overlap this batch.
+		/// For example, a case cost of 24.00, an allowance of 2.00 and other allowances of 1.00
+		/// give a net case cost of 21.00; with a pack size of 12 the net unit cost is 1.75.
+		/// </summary>
+		public void Up(IDatabase db)
+		{
+			// @Staging starts every UPC at 0.00, so items without overlapping allowances still
+			// appear with a zero amount instead of being dropped by the inner join. A PackSize of
+			// 0 or NULL is treated as 1 to avoid dividing by zero.
+			db.Execute(@"
+ALTER  PROCEDURE [dbo].[AllowanceBatch_SelectDetailByBatchId]
+	@batchId INT
+AS
+
+DECLARE @innerBatchId INT
+SET @innerBatchId = @batchId
+
+--Aggregate all other allowance amounts
+DECLARE @AllowStart DATETIME
+DECLARE @AllowEnd DATETIME
+SELECT @AllowStart = AllowanceStartDate, @AllowEnd = AllowanceEndDate FROM AllowanceBatchHeader WHERE BatchId = @innerBatchId
+
+DECLARE @Staging TABLE(
+	Upc CHAR(13)
+	,OtherAllowAmt SMALLMONEY
+)
+INSERT INTO @Staging(Upc, OtherAllowAmt)
+SELECT DISTINCT UPC, 0.00 FROM AllowanceBatchDetail WHERE BatchId = @innerBatchId
+
+DECLARE @OtherAllows TABLE(
+	Upc CHAR(13)
+	,OtherAllowAmt SMALLMONEY
+)
+
+INSERT INTO @OtherAllows (Upc, OtherAllowAmt)
+SELECT 
+	abd.UPC
+	,ISNULL(SUM(abd.AllowanceAmount),0.00) AS ActiveAllow
+FROM AllowanceBatchDetail abd
+INNER JOIN AllowanceBatchHeader abh ON
+	abh.BatchId = abd.BatchId
+	AND abh.BatchId <> @innerBatchId
+	AND abh.AllowanceEndDate >= @AllowStart
+	AND abh.AllowanceStartDate <= @AllowEnd
+INNER JOIN 
+	(
+		SELECT DISTINCT t.UPC 
+		FROM AllowanceBatchDetail t 
+		WHERE t.BatchId = @innerBatchId
+	) AS u ON u.UPC = abd.UPC
+GROUP BY abd.UPC
+
+UPDATE s
+SET s.OtherAllowAmt = a.OtherAllowAmt
+FROM @Staging s
+INNER JOIN @OtherAllows a ON
+	a.Upc = s.Upc
+
+SELECT
+	abd.UPC
+	,abd.AllowanceAmount
+	,b.BrandName
+	,p.BrandItemDescription
+	,p.ProductSize
+	,p.ProductUOM
+	,sp.packagesize
+	,sp.productcost
+	,t.OtherAllowAmt
+	,ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS BaseUnitCost
+    ,ROUND(sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt,4) AS NetCaseCost
+	,ROUND((sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS NetUnitCost
+	,dbo.fn_CalcPercentChange(ROUND((sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4), ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4)) AS CostPctChange
+FROM 
+	AllowanceBatchDetail abd WITH (NOLOCK)
+INNER JOIN AllowanceBatchHeader abh WITH (NOLOCK, INDEX=0) ON
+	abh.batchid = abd.batchid
+INNER JOIN Product p WITH (NOLOCK) ON 
+	p.upc = abd.upc 
+INNER JOIN Brand b WITH (NOLOCK) ON
+	b.BrandId = p.BrandId
+INNER JOIN SupplierProduct sp ON
+	sp.supplierid = abh.supplierid
+	AND sp.upc = abd.upc
+INNER JOIN @Staging t ON
+	t.Upc = abd.UPC
+WHERE 
+	abd.batchid = @batchId
+");
+		}
+	}
+}

@@ -1,0 +1,384 @@
+using System;
+using MigSharp;
+
+namespace DbUpdate.HQ
+{
+	/// <summary>
+	/// ModuleName groups this migration with the other HQ migrations. The Tag is the text recorded
+	/// for it. MigSharp takes its ordering from the number at the end of the class name, so a later
+	/// change to these triggers needs a higher number to run after this one.
+	/// </summary>
+	[MigrationExport(ModuleName = "HQ", Tag = "Audit ProductStore.TaxF as OnlineShopping")]
+	internal class Migration175 : IMigration
+	{
+		/// <summary>
+		/// Up runs the two trigger definitions one after the other. Both use ALTER, so the
+		/// ProductStore triggers and the ProductAudit table must already exist when this migration
+		/// runs.
+		/// </summary>
+		public void Up(IDatabase db)
+		{
+			// TaxF is logged with Category 'Product' and FieldName 'OnlineShopping', while every
+			// other field uses 'Pos' and its own column name. Audit queries that look for
+			// FieldName 'TaxF' will not find rows written by this trigger. The update trigger
+			// keeps the same mapping, so insert and update rows for this flag line up.
+			var sql = @"ALTER TRIGGER [dbo].[ai_ProductStore]
+   ON [dbo].[ProductStore] 
+   AFTER INSERT
+AS 
+BEGIN
+
+IF dbo.fn_GetAuditMode() = 0 BEGIN
+	RETURN
+END
+
+SET NOCOUNT ON
+
+DECLARE @now DATETIME
+SET @now = GETDATE()
+
+-- MarkUpId (not used)
+
+-- DepositUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'DepositUPC', i.DepositUPC, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- CouponUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'CouponUPC', i.CouponUPC, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- QtyOnHand
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QtyOnHand', i.QtyOnHand, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- QtyOnOrder
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QtyOnOrder', i.QtyOnOrder, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- ReportingCode
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'ReportingCode', i.ReportingCode, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- InventoryCost
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'InventoryCost', CONVERT(VARCHAR, i.InventoryCost), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- FoodStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'FoodStamp', dbo.fn_FormatBitForAudit(i.FoodStamp), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TradingStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TradingStamp', dbo.fn_FormatBitForAudit(i.TradingStamp), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- WIC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WIC', dbo.fn_FormatBitForAudit(i.WIC), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxA
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxA', dbo.fn_FormatBitForAudit(i.TaxA), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxB
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxB', dbo.fn_FormatBitForAudit(i.TaxB), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxC', dbo.fn_FormatBitForAudit(i.TaxC), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxD
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxD', dbo.fn_FormatBitForAudit(i.TaxD), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxE
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxE', dbo.fn_FormatBitForAudit(i.TaxE), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxF
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Product', i.Upc, 'OnlineShopping', dbo.fn_FormatBitForAudit(i.TaxF), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- LabelSize
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelSize', i.LabelSize, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- POSValid
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'POSValid', dbo.fn_FormatBitForAudit(i.POSValid), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- LabelRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelRequestDate', i.LabelRequestDate, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- SignRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'SignRequestDate', i.SignRequestDate, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- QhpQualifiedHealthcareItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QhpQualifiedHealthcareItem', dbo.fn_FormatBitForAudit(i.QhpQualifiedHealthcareItem), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- RxPrescriptionItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'RxPrescriptionItem', dbo.fn_FormatBitForAudit(i.RxPrescriptionItem), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- WicCvv
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WicCvv', dbo.fn_FormatBitForAudit(i.WicCvv), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- NewItemReviewDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'NewItemReviewDate', i.NewItemReviewDate, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- LabelRequestUser
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelRequestUser', i.LabelRequestUser, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- SignRequestUser
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'SignRequestUser', i.SignRequestUser, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+SET NOCOUNT OFF
+
+END
+";
+			// SQL Server requires ALTER TRIGGER to be the first statement in its batch. That is
+			// why each trigger is sent in its own Execute call rather than joined into one script.
+			// The insert trigger is altered first. If the update ALTER then fails, the insert
+			// trigger already carries the new mapping and the update trigger does not.
+			db.Execute(sql);
+
+			// The update trigger compares each row's before (DELETED) and after (INSERTED) values
+			// by joining on Upc and StoreId. That pair has to identify one store-level row. If an
+			// update changes Upc or StoreId itself, the old and new rows no longer match, and no
+			// audit rows are written for that row at all. If the pair were not unique, each
+			// matching pair would write its own audit row, multiplying the entries.
+			sql = @"ALTER TRIGGER [dbo].[au_ProductStore]
+   ON [dbo].[ProductStore] 
+   AFTER UPDATE
+AS 
+BEGIN
+
+IF dbo.fn_GetAuditMode() = 0 BEGIN
+	RETURN
+END
+
+SET NOCOUNT ON
+
+DECLARE @now DateTime
+SET @now = GETDATE()
+
+-- MarkUpId (not used)
+
+-- DepositUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'DepositUPC', i.DepositUPC, d.DepositUPC, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.DepositUPC,'') <> ISNULL(i.DepositUPC,'') 
+
+-- CouponUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'CouponUPC', i.CouponUPC, d.CouponUPC, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.CouponUPC,'') <> ISNULL(i.CouponUPC,'') 
+
+-- QtyOnHand
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QtyOnHand', i.QtyOnHand, d.QtyOnHand, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.QtyOnHand,-1) <> ISNULL(i.QtyOnHand,-1) 
+
+-- QtyOnOrder
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QtyOnOrder', i.QtyOnOrder, d.QtyOnOrder, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.QtyOnOrder,-1) <> ISNULL(i.QtyOnOrder,-1) 
+
+-- ReportingCode
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'ReportingCode', i.ReportingCode, d.ReportingCode, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.ReportingCode,'') <> ISNULL(i.ReportingCode,'') 
+
+-- InventoryCost
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'InventoryCost', CONVERT(VARCHAR, i.InventoryCost), CONVERT(VARCHAR, d.InventoryCost), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.InventoryCost,-1) <> ISNULL(i.InventoryCost,-1) 
+
+-- FoodStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'FoodStamp', dbo.fn_FormatBitForAudit(i.FoodStamp), dbo.fn_FormatBitForAudit(d.FoodStamp), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.FoodStamp,0) <> ISNULL(i.FoodStamp,0) 
+
+-- TradingStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TradingStamp', dbo.fn_FormatBitForAudit(i.TradingStamp), dbo.fn_FormatBitForAudit(d.TradingStamp), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TradingStamp,0) <> ISNULL(i.TradingStamp,0) 
+
+-- WIC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WIC', dbo.fn_FormatBitForAudit(i.WIC), dbo.fn_FormatBitForAudit(d.WIC), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.WIC,0) <> ISNULL(i.WIC,0) 
+
+-- TaxA
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxA', dbo.fn_FormatBitForAudit(i.TaxA), dbo.fn_FormatBitForAudit(d.TaxA), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxA,0) <> ISNULL(i.TaxA,0) 
+
+-- TaxB
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxB', dbo.fn_FormatBitForAudit(i.TaxB), dbo.fn_FormatBitForAudit(d.TaxB), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxB,0) <> ISNULL(i.TaxB,0) 
+
+-- TaxC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxC', dbo.fn_FormatBitForAudit(i.TaxC), dbo.fn_FormatBitForAudit(d.TaxC), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxC,0) <> ISNULL(i.TaxC,0) 
+
+-- TaxD
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxD', dbo.fn_FormatBitForAudit(i.TaxD), dbo.fn_FormatBitForAudit(d.TaxD), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxD,0) <> ISNULL(i.TaxD,0) 
+
+-- TaxE
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxE', dbo.fn_FormatBitForAudit(i.TaxE), dbo.fn_FormatBitForAudit(d.TaxE), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxE,0) <> ISNULL(i.TaxE,0) 
+
+-- TaxF
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Product', i.Upc, 'OnlineShopping', dbo.fn_FormatBitForAudit(i.TaxF), dbo.fn_FormatBitForAudit(d.TaxF), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxF,0) <> ISNULL(i.TaxF,0) 
+
+-- LabelSize
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelSize', i.LabelSize, d.LabelSize, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.LabelSize,'') <> ISNULL(i.LabelSize,'') 
+
+-- POSValid
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'POSValid', dbo.fn_FormatBitForAudit(i.POSValid), dbo.fn_FormatBitForAudit(d.POSValid), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.POSValid,0) <> ISNULL(i.POSValid,0) 
+
+-- LabelRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelRequestDate', i.LabelRequestDate, d.LabelRequestDate, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.LabelRequestDate,'') <> ISNULL(i.LabelRequestDate,'') 
+
+-- SignRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'SignRequestDate', i.SignRequestDate, d.SignRequestDate, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.SignRequestDate,'') <> ISNULL(i.SignRequestDate,'') 
+
+-- QhpQualifiedHealthcareItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QhpQualifiedHealthcareItem', dbo.fn_FormatBitForAudit(i.QhpQualifiedHealthcareItem), dbo.fn_FormatBitForAudit(d.QhpQualifiedHealthcareItem), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.QhpQualifiedHealthcareItem,0) <> ISNULL(i.QhpQualifiedHealthcareItem,0) 
+
+-- RxPrescriptionItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'RxPrescriptionItem', dbo.fn_FormatBitForAudit(i.RxPrescriptionItem), dbo.fn_FormatBitForAudit(d.RxPrescriptionItem), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.RxPrescriptionItem,0) <> ISNULL(i.RxPrescriptionItem,0) 
+
+-- WicCvv
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WicCvv', dbo.fn_FormatBitForAudit(i.WicCvv), dbo.fn_FormatBitForAudit(d.WicCvv), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.WicCvv,0) <> ISNULL(i.WicCvv,0) 
+
+-- NewItemReviewDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'NewItemReviewDate', i.NewItemReviewDate, d.NewItemReviewDate, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.NewItemReviewDate,'') <> ISNULL(i.NewItemReviewDate,'') 
+
+-- LabelRequestUser
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelRequestUser', i.LabelRequestUser, d.LabelRequestUser, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.LabelRequestUser,'') <> ISNULL(i.LabelRequestUser,'') 
+
+-- SignRequestUser
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'SignRequestUser', i.SignRequestUser, d.SignRequestUser, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.SignRequestUser,'') <> ISNULL(i.SignRequestUser,'') 
+
+SET NOCOUNT OFF
+
+END
+";
+			// Once this batch succeeds, both triggers log TaxF under the new category and field
+			// name. Rows written before this migration keep the category and name they were stored
+			// with, so history for this flag can be split across two names.
+			db.Execute(sql);
+		}
+	}
+}

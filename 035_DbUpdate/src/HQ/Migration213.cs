@@ -1,0 +1,26 @@
+using MigSharp;
+
+namespace DbUpdate.HQ {
+    /// <summary>
+    /// The object altered is AllowanceBatch_SelectDetailByBatchId, whatever the tag says. The
+    /// procedure nets out the batch's own allowance plus the same supplier's other allowances for
+    /// each UPC. For a future batch it counts those active on the batch's start date. For an active
+    /// batch it counts those overlapping the batch and active today. An expired batch counts none,
+    /// so OtherAllowAmt stays 0. Percent change is net case cost against gross case cost. For
+    /// example, a cost of 24.00, an allowance of 2.00 and 1.00 of other allowances give a net case
+    /// of 21.00, and a pack of 12 gives a net unit of 1.7500. A zero or null pack size divides by
+    /// 1. A UPC with no SupplierProduct row for the batch supplier, or no brand, is dropped from
+    /// the result.
+    /// </summary>
+    [MigrationExport(ModuleName = "HQ", Tag = "AllowanceBatch_SelectDetailById calc %chg off case costs")]
+    internal class Migration213 : IMigration {
+        /// <summary>
+        /// The SQL is sent as one escaped string, so keep the \r\n and \t sequences valid when
+        /// editing it.
+        /// </summary>
+        public void Up(IDatabase db) {
+            
+            db.Execute("ALTER  PROCEDURE [dbo].[AllowanceBatch_SelectDetailByBatchId]\r\n\t@batchId INT\r\nAS\r\n\r\nDECLARE @innerBatchId INT\r\nSET @innerBatchId = @batchId\r\n\r\n--Aggregate all other allowance amounts\r\nDECLARE @AllowStart DATETIME\r\nDECLARE @AllowEnd DATETIME\r\nDECLARE @SuppId VARCHAR(15)\r\nSELECT @AllowStart = AllowanceStartDate, @AllowEnd = AllowanceEndDate, @SuppId = SupplierId FROM AllowanceBatchHeader WHERE BatchId = @innerBatchId\r\n\r\nDECLARE @Staging TABLE(\r\n\tUpc CHAR(13)\r\n\t,OtherAllowAmt SMALLMONEY\r\n)\r\nINSERT INTO @Staging(Upc, OtherAllowAmt)\r\nSELECT DISTINCT UPC, 0.00 FROM AllowanceBatchDetail WHERE BatchId = @innerBatchId\r\n\r\nDECLARE @OtherAllows TABLE(\r\n\tUpc CHAR(13)\r\n\t,OtherAllowAmt SMALLMONEY\r\n)\r\n\r\n--DO NOTHING WITH EXPIRED ALLOWANCES\r\nIF @AllowStart > dbo.fn_DateTimeToDateOnly(GETDATE()) BEGIN \r\n\t--FUTURE\r\n\tINSERT INTO @OtherAllows (Upc, OtherAllowAmt)\r\n\tSELECT \r\n\t\tabd.UPC\r\n\t\t,ISNULL(SUM(abd.AllowanceAmount),0.00) AS ActiveAllow\r\n\tFROM AllowanceBatchDetail abd\r\n\tINNER JOIN AllowanceBatchHeader abh ON\r\n\t\tabh.BatchId = abd.BatchId\r\n\t\tAND abh.BatchId <> @innerBatchId\r\n\t\t--Include ONLY same SupplierId\r\n\t\tAND abh.SupplierId = @SuppId\r\n\t\t--Include those [ACTIVE] on start date of batch being edited\r\n\t\tAND abh.AllowanceStartDate <= @AllowStart\r\n\t\tAND abh.AllowanceEndDate >= @AllowStart\r\n\tINNER JOIN \r\n\t\t(\r\n\t\t\tSELECT DISTINCT t.UPC \r\n\t\t\tFROM AllowanceBatchDetail t \r\n\t\t\tWHERE t.BatchId = @innerBatchId\r\n\t\t) AS u ON u.UPC = abd.UPC\r\n\tGROUP BY abd.UPC\r\nEND ELSE IF @AllowStart <= dbo.fn_DateTimeToDateOnly(GETDATE()) AND @AllowEnd >= dbo.fn_DateTimeToDateOnly(GETDATE())BEGIN \r\n\t--ACTIVE\r\n\tINSERT INTO @OtherAllows (Upc, OtherAllowAmt)\r\n\tSELECT\r\n\t\tabd.UPC\r\n\t\t,ISNULL(SUM(abd.AllowanceAmount),0.00) AS ActiveAllow\r\n\tFROM AllowanceBatchDetail abd\r\n\tINNER JOIN AllowanceBatchHeader abh ON\r\n\t\tabh.BatchId = abd.BatchId\r\n\t\tAND abh.BatchId <> @innerBatchId\r\n\t\t--Include ONLY same SupplierId\r\n\t\tAND abh.SupplierId = @SuppId\r\n\t\tAND abh.AllowanceEndDate >= @AllowStart\r\n\t\tAND abh.AllowanceStartDate <= @AllowEnd\r\n\t\t--Exclude anything expired\r\n\t\tAND abh.AllowanceEndDate >= dbo.fn_DateTimeToDateOnly(GETDATE())\r\n\t\t--Exclude anything future StartDate from current date\r\n\t\tAND abh.AllowanceStartDate <= dbo.fn_DateTimeToDateOnly(GETDATE())\r\n\tINNER JOIN \r\n\t\t(\r\n\t\t\tSELECT DISTINCT t.UPC \r\n\t\t\tFROM AllowanceBatchDetail t \r\n\t\t\tWHERE t.BatchId = @innerBatchId\r\n\t\t) AS u ON u.UPC = abd.UPC\r\n\tGROUP BY abd.UPC\r\nEND\r\n\r\nUPDATE s SET \r\n\ts.OtherAllowAmt = a.OtherAllowAmt\r\nFROM \r\n\t@Staging s\r\nINNER JOIN @OtherAllows a ON\r\n\ta.Upc = s.Upc\r\n\r\nSELECT\r\n\tabd.UPC\r\n\t,abd.AllowanceAmount\r\n\t,b.BrandName\r\n\t,p.BrandItemDescription\r\n\t,p.ProductSize\r\n\t,p.ProductUOM\r\n\t,sp.packagesize\r\n\t,sp.productcost\r\n\t,t.OtherAllowAmt\r\n\t,ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS BaseUnitCost\r\n    ,cast(sp.ProductCost as decimal(18,4)) - cast(abd.AllowanceAmount as decimal(18,4)) - t.OtherAllowAmt AS NetCaseCost\r\n\t,cast((cast(sp.ProductCost as decimal(18,4)) - cast(abd.AllowanceAmount as decimal(18,4)) - t.OtherAllowAmt) \r\n\t\t/ CASE WHEN isnull(sp.PackageSize,0) = 0 THEN 1.0000 ELSE cast(sp.PackageSize as decimal(18,4)) END as decimal(18,4)) AS NetUnitCost\r\n\t,dbo.fn_CalcPercentChange(sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt, sp.ProductCost) AS CostPctChange\r\nFROM \r\n\tAllowanceBatchDetail abd WITH (NOLOCK)\r\nINNER JOIN AllowanceBatchHeader abh WITH (NOLOCK, INDEX=0) ON\r\n\tabh.batchid = abd.batchid\r\nINNER JOIN Product p WITH (NOLOCK) ON \r\n\tp.upc = abd.upc \r\nINNER JOIN Brand b WITH (NOLOCK) ON\r\n\tb.BrandId = p.BrandId\r\nINNER JOIN SupplierProduct sp ON\r\n\tsp.supplierid = abh.supplierid\r\n\tAND sp.upc = abd.upc\r\nINNER JOIN @Staging t ON\r\n\tt.Upc = abd.UPC\r\nWHERE \r\n\tabd.batchid = @batchId");
+        }
+    }
+}

@@ -1,0 +1,350 @@
+using Dapper;
+using MigSharp;
+using System.Data.Common;
+using System.Data.SqlClient;
+
+namespace DbUpdate.SS
+{
+    /// <summary>
+    /// Replaces the whole procedure body, so every pricing rule has to be restated here. Batch rows
+    /// with a zero or NULL deal qty get a multiple of 1, so batch_price / batch_multiple never
+    /// divides by zero. For example, 0.00 at multiple 0 is read as 0.00 for 1.
+    /// </summary>
+    [MigrationExport(ModuleName = "SS", Tag = "Product_FindLowestPriceByUpc: assume multiple 1 in low price logic for item in batch at 0.00 when multiple is 0")]
+    class Migration282 : IMigration
+    {
+        /// <summary>
+        /// ALTER PROCEDURE assumes the procedure already exists. If it is missing, the statement
+        /// fails and this migration stops.
+        /// </summary>
+        public void Up(IDatabase db)
+        {
+            // Order matters inside the script. Zero batch prices are filled first from the lowest
+            // positive batch row, then from regular retail. The per-unit price is extended before
+            // any coupon step reads it. Each coupon rule only takes rows where handled IS NULL, so
+            // the first rule to match wins. The regular row is set to handled 0 early, so coupon
+            // logic skips it. Limit comes from coupon_deal_qty % 10 unless Register4680.User3 is
+            // 1. For example, a deal qty of 23 gives a limit of 3. A limit of 0 there would make
+            // the cents-off division fail. The percent-off codes carry the percent in the price:
+            // 985.00 means 5 * .1 = 50% of the unit price. Turkey buck (0.02) and meal deal (0.01)
+            // force their scan_price below any real price. Output parameters take the cheapest
+            // handled row. The result set also returns unhandled rows, ordered by scan_price, then
+            // limit, then handled descending.
+            string query = @"
+ALTER PROCEDURE [dbo].[Product_FindLowestPriceByUpc]
+	@upc CHAR(13)
+	,@storeId INT
+	,@noResultset BIT = 0
+	,@outLowPrice SMALLMONEY = NULL OUTPUT
+	,@outReceivingPrice SMALLMONEY = NULL OUTPUT
+	,@outLowPriceBatchId INT = NULL OUTPUT
+	,@outHandledMethod INT = NULL OUTPUT
+AS
+
+SET NOCOUNT ON
+
+CREATE TABLE #price (
+	reg_price_method CHAR(1),
+	reg_price SMALLMONEY,
+	reg_dealqty SMALLINT,
+	reg_unit_price SMALLMONEY,
+	batchid INT,
+	batch_price_method CHAR(1),
+	batch_price SMALLMONEY,
+	batch_multiple SMALLINT,
+	batch_promo_code SMALLINT,
+	batch_deal_price SMALLMONEY,
+	batch_multi_price_group TINYINT,
+	coupon_upc CHAR(13),
+	coupon_type CHAR(1),
+	coupon_price SMALLMONEY,
+	coupon_deal_qty SMALLINT,
+	advertized BIT,
+	limit INT,
+	price SMALLMONEY,
+	coupon_reduction_amount SMALLMONEY,
+	scan_price SMALLMONEY,
+	handled INT
+)
+
+-- regular retail
+INSERT INTO #price SELECT 
+	ppn.pricemethod,
+	ppn.price, 
+	ppn.dealqty,
+	ppn.price / CASE 
+		WHEN ppn.dealqty = 0 THEN 1
+		ELSE ppn.dealqty
+	END,
+	NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL,
+	999, NULL, NULL, NULL, NULL 
+FROM 
+	productprice ppn 
+WHERE 
+	pricetype='N' 
+	AND upc=@upc 
+	AND storeid = @storeId 
+
+-- active batches
+INSERT INTO #price SELECT
+	ppn.pricemethod,
+	ppn.price,
+	ppn.dealqty,
+	ppn.price / CASE 
+		WHEN ppn.dealqty = 0 THEN 1
+		ELSE ppn.dealqty
+	END,
+	pbd.batchid,
+	pbd.batchpricemethod,
+	pbd.batchspecialprice,
+	CASE 
+		WHEN ISNULL(pbd.batchdealqty, 0) = 0 THEN 1
+		ELSE pbd.batchdealqty
+	END,
+	ISNULL(pbd.promocode, 0),
+	pbd.batchdealprice,
+	ISNULL(pbd.batchmultipricegroup, 0),
+	coup_ppn.upc,
+	coup_ppn.pricemethod,
+	coup_ppn.price,
+	coup_ppn.dealqty,
+	coup_reg.advertized,
+	NULL, NULL, NULL, NULL, NULL
+FROM
+	productbatchdetail pbd
+INNER JOIN productprice ppn ON
+	ppn.upc = pbd.upc
+	AND ppn.pricetype='N'
+	AND ppn.storeid = @storeId
+LEFT OUTER JOIN productprice coup_ppn ON
+	coup_ppn.upc = pbd.couponupc
+	AND coup_ppn.pricetype='N'
+	AND coup_ppn.storeid = @storeId
+LEFT OUTER JOIN register4680 coup_reg ON
+	coup_reg.upc = pbd.couponupc
+	AND coup_reg.storeid = @storeId
+INNER JOIN productbatchheader pbh ON
+	pbh.batchid = pbd.batchid
+ 	AND CAST(CONVERT(varchar, pbh.startdate, 101) AS DATETIME) <= CAST(CONVERT(varchar, GETDATE(), 101) AS DATETIME)
+ 	AND CAST(CONVERT(varchar, pbh.enddate, 101) AS DATETIME) >= CAST(CONVERT(varchar, GETDATE(), 101) AS DATETIME)
+
+	AND pbh.ReleasedTime IS NOT NULL
+WHERE
+	pbd.upc = @upc
+
+-- TODO: throw error on coupon types B,C
+
+-- just need TO fill this out FOR the regular retail row
+UPDATE #price SET price = reg_price / CASE WHEN reg_dealqty = 0 THEN 1 ELSE reg_dealqty END WHERE batchid IS NULL
+UPDATE #price SET coupon_reduction_amount = 0 WHERE batchid IS NULL 
+UPDATE #price SET handled=0 WHERE batchid IS NULL
+
+-- replace zero batch retail with lowest batch price 
+SELECT TOP 1 * INTO #lowestBatchPrice FROM #price WHERE batchid IS NOT NULL AND batch_price > 0 ORDER BY batch_price / batch_multiple
+IF EXISTS(SELECT * FROM #lowestBatchPrice) BEGIN
+
+	UPDATE #price SET 
+		batch_price = (SELECT batch_price FROM #lowestBatchPrice),
+		batch_multiple = (SELECT batch_multiple FROM #lowestBatchPrice),
+		batch_price_method = (SELECT batch_price_method FROM #lowestBatchPrice)
+	WHERE 
+		batchid IS NOT NULL 
+		AND batch_price = 0
+
+END
+ 
+-- if there are still zero batch prices, replace zero batch price with regular retail
+UPDATE #price SET 
+	batch_price = reg_price,
+	batch_multiple = CASE WHEN ISNULL(reg_dealqty,0) = 0 THEN 1 ELSE reg_dealqty END,
+	batch_price_method = reg_price_method
+WHERE 
+	batchid IS NOT NULL 
+	AND batch_price = 0
+
+UPDATE #price SET batch_multiple = reg_dealqty WHERE batchid IS NOT NULL AND batch_multiple = 0
+
+-- extend batch_price, batch_multiple
+UPDATE #price SET price = batch_price / batch_multiple WHERE batchid IS NOT NULL AND batch_price_method IN ('A', 'B', 'C')
+UPDATE #price SET price = batch_deal_price WHERE batchid IS NOT NULL AND batch_price_method IN ('D', 'E')
+
+-- handle items in batches WITH no coupons attached
+UPDATE #price SET 
+	coupon_reduction_amount=0, 
+	scan_price=price,
+	handled = 1
+WHERE 
+	batchid IS NOT NULL 
+	AND coupon_upc IS NULL
+	AND batch_price_method IN ('A', 'B', 'C')
+
+-- isolate limit for coupons where User3=0 (rightmost char OF a 2-digit integer)
+UPDATE p SET 
+	limit = coupon_deal_qty % 10 
+FROM
+	#price p 
+INNER JOIN ProductPrice ppc ON
+	ppc.Upc = p.coupon_upc
+	AND ppc.PriceType ='N'
+	AND ppc.StoreId = @storeId
+INNER JOIN Register4680 reg ON
+	reg.Upc = p.coupon_upc
+	AND reg.StoreID = @storeId
+WHERE 
+	p.coupon_deal_qty IS NOT NULL
+	AND ISNULL(reg.User3, 0) = 0
+
+-- if coupon's User3 flag is on (Big Cpn Limit), limit=entire DealQty
+UPDATE p SET 
+	limit = coupon_deal_qty
+FROM
+	#price p 
+INNER JOIN ProductPrice ppc ON
+	ppc.Upc = p.coupon_upc
+	AND ppc.PriceType ='N'
+	AND ppc.StoreId = @storeId
+INNER JOIN Register4680 reg ON
+	reg.Upc = p.coupon_upc
+	AND reg.StoreID = @storeId
+WHERE 
+	p.coupon_deal_qty IS NOT NULL
+	AND ISNULL(reg.User3, 0) = 1
+
+-- calculate coupon_reduction_amount for %off promotions
+UPDATE #price SET 
+	coupon_reduction_amount = ((batch_price / batch_multiple) * ((coupon_price-980) * .1)), 
+	handled=2 
+WHERE coupon_type = 'E' AND coupon_price > 980.00 AND coupon_price < 990.00 AND handled IS NULL
+UPDATE #price SET 
+	coupon_reduction_amount = ((batch_price / batch_multiple) * ((coupon_price-990) * .1)), 
+	handled=3 
+WHERE coupon_type = 'E' AND coupon_price > 990.00 AND coupon_price < 999.01 AND handled IS NULL
+
+-- cents OFF
+UPDATE #price SET 
+	coupon_reduction_amount = coupon_price / limit, 
+	handled=4 
+WHERE coupon_type = 'A' AND coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
+
+-- cents OFF 'D' coupon
+UPDATE #price SET 
+	coupon_reduction_amount = coupon_price / limit, 
+	handled=12 
+WHERE coupon_type = 'D' AND  coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
+
+-- net price 
+UPDATE #price SET 
+	coupon_reduction_amount = price - coupon_price, 
+	handled = 5 
+WHERE coupon_type = 'E' AND coupon_price >= 0 AND limit = 1 AND handled IS NULL
+
+-- calculate the actual scanning price (apply coupon_reduction_amount)
+UPDATE #price SET 
+	scan_price = price - coupon_reduction_amount 
+	,price = price - coupon_reduction_amount
+WHERE handled IS NOT NULL
+
+-- BxGy
+UPDATE #price SET 
+	coupon_reduction_amount = price / limit, 
+	scan_price = price - (price / limit),
+	price = price - (price / limit),
+	handled=6 
+WHERE batchid IS NOT NULL AND coupon_type='E' AND coupon_price = 0 AND limit > 1 AND handled IS NULL
+
+-- qty/price (e.g. 2/$5)
+UPDATE #price SET 
+	coupon_reduction_amount = price - (coupon_price / limit), 
+	scan_price = coupon_price / limit,
+	price = coupon_price / limit,
+	handled = 7 
+WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price > reg_unit_price AND handled IS NULL
+
+-- turkey buck
+-- SET scan_price TO 0.02 TO make it beat ALL pricing schemes EXCEPT 'meal deal'
+UPDATE #price SET 
+	scan_price = 0.02, 
+	coupon_reduction_amount = price - 0.02, 
+	handled = 8 
+WHERE coupon_type = 'A' AND advertized = 1 AND handled IS NULL
+
+-- meal deal
+-- SET scan_price TO 0.01 TO make it beat ALL pricing schemes including 'turkey buck'
+UPDATE #price SET 
+	scan_price = 0.01, 
+	coupon_reduction_amount = price - (coupon_price / limit), 
+	handled = 9 
+WHERE coupon_type IN ('A', 'B', 'C', 'D') AND coupon_price = .01 AND handled IS NULL
+
+-- PM D, Reduced $ w/ Minimum Qty
+UPDATE #price SET 
+	scan_price = batch_deal_price
+	,handled = 10
+WHERE batch_price_method = 'D' AND ISNULL(coupon_upc,'') = ''
+
+-- PM E, Reduced $ w/ Limited Qty
+UPDATE #price SET 
+	scan_price = batch_deal_price
+	,handled = 11
+WHERE batch_price_method = 'E' AND ISNULL(coupon_upc,'') = ''
+
+-- net value with limit
+UPDATE #price SET 
+	coupon_reduction_amount = price - coupon_price, 
+	scan_price = coupon_price,
+	price = coupon_price ,
+	handled = 12 
+WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price <= reg_unit_price AND handled IS NULL
+
+	
+SET NOCOUNT OFF
+
+SELECT TOP 1 
+	@outLowPrice = scan_price
+	,@outReceivingPrice = price
+	,@outLowPriceBatchId = batchid
+	,@outHandledMethod = handled
+FROM
+	#price
+WHERE
+	handled IS NOT NULL
+ORDER BY 
+	scan_price
+
+IF @noResultset = 1 RETURN
+
+-- first row TO come back WHEN sorting 
+-- BY 'scan_price' ascending IS lowest price
+SELECT 
+	scan_price
+	,reg_price_method
+	,reg_price
+	,reg_dealqty
+	,reg_unit_price
+	,batchid
+	,batch_price_method
+	,batch_price
+	,batch_multiple
+	,batch_promo_code
+	,batch_deal_price
+	,batch_multi_price_group
+	,coupon_upc
+	,coupon_type
+	,coupon_price
+	,coupon_deal_qty
+	,advertized
+	,limit
+	,price
+	,coupon_reduction_amount
+	,handled
+FROM #price
+ORDER BY
+	scan_price ASC
+	,limit ASC
+	,handled DESC";
+            // Runs the script as one batch. The #price and #lowestBatchPrice temp tables live only
+            // for the duration of each call.
+            db.Execute(query);
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using MigSharp;
+using Dapper;
+using System.Data.SqlClient;
+using System.Linq;
+
+namespace DbUpdate.SS {
+    /// <summary>
+    /// Staging starts every UPC at 0.00, so UPCs with no other allowance keep a value instead of
+    /// NULL. This keeps NetCaseCost defined. PackageSize 0 or NULL divides by 1: a 12.00 case with
+    /// a 1.00 allowance and a 0.50 other allowance gives a net case cost of 10.50.
+    /// </summary>
+    [MigrationExport(ModuleName = ModuleNames.SS, Tag = "AllowanceBatch_SelectDetailByBatchId: edit logic to fetch Other Allow Amt on what is included/excluded")]
+	class Migration292 : IMigration {
+
+        /// <summary>
+        /// This is the same procedure without the supplier filter. Other allowances from every
+        /// supplier on the same UPC are summed into OtherAllowAmt. The date windows match: future
+        /// batches use their start date, active batches use overlap with today.
+        /// </summary>
+        public void Up(IDatabase db) {
+            db.Execute(
+ @"
+ALTER  PROCEDURE [dbo].[AllowanceBatch_SelectDetailByBatchId]
+	@batchId INT
+AS
+
+DECLARE @innerBatchId INT
+SET @innerBatchId = @batchId
+
+--Aggregate all other allowance amounts
+DECLARE @AllowStart DATETIME
+DECLARE @AllowEnd DATETIME
+SELECT @AllowStart = AllowanceStartDate, @AllowEnd = AllowanceEndDate FROM AllowanceBatchHeader WHERE BatchId = @innerBatchId
+
+DECLARE @Staging TABLE(
+	Upc CHAR(13)
+	,OtherAllowAmt SMALLMONEY
+)
+INSERT INTO @Staging(Upc, OtherAllowAmt)
+SELECT DISTINCT UPC, 0.00 FROM AllowanceBatchDetail WHERE BatchId = @innerBatchId
+
+DECLARE @OtherAllows TABLE(
+	Upc CHAR(13)
+	,OtherAllowAmt SMALLMONEY
+)
+
+--DO NOTHING WITH EXPIRED ALLOWANCES
+IF @AllowStart > dbo.fn_DateTimeToDateOnly(GETDATE()) BEGIN 
+	--FUTURE
+	INSERT INTO @OtherAllows (Upc, OtherAllowAmt)
+	SELECT 
+		abd.UPC
+		,ISNULL(SUM(abd.AllowanceAmount),0.00) AS ActiveAllow
+	FROM AllowanceBatchDetail abd
+	INNER JOIN AllowanceBatchHeader abh ON
+		abh.BatchId = abd.BatchId
+		AND abh.BatchId <> @innerBatchId
+		--Include those [ACTIVE] on start date of batch being edited
+		AND abh.AllowanceStartDate <= @AllowStart
+		AND abh.AllowanceEndDate >= @AllowStart
+	INNER JOIN 
+		(
+			SELECT DISTINCT t.UPC 
+			FROM AllowanceBatchDetail t 
+			WHERE t.BatchId = @innerBatchId
+		) AS u ON u.UPC = abd.UPC
+	GROUP BY abd.UPC
+END ELSE IF @AllowStart <= dbo.fn_DateTimeToDateOnly(GETDATE()) AND @AllowEnd >= dbo.fn_DateTimeToDateOnly(GETDATE())BEGIN 
+	--ACTIVE
+	INSERT INTO @OtherAllows (Upc, OtherAllowAmt)
+	SELECT
+		abd.UPC
+		,ISNULL(SUM(abd.AllowanceAmount),0.00) AS ActiveAllow
+	FROM AllowanceBatchDetail abd
+	INNER JOIN AllowanceBatchHeader abh ON
+		abh.BatchId = abd.BatchId
+		AND abh.BatchId <> @innerBatchId
+		AND abh.AllowanceEndDate >= @AllowStart
+		AND abh.AllowanceStartDate <= @AllowEnd
+		--Exclude anything expired
+		AND abh.AllowanceEndDate >= dbo.fn_DateTimeToDateOnly(GETDATE())
+		--Exclude anything future StartDate from current date
+		AND abh.AllowanceStartDate <= dbo.fn_DateTimeToDateOnly(GETDATE())
+	INNER JOIN 
+		(
+			SELECT DISTINCT t.UPC 
+			FROM AllowanceBatchDetail t 
+			WHERE t.BatchId = @innerBatchId
+		) AS u ON u.UPC = abd.UPC
+	GROUP BY abd.UPC
+END
+
+UPDATE s
+SET s.OtherAllowAmt = a.OtherAllowAmt
+FROM @Staging s
+INNER JOIN @OtherAllows a ON
+	a.Upc = s.Upc
+
+SELECT
+	abd.UPC
+	,abd.AllowanceAmount
+	,b.BrandName
+	,p.BrandItemDescription
+	,p.ProductSize
+	,p.ProductUOM
+	,sp.packagesize
+	,sp.productcost
+	,t.OtherAllowAmt
+	,ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS BaseUnitCost
+    ,ROUND(sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt,4) AS NetCaseCost
+	,ROUND((sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS NetUnitCost
+	,dbo.fn_CalcPercentChange(ROUND((sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4), ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4)) AS CostPctChange
+FROM 
+	AllowanceBatchDetail abd WITH (NOLOCK)
+INNER JOIN AllowanceBatchHeader abh WITH (NOLOCK, INDEX=0) ON
+	abh.batchid = abd.batchid
+INNER JOIN Product p WITH (NOLOCK) ON 
+	p.upc = abd.upc 
+INNER JOIN Brand b WITH (NOLOCK) ON
+	b.BrandId = p.BrandId
+INNER JOIN SupplierProduct sp ON
+	sp.supplierid = abh.supplierid
+	AND sp.upc = abd.upc
+INNER JOIN @Staging t ON
+	t.Upc = abd.UPC
+WHERE 
+	abd.batchid = @batchId
+"
+            );
+        }
+
+    }
+
+}

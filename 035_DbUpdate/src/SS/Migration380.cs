@@ -1,0 +1,383 @@
+using System;
+using MigSharp;
+
+namespace DbUpdate.SS
+{
+    [MigrationExport(ModuleName = "SS", Tag = "Tri-State Online Shopping Flag")]
+    internal class Migration380 : IMigration
+    {
+        /// <summary>
+        /// The steps run in order: the column change first, then the insert trigger, then the
+        /// update trigger. Each string goes to the database as one batch, because ALTER TRIGGER
+        /// must be the first statement in its batch and so cannot share a batch with the ALTER
+        /// TABLE.
+        /// </summary>
+        public void Up(IDatabase db)
+        {
+            // Make TaxF not null.
+            var s = "alter table ProductStore alter column TaxF int not null";
+            db.Execute(s);
+
+            // The insert trigger writes one ProductAudit row per audited field for every inserted
+            // row, with OldValue always NULL. Example: inserting 3 products writes 3 rows for each
+            // field block below. When fn_GetAuditMode() returns 0 the trigger returns before
+            // writing anything, so no audit rows are written at all in that mode.
+            s = @"ALTER TRIGGER [dbo].[ai_ProductStore]
+   ON [dbo].[ProductStore] 
+   AFTER INSERT
+AS 
+BEGIN
+
+IF dbo.fn_GetAuditMode() = 0 BEGIN
+	RETURN
+END
+
+SET NOCOUNT ON
+
+DECLARE @now DATETIME
+SET @now = GETDATE()
+
+-- MarkUpId (not used)
+
+-- DepositUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'DepositUPC', i.DepositUPC, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- CouponUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'CouponUPC', i.CouponUPC, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- QtyOnHand
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QtyOnHand', i.QtyOnHand, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- QtyOnOrder
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'AAV3-Age (19)', case isnull(i.QtyOnOrder,0) when 0 then 'No' else 'Yes' end, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- ReportingCode
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'ReportingCode', i.ReportingCode, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- InventoryCost
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'InventoryCost', CONVERT(VARCHAR, i.InventoryCost), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- FoodStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'FoodStamp', dbo.fn_FormatBitForAudit(i.FoodStamp), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TradingStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TradingStamp', dbo.fn_FormatBitForAudit(i.TradingStamp), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- WIC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WIC', dbo.fn_FormatBitForAudit(i.WIC), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxA
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxA', dbo.fn_FormatBitForAudit(i.TaxA), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxB
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxB', dbo.fn_FormatBitForAudit(i.TaxB), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxC', dbo.fn_FormatBitForAudit(i.TaxC), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxD
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxD', dbo.fn_FormatBitForAudit(i.TaxD), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxE
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxE', dbo.fn_FormatBitForAudit(i.TaxE), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- TaxF
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Product', i.Upc, 'OnlineShopping', 
+	case
+		when i.TaxF = 0 then 'No'
+		when i.TaxF = 1 then 'Yes If Mvmt'
+		when i.TaxF = 2 then 'Always'
+		END, 
+	NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- LabelSize
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelSize', i.LabelSize, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- POSValid
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'POSValid', dbo.fn_FormatBitForAudit(i.POSValid), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- LabelRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelRequestDate', i.LabelRequestDate, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- SignRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'SignRequestDate', i.SignRequestDate, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- QhpQualifiedHealthcareItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QhpQualifiedHealthcareItem', dbo.fn_FormatBitForAudit(i.QhpQualifiedHealthcareItem), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- RxPrescriptionItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'RxPrescriptionItem', dbo.fn_FormatBitForAudit(i.RxPrescriptionItem), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- WicCvv
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WicCvv', dbo.fn_FormatBitForAudit(i.WicCvv), NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+-- NewItemReviewDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Insert', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'NewItemReviewDate', i.NewItemReviewDate, NULL, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+
+SET NOCOUNT OFF
+
+END";
+            // From here on, every insert into ProductStore fires this trigger. A failure in any of
+            // its INSERT statements fails the triggering insert too, since an AFTER trigger runs
+            // inside the same transaction.
+            db.Execute(s);
+
+            // The update trigger writes one ProductAudit row per changed field per row, holding
+            // both the new and the old value. Rows in INSERTED and DELETED are paired on Upc and
+            // StoreId. If an update changes either key column, that row no longer finds its pair
+            // and is not audited. It also returns early when fn_GetAuditMode() returns 0.
+            s = @"ALTER TRIGGER [dbo].[au_ProductStore]
+   ON [dbo].[ProductStore] 
+   AFTER UPDATE
+AS 
+BEGIN
+
+IF dbo.fn_GetAuditMode() = 0 BEGIN
+	RETURN
+END
+
+SET NOCOUNT ON
+
+DECLARE @now DateTime
+SET @now = GETDATE()
+
+-- MarkUpId (not used)
+
+-- DepositUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'DepositUPC', i.DepositUPC, d.DepositUPC, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.DepositUPC,'') <> ISNULL(i.DepositUPC,'') 
+
+-- CouponUPC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'CouponUPC', i.CouponUPC, d.CouponUPC, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.CouponUPC,'') <> ISNULL(i.CouponUPC,'') 
+
+-- QtyOnHand
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QtyOnHand', i.QtyOnHand, d.QtyOnHand, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.QtyOnHand,-1) <> ISNULL(i.QtyOnHand,-1) 
+
+-- QtyOnOrder
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'AAV3-Age (19)'
+		,case isnull(i.QtyOnOrder,0) when 0 then 'No' else 'Yes' end
+		,case isnull(d.QtyOnOrder,0) when 0 then 'No' else 'Yes' end
+		,ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.QtyOnOrder,-1) <> ISNULL(i.QtyOnOrder,-1) 
+
+-- ReportingCode
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'ReportingCode', i.ReportingCode, d.ReportingCode, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.ReportingCode,'') <> ISNULL(i.ReportingCode,'') 
+
+-- InventoryCost
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'InventoryCost', CONVERT(VARCHAR, i.InventoryCost), CONVERT(VARCHAR, d.InventoryCost), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.InventoryCost,-1) <> ISNULL(i.InventoryCost,-1) 
+
+-- FoodStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'FoodStamp', dbo.fn_FormatBitForAudit(i.FoodStamp), dbo.fn_FormatBitForAudit(d.FoodStamp), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.FoodStamp,0) <> ISNULL(i.FoodStamp,0) 
+
+-- TradingStamp
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TradingStamp', dbo.fn_FormatBitForAudit(i.TradingStamp), dbo.fn_FormatBitForAudit(d.TradingStamp), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TradingStamp,0) <> ISNULL(i.TradingStamp,0) 
+
+-- WIC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WIC', dbo.fn_FormatBitForAudit(i.WIC), dbo.fn_FormatBitForAudit(d.WIC), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.WIC,0) <> ISNULL(i.WIC,0) 
+
+-- TaxA
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxA', dbo.fn_FormatBitForAudit(i.TaxA), dbo.fn_FormatBitForAudit(d.TaxA), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxA,0) <> ISNULL(i.TaxA,0) 
+
+-- TaxB
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxB', dbo.fn_FormatBitForAudit(i.TaxB), dbo.fn_FormatBitForAudit(d.TaxB), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxB,0) <> ISNULL(i.TaxB,0) 
+
+-- TaxC
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxC', dbo.fn_FormatBitForAudit(i.TaxC), dbo.fn_FormatBitForAudit(d.TaxC), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxC,0) <> ISNULL(i.TaxC,0) 
+
+-- TaxD
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxD', dbo.fn_FormatBitForAudit(i.TaxD), dbo.fn_FormatBitForAudit(d.TaxD), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxD,0) <> ISNULL(i.TaxD,0) 
+
+-- TaxE
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'TaxE', dbo.fn_FormatBitForAudit(i.TaxE), dbo.fn_FormatBitForAudit(d.TaxE), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxE,0) <> ISNULL(i.TaxE,0) 
+
+-- TaxF
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Product', i.Upc, 'OnlineShopping', 
+		case
+			when i.TaxF = 0 then 'No'
+			when i.TaxF = 1 then 'Yes If Mvmt'
+			when i.TaxF = 2 then 'Always'
+		end, 
+		case
+			when d.TaxF = 0 then 'No'
+			when d.TaxF = 1 then 'Yes If Mvmt'
+			when d.TaxF = 2 then 'Always'
+		end, 
+		ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.TaxF,0) <> ISNULL(i.TaxF,0) 
+
+-- LabelSize
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelSize', i.LabelSize, d.LabelSize, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.LabelSize,'') <> ISNULL(i.LabelSize,'') 
+
+-- POSValid
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'POSValid', dbo.fn_FormatBitForAudit(i.POSValid), dbo.fn_FormatBitForAudit(d.POSValid), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.POSValid,0) <> ISNULL(i.POSValid,0) 
+
+-- LabelRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'LabelRequestDate', i.LabelRequestDate, d.LabelRequestDate, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.LabelRequestDate,'') <> ISNULL(i.LabelRequestDate,'') 
+
+-- SignRequestDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'SignRequestDate', i.SignRequestDate, d.SignRequestDate, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.SignRequestDate,'') <> ISNULL(i.SignRequestDate,'') 
+
+-- QhpQualifiedHealthcareItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'QhpQualifiedHealthcareItem', dbo.fn_FormatBitForAudit(i.QhpQualifiedHealthcareItem), dbo.fn_FormatBitForAudit(d.QhpQualifiedHealthcareItem), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.QhpQualifiedHealthcareItem,0) <> ISNULL(i.QhpQualifiedHealthcareItem,0) 
+
+-- RxPrescriptionItem
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'RxPrescriptionItem', dbo.fn_FormatBitForAudit(i.RxPrescriptionItem), dbo.fn_FormatBitForAudit(d.RxPrescriptionItem), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.RxPrescriptionItem,0) <> ISNULL(i.RxPrescriptionItem,0) 
+
+-- WicCvv
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'WicCvv', dbo.fn_FormatBitForAudit(i.WicCvv), dbo.fn_FormatBitForAudit(d.WicCvv), ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.WicCvv,0) <> ISNULL(i.WicCvv,0) 
+
+-- NewItemReviewDate
+INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
+	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Pos', i.Upc, 'NewItemReviewDate', i.NewItemReviewDate, d.NewItemReviewDate, ai.ExtraInfo, i.StoreId 
+	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
+	WHERE ISNULL(d.NewItemReviewDate,'') <> ISNULL(i.NewItemReviewDate,'') 
+
+SET NOCOUNT OFF
+
+END";
+            // The trigger text logs TaxF under the field name 'OnlineShopping' with Category
+            // 'Product'. Its three states are shown as 'No' (0), 'Yes If Mvmt' (1) and 'Always'
+            // (2). Any other integer matches no CASE branch and is logged as NULL. Because TaxF is
+            // now NOT NULL, the ISNULL(...,0) in its WHERE clause never substitutes a value, so a
+            // change from 0 to 1 is logged as old 'No', new 'Yes If Mvmt'. QtyOnOrder is logged
+            // under the label 'AAV3-Age (19)' and shown only as 'Yes' or 'No'. Its WHERE clause
+            // compares raw values with -1 standing in for NULL, so a change from 2 to 5 writes a
+            // row whose old and new values are both 'Yes'. A change from NULL to 0 also writes a
+            // row, with both values 'No'. Bit fields treat NULL as 0, so NULL to 0 is not logged,
+            // and string and date fields treat NULL as ''.
+            db.Execute(s);
+        }
+    }
+}

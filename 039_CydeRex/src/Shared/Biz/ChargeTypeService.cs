@@ -1,0 +1,41 @@
+using System.Data;
+using WELVANIX.Framework;
+using Dapper;
+using Dapper.Contrib.Extensions;
+using CydeRex.Shared.Dal.HelperClasses;
+using CydeRex.Shared.Biz.Repositories;
+using CydeRex.Shared.Dal;
+using CydeRex.Shared.Dal.EntityClasses;
+using CydeRex.Shared.Dal.FactoryClasses;
+using CydeRex.Shared.Dal.DatabaseSpecific;
+
+namespace CydeRex.Shared.Biz
+{
+    /// <summary>
+    /// Service for charge types. It keeps its own connection setting rather than deriving from
+    /// SharedBizService.
+    /// </summary>
+    public class ChargeTypeService
+    {
+        public ConnectionType ConnectionType {
+            get { return _connectionType; }
+            set { _connectionType = value; }
+        }
+        private ConnectionType _connectionType = ConnectionType.CydeRexTest;
+
+        public ChargeTypeService()
+        {
+        }
+
+        public ChargeTypeService(ConnectionType connectionType)
+        {
+            _connectionType = connectionType;
+        }
+
+        public DataTable FindAll()
+        {
+            ISharedChargeTypeRepository repository = new ChargeTypeRepository();
+            return repository.FindAll();
+        }
+    }
+}

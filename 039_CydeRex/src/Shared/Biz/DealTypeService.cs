@@ -1,0 +1,43 @@
+using System.Data;
+using WELVANIX.Framework;
+using Dapper;
+using Dapper.Contrib.Extensions;
+using CydeRex.Shared.Dal.HelperClasses;
+using CydeRex.Shared.Biz.Repositories;
+using CydeRex.Shared.Dal;
+using CydeRex.Shared.Dal.EntityClasses;
+using CydeRex.Shared.Dal.FactoryClasses;
+using CydeRex.Shared.Dal.DatabaseSpecific;
+
+namespace CydeRex.Shared.Biz
+{
+    /// <summary>
+    /// Service for deal types. It keeps its own connection setting rather than deriving from
+    /// SharedBizService.
+    /// </summary>
+    public class DealTypeService
+    {
+        public ConnectionType ConnectionType {
+            get { return _connectionType; }
+            set { _connectionType = value; }
+        }
+        private ConnectionType _connectionType = ConnectionType.CydeRexTest;
+
+        public DealTypeService()
+        {
+        }
+
+        public DealTypeService(ConnectionType connectionType)
+        {
+            _connectionType = connectionType;
+        }
+
+        public DataTable FindAll()
+        {
+            // The repository is built without the connection type, so ConnectionType on this
+            // service has no effect on this lookup.
+            ISharedDealTypeRepository repository = new DealTypeRepository();
+            return repository.FindAll();
+        }
+    }
+}

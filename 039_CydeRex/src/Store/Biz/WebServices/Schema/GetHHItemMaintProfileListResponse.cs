@@ -1,0 +1,27 @@
+namespace CydeRex.Store.Biz.WebServices.Schema {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/Schema.xsd")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/Schema.xsd", IsNullable=false)]
+    public class GetHHItemMaintProfileListResponse {
+        
+        private HHItemMaintProfileHeaderDto[] profilesField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Profiles")]
+        public HHItemMaintProfileHeaderDto[] Profiles {
+            get {
+                return this.profilesField;
+            }
+            set {
+                this.profilesField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace CydeRex.Store.Biz.WebServices.Schema {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/Schema.xsd")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/Schema.xsd", IsNullable=false)]
+    public class GetOrderDetailResponse {
+        
+        private OrderDetailDto orderDetailField;
+        
+        private ResponseStatus statusField;
+        
+        /// <remarks/>
+        public OrderDetailDto OrderDetail {
+            get {
+                return this.orderDetailField;
+            }
+            set {
+                this.orderDetailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ResponseStatus Status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace CydeRex.Store.Biz.WebServices.Schema {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/Schema.xsd")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/Schema.xsd", IsNullable=false)]
+    public class HHItemMaintProfileHeaderDto {
+        
+        private int profileNumberField;
+        
+        private string profileNameField;
+        
+        /// <remarks/>
+        public int ProfileNumber {
+            get {
+                return this.profileNumberField;
+            }
+            set {
+                this.profileNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ProfileName {
+            get {
+                return this.profileNameField;
+            }
+            set {
+                this.profileNameField = value;
+            }
+        }
+    }
+}

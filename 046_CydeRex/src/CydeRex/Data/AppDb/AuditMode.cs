@@ -1,0 +1,13 @@
+namespace CydeRex.Data.AppDb
+{
+    /// <summary>
+    /// Off is 0, so an unset value turns auditing off.
+    /// </summary>
+    public enum AuditMode
+    {
+        Off,
+        LegacyOn,
+        Normal,
+        Detailed
+    }
+}

@@ -1,0 +1,14 @@
+namespace CydeRex
+{
+    /// <summary>
+    /// Values are implicit from 0; Sales is the default value.
+    /// </summary>
+    public enum DisplayMode
+    {
+        Sales,
+        CustomerCounts,
+        ItemCounts,
+        AvgCustomerSale,
+        AvgItemPrice
+    }
+}

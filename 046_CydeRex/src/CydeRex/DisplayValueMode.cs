@@ -1,0 +1,12 @@
+namespace CydeRex
+{
+    /// <summary>
+    /// Values are implicit from 0; Sales is the default value.
+    /// </summary>
+    public enum DisplayValueMode
+    {
+        Sales,
+        Items,
+        Customers
+    }
+}

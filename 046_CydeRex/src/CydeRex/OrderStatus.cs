@@ -1,0 +1,12 @@
+namespace CydeRex
+{
+    /// <summary>
+    /// Values are implicit: Open 0, Closed 1, Sent 2.
+    /// </summary>
+    public enum OrderStatus
+    {
+        Open,
+        Closed,
+        Sent
+    }
+}

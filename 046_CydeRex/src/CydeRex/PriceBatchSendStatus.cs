@@ -1,0 +1,12 @@
+namespace CydeRex
+{
+    /// <summary>
+    /// OkToSend is 0, so an unset value reads as ok to send.
+    /// </summary>
+    public enum PriceBatchSendStatus
+    {
+        OkToSend,
+        PasswordRequired,
+        BeforeStartDate
+    }
+}

@@ -1,0 +1,11 @@
+namespace CydeRex
+{
+    /// <summary>
+    /// Daily is 0 and the default; Weekly is 1.
+    /// </summary>
+    public enum WeekDisplayMode
+    {
+        Daily,
+        Weekly
+    }
+}

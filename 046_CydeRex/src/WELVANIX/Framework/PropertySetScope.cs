@@ -1,0 +1,12 @@
+namespace WELVANIX.Framework
+{
+    /// <summary>
+    /// Values are implicit from 0; User is the default value.
+    /// </summary>
+    public enum PropertySetScope
+    {
+        User,
+        System,
+        Group
+    }
+}

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using CydeRex.Shared.Dal;
+using CydeRex.Shared.Dal.FactoryClasses;
+using CydeRex.Shared.Dal.HelperClasses;
+
+
+namespace CydeRex.Shared.Dal.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: ProductBatchStore. </summary>
+	public class ProductBatchStoreRelations
+	{
+		/// <summary>CTor, this class doesn't define the contained relation objects as static members and is therefore not a singleton. The singleton business logic should be either provided single static classes for every entity type or all in one Relations class. </summary>
+		public ProductBatchStoreRelations()
+		{
+		}
+		
+		/// <summary>Gets all relations of the ProductBatchStoreEntity as a list of IEntityRelation objects.</summary>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			// Each call returns a new list that holds a new relation object.
+			List<IEntityRelation> relations = new List<IEntityRelation>();
+			relations.Add(this.ProductBatchHeaderEntityUsingBatchId);
+			return relations;
+		}
+		
+#pragma warning disable 1591	// Disable missing xml comment warnings
+		/// <summary>
+		/// Many store rows belong to one batch header, and they are matched by BatchId.
+		/// </summary>
+		public virtual IEntityRelation ProductBatchHeaderEntityUsingBatchId
+		{
+			get
+			{
+				// This is false because ProductBatchStore holds the foreign key.
+				// "ProductBatchHeader" is the name of the single-entity field.
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "ProductBatchHeader", false);
+				// The header's BatchId is the primary-key side and the store's BatchId is the
+				// foreign-key side. The order matters.
+				relation.AddEntityFieldPair(ProductBatchHeaderFields.BatchId, ProductBatchStoreFields.BatchId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchHeaderEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchStoreEntity", true);
+				return relation;
+			}
+		}
+		
+#pragma warning restore 1591
+
+		/// <summary>Gets a child subtype relation, otherwise null. Because entity inheritance can be more than 1 level of entities, it's possible that a member has to return true
+		/// because for example a sub-childsub class wanted to fetch the subtype so CreateRelations() provides a direct relation from a superclass to a childsubclass, and isn't just a member of
+		/// the childsubclass in the chain.</summary>
+		/// <param name="subTypeEntityName">Name of the sub type entity.</param>
+		/// <returns>Relation for one level deeper into the hierarchy towards entity with the subtype specified, or null if not found</returns>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// ProductBatchStore has no subtypes, so this is always null.
+			return null;
+		}
+		
+		/// <summary>Gets the superclass relation, or null if not found</summary>
+		/// <returns>IEntityRelation object which represents the superclass relation, or null if not found</returns>
+		public virtual IEntityRelation GetSuperTypeRelation()
+		{
+			// ProductBatchStore has no supertype, so this is always null.
+			return null;
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using CydeRex.Shared.Dal;
+using CydeRex.Shared.Dal.FactoryClasses;
+using CydeRex.Shared.Dal.HelperClasses;
+
+
+namespace CydeRex.Shared.Dal.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: ProductMarkup. </summary>
+	public class ProductMarkupRelations
+	{
+		/// <summary>CTor, this class doesn't define the contained relation objects as static members and is therefore not a singleton. The singleton business logic should be either provided single static classes for every entity type or all in one Relations class. </summary>
+		public ProductMarkupRelations()
+		{
+		}
+		
+		/// <summary>Gets all relations of the ProductMarkupEntity as a list of IEntityRelation objects.</summary>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			// Each call returns a new list that holds a new relation object.
+			List<IEntityRelation> relations = new List<IEntityRelation>();
+			relations.Add(this.SupplierProductEntityUsingMarkupId);
+			return relations;
+		}
+		
+#pragma warning disable 1591	// Disable missing xml comment warnings
+		/// <summary>
+		/// One markup is referenced by many supplier products through MarkupId.
+		/// </summary>
+		public virtual IEntityRelation SupplierProductEntityUsingMarkupId
+		{
+			get
+			{
+				// This is true because ProductMarkup is the primary-key side. "SupplierProduct" is
+				// the name of the mapped collection field.
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "SupplierProduct", true);
+				// The primary-key field comes first and the foreign-key field second. Swapping
+				// them would reverse the join.
+				relation.AddEntityFieldPair(ProductMarkupFields.MarkupId, SupplierProductFields.MarkupId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductMarkupEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SupplierProductEntity", false);
+				return relation;
+			}
+		}
+		
+#pragma warning restore 1591
+
+		/// <summary>Gets a child subtype relation, otherwise null. Because entity inheritance can be more than 1 level of entities, it's possible that a member has to return true
+		/// because for example a sub-childsub class wanted to fetch the subtype so CreateRelations() provides a direct relation from a superclass to a childsubclass, and isn't just a member of
+		/// the childsubclass in the chain.</summary>
+		/// <param name="subTypeEntityName">Name of the sub type entity.</param>
+		/// <returns>Relation for one level deeper into the hierarchy towards entity with the subtype specified, or null if not found</returns>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// ProductMarkup has no subtypes, so this is always null.
+			return null;
+		}
+		
+		/// <summary>Gets the superclass relation, or null if not found</summary>
+		/// <returns>IEntityRelation object which represents the superclass relation, or null if not found</returns>
+		public virtual IEntityRelation GetSuperTypeRelation()
+		{
+			// ProductMarkup has no supertype, so this is always null.
+			return null;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using QuabeRa.Activities.Common;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.AssignActivities {
+    /// <summary>
+    /// Assigns a String value. The behaviour comes from AssignTo, and only the display name is set
+    /// here.
+    /// </summary>
+    [Activity("Assign Value to String")]
+    public class AssignStringActivity : AssignTo<String> {
+        public AssignStringActivity() : base() {
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+        }
+    }
+}

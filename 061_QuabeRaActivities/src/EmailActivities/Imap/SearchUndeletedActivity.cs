@@ -1,0 +1,28 @@
+using System.Activities;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Proxies;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.EmailActivities.Imap
+{
+    /// <summary>
+    /// Adds the UNDELETED flag criterion to the shared filter in place.
+    /// </summary>
+    [Activity("Search Undelete")]
+    public sealed class SearchUndeletedActivity : NativeActivity
+    {
+        [RequiredArgument]
+        public InArgument<SearchFilter> Filter { get; set; }
+
+        public SearchUndeletedActivity()
+        {
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+        }
+
+        protected override void Execute(NativeActivityContext context)
+        {
+            // The filter is changed in place rather than copied, so the criterion stays on it.
+            Filter.Get(context).AddCriteria("UNDELETED");
+        }
+    }
+}

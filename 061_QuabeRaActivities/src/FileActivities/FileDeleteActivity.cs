@@ -1,0 +1,37 @@
+using System.Activities;
+using System.Activities.Presentation;
+using System.IO;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Proxies;
+using QuabeRa.Utils.Extensions.AttributeExtension;
+
+namespace QuabeRa.Activities.FileActivities
+{
+    [Activity("Delete File")]
+    [ActivityDesignerOptions(AllowDrillIn = false)]
+    public sealed class FileDeleteActivity : NativeActivity<bool>
+    {
+        [RequiredArgument]
+        public InArgument<FileItem> File { get; set; }
+
+        public FileDeleteActivity()
+        {
+            // The display name comes from the Activity attribute.
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+        }
+
+        /// <summary>
+        ///     Called when Execute is called on a wrapped leaf activity. Once the declared
+        ///     Context is populated (by wrapping the execution or otherwise) its logic can
+        ///     be executed.
+        /// </summary>
+        /// <param name="context"></param>
+        protected override void Execute(NativeActivityContext context)
+        {
+            var file = File.Get(context);
+
+            // The item's boolean becomes the result.
+            Result.Set(context, file.FileDelete());
+        }
+    }
+}

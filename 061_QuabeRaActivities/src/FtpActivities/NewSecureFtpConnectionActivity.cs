@@ -1,0 +1,52 @@
+using System.Activities;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Proxies;
+using QuabeRa.Utils.Extensions.AttributeExtension;
+
+namespace QuabeRa.Activities.FtpActivities
+{
+    [Activity("New Secure Ftp Connection")]
+    public sealed class NewSecureFtpConnectionActivity : NativeActivity<FtpItem>
+    {
+        [RequiredArgument]
+        public InArgument<string> Host { get; set; }
+
+        [RequiredArgument]
+        public InArgument<string> UserName { get; set; }
+
+        [RequiredArgument]
+        public InArgument<string> Password { get; set; }
+
+        public NewSecureFtpConnectionActivity()
+        {
+            // The designer label comes from the Activity attribute.
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+        }
+
+        /// <summary>
+        ///     Called when Execute is called on a wrapped leaf activity. Once the declared
+        ///     Context is populated (by wrapping the execution or otherwise) its logic can
+        ///     be executed.
+        /// </summary>
+        /// <param name="context"></param>
+        protected override void Execute(NativeActivityContext context)
+        {
+            var host = Host.Get(context);
+            var username = UserName.Get(context);
+            var password = Password.Get(context);
+
+            // This differs from the plain connection only in the two TLS flags; like that one, it
+            // opens nothing until Open Connection runs.
+            var item = new FtpItem
+            {
+                Host = host,
+                UserName = username,
+                Password = password,
+                Ssl = true,
+                AuthSsl = false
+            };
+
+            Result.Set(context, item);
+        }
+    }
+}

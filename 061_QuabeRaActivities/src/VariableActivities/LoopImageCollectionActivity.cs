@@ -1,0 +1,49 @@
+using System.Activities;
+using System.Drawing;
+using QuabeRa.Activities.Common;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Activities.Common.Variables;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.VariableActivities
+{
+    /// <summary>
+    /// Loops over an ImageCollection one entry at a time, handing each image to the loop body
+    /// through GetCurrentIndex.
+    /// </summary>
+    [Activity("Loop Image Collection")]
+    public sealed class LoopImageCollectionActivity : ForActivity<Image>
+    {
+        #region Arguments
+        /// <summary>
+        /// AReference to the Collection
+        /// </summary>
+        [RequiredArgument]
+        public InArgument<ImageCollection> Values { get; set; }
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public LoopImageCollectionActivity()
+        {
+            DisplayName = typeof(LoopImageCollectionActivity).GetAttribute<ActivityAttribute>().Name;
+        }
+
+        #endregion
+
+        /// <inheritdoc />
+        protected override void Execute(NativeActivityContext context)
+        {
+            // count is assigned before base.Execute is called, so whatever the base reads from it
+            // reflects the collection passed to this run. A null Values throws here.
+            var values = Values.Get(context); count = values.Count;
+            base.Execute(context);
+        }
+
+        /// <inheritdoc />
+        protected override Image GetCurrentIndex(NativeActivityContext context) => Values.Get(context)[currentIndex];
+    }
+}

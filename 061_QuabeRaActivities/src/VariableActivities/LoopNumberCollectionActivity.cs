@@ -1,0 +1,48 @@
+using System.Activities;
+using QuabeRa.Activities.Common;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Activities.Common.Variables;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.VariableActivities
+{
+    /// <summary>
+    /// Loops over a NumberCollection one entry at a time, handing each number to the loop body
+    /// through GetCurrentIndex.
+    /// </summary>
+    [Activity("Loop Number Collection")]
+    public sealed class LoopNumberCollectionActivity : ForActivity<int>
+    {
+        #region Arguments
+        /// <summary>
+        /// AReference to the Collection
+        /// </summary>
+        [RequiredArgument]
+        public InArgument<NumberCollection> Values { get; set; }
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public LoopNumberCollectionActivity()
+        {
+            DisplayName = typeof(LoopNumberCollectionActivity).GetAttribute<ActivityAttribute>().Name;
+        }
+
+        #endregion
+
+        /// <inheritdoc />
+        protected override void Execute(NativeActivityContext context)
+        {
+            // count is assigned before base.Execute is called, so whatever the base reads from it
+            // reflects the collection passed to this run. A null Values throws here.
+            var values = Values.Get(context); count = values.Count;
+            base.Execute(context);
+        }
+
+        /// <inheritdoc />
+        protected override int GetCurrentIndex(NativeActivityContext context) => Values.Get(context)[currentIndex];
+    }
+}

@@ -1,0 +1,33 @@
+using System.Activities;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Activities.Common.Variables;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.VariableActivities
+{
+    /// <summary>
+    /// Takes no arguments and creates a new, empty DecimalCollection on every run.
+    /// </summary>
+    [Activity("Create a Decimal Collection")]
+    public sealed class NewDecimalCollectionActivity : NativeActivity<DecimalCollection>
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public NewDecimalCollectionActivity()
+        {
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+        }
+
+        #endregion
+
+        /// <inheritdoc />
+        protected override void Execute(NativeActivityContext context)
+        {
+            // Each run creates its own instance, so two runs never share one collection.
+            Result.Set(context, new DecimalCollection());
+        }
+    }
+}

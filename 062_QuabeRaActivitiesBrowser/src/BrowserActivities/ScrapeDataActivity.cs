@@ -1,0 +1,172 @@
+using System;
+using System.Activities;
+using System.Activities.Expressions;
+using System.ComponentModel;
+using System.Linq;
+using QuabeRa.Activities.Common;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Automation.Browser;
+using QuabeRa.Automation.Browser.Elements;
+using QuabeRa.Automation.Browser.Interfaces;
+using QuabeRa.Automation.Core.Browser.Elements;
+using QuabeRa.Automation.Core.Browser.Helper;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.Browser.BrowserActivities
+{
+    /// <summary>
+    /// Works like the table scrape but reads rows with the CSS-based parser and shares a CancelFlag
+    /// with the steps inside it.
+    /// </summary>
+    [ActivityAttribute("Scrape Data Activity")]
+    public class ScrapeDataActivity : ElementActivities.ElementBaseActivity
+    {
+        public OutArgument<WebDataCollection> WebDataCollection { get; set; }
+        private CompletionCallback onChildComplete;
+        private IAutoBrowser browser;
+        private HtmlElementItem nextButton;
+        private Variable<bool> IsCancelledVariable { get; set; }
+        private Variable<HtmlElementItem> HtmlElementVariable { get; set; }
+        private WebDataCollection DataCollection { get; set; }
+        private CancelFlag cancelFlag = new CancelFlag();
+
+        public ScrapeDataActivity()
+        {
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+            // Created once in the constructor, not once per run, and rows from every page are
+            // added to it.
+            DataCollection = new WebDataCollection();
+            IsCancelledVariable = new Variable<bool>("IsCancelled");
+            HtmlElementVariable = new Variable<HtmlElementItem>("HtmlElement");
+
+            // Body's sequence declares IsCancelled and HtmlElement for its children. Its Condition
+            // tests whether IsCancelled equals true.
+            WebPageNextSequenceActivity sequence = new WebPageNextSequenceActivity
+            {
+                Variables =
+                {
+                    IsCancelledVariable,
+                    HtmlElementVariable
+                },
+                Condition = new Equal<bool, bool, bool>
+                {
+                    Left = IsCancelledVariable,
+                    Right = true
+                }
+            };
+
+            Body = new ActivityAction { Handler = sequence };
+        }
+
+        [DefaultValue(null)]
+        public ActivityAction Body { get; set; }
+
+        protected override void CacheMetadata(NativeActivityMetadata metadata)
+        {
+            // Body must be registered as a delegate, or scheduling it at run time fails.
+            metadata.AddDelegate(Body);
+            base.CacheMetadata(metadata);
+        }
+
+        /// <summary>
+        /// Adds the CancelFlag execution property under "CancelFlag" so child steps can reach it.
+        /// Adding a property with the same name twice in one scope throws.
+        /// </summary>
+        protected override void RunActivity(NativeActivityContext context)
+        {
+            browser = context.Properties.Find("Browser") as IAutoBrowser;
+            context.Properties.Add("CancelFlag", cancelFlag);
+            InternalExecute(context, null);
+        }
+
+        private CompletionCallback OnChildComplete
+        {
+            get
+            {
+                onChildComplete ??= GetStateAndExecute;
+                return onChildComplete;
+            }
+        }
+
+        protected override void Execute(NativeActivityContext context)
+        {
+            base.Execute(context);
+        }
+
+        /// <summary>
+        /// Marks the step canceled if cancellation was requested, the element is gone or its HTML
+        /// is empty. Otherwise it appends this page's CSS rows and runs Body.
+        /// </summary>
+        private void InternalExecute(NativeActivityContext context, ActivityInstance completedInstance)
+        {
+            HtmlElementItem element = GetElement();
+
+            if (context.IsCancellationRequested || element == null || element.GetHtml().IsNullOrEmpty())
+            {
+                context.MarkCanceled();
+                return;
+            }
+
+            HtmlElementVariable.Set(context, element);
+            var data = WebDataHelper.GetCssData(element.GetHtml(), Element.DataObject);
+            DataCollection.AddRange(data);
+
+            ScheduleAction(context); 
+        }
+
+        private void ScheduleAction(NativeActivityContext context)
+        {
+            context.ScheduleAction(Body, OnChildComplete);
+        }
+
+        /// <summary>
+        /// Runs after Body completes. On stop it cancels the children and publishes DataCollection.
+        /// Otherwise it scrapes again before clicking the next button.
+        /// </summary>
+        private void GetStateAndExecute(NativeActivityContext context, ActivityInstance completedInstance)
+        {
+            var html = Element.DataObject;
+
+            if (html != null)
+                nextButton = GetElement(html.NextButton.Id);
+
+            if (context.GetValue(IsCancelledVariable) || nextButton == null || !nextButton.IsEnabled())
+            {
+                context.CancelChildren();
+                context.SetValue(WebDataCollection, DataCollection);
+                return;
+            }
+
+            InternalExecute(context, completedInstance);
+            nextButton.Click();
+        }
+
+        /// <summary>
+        /// elementId only decides whether a lookup happens; the match is on ObjectId equal to Key.
+        /// The element is found through its frame when HtmlFrame is set, otherwise on the page.
+        /// Throws when nothing is found, including when elementId is null.
+        /// </summary>
+        protected override HtmlElementItem GetElement(string elementId)
+        {
+            IHtmlElement element = null;
+
+            if (elementId != null)
+                element = Script.HtmlElements.FirstOrDefault(c => c.ObjectId == Key);
+
+            HtmlElementItem foundElement = null;
+
+            if (element != null && element.HtmlFrame != null)
+            {
+                FrameItem foundFrame = Browser.GetFrame(element.HtmlFrame);
+                foundElement = Browser.GetFrameElement(foundFrame, element);
+            }
+            else if (element != null)
+                foundElement = Browser.GetPageElement(element);
+
+            if (foundElement == null)
+                throw new Exception("No Html Element Matching Criteria Was Found.");
+
+            return foundElement;
+        }
+    }
+}

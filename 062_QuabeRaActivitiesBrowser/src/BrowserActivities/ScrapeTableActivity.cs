@@ -1,0 +1,137 @@
+using System.Activities;
+using System.Activities.Expressions;
+using System.ComponentModel;
+using QuabeRa.Activities.Common;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Automation.Browser;
+using QuabeRa.Automation.Browser.Elements;
+using QuabeRa.Automation.Browser.Interfaces;
+using QuabeRa.Automation.Core.Browser.Elements;
+using QuabeRa.Automation.Core.Browser.Helper;
+using QuabeRa.Utils.Extensions;
+
+namespace QuabeRa.Activities.Browser.BrowserActivities
+{
+    /// <summary>
+    /// Scrapes a table one page at a time: read the rows, run Body, click the next-page button and
+    /// repeat. It stops when the button is missing or disabled or IsCancelled is true.
+    /// </summary>
+    [ActivityAttribute("Table Data Activity")]
+    public class ScrapeTableActivity : ElementActivities.ElementBaseActivity
+    {
+        public OutArgument<WebDataCollection> WebDataCollection { get; set; }
+        private CompletionCallback onChildComplete;
+        private IAutoBrowser browser;
+        private HtmlElementItem nextButton;
+        private Variable<bool> IsCancelledVariable { get; set; }
+        private Variable<HtmlElementItem> HtmlElementVariable { get; set; }
+        private WebDataCollection DataCollection { get; set; }
+
+        public ScrapeTableActivity()
+        {
+            DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
+            // Created once in the constructor, not once per run, and rows from every page are
+            // added to it.
+            DataCollection = new WebDataCollection();
+            IsCancelledVariable = new Variable<bool>("IsCancelled");
+            HtmlElementVariable = new Variable<HtmlElementItem>("HtmlElement");
+
+            // Body's sequence declares IsCancelled and HtmlElement so its children can read and
+            // set them. Its Condition tests whether IsCancelled equals true.
+            WebPageNextSequenceActivity sequence = new WebPageNextSequenceActivity
+            {
+                Variables =
+                {
+                    IsCancelledVariable,
+                    HtmlElementVariable
+                },
+                Condition = new Equal<bool, bool, bool>
+                {
+                    Left = IsCancelledVariable,
+                    Right = true
+                }
+            };
+
+            Body = new ActivityAction { Handler = sequence };
+        }
+
+        [DefaultValue(null)]
+        public ActivityAction Body { get; set; }
+
+        protected override void CacheMetadata(NativeActivityMetadata metadata)
+        {
+            // Body must be registered as a delegate, or scheduling it at run time fails.
+            metadata.AddDelegate(Body);
+            base.CacheMetadata(metadata);
+        }
+
+        protected override void RunActivity(NativeActivityContext context)
+        {
+            // Resets IsCancelled at the start of each run.
+            context.SetValue(IsCancelledVariable, false);
+            InternalExecute(context, null);
+        }
+
+        private CompletionCallback OnChildComplete
+        {
+            get
+            {
+                onChildComplete ??= GetStateAndExecute;
+                return onChildComplete;
+            }
+        }
+
+        protected override void Execute(NativeActivityContext context)
+        {
+            base.Execute(context);
+        }
+
+        /// <summary>
+        /// Marks the step canceled if cancellation was requested, the element is gone or its HTML
+        /// is empty. Otherwise it appends this page's rows and runs Body.
+        /// </summary>
+        private void InternalExecute(NativeActivityContext context, ActivityInstance completedInstance)
+        {
+            HtmlElementItem element = GetElement();
+
+            if (context.IsCancellationRequested || element == null || element.GetHtml().IsNullOrEmpty())
+            {
+                context.MarkCanceled();
+                return;
+            }
+
+            HtmlElementVariable.Set(context, element);
+            var data = WebDataHelper.GetTableData(element.GetHtml(), Element.DataObject);
+            DataCollection.AddRange(data);
+
+            ScheduleAction(context);
+        }
+
+        private void ScheduleAction(NativeActivityContext context)
+        {
+            context.ScheduleAction(Body, OnChildComplete);
+        }
+
+        /// <summary>
+        /// Runs after Body completes. On stop it cancels the children and publishes DataCollection.
+        /// Otherwise it scrapes again before clicking the next button.
+        /// </summary>
+        private void GetStateAndExecute(NativeActivityContext context, ActivityInstance completedInstance)
+        {
+            var html = Element.DataObject;
+
+            if (html != null)
+                nextButton = GetElement(html.NextButton.Id);
+
+            if (context.GetValue(IsCancelledVariable) || nextButton == null || !nextButton.IsEnabled())
+            {
+                context.CancelChildren();
+                context.SetValue(WebDataCollection, DataCollection);
+                return;
+            }
+
+            InternalExecute(context, completedInstance);
+            nextButton.Click();
+        }
+    }
+}

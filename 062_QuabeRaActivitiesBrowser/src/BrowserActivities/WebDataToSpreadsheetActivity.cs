@@ -1,0 +1,137 @@
+using System.Activities;
+using System.Drawing;
+using System.Linq;
+using QuabeRa.Activities.Common.Attributes;
+using QuabeRa.Activities.Spreadsheet;
+using QuabeRa.Automation.Core.Browser.Elements;
+using QuabeRa.Utils.Extensions;
+using QuabeRa.Utils.Helper;
+
+namespace QuabeRa.Activities.Browser.BrowserActivities
+{
+    /// <summary>
+    /// Builds a new sheet from scraped rows. It is sized from the first row's column count and the
+    /// total row count, so an empty collection throws on First.
+    /// </summary>
+    [ActivityAttribute("WebData To Spreadsheet")]
+    public class WebDataToSpreadsheetActivity : WebBaseActivity
+    {
+        [RequiredArgument]
+        public InArgument<WebDataCollection> Data { get; set; }
+        private OutArgument<SpreadsheetItem> Result { get; set; }
+
+        protected override void Execute(NativeActivityContext context)
+        {
+            base.Execute(context);
+
+            var dataCollection = Data.Get(context);
+            var spreadsheet = new SpreadsheetItem();
+
+            if (spreadsheet.GetColumnCount() == 0)
+            {
+                var firstColumn = dataCollection.First();
+                spreadsheet.AddColumn(0, firstColumn.Columns.Count());
+            }
+
+            if (spreadsheet.GetRowCount() == 0)
+                spreadsheet.AddRow(0, dataCollection.Count());
+
+            foreach (var dataRow in dataCollection)
+            {
+                var index = dataCollection.IndexOf(dataRow);
+                var webColumns = dataRow.Columns.OrderBy(c => c.SheetColumn);
+
+                // The loop stops at Count() - 1, so with 4 columns only indexes 0 to 2 are
+                // written. Each column is taken by its position in dataRow.Columns, not by the
+                // sorted order.
+                for (int i = 0; i < webColumns.Count() - 1; i++)
+                {
+                    var webColumn = dataRow.Columns[i];
+
+                    if (webColumn.PropertyType == Core.Enums.WebDataColumnType.Image)
+                    {
+                        string imageUrl = webColumn.Value.ToString();
+
+                        // A value without "http" is treated as relative and joined to the current
+                        // URL with one slash: "img/a.png" becomes CurrentUrl + "/img/a.png".
+                        if (!imageUrl.Contains("http"))
+                        {
+                            if (!imageUrl.StartsWith("/"))
+                                imageUrl = "/" + imageUrl;
+
+                            imageUrl = Browser.CurrentUrl + imageUrl;
+                        }
+
+                        if (imageUrl.IsNotNullOrEmpty())
+                        {
+                            Image image = ImageHelper.GetImageFromUrl(imageUrl);
+                            spreadsheet.SetCellValue(i, index, image);
+                        }
+                    }
+                    else
+                        spreadsheet.SetCellValue(i, index, webColumn.Value.ToString());
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Appends scraped rows to an existing sheet, adding one new row per data row.
+    /// </summary>
+    [ActivityAttribute("Add WebData To Spreadsheet")]
+    public class WebDataUpdateSpreadsheetActivity : WebBaseActivity
+    {
+        [RequiredArgument]
+        public InArgument<WebDataCollection> Data { get; set; }
+
+        [RequiredArgument]
+        public InArgument<SpreadsheetItem> Spreadsheet { get; set; }
+
+        protected override void Execute(NativeActivityContext context)
+        {
+            base.Execute(context);
+
+            var dataCollection = Data.Get(context);
+            var spreadsheet = Spreadsheet.Get(context);
+
+            foreach (var dataRow in dataCollection)
+            {
+                // Inserts a row at the last index and then writes into whatever index is now last.
+                spreadsheet.AddRow(spreadsheet.GetLastRowIndex());
+                var index = spreadsheet.GetLastRowIndex();
+
+                var webColumns = dataRow.Columns.OrderBy(c => c.SheetColumn);
+
+                // The loop stops at Count() - 1, so the last column is never written. Each column
+                // is taken by its position, not by the sorted order.
+                for (int i = 0; i < webColumns.Count() - 1; i++)
+                {
+                    var webColumn = dataRow.Columns[i];
+
+                    if (webColumn.PropertyType == Core.Enums.WebDataColumnType.Image)
+                    {
+                        string imageUrl = webColumn.Value.ToString();
+
+                        // A value without "http" is treated as relative and joined to the current
+                        // URL with a single slash.
+                        if (!imageUrl.Contains("http"))
+                        {
+                            if (!imageUrl.StartsWith("/"))
+                                imageUrl = "/" + imageUrl;
+
+                            imageUrl = Browser.CurrentUrl + imageUrl;
+                        }
+
+                        if (imageUrl.IsNotNullOrEmpty())
+                        {
+                            Image image = ImageHelper.GetImageFromUrl(imageUrl);
+                            spreadsheet.SetCellValue(i, index, image);
+                        }
+                    }
+                    else
+                        spreadsheet.SetCellValue(i, index, webColumn.Value.ToString());
+                }
+            }
+        }
+    }
+}

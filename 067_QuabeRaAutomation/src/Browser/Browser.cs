@@ -1,0 +1,320 @@
+using DevExpress.XtraEditors;
+using Microsoft.Playwright;
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using QuabeRa.Automation.Browser.Elements;
+using QuabeRa.Automation.Browser.Interfaces;
+using QuabeRa.Automation.Browser.Services;
+
+namespace QuabeRa.Automation.Browser
+{
+    /// <summary>
+    /// Visible browser; it forces headed mode before the shared setup runs.
+    /// </summary>
+    public class DesignerBrowser : Browser, IDesignerBrowser, IAutoBrowser
+    {
+        public override void Initialize()
+        {
+            RunHeadless = false;
+            base.Initialize();
+        }
+    }
+
+    /// <summary>
+    /// Hidden browser; it forces headless mode before the shared setup runs.
+    /// </summary>
+    public class HeadlessBrowser : Browser, IHeadlessBrowser, IAutoBrowser
+    {
+        public override void Initialize()
+        {
+            RunHeadless = true;
+            base.Initialize();
+        }
+    }
+
+    /// <summary>
+    /// Wraps a single Playwright Chromium page. Call Initialize before any other member, because
+    /// every call goes through the page it creates.
+    /// </summary>
+    public class Browser : IDisposable
+    {
+        IPlaywright playwright;
+        IBrowser browser;
+        IPage page;
+        string playWrightFolder = ".playwright";
+        /// <summary>
+        /// Relative path of the Chromium executable within the Playwright install folder.
+        /// </summary>
+        string chromeFolder = @"ms-playwright\chromium-1071\chrome-win\chrome.exe";
+
+        public BrowserProxy Proxy { get; set; }
+        public string UserAgent { get; set; }
+        public bool RunHeadless { get; set; }
+
+        public bool IsInitialized { get; protected set; }
+
+        /// <summary>
+        /// Blocks on each async Playwright step so that callers get a ready page when this returns.
+        /// </summary>
+        public virtual void Initialize()
+        {
+            try
+            {
+                
+                playwright = Playwright.CreateAsync().Result;
+                browser = playwright.Chromium.LaunchAsync(new BrowserTypeLaunchOptions()
+                {
+                    Headless = RunHeadless
+                }).Result;
+
+                var browserContextOptions = new BrowserNewPageOptions();
+                
+                // Lets injected scripts run on pages whose content security policy would otherwise
+                // block them.
+                browserContextOptions.BypassCSP = true;
+                
+                if (Proxy != null)
+                {
+                    browserContextOptions.Proxy = new Microsoft.Playwright.Proxy()
+                    {
+                        Server = Proxy.Server,
+                        Username = Proxy.Username,
+                        Password = Proxy.Password
+                    };
+                }
+
+                // Null keeps Playwright's default user agent.
+                if (UserAgent != null)
+                {
+                    browserContextOptions.UserAgent = UserAgent;
+                }
+
+                page = browser.NewPageAsync(browserContextOptions).Result;
+
+                page.FrameNavigated += Page_FrameNavigated;
+
+                IsInitialized = true;
+            }
+            catch (Exception ex)
+            {
+                // A missing browser executable triggers an offer to install Chromium; on OK it
+                // installs and then retries recursively. Any other failure, or a cancel, leaves
+                // IsInitialized false.
+                if (ex.InnerException.Message.Contains("Executable doesn't exist at") &&  XtraMessageBox.Show("Automation Needs To Install Chrome Files...", "Confirmation", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                {
+                    Program.Main(new string[] { "install", "chromium" });
+                    Initialize();
+                }                
+            }
+        }
+
+        public string CurrentUrl => page.Url;
+
+        public void GoToPage(string url)
+        {
+            var result = page.GotoAsync(url).Result;
+        }
+
+        public Task GoToPageAsync(string url)
+        {
+            return page.GotoAsync(url);
+        }
+
+        public void NavigateForward()
+        {
+            var result = page.GoForwardAsync().Result;
+        }
+
+        public Task NavigateForwardAsync()
+        {
+            return page.GoForwardAsync();
+        }
+
+        public void NavigateBackward()
+        {
+            var result = page.GoBackAsync().Result;
+        }
+
+        public Task NavigateBackwardAsync()
+        {
+            return page.GoBackAsync();
+        }
+
+        public void PageRefresh()
+        {
+            var result = page.ReloadAsync().Result;
+        }
+
+        public Task PageRefreshAsync()
+        {
+            return page.ReloadAsync();
+        }
+
+        public string GetSource()
+        {
+            return page.ContentAsync().Result;
+        }
+
+        public Task<string> GetSourceAsync()
+        {
+            return page.ContentAsync();
+        }
+
+        /// <summary>
+        /// Timeout is in milliseconds, as Playwright expects.
+        /// </summary>
+        public void WaitForTime(float timeout)
+        {
+            page.WaitForTimeoutAsync(timeout).Wait();
+        }
+
+        public Task WaitForTimeAsync(float timeout)
+        {
+            return page.WaitForTimeoutAsync(timeout);
+        }
+
+        public void TaskWaitForLoad()
+        {
+            page.WaitForLoadStateAsync(LoadState.Load).Wait();
+        }
+
+        public void RunJavascript(string script)
+        {
+            page.EvaluateAsync(script).Wait();
+        }
+
+        public Task RunJavascriptAsync(string script)
+        {
+            return page.EvaluateAsync(script);
+        }
+
+        public void SaveScreenShot(string path)
+        {
+            using (var stream = new MemoryStream(GetScreenShot()))
+            {
+                var image = Image.FromStream(stream);
+                image.Save(path);
+            }
+        }
+
+        public byte[] GetScreenShot()
+        {
+            return page.ScreenshotAsync().Result;
+        }
+
+        /// <summary>
+        /// The path argument is not used; only the bytes are returned.
+        /// </summary>
+        public Task<byte[]> GetScreenShotAsync(string path)
+        {
+            return page.ScreenshotAsync();
+        }
+
+        public HtmlElementItem GetPageElement(IHtmlElement criteria)
+        {
+            return LocatorService.GetElement(page, criteria);
+        }
+
+        public FrameItem GetFrame(IHtmlFrame criteria)
+        {
+            return LocatorService.GetFrame(page, criteria);
+        }
+
+        public HtmlElementItem GetFrameElement(FrameItem frame, IHtmlElement criteria)
+        {
+            return frame.GetElement(criteria);
+        }
+
+        public async Task<IElementHandle> WaitForElement(string selector)
+        {
+            return await page.WaitForSelectorAsync(selector); ;
+        }
+
+        /// <summary>
+        /// Each call adds another Dialog handler, and earlier handlers stay attached for the life
+        /// of the page.
+        /// </summary>
+        public void AlertConfirm()
+        {
+            page.Dialog += (_, dialog) => dialog.AcceptAsync().Wait();
+        }
+
+        public void AlertConfirmPromptText(string value)
+        {
+            page.Dialog += (_, dialog) => dialog.AcceptAsync(value).Wait();
+        }
+
+        /// <summary>
+        /// Fires the accept without waiting for it, so errors from it are not observed here.
+        /// </summary>
+        public void AlertConfirmAsync()
+        {
+            page.Dialog += (_, dialog) => dialog.AcceptAsync();
+        }
+
+        public void AlertConfirmPromptTextAsync(string value)
+        {
+            page.Dialog += (_, dialog) => dialog.AcceptAsync(value);
+        }
+
+        public void AlertCancel()
+        {
+            page.Dialog += (_, dialog) => dialog.DismissAsync().Wait();
+        }
+
+        public void AlertCancelAsync()
+        {
+            page.Dialog += (_, dialog) => dialog.DismissAsync();
+        }
+
+        private void Page_DOMContentLoaded(object sender, IPage e)
+        {
+            ScrollToBottom();
+        }
+
+        private void Page_FrameNavigated(object sender, IFrame e)
+        {
+
+        }
+
+        /// <summary>
+        /// Scrolls to the full document height so that content loaded lazily further down the page
+        /// is triggered.
+        /// </summary>
+        public void ScrollToBottom()
+        {
+            page.EvaluateAsync("window.scrollTo(0, document.documentElement.scrollHeight)").Wait();
+        }
+
+        public void Close()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Cleanup();
+        }
+
+        /// <summary>
+        /// Being async void, Dispose returns before the browser has closed, and exceptions cannot
+        /// be caught by the caller.
+        /// </summary>
+        private async void Cleanup()
+        {
+            if (browser != null)
+            {
+                await browser.DisposeAsync();
+            }
+
+            if (playwright != null)
+            {
+                playwright.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace QuabeRa.Automation.Browser.Elements
+{
+    /// <summary>
+    /// Proxy settings carried by IAutoBrowser.Proxy.
+    /// </summary>
+    public class BrowserProxy
+    {
+        public string Server { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace QuabeRa.Automation.Core.Browser.Services;
+
+internal class ScraperService
+{
+    public ScraperService()
+    {
+    }
+}

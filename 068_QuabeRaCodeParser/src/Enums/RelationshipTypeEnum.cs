@@ -1,0 +1,9 @@
+namespace QuabeRa.CodeParser.Enums
+{
+    public enum RelationshipTypeEnum
+    {
+        OneToOne,
+        OneToMany,
+        ManyToMany
+    }
+}

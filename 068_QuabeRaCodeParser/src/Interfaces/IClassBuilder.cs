@@ -1,0 +1,7 @@
+namespace QuabeRa.CodeParser.Interfaces
+{
+    public interface IClassBuilder
+    {
+        string GetClassCode();
+    }
+}

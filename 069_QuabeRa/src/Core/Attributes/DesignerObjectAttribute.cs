@@ -1,0 +1,15 @@
+using System;
+using QuabeRa.Core.Enums;
+
+namespace QuabeRa.Core.Attributes
+{
+    /// <summary>
+    /// Marker attribute with no data; only its presence matters.
+    /// </summary>
+    public class DesignerObjectAttribute : Attribute
+    {
+        public DesignerObjectAttribute()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace QuabeRa.Core.Interfaces
+{
+    /// <summary>
+    /// An object stored through a remote API session, keyed by a string id.
+    /// </summary>
+    public interface IApiObject
+    {
+        IApiSession Session { get; set; }
+        string GetId();
+        void SetId(string id);
+        bool IsNew();
+        void Clone(IApiObject obj);
+    }
+}

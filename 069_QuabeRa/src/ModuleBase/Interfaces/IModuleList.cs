@@ -1,0 +1,10 @@
+namespace QuabeRa.ModuleBase.Interfaces
+{
+    /// <summary>
+    /// Exposes the list view model of a module.
+    /// </summary>
+    public interface IModuleList
+    {
+        IModuleListViewModel ListViewModel { get; }
+    }
+}

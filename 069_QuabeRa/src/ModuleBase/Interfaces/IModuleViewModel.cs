@@ -1,0 +1,10 @@
+namespace QuabeRa.ModuleBase.Interfaces
+{
+    /// <summary>
+    /// Common contract: every module view model can save.
+    /// </summary>
+    public interface IModuleViewModel
+    {
+        void Save();
+    }
+}

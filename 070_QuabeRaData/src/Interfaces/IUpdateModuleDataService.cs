@@ -1,0 +1,9 @@
+using QuabeRa.Data.Services;
+
+namespace QuabeRa.Data.Interfaces
+{
+    public interface IUpdateModuleDataService
+    {
+        void UpdateDatabase(UpdateService service);
+    }
+}

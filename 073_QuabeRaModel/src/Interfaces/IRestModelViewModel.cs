@@ -1,0 +1,12 @@
+namespace QuabeRa.Model.Interfaces;
+
+/// <summary>
+/// Provides access to Rest ModelViewModel.
+/// </summary>
+public interface IRestModelViewModel : ISchemaViewModel
+{
+    /// <summary>
+    /// Shows the relationships of the REST schema.
+    /// </summary>
+    void ShowRelations();
+}

@@ -1,0 +1,8 @@
+namespace QuabeRa.ModuleBase.Interfaces
+{
+    public interface ITransitionService
+    {
+        void StartTransition();
+        void EndTransition();
+    }
+}

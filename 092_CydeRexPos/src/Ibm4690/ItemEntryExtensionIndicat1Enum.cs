@@ -1,0 +1,20 @@
+using System;
+
+namespace CydeRex.Pos.Ibm4690
+{
+    /// <summary>
+    /// Same values as the extension enum in CydeRex.Pos.Ace.Tlog; keep both in step.
+    /// </summary>
+    [Flags]
+    public enum ItemEntryExtensionIndicat1Enum : uint
+    {
+        CannotBeUsed = 0x00000080,
+        WeightKeyed = 0x00000040,
+        QuantityKeyed = 0x00000020,
+        TareCodeKeyed = 0x00000010,
+        WeightFromScale = 0x00000008,
+        QuantityRequired = 0x00000004,
+        QuantityThroughMergeConsecutiveIdenticalEntries = 0x00000002,
+        CouponEnlargedQuantity = 0x00000001
+    }
+}

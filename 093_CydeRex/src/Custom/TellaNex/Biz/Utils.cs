@@ -1,0 +1,124 @@
+using System.Data.SqlClient;
+using WELVANIX.Data;
+using CydeRex.TellaNex.Dal.DatabaseSpecific;
+
+namespace CydeRex.Custom.TellaNex.Biz
+{
+    /// <summary>
+    /// Static factory for database access; every adapter or connection it returns carries the
+    /// application name and is owned and disposed by the caller.
+    /// </summary>
+    public class Utils
+    {
+        private Utils()
+        {
+
+        }
+
+        public static DataAccessAdapter NewAdapter()
+        {
+            string connectString = ConnectionManager.AppendAppNameToConnectString(WELVANIX.Data.DataController.DefaultConnection.ConnectString);
+            var t = new DataAccessAdapter(connectString, false,
+                SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear, SqlHelper.ParseDatabaseFromConnectString(connectString));
+
+            // Keeping the connection open makes every call on this adapter share one connection
+            // until it is disposed.
+            t.KeepConnectionOpen =true;
+            t.OpenConnection();
+            // Applied after opening; the adapter uses it for the commands it runs, a 300-second
+            // limit.
+            t.CommandTimeOut = 300;
+            return t;
+        }
+
+        public static DataAccessAdapter NewAdapter(string connectString)
+        {
+            string cs = ConnectionManager.AppendAppNameToConnectString(connectString);
+            var t = new DataAccessAdapter(cs, false, SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear,
+                SqlHelper.ParseDatabaseFromConnectString(cs));
+
+	        t.KeepConnectionOpen = true;
+	        t.OpenConnection();
+	        t.CommandTimeOut = 300;
+	        return t;
+        }
+
+	    public static SqlConnection NewConnection()
+	    {
+	        string connectString = ConnectionManager.AppendAppNameToConnectString(WELVANIX.Data.DataController.DefaultConnection.ConnectString);
+            var t = new SqlConnection(connectString);
+	        return t;
+	    }
+
+	    public static SqlConnection NewConnection(string name)
+	    {
+	        // The name must exist in the connection profile.
+	        DataConnection x = DataController.ConnectionProfile.Connections[name];
+	        string connectString = ConnectionManager.AppendAppNameToConnectString(x.ConnectString);
+            var t = new SqlConnection(connectString);
+	        return t;
+	    }
+
+        /// <summary>
+        /// Maps a connection type to a profile entry; returns null for a type not listed, or for
+        /// Default when the licensed store type is none of Pos, Prem or Hq.
+        /// </summary>
+        private static DataConnection GetDataConnection(CydeRex.ConnectionType connType){
+    
+            DataConnection conn = null;
+              switch (connType)
+            {
+                case CydeRex.ConnectionType.Default:
+                      // Pos and Prem installations both read the store database; only Hq reads the
+                      // headquarters one.
+                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Pos)
+                        conn = DataController.ConnectionProfile.Connections["Store"];
+                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Prem)
+                        conn = DataController.ConnectionProfile.Connections["Store"];
+                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Hq)
+                        conn = DataController.ConnectionProfile.Connections["Hq"];
+                    break;
+                case CydeRex.ConnectionType.Store:
+                        conn = DataController.ConnectionProfile.Connections["Store"];
+                    break;
+                case CydeRex.ConnectionType.Dw:
+                         conn = DataController.ConnectionProfile.Connections["Dw"];
+                    break;
+            }
+
+            return conn;
+        }
+
+
+        public static DataAccessAdapter NewAdapter(CydeRex.ConnectionType connectionType)
+        {
+            // A null result here surfaces as a NullReferenceException on the next line.
+            DataConnection conn = GetDataConnection(connectionType);
+            
+            string connectString = ConnectionManager.AppendAppNameToConnectString(conn.ConnectString);
+            var t = new DataAccessAdapter(connectString, false,
+                SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear, SqlHelper.ParseDatabaseFromConnectString(connectString));
+
+            t.KeepConnectionOpen = true;
+            t.OpenConnection();
+            t.CommandTimeOut = 300;
+            return t;
+        }
+
+        public static SqlConnection NewConnection(CydeRex.ConnectionType connType)
+        {
+            DataConnection conn = GetDataConnection(connType);
+            string connectString = ConnectionManager.AppendAppNameToConnectString(conn.ConnectString);
+            // Opened here, so a bad connect string fails in this method rather than at first use.
+            SqlConnection con = new SqlConnection(connectString);
+            con.Open();
+            return con;
+
+        }
+
+       
+    }
+
+
+    
+}

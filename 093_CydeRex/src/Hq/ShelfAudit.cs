@@ -1,0 +1,15 @@
+namespace CydeRex.Hq
+{
+    using System.Windows.Forms;
+
+    using DevExpress.Utils;
+
+    using WELVANIX.Framework;
+    using WELVANIX.UI;
+    using WELVANIX.QueryHelper;
+    using WELVANIX.SystemHelper;
+
+    using CydeRex.Hq.Args;
+    using CydeRex.Shared;
+
+}

@@ -1,0 +1,11 @@
+using WELVANIX.Framework;
+
+namespace CydeRex.Shared.Args
+{
+    /// <summary>
+    /// Neither class in this file declares members beyond StartArgs.
+    /// </summary>
+    public class DwSalesAdjustmentStartArgs : StartArgs { }
+
+    public class DwSetupStargArgs : StartArgs { }
+}

@@ -1,0 +1,15 @@
+using WELVANIX.Framework;
+using WELVANIX.UI.ModuleRegistration;
+
+namespace WELVANIX.UI.Args
+{
+  /// <summary>
+  /// This adds nothing to StartArgs; only the type itself differs.
+  /// </summary>
+  public class LoginFormArgs : StartArgs
+  {
+    public LoginFormArgs()
+    {
+    }
+  }
+}

@@ -1,0 +1,11 @@
+namespace QuabeRa.Builder.Core.Interface
+{
+    /// <summary>
+    /// Both members take no arguments and return nothing.
+    /// </summary>
+    public interface IApplication
+    {
+        void TSModel();
+        void RestartSoftware();
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Win.Editors;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.Utils;
+
+namespace QuabeRa.Builder.Core.PropertyEditor
+{
+    public class CalculationDecimalEditor : DXPropertyEditor
+    {
+        public CalculationDecimalEditor(Type objectType, DictionaryNode info) : base(objectType, info) { }
+        protected override object CreateControlCore()
+        {
+            DevExpress.XtraEditors.TextEdit edit = new DevExpress.XtraEditors.TextEdit();
+
+            // Mask and display share the "d" pattern, the .NET whole-number specifier, so the
+            // edited and shown text agree.
+            edit.Properties.Mask.EditMask = "d";
+            edit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
+            edit.Properties.DisplayFormat.FormatString = "d";
+            
+            return edit;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace QuabeRa.Client.UI.Controllers
+{
+    partial class ViewOwnerRecordsController
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+        }
+    }
+}

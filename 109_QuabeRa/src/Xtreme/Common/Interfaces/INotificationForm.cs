@@ -1,0 +1,9 @@
+namespace QuabeRa.Xtreme.Common.Interfaces
+{
+    public class INotificationForm
+    {
+        public INotificationForm()
+        {
+        }
+    }
+}
