@@ -5,9 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using ValmeDor.Calc.AirCoolerParts;
 using ValmeDor.Calc.Entities;
-using ValmeDor.Calc.Entities.ValmeDorModel;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Extensions;
 using ValmeDor.Calc.Fabrication;
 
 namespace ValmeDor.Calc

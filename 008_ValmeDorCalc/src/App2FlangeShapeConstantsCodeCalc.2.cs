@@ -1,4 +1,3 @@
-using ValmeDor.Calc.Calculations.SPM;
 using ValmeDor.Calc.Enums;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,5 +1,3 @@
-using ValmeDor.Data.DataBase.APP2;
-using ValmeDor.Data.Enums.APP2_2025_SI;
 using System;
 
 namespace ValmeDor.Calc
@@ -33,7 +31,7 @@ namespace ValmeDor.Calc
 
             // IsThereNoHub is true only for a WithoutHub construction whose g1 equals g0, meaning
             // the wall has no taper.
-            bool? IsThereNoHub = CodeCalc.FlangeConstructionType == EnumFlangeConstructionType.WithoutHub && g1 == g0;
+            bool? IsThereNoHub = CodeCalc.IsWithoutHub && g1 == g0;
 
             // With no taper, the hub ratio is fixed at 2 rather than taken from h / h0. Otherwise
             // Xh is h / h0, which is null if either value is null.

@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
-using SharedTools.Web.MVC.Extensions;
 using System;
 
 namespace ValmeDor.Calc

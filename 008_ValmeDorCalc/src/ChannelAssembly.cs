@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.Materials;
 using ValmeDor.Calc.ShellTubeParts;
 using System;
 using System.Collections.Generic;

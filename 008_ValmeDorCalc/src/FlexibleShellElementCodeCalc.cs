@@ -1,9 +1,7 @@
 namespace ValmeDor.Calc
 {
     using ValmeDor.Calc.ShellTubeParts;
-    using ValmeDor.Calc.ShellTubeParts.Materials;
     using System.Linq;
-    using FormatExtensions = ValmeDor.Calc.Extensions.FormatExtensions;
 
 	public class FlexibleShellElementCodeCalc
     {

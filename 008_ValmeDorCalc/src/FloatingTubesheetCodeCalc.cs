@@ -1,7 +1,6 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
 using ValmeDor.Data;
-using ValmeDor.Data.BoltsFlanges;
 using System;
 using System.Collections.Generic;
 using System.Linq;

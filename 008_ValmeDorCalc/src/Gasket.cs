@@ -3,7 +3,6 @@ using System.Linq;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Calc.Standards;
 
 namespace ValmeDor.Calc
     {

@@ -151,6 +151,14 @@ namespace ValmeDor.Calc
 
         public virtual double? BundleWeightTotal { get; set; }
 
+        /// <summary>
+        /// The kind of exchanger in a few words, used to label summary lines such as freight.
+        /// </summary>
+        public virtual string ToShortString()
+        {
+            return "Heat Exchanger";
+        }
+
         public double? PurchasePriceTotal
         {
             get

@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Shared;
 using System;
 
 namespace ValmeDor.Calc

@@ -1,8 +1,6 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
 using ValmeDor.Data;
-using ValmeDor.Data.Entities.EntityComponents.Part;
-using ValmeDor.LicenseMonitor.Models;
 using System.Collections.Generic;
 using System.Linq;
 

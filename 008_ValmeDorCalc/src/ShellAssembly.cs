@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.Fabrication.Welds;
 using ValmeDor.Calc.ShellTubeParts;
 using ValmeDor.Data;
 using System;

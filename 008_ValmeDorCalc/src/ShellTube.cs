@@ -1,11 +1,8 @@
-using ValmeDor.Calc.Design;
-using ValmeDor.Calc.Design.ComponentTypes;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.Installation;
 using ValmeDor.Calc.Installation.ShellTubeInstallation;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Data.EntityFramework;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Calc.Helpers;
 using System.Xml.Serialization;
 
 namespace ValmeDor.Calc

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Data.Cost;
 
 namespace ValmeDor.Calc
 {

@@ -1,5 +1,4 @@
 using System;
-using ValmeDor.Data.Cost;
 using ValmeDor.Calc.ShellTubeParts;
 
 namespace ValmeDor.Calc

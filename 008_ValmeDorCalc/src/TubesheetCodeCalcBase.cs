@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Interfaces;
 using ValmeDor.Calc.ShellTubeParts;
 using ValmeDor.Data;
 using System;

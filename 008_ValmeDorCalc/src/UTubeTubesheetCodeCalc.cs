@@ -1,7 +1,5 @@
 using ValmeDor.Calc;
-using ValmeDor.Calc.Built_In;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Supports;
 using ValmeDor.Calc.ShellTubeParts;
 using System;
 using System.Collections.Generic;

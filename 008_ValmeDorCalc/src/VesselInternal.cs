@@ -1,4 +1,3 @@
-using ValmeDor.Data.Cost;
 using ValmeDor.Calc.ShellTubeParts;
 
 namespace ValmeDor.Calc

@@ -1,4 +1,3 @@
-using ValmeDor.Calc.Helpers;
 
 namespace ValmeDor.Calc
 {

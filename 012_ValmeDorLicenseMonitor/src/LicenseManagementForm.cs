@@ -54,7 +54,7 @@ namespace ValmeDor.LicenseMonitor
             gridControl1.DataSource = new System.Collections.Generic.List<ILicenseStatus>
             {
                 licenseManager.ObdaVexHaspLicenseKey,
-                licenseManager.HtriHaspLicenseKey,
+                licenseManager.EvvotixHaspLicenseKey,
                 licenseManager.CloudLicense
             };
 

@@ -69,7 +69,7 @@ namespace ValmeDor.LicenseMonitor
 			
         }
 
-		public async Task InitializeCloudLicenseAsync(System.Threading.CancellationToken ct)
+		public async Task InitializeCloudLicenseAsync(System.Threading.CancellationToken ct = default)
 		{
             
             // The cloud state is read first so a session that already holds a lease is not asked
@@ -133,7 +133,7 @@ namespace ValmeDor.LicenseMonitor
         /// <summary>
         /// Cloud + detailed Sentinel refresh for user initiated status actions.
         /// </summary>
-        public async Task<bool> IsLicenseAvailableAsync(CancellationToken ct)
+        public async Task<bool> IsLicenseAvailableAsync(CancellationToken ct = default)
         {
             RefreshSentinelDetailed();
             await RefreshCloudLicenseStatusAsync(ct).ConfigureAwait(false);
@@ -220,7 +220,7 @@ namespace ValmeDor.LicenseMonitor
         }
 
 
-        public async Task RefreshCloudLicenseStatusAsync(System.Threading.CancellationToken ct)
+        public async Task RefreshCloudLicenseStatusAsync(System.Threading.CancellationToken ct = default)
         {
             Logger.Info("Refreshing cloud license status.");
             var state = await _cloudSessionManager.GetStateAsync(ct).ConfigureAwait(false);
@@ -245,7 +245,7 @@ namespace ValmeDor.LicenseMonitor
 			return state.HasLicense;
         }
 
-        public async Task<LoginResult> LoginCloudAsync(CancellationToken ct)
+        public async Task<LoginResult> LoginCloudAsync(CancellationToken ct = default)
         {
             Logger.Info("Starting cloud login.");
             var result = await _cloudSessionManager.LoginAsync(ct).ConfigureAwait(false);
@@ -269,7 +269,7 @@ namespace ValmeDor.LicenseMonitor
             return result;
         }
 
-        public async Task LogoutCloudAsync(CancellationToken ct)
+        public async Task LogoutCloudAsync(CancellationToken ct = default)
         {
             Logger.Info("Logging out cloud license.");
             await _cloudSessionManager.LogoutAsync(ct).ConfigureAwait(false);

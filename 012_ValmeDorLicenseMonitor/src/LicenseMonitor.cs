@@ -134,7 +134,7 @@ namespace ValmeDor.LicenseMonitor
                     case CloudSessionSource.Online:
                         return "Online";
 
-                    case CloudSessionSource.OfflineGracePeriod:
+                    case CloudSessionSource.Offline:
                         return "Offline";
 
                     default:

@@ -17,7 +17,7 @@ namespace ValmeDor.Units
         /// <param name="uom">System of measures</param>
         /// <param name="currency">Currency</param>
         /// <param name="convertValues">Convert values</param>
-        public UnitConversionArgs(UomSystem uom, Currency currency, bool convertValues)
+        public UnitConversionArgs(UomSystem uom, Currency currency, bool convertValues = true)
         {
             // All three values are read-only after construction, so one instance describes a
             // single switch of measurement system and currency.

@@ -47,7 +47,7 @@ namespace ValmeDor.Units
             return replace;
         }
 
-        public UnitOfMeasure(string displayText, string description, UomSystem uomSystem, UomGroup uomGroup, double a, double b, Currency currency = null)
+        public UnitOfMeasure(string displayText, string description, UomSystem uomSystem, UomGroup uomGroup, double a = 1.0, double b = 0.0, Currency currency = null)
         {
             UomSystemList = new List<UomSystem>() { uomSystem };
             UomGroup = uomGroup;
@@ -58,7 +58,7 @@ namespace ValmeDor.Units
             Currency = currency;
         }
 
-        public UnitOfMeasure(string displayText, string description, UomGroup uomGroup, double a, double b, Currency currency = null)
+        public UnitOfMeasure(string displayText, string description, UomGroup uomGroup, double a = 1.0, double b = 0.0, Currency currency = null)
         {
             UomSystemList = new List<UomSystem>();
             UomGroup = uomGroup;
@@ -72,7 +72,7 @@ namespace ValmeDor.Units
         /// <summary>
         /// The given list is copied, so later changes to the caller's list do not reach this unit.
         /// </summary>
-        public UnitOfMeasure(string displayText, string descrption, List<UomSystem> uomSystemList, UomGroup uomGroup, double a, double b, Currency currency = null)
+        public UnitOfMeasure(string displayText, string descrption, List<UomSystem> uomSystemList, UomGroup uomGroup, double a = 1.0, double b = 0.0, Currency currency = null)
         {
             UomSystemList = new List<UomSystem>();
             foreach (var item in uomSystemList)

@@ -30,7 +30,7 @@ namespace ValmeDor.Units
         public IEnumerable<object> LinkedObjects { get; set; }
         public IEnumerable<string> LinkedPropertyNames { get; set; } = new string[] { };
 
-        public UomController(UomGroup uomGroup, string[] linkedPropertyNames)
+        public UomController(UomGroup uomGroup, params string[] linkedPropertyNames)
         {
             // Every controller starts in the first US unit of its group; First throws if the
             // repository has no such unit.
@@ -58,6 +58,10 @@ namespace ValmeDor.Units
             _usUnitsDropDownItems = usUnitsDropDownItems.ToList();
             UnitOfMeasure = UomRepository.US_Units.First(x => x.UomGroup == uomGroup);
             LinkedPropertyNames = linkedPropertyNames;
+        }
+        public UomController(UomGroup uomGroup, string linkedPropertyName1, string linkedPropertyName2, List<double> ddl)
+            : this(uomGroup, new[] { linkedPropertyName1, linkedPropertyName2 }, ddl)
+        {
         }
         public UomController() { }
 

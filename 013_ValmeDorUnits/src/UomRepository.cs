@@ -64,7 +64,7 @@ namespace ValmeDor.Units
 
                 //Temperature
                 new UnitOfMeasure("°F", "", US, UomGroup.Temperature, 5.0/9.0, 255.3722),
-                new UnitOfMeasure("°C", "", new List<UomSystem>() { SI, MKH }, UomGroup.Temperature, 1.0, 273.16),
+                new UnitOfMeasure("°C", "", new List<UomSystem>() { SI, MKH }, UomGroup.Temperature, 1.0, 273.15),
 
                 new UnitOfMeasure("°F", "", US, UomGroup.Temp_Difference, 5.0/9.0),
                 new UnitOfMeasure("°C", "", new List<UomSystem>() { SI, MKH }, UomGroup.Temp_Difference, 1.0),
@@ -380,6 +380,16 @@ namespace ValmeDor.Units
 
                 new UnitOfMeasure("mm/mm", "", new List<UomSystem>() { SI, MKH }, UomGroup.slope, 1),
                 new UnitOfMeasure("in/in", "", US, UomGroup.slope, 1),
+
+                // Quantities and emission factors of fuels given as gas at standard conditions or as liquid
+                new UnitOfMeasure("scf", "standard cubic foot", US, UomGroup.StandardVolume, 0.02831685),
+                new UnitOfMeasure("Sm³", "standard cubic meter", new List<UomSystem>() { SI, MKH }, UomGroup.StandardVolume, 1.0),
+                new UnitOfMeasure("gal", "US gallon", US, UomGroup.LiquidVolume, 0.003785412),
+                new UnitOfMeasure("L", "liter", new List<UomSystem>() { SI, MKH }, UomGroup.LiquidVolume, 0.001),
+                new UnitOfMeasure("lb-CO2e/scf", "", US, UomGroup.EmissionsPerStandardVolume, 16.01846),
+                new UnitOfMeasure("kg-CO2e/Sm³", "", new List<UomSystem>() { SI, MKH }, UomGroup.EmissionsPerStandardVolume),
+                new UnitOfMeasure("lb-CO2e/gal", "", US, UomGroup.EmissionsPerLiquidVolume, 119.8264),
+                new UnitOfMeasure("kg-CO2e/L", "", new List<UomSystem>() { SI, MKH }, UomGroup.EmissionsPerLiquidVolume, 1000.0),
 
             };
             #endregion

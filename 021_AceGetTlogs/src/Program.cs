@@ -45,7 +45,7 @@ namespace AceGetTlogs
                         Protocol.Sftp
                         );
                     break;
-                case StoreType.StandaloneRetail:
+                case StoreType.StandAloneStore:
                     string sftpPath = Settings.Shared.Dw_TlogPath;
                     if (string.IsNullOrEmpty(sftpPath)) throw new CydeRex.Common.MissingSettingException("Settings.Shared.Dw_TlogPath");
                     if (!CreateDirectoryIfNotExists(sftpPath)) return -1;

@@ -32,7 +32,7 @@ namespace UpdatePosFlagsFromIbmSa
 
                     // Head office exits with -1 before the mutex is taken or any store data is
                     // touched.
-                    if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.HeadOffice)
+                    if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.ChainHq)
                     {
                         Log.Warning("Only allowed for CS and SS");
                         return -1;
@@ -63,9 +63,9 @@ namespace UpdatePosFlagsFromIbmSa
             // If the configured record length is neither 46 nor 56 bytes, no read is begun and
             // every read in the loop leaves the record null, so the loop ends at once and nothing
             // is updated.
-            if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Bytes46)
+            if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Standard46Byte)
                 CydeRex.Pos.Ibm.ManagedRco.BeginReadAllItemRecords46Byte();
-            else if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Bytes56)
+            else if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Extended56Byte)
                 CydeRex.Pos.Ibm.ManagedRco.BeginReadAllItemRecords56Byte();
 
             using (CydeRex.Shared.Biz.Utils.NewAdapter(CydeRex.ConnectionType.Store))
@@ -80,9 +80,9 @@ namespace UpdatePosFlagsFromIbmSa
                 {
                     CydeRex.Pos.Ibm.ItemRecord record = null;
 
-                    if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Bytes46)
+                    if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Standard46Byte)
                         record = CydeRex.Pos.Ibm.ManagedRco.ReadNextItemRecord46Byte();
-                    else if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Bytes56)
+                    else if (CydeRex.Settings.Store.Pos_Ibm_SaItemRecordLength == CydeRex.IbmSAItemRecordLength.Extended56Byte)
                         record = CydeRex.Pos.Ibm.ManagedRco.ReadNextItemRecord56Byte();
 
                     // A null record marks the end of the item file.

@@ -635,7 +635,7 @@ UPDATE CategoryClass
                                 // change row for the same class is deleted first, so each class
                                 // has at most one pending change: "D" for a removal, "C"
                                 // otherwise.
-                                if (Settings.Licensing.StoreType == StoreType.Server)
+                                if (Settings.Licensing.StoreType == StoreType.ChainStore)
                                 {
                                     conn.Execute("DELETE FROM changes_categoryclass WHERE categoryclassid = @p1 AND categoryclasstype = @p2", new { p1 = catcls.CategoryClassId,p2 = catcls.CategoryClassType});
                                     conn.Execute("INSERT INTO changes_categoryclass (categoryclassid, categoryclasstype, ChangeType, ChangeTime) VALUES (@p1, @p2, @p3, GETDATE())", new { p1 = catcls.CategoryClassId, p2 = catcls.CategoryClassType, p3=(record.ActionType == ActionType.REMOVE) ? "D" : "C"});

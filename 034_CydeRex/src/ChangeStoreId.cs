@@ -88,7 +88,7 @@ namespace CydeRex {
             ManageServices(true);
 
             switch(sType) {
-              case StoreType.Store:
+              case StoreType.ChainStore:
                 using(var cn = Utils.NewConnection(ConnectionType.CydeRex)) {
                   CydeRexDb(cn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
                 }
@@ -116,20 +116,20 @@ namespace CydeRex {
                   // For a chain store, the renumbering applies only to the data held for that
                   // store, so the machine's own StoreNumber setting is kept.
                   updateSettings = false;
-                  using(var dcn = Utils.NewConnection(ConnectionType.CydeRexDw)) {
-                    CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.CydeRexDw), oldStoreId, newStoreId, sType);
+                  using(var dcn = Utils.NewConnection(ConnectionType.Dw)) {
+                    CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.Dw), oldStoreId, newStoreId, sType);
                   }
                 }
                 break;
 
-              case StoreType.HQ:
+              case StoreType.ChainHq:
                 using(var scnHq = Utils.NewConnection(ConnectionType.CydeRex)) {
                   // HQ renumbers both its main database and the warehouse.
-                  CydeRexDb(scnHq, GetDataSourcesByStoreTypeConnectionType(StoreType.HQ, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
+                  CydeRexDb(scnHq, GetDataSourcesByStoreTypeConnectionType(StoreType.ChainHq, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
                 }
 
-                using(var dcn = Utils.NewConnection(ConnectionType.CydeRexDw)) {
-                   CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(StoreType.HQ, ConnectionType.CydeRexDw), oldStoreId, newStoreId, sType);
+                using(var dcn = Utils.NewConnection(ConnectionType.Dw)) {
+                   CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(StoreType.ChainHq, ConnectionType.Dw), oldStoreId, newStoreId, sType);
                 }
                 break;
 
@@ -222,7 +222,7 @@ namespace CydeRex {
       // Only a Store database skips the StoreConfig copy and delete when the old id has no
       // StoreConfig row. Region and HQ databases always attempt both, and the INSERT…SELECT simply
       // adds nothing if the old row is missing.
-      if(storeType == StoreType.Store) {
+      if(storeType == StoreType.ChainStore) {
         var cursc = cn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = oldStoreId }).FirstOrDefault();
         if(cursc == null)
           removeCurrent = false;
@@ -414,7 +414,7 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
       // from the licensing settings, the same value DoWork switched on.
       using(var db = new AppDb(cn, App.Instance.EntryAssemblyName)) {
         //  raw_ProductStore.description custom processing
-        if(Settings.Licensing.StoreType == StoreType.Region || Settings.Licensing.StoreType == StoreType.HQ) {
+        if(Settings.Licensing.StoreType == StoreType.Region || Settings.Licensing.StoreType == StoreType.ChainHq) {
           // The store number can appear in price batch descriptions in two forms, so there are two
           // passes. The first pass uses the plain form, such as "1234". The second uses the "n0"
           // form, which adds the current culture's group separator, such as "1,234". For ids below
@@ -469,7 +469,7 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
       // Triggers and constraints stay disabled from here until after the old store_dim row is
       // deleted. This lets fact tables point at a store_key that does not yet exist, or no longer
       // exists, during the moves.
-      DbTriggerUtils.DisableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.CydeRexDw);
+      DbTriggerUtils.DisableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.Dw);
 
       Log.Information($"Insert new store_dim [{newStoreId:g0}]");
       // In the warehouse, the store row is keyed by store_key.
@@ -557,7 +557,7 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
         new { StoreId = oldStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
 
       Log.Information("Enable triggers and constraints");
-      DbTriggerUtils.EnableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.CydeRexDw);
+      DbTriggerUtils.EnableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.Dw);
 
       // The yearly daily_sales_fact_NNNN tables each carry a check constraint named CK_<table>.
       // WITH CHECK CHECK re-enables it and revalidates all existing rows against it. The statement
@@ -583,7 +583,7 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
     private static List<ChangeStoreNumberSource> GetDataSourcesByStoreTypeConnectionType(StoreType storeType, ConnectionType connType) {
       var lSrcs = new List<ChangeStoreNumberSource>();
 
-      if(connType == ConnectionType.CydeRexDw) {
+      if(connType == ConnectionType.Dw) {
         lSrcs.Add(new ChangeStoreNumberSource("audit_dupe_primary", "storeid"));
         lSrcs.Add(new ChangeStoreNumberSource("audit_not_on_file", "store_key"));
         lSrcs.Add(new ChangeStoreNumberSource("audit_sales_adjustment", "store_key"));
@@ -600,7 +600,7 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
         // The yearly daily_sales_fact tables are found at run time on their own connection. Every
         // existing year is updated, and the list stays in name order between daily_group_sales and
         // daily_sales_fact_staging.
-        using(var cn = Utils.NewConnection(ConnectionType.CydeRexDw)) {
+        using(var cn = Utils.NewConnection(ConnectionType.Dw)) {
           var tbls = cn.Query<string>(
               $"{"select name from sysobjects where type = 'U' and name like 'daily_sales_fact_[0-9][0-9][0-9][0-9]' order by name"}").ToList();
           foreach(var tbl in tbls)
@@ -690,7 +690,7 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
         lSrcs.Add(new ChangeStoreNumberSource("weather_history", "store_key"));
         lSrcs.Add(new ChangeStoreNumberSource("weekly_group_sales", "store_key"));
         lSrcs.Add(new ChangeStoreNumberSource("weekly_sales_summary", "store_key"));
-      } else if(storeType == StoreType.HQ && connType == ConnectionType.CydeRex) {
+      } else if(storeType == StoreType.ChainHq && connType == ConnectionType.CydeRex) {
         lSrcs.Add(new ChangeStoreNumberSource("AllowanceBatchDetail", "StoreId"));
         lSrcs.Add(new ChangeStoreNumberSource("AllowanceBatchHeader", "StoreId"));
         lSrcs.Add(new ChangeStoreNumberSource("Audit", "StoreId"));
@@ -726,7 +726,7 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
         lSrcs.Add(new ChangeStoreNumberSource("SupplierSchedule", "StoreId"));
         lSrcs.Add(new ChangeStoreNumberSource("SystemParameter", "storeid"));
         lSrcs.Add(new ChangeStoreNumberSource("WorkAreaChangeItemStore", "StoreId"));
-      } else if(storeType == StoreType.Store && connType == ConnectionType.CydeRex) {
+      } else if(storeType == StoreType.ChainStore && connType == ConnectionType.CydeRex) {
         lSrcs.Add(new ChangeStoreNumberSource("AllowanceBatchDetail", "StoreId"));
         lSrcs.Add(new ChangeStoreNumberSource("AllowanceBatchHeader", "StoreId"));
         lSrcs.Add(new ChangeStoreNumberSource("Audit", "StoreId"));

@@ -14,7 +14,7 @@ namespace CydeRex {
         private static string _connName = string.Empty;
 
         static int Main(string[] args) {
-            using (ConsoleApp app = new ConsoleApp(args, noInstanceValidation: false)) {
+            using (ConsoleApp app = new ConsoleApp(args, noLoadSettings: false)) {
                 try {
 
                         // Without -p the tool prints usage and still exits with 0.

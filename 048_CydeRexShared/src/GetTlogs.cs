@@ -129,7 +129,7 @@ namespace CydeRex.Shared
         private static int DoWork()
         {
             // choose source and destination folders based on store type
-            if (Settings.Licensing.StoreType == StoreType.Server)
+            if (Settings.Licensing.StoreType == StoreType.ChainStore)
             {
                 // ChainStore
                 _tlogProcessFolder = Settings.ChainStore.Cs_TlogPath;

@@ -1,4 +1,3 @@
-using ValmeDor.Common.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

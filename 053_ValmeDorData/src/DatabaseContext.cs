@@ -38,7 +38,7 @@ namespace ValmeDor.Data
         static string GetDatabaseFile()
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
-            string filename = Path.GetDirectoryName(assembly.Location) + "\\DefaultsDB.sqlite";
+            string filename = Path.Combine(Path.GetDirectoryName(assembly.Location), "DefaultsDB.sqlite");
             if (File.Exists(filename))
             {
                 return filename;

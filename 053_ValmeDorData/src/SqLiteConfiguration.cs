@@ -18,6 +18,17 @@ namespace ValmeDor.Data
             // The EF services object is taken from the EF6 factory but registered under the plain
             // invariant name, because SQLiteConnection reports that name as its provider.
             SetProviderServices("System.Data.SQLite", (System.Data.Entity.Core.Common.DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(System.Data.Entity.Core.Common.DbProviderServices)));
+            // The served System.Data.SQLite is its .NET Standard build, whose SQLiteConnection does not name
+            // its factory, so EF6 is told which factory a connection belongs to.
+            SetProviderFactoryResolver(new SQLiteProviderFactoryResolver());
+        }
+
+        private class SQLiteProviderFactoryResolver : System.Data.Entity.Infrastructure.IDbProviderFactoryResolver
+        {
+            public System.Data.Common.DbProviderFactory ResolveProviderFactory(System.Data.Common.DbConnection connection)
+            {
+                return connection is SQLiteConnection ? SQLiteFactory.Instance : System.Data.Common.DbProviderFactories.GetFactory(connection);
+            }
         }
     }
 }

@@ -339,7 +339,7 @@ namespace CydeRex
         /// </summary>
         static void PurgeCydeRexDwDb()
         {
-            if (Settings.Licensing.StoreType == StoreType.Store) return;
+            if (Settings.Licensing.StoreType == StoreType.ChainStore) return;
 
             Log.Debug("{0} Begin Clean CydeRexDw Db {0}", new string('-', 15));
             using (var cn = new SqlConnection(App.Instance.Connection.DwConnectString))
@@ -479,7 +479,7 @@ DELETE FROM ReceiveHeader WHERE ReceiveId = @ReceiveId AND ReceiveStoreId = @Rec
 
              // Corporate installs skip outbound orders. Elsewhere, only orders with status SENT
              // are deleted, detail rows first.
-             if (Settings.Licensing.StoreType != StoreType.Corporate)
+             if (Settings.Licensing.StoreType != StoreType.ChainHq)
              {
 				 const string orderSql = "SELECT * FROM OrdHeader WHERE OrderStatus = 'SENT' AND DelivDt < DATEADD(dd, @Days, GETDATE())";
                  var outboundOrders = cn.Query<OrdHeader>(orderSql, new {Days = deleteAfter}, commandTimeout: CN_CMD_TIMEOUT).ToList();
@@ -577,7 +577,7 @@ DELETE FROM CostBatchHeader WHERE BatchId = @BatchId";
             Log.Debug("{0:n0} cost batches marked for deletion", oldCost.Count);
             // On Corporate the delete triggers are off only while the loop runs. If a delete
             // throws, the enable calls below never run and the triggers stay disabled.
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 Log.Warning("Disabling Cost Batch Delete triggers");
                 ManageTrigger(cn, "CostBatchHeader", "tc_CostBatchHeader_Delete", false);
@@ -589,7 +589,7 @@ DELETE FROM CostBatchHeader WHERE BatchId = @BatchId";
                     header.BatchId, header.SupplierId, header.Description, header.StartDate);
                 cn.Execute(delSql, new { BatchId = header.BatchId }, commandTimeout: CN_CMD_TIMEOUT);
             }
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 Log.Warning("Enabling Cost Batch Delete triggers");
                 ManageTrigger(cn, "CostBatchHeader", "tc_CostBatchHeader_Delete", true);
@@ -621,7 +621,7 @@ DELETE FROM AllowanceBatchHeader WHERE BatchId = @BatchId";
 			Log.Debug("{0:n0} allowance batches marked for deletion", old.Count);
 			// Same trigger bracketing as the cost batches: disabled only for Corporate, and left
 			// disabled if a delete in the loop throws.
-			if (Settings.Licensing.StoreType == StoreType.Corporate)
+			if (Settings.Licensing.StoreType == StoreType.ChainHq)
 			{
 				Log.Warning("Disabling Allowance Batch Delete triggers");
 				ManageTrigger(cn, "AllowanceBatchHeader", "tc_AllowanceBatchHeader_Delete", false);
@@ -633,7 +633,7 @@ DELETE FROM AllowanceBatchHeader WHERE BatchId = @BatchId";
                     header.BatchId, header.Description, header.AllowanceStartDate, header.AllowanceEndDate);
                 cn.Execute(delSql, new { BatchId = header.BatchId }, commandTimeout: CN_CMD_TIMEOUT);
             }
-			if (Settings.Licensing.StoreType == StoreType.Corporate)
+			if (Settings.Licensing.StoreType == StoreType.ChainHq)
 			{
 				Log.Warning("Enabling Allowance Batch Delete triggers");
 				ManageTrigger(cn, "AllowanceBatchHeader", "tc_AllowanceBatchHeader_Delete", true);
@@ -775,7 +775,7 @@ DELETE FROM MsrpBatchHeader WHERE BatchId = @BatchId";
 
             // The delete is a single statement, so the trigger is off only for that one statement
             // on Corporate. It is re-enabled only when the delete succeeds.
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 Log.Warning("Disabling Supplier Schedule Delete triggers");
                 ManageTrigger(cn, "SupplierSchedule", "tc_SupplierSchedule_Delete", false);
@@ -784,7 +784,7 @@ DELETE FROM MsrpBatchHeader WHERE BatchId = @BatchId";
             const string sql = "DELETE FROM SupplierSchedule WHERE DeliveryDate < DATEADD(dd, @Days, GETDATE())";
             var rows = cn.Execute(sql, new { Days = deleteAfter }, commandTimeout: CN_CMD_TIMEOUT);
             Log.Debug("deleted {0:n0} rows from SupplierSchedule", rows);
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 Log.Warning("Enabling Supplier Schedule Delete triggers");
                 ManageTrigger(cn, "SupplierSchedule", "tc_SupplierSchedule_Delete", true);
@@ -841,7 +841,7 @@ DELETE FROM Batch WHERE BatchId = @BatchId";
             // look at per-store progress instead: a start-only batch qualifies when no detail row
             // has HasStarted = 0, and a dated batch qualifies when every detail row has HasEnded =
             // 1. Both filter on the local store number.
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
 				pbSql = @"SELECT
 	pbh.*
 FROM
@@ -895,8 +895,8 @@ WHERE
             // whole delete loop and drop it after the loop. Other store types run the loop without
             // it. The table is dropped only when the loop finishes, so an exception in the loop
             // leaves it until the connection closes.
-            if (Settings.Licensing.StoreType == StoreType.Corporate) cn.Execute("create table #norv_ProductBatchHeader (c1 int not null)");
-            else if (Settings.Licensing.StoreType == StoreType.Store) cn.Execute("create table #norv_ProductBatchHeader (c1 int not null)");
+            if (Settings.Licensing.StoreType == StoreType.ChainHq) cn.Execute("create table #norv_ProductBatchHeader (c1 int not null)");
+            else if (Settings.Licensing.StoreType == StoreType.ChainStore) cn.Execute("create table #norv_ProductBatchHeader (c1 int not null)");
 
 			// Child rows (store, then detail) go before the header so no detail is left pointing
 			// at a missing header.
@@ -919,8 +919,8 @@ DELETE FROM ProductBatchHeader WHERE BatchId = @BatchId";
             }
             // Must match the create above for the same store type; the drop fails if the table was
             // never created.
-            if (Settings.Licensing.StoreType == StoreType.Corporate) cn.Execute("drop table #norv_ProductBatchHeader");
-            else if (Settings.Licensing.StoreType == StoreType.Store) cn.Execute("drop table #norv_ProductBatchHeader");
+            if (Settings.Licensing.StoreType == StoreType.ChainHq) cn.Execute("drop table #norv_ProductBatchHeader");
+            else if (Settings.Licensing.StoreType == StoreType.ChainStore) cn.Execute("drop table #norv_ProductBatchHeader");
 
 			// Removes log rows more than 6 months old whose batch header no longer exists. This
 			// runs after the batch loop so headers deleted in this pass count as missing.

@@ -32,7 +32,7 @@ namespace CydeRex
             // by the handler and ends the run with -1.
             try
             {
-                using (ConsoleApp app = new ConsoleApp(args, doHideConsole: false))
+                using (ConsoleApp app = new ConsoleApp(args, noLoadSettings: false))
                 {
                     // A second copy of the job that cannot get the mutex exits with -1 and touches
                     // no files.

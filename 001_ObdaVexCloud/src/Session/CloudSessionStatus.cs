@@ -8,6 +8,7 @@ namespace ObdaVex.Cloud.Session
         NotSignedIn = 0,
         Unlicensed = 1,
         LicensedOnline = 2,
-        LicensedOffline = 3
+        LicensedOffline = 3,
+        Error = 4
     }
 }

@@ -1,7 +1,6 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.Parts.Common;
-using ValmeDor.Calc.ToDeprecate_;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,13 +1,9 @@
 namespace ValmeDor.Calc.AirCoolerParts
 {
 	using Enums;
-	using AirCoolers;
-	using global::ValmeDor.Data.Repository;
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using Data.Entity;
-	using Data.Entity.DTO;
 
 	/// <summary>
 	/// Defines the <see cref="HeaderBox" />

@@ -1,4 +1,3 @@
-using ValmeDor.Calc.AirCoolerParts.AirCoolerBases;
 using ValmeDor.Calc.Enums;
 using System.ComponentModel.DataAnnotations.Schema;
 

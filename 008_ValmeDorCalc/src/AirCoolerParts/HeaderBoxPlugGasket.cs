@@ -1,5 +1,4 @@
 using System;
-using ValmeDor.Calc.AirCoolerParts.AirCoolerBases;
 using ValmeDor.Calc.Enums;
 using System.ComponentModel.DataAnnotations.Schema;
 

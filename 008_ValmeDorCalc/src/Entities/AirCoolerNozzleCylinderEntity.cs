@@ -4,7 +4,6 @@ using ValmeDor.Calc.Fabrication;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using Dimensionless = ValmeDor.Calc.Entities.DimensionlessAttribute;
 
 namespace ValmeDor.Calc.Entities
 {

@@ -3,7 +3,6 @@ using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.ShellTubeParts;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Dimensionless = ValmeDor.Calc.Entities.DimensionlessAttribute;
 
 namespace ValmeDor.Calc.Entities
 {

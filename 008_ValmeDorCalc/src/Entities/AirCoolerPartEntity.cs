@@ -5,8 +5,7 @@ using ValmeDor.LicenseMonitor;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using ValmeDor.Calc.Entities;
-using Admin = ValmeDor.LicenseMonitor;
-using static ValmeDor.Calc.CalcUtilities;
+using Admin = ValmeDor.Calc.Entities;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 

@@ -1,6 +1,5 @@
 using ValmeDor.Calc.AirCoolerParts;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Data.Tables;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

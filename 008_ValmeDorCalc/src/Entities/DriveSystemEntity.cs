@@ -1,7 +1,6 @@
 using ValmeDor.Calc.AirCoolerParts;
 using ValmeDor.Calc.Enums;
 using System.ComponentModel.DataAnnotations;
-using Dimensionless = ValmeDor.Calc.Entities.DimensionlessAttribute;
 
 namespace ValmeDor.Calc.Entities
 {

@@ -108,7 +108,7 @@ namespace ValmeDor.Calc.Entities
         /// Builds one spreadsheet per entity, sorted by master spreadsheet name. Any exchanger type
         /// other than the two listed throws.
         /// </summary>
-        public static List<SpreadECSpreadsheetCalcs.SpreadsheetCalc> GetDefaultMasterSpreadsheets(HeatExchangerType heatExchangerType)
+        public static List<SpreadsheetCalc> GetDefaultMasterSpreadsheets(HeatExchangerType heatExchangerType)
         {
             if (heatExchangerType == HeatExchangerType.AirCooler)
             {
@@ -124,7 +124,7 @@ namespace ValmeDor.Calc.Entities
             }
         }
 
-        public static void AddSpreadsheetActivitiesFromOperations(List<SpreadECSpreadsheetCalcs.SpreadsheetCalc> spreadsheetCalcs, List<Operation> operations)
+        public static void AddSpreadsheetActivitiesFromOperations(List<SpreadsheetCalc> spreadsheetCalcs, List<Operation> operations)
         {
             foreach (var spreadsheetCalc in spreadsheetCalcs)
             {

@@ -1,6 +1,5 @@
 using ValmeDor.Calc.AirCoolerParts;
 using System.ComponentModel.DataAnnotations;
-using Dimensionless = ValmeDor.Calc.Entities.DimensionlessAttribute;
 
 namespace ValmeDor.Calc.Entities
 {

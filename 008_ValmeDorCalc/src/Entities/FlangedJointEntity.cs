@@ -3,9 +3,8 @@ using ValmeDor.Calc.Enums;
 using ValmeDor.LicenseMonitor;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using static ValmeDor.Calc.CalcUtilities;
 using ValmeDor.Calc.ShellTubeParts;
-using Admin = ValmeDor.LicenseMonitor;
+using Admin = ValmeDor.Calc.Entities;
 using ValmeDor.Calc.Entities;
 
 namespace ValmeDor.Calc.Entities

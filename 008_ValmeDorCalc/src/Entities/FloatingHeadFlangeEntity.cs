@@ -3,9 +3,8 @@ using ValmeDor.LicenseMonitor;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using static ValmeDor.Calc.ShellTubeParts.FloatingHeadFlange;
-using Admin = ValmeDor.LicenseMonitor;
+using Admin = ValmeDor.Calc.Entities;
 using ValmeDor.Calc.Entities;
-using static ValmeDor.Calc.CalcUtilities;
 using ValmeDor.Calc.ShellTubeParts;
 
 namespace ValmeDor.Calc.Entities

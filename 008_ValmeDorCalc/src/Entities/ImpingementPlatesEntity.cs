@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Data.Enums;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 

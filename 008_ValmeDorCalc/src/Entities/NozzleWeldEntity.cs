@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Data.Enums;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 

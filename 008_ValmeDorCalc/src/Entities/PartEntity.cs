@@ -1,6 +1,4 @@
 using Aladdin.HASP;
-using ValmeDor.Calc.External.MainServer;
-using ValmeDor.Calc.ExternalResources;
 using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.ShellTubeParts;
 using System;

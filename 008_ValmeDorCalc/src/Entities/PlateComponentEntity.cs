@@ -5,9 +5,7 @@ using ValmeDor.LicenseMonitor;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using ValmeDor.Calc.Entities;
-using Admin = ValmeDor.LicenseMonitor;
-using static ValmeDor.Calc.CalcUtilities;
-using static ValmeDor.Calc.ShellTubeParts.PlateComponent;
+using Admin = ValmeDor.Calc.Entities;
 
 namespace ValmeDor.Calc.Entities
 {

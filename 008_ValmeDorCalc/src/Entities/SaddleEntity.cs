@@ -3,8 +3,7 @@ using ValmeDor.LicenseMonitor;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using ValmeDor.Calc.Entities;
-using Admin = ValmeDor.LicenseMonitor;
-using static ValmeDor.Calc.CalcUtilities;
+using Admin = ValmeDor.Calc.Entities;
 using ValmeDor.Calc.ShellTubeParts;
 
 namespace ValmeDor.Calc.Entities

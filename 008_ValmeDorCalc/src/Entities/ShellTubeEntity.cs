@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Data.Enums;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,4 +1,3 @@
-using ValmeDor.Calc.ExcelReader;
 using ValmeDor.Calc.Fabrication;
 using System;
 using System.Collections.Generic;

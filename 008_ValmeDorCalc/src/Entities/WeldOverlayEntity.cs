@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.Welding;
 
 namespace ValmeDor.Calc.Entities
 {

@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Entities;
-using ValmeDor.Model;
 using System.Collections.Generic;
 
 namespace ValmeDor.Calc.Fabrication

@@ -1,4 +1,5 @@
 using ValmeDor.Calc.Entities;
+using ValmeDor.Calc.Enums;
 using System;
 
 namespace ValmeDor.Calc.Fabrication

@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Model;
 
 namespace ValmeDor.Calc.Fabrication
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValmeDor.Calc._Structs.CostManagement.CalcCost;
-using ValmeDor.Calc.Designer;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.PipingParts;
 using ValmeDor.Calc.Parts;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ValmeDor.Calc.Designer;
-using ValmeDor.Calc.Installation.InstallationSummary;
 
 namespace ValmeDor.Calc.Installation
 {

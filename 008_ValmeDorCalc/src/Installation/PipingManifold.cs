@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using ValmeDor.Calc.Designer;
-using ValmeDor.Calc._Structs.CostManagement.CalcCost;
 using ValmeDor.Calc.PipingParts;
 using ValmeDor.Calc.Parts;
 using ValmeDor.Calc.ShellTubeParts;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Services.DataTrace;
 
 namespace ValmeDor.Calc.Installation
 {

@@ -1,7 +1,3 @@
-using ValmeDor.Calc._Structs.CostManagement.CalcCost;
-using ValmeDor.Calc.Designer;
-using ValmeDor.Calc.Installation.InstallationSummary;
-using ValmeDor.Calc.Services.DataTrace;
 
 namespace ValmeDor.Calc.Installation
 {

@@ -1,4 +1,3 @@
-using ValmeDor.Calc.Helpers;
 using ValmeDor.Calc.Installation;
 using ValmeDor.Data;
 using System;

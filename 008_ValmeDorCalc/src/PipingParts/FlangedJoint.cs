@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Exchangers;
 using ValmeDor.Calc.Installation;
 using ValmeDor.Calc.Parts;
 using ValmeDor.Data;

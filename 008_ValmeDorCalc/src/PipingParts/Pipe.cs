@@ -1,6 +1,3 @@
-using ValmeDor.Calc.Exchangers;
-using ValmeDor.Calc.Exchangers.Utility;
-using ValmeDor.Calc.TubularParts;
 using System;
 using System.Collections.Generic;
 

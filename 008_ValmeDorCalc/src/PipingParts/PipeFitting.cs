@@ -1,6 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Exchangers;
-using ValmeDor.Calc.Exchangers.Utility;
 using ValmeDor.Calc.Installation;
 using ValmeDor.Calc.Parts;
 using ValmeDor.Data;

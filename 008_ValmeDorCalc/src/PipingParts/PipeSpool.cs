@@ -14,7 +14,7 @@ namespace ValmeDor.Calc.PipingParts
         private double _paintContractCost = 0;
         private double _insulationContractCost = 0;
 
-        internal PipeSpool(Material matName, double nomSize, double thickness, double spoolLengthFeet, bool paint, bool insulate, double operatingTemp, PlantSite plant, InstallationAssembly assembly)
+        internal PipeSpool(Material matName, double nomSize, double thickness, double spoolLengthFeet, bool paint, bool insulate, double operatingTemp, PlantSite plant, InstallationAssembly parentAssembly)
         {
             PaintBaseLaborUnitRate = 7.5;
             FieldHandlingBaseLaborUnitRate = 23;
@@ -26,7 +26,7 @@ namespace ValmeDor.Calc.PipingParts
             Insulate = insulate;
             OperatingTemp = operatingTemp;
             PlantSite = plant;
-            Assembly = assembly;
+            Assembly = parentAssembly;
         }
 
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ValmeDor.Calc.Enums;
 
 namespace ValmeDor.Calc.PipingParts
 {

@@ -1,5 +1,4 @@
 using ValmeDor.Data;
-using ValmeDor.Data.Extensions;
 using System;
 
 namespace ValmeDor.Calc.ShellTubeParts

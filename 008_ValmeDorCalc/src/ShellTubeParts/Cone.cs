@@ -1,8 +1,3 @@
-using ASMECodeClasses;
-using DevExpress.Office.Utils;
-using DevExpress.XtraPrinting.Native;
-using ValmeDor.Calc.CostModel;
-using ValmeDor.Calc.CostModel.MaterialCosts;
 using ValmeDor.Calc.Enums;
 using System;
 using System.Xml.Serialization;

@@ -1,9 +1,6 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Exceptions;
 using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.PipingParts;
-using ValmeDor.Calc.Procurement.PartLots;
-using ValmeDor.Calc.Procurement.Procurables;
 using ValmeDor.Data;
 using Newtonsoft.Json;
 using System;

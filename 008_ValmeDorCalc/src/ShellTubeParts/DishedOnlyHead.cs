@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Data.GenericCollections;
 using System;
 using System.Collections.Generic;
 using System.Linq;

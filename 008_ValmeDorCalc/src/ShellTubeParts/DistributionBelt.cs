@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Parts.ShellTubeParts;
-using ValmeDor.Data.LookupTables;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

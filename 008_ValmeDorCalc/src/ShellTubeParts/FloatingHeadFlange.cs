@@ -1,4 +1,3 @@
-using ValmeDor.Calc.CodeCalcs;
 using ValmeDor.Calc.Enums;
 using System;
 using System.Text;

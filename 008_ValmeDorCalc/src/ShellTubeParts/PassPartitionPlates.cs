@@ -1,6 +1,5 @@
 using System;
 using ValmeDor.Calc.Enums;
-using static ValmeDor.Calc.Constants;
 
 namespace ValmeDor.Calc.ShellTubeParts
 {

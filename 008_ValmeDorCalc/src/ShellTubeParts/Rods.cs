@@ -1,6 +1,5 @@
 using System;
 using ValmeDor.Calc.Enums;
-using static ValmeDor.Calc.Constants;
 using static ValmeDor.Calc.ShellTubeParts.PlateHelpers;
 
 namespace ValmeDor.Calc.ShellTubeParts

@@ -1,4 +1,3 @@
-using ValmeDor.Calc.ShellTubeExchanger.ShellTubeParts;
 using ValmeDor.Calc.Enums;
 using System;
 using static ValmeDor.Calc.OptimizerMath;

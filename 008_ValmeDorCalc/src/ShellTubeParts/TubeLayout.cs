@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using static ValmeDor.Calc.OptimizerMath;
 using ValmeDor.Calc.Enums;
 using System.Linq;
-using DataLibrary;
-using ValmeDor.Calc.ShellTubeExchanger.ShellTubeParts;
 
 namespace ValmeDor.Calc.ShellTubeParts
 {

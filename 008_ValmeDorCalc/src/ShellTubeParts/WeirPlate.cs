@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
-using ValmeDor.Data.BusinessModels;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Data.ExchangerModels;
 using ValmeDor.Calc;
-using ValmeDor.Calc.MaterialCalc;
 using ValmeDor.Data;
 
 namespace ValmeDor.Calc.ShellTubeParts

@@ -635,7 +635,7 @@ namespace AcePosUpdate
                     //record on audit with "DataFix" modifier
                     _appDb.Audit.Insert(new Audit()
                     {
-                        AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                        AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                         AuditAction = "DataFix",
                         Key1 = prod.Upc,
                         RowDescr = msg,
@@ -685,7 +685,7 @@ namespace AcePosUpdate
                     //record on audit with "DataFix" modifier
                     _appDb.Audit.Insert(new Audit()
                     {
-                        AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                        AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                         AuditAction = "DataFix",
                         Key1 = prod.Upc,
                         RowDescr = msg,
@@ -710,7 +710,7 @@ namespace AcePosUpdate
                     //record on audit with "DataFix" modifier
                     _appDb.Audit.Insert(new Audit()
                     {
-                        AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                        AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                         AuditAction = "DataFix",
                         Key1 = prod.Upc,
                         RowDescr = msg,
@@ -737,7 +737,7 @@ namespace AcePosUpdate
                     //record on audit with "DataFix" modifier
                     _appDb.Audit.Insert(new Audit()
                     {
-                        AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                        AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                         AuditAction = "DataFix",
                         Key1 = prod.Upc,
                         RowDescr = msg,
@@ -765,7 +765,7 @@ namespace AcePosUpdate
                     //record on audit with "DataFix" modifier
                     _appDb.Audit.Insert(new Audit()
                     {
-                        AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                        AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                         AuditAction = "DataFix",
                         Key1 = prod.Upc,
                         RowDescr = msg,
@@ -848,7 +848,7 @@ namespace AcePosUpdate
                         //record on audit with "DataFix" modifier
                         _appDb.Audit.Insert(new Audit()
                         {
-                            AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                            AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                             AuditAction = "DataFix",
                             Key1 = thisUpc,
                             RowDescr = msg,
@@ -882,7 +882,7 @@ namespace AcePosUpdate
                         //record on audit with "DataFix" modifier
                         _appDb.Audit.Insert(new Audit()
                         {
-                            AuditType = CydeRex.AuditType.ProductUpdates, //assume that this kind of situation only happens with product updates
+                            AuditType = CydeRex.AuditType.PosUpdate, //assume that this kind of situation only happens with product updates
                             AuditAction = "DataFix",
                             Key1 = thisUpc,
                             RowDescr = msg,
@@ -932,7 +932,7 @@ namespace AcePosUpdate
                     {
                         _appDb.Audit.Insert(new Audit()
                         {
-                            AuditType = CydeRex.AuditType.ProductUpdates,
+                            AuditType = CydeRex.AuditType.PosUpdate,
                             AuditAction = "WIC",
                             Key1 = thisUpc,
                             ColName = "UnitPrice",

@@ -3,10 +3,8 @@ using System.Configuration;
 using System.Diagnostics;
 using System.Reflection;
 using System.IO;
-using WELVANIX.Mg;
 using ServiceStack;
 using ServiceStack.Text;
-using CydeRex.Logging.HelperExtensions;
 
 namespace CydeRex
 {
@@ -53,7 +51,8 @@ namespace CydeRex
 
 		static void ConfigureServiceStack()
 		{
-			ServiceStack.Licensing.RegisterLicense("YOUR_SERVICESTACK_LICENSE_KEY");
+			// No licence key is registered: ServiceStack refuses the placeholder key that stood here, and
+			// ServiceStack.Text serializes without one.
 			ServiceStack.Text.JsConfig.EmitCamelCaseNames = true;
 			// JsConfig is process-wide, so camel-case names and ISO 8601 dates apply to all
 			// ServiceStack JSON, including the user state file.

@@ -15,6 +15,14 @@ namespace CydeRex
 		PriceBatch,
 		Security,
 		Settings,
-		Setup
+		Setup,
+		// Names that callers in other parts use and that no declared member stands for.
+		Application,
+		Change,
+		Login,
+		Logout,
+		ModuleOpen,
+		Receiving,
+		Update
 	}
 }

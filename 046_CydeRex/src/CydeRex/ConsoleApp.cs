@@ -9,6 +9,7 @@ using Serilog;
 using Serilog.Events;
 using ServiceStack.Text;
 using CydeRex.Data;
+using AppDb = CydeRex.Data.AppDb;
 
 namespace CydeRex
 {

@@ -9,6 +9,9 @@ namespace CydeRex
         CustomerCounts,
         ItemCounts,
         AvgCustomerSale,
-        AvgItemPrice
+        AvgItemPrice,
+        // Names that callers in other parts use and that no declared member stands for.
+        ItemsByCustomer,
+        ItemsByItem
     }
 }

@@ -7,6 +7,9 @@ namespace CydeRex
     {
         Sales,
         Items,
-        Customers
+        Customers,
+        // Names that callers in other parts use and that no declared member stands for.
+        Movement,
+        Received
     }
 }

@@ -7,6 +7,10 @@ namespace CydeRex
     {
         CS,
         HQ,
-        SS
+        SS,
+        // Names that callers in other parts use and that no declared member stands for.
+        DistributionCenter,
+        DwStaging,
+        StoreLocation
     }
 }

@@ -7,6 +7,9 @@ namespace CydeRex
     {
         Open,
         Closed,
-        Sent
+        Sent,
+        // Names that callers in other parts use and that no declared member stands for.
+        New,
+        Pending
     }
 }

@@ -7,6 +7,10 @@ namespace CydeRex
     {
         OkToSend,
         PasswordRequired,
-        BeforeStartDate
+        BeforeStartDate,
+        // Names that callers in other parts use and that no declared member stands for.
+        Expired,
+        NoPriceChanges,
+        ReturnErrorMessage
     }
 }

@@ -7,6 +7,12 @@ namespace CydeRex
     {
         NoRounding,
         Thousands,
-        Millions
+        Millions,
+        // Names that callers in other parts use and that no declared member stands for.
+        FullRounding,
+        Hundreds,
+        RoundAll,
+        RoundingForAllStores,
+        Standard
     }
 }

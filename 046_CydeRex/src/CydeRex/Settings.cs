@@ -314,7 +314,7 @@ namespace CydeRex
                 // The audit database context is always created with a null login, even for user
                 // saves. The login name only selects the target table.
                 using(var cn = new SqlConnection(_connectString))
-                using(var db = new AppDb(cn, context, loginName: null))
+                using(var db = new AppDb(cn, context))
                 {
                     // A null login writes the system-wide row, and any other value writes that
                     // user's row. Either way the saved instance replaces the cached one under the
@@ -396,7 +396,7 @@ namespace CydeRex
         /// </summary>
         private static void AuditChanges(List<SettingDiff> diffs, String key1, String context)
         {
-            using (var db = new AppDb(new SqlConnection(_connectString), context, loginName:null))
+            using (var db = new AppDb(new SqlConnection(_connectString), context))
             {
                 foreach (var item in diffs)
                 {

@@ -7,6 +7,8 @@ namespace CydeRex
     {
         TitleCase,
         UpperCase,
-        LowerCase
+        LowerCase,
+        // Names that callers in other parts use and that no declared member stands for.
+        LeaveAsIs
     }
 }

@@ -7,7 +7,6 @@ using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.RelationClasses;
 using CydeRex.Shared.Dal.HelperClasses;
-using CydeRex.Shared.Dal.CollectionClasses;
 
 namespace CydeRex.Shared.Dal.EntityClasses
 {

@@ -3,7 +3,6 @@
 using System;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 using System.Linq.Expressions;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.FactoryClasses;

@@ -11,7 +11,6 @@ using CydeRex.Shared.Dal.RelationClasses;
 namespace CydeRex.Shared.Dal.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Product'.<br/><br/></summary>
-	[Serializable]
 	public partial class ProductEntity : CommonEntityBase
 		, System.Runtime.Serialization.ISerializable	
 	{

@@ -11,7 +11,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.RelationClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
-using CydeRex.Shared.Dal.CollectionClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 
 

@@ -1,5 +1,4 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
 
 namespace CydeRex.Shared.Dal.HelperClasses {
 	/// <summary>Field Creation Class for entity ProductStoreEntity</summary>

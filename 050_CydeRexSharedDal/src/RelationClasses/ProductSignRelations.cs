@@ -48,3 +48,17 @@ namespace CydeRex.Shared.Dal.RelationClasses
 		public virtual IEntityRelation GetSuperTypeRelation() { return null;}
 	}
 }
+
+namespace CydeRex.Shared.Dal.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticProductSignRelations
+	{
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation ProductEntityUsingUpcStatic = new ProductSignRelations().ProductEntityUsingUpc;
+
+		/// <summary>CTor</summary>
+		static StaticProductSignRelations()
+		{
+		}
+	}
+}

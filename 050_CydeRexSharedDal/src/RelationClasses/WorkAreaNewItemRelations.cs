@@ -69,3 +69,17 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 
 	}
 }
+
+namespace CydeRex.Shared.Dal.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticWorkAreaNewItemRelations
+	{
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation WorkAreaEntityUsingWaIdStatic = new WorkAreaNewItemRelations().WorkAreaEntityUsingWaId;
+
+		/// <summary>CTor</summary>
+		static StaticWorkAreaNewItemRelations()
+		{
+		}
+	}
+}

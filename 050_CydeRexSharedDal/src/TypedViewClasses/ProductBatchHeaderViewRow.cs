@@ -3,10 +3,7 @@ using System.Data;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
-using CydeRex.Shared.Dal.DaoClasses;
 using CydeRex.Shared.Dal.RelationClasses;
-using CydeRex.Shared.Dal.ValidatorClasses;
-using CydeRex.Shared.Dal.LinqSupportClasses;
 
 namespace CydeRex.Shared.Dal.TypedViewClasses
 {

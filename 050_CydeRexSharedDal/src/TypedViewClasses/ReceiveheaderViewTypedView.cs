@@ -9,7 +9,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
-using CydeRex.Shared.Dal.CollectionClasses;
 
 namespace CydeRex.Shared.Dal.TypedViewClasses
 {

@@ -16,10 +16,10 @@ namespace SgCli.Commands.Db
 			// Instance types not listed in this switch do nothing and still return 0.
 			switch (App.Instance.InstanceType)
 			{
-				case InstanceType.ChainStore:
+				case InstanceType.CS:
 					SetCompatToAtLeast100(App.Instance.Connection.AppConnectString);
 					break;
-				case InstanceType.ChainHq:
+				case InstanceType.HQ:
 				case InstanceType.DwStaging:
 					SetCompatToAtLeast100(App.Instance.Connection.AppConnectString);
 					SetCompatToAtLeast100(App.Instance.Connection.DwConnectString);

@@ -29,7 +29,7 @@ namespace SgCli.Commands.System
 				RunHealthCheck(new FreeDiskSpaceCheck(di, Settings.HealthCheck.FreeDiskSpace_WarnMB, Settings.HealthCheck.FreeDiskSpace_CriticalMB));
 			}
 
-			if (App.Instance.InstanceType == InstanceType.ChainStore)
+			if (App.Instance.InstanceType == InstanceType.CS)
 			{
 				RunHealthCheck(new AgingFileCheck(Settings.ChainStore.StoreImport_Path, "*.zip", TimeSpan.FromMinutes(Settings.HealthCheck.CS_StoreImport_Warn_Minutes), TimeSpan.FromMinutes(Settings.HealthCheck.CS_StoreImport_Critical_Minutes)));
 
@@ -41,7 +41,7 @@ namespace SgCli.Commands.System
 					TimeSpan.FromMinutes(Settings.HealthCheck.CS_StoreExport_Unsent_Critical_Minutes)
 					));
 			}
-			if (App.Instance.InstanceType == InstanceType.ChainHq)
+			if (App.Instance.InstanceType == InstanceType.HQ)
 			{
 				RunHealthCheck(new AgingFileCheck(Settings.ChainHq.HqImport_Path, "*.zip",
 					TimeSpan.FromMinutes(Settings.HealthCheck.HQ_HqImport_Warn_Minutes),
@@ -62,7 +62,7 @@ namespace SgCli.Commands.System
 
 			}
 
-			if (App.Instance.InstanceType.In(InstanceType.ChainHq, InstanceType.DwStaging))
+			if (App.Instance.InstanceType.In(InstanceType.HQ, InstanceType.DwStaging))
 			{
 				RunHealthCheck(new DwLoadCheck(TimeSpan.FromHours(Settings.HealthCheck.Dw_DwLoad_LastSuccess_Hours)));
 			}

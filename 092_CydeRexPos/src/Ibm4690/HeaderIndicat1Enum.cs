@@ -8,6 +8,7 @@ namespace CydeRex.Pos.Ibm4690
     [Flags]
     public enum HeaderIndicat1Enum : uint
     {
+        None = 0,
         CannotBeUsed = 0x80000000,
         TOFRecoveredTxn = 0x40000000,
         GrossPositiveIsNegative = 0x200000,

@@ -36,7 +36,7 @@ namespace CydeRex.Pos.Ibm4690
             _itemCode = TlogHelpers.Unpack(_substrings[1]);
 
             //concatenate bytes together
-            byte[] b = System.Text.Encoding.Default.GetBytes(_substrings[2]);
+            byte[] b = System.Text.Encoding.GetEncoding(1252).GetBytes(_substrings[2]);
             // Each byte is rendered as two decimal digits: 0xFF gives 00, 0xF5 gives 05 and 0x12
             // gives 12. A hex byte with a letter digit outside the F prefix throws
             // FormatException.
@@ -203,7 +203,7 @@ namespace CydeRex.Pos.Ibm4690
 
                 // Every key flag below reads the same indicator field and tests a single bit.
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[6]));
-                int n = (flags & (int)ItemIndicat3Enum.CancelKeyPressed);
+                int n = (flags & (int)ItemIndicat2Enum.CancelKeyPressed);
                 return (n > 0);
             }
         }
@@ -215,7 +215,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[6]));
-                int n = (flags & (int)ItemIndicat3Enum.RefundKeyPressed);
+                int n = (flags & (int)ItemIndicat2Enum.RefundKeyPressed);
                 return (n > 0);
             }
         }
@@ -227,7 +227,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[6]));
-                int n = (flags & (int)ItemIndicat3Enum.StoreCouponKeyPressed);
+                int n = (flags & (int)ItemIndicat2Enum.StoreCouponKeyPressed);
                 return (n > 0);
             }
         }
@@ -239,7 +239,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[6]));
-                int n = (flags & (int)ItemIndicat3Enum.ManufacturerCouponKeyPressed);
+                int n = (flags & (int)ItemIndicat2Enum.ManufacturerCouponKeyPressed);
                 return (n > 0);
             }
         }
@@ -251,7 +251,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[6]));
-                int n = (flags & (int)ItemIndicat3Enum.DepositKeyPressed);
+                int n = (flags & (int)ItemIndicat2Enum.DepositKeyPressed);
                 return (n > 0);
             }
         }
@@ -263,7 +263,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[6]));
-                int n = (flags & (int)ItemIndicat3Enum.StoreCouponCreatedByCouponMultiplier);
+                int n = (flags & (int)ItemIndicat2Enum.StoreCouponCreatedByCouponMultiplier);
                 return (n > 0);
             }
         }

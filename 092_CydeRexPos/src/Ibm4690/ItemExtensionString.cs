@@ -90,7 +90,7 @@ namespace CydeRex.Pos.Ibm4690
 
                 // All keyed and scale flags below come from field 7 and test one bit each.
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.WeightKeyed);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.WeightKeyed);
                 return (n > 0);
             }
         }
@@ -102,7 +102,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.QuantityKeyed);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.QuantityKeyed);
                 return (n > 0);
             }
         }
@@ -114,7 +114,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.TareCodeKeyed);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.TareCodeKeyed);
                 return (n > 0);
             }
         }
@@ -126,7 +126,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.WeightFromScale);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.WeightFromScale);
                 return (n > 0);
             }
         }
@@ -138,7 +138,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.QuantityRequired);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.QuantityRequired);
                 return (n > 0);
             }
         }
@@ -150,7 +150,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.QuantityThroughMergingOfConsecutiveIdenticalEntries);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.QuantityThroughMergeConsecutiveIdenticalEntries);
                 return (n > 0);
             }
         }
@@ -162,7 +162,7 @@ namespace CydeRex.Pos.Ibm4690
                 if (_substrings == null) return false;
 
                 UInt16 flags = UInt16.Parse(TlogHelpers.DecodePackedDecimal2(_substrings[7]));
-                int n = (flags & (int)ItemIndicat4Enum.CouponEnlargedQuantity);
+                int n = (flags & (int)ItemEntryExtensionIndicat1Enum.CouponEnlargedQuantity);
                 return (n > 0);
             }
         }

@@ -9,6 +9,7 @@ namespace CydeRex.Pos.Ibm4690
     [Flags]
     public enum ItemIndicat1Enum : ushort
     {
+        None = 0,
         CannotBeUsed = 0x8000,
         WeightItem = 0x4000,
         EnteredPriceUsed = 0x2000,

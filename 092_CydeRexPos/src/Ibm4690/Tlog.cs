@@ -205,7 +205,7 @@ namespace CydeRex.Pos.Ibm4690
 			// The file is read whole with no sharing, so a writer holding it open makes Open
 			// throw.
 			FileStream fs = File.Open(_fileName, FileMode.Open, FileAccess.Read, FileShare.None);
-			BinaryReader br = new BinaryReader(fs, Encoding.Default);
+			BinaryReader br = new BinaryReader(fs, Encoding.GetEncoding(1252));
 			_rawData = br.ReadBytes((int)fs.Length);
 			br.Close();
 			fs.Close();
@@ -262,7 +262,7 @@ namespace CydeRex.Pos.Ibm4690
 				dataEntry = null;
 
 				// get string version of this record
-				string lineOfData = System.Text.Encoding.Default.GetString(ar);
+				string lineOfData = System.Text.Encoding.GetEncoding(1252).GetString(ar);
 
 				StringBuilder dumpSb = new StringBuilder();
 				int count = 0;
@@ -1304,7 +1304,7 @@ namespace CydeRex.Pos.Ibm4690
 				return; // we don't care about failed coupon arrivals
 
 			// get upc
-			ar = System.Text.Encoding.Default.GetBytes(substrings[6]);
+			ar = System.Text.Encoding.GetEncoding(1252).GetBytes(substrings[6]);
 			sbRecord = new StringBuilder();
 			// The first and last bytes are dropped and each byte in between is written as hex
 			// digits, so packed digits read back as decimal text.
@@ -1339,7 +1339,7 @@ namespace CydeRex.Pos.Ibm4690
 			string transNum_dec = TlogHelpers.DecodePackedDecimal2(substrings[8]);
 
 			// the terminal is packed decimal string
-			ar = System.Text.Encoding.Default.GetBytes(substrings[1]);
+			ar = System.Text.Encoding.GetEncoding(1252).GetBytes(substrings[1]);
 			sbRecord = new StringBuilder();
 			// lose the first byte, because it is decimal indicator, and lose last byte because it is '^'
 			for (int count = 1; count < ar.Length - 1; count++)
@@ -1353,7 +1353,7 @@ namespace CydeRex.Pos.Ibm4690
 				terminal = sbRecord.ToString();
 
 			// get department
-			ar = System.Text.Encoding.Default.GetBytes(substrings[5]);
+			ar = System.Text.Encoding.GetEncoding(1252).GetBytes(substrings[5]);
 			sbRecord = new StringBuilder();
 			// lose the first byte, because it is decimal indicator, and lose last byte because it is '^'
 			for (int count = 1; count < ar.Length - 1; count++)
@@ -1375,7 +1375,7 @@ namespace CydeRex.Pos.Ibm4690
 			}
 
 			// get the date/time
-			ar = System.Text.Encoding.Default.GetBytes(substrings[3]);
+			ar = System.Text.Encoding.GetEncoding(1252).GetBytes(substrings[3]);
 			// date time
 			// 20 - sundry byte
 			// xx - year

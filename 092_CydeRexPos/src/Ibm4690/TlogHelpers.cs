@@ -15,9 +15,9 @@ namespace CydeRex.Pos.Ibm4690 {
         /// <param name="buffer">string containing packed-decimal data</param>
         /// <returns>A string representing the decoded value</returns>
         public static string DecodePackedDecimal2(string buffer) {
-            // Encoding.Default is the system ANSI code page, so bytes above 0x7F depend on the
-            // machine the code runs on.
-            byte[] temp_bytes = Encoding.Default.GetBytes(buffer);
+            // Windows-1252, the ANSI code page the logs are read with, gives back every byte
+            // unchanged, whatever the machine's default encoding is.
+            byte[] temp_bytes = Encoding.GetEncoding(1252).GetBytes(buffer);
             StringBuilder sb = new StringBuilder();
             for(int i = 0; i < temp_bytes.Length; i++) {
                 // Byte 34 is the double quote character. Quotes around the field are dropped
@@ -76,7 +76,7 @@ namespace CydeRex.Pos.Ibm4690 {
         public static string DecodeBytes(string buffer) {
             // This is a diagnostic view of the raw bytes. Each byte is unpadded and bracketed, so
             // 0x05 and 0x3F give "[5][3F]".
-            byte[] temp_bytes = Encoding.Default.GetBytes(buffer);
+            byte[] temp_bytes = Encoding.GetEncoding(1252).GetBytes(buffer);
             StringBuilder sb = new StringBuilder();
             for(int i = 0; i < temp_bytes.Length; i++) {
                 sb.Append("[" + temp_bytes[i].ToString("X") + "]");
@@ -93,7 +93,7 @@ namespace CydeRex.Pos.Ibm4690 {
         static public string DecodePackedDecimal(string buffer) {
             // Each byte becomes two decimal digits. Unlike DecodePackedDecimal2, quote bytes are
             // not skipped.
-            byte[] temp_bytes = Encoding.Default.GetBytes(buffer);
+            byte[] temp_bytes = Encoding.GetEncoding(1252).GetBytes(buffer);
             StringBuilder sb = new StringBuilder();
             for(int i = 0; i < temp_bytes.Length; i++) {
                 string nibble = temp_bytes[i].ToString("X");
@@ -134,7 +134,7 @@ namespace CydeRex.Pos.Ibm4690 {
         /// <returns>unpacked string</returns>
         public static string Unpack(string s) {
             // Routes string input through the same ANSI byte conversion as the decoders above.
-            byte[] bytes = Encoding.Default.GetBytes(s);
+            byte[] bytes = Encoding.GetEncoding(1252).GetBytes(s);
             return TlogHelpers.Unpack(bytes);
         }
 

@@ -128,9 +128,9 @@ namespace CydeRex.Hq
                 string t = str;
                 // NotSpecified means title case, not the text as typed; any case other than
                 // AllUpper falls through to lower case.
-                if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.NotSpecified)
+                if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.LeaveAsIs)
                     t = str.ConvertToTitleCase();
-                else if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.AllUpper)
+                else if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.UpperCase)
                     t = str.ToUpper();
                 else
                     t = str.ToLower();

@@ -626,7 +626,7 @@ namespace CydeRex.Shared
         }
         private void auditButton_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AuditTrailArgs args = new AuditTrailArgs(AuditType.Allowances, string.Format("{0:g0}", Args.BatchId));
+            AuditTrailArgs args = new AuditTrailArgs(AuditType.AllowanceBatch, string.Format("{0:g0}", Args.BatchId));
             UIController.CreatePlugin(args, false);
         }
         /// <summary>

@@ -203,7 +203,7 @@ FROM
                             batchHeader.CreateTime = DateTime.Now;
                             batchHeader.ProductBatchTypeId = npb.ProductBatchTypeId;
                             // if this is a chain store and they don't use full batch control then release the batch right away
-                            if (Settings.Licensing.StoreType == StoreType.Chain && !Settings.ChainStore.PriceBatch_FullBatchControl)
+                            if (Settings.Licensing.StoreType == StoreType.ChainStore && !Settings.ChainStore.PriceBatch_FullBatchControl)
                                 batchHeader.ReleasedTime = DateTime.Now;
 
                             uow.AddForSave(batchHeader);
@@ -506,7 +506,7 @@ FROM
                 ProductService ps = new ProductService();
                 DataTable dt = null;
                 string cpnUpc = string.Empty;
-                if (Settings.Licensing.StoreType == StoreType.Headquarters)
+                if (Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
                     dt = ps.GetAllCouponsForHq();
                     using (CydeRex.Hq.CpnLookupForm gl =

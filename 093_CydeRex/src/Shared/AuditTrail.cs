@@ -199,7 +199,7 @@ namespace CydeRex.Shared
 
             switch (Args.AuditType)
             {
-                case AuditType.BatchAllow:
+                case AuditType.AllowanceBatch:
                     Caption = "Audit: Allowance Batch " + Args.Key1;
                     gcKey1.Caption = gcKey1.CustomizationCaption = temp = "BatchId";
                     // The batch id is already in the window caption and is the same on every row,
@@ -214,7 +214,7 @@ namespace CydeRex.Shared
                     gcKey5.Visible = gcKey5.OptionsColumn.AllowShowHide = visVal = false;
                     break;
 
-                case AuditType.BatchCost:
+                case AuditType.CostBatch:
                     Caption = "Audit: Cost Batch " + Args.Key1;
                     gcKey1.Caption = gcKey1.CustomizationCaption = temp = "BatchId";
                     gcKey1.Visible = false;
@@ -249,7 +249,7 @@ namespace CydeRex.Shared
                     gcKey5.Visible = gcKey5.OptionsColumn.AllowShowHide = visVal = false;
                     break;
 
-                case AuditType.BatchPrice:
+                case AuditType.PriceBatch:
                     Caption = "Audit: Price Batch " + Args.Key1;
                     gcKey1.Caption = gcKey1.CustomizationCaption = temp = "BatchId";
                     gcKey1.Visible = false;
@@ -260,7 +260,7 @@ namespace CydeRex.Shared
                     gcKey5.Visible = gcKey5.OptionsColumn.AllowShowHide = visVal = false;
                     break;
 
-                case AuditType.Setting:
+                case AuditType.Settings:
                     Caption = "Audit: Settings";
                     gcKey1.Caption = gcKey1.CustomizationCaption = temp = "Group";
                     gcKey1.Width = 120;
@@ -289,10 +289,10 @@ namespace CydeRex.Shared
             {
                 switch (Args.AuditType)
                 {
-                    case AuditType.BatchAllow:
+                    case AuditType.AllowanceBatch:
                         RefreshForAllowanceBatch();
                         break;
-                    case AuditType.BatchCost:
+                    case AuditType.CostBatch:
                         RefreshForCostBatch();
                         break;
                     case AuditType.Invoice:
@@ -301,10 +301,10 @@ namespace CydeRex.Shared
                     case AuditType.Order:
                         RefreshForOrder();
                         break;
-                    case AuditType.BatchPrice:
+                    case AuditType.PriceBatch:
                         RefreshForPriceBatch();
                         break;
-                    case AuditType.Setting:
+                    case AuditType.Settings:
                         RefreshForSettings();
                         break;
                 }

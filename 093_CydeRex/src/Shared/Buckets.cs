@@ -123,7 +123,7 @@ namespace CydeRex.Shared
                 if (field.AllowedAreas == PivotGridAllowedAreas.DataArea)
                     columnsListbox.Items.Add(field.Caption, field.Visible);
                 // The Store field is hidden for every licence type except Corporate.
-                if (field.Name == "store" && Licensing.StoreType != StoreType.Corporate)
+                if (field.Name == "store" && Licensing.StoreType != StoreType.ChainHq)
                     field.Visible = false;
             }
         }
@@ -394,7 +394,7 @@ where
                 parameters.Add(new SqlParameter("@endTlogDateKey", int.Parse(endDate.ToString("yyyyMMdd"))));
                 // Single-store and chain licences only see their configured store. Other licence
                 // types get every store in the range.
-                if (Licensing.StoreType == StoreType.SingleStore || Licensing.StoreType == StoreType.ChainStore)
+                if (Licensing.StoreType == StoreType.StandAloneStore || Licensing.StoreType == StoreType.ChainStore)
                 {
                     sql += " AND bs.store_key = @storeKey";
                     parameters.Add(new SqlParameter("@storeKey", (object)Settings.Shared.StoreNumber));

@@ -242,7 +242,7 @@ namespace CydeRex.Shared
 		private void cbdGridView_KeyDown ( object sender, KeyEventArgs e )
 		{
 			// Store users only view the batch; Delete does nothing for them.
-			if ( Licensing.StoreType == StoreType.Store ) //If Store user then, he can view 
+			if ( Licensing.StoreType == StoreType.ChainStore ) //If Store user then, he can view 
 				return;
 
 			if ( e.KeyCode == Keys.Delete ) {
@@ -699,7 +699,7 @@ namespace CydeRex.Shared
 
 				// Hq users and store users will obtain a lookup depending on their licence type. They have different coupon
 				// listing, but a lot of the same columns as well.
-				if ( Licensing.StoreType == StoreType.Hq ) {
+				if ( Licensing.StoreType == StoreType.ChainHq ) {
 					dt = svc.GetAllCouponsForHq();
 
 					using ( CpnLookupForm fCpnLkp = new CpnLookupForm( "Coupons", "Select a coupon", dt ) ) {

@@ -156,7 +156,7 @@ FROM
 						bHeader.ProductBatchTypeId = f.ProductBatchTypeId;
 						// In a chain store without full batch control, the new batch is marked
 						// released as soon as it is created.
-						if(Settings.Licensing.StoreType == StoreType.Chain && !Settings.ChainStore.PriceBatch_FullBatchControl) bHeader.ReleasedTime = DateTime.Now;
+						if(Settings.Licensing.StoreType == StoreType.ChainStore && !Settings.ChainStore.PriceBatch_FullBatchControl) bHeader.ReleasedTime = DateTime.Now;
 						batchUow.AddForSave(bHeader);
 
 						// Add stores 

@@ -109,7 +109,7 @@ FROM
 
                     // A store with no full batch control gets the batch released at once; HQ and
                     // full-control stores leave ReleasedTime unset.
-                    if (Settings.Licensing.StoreType == StoreType.Store && !Settings.ChainStore.PriceBatch_FullBatchControl)
+                    if (Settings.Licensing.StoreType == StoreType.ChainStore && !Settings.ChainStore.PriceBatch_FullBatchControl)
                     {
                         batch.ReleasedTime = DateTime.Now;
                     }
@@ -155,7 +155,7 @@ FROM
 
             // HQ has no single own store, so the pricing store is asked for once and then reused
             // on later calls; a store always prices at its own number.
-            if (Settings.Licensing.StoreType == StoreType.HQ)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 if (_storeForPricing == 0)
                 {
@@ -440,7 +440,7 @@ FROM
 
             var upc = (string)cbdGridView.GetFocusedRowCellValue(colUPC);
 
-            if (Settings.Licensing.StoreType == StoreType.HQ)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 RefreshItemInfoForHq(upc);
                 RefreshPricingForHq(upc);
@@ -471,7 +471,7 @@ FROM
         {
             if (!cbdGridView.IsDataRow(cbdGridView.FocusedRowHandle))
             {
-                if (Settings.Licensing.StoreType == StoreType.HQ)
+                if (Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
                     competPriceHqGrid.DataSource = null;
                 }
@@ -485,7 +485,7 @@ FROM
 
             var upc = (string)cbdGridView.GetFocusedRowCellValue(colUPC);
 
-            if (Settings.Licensing.StoreType == StoreType.HQ)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 RefreshCompetitorPricingForHq(upc);
             }
@@ -531,7 +531,7 @@ FROM
 
         private void RefreshItem(string upc)
         {
-            if (Settings.Licensing.StoreType == StoreType.HQ)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 RefreshItemInfoForHq(upc);
             }

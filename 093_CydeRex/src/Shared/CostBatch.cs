@@ -210,7 +210,7 @@ namespace CydeRex.Shared
 
             // Headquarters and store installs share one designer layout. Each branch hides the
             // panel the other install type uses.
-            if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Headquarters)
+            if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.ChainHq)
             {
                 // On headquarters the cost change history grid is moved into the right half of the
                 // HQ split container, since the store panel that holds it is hidden.

@@ -181,8 +181,8 @@ namespace CydeRex.Shared
                 // Ptd leaves the period empty, so the subtitle becomes the department and store
                 // names with two spaces between them.
                 string period = "";
-                if (this.TotalMode == TotalMode.Qtd) period = "QTD";
-                if (this.TotalMode == TotalMode.Ytd) period = "YTD";
+                if (this.TotalMode == TotalMode.QuarterToDate) period = "QTD";
+                if (this.TotalMode == TotalMode.YearToDate) period = "YTD";
 
                 // Both branches build the same text, so StoreName appears even when all stores are
                 // chosen.
@@ -265,20 +265,20 @@ namespace CydeRex.Shared
             {
                 // get dept/subdept comp data
                 string sp = "";
-                if (_totalMode == TotalMode.Qtd && this.DepartmentType == DepartmentType.Subdepartment)
+                if (_totalMode == TotalMode.QuarterToDate && this.DepartmentType == DepartmentType.Subdepartment)
                     sp = "GetQtdTotalsBySubdepartmentMulti";
-                else if (_totalMode == TotalMode.Ytd && this.DepartmentType == DepartmentType.Subdepartment)
+                else if (_totalMode == TotalMode.YearToDate && this.DepartmentType == DepartmentType.Subdepartment)
                     sp = "GetYtdTotalsBySubdepartmentMulti";
-                else if (_totalMode == TotalMode.Ptd && this.DepartmentType == DepartmentType.Subdepartment)
+                else if (_totalMode == TotalMode.PeriodToDate && this.DepartmentType == DepartmentType.Subdepartment)
                     sp = "GetPtdTotalsBySubdepartmentMulti";
 
                 // Any pairing not matched leaves the procedure name empty, and the command then
                 // fails when it runs.
-                if (_totalMode == TotalMode.Qtd && this.DepartmentType == DepartmentType.Department)
+                if (_totalMode == TotalMode.QuarterToDate && this.DepartmentType == DepartmentType.Department)
                     sp = "GetQtdTotalsByDepartmentMulti";
-                else if (_totalMode == TotalMode.Ytd && this.DepartmentType == DepartmentType.Department)
+                else if (_totalMode == TotalMode.YearToDate && this.DepartmentType == DepartmentType.Department)
                     sp = "GetYtdTotalsByDepartmentMulti";
-                else if (_totalMode == TotalMode.Ptd && this.DepartmentType == DepartmentType.Department)
+                else if (_totalMode == TotalMode.PeriodToDate && this.DepartmentType == DepartmentType.Department)
                     sp = "GetPtdTotalsByDepartmentMulti";
 
                 SqlCommand dsCmd = new SqlCommand(sp, cn);

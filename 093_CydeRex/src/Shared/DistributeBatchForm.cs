@@ -223,7 +223,7 @@ namespace CydeRex.Shared {
                         // Counts only successful sends. Only the success audit sets NewVal to the
                         // store id, so failed attempts never raise Count.
                         var audits = db.Audit.Where("AuditType=@p1 and AuditAction='Distribute' and Key1=@p2 and ColName='Store' and NewVal=@p3",
-                                                    new { p1 = $"{AuditType.ProductBatch}", p2 = $"{this._batchId:g0}", p3 = $"{ds.StoreId:g0}" });
+                                                    new { p1 = $"{AuditType.PriceBatch}", p2 = $"{this._batchId:g0}", p3 = $"{ds.StoreId:g0}" });
                         // Count drives the re-send prompt, the description suffix and the bold
                         // purple status.
                         ds.Count = audits.Count;
@@ -308,7 +308,7 @@ namespace CydeRex.Shared {
                         // it as a send.
                         if (dr.Pbh is null) {
                             db.Audit.Insert(new Audit {
-                                AuditType = AuditType.ProductBatch,
+                                AuditType = AuditType.PriceBatch,
                                 AuditAction = "Distribute",
                                 Key1 = $"{_batchId:g0}",
                                 ColName = "Store",
@@ -326,7 +326,7 @@ namespace CydeRex.Shared {
                             var descr = $"BatchId: {dr.Pbh.BatchId}, Description: {dr.Pbh.Description}";
                             if (dr.NotOnFileUpcs.Count > 0) descr += $", {dr.NotOnFileUpcs.Count} not-on-file upcs";
                             db.Audit.Insert(new Audit {
-                                AuditType = AuditType.ProductBatch,
+                                AuditType = AuditType.PriceBatch,
                                 AuditAction = "Distribute",
                                 Key1 = $"{_batchId:g0}",
                                 Key5 = $"{dr.Pbh.BatchId:g0}",

@@ -69,7 +69,7 @@ namespace CydeRex.Shared
 		private void StoreList_Load(object sender, EventArgs e)
 		{
 			// At head office everything is read-only and Save is disabled.
-			if (CydeRex.Settings.Licensing.StoreType == StoreType.Headoffice)
+			if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
 			{
 				saveButton.Enabled = false;
 				beforeMidnightEndTime.Properties.ReadOnly = true;

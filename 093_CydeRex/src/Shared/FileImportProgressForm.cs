@@ -338,9 +338,9 @@ namespace CydeRex.Shared
 				itemProgressBar.Properties.Maximum = parseResult.Items.Count;
 				// Each block opens and disposes its own adapter and connection, so no database
 				// session is shared between blocks.
-				using (var adapter = Utils.NewAdapter(ConnectionType.CydeRexHQ, "[NoTrack]"))
+				using (var adapter = Utils.NewAdapter(ConnectionType.Hq, "[NoTrack]"))
 
-				using (var cn = Utils.NewConnection(ConnectionType.CydeRexHQ, "[NoTrack]"))
+				using (var cn = Utils.NewConnection(ConnectionType.Hq, "[NoTrack]"))
 				{
 					var storeIds = GetStores(cn);
 					var itemProcessor = new ItemBlockProcessor(iOpt, adapter, cn, storeIds, parseResult.Items);
@@ -354,8 +354,8 @@ namespace CydeRex.Shared
 			if (parseResult.CostChanges.Count > 0)
 			{
 				costChangeProgressBar.Properties.Maximum = parseResult.CostChanges.Count;
-				using (var adapter = Utils.NewAdapter(ConnectionType.CydeRexHQ, "[NoTrack]"))
-				using (var cn = Utils.NewConnection(ConnectionType.CydeRexHQ, "[NoTrack]"))
+				using (var adapter = Utils.NewAdapter(ConnectionType.Hq, "[NoTrack]"))
+				using (var cn = Utils.NewConnection(ConnectionType.Hq, "[NoTrack]"))
 				{
 					var cstChangeProcessor = new CostChangeBlockProcessor(cstOpt, adapter, cn, parseResult.CostChanges);
 					var cstResult = blkProcessor.ProcessCostChanges(cstChangeProcessor);
@@ -385,8 +385,8 @@ namespace CydeRex.Shared
 			if (parseResult.Allowances.Count > 0)
 			{
 				allowanceProgressBar.Properties.Maximum = parseResult.Allowances.Count;
-				using (var adapter = Utils.NewAdapter(ConnectionType.CydeRexHQ, "[NoTrack]"))
-				using (var cn = Utils.NewConnection(ConnectionType.CydeRexHQ, "[NoTrack]"))
+				using (var adapter = Utils.NewAdapter(ConnectionType.Hq, "[NoTrack]"))
+				using (var cn = Utils.NewConnection(ConnectionType.Hq, "[NoTrack]"))
 				{
 					var allowProcessor = new AllowanceBlockProcessor(allowOpt, adapter, cn, parseResult.Allowances);
 					var allowResult = blkProcessor.ProcessAllowances(allowProcessor);
@@ -402,8 +402,8 @@ namespace CydeRex.Shared
 				priceChangeProgressBar.Properties.Maximum = parseResult.PriceBatches.Count;
 				// Unlike the other blocks, this block opens its adapter and connection without the
 				// "[NoTrack]" tag.
-				using (var adapter = Utils.NewAdapter(ConnectionType.CydeRexHQ))
-				using (var cn = Utils.NewConnection(ConnectionType.CydeRexHQ))
+				using (var adapter = Utils.NewAdapter(ConnectionType.Hq))
+				using (var cn = Utils.NewConnection(ConnectionType.Hq))
 				{
 					var retProcessor = new PriceBatchBlockProcessor(pbOpt, adapter, cn, parseResult.PriceBatches);
 					var retResult = blkProcessor.ProcessPriceBatches(retProcessor);

@@ -178,7 +178,7 @@ namespace CydeRex.Shared
 				_roundingStyle = value;
 			}
 		}
-		[DefaultValue(DisplayValueMode.Dollars)]
+		[DefaultValue(DisplayValueMode.Sales)]
 		public DisplayValueMode DisplayValue
 		{
 			get

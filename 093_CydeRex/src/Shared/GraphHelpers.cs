@@ -157,7 +157,7 @@ namespace CydeRex.Shared
                         case RoundingStyle.RoundAll:
                             s[row, c] = FormatForXXX(v, 8, (decimal)1, decimalPlaces);
                             break;
-                        case RoundingStyle.RoundTo1000:
+                        case RoundingStyle.Thousands:
                             s[row, c] = FormatForXXX(v, 8, 0.001m, decimalPlaces);
                             break;
                     }

@@ -177,16 +177,16 @@ namespace CydeRex.Shared
 
                 // A TotalMode outside these four leaves totalType empty, and the subtitle shows
                 // only the group and store names.
-                if (this.TotalMode == TotalMode.WTD)
+                if (this.TotalMode == TotalMode.WeekToDate)
                     totalType = "WTD";
 
-                if (this.TotalMode == TotalMode.QTD)
+                if (this.TotalMode == TotalMode.QuarterToDate)
                     totalType = "QTD";
 
-                if (this.TotalMode == TotalMode.YTD)
+                if (this.TotalMode == TotalMode.YearToDate)
                     totalType = "YTD";
 
-                if (this.TotalMode == TotalMode.PTD)
+                if (this.TotalMode == TotalMode.PeriodToDate)
                     totalType = "PTD";
 
                 if (_storeNumber > 0)
@@ -212,7 +212,7 @@ namespace CydeRex.Shared
 
                 string valueField = "";
 
-                if (DisplayValue == DisplayValueMode.Dollars)
+                if (DisplayValue == DisplayValueMode.Sales)
                     valueField = "sales_dollar_amount";
                 else if (DisplayValue == DisplayValueMode.Received)
                     valueField = "customer_count";
@@ -276,13 +276,13 @@ namespace CydeRex.Shared
             {
                 string sql_storedproc = "";
 
-                if (_totalMode == TotalMode.WTD)
+                if (_totalMode == TotalMode.WeekToDate)
                     sql_storedproc = "GetWtdSalesTotalCompanyByGroupMulti";
-                else if (_totalMode == TotalMode.QTD)
+                else if (_totalMode == TotalMode.QuarterToDate)
                     sql_storedproc = "GetQtdSalesTotalCompanyByGroupMulti";
-                else if (_totalMode == TotalMode.YTD)
+                else if (_totalMode == TotalMode.YearToDate)
                     sql_storedproc = "GetYtdSalesTotalCompanyByGroupMulti";
-                else if (_totalMode == TotalMode.PTD)
+                else if (_totalMode == TotalMode.PeriodToDate)
                     sql_storedproc = "GetPtdSalesTotalCompanyByGroupMulti";
 
                 SqlCommand cmd = new SqlCommand(sql_storedproc, conn);

@@ -381,7 +381,7 @@ namespace CydeRex.Shared
         {
             // On a Head instance the Store field is hidden by default, so rows group by hour
             // alone.
-            if (App.Instance.InstanceType == InstanceType.Head)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 fldStoreKey.AreaIndex = -1;
 
             // The report opens on yesterday, and yesterday is also the latest date that can be
@@ -505,7 +505,7 @@ order by
 	,subdepartment_key";
 
                     string where = "";
-                    if (Settings.Licensing.StoreType != StoreType.Single)
+                    if (Settings.Licensing.StoreType != StoreType.StandAloneStore)
                         where = "and store_key=@p2";
                     // The date key is the date as an eight-digit yyyyMMdd number, so March 5 2024
                     // becomes 20240305.

@@ -193,7 +193,7 @@ namespace CydeRex.Shared
 
 					string sql = null;
 
-					if (Licensing.StoreType == StoreType.HQ)
+					if (Licensing.StoreType == StoreType.ChainHq)
 					{
 						sql = "select store_id, long_name from store_dim order by store_id";
 						DataTable dt = ExecuteDataTable("Dw", CommandType.Text, sql);
@@ -562,7 +562,7 @@ namespace CydeRex.Shared
         private void upcHyperLinkEdit_OpenLink(Object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
             //Try and open the hq item maintenance
-            if (Licensing.StoreType == StoreType.HQ)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 UIController.CreatePlugin(new CydeRex.Hq.Args.ItemMaintStartArgs(e.EditValue.ToString()), false);
             }

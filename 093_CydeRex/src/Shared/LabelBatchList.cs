@@ -186,7 +186,7 @@ namespace CydeRex.Shared
 			// prices the batch uses.
 			short StoreNumber = Settings.Shared.StoreNumber;
 			#region Choose store for HQ
-			if (Settings.Licensing.StoreType == StoreType.Hq)
+			if (Settings.Licensing.StoreType == StoreType.ChainHq)
 			{
 				StoreService hq = new StoreService();
 				DataTable stores = hq.GetStores();
@@ -279,7 +279,7 @@ namespace CydeRex.Shared
 			{
 				// HQ and store builds create the batch through different utilities. Both receive
 				// the same deduplicated, on-file codes.
-				if ( Settings.Licensing.StoreType == StoreType.Hq )
+				if ( Settings.Licensing.StoreType == StoreType.ChainHq )
 					labelBatchId = HqUtils.CreateLabelBatchWithForcedSequence(comments, StoreNumber, new ArrayList(validUpcs));
 				else
 					labelBatchId = StoreUtils.CreateLabelBatchWithForcedSequence(comments, StoreNumber, new ArrayList(validUpcs));

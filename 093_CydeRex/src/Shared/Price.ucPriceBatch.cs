@@ -74,7 +74,7 @@ namespace CydeRex.Shared
 
             // At a store, a batch owned by a different store is treated as read-only, whatever its
             // own flag says.
-            if(Licensing.StoreType == StoreType.Store)
+            if(Licensing.StoreType == StoreType.ChainStore)
                 if(pbh.StoreId != CydeRex.Settings.Shared.StoreNumber)
                     isReadOnly = true;
 
@@ -138,7 +138,7 @@ namespace CydeRex.Shared
             // store's batch viewed at a store.
             LockDownEditor(isReadOnlyCheckEdit, false);
 
-            if(Licensing.StoreType == StoreType.Store)
+            if(Licensing.StoreType == StoreType.ChainStore)
             {
                 //Lock down the Read Only check box
                 if((isReadOnly) && (pbh.StoreId != CydeRex.Settings.Shared.StoreNumber))
@@ -160,7 +160,7 @@ namespace CydeRex.Shared
             }
             if(Licensing.StoreType == StoreType.RegularOffice)
                 hqNotesMemoEdit.Visible = hqNotesLabel.Visible = false;
-            else if(Licensing.StoreType == StoreType.Store)
+            else if(Licensing.StoreType == StoreType.ChainStore)
                 hqNotesMemoEdit.Properties.ReadOnly = true;
             
             // A null exception-processing value leaves that option locked, even on an editable

@@ -212,7 +212,7 @@ namespace CydeRex.Shared
 
                 // HQ notes and store assignments are written only on HQ installs; elsewhere the
                 // loaded values are saved back unchanged.
-                if (Settings.Licensing.StoreType == StoreType.Hq)
+                if (Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
                     if (hqNotesMemoEdit.EditValue != null && hqNotesMemoEdit.Text.Trim() != "")
                         pb.HqNotes = hqNotesMemoEdit.Text;
@@ -221,7 +221,7 @@ namespace CydeRex.Shared
                 }
 
                 // Set up the BatchStore records according to which grids have items checked
-                if (Settings.Licensing.StoreType == StoreType.Hq)
+                if (Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
                     //run through each checkbox in the grid and evaluate the corresponding batchstore record
                     for (int i = 0; i < _displayStores.Count; i++)
@@ -386,9 +386,9 @@ namespace CydeRex.Shared
                 int displayStoreId = 0;
                 // HQ takes the display store from the latest audit row; a store install always
                 // shows its own store number.
-                if (Settings.Licensing.StoreType == StoreType.Hq)
+                if (Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
-                    if (Settings.Licensing.StoreType == StoreType.Hq)
+                    if (Settings.Licensing.StoreType == StoreType.ChainHq)
                     {
                         //Does audit record exist?
                         using (var db = new AppDb(NewConnection(), this.Name))

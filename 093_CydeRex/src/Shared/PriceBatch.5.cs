@@ -71,10 +71,10 @@ namespace CydeRex.Shared
 			deleteFromBatchMenuItem.Enabled = !isReadOnlyCheckEdit.Checked;
 			// At a store, items can only be deleted from batches that belong to this store's
 			// number.
-			if (Licensing.StoreType == StoreType.Store && !((short) storeIdTextEdit.EditValue ==
+			if (Licensing.StoreType == StoreType.ChainStore && !((short) storeIdTextEdit.EditValue ==
 					Settings.Shared.StoreNumber))
 				deleteFromBatchMenuItem.Enabled = false;
-			if (Licensing.StoreType == StoreType.Hq)
+			if (Licensing.StoreType == StoreType.ChainHq)
 			{
 				sendToPosMenuItem.Enabled = false;
 			}
@@ -161,7 +161,7 @@ namespace CydeRex.Shared
 
 		private void RefreshItemControls(string upc)
 		{
-			if (Licensing.StoreType == StoreType.Hq) RefreshItemControlsHq(upc);
+			if (Licensing.StoreType == StoreType.ChainHq) RefreshItemControlsHq(upc);
 			else RefreshItemControlsStore(upc);
 		}
 		private void RefreshItemControlsHq(string upc)
@@ -186,7 +186,7 @@ namespace CydeRex.Shared
 		}
 		private void RefreshStoreItemDetailVertGrid(string upc)
 		{
-			var srv = new ProductService(ConnectionType.Default);
+			var srv = new ProductService(ConnectionType.Shared);
 			var tbl = srv.GetStoreSpecificProductDataForPriceBatchStores(upc, Args.BatchId);
 			_pricingMapper = new DataTableColumnColorMapper(tbl);
 			foreach (DataColumn col in tbl.Columns)
@@ -594,7 +594,7 @@ namespace CydeRex.Shared
 			// Set defaults
 			short storeId = Settings.Shared.StoreNumber;
 			string capt, msg1;
-			if (Licensing.StoreType == StoreType.Hq)
+			if (Licensing.StoreType == StoreType.ChainHq)
 			{
 				GenericLookup frmLookup;
 				StoreService srv = new StoreService();
@@ -617,7 +617,7 @@ namespace CydeRex.Shared
 			using (IProgressReporter pr = CreateProgressReporter("Creating label batch", ""))
 			{
 				int newBatchId = -1;
-				if (Licensing.StoreType == StoreType.Hq)
+				if (Licensing.StoreType == StoreType.ChainHq)
 				{
 
 					newBatchId = Hq.HqUtils.CreateLabelBatch(capt, storeId, items, batchId, pr);
@@ -638,7 +638,7 @@ namespace CydeRex.Shared
 
 		private void CreateSignBatch(ArrayList items)
 		{
-			if (Licensing.StoreType == StoreType.Hq) CreateSignBatchHq(items);
+			if (Licensing.StoreType == StoreType.ChainHq) CreateSignBatchHq(items);
 			else CreateSignBatchStore(items);
 		}
 		private void CreateSignBatchHq(ArrayList items)

@@ -135,7 +135,7 @@ namespace CydeRex.Shared
 			// save, so the button is disabled.
 			if (Settings.Shared.AutoReleasePriceBatchWhenSaving) unreleaseButton.Enabled = false;
 
-			if (Settings.Licensing.StoreType == StoreType.Hq)
+			if (Settings.Licensing.StoreType == StoreType.ChainHq)
 			{
                 costAdjGrid.Parent = hqCostAdjTab;
 				bottomTab.SelectedTabPage = hqTab;
@@ -148,7 +148,7 @@ namespace CydeRex.Shared
 				bottomTab.SelectedTabPage = storeTab;
 			}
 
-			if (Settings.Licensing.StoreType == StoreType.Hq)
+			if (Settings.Licensing.StoreType == StoreType.ChainHq)
 			{
 				movementTab.PageVisible = false;
 				splitContainerControl1.SplitterPosition = 236;
@@ -188,12 +188,12 @@ namespace CydeRex.Shared
 				advertisedCol.OptionsColumn.ReadOnly = true;   // always disable
 			}
 
-			if (Settings.Licensing.StoreType == StoreType.Store && !Settings.Store.Pricing_EnableDistributeBatch)
+			if (Settings.Licensing.StoreType == StoreType.ChainStore && !Settings.Store.Pricing_EnableDistributeBatch)
 				biDistribute.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 
 
 			// The ESL update is shown only at non-HQ sites where it is enabled.
-			biUpdateEsl.Visibility = Settings.Licensing.StoreType != StoreType.Hq && Settings.Store.Esl_AperionEnabled ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+			biUpdateEsl.Visibility = Settings.Licensing.StoreType != StoreType.ChainHq && Settings.Store.Esl_AperionEnabled ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
 
 			SetAutoApplyOffStatus();
 

@@ -64,7 +64,7 @@ namespace CydeRex.Shared
         {
             ProductService ps = new ProductService();
             DataTable table = new DataTable();
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 short displayStoreId = GetDisplayStoreId();
                 table = ps.GetAllCoupons(displayStoreId);
@@ -288,7 +288,7 @@ namespace CydeRex.Shared
                 if (result.Successful)
                 {
                     // Corporate installations skip the local discount revert and POS queue update.
-                    if (Settings.Licensing.StoreType != StoreType.Corporate)
+                    if (Settings.Licensing.StoreType != StoreType.ChainHq)
                     {
                         if (showInProcessItemUpdatesCheckEdit.Checked)
                         {
@@ -545,7 +545,7 @@ LEFT OUTER JOIN daily_sales_fact dsf ON
             // Corporate stores take the supplier lookup store from the display store; others use
             // their own store number.
             short storeId = Settings.Shared.StoreNumber;
-            if (Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
                 storeId = GetDisplayStoreId();
 
             List<string> results = new List<string>();

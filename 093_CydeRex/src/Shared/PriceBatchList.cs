@@ -85,7 +85,7 @@ namespace CydeRex.Shared
 
             // An HQ install cannot send to POS or create label and sign batches, and it does not
             // use the per-store row colouring, so those buttons and style handlers are removed.
-            if (Settings.Licensing.StoreType == StoreType.HQ)
+            if (Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 updatePosButton.Visibility = BarItemVisibility.Never;
                 createLabelBatchesButton.Visibility = BarItemVisibility.Never;
@@ -232,7 +232,7 @@ namespace CydeRex.Shared
 
             // Only a non-HQ install queues a POS update for deleted items, so only that message
             // mentions it.
-            if(!(Settings.Licensing.StoreType == StoreType.HQ)) msg += "\n\nItems in deleted batches will be sent to POS after deleting.";
+            if(!(Settings.Licensing.StoreType == StoreType.ChainHq)) msg += "\n\nItems in deleted batches will be sent to POS after deleting.";
 
             result = Messenger.AskOkCancel(msg, ParentForm);
             if (result != DialogResult.OK) return;
@@ -274,7 +274,7 @@ namespace CydeRex.Shared
                     var deleteResult = svc.DeleteBatch(batchId, Caption, string.Format("Deleted by {0}", UIController.CurrentPrincipal.Identity.Name), UIController.UserName);
                 
                     // Follow-up work runs only when the delete succeeded, and never at HQ.
-                    if (deleteResult.Successful && !(Settings.Licensing.StoreType == StoreType.HQ))
+                    if (deleteResult.Successful && !(Settings.Licensing.StoreType == StoreType.ChainHq))
                     {
                         var isDiscountbatch = batchesGridView.GetRowCellValue(rowHandle, colShowInProcessItemUpdates);
 
@@ -826,7 +826,7 @@ namespace CydeRex.Shared
             string sqlbulkparam = null;
             // An HQ connection is opened with the "[NoTrack]" parameter. A store connection gets
             // null.
-            if (Settings.Licensing.StoreType == StoreType.HQ) sqlbulkparam = "[NoTrack]";
+            if (Settings.Licensing.StoreType == StoreType.ChainHq) sqlbulkparam = "[NoTrack]";
             using (var sqlconn = Utils.NewConnection(ConnectionType.Store, sqlbulkparam))
             {
                 // The context info, the recover procedure and the ReleasedTime update all share

@@ -35,7 +35,7 @@ namespace CydeRex.Shared
 
                 // The user must press OK and enter the store's override password; cancelling the
                 // dialog refuses without any further message.
-                case PriceBatchSendStatus.PasswordOverrideNeeded:
+                case PriceBatchSendStatus.PasswordRequired:
                     {
                         // Age.Days counts whole days only, so an age of 10 days 20 hours is shown
                         // as 10 days.

@@ -73,7 +73,7 @@ namespace CydeRex.Shared
             // once, however often the grid repaints.
             if (gr.PreviewText == null)
             {
-                if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+                if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
                     string hqSql = @"select b.BrandName, p.BrandItemDescription, p.ProductSize, p.ProductUOM, p.DepartmentId, d.DepartmentName from Product p inner join Brand b on b.BrandId = p.BrandId inner join Department d on d.DepartmentId = p.DepartmentId where upc = @upc";
 

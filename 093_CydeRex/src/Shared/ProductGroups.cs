@@ -457,7 +457,7 @@ namespace CydeRex.Shared
 
         // HQ has no single store of its own, so the user picks which store's prices the scan sheet
         // uses. Other store types use their own store number.
-        if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+        if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
         {
           // get list of stores 
           CydeRex.Shared.Biz.StoreService storeService = new CydeRex.Shared.Biz.StoreService();
@@ -520,7 +520,7 @@ namespace CydeRex.Shared
       // The value -1 is replaced on both paths before use. HQ uses the chosen store and
       // store-level installs use their own number.
       short storeId = -1;
-      if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+      if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         using (new CydeRex.CursorChanger())
         {
@@ -549,7 +549,7 @@ namespace CydeRex.Shared
       {
         // HQ and store installs create batches through different helpers. The store id passed in
         // must match that context.
-        if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+        if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
           labelBatchId = HqUtils.CreateLabelBatch(Notes, storeId, upcList, reporter);
         else
           labelBatchId = StoreUtils.CreateLabelBatch(Notes, storeId, upcList, reporter);
@@ -726,7 +726,7 @@ namespace CydeRex.Shared
     private void ProductGroups_RestoreUISettings(object sender, System.EventArgs e)
     {
       // Sign batches are tied to the local store number, so the signs menu is turned off at HQ.
-      if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+      if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         signsBarSubItem.Enabled = false;
       }

@@ -276,11 +276,11 @@ namespace CydeRex.Shared
 			    }
 			    else if (customersButton.Down)
 			    {
-				    _displayMode = DisplayMode.Customers;
+				    _displayMode = DisplayMode.CustomerCounts;
 			    }
 			    else if (itemsButton.Down)
 			    {
-				    _displayMode = DisplayMode.Items;
+				    _displayMode = DisplayMode.ItemCounts;
 			    } 
 
 			    // what's the current week
@@ -469,11 +469,11 @@ namespace CydeRex.Shared
 					columnName = "sales_dollar_amount";
 					break;
 
-				case DisplayMode.Customers:
+				case DisplayMode.CustomerCounts:
 					columnName = "group_customer_count";
 					break;
 
-				case DisplayMode.Items:
+				case DisplayMode.ItemCounts:
 					columnName = "group_item_count";
 					break;
 			}
@@ -634,11 +634,11 @@ namespace CydeRex.Shared
 					columnName = "sales_dollar_amount";
 					break;
 
-				case DisplayMode.Customers:
+				case DisplayMode.CustomerCounts:
 					columnName = "group_customer_count";
 					break;
 
-				case DisplayMode.Items:
+				case DisplayMode.ItemCounts:
 					columnName = "group_item_count";
 					break;
 			}
@@ -769,11 +769,11 @@ namespace CydeRex.Shared
 				string columnName = "";
 				switch (_displayMode)
 				{
-					case DisplayMode.Customers:
+					case DisplayMode.CustomerCounts:
 						columnName = "store_customer_count";
 						break;
 
-					case DisplayMode.Items:
+					case DisplayMode.ItemCounts:
 						columnName = "store_item_count";
 						break;
 				}
@@ -1091,14 +1091,14 @@ namespace CydeRex.Shared
 					}
 					else
 					{
-						rounding = RoundingStyle.NoDivisor;
+						rounding = RoundingStyle.NoRounding;
 						decimalPlaces = 0;
 					}
 
 
 					switch (rounding)
 					{
-						case RoundingStyle.NoDivisor:
+						case RoundingStyle.NoRounding:
 							rounded[r, point] = GraphHelpers.FormatForXXX(val, 8, 1.0m, decimalPlaces);
 							break;
 
@@ -1259,12 +1259,12 @@ namespace CydeRex.Shared
                 DisplayValueMode displayValueMode = DisplayValueMode.Sales;
                 if (this._displayMode == DisplayMode.Sales)
                     displayValueMode = DisplayValueMode.Sales;
-                else if (this._displayMode == DisplayMode.Customers)
+                else if (this._displayMode == DisplayMode.CustomerCounts)
                     displayValueMode = DisplayValueMode.Customers;
-                else if (this._displayMode == DisplayMode.Items)
+                else if (this._displayMode == DisplayMode.ItemCounts)
                     displayValueMode = DisplayValueMode.Items;
 
-                RoundingStyle roundingStyle = RoundingStyle.NoDivisor;
+                RoundingStyle roundingStyle = RoundingStyle.NoRounding;
                 int decimalPlaces = 0;
                 if (displayValueMode == DisplayValueMode.Sales)
                 {
@@ -1273,14 +1273,14 @@ namespace CydeRex.Shared
                 }
                 else if (displayValueMode == DisplayValueMode.Items)
                 {
-                    roundingStyle = RoundingStyle.NoDivisor;
+                    roundingStyle = RoundingStyle.NoRounding;
                     decimalPlaces = 0;
                 }
 
                 // storeKey stays 0 for "(All Stores)" under MultipleIntegral. The other store
                 // types always read the key of the selected store.
                 int storeKey = 0;
-                if (Settings.Licensing.StoreType == StoreType.Single || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
+                if (Settings.Licensing.StoreType == StoreType.StandAloneStore || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
                 {
                     KeyValuePair stre = (KeyValuePair)cboStores.SelectedItem;
                     storeKey = int.Parse(stre.Key.ToString());
@@ -1391,12 +1391,12 @@ namespace CydeRex.Shared
                 DisplayValueMode displayValueMode = DisplayValueMode.Sales;
                 if (this._displayMode == DisplayMode.Sales)
                     displayValueMode = DisplayValueMode.Sales;
-                else if (this._displayMode == DisplayMode.Customers)
+                else if (this._displayMode == DisplayMode.CustomerCounts)
                     displayValueMode = DisplayValueMode.Customers;
-                else if (this._displayMode == DisplayMode.Items)
+                else if (this._displayMode == DisplayMode.ItemCounts)
                     displayValueMode = DisplayValueMode.Items;
 
-                RoundingStyle roundingStyle = RoundingStyle.NoDivisor;
+                RoundingStyle roundingStyle = RoundingStyle.NoRounding;
                 int decimalPlaces = 0;
                 if (displayValueMode == DisplayValueMode.Sales)
                 {
@@ -1405,12 +1405,12 @@ namespace CydeRex.Shared
                 }
                 else if (displayValueMode == DisplayValueMode.Items)
                 {
-                    roundingStyle = RoundingStyle.NoDivisor;
+                    roundingStyle = RoundingStyle.NoRounding;
                     decimalPlaces = 0;
                 }
 
                 int storeKey = 0;
-                if (Settings.Licensing.StoreType == StoreType.Single || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
+                if (Settings.Licensing.StoreType == StoreType.StandAloneStore || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
                 {
                     KeyValuePair stre = (KeyValuePair)cboStores.SelectedItem;
                     storeKey = int.Parse(stre.Key.ToString());
@@ -1601,12 +1601,12 @@ namespace CydeRex.Shared
                 DisplayValueMode displayValueMode = DisplayValueMode.Sales;
                 if (this._displayMode == DisplayMode.Sales)
                     displayValueMode = DisplayValueMode.Sales;
-                else if (this._displayMode == DisplayMode.Customers)
+                else if (this._displayMode == DisplayMode.CustomerCounts)
                     displayValueMode = DisplayValueMode.Customers;
-                else if (this._displayMode == DisplayMode.Items)
+                else if (this._displayMode == DisplayMode.ItemCounts)
                     displayValueMode = DisplayValueMode.Items;
 
-                RoundingStyle roundingStyle = RoundingStyle.NoDivisor;
+                RoundingStyle roundingStyle = RoundingStyle.NoRounding;
                 int decimalPlaces = 0;
                 if (displayValueMode == DisplayValueMode.Sales)
                 {
@@ -1615,12 +1615,12 @@ namespace CydeRex.Shared
                 }
                 else if (displayValueMode == DisplayValueMode.Items)
                 {
-                    roundingStyle = RoundingStyle.NoDivisor;
+                    roundingStyle = RoundingStyle.NoRounding;
                     decimalPlaces = 0;
                 }
 
                 int storeKey = 0;
-                if (Settings.Licensing.StoreType == StoreType.Single || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
+                if (Settings.Licensing.StoreType == StoreType.StandAloneStore || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
                 {
                     KeyValuePair stre = (KeyValuePair)cboStores.SelectedItem;
                     storeKey = int.Parse(stre.Key.ToString());
@@ -1716,7 +1716,7 @@ namespace CydeRex.Shared
         /// </summary>
         private void StoreSales_RestoreUISettings(object sender, EventArgs e)
         {
-            if (Settings.Licensing.StoreType == StoreType.Single || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
+            if (Settings.Licensing.StoreType == StoreType.StandAloneStore || Settings.Licensing.StoreType == StoreType.MultipleDistributed)
             {
                 sameStoresLabel.Visible = sameStoresComboBoxEdit.Visible = false;
             }
@@ -1812,10 +1812,10 @@ namespace CydeRex.Shared
                 case DisplayMode.Sales:
                     graphType += "(Sales)";
                     break;
-                case DisplayMode.Customers:
+                case DisplayMode.CustomerCounts:
                     graphType += "(Customers Counts)";
                     break;
-                case DisplayMode.Items:
+                case DisplayMode.ItemCounts:
                     graphType += "(Item Counts)";
                     break;
                 case DisplayMode.ItemsByCustomer:
@@ -2057,7 +2057,7 @@ namespace CydeRex.Shared
             this.qtdStoreTotalGraph.TabIndex = 1;
             this.qtdStoreTotalGraph.Title = null;
             this.qtdStoreTotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.qtdStoreTotalGraph.TotalMode = CydeRex.TotalMode.QtdTotal;
+            this.qtdStoreTotalGraph.TotalMode = CydeRex.TotalMode.QuarterToDate;
             this.qtdStoreTotalGraph.Week = 0;
             this.qtdStoreTotalGraph.Year = 0;
             // 
@@ -2085,7 +2085,7 @@ namespace CydeRex.Shared
             this.ytdStoreTotalGraph.TabIndex = 2;
             this.ytdStoreTotalGraph.Title = null;
             this.ytdStoreTotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.ytdStoreTotalGraph.TotalMode = CydeRex.TotalMode.YtdTotal;
+            this.ytdStoreTotalGraph.TotalMode = CydeRex.TotalMode.YearToDate;
             this.ytdStoreTotalGraph.Week = 0;
             this.ytdStoreTotalGraph.Year = 0;
             // 
@@ -2113,7 +2113,7 @@ namespace CydeRex.Shared
             this.ptdStoreTotalGraph.TabIndex = 2;
             this.ptdStoreTotalGraph.Title = null;
             this.ptdStoreTotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.ptdStoreTotalGraph.TotalMode = CydeRex.TotalMode.PtdTotal;
+            this.ptdStoreTotalGraph.TotalMode = CydeRex.TotalMode.PeriodToDate;
             this.ptdStoreTotalGraph.Week = 0;
             this.ptdStoreTotalGraph.Year = 0;
             // 
@@ -2176,7 +2176,7 @@ namespace CydeRex.Shared
             this.qtdGroup2TotalGraph.TabIndex = 2;
             this.qtdGroup2TotalGraph.Title = null;
             this.qtdGroup2TotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.qtdGroup2TotalGraph.TotalMode = CydeRex.TotalMode.QtdTotal;
+            this.qtdGroup2TotalGraph.TotalMode = CydeRex.TotalMode.QuarterToDate;
             this.qtdGroup2TotalGraph.Week = 0;
             this.qtdGroup2TotalGraph.Year = 0;
             // 
@@ -2204,7 +2204,7 @@ namespace CydeRex.Shared
             this.ytdGroup2TotalGraph.TabIndex = 3;
             this.ytdGroup2TotalGraph.Title = null;
             this.ytdGroup2TotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.ytdGroup2TotalGraph.TotalMode = CydeRex.TotalMode.YtdTotal;
+            this.ytdGroup2TotalGraph.TotalMode = CydeRex.TotalMode.YearToDate;
             this.ytdGroup2TotalGraph.Week = 0;
             this.ytdGroup2TotalGraph.Year = 0;
             // 
@@ -2232,7 +2232,7 @@ namespace CydeRex.Shared
             this.ptdGroup2TotalGraph.TabIndex = 3;
             this.ptdGroup2TotalGraph.Title = null;
             this.ptdGroup2TotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.ptdGroup2TotalGraph.TotalMode = CydeRex.TotalMode.PtdTotal;
+            this.ptdGroup2TotalGraph.TotalMode = CydeRex.TotalMode.PeriodToDate;
             this.ptdGroup2TotalGraph.Week = 0;
             this.ptdGroup2TotalGraph.Year = 0;
             // 
@@ -2654,7 +2654,7 @@ namespace CydeRex.Shared
             this.qtdGroup1TotalGraph.TabIndex = 1;
             this.qtdGroup1TotalGraph.Title = null;
             this.qtdGroup1TotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.qtdGroup1TotalGraph.TotalMode = CydeRex.TotalMode.QtdTotal;
+            this.qtdGroup1TotalGraph.TotalMode = CydeRex.TotalMode.QuarterToDate;
             this.qtdGroup1TotalGraph.Week = 0;
             this.qtdGroup1TotalGraph.Year = 0;
             // 
@@ -2681,7 +2681,7 @@ namespace CydeRex.Shared
             this.ytdGroup1TotalGraph.TabIndex = 2;
             this.ytdGroup1TotalGraph.Title = null;
             this.ytdGroup1TotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.ytdGroup1TotalGraph.TotalMode = CydeRex.TotalMode.YtdTotal;
+            this.ytdGroup1TotalGraph.TotalMode = CydeRex.TotalMode.YearToDate;
             this.ytdGroup1TotalGraph.Week = 0;
             this.ytdGroup1TotalGraph.Year = 0;
             // 
@@ -2708,7 +2708,7 @@ namespace CydeRex.Shared
             this.ptdGroup1TotalGraph.TabIndex = 3;
             this.ptdGroup1TotalGraph.Title = null;
             this.ptdGroup1TotalGraph.TitleFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.ptdGroup1TotalGraph.TotalMode = CydeRex.TotalMode.PtdTotal;
+            this.ptdGroup1TotalGraph.TotalMode = CydeRex.TotalMode.PeriodToDate;
             this.ptdGroup1TotalGraph.Week = 0;
             this.ptdGroup1TotalGraph.Year = 0;
             // 

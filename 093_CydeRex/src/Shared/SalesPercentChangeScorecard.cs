@@ -117,7 +117,7 @@ namespace CydeRex.Shared
 
             // For these store types the same-stores choice stays fixed at the first item.
             // RestoreUISettings also hides the combo and its label for them.
-            if (CydeRex.Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.Corporate)
+            if (CydeRex.Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
                 sameStoresComboBoxEdit.Enabled = false;
         }
 
@@ -140,7 +140,7 @@ namespace CydeRex.Shared
                 // query to this installation's store number.
                 cmdParms[8] = new SqlParameter("@storeKey", DBNull.Value);
 
-                if (CydeRex.Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.Corporate)
+                if (CydeRex.Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
                     cmdParms[8].Value = CydeRex.Settings.Shared.StoreNumber;
 
                 DataTable dt = this.ExecuteDataTable("Dw", CommandType.StoredProcedure, "WeeklySalesPercentChangeBySubDepartment", cmdParms);
@@ -199,7 +199,7 @@ namespace CydeRex.Shared
 
             // With a single store, the store row adds nothing. The measure moves to the columns,
             // and dept and subdept become the row levels in that order.
-            if (CydeRex.Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.Corporate)
+            if (CydeRex.Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
             {
                 store.Visible = false;
                 fieldvalue_type.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
@@ -212,7 +212,7 @@ namespace CydeRex.Shared
 
             // Store installations drop row grand totals and all others drop column grand totals,
             // so the totals line never repeats the measure and %Chg headers.
-            if (CydeRex.Settings.Licensing.StoreType == StoreType.Store)
+            if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainStore)
             {
                 // header grand total confuses/dups the value & % change header
                 pivotGrid.OptionsView.ShowRowGrandTotalHeader = false;
@@ -227,7 +227,7 @@ namespace CydeRex.Shared
 
         private void SalesPercentChangeScorecard_RestoreUISettings(object sender, EventArgs e)
         {
-            if (Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.Corporate)
+            if (Settings.Licensing.StoreType == StoreType.OperationsOffice || CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
                 sameStoresLabel.Visible = sameStoresComboBoxEdit.Visible = false;
         }
 

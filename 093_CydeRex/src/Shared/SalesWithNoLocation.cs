@@ -91,7 +91,7 @@ namespace CydeRex.Shared
             string sql = string.Empty;
 
             //these are the store keys. If HQ get all the store keys , not the current store the user is connected to.
-            if (Licensing.StoreType == StoreType.HQ)
+            if (Licensing.StoreType == StoreType.ChainHq)
                 sql = "select StoreId, CAST(StoreId AS VARCHAR(4)) + '-' + StoreCity AS ShortName from storeconfig WHERE storeid <> @storeId  order by storeid";
             else
                 sql = "select StoreId, CAST(StoreId AS VARCHAR(4)) + '-' + StoreCity AS ShortName from storeconfig WHERE storeid = @storeId  order by storeid";
@@ -110,7 +110,7 @@ namespace CydeRex.Shared
 
                 // Only HQ chooses stores. Other store types always query their own store number,
                 // so the store tree and its splitter are hidden instead of loaded.
-                if (Licensing.StoreType == StoreType.HQ)
+                if (Licensing.StoreType == StoreType.ChainHq)
                 {
                     dwStoreTree1.LoadStores(sConn);
                 }
@@ -137,7 +137,7 @@ namespace CydeRex.Shared
                 var parameters = new[]{
                     // pass in the subdepartment keys, the store keys.
                     new SqlParameter("@subdeptKeys", dwDepartmentTree1.CheckedSubdepartmentKeys),
-                    new SqlParameter("@stores", Licensing.StoreType == StoreType.HQ ?                  (object)dwStoreTree1.CheckedStoreKeys : CydeRex.Settings.Shared.StoreNumber),
+                    new SqlParameter("@stores", Licensing.StoreType == StoreType.ChainHq ?                  (object)dwStoreTree1.CheckedStoreKeys : CydeRex.Settings.Shared.StoreNumber),
                     new SqlParameter("@startDateKey", int.Parse(string.Format("{0:yyyyMMdd}", startDateBarEditItem.EditValue))),
                     new SqlParameter("@endDateKey", int.Parse(string.Format("{0:yyyyMMdd}", endDateBarEditItem.EditValue))),
                     new SqlParameter("@excludedVendors", CydeRex.Settings.Shared.ItemSalesWithoutLocationExcludedVendors)
@@ -157,7 +157,7 @@ namespace CydeRex.Shared
             // HQ opens HQ item maintenance, and Cash and Main both open store item maintenance.
             // Any other store type ignores the click. The raw cell value is passed, not the
             // formatted UPC text.
-            if (Licensing.StoreType == StoreType.HQ)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 UIController.CreatePlugin(new ItemMaintStartArgs(e.EditValue.ToString()), false);
             }

@@ -34,7 +34,7 @@ namespace CydeRex.Shared
       SetupDepartmentsDictionary();
 
       //based on server type, decides which tab is displayed
-      if (Settings.Licensing.StoreType == CydeRex.StoreType.Headquarters)
+      if (Settings.Licensing.StoreType == CydeRex.StoreType.ChainHq)
       {
         tabPages.SelectedTabPage = hqTabPage;
         this.riPriceMethodLookupEdit.DataSource = pmDt;
@@ -74,7 +74,7 @@ namespace CydeRex.Shared
 
     private void DoSearch()
     {
-      if (Settings.Licensing.StoreType == CydeRex.StoreType.Headquarters)
+      if (Settings.Licensing.StoreType == CydeRex.StoreType.ChainHq)
       {
         DoHqSearch();
         this.hqPricingGrid.Focus();//focus wasnt being set properly after call, happened in dev as well

@@ -530,7 +530,7 @@ WHERE mh.MsrpStartDate >= @effDate";
             // HQ or standalone
             using (new CursorChanger())
             {
-                if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+                if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
                 {
                     // HQ
                     if (hqPricingGridView.FocusedRowHandle < 0) return;

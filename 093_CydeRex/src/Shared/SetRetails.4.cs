@@ -497,7 +497,7 @@ namespace CydeRex.Shared
         {
             // HQ sites navigate the HQ item list, stores their own grid. A failed validation
             // blocks the move and repaints so the error shows.
-            if (Licensing.StoreType == StoreType.Hq)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 hqPricingVertGrid.PostEditor();
                 if(_pricingVertGridCellValidationFailed)
@@ -521,7 +521,7 @@ namespace CydeRex.Shared
 
         private void nextButton_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (Licensing.StoreType == StoreType.Hq)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 hqPricingVertGrid.PostEditor();
                 if(_pricingVertGridCellValidationFailed)
@@ -596,7 +596,7 @@ namespace CydeRex.Shared
                         GridView activeView;
                         GridColumn activeUpcColumn;
 
-                        if (Licensing.StoreType == StoreType.Hq)
+                        if (Licensing.StoreType == StoreType.ChainHq)
                         {
                             activeView = hqPricingGridView;
                             activeUpcColumn = hqGcUpc;

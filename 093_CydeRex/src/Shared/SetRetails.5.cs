@@ -66,7 +66,7 @@ namespace CydeRex.Shared
 						GridView gridView;
 						GridColumn gridColumn;
 
-						if (CydeRex.Settings.Licensing.StoreType == StoreType.HQ)
+						if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
 						{
 							gridView = hqPricingGridView;
 							gridColumn = hqGcUpc;

@@ -359,7 +359,7 @@ namespace CydeRex.Shared
 					// Head office splits changes into all-stores and per-store batches. A single
 					// store batches everything in one pass. The dialog's store list is passed
 					// through both ways.
-					if (Licensing.StoreType == StoreType.HQ)
+					if (Licensing.StoreType == StoreType.ChainHq)
 					{
 						BatchHqItems(reportData,
 							batchForm.BatchDescription,

@@ -84,7 +84,7 @@ namespace CydeRex.Shared
                     int newBatchId;
                     // A Store site may only clone into its own store, so the stores picked in the
                     // form are ignored here and only the configured store number is passed.
-                    if (Licensing.StoreType == StoreType.Store)
+                    if (Licensing.StoreType == StoreType.ChainStore)
                     {
                         List<short> stores = new List<short>();
                         stores.Add(Settings.Shared.StoreNumber);
@@ -117,7 +117,7 @@ namespace CydeRex.Shared
             // ==============================================
             // HQ
             // =============================================
-            if (Licensing.StoreType == StoreType.Hq)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 HqItemMaintStartArgs args = new HqItemMaintStartArgs();
                 args.SupplierId = supplierId;
@@ -127,7 +127,7 @@ namespace CydeRex.Shared
             // ==============================================
             // STORE
             // =============================================
-            if (Licensing.StoreType == StoreType.Store || Licensing.StoreType == StoreType.Kiosk)
+            if (Licensing.StoreType == StoreType.ChainStore || Licensing.StoreType == StoreType.Kiosk)
             {
                 StoreItemMaintStartArgs args = new StoreItemMaintStartArgs();
                 args.SupplierId = supplierId;
@@ -199,7 +199,7 @@ namespace CydeRex.Shared
             // ==============================================
             // HQ
             // =============================================
-            if (Licensing.StoreType == StoreType.Hq)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 // No need to throw an exporting/importing item maint/coupon license error message here because both are available in HQ
                 if (isCouponType)
@@ -217,7 +217,7 @@ namespace CydeRex.Shared
             // ==============================================
             // STORE
             // =============================================
-            if (Licensing.StoreType == StoreType.Store || Licensing.StoreType == StoreType.Kiosk)
+            if (Licensing.StoreType == StoreType.ChainStore || Licensing.StoreType == StoreType.Kiosk)
             {
                 // Kiosk uses the same coupon and item plugins as Store.
                 if (isCouponType)
@@ -244,7 +244,7 @@ namespace CydeRex.Shared
             // ==============================================
             // HQ
             // =============================================
-            if (Licensing.StoreType == StoreType.Hq)
+            if (Licensing.StoreType == StoreType.ChainHq)
             {
                 // An empty UPC list is passed on unchanged, and other site types open nothing.
                 UIController.CreatePlugin(new HqItemMaintStartArgs(upcList), false);
@@ -253,7 +253,7 @@ namespace CydeRex.Shared
             // ==============================================
             // STORE
             // =============================================
-            else if (Licensing.StoreType == StoreType.Store)
+            else if (Licensing.StoreType == StoreType.ChainStore)
             {
                 UIController.CreatePlugin(new StoreItemMaintStartArgs(upcList), false);
             }

@@ -80,7 +80,7 @@ namespace CydeRex.Shared {
             DataRow drStore = dtStores.Rows[0];
             this.biStoreId.EditValue = drStore["DbVal"];
 
-            if (Licensing.StoreType != StoreType.HQ) this.biStoreId.Visibility = BarItemVisibility.Never;
+            if (Licensing.StoreType != StoreType.ChainHq) this.biStoreId.Visibility = BarItemVisibility.Never;
 
         }
 

@@ -237,7 +237,7 @@ namespace CydeRex.Shared
 
             // Head office gets the grid with store columns, grouped two levels deep; a single
             // store gets the grid without them, grouped one level.
-            if (SG.Licensing.StoreType == StoreType.Hq)
+            if (SG.Licensing.StoreType == StoreType.ChainHq)
             {
                 tabs.SelectedTabPage = hqTab;
                 _currentGrid = reportGrid;
@@ -287,7 +287,7 @@ namespace CydeRex.Shared
 
             string cmd = null;
             var prms = new SqlParameter[0];
-            if (SG.Licensing.StoreType == StoreType.Hq)
+            if (SG.Licensing.StoreType == StoreType.ChainHq)
             {
                 // The UNION adds a synthetic row with store_key 0 so head office can choose every
                 // store at once; GetStoreKey and GetReportStoreName both treat key 0 as that
@@ -396,7 +396,7 @@ namespace CydeRex.Shared
             {
                 // Chooses the grid the same way RestoreUISettings does, so the printout matches
                 // the visible tab.
-                if (CydeRex.Settings.Licensing.StoreType == StoreType.Hq)
+                if (CydeRex.Settings.Licensing.StoreType == StoreType.ChainHq)
                     printableComponentLink1.Component = reportGrid;
                 else
                     printableComponentLink1.Component = storeReportGrid;

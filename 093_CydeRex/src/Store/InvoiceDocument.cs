@@ -297,9 +297,9 @@ namespace CydeRex.Store
                 {
                     // Deleted rows only expose the Original version.
                     string upc = (string)row["upc", DataRowVersion.Original];
-                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.In)
+                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Inbound)
                         db.ReceiveDetail.Delete(Args.ReceiveId, (int)Args.ReceiveStoreId, upc);
-                    else if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Out)
+                    else if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Outbound)
                         db.ReturnDetail.Delete(Args.ReceiveId, (int)Args.ReceiveStoreId, upc);
                     continue;
                 }
@@ -315,7 +315,7 @@ namespace CydeRex.Store
                          continue;
                     }
                     string upc = (string)row["upc"];
-                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Out)
+                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Outbound)
                     {
                         if (_isTotalsOnly == false)
                         {
@@ -336,7 +336,7 @@ namespace CydeRex.Store
                             db.ReturnDetail.UpdateReturnDetailTotalsOnly(Args.ReceiveId, upc, totalsOnlyGross, lowestPrice);
                         }
                     }
-                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.In)
+                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Inbound)
                     {
                         if (_isTotalsOnly == false)
                         {
@@ -435,7 +435,7 @@ namespace CydeRex.Store
                     // First receipt is an incoming document stored as Open that the user is now
                     // moving to another status; this triggers the last receive cost update after
                     // the lines are saved.
-                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.In && header.DocStatus == (int)ReceivingStatus.Open
+                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Inbound && header.DocStatus == (int)ReceivingStatus.Open
                         && !((int)orderStatusImageComboBoxEdit.EditValue == (int)ReceivingStatus.Open))
                         isReceivedFirstTime = true;
                     //header
@@ -452,7 +452,7 @@ namespace CydeRex.Store
                     if ((dealTypeGridLookupEdit.EditValue).In(null, DBNull.Value)) header.DealType = null;
                     else header.DealType = (string)dealTypeGridLookupEdit.EditValue;
                     header.DealAmount = dealValueCalcEdit.Value;
-                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.In)
+                    if ((int)docTypeImageComboEdit.EditValue == (int)ReceivingDocType.Inbound)
                     {
                         //receive cases
                         header.SupplierCase = Convert.ToInt32(supplierCasesCalcEdit.EditValue ?? 0);
@@ -511,7 +511,7 @@ namespace CydeRex.Store
             v.SetRowCellValue(h, colPosValid, ps.POSValid);//when new only, used for determining if allowed to enter exception
             switch ((int)docTypeImageComboEdit.EditValue)
             {
-                case (int)ReceivingDocType.In:
+                case (int)ReceivingDocType.Inbound:
                     if (product.ReceiveByWeight.Value)
                     {
                         v.SetRowCellValue(h, colRecvWeight, 1);
@@ -522,7 +522,7 @@ namespace CydeRex.Store
                     }
                     break;
                 // Returns seed units rather than cases.
-                case (int)ReceivingDocType.Out:
+                case (int)ReceivingDocType.Outbound:
                     if (product.ReceiveByWeight.Value)
                     {
                         v.SetRowCellValue(h, colRetWeight, 1);

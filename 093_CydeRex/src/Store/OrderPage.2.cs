@@ -168,7 +168,7 @@ namespace CydeRex.Store
       }
     }
 
-    private void SaveHeader(OrderStatus newStatus = OrderStatus.not_submitted)
+    private void SaveHeader(OrderStatus newStatus = OrderStatus.Open)
     {
       using (new CydeRex.CursorChanger())
       {
@@ -204,9 +204,9 @@ namespace CydeRex.Store
     /// </summary>
     private void SetEnabled()
     {
-      var notSubmitted = _oh.OrderStatus == OrderStatus.not_submitted;
-      var closedNotTransmitted = _oh.OrderStatus == OrderStatus.closed_not_transmitted;
-      var closedTransmitted = _oh.OrderStatus == OrderStatus.closed_transmitted;
+      var notSubmitted = _oh.OrderStatus == OrderStatus.Open;
+      var closedNotTransmitted = _oh.OrderStatus == OrderStatus.Closed;
+      var closedTransmitted = _oh.OrderStatus == OrderStatus.Sent;
 
       deDelivDt.Enabled = chkCustomMixFlg.Enabled = txtConfNmbr.Enabled = notSubmitted;
       biSave.Enabled = notSubmitted;
@@ -526,7 +526,7 @@ namespace CydeRex.Store
         // Cancel keeps the page open. Yes saves as not submitted, which also reopens a closed
         // order. No closes without saving.
         if (answer == System.Windows.Forms.DialogResult.Cancel) e.Cancel = true;
-        else if (answer == System.Windows.Forms.DialogResult.Yes) SaveHeader(OrderStatus.not_submitted);
+        else if (answer == System.Windows.Forms.DialogResult.Yes) SaveHeader(OrderStatus.Open);
       }
     }
 
@@ -566,7 +566,7 @@ namespace CydeRex.Store
 
     private void biAuditTrail_ItemClick(object sender, ItemClickEventArgs e)
     {
-      var args = new AuditTrailArgs(AuditType.OrderNow, string.Format("{0:g0}", Args.OrdId));
+      var args = new AuditTrailArgs(AuditType.Order, string.Format("{0:g0}", Args.OrdId));
       UIController.CreatePlugin(args);
     }
 
@@ -579,7 +579,7 @@ namespace CydeRex.Store
     {
       // Closing saves the header fields together with the new status, then refreshes the screen
       // state.
-      SaveHeader(OrderStatus.closed_not_transmitted);
+      SaveHeader(OrderStatus.Closed);
       HeaderToScreen();
       SetEnabled();
     }
@@ -715,14 +715,14 @@ namespace CydeRex.Store
     private void biReopen_ItemClick(object sender, ItemClickEventArgs e)
     {
       // Reopening also saves whatever header values are currently on screen.
-      SaveHeader(OrderStatus.not_submitted);
+      SaveHeader(OrderStatus.Open);
       HeaderToScreen();
       SetEnabled();
     }
 
     private void biSave_ItemClick(object sender, ItemClickEventArgs e)
     {
-      SaveHeader(OrderStatus.not_submitted);
+      SaveHeader(OrderStatus.Open);
     }
     #endregion
   }

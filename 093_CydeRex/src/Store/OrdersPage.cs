@@ -78,8 +78,8 @@ namespace CydeRex.Store
         /// </summary>
         private void RefreshData(AppDb db)
         {
-            grdOpen.DataSource   =  db.OrdHeader.FindByStatus(OrderStatus.OPEN, null);
-			grdClosed.DataSource =  db.OrdHeader.FindByStatus(OrderStatus.CLOSED, null);
+            grdOpen.DataSource   =  db.OrdHeader.FindByStatus(OrderStatus.Open, null);
+			grdClosed.DataSource =  db.OrdHeader.FindByStatus(OrderStatus.Closed, null);
         }
 
 		#endregion
@@ -107,7 +107,7 @@ namespace CydeRex.Store
 					// An order already marked SENT is refused here, so a second click or a stale
 					// closed grid cannot transmit it twice; re-transmission goes through the order
 					// page.
-					if (oh.OrderStatus == OrderStatus.SENT)
+					if (oh.OrderStatus == OrderStatus.Sent)
 					{
 						Messenger.Show("Order already sent - Conf # is " + oh.ConfNmbr + ".  To re-transmit, open it and review, then re-transmit if needed.", this.ParentForm);
 						return;

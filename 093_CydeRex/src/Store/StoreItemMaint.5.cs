@@ -807,9 +807,9 @@ namespace CydeRex.Store
 			string displayRecepString = str;
 
 			// Proper and Upper are handled explicitly. Any other setting gives lower case.
-			if (CydeRex.Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.Proper)
+			if (CydeRex.Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.TitleCase)
 				displayRecepString = StringUtils.ConvertToTitleCase(str);
-			else if (CydeRex.Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.Upper)
+			else if (CydeRex.Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.UpperCase)
 				displayRecepString = str.ToUpper();
 			else
 				displayRecepString = str.ToLower();

@@ -72,7 +72,7 @@ namespace CydeRex.Store
                         // Exclude drops unknown UPCs and status "3" products. Prompt, below, also
                         // drops unknown UPCs but asks about status "3". Any other setting keeps
                         // every nonblank UPC without a lookup.
-                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.Exclude)
+                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.Never)
                         {
                             var productDisContinue = productService.GetProductByUpc(itm.Upc);
 
@@ -85,7 +85,7 @@ namespace CydeRex.Store
                                 continue;
                         }
 
-                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.Prompt)
+                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.OnRequest)
                         {
                             var productDisContinue = productService.GetProductByUpc(itm.Upc);
 
@@ -439,7 +439,7 @@ namespace CydeRex.Store
                         if (prog != null)
                             prog.SetMsg2(upc);
 
-                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.Exclude)
+                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.Never)
                         {
                             var product = productService.GetProductByUpc(upc);
 
@@ -450,7 +450,7 @@ namespace CydeRex.Store
                                 continue;
                         }
 
-                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.Prompt)
+                        if (Settings.Shared.ShelfLabels_AllowPrintShelfLabelsDiscontinuedItems == AllowPrintShelfLabelsDiscontinuedItems.OnRequest)
                         {
                             var product = productService.GetProductByUpc(upc);
 

@@ -58,13 +58,13 @@ namespace CydeRex
 			this.BackgroundImageLayout = ImageLayout.Stretch;
 			switch (App.Instance.InstanceType)
 			{
-				case InstanceType.ConcreteStore:
+				case InstanceType.CS:
 					this.BackgroundImage = UiCore.Properties.Resources.cs_login_bg;
 					break;
-				case InstanceType.CloudHq:
+				case InstanceType.HQ:
 					this.BackgroundImage = UiCore.Properties.Resources.hq_login_bg;
 					break;
-				case InstanceType.SuiteStore:
+				case InstanceType.SS:
 					this.BackgroundImage = UiCore.Properties.Resources.ss_login_bg;
 					break;
 				default:
@@ -77,14 +77,14 @@ namespace CydeRex
 
 			this.chkDefault.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Transparent;
 
-			if (App.Instance.InstanceType == InstanceType.SuiteStore)
+			if (App.Instance.InstanceType == InstanceType.SS)
 			{
 				UIController.RegisterExternalAssemblyPattern("CydeRex*.dll");
 				UIController.RegisterScannableAssemblyTypeNamePrefix("CydeRex");
 				UIController.ExcludedNamespaces.Add(new Regex(@"CydeRex\.Hq.*"));
 				UIController.RegisterPlugins();
 			}
-			else if (App.Instance.InstanceType == InstanceType.ConcreteStore)
+			else if (App.Instance.InstanceType == InstanceType.CS)
 			{
 				UIController.RegisterExternalAssemblyPattern("CydeRex*.dll");
 				UIController.RegisterScannableAssemblyTypeNamePrefix("CydeRex");
@@ -96,7 +96,7 @@ namespace CydeRex
 				UIController.RegisteredPluginModules.Remove(typeof(Shared.Args.ReceivingReconciliationStartArgs));
 				UIController.RegisteredPluginModules.Remove(typeof(Shared.Args.CostAdjustmentTypesStartArgs));
 			}
-			else if (App.Instance.InstanceType == InstanceType.CloudHq)
+			else if (App.Instance.InstanceType == InstanceType.HQ)
 			{
 				UIController.RegisterExternalAssemblyPattern("CydeRex*.dll");
 				UIController.RegisterScannableAssemblyTypeNamePrefix("CydeRex");
@@ -206,15 +206,15 @@ namespace CydeRex
 
 				switch (App.Instance.InstanceType)
 				{
-					case InstanceType.ConcreteStore:
+					case InstanceType.CS:
 						DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinStyle.Office2019Colorful);
 						DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinSvgPalette.Office2019Colorful.Forest);
 						break;
-					case InstanceType.CloudHq:
+					case InstanceType.HQ:
 						DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinStyle.Office2019Colorful);
 						DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinSvgPalette.Office2019Colorful.Amber);
 						break;
-					case InstanceType.SuiteStore:
+					case InstanceType.SS:
 						DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinStyle.Office2019Colorful);
 						DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinSvgPalette.Office2019Colorful.Default);
 						break;

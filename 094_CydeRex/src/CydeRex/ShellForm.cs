@@ -677,14 +677,14 @@ namespace CydeRex
             var connProf = new ConnectionProfile(App.Instance.Connection.Name);
             switch (App.Instance.InstanceType)
             {
-                case InstanceType.Desktop:
-                case InstanceType.WinApp:
+                case InstanceType.CS:
+                case InstanceType.SS:
                     connProf.Connections.Add("Store", new DataConnection("Store", App.Instance.Connection.AppConnectString));
                     connProf.Connections.Add("Dw", new DataConnection("Dw", App.Instance.Connection.DwConnectString));
                     connProf.DefaultConnectionName = "Store";
                     break;
 
-                case InstanceType.Hq:
+                case InstanceType.HQ:
                     connProf.Connections.Add("Hq", new DataConnection("Hq", App.Instance.Connection.AppConnectString));
                     connProf.Connections.Add("Dw", new DataConnection("Dw", App.Instance.Connection.DwConnectString));
                     connProf.DefaultConnectionName = "Hq";

@@ -1,7 +1,6 @@
 using System;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Parts.ShellTubeParts;
-using ValmeDor.Calc.Parts.TubularParts;
 
 namespace ValmeDor.Calc.Parts.Common
 {

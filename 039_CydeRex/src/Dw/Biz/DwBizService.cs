@@ -14,7 +14,7 @@ namespace CydeRex.Dw.Biz
         //Properties
         #region ConnectionType
 
-        private ConnectionType _connectionType = ConnectionType.DataWarehouse;
+        private ConnectionType _connectionType = ConnectionType.Dw;
         public ConnectionType ConnectionType
         {
             get { return _connectionType; }

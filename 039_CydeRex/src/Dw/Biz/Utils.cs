@@ -29,7 +29,7 @@ namespace CydeRex.Dw.Biz
                 case ConnectionType.Store:
                     dataConnection = DataController.ConnectionProfile.Connections["Store"];
                     break;
-                case ConnectionType.DataWarehouse:
+                case ConnectionType.Dw:
                     dataConnection = DataController.ConnectionProfile.Connections["Dw"];
                     break;
                 case ConnectionType.Hq:
@@ -48,7 +48,7 @@ namespace CydeRex.Dw.Biz
         /// <returns></returns>
         public static Dal.DatabaseSpecific.DataAccessAdapter NewAdapter()
         {
-            ConnectionType connType = ConnectionType.DataWarehouse;
+            ConnectionType connType = ConnectionType.Dw;
             return NewAdapter(connType);
         }
 
@@ -98,7 +98,7 @@ namespace CydeRex.Dw.Biz
         /// <returns>Returns a System adapter database connection.</returns>
         public static SqlConnection NewConnection()
         {
-            ConnectionType connType = ConnectionType.DataWarehouse;
+            ConnectionType connType = ConnectionType.Dw;
             return NewConnection(connType);
         }
 

@@ -21,7 +21,7 @@ namespace CydeRex.Shared.Biz
             get { return _connectionType; }
             set { _connectionType = value; }
         }
-        private ConnectionType _connectionType = ConnectionType.CydeRexTest;
+        private ConnectionType _connectionType = ConnectionType.Shared;
 
         public DefaultMarkupService()
         {

@@ -13,7 +13,7 @@ namespace CydeRex.Shared.Biz
         {
             // Sets the test connection explicitly, so a new instance with no arguments targets
             // CydeRexTest.
-            ConnectionType = ConnectionType.CydeRexTest;
+            ConnectionType = ConnectionType.Shared;
         }
 
         public LabelReportDefService(ConnectionType connectionType)

@@ -144,7 +144,7 @@ namespace CydeRex.Shared.Biz
             List<short> stores = new List<short>(); 
              
             // for single stores, just add the store number
-            if (Settings.Licensing.StoreType != StoreType.Chain)
+            if (Settings.Licensing.StoreType != StoreType.ChainStore)
                 stores.Add(Settings.Shared.StoreNumber);
             else
             {
@@ -375,7 +375,7 @@ namespace CydeRex.Shared.Biz
             // A batch that has an end date counts as Processed whatever its age.
             if (endDate != null && endDate != DBNull.Value)
             {
-                result.Status = PriceBatchSendStatus.Processed;
+                result.Status = PriceBatchSendStatus.OkToSend;
             }
             else
             {
@@ -383,11 +383,11 @@ namespace CydeRex.Shared.Biz
                 // PriceChangeBatchMaxSendAge days old is Processed, older is Expired. With a max
                 // age of 7, age 7 is Processed and age 8 is Expired.
                 if (age.Days < 0)
-                    result.Status = PriceBatchSendStatus.Future;
+                    result.Status = PriceBatchSendStatus.BeforeStartDate;
                 else if (age.Days == 0)
-                    result.Status = PriceBatchSendStatus.Processed;
+                    result.Status = PriceBatchSendStatus.OkToSend;
                 else if (age.Days > 0 && age.Days <= Settings.Store.PriceChangeBatchMaxSendAge)
-                    result.Status = PriceBatchSendStatus.Processed;
+                    result.Status = PriceBatchSendStatus.OkToSend;
                 else if (age.Days > 0 && age.Days > Settings.Store.PriceChangeBatchMaxSendAge)
                     result.Status = PriceBatchSendStatus.Expired;                
             }

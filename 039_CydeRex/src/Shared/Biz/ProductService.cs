@@ -25,7 +25,7 @@ namespace CydeRex.Shared.Biz
     /// </summary>
     public ProductService()
     {
-      this.ConnectionType = ConnectionType.TransactionalPrice;
+      this.ConnectionType = ConnectionType.Shared;
     }
     public ProductService(ConnectionType connectionType)
     {
@@ -338,7 +338,7 @@ namespace CydeRex.Shared.Biz
     {
       ISharedProductRepository _productRepository = new CydeRex.Shared.Biz.Repositories.ProductRepository(this.ConnectionType);
       // Outside HQ only the current store is updated.
-      if (Settings.Licensing.StoreType == StoreType.HQ)
+      if (Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         StoreService storeService = new StoreService(this.ConnectionType);
 
@@ -363,7 +363,7 @@ namespace CydeRex.Shared.Biz
     public ServiceResult SetPrimarySupplier(string upc, string supplierId, string source)
     {
       ISharedProductRepository _productRepository = new CydeRex.Shared.Biz.Repositories.ProductRepository(this.ConnectionType);
-      if (Settings.Licensing.StoreType == StoreType.HQ)
+      if (Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         StoreService storeService = new StoreService(this.ConnectionType);
         var storelist = storeService.GetStoreEntities();
@@ -591,7 +591,7 @@ namespace CydeRex.Shared.Biz
     {
       ISharedProductRepository repo = new CydeRex.Shared.Biz.Repositories.ProductRepository(this.ConnectionType);
       var numStores = 1;
-      if (Settings.Licensing.StoreType == StoreType.HQ)
+      if (Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         // This uses the parameterless StoreService, not this instance's ConnectionType.
         StoreService service = new StoreService();

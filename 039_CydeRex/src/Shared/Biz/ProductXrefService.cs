@@ -17,7 +17,7 @@ namespace CydeRex.Shared.Biz
   {
     public ProductXrefService()
     {
-      this.ConnectionType = ConnectionType.TransactionalPrice;
+      this.ConnectionType = ConnectionType.Shared;
     }
     public ProductXrefService(ConnectionType connectionType)
     {

@@ -17,7 +17,7 @@ namespace CydeRex.Shared.Biz
         /// <summary>
         /// Defaults to Single, which resolves to the store or head office database by licence type.
         /// </summary>
-        private ConnectionType _connectionType = ConnectionType.Single;
+        private ConnectionType _connectionType = ConnectionType.Shared;
 
         public ConnectionType ConnectionType
         {

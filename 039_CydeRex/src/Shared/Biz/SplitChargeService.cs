@@ -17,7 +17,7 @@ namespace CydeRex.Shared.Biz
         /// This class does not derive from SharedBizService and keeps its own connection type,
         /// defaulting to Single.
         /// </summary>
-        private ConnectionType _connectionType = ConnectionType.Single;
+        private ConnectionType _connectionType = ConnectionType.Shared;
         public ConnectionType ConnectionType
         {
             get

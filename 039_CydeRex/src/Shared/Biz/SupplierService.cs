@@ -23,7 +23,7 @@ namespace CydeRex.Shared.Biz
         /// <summary>
         /// Independent of SharedBizService; defaults to Single.
         /// </summary>
-        private ConnectionType _connectionType = ConnectionType.Single;
+        private ConnectionType _connectionType = ConnectionType.Shared;
 
         /// <summary>
         /// The connection type used by this service

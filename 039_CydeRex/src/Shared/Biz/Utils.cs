@@ -27,20 +27,20 @@ namespace CydeRex.Shared.Biz
         {
             DataConnection dataConnection = null;
 
-            // Single resolves by licence type; Store, Dw and Hq always use that named connection.
+            // Shared resolves by licence type; Store, Dw and Hq always use that named connection.
             switch (connectionType)
             {
-                case ConnectionType.Single:
+                case ConnectionType.Shared:
                     // If the licence type is neither store kind nor Hq, the name stays empty and
                     // the lookup uses an empty key.
                     string connectionName = string.Empty;
                     switch (Settings.Licensing.StoreType)
                     {
-                        case StoreType.SingleStore:
-                        case StoreType.Store:
+                        case StoreType.StandAloneStore:
+                        case StoreType.ChainStore:
                             connectionName = "Store";
                             break;
-                        case StoreType.Hq:
+                        case StoreType.ChainHq:
                             connectionName = "Hq";
                             break;
 

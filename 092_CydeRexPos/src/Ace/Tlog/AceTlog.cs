@@ -1,7 +1,4 @@
 using Serilog;
-using CydeRex.Pos.Core;
-using CydeRex.Pos.Core.Ace.Tlog;
-using CydeRex.Pos.Core.States;
 using System;
 using System.Collections;
 using System.Collections.Generic;

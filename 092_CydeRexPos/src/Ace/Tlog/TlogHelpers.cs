@@ -12,10 +12,9 @@ namespace CydeRex.Pos.Ace.Tlog
         /// </summary>
         public static string DecodePackedDecimal(string buffer)
         {
-            // Encoding.Default is the system ANSI code page, so each char is expected to
-            // round-trip to one byte; a multi-byte code page would change the byte count and the
-            // output.
-            byte[] bytes = Encoding.Default.GetBytes(buffer);
+            // Windows-1252, the ANSI code page the logs are read with, maps each char back to one
+            // byte; a multi-byte code page would change the byte count and the output.
+            byte[] bytes = Encoding.GetEncoding(1252).GetBytes(buffer);
             StringBuilder sb = new StringBuilder();
 
             for (int i = 0; i < bytes.Length; i++)

@@ -178,7 +178,7 @@ namespace CydeRex.Custom.TellaNex
 
             // Corporate sites get every store plus a synthetic key 0 for "(All Stores)". Sorting
             // by store_key puts that entry first. Other sites see only their own store.
-            if (Licensing.StoreType == StoreType.Corporate )
+            if (Licensing.StoreType == StoreType.ChainHq )
             {
                 sSQL = @"
     SELECT 
@@ -248,7 +248,7 @@ ORDER BY
 
             LoadStores();
 
-            if (Licensing.StoreType != StoreType.Corporate)
+            if (Licensing.StoreType != StoreType.ChainHq)
                 storesLookUpEdit.EditValue = CydeRex.Settings.Shared.StoreNumber;
 
             LoadLaborDepts();

@@ -526,7 +526,7 @@ group by
         /// </summary>
         private void ScanbackAdList_Load(object sender, EventArgs e)
         {
-            if (Settings.Licensing.StoreType == CydeRex.StoreType.Store)
+            if (Settings.Licensing.StoreType == CydeRex.StoreType.ChainStore)
             {
                 createPriceBatch.Caption = "Create Price Batch";
                 if (!Settings.ChainStore.PriceBatch_FullBatchControl)
@@ -730,7 +730,7 @@ group by
                         // instead of the configured store number, so an HQ batch is expected to
                         // have at least one store.
                         short storeID = Settings.Shared.StoreNumber;
-                        if (Settings.Licensing.StoreType == CydeRex.StoreType.HQ) storeID = batch.ProductBatchStore[0].StoreId;
+                        if (Settings.Licensing.StoreType == CydeRex.StoreType.ChainHq) storeID = batch.ProductBatchStore[0].StoreId;
                         var batchCreateTime = DateTime.Now;
 
                         int itemIndex = 0;
@@ -942,7 +942,7 @@ group by
                         // Cost adjustments are never written at a store; only an HQ install with a
                         // configured adjustment type inserts rows. The batch itself is still saved
                         // in every case below.
-                        if (Settings.Licensing.StoreType == CydeRex.StoreType.Store)
+                        if (Settings.Licensing.StoreType == CydeRex.StoreType.ChainStore)
                         {
                             hasBadCA = true;
                             resultMsgs.Add("Cost Adjustments must be created at HQ.  Adjustments Skipped.");
@@ -1051,7 +1051,7 @@ INSERT INTO ProductCostAdjustment
                 {
                     // The note wording depends on store type because stores never generate cost
                     // adjustments.
-                    var mm = Settings.Licensing.StoreType == CydeRex.StoreType.Store ? "***NOTE:  The following items have not been batched" : "***NOTE:  The following items have not been batched nor had cost adjustments automatically generated";
+                    var mm = Settings.Licensing.StoreType == CydeRex.StoreType.ChainStore ? "***NOTE:  The following items have not been batched" : "***NOTE:  The following items have not been batched nor had cost adjustments automatically generated";
                     resultMsgs.Add(mm);
                 }
 

@@ -90,14 +90,14 @@ namespace CydeRex.UiCore
         {
             // Screens that differ between head office and store use a different start-args type
             // for the same tile. Each type's plugin supplies the image and the rights check.
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 ConfigureButton(btnItemMaintenance, typeof(HqItemMaintStartArgs));
             else
                 ConfigureButton(btnItemMaintenance, typeof(StoreItemMaintStartArgs));
 
             ConfigureButton(btnPriceBatches, typeof(PriceBatchListStartArgs));
             ConfigureButton(btnProductGroups, typeof(ProductGroupsStartArgs));
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 ConfigureButton(btnCoupons, typeof(HqCouponMaintStartArgs));
             else
                 ConfigureButton(btnCoupons, typeof(CouponMaintStartArgs));
@@ -106,7 +106,7 @@ namespace CydeRex.UiCore
             ConfigureButton(btnInventoryBatches, typeof(InventoryBatchListStartArgs));
             ConfigureButton(btnCostAdjustments, typeof(CostAdjustmentReportStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
             {
                 btnOrders.Visible = false;
                 btnAbsOrdering.Visible = false;
@@ -126,7 +126,7 @@ namespace CydeRex.UiCore
             else
                 ConfigureButton(btnCostAdj, typeof(CostAdjustmentTypesStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
             {
                 btnInvoices.Visible = false;
             }
@@ -147,7 +147,7 @@ namespace CydeRex.UiCore
             }
             ConfigureButton(btnReceivingProfitability, typeof(ReceivingProfitabilityStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
             {
                 lblPointOfSale.Visible = false;
                 btnPosMonitor.Visible = false;
@@ -161,29 +161,29 @@ namespace CydeRex.UiCore
                 ConfigureButton(btnMassUpdate, typeof(PosRefreshStartArgs));
             }
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnLabelRequests.Visible = false;
             else
                 ConfigureButton(btnLabelRequests, typeof(LabelRequestsStartArgs));
 
             ConfigureButton(btnLabelBatches, typeof(LabelBatchListStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 ConfigureButton(btnItemMovement, typeof(Hq.Args.ItemSetRecapReportStartArgs));
             else
                 ConfigureButton(btnItemMovement, typeof(Store.Args.ItemSetRecapReportStartArgs));
 
             ConfigureButton(btnProductAudit, typeof(ProductAuditReportStartArgs));
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 ConfigureButton(btnShelfAudit, typeof(ShelfAuditStartArgs));
             else
                 ConfigureButton(btnShelfAudit, typeof(ShelfAuditSummaryStartArgs));
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 ConfigureButton(btnItemLists, typeof(Hq.Args.HqItemListStartArgs));
             else
                 ConfigureButton(btnItemLists, typeof(ItemListsStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnWicItems.Visible = false;
             else
                 ConfigureButton(btnWicItems, typeof(WicItemListStartArgs));
@@ -192,7 +192,7 @@ namespace CydeRex.UiCore
 
             ConfigureButton(btnKnownLoss, typeof(KnowLossStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnUnappliedBatches.Visible = false;
             else
                 ConfigureButton(btnUnappliedBatches, typeof(UnappliedBatches));
@@ -204,7 +204,7 @@ namespace CydeRex.UiCore
             ConfigureButton(btnSalesByStore, typeof(SalesByStoreStartArgs));
             ConfigureButton(btnBucketSales, typeof(BucketSalesArgs));
             ConfigureButton(btnHourlySales, typeof(HourlySalesArgs));
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 ConfigureButton(btnTodaysSales, typeof(RealtimeSalesStartArgs));
             else
                 ConfigureButton(btnTodaysSales, typeof(TodaysSalesStartArgs));
@@ -225,7 +225,7 @@ namespace CydeRex.UiCore
             if (App.Instance.InstanceType != InstanceType.StoreLocation)
                 ConfigureButton(btnFiscalCalendar, typeof(FiscalCalendarStartArgs));
             ConfigureButton(btnInventoryBatchDescrs, typeof(InventoryBatchDescriptionsStartArgs));
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnHhItemMaintProfiles.Visible = false;
             else
                 ConfigureButton(btnHhItemMaintProfiles, typeof(ItemMaintProfileListStartArgs));
@@ -240,7 +240,7 @@ namespace CydeRex.UiCore
             ConfigureButton(btnSettings, typeof(SettingsModuleArgs));
             ConfigureButton(btnUomCodes, typeof(UnitOfMeasuresStartArgs));
 
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnBackRoom.Visible = false;
             else
                 ConfigureButton(btnBackRoom, typeof(BackroomInquiryStartArgs));
@@ -248,7 +248,7 @@ namespace CydeRex.UiCore
                 ConfigureButton(btnBatchAssign, typeof(PriceBatchAssignmentStartArgs));
             else
                 btnBatchAssign.Visible = false;
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnItemLocations.Visible = false;
             else
                 ConfigureButton(btnItemLocations, typeof(ItemLocationsStartArgs));
@@ -257,7 +257,7 @@ namespace CydeRex.UiCore
             else
                 btnFileImport.Visible = false;
             ConfigureButton(btnSalesAdjustment, typeof(DwSalesAdjustmentStartArgs));
-            if (App.Instance.InstanceType == InstanceType.CentralOffice)
+            if (App.Instance.InstanceType == InstanceType.HQ)
                 btnScanSheets.Visible = false;
             else
                 ConfigureButton(btnScanSheets, typeof(ScanSheetsStartArgs));

@@ -30,7 +30,7 @@ namespace CydeRex.Dw.Biz.Repositories
 		/// </summary>
 		public BatchRepository()
 		{
-			ConnectionType = ConnectionType.GreenWeb;
+			ConnectionType = ConnectionType.Dw;
 		}
 
 		public BatchRepository(ConnectionType connectionType)

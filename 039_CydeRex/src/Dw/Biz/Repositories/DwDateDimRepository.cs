@@ -23,7 +23,7 @@ namespace CydeRex.Dw.Biz.Repositories
 
 		public DwDateDimRepository()
 		{
-			ConnectionType = ConnectionType.GreenWeb;
+			ConnectionType = ConnectionType.Dw;
 		}
 
 		public DwDateDimRepository(ConnectionType connectionType)

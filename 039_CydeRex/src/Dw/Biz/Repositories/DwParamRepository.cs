@@ -11,7 +11,7 @@ namespace CydeRex.Dw.Biz.Repositories
 
 		public DwParamRepository()
 		{
-			ConnectionType = ConnectionType.GreenWeb;
+			ConnectionType = ConnectionType.Dw;
 		}
 
 		public DwParamRepository(ConnectionType connectionType)

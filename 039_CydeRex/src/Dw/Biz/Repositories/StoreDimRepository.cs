@@ -23,7 +23,7 @@ namespace CydeRex.Dw.Biz.Repositories
 
 		public StoreDimRepository()
 		{
-			ConnectionType = ConnectionType.GreenWeb;
+			ConnectionType = ConnectionType.Dw;
 		}
 
 		public StoreDimRepository(ConnectionType connectionType)

@@ -11,7 +11,7 @@ namespace CydeRex.Shared.Biz.Repositories
 
 		public ChargeTypeRepository()
 		{
-			ConnectionType = ConnectionType.HqDatabase;
+			ConnectionType = ConnectionType.Hq;
 		}
 
 		public ChargeTypeRepository(ConnectionType connectionType)

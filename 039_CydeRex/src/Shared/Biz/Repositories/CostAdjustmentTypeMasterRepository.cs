@@ -16,7 +16,7 @@ namespace CydeRex.Shared.Biz.Repositories
 
 		public CostAdjustmentTypeMasterRepository()
 		{ 
-			ConnectionType = ConnectionType.HqDatabase;
+			ConnectionType = ConnectionType.Hq;
 		}
 
 		public CostAdjustmentTypeMasterRepository(ConnectionType connectionType)

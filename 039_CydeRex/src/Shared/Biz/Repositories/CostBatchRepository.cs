@@ -258,7 +258,7 @@ namespace CydeRex.Shared.Biz.Repositories
                 // HQ installs join the HQ item view and stores the local one; the name comes from
                 // settings only, never from input, so concatenating it is limited to these two
                 // values.
-                var myView = Settings.Licensing.StoreType == StoreType.Hq
+                var myView = Settings.Licensing.StoreType == StoreType.ChainHq
                     ? "hq_item_view"
                     : "item_view";
 

@@ -25,7 +25,7 @@ namespace CydeRex.Shared.Biz.Repositories
 		/// </summary>
 		public DealTypeRepository()
 		{
-			this.ConnectionType = ConnectionType.ERPCydeRex;
+			this.ConnectionType = ConnectionType.Shared;
 		}
 		
 		public DealTypeRepository(ConnectionType connectionType)

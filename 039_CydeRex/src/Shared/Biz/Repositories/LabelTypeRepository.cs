@@ -24,7 +24,7 @@ namespace CydeRex.Shared.Biz.Repositories
 		public LabelTypeRepository()
 		{
 			// Defaults to the ERPCydeRex connection, like DealTypeRepository.
-			this.ConnectionType = ConnectionType.ERPCydeRex;
+			this.ConnectionType = ConnectionType.Shared;
 		}
 		public LabelTypeRepository(ConnectionType context)
 		{

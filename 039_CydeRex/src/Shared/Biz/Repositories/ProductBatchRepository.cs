@@ -228,9 +228,9 @@ WHERE
 			param[1] = new SqlParameter("@newBatchDescription", newBatchDescription);
 			// Any readOnlyBehavior other than the two handled values leaves the value unset.
 			param[2] = new SqlParameter("@readOnly", SqlDbType.Bit);
-			if (readOnlyBehavior == CloneBatchBooleanBehavior.MakeReadOnly)
+			if (readOnlyBehavior == CloneBatchBooleanBehavior.Yes)
 				param[2].Value = true;
-			else if (readOnlyBehavior == CloneBatchBooleanBehavior.MakeEditable)
+			else if (readOnlyBehavior == CloneBatchBooleanBehavior.No)
 				param[2].Value = false;
 			param[3] = new SqlParameter("@newBatchId", SqlDbType.Int);
 			param[3].Direction = ParameterDirection.Output;

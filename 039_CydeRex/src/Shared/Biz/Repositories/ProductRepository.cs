@@ -365,7 +365,7 @@ ORDER BY
     {
       string qry = "item_view";
 
-      if (Settings.Licensing.StoreType == StoreType.Corporate)
+      if (Settings.Licensing.StoreType == StoreType.ChainHq)
         qry = "hq_item_view";
 
       var p = new SqlParameter[] { new SqlParameter("@supplierId", supplierId) };
@@ -397,7 +397,7 @@ INNER JOIN {0} iv ON
 WHERE
 	sp.supplierid = @supplierId
 ORDER BY
-	sp.Upc", qry, (Settings.Licensing.StoreType == StoreType.Corporate ? "" : "\t,iv.PosValid")), p);
+	sp.Upc", qry, (Settings.Licensing.StoreType == StoreType.ChainHq ? "" : "\t,iv.PosValid")), p);
         return dt;
       }
     }
@@ -807,7 +807,7 @@ ORDER BY
       uow.AddForSave(spe);
 
       // link new item to multi stores
-      if (Settings.Licensing.StoreType == StoreType.Corporate)
+      if (Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         var stores = new StoreService(this.ConnectionType);
         var dtStores = stores.GetStores();
@@ -846,7 +846,7 @@ ORDER BY
       var ss = new SupplierProductService(this.ConnectionType);
 
       // for corp
-      if ( Settings.Licensing.StoreType == StoreType.Corporate)
+      if ( Settings.Licensing.StoreType == StoreType.ChainHq)
       {
         var sss = new StoreService(this.ConnectionType);
         var estore = sss.GetStoreEntities();
@@ -1046,7 +1046,7 @@ ORDER BY
       {
         SqlParameter[] param = new SqlParameter[] { new SqlParameter("@brandName", brandName) };
         string sql = string.Empty;
-        if (Settings.Licensing.StoreType == StoreType.Corporate)
+        if (Settings.Licensing.StoreType == StoreType.ChainHq)
           sql = "SELECT * FROM hq_item_view WHERE BrandName = @brandName";
         else
           sql = "SELECT * FROM item_view WHERE BrandName = @brandName";

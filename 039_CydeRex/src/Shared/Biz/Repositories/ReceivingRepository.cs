@@ -71,9 +71,9 @@ namespace CydeRex.Shared.Biz.Repositories
 
 	      // Any other doc type leaves storedProc empty and the call fails when executed; only the
 	      // two header types are handled.
-	      if (docType == ReceivingDocType.ReceiveHeader)
+	      if (docType == ReceivingDocType.Inbound)
 	        storedProc = "ReceiveDetail_SelectByReceiveId";
-	      else if (docType == ReceivingDocType.ReturnHeader)
+	      else if (docType == ReceivingDocType.Outbound)
 	        storedProc = "ReturnDetail_SelectByReceiveId";
 
 	      var table = SqlHelper.ExecuteDataTable(conn, CommandType.StoredProcedure, storedProc, parameters);

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using WELVANIX.Framework;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 namespace CydeRex.Core.Settings
 {

@@ -1,8 +1,6 @@
 namespace CydeRex.Data.AppDb
 {
     using System;
-    using CydeRex.Util;
-    using PosMasterCoreLibrary.Util;
 
     /// <summary>
     /// One audited column change, identified by AuditType, StoreId, RowId and up to five key

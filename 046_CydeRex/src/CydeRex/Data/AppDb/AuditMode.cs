@@ -8,6 +8,8 @@ namespace CydeRex.Data.AppDb
         Off,
         LegacyOn,
         Normal,
-        Detailed
+        Detailed,
+        // Names that callers in other parts use and that no declared member stands for.
+        DatabaseChanges
     }
 }

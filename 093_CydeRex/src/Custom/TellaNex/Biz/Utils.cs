@@ -68,14 +68,14 @@ namespace CydeRex.Custom.TellaNex.Biz
             DataConnection conn = null;
               switch (connType)
             {
-                case CydeRex.ConnectionType.Default:
+                case CydeRex.ConnectionType.Shared:
                       // Pos and Prem installations both read the store database; only Hq reads the
                       // headquarters one.
                       if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Pos)
                         conn = DataController.ConnectionProfile.Connections["Store"];
                       if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Prem)
                         conn = DataController.ConnectionProfile.Connections["Store"];
-                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Hq)
+                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.ChainHq)
                         conn = DataController.ConnectionProfile.Connections["Hq"];
                     break;
                 case CydeRex.ConnectionType.Store:

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using Dapper;
+using WELVANIX.Data;
 
 namespace CydeRex.Data.AppDb.Repos {
 	/// <summary>

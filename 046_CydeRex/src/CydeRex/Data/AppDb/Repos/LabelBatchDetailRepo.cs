@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Data;
 using System.Data.SqlClient;
 using Dapper;
+using WELVANIX.Data;
 
 namespace CydeRex.Data.AppDb.Repos
 {

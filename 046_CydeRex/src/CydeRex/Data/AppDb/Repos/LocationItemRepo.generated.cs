@@ -27,7 +27,7 @@ namespace CydeRex.Data.AppDb.Repos
         /// </summary>
         public void Delete(LocationItem e, SqlTransaction? tx = null)
         {
-            _db.Cn.ExecuteScalar(@"delete from location_item where location_key=@p1 and upc=@p2", new { p1=e.LocationKey, p2=e.Upc }, tx: tx);
+            _db.Cn.ExecuteScalar(@"delete from location_item where location_key=@p1 and upc=@p2", new { p1=e.LocationKey, p2=e.Upc }, transaction: tx);
         }
         
         /// <summary>
@@ -38,7 +38,7 @@ namespace CydeRex.Data.AppDb.Repos
         public int GetNextSeq(int locationKey, SqlTransaction? tx = null)
         {
             var query = @"select isnull(max(seq),0) seq from location_item where location_key=@p1";
-            var seq = _cn.ExecuteScalar<int>(query, new { p1=locationKey }, tx: tx);
+            var seq = _cn.ExecuteScalar<int>(query, new { p1=locationKey }, transaction: tx);
             return seq + 1;
         }
         
@@ -57,7 +57,7 @@ namespace CydeRex.Data.AppDb.Repos
 	,@p2
 	,@p3
 	,@p4
-)", new { p1=e.LocationKey, p2=e.Upc, p3=e.Seq, p4=e.StoreId }, tx: tx);
+)", new { p1=e.LocationKey, p2=e.Upc, p3=e.Seq, p4=e.StoreId }, transaction: tx);
         }
         
         /// <summary>

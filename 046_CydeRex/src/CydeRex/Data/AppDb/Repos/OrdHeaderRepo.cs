@@ -7,6 +7,7 @@ namespace CydeRex.Data.AppDb.Repos
   using System.Data.SqlClient;
   using System.Linq;
   using CydeRex.Data.AppDb;
+  using WELVANIX.Data;
 
   public class OrdHeaderRepo
   {

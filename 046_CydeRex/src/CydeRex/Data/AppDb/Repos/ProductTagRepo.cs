@@ -6,6 +6,7 @@ using Dapper;
 using System.Data;
 using System.Data.SqlClient;
 using System.Transactions;
+using WELVANIX.Data;
 
 namespace CydeRex.Data.AppDb.Repos
 {

@@ -1,11 +1,11 @@
 using Dapper;
-using CydeRex.Data.AppDb.Params;
 using CydeRex.Data.AppDb.Tables;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
+using WELVANIX.Data;
 
 namespace CydeRex.Data.AppDb.Repos
 {

@@ -1,6 +1,5 @@
 using Dapper;
 using Ionic.Zip;
-using CydeRex.Data.AppDb.Params;
 using CydeRex.Data.AppDb.Tables;
 using System;
 using System.Data;
@@ -9,6 +8,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using WELVANIX.Data;
 
 namespace CydeRex.Data.AppDb.Repos {
     /// <summary>

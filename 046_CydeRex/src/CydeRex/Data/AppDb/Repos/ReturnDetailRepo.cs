@@ -1,5 +1,4 @@
 using Dapper;
-using CydeRex.Data.AppDb.Params;
 using CydeRex.Data.AppDb.Tables;
 using System.Collections.Generic;
 using System.Data;
@@ -45,7 +44,7 @@ namespace CydeRex.Data.AppDb.Repos {
             prms[0] = new SqlParameter("@receiveId", receiveId);
             prms[1] = new SqlParameter("@storeId", storeId);
             prms[2] = new SqlParameter("@upc", upc);
-            var receiveDetail = CydeRex.Data.SqlHelper.ExecuteDataTable(_cn, CommandType.StoredProcedure, "ReturnDetail_SelectByReceiveId", prms);
+            var receiveDetail = WELVANIX.Data.SqlHelper.ExecuteDataTable(_cn, CommandType.StoredProcedure, "ReturnDetail_SelectByReceiveId", prms);
             return receiveDetail;
         }
 

@@ -1,0 +1,15 @@
+namespace QuabeRa.Utils.Events
+{
+    /// <summary>
+    /// Base of the events that carry one object.
+    /// </summary>
+    public abstract class ObjectEvent
+    {
+        protected ObjectEvent(object item)
+        {
+            Object = item;
+        }
+
+        public object Object { get; protected set; }
+    }
+}

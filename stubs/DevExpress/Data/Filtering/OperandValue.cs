@@ -1,0 +1,31 @@
+// Stand-in for DevExpress, which no registry serves: a constant in a criterion.
+using System.Globalization;
+
+namespace DevExpress.Data.Filtering
+{
+    public class OperandValue : CriteriaOperator
+    {
+        public OperandValue()
+        {
+        }
+
+        public OperandValue(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; set; }
+
+        public override object Evaluate(object target)
+        {
+            return Value;
+        }
+
+        public override string ToString()
+        {
+            if (Value == null) return "null";
+            if (Value is string s) return "'" + s.Replace("'", "''") + "'";
+            return System.Convert.ToString(Value, CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for DevExpress, which no registry serves: the metadata of one type, with attributes that can be added at run time.
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.ExpressApp.DC
+{
+    public interface ITypeInfo
+    {
+        Type Type { get; }
+
+        string Name { get; }
+
+        string FullName { get; }
+
+        bool IsPersistent { get; }
+
+        IEnumerable<IMemberInfo> Members { get; }
+
+        IMemberInfo KeyMember { get; }
+
+        IEnumerable<Attribute> Attributes { get; }
+
+        IMemberInfo FindMember(string name);
+
+        void AddAttribute(Attribute attribute);
+
+        T FindAttribute<T>() where T : Attribute;
+
+        IEnumerable<T> FindAttributes<T>() where T : Attribute;
+    }
+}

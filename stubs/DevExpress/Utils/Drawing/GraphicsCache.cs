@@ -1,0 +1,26 @@
+// Stand-in for DevExpress, which no registry serves: wraps the Graphics that custom-draw handlers paint with.
+using System.Drawing;
+
+namespace DevExpress.Utils.Drawing
+{
+    public class GraphicsCache
+    {
+        public GraphicsCache(Graphics graphics)
+        {
+            Graphics = graphics;
+        }
+
+        public Graphics Graphics { get; }
+
+        public void FillRectangle(Brush brush, Rectangle rect) => Graphics.FillRectangle(brush, rect);
+
+        public void FillRectangle(Color color, Rectangle rect)
+        {
+            using (var brush = new SolidBrush(color)) Graphics.FillRectangle(brush, rect);
+        }
+
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => Graphics.DrawString(text, font, brush, bounds, format);
+
+        public void DrawRectangle(Pen pen, Rectangle rect) => Graphics.DrawRectangle(pen, rect);
+    }
+}

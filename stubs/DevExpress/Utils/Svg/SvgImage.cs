@@ -1,0 +1,42 @@
+// Stand-in for DevExpress, which no registry serves: a vector image read from SVG markup; it keeps the parsed document and its size.
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Xml.Linq;
+
+namespace DevExpress.Utils.Svg
+{
+    public class SvgImage
+    {
+        SvgImage(XDocument document)
+        {
+            Document = document;
+            var root = document.Root;
+            Width = ReadLength(root?.Attribute("width")?.Value);
+            Height = ReadLength(root?.Attribute("height")?.Value);
+        }
+
+        public XDocument Document { get; }
+        public double Width { get; }
+        public double Height { get; }
+
+        public static SvgImage FromStream(Stream stream)
+        {
+            return new SvgImage(XDocument.Load(stream));
+        }
+
+        /// <summary>Reads the image embedded under this manifest resource name; null when the assembly holds no such resource.</summary>
+        public static SvgImage FromResources(string resourceName, Assembly assembly)
+        {
+            using (var stream = assembly.GetManifestResourceStream(resourceName))
+                return stream == null ? null : FromStream(stream);
+        }
+
+        static double ReadLength(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return 0;
+            double result;
+            return double.TryParse(value.TrimEnd('p', 'x'), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
+        }
+    }
+}

@@ -1,0 +1,347 @@
+// Stand-in for DevExpress, which no registry serves: a session over a data layer that keeps saved objects in memory.
+// New objects join the layer when saved (at once, or at CommitTransaction / CommitChanges); queries evaluate criteria
+// over the saved objects; SQL commands go to the layer's connection.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo
+{
+    public class Session : IDisposable
+    {
+        private readonly List<object> toSave = new List<object>();
+        private readonly List<object> toDelete = new List<object>();
+        private readonly SimpleDataLayer layer;
+
+        public Session()
+            : this((IDataLayer)null)
+        {
+        }
+
+        public Session(IDataLayer layer, params IDisposable[] disposeOnDisconnect)
+        {
+            DataLayer = layer ?? XpoDefault.DataLayer ?? new SimpleDataLayer();
+            this.layer = DataLayer as SimpleDataLayer ?? new SimpleDataLayer(DataLayer.Dictionary, null, AutoCreateOption.None);
+        }
+
+        public IDataLayer DataLayer { get; }
+
+        public XPDictionary Dictionary
+        {
+            get { return DataLayer.Dictionary; }
+        }
+
+        public IDbConnection Connection
+        {
+            get { return layer.Connection; }
+        }
+
+        public bool IsConnected
+        {
+            get { return !IsDisposed; }
+        }
+
+        public bool IsDisposed { get; private set; }
+
+        public bool InTransaction { get; private set; }
+
+        public event EventHandler Disposed;
+
+        /// <summary>Objects are kept until commit in a unit of work or an open transaction, else saved at once.</summary>
+        protected virtual bool KeepsChanges
+        {
+            get { return InTransaction; }
+        }
+
+        public XPClassInfo GetClassInfo(object theObject)
+        {
+            return Dictionary.GetClassInfo(theObject);
+        }
+
+        public XPClassInfo GetClassInfo(Type classType)
+        {
+            return Dictionary.GetClassInfo(classType);
+        }
+
+        public XPClassInfo GetClassInfo<T>()
+        {
+            return Dictionary.GetClassInfo(typeof(T));
+        }
+
+        public XPClassInfo GetClassInfo(string assemblyName, string className)
+        {
+            return Dictionary.GetClassInfo(assemblyName, className);
+        }
+
+        public object GetKeyValue(object theObject)
+        {
+            return GetClassInfo(theObject).GetId(theObject);
+        }
+
+        public bool IsNewObject(object theObject)
+        {
+            return !layer.Objects.Contains(theObject);
+        }
+
+        public bool IsObjectToSave(object theObject)
+        {
+            return toSave.Contains(theObject);
+        }
+
+        public bool IsObjectToDelete(object theObject)
+        {
+            return toDelete.Contains(theObject);
+        }
+
+        public ICollection GetObjectsToSave()
+        {
+            return toSave.ToList();
+        }
+
+        public ICollection GetObjectsToDelete()
+        {
+            return toDelete.ToList();
+        }
+
+        public void RemoveFromSaveList(object theObject)
+        {
+            toSave.Remove(theObject);
+        }
+
+        /// <summary>Called by an object when one of its members changes; a unit of work saves it on commit.</summary>
+        internal void ObjectChanged(object theObject)
+        {
+            if (KeepsChanges && !toSave.Contains(theObject) && !toDelete.Contains(theObject))
+                toSave.Add(theObject);
+        }
+
+        internal void ObjectCreated(object theObject)
+        {
+            if (KeepsChanges && !toSave.Contains(theObject))
+                toSave.Add(theObject);
+        }
+
+        public virtual void Save(object theObject)
+        {
+            if (KeepsChanges)
+            {
+                if (!toSave.Contains(theObject))
+                    toSave.Add(theObject);
+                return;
+            }
+            SaveNow(theObject);
+        }
+
+        public void Save(ICollection objects)
+        {
+            foreach (object item in objects.Cast<object>().ToList())
+                Save(item);
+        }
+
+        public virtual void Delete(object theObject)
+        {
+            if (theObject == null)
+                return;
+            if (KeepsChanges)
+            {
+                toSave.Remove(theObject);
+                if (!toDelete.Contains(theObject))
+                    toDelete.Add(theObject);
+                MarkDeleted(theObject);
+                return;
+            }
+            DeleteNow(theObject);
+        }
+
+        public void Delete(ICollection objects)
+        {
+            foreach (object item in objects.Cast<object>().ToList())
+                Delete(item);
+        }
+
+        public void BeginTransaction()
+        {
+            InTransaction = true;
+        }
+
+        public void CommitTransaction()
+        {
+            Flush();
+            InTransaction = false;
+        }
+
+        public void RollbackTransaction()
+        {
+            foreach (XPBaseObject deleted in toDelete.OfType<XPBaseObject>())
+                deleted.IsDeleted = false;
+            toSave.Clear();
+            toDelete.Clear();
+            InTransaction = false;
+        }
+
+        protected void Flush()
+        {
+            foreach (object item in toDelete.ToList())
+                DeleteNow(item);
+            foreach (object item in toSave.ToList())
+                SaveNow(item);
+            toDelete.Clear();
+            toSave.Clear();
+        }
+
+        private void SaveNow(object theObject)
+        {
+            var xpObject = theObject as IXPObject;
+            xpObject?.OnSaving();
+            XPClassInfo info = Dictionary.QueryClassInfo(theObject);
+            XPMemberInfo key = info?.KeyProperty;
+            if (key != null && key.MemberType == typeof(int) && Equals(key.GetValue(theObject), 0) && ((KeyAttribute)key.FindAttributeInfo(typeof(KeyAttribute))).AutoGenerate)
+                key.SetValue(theObject, layer.Objects.Where(o => o.GetType() == theObject.GetType()).Select(o => (int)key.GetValue(o)).DefaultIfEmpty(0).Max() + 1);
+            if (!layer.Objects.Contains(theObject))
+                layer.Objects.Add(theObject);
+            toSave.Remove(theObject);
+            xpObject?.OnSaved();
+        }
+
+        private void DeleteNow(object theObject)
+        {
+            var xpObject = theObject as IXPObject;
+            xpObject?.OnDeleting();
+            MarkDeleted(theObject);
+            layer.Objects.Remove(theObject);
+            toSave.Remove(theObject);
+            toDelete.Remove(theObject);
+            // Aggregated objects go with their owner.
+            XPClassInfo info = Dictionary.QueryClassInfo(theObject);
+            if (info != null)
+            {
+                foreach (XPMemberInfo member in info.Members.Where(m => m.IsAggregated))
+                {
+                    object value = member.GetValue(theObject);
+                    if (value is IEnumerable items && member.IsCollection)
+                        foreach (object item in items.Cast<object>().ToList()) Delete(item);
+                    else if (value != null && member.ReferenceType != null)
+                        Delete(value);
+                }
+            }
+            xpObject?.OnDeleted();
+        }
+
+        private static void MarkDeleted(object theObject)
+        {
+            if (theObject is XPBaseObject baseObject)
+                baseObject.IsDeleted = true;
+        }
+
+        /// <summary>The saved objects of a class (and its descendants) that meet the criteria.</summary>
+        public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria, SortingCollection sorting, int topSelectedRecords, bool selectDeleted, bool force)
+        {
+            IEnumerable<object> found = Select(classInfo.ClassType, criteria);
+            if (sorting != null)
+                found = sorting.Apply(found);
+            if (topSelectedRecords > 0)
+                found = found.Take(topSelectedRecords);
+            return found.ToList();
+        }
+
+        public IEnumerable<T> GetObjects<T>(CriteriaOperator criteria)
+        {
+            return Select(typeof(T), criteria).Cast<T>().ToList();
+        }
+
+        internal IEnumerable<object> Select(Type classType, CriteriaOperator criteria)
+        {
+            return layer.Objects.Where(o => classType.IsInstanceOfType(o) && !(o is XPBaseObject b && b.IsDeleted) && CriteriaOperator.Fit(criteria, o)).ToList();
+        }
+
+        public T FindObject<T>(CriteriaOperator criteria)
+        {
+            return (T)FindObject(typeof(T), criteria);
+        }
+
+        public object FindObject(Type classType, CriteriaOperator criteria)
+        {
+            return Select(classType, criteria).FirstOrDefault();
+        }
+
+        public object FindObject(XPClassInfo classInfo, CriteriaOperator criteria)
+        {
+            return FindObject(classInfo.ClassType, criteria);
+        }
+
+        public T GetObjectByKey<T>(object id)
+        {
+            return (T)GetObjectByKey(typeof(T), id);
+        }
+
+        public object GetObjectByKey(Type classType, object id)
+        {
+            return layer.Objects.FirstOrDefault(o => classType.IsInstanceOfType(o) && CriteriaOperator.Compare(GetKeyValue(o), id) == 0);
+        }
+
+        public object GetObjectByKey(XPClassInfo classInfo, object id)
+        {
+            return GetObjectByKey(classInfo.ClassType, id);
+        }
+
+        /// <summary>The in-memory layer holds the objects themselves, so they have nothing to re-read.</summary>
+        public void Reload(object theObject)
+        {
+        }
+
+        /// <summary>Deleted objects leave the layer at once in memory, so nothing is left to purge.</summary>
+        public void PurgeDeletedObjects()
+        {
+        }
+
+        /// <summary>Objects are kept in memory, so there are no tables to create.</summary>
+        public void UpdateSchema()
+        {
+        }
+
+        public void UpdateSchema(params Type[] types)
+        {
+        }
+
+        private IDbCommand CreateCommand(string sql)
+        {
+            if (Connection == null)
+                throw new InvalidOperationException("The session has no database connection.");
+            if (Connection.State != ConnectionState.Open)
+                Connection.Open();
+            IDbCommand command = Connection.CreateCommand();
+            command.CommandText = sql;
+            return command;
+        }
+
+        public int ExecuteNonQuery(string sql)
+        {
+            using (IDbCommand command = CreateCommand(sql))
+                return command.ExecuteNonQuery();
+        }
+
+        public object ExecuteScalar(string sql)
+        {
+            using (IDbCommand command = CreateCommand(sql))
+                return command.ExecuteScalar();
+        }
+
+        public void Disconnect()
+        {
+            Connection?.Close();
+        }
+
+        public void Dispose()
+        {
+            if (IsDisposed)
+                return;
+            IsDisposed = true;
+            Disposed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-in for DevExpress, which no registry serves: an untyped persistent collection of one class.
+using System;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo
+{
+    public class XPCollection : XPBaseCollection
+    {
+        public XPCollection(Session session, Type objectType)
+            : base(session, objectType, null, null)
+        {
+        }
+
+        public XPCollection(Session session, Type objectType, CriteriaOperator criteria, params SortProperty[] sortProperties)
+            : base(session, objectType, null, null)
+        {
+            Criteria = criteria;
+            Sorting = new SortingCollection(sortProperties);
+        }
+
+        public XPCollection(Session session, XPClassInfo classInfo, CriteriaOperator criteria, params SortProperty[] sortProperties)
+            : this(session, classInfo.ClassType, criteria, sortProperties)
+        {
+        }
+
+        internal XPCollection(Session session, object owner, XPMemberInfo ownerMember)
+            : base(session, ownerMember.CollectionElementType?.ClassType ?? typeof(object), owner, ownerMember)
+        {
+        }
+
+        public int Add(object newObject)
+        {
+            return BaseAdd(newObject);
+        }
+
+        public void Remove(object theObject)
+        {
+            BaseRemove(theObject);
+        }
+    }
+}

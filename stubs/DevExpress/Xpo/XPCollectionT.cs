@@ -1,0 +1,105 @@
+// Stand-in for DevExpress, which no registry serves: a typed persistent collection (an association's objects or a query).
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo
+{
+    public class XPCollection<T> : XPBaseCollection, IList<T>
+    {
+        public XPCollection(Session session)
+            : base(session, typeof(T), null, null)
+        {
+        }
+
+        public XPCollection(Session session, CriteriaOperator criteria, params SortProperty[] sortProperties)
+            : base(session, typeof(T), null, null)
+        {
+            Criteria = criteria;
+            Sorting = new SortingCollection(sortProperties);
+        }
+
+        public XPCollection(Session session, bool loadingEnabled)
+            : base(session, typeof(T), null, null)
+        {
+            LoadingEnabled = loadingEnabled;
+        }
+
+        public XPCollection(Session session, IEnumerable<T> objects)
+            : base(session, typeof(T), null, null)
+        {
+            LoadingEnabled = false;
+            foreach (T item in objects)
+                AddSilently(item);
+        }
+
+        internal XPCollection(Session session, object owner, XPMemberInfo ownerMember)
+            : base(session, typeof(T), owner, ownerMember)
+        {
+        }
+
+        public new T this[int index]
+        {
+            get { return (T)base[index]; }
+            set { base[index] = value; }
+        }
+
+        public void Add(T newObject)
+        {
+            BaseAdd(newObject);
+        }
+
+        public void AddRange(IEnumerable<T> objects)
+        {
+            foreach (T item in objects.ToList())
+                BaseAdd(item);
+        }
+
+        public bool Remove(T theObject)
+        {
+            return BaseRemove(theObject);
+        }
+
+        public bool Contains(T item)
+        {
+            return base.Contains(item);
+        }
+
+        public int IndexOf(T item)
+        {
+            return base.IndexOf(item);
+        }
+
+        public void Insert(int index, T item)
+        {
+            BaseAdd(item);
+        }
+
+        public void RemoveAt(int index)
+        {
+            BaseRemove(base[index]);
+        }
+
+        public void Clear()
+        {
+            foreach (T item in Items.Cast<T>().ToList())
+                BaseRemove(item);
+        }
+
+        public void CopyTo(T[] array, int arrayIndex)
+        {
+            Visible.Cast<T>().ToList().CopyTo(array, arrayIndex);
+        }
+
+        bool ICollection<T>.IsReadOnly
+        {
+            get { return false; }
+        }
+
+        public new IEnumerator<T> GetEnumerator()
+        {
+            return Visible.Cast<T>().ToList().GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress, which no registry serves: a persistent object whose class declares its own key.
+namespace DevExpress.Xpo
+{
+    public class XPCustomObject : XPBaseObject
+    {
+        public XPCustomObject(Session session)
+            : base(session)
+        {
+        }
+
+        public XPCustomObject()
+        {
+        }
+    }
+}

@@ -1,0 +1,122 @@
+// Stand-in for DevExpress, which no registry serves: base of the editors, on a WinForms TextBox: EditValue is the value, the text shows it through the repository item (Properties), and typing sets it; EditValueChanged lets data bindings follow it.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class BaseEdit : TextBox
+    {
+        RepositoryItem properties;
+        object editValue;
+        bool constructed, updatingText, typing;
+
+        public BaseEdit()
+        {
+            constructed = true;
+        }
+
+        /// <summary>The settings of this editor, of the type registered under its EditorTypeName.</summary>
+        public RepositoryItem Properties
+        {
+            get
+            {
+                if (properties == null)
+                {
+                    properties = EditorRegistrationInfo.Default.CreateRepositoryItem(EditorTypeName) ?? new RepositoryItem();
+                    properties.OwnerEdit = this;
+                }
+                return properties;
+            }
+        }
+
+        public virtual string EditorTypeName => "BaseEdit";
+
+        public object OldEditValue { get; private set; }
+
+        [Bindable(true)]
+        public virtual object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                if (Equals(editValue, value)) return;
+                var e = new ChangingEventArgs(editValue, value);
+                OnEditValueChanging(e);
+                if (e.Cancel) return;
+                OldEditValue = editValue;
+                editValue = e.NewValue;
+                if (!typing) UpdateDisplayText();
+                OnEditValueChanged();
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        protected virtual void OnEditValueChanged()
+        {
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected virtual void OnEditValueChanging(ChangingEventArgs e)
+        {
+            EditValueChanging?.Invoke(this, e);
+        }
+
+        /// <summary>Shows the value as the repository item formats it.</summary>
+        protected void UpdateDisplayText()
+        {
+            updatingText = true;
+            try { Text = Properties.GetDisplayText(editValue); }
+            finally { updatingText = false; }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!constructed || updatingText) return;
+            typing = true;
+            try { EditValue = Text; }
+            finally { typing = false; }
+        }
+
+        public string ErrorText { get; set; }
+        public string ToolTip { get; set; }
+        public bool IsEditorActive => Focused;
+        /// <summary>The control the editor sits in (a grid for an in-place editor).</summary>
+        public Control EditorContainer => Parent;
+
+        /// <summary>Raises Validating and, unless a handler cancels, Validated; true when the value is valid.</summary>
+        public virtual bool DoValidate(PopupCloseMode closeMode)
+        {
+            var e = new CancelEventArgs();
+            OnValidating(e);
+            if (e.Cancel) return false;
+            OnValidated(EventArgs.Empty);
+            return true;
+        }
+
+        public bool DoValidate() => DoValidate(PopupCloseMode.Normal);
+
+        protected virtual bool OnInvalidValue(Exception sourceException) => true;
+
+        protected virtual void OnSpin(SpinEventArgs e)
+        {
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            if (Focused)
+            {
+                var spin = new SpinEventArgs(e.Delta > 0);
+                OnSpin(spin);
+                if (spin.Handled) return;
+            }
+            base.OnMouseWheel(e);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress, which no registry serves: the items of a checked list.
+using System.Collections.ObjectModel;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
+    {
+        public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
+
+        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
+
+        public void AddRange(CheckedListBoxItem[] items)
+        {
+            foreach (var item in items) Add(item);
+        }
+    }
+}

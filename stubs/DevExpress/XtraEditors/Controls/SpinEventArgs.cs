@@ -1,0 +1,16 @@
+// Stand-in for DevExpress, which no registry serves: a spin of an editor value (mouse wheel or arrow keys).
+using System;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class SpinEventArgs : EventArgs
+    {
+        public SpinEventArgs(bool isSpinUp)
+        {
+            IsSpinUp = isSpinUp;
+        }
+
+        public bool IsSpinUp { get; }
+        public bool Handled { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for DevExpress, which no registry serves: a date editor; its value is a DateTime.
+using System.ComponentModel;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
+
+namespace DevExpress.XtraEditors
+{
+    public class DateEdit : PopupBaseEdit
+    {
+        static DateEdit()
+        {
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo("DateEdit", typeof(DateEdit), typeof(RepositoryItemDateEdit), typeof(PopupBaseEditViewInfo), new ButtonEditPainter(), true, null));
+        }
+
+        public override string EditorTypeName => "DateEdit";
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+
+        public System.DateTime DateTime
+        {
+            get { return EditValue is System.DateTime d ? d : System.DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+    }
+}

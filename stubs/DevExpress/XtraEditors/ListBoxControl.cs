@@ -1,0 +1,39 @@
+// Stand-in for DevExpress, which no registry serves: a list box, on the WinForms ListBox; it draws its items itself and lets DrawItem handlers draw them instead.
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+
+namespace DevExpress.XtraEditors
+{
+    public class ListBoxControl : ListBox
+    {
+        public ListBoxControl()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public HighlightStyle HighlightedItemStyle { get; set; }
+        public bool ItemAutoHeight { get; set; }
+        public bool ShowFocusRect { get; set; } = true;
+
+        public new event ListBoxDrawItemEventHandler DrawItem;
+
+        public string GetItemText(int index) => index >= 0 && index < Items.Count ? GetItemText(Items[index]) : "";
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index < 0 || e.Index >= Items.Count) return;
+            var appearance = new AppearanceObject { Font = e.Font, ForeColor = e.ForeColor, BackColor = e.BackColor };
+            var args = new ListBoxDrawItemEventArgs(new GraphicsCache(e.Graphics), appearance, e.Bounds, Items[e.Index], e.Index, e.State);
+            DrawItem?.Invoke(this, args);
+            if (args.Handled) return;
+            e.DrawBackground();
+            using (var brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(GetItemText(e.Index), e.Font, brush, e.Bounds);
+            if (ShowFocusRect) e.DrawFocusRectangle();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress, which no registry serves: the drop-down form of an editor, a borderless WinForms form.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Popup
+{
+    public class PopupBaseForm : Form
+    {
+        public PopupBaseForm(PopupBaseEdit ownerEdit)
+        {
+            OwnerEdit = ownerEdit;
+            FormBorderStyle = FormBorderStyle.None;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.Manual;
+        }
+
+        public PopupBaseEdit OwnerEdit { get; }
+    }
+}

@@ -1,0 +1,44 @@
+// Stand-in for DevExpress, which no registry serves: an editor with a drop-down form, which CreatePopupForm makes and ShowPopup shows.
+using System.ComponentModel;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
+using DevExpress.XtraEditors.Popup;
+
+namespace DevExpress.XtraEditors
+{
+    public class PopupBaseEdit : ButtonEdit
+    {
+        static PopupBaseEdit()
+        {
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo("PopupBaseEdit", typeof(PopupBaseEdit), typeof(RepositoryItemPopupBase), typeof(PopupBaseEditViewInfo), new ButtonEditPainter(), true, null));
+        }
+
+        public override string EditorTypeName => "PopupBaseEdit";
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
+
+        PopupBaseForm popupForm;
+
+        public bool IsPopupOpen => popupForm != null && popupForm.Visible;
+
+        protected virtual PopupBaseForm CreatePopupForm() => null;
+
+        public void ShowPopup()
+        {
+            if (IsPopupOpen) return;
+            popupForm = CreatePopupForm();
+            if (popupForm == null) return;
+            popupForm.Location = PointToScreen(new System.Drawing.Point(0, Height));
+            popupForm.Show(FindForm());
+        }
+
+        public void ClosePopup()
+        {
+            popupForm?.Close();
+            popupForm = null;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+// Stand-in for DevExpress, which no registry serves: the settings of an editor (an editor owns one; grid columns share one); they keep what is set and reach the editor that owns them.
+using System.ComponentModel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.ViewInfo;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        bool readOnly;
+
+        public virtual string EditorTypeName => "";
+
+        /// <summary>The editor whose Properties this is; null for an item held by a repository or column.</summary>
+        public BaseEdit OwnerEdit { get; internal set; }
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; if (OwnerEdit != null) OwnerEdit.ReadOnly = value; }
+        }
+
+        public string NullText { get; set; } = "";
+        public string NullValuePrompt { get; set; } = "";
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public bool ShowNullValuePromptWhenFocused { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
+        public bool AllowFocused { get; set; } = true;
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+
+        /// <summary>The text the editor shows for a value.</summary>
+        public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
+
+        public virtual BaseEditViewInfo CreateViewInfo() => new BaseEditViewInfo(this);
+
+        public virtual void Assign(RepositoryItem item)
+        {
+            ReadOnly = item.ReadOnly;
+            NullText = item.NullText;
+            NullValuePrompt = item.NullValuePrompt;
+            NullValuePromptShowForEmptyValue = item.NullValuePromptShowForEmptyValue;
+            AllowFocused = item.AllowFocused;
+            DisplayFormat.FormatString = item.DisplayFormat.FormatString;
+            DisplayFormat.FormatType = item.DisplayFormat.FormatType;
+            EditFormat.FormatString = item.EditFormat.FormatString;
+            EditFormat.FormatType = item.EditFormat.FormatType;
+        }
+
+        public void BeginUpdate()
+        {
+        }
+
+        public void EndUpdate()
+        {
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: the settings of a combo box: its items.
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    {
+        public override string EditorTypeName => "ComboBoxEdit";
+
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+    }
+}

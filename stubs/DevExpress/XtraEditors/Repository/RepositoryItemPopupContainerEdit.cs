@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: the settings of an editor whose drop-down holds a control.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
+    {
+        public override string EditorTypeName => "PopupContainerEdit";
+
+        public Control PopupControl { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: view info of one kind of editor.
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public class LookUpEditViewInfo : PopupBaseEditViewInfo
+    {
+        public LookUpEditViewInfo(RepositoryItem item) : base(item)
+        {
+        }
+    }
+}

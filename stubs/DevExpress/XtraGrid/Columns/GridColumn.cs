@@ -1,0 +1,59 @@
+// Stand-in for DevExpress, which no registry serves: one column of a grid view: the field it shows, its caption, format, width and place among the visible columns.
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumn
+    {
+        private bool _visible;
+        private int _visibleIndex = -1;
+
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public int Width { get; set; } = 75;
+        public int MinWidth { get; set; } = 20;
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        /// <summary>The editor settings the column's cells are shown and edited with.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+
+        /// <summary>
+        /// The view whose Columns hold this column; null until it is added.
+        /// </summary>
+        public GridView View { get; internal set; }
+
+        /// <summary>
+        /// Showing a hidden column puts it last.
+        /// </summary>
+        public bool Visible
+        {
+            get { return View != null ? View.Columns.VisibleIndexOf(this) >= 0 : _visible; }
+            set
+            {
+                _visible = value;
+                if (View != null && value != Visible)
+                    View.Columns.SetVisibleIndex(this, value ? View.Columns.VisibleColumns.Count : -1);
+            }
+        }
+
+        /// <summary>
+        /// The column's place among the visible columns; setting it moves the column there, and
+        /// -1 hides it.
+        /// </summary>
+        public int VisibleIndex
+        {
+            get { return View != null ? View.Columns.VisibleIndexOf(this) : _visibleIndex; }
+            set
+            {
+                _visibleIndex = value;
+                _visible = value >= 0;
+                if (View != null)
+                    View.Columns.SetVisibleIndex(this, value);
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress, which no registry serves: paints a grid view (the stand-in grid paints through its DataGridView).
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseViewPainter
+    {
+        public BaseViewPainter(BaseView view)
+        {
+            View = view;
+        }
+
+        public BaseView View { get; }
+    }
+}

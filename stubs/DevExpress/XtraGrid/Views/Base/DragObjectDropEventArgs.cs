@@ -1,0 +1,15 @@
+// Stand-in for DevExpress, which no registry serves: a column or band dropped by the user.
+using System;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class DragObjectDropEventArgs : EventArgs
+    {
+        public DragObjectDropEventArgs(object dragObject)
+        {
+            DragObject = dragObject;
+        }
+
+        public object DragObject { get; }
+    }
+}

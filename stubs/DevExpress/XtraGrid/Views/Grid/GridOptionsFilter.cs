@@ -1,0 +1,10 @@
+// Stand-in for DevExpress, which no registry serves: the filter tools a grid view offers.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsFilter
+    {
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowFilterIncrementalSearch { get; set; } = true;
+    }
+}

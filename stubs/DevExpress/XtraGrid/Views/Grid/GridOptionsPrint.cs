@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: how a table view prints.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsPrint
+    {
+        public bool UsePrintStyles { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintVertLines { get; set; } = true;
+        public bool AutoWidth { get; set; } = true;
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress, which no registry serves: what parts of a grid view are shown.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsView
+    {
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowGroupPanelColumnsAsSingleRow { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+    }
+}

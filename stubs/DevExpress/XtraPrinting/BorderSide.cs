@@ -1,0 +1,16 @@
+// Stand-in for DevExpress, which no registry serves: which borders a brick draws.
+using System;
+
+namespace DevExpress.XtraPrinting
+{
+    [Flags]
+    public enum BorderSide
+    {
+        None = 0,
+        Left = 1,
+        Top = 2,
+        Right = 4,
+        Bottom = 8,
+        All = Left | Top | Right | Bottom
+    }
+}

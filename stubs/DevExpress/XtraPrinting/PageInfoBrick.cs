@@ -1,0 +1,7 @@
+// Stand-in for DevExpress, which no registry serves: a brick that prints page information (number, date ...).
+namespace DevExpress.XtraPrinting
+{
+    public class PageInfoBrick : TextBrick
+    {
+    }
+}

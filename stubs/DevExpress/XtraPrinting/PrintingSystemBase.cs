@@ -1,0 +1,21 @@
+// Stand-in for DevExpress, which no registry serves: holds the pages that links and reports create. The stand-in does
+// no pagination: each created document is one page with every brick drawn into it.
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace DevExpress.XtraPrinting
+{
+    public class PrintingSystemBase : Component, IPrintingSystem
+    {
+        public List<Page> Pages { get; } = new List<Page>();
+
+        /// <summary>Clears the document and returns its first page.</summary>
+        internal Page NewDocument()
+        {
+            Pages.Clear();
+            var page = new Page();
+            Pages.Add(page);
+            return page;
+        }
+    }
+}

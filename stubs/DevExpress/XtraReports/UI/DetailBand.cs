@@ -1,0 +1,7 @@
+// Stand-in for DevExpress, which no registry serves: the band printed for the report's data.
+namespace DevExpress.XtraReports.UI
+{
+    public class DetailBand : Band
+    {
+    }
+}

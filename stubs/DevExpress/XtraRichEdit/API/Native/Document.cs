@@ -1,0 +1,107 @@
+// Stand-in for DevExpress, which no registry serves: a rich-text document kept as formatted characters; it reads and
+// writes RTF (text, fonts, sizes, bold, italic, subscript, colours, paragraph spacing and alignment; table cells as tabs).
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace DevExpress.XtraRichEdit.API.Native
+{
+    public class Document
+    {
+        internal readonly List<Glyph> Glyphs = new List<Glyph>();
+
+        public Document()
+        {
+            Tables = new TableCollection(this);
+            Sections.Add(new Section());
+        }
+
+        public CharacterProperties DefaultCharacterProperties { get; } = new CharacterProperties(null);
+        public ParagraphProperties DefaultParagraphProperties { get; } = new ParagraphProperties(null);
+        public SectionCollection Sections { get; } = new SectionCollection();
+        public TableStyleCollection TableStyles { get; } = new TableStyleCollection();
+        public TableCollection Tables { get; }
+
+        public DocumentRange Range => new DocumentRange(0, Glyphs.Count);
+
+        public string Text
+        {
+            get { return new string(Glyphs.Select(g => g.C).ToArray()); }
+            set { Clear(); AppendText(value); }
+        }
+
+        public string RtfText
+        {
+            get { return RtfFormat.Write(this); }
+            set { Clear(); AppendRtfText(value); }
+        }
+
+        void Clear()
+        {
+            Glyphs.Clear();
+            Tables.Clear();
+        }
+
+        public DocumentRange AppendText(string text) => InsertText(Range.End, text);
+
+        /// <summary>Text inserted before a cell's end mark goes into that cell.</summary>
+        public DocumentRange InsertText(DocumentPosition position, string text)
+        {
+            int at = position.Value;
+            var cell = at < Glyphs.Count ? Glyphs[at].Cell : null;
+            text = (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n');
+            Glyphs.InsertRange(at, text.Select(c => new Glyph(c, cell)));
+            return new DocumentRange(at, at + text.Length);
+        }
+
+        public DocumentRange InsertSingleLineText(DocumentPosition position, string text)
+        {
+            return InsertText(position, (text ?? "").Replace("\r", "").Replace("\n", " "));
+        }
+
+        public DocumentRange AppendRtfText(string rtfText) => AppendText(RtfFormat.ReadText(rtfText));
+
+        public DocumentRange AppendDocumentContent(Stream stream, DocumentFormat format)
+        {
+            var content = new StreamReader(stream, Encoding.Default).ReadToEnd();
+            return format == DocumentFormat.Rtf ? AppendRtfText(content) : AppendText(content);
+        }
+
+        public void SaveDocument(Stream stream, DocumentFormat format)
+        {
+            var content = format == DocumentFormat.Rtf ? RtfText : Text;
+            var bytes = Encoding.Default.GetBytes(content);
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        public CharacterProperties BeginUpdateCharacters(DocumentRange range)
+        {
+            return new CharacterProperties(Glyphs.GetRange(range.Start.Value, range.Length));
+        }
+
+        public void EndUpdateCharacters(CharacterProperties properties)
+        {
+        }
+
+        /// <summary>The properties apply to every paragraph the range touches, up to and including its end mark.</summary>
+        public ParagraphProperties BeginUpdateParagraphs(DocumentRange range)
+        {
+            int start = range.Start.Value;
+            while (start > 0 && !Glyphs[start - 1].EndsParagraph) start--;
+            int end = System.Math.Max(range.End.Value - 1, start);
+            while (end < Glyphs.Count && !Glyphs[end].EndsParagraph) end++;
+            end = System.Math.Min(end + 1, Glyphs.Count);
+            return new ParagraphProperties(Glyphs.GetRange(start, end - start));
+        }
+
+        public void EndUpdateParagraphs(ParagraphProperties properties)
+        {
+        }
+
+        internal string FontName(Glyph g) => g.FontName ?? DefaultCharacterProperties.FontName ?? "Calibri";
+        internal float FontSize(Glyph g) => g.FontSize ?? DefaultCharacterProperties.FontSize ?? 11f;
+        internal Color ForeColor(Glyph g) => g.ForeColor ?? DefaultCharacterProperties.ForeColor ?? Color.Black;
+    }
+}

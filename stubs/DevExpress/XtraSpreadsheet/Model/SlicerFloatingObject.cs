@@ -1,0 +1,13 @@
+// Stand-in for DevExpress, which no registry serves: one kind of worksheet drawing object.
+// Compiled into 006_DevExpressXtraSpreadsheetPrintin, see DevExpress.csproj.
+namespace DevExpress.XtraSpreadsheet.Model
+{
+    public class SlicerFloatingObject : DrawingObject
+    {
+        public SlicerFloatingObject(DocumentModel documentModel) : base(documentModel)
+        {
+        }
+
+        public override void Visit(IDrawingObjectVisitor visitor) => visitor.Visit(this);
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the LLBLGen Pro runtime (ORMSupportClasses), which no registry serves: the database-independent description of an entity field, built by the generated FieldInfoProviderCore.
+using System;
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+    [Serializable]
+    public class FieldInfo : IFieldInfo
+    {
+        public FieldInfo(string name, string containingObjectName, Type dataType, bool isPrimaryKey, bool isForeignKey,
+            bool isReadOnly, bool isNullable, int fieldIndex, int maxLength, byte scale, byte precision)
+        {
+            Name = name;
+            ContainingObjectName = containingObjectName;
+            DataType = dataType;
+            IsPrimaryKey = isPrimaryKey;
+            IsForeignKey = isForeignKey;
+            IsReadOnly = isReadOnly;
+            IsNullable = isNullable;
+            FieldIndex = fieldIndex;
+            MaxLength = maxLength;
+            Scale = scale;
+            Precision = precision;
+        }
+
+        public string Name { get; }
+        public string ContainingObjectName { get; }
+        public Type DataType { get; }
+        public bool IsPrimaryKey { get; }
+        public bool IsForeignKey { get; }
+        public bool IsReadOnly { get; }
+        public bool IsNullable { get; }
+        public int FieldIndex { get; }
+        public int MaxLength { get; }
+        public byte Scale { get; }
+        public byte Precision { get; }
+    }
+}

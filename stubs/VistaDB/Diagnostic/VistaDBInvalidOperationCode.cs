@@ -1,0 +1,8 @@
+// Stand-in for VistaDB, which no registry serves: error codes the callers test for.
+namespace VistaDB.Diagnostic
+{
+    public enum VistaDBInvalidOperationCode : long
+    {
+        ObjectAlreadyExists = 1000
+    }
+}

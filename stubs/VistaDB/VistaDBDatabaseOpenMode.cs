@@ -1,0 +1,12 @@
+// Stand-in for VistaDB, which no registry serves: how a connection opens the database file.
+namespace VistaDB
+{
+    public enum VistaDBDatabaseOpenMode
+    {
+        ExclusiveReadWrite,
+        ExclusiveReadOnly,
+        NonexclusiveReadWrite,
+        NonexclusiveReadOnly,
+        SharedReadOnly
+    }
+}
