@@ -122,21 +122,6 @@ namespace ValmeDor.Calc
         #endregion
 
         /// <summary>
-        /// Reads the flange dimensions, corroded or new as IsCorroded says.
-        /// </summary>
-        internal void Initialize()
-        {
-            var flange = CodeCalc.Flange;
-            B = IsCorroded ? flange.B_Cor : flange.B_New;
-            g0 = IsCorroded ? flange.g0Cor : flange.g0New;
-            g1 = IsCorroded ? flange.g1Cor : flange.g1New;
-            h = flange.HubLength;
-            h0 = OptimizerMath.Sqrt(B * g0);
-            hDivho = h / h0;
-            g1Divgo = g1 / g0;
-        }
-
-        /// <summary>
         /// The 2025 edition gives F, V and f as fitted functions of the hub ratios; earlier
         /// editions solve them from the constants C1 to C37.
         /// </summary>

@@ -146,7 +146,7 @@ namespace ValmeDor.Controls
             return property != null ? property.GetCustomAttributes(attrType, false).FirstOrDefault() as TAttribute : null;
         }
 
-        internal static void IncreaseEditorSizeForHighDPI(XtraUserControl parentControl, Control editor)
+        internal static void IncreaseEditorSizeForHighDPI(this XtraUserControl parentControl, Control editor)
         {
             // When the Editor height is greater than the control height, the main content audit fails.
             if (MyDpiHelper.DpiScale == 1)

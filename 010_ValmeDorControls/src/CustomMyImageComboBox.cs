@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Painters;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

@@ -1,19 +1,13 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Layout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Popup;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Menu;
-using DevExpress.Utils.Text;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.Data;
 
 

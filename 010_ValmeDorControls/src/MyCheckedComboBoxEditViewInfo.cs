@@ -1,7 +1,6 @@
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.Utils.Paint;
 
 namespace ValmeDor.Controls
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using ValmeDor.Calc.HTRIXchanger;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

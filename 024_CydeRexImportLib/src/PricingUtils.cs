@@ -12,7 +12,7 @@ namespace CydeRex.ImportLib
     using WELVANIX.Common;
 
     using CydeRex.Biz.Poco;
-    using CydeRex.Settings;
+    using static CydeRex.Settings;
     using CydeRex.Shared.Dal.DatabaseSpecific;
     using CydeRex.Shared.Dal.EntityClasses;
     using CydeRex.Shared.Dal.FactoryClasses;

@@ -2,7 +2,7 @@ using System;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Dw.Dal.FactoryClasses;
 using CydeRex.Dw.Dal.HelperClasses;
-namespace CydeRex.Dw.Dal
+namespace CydeRex.Dw.Dal.HelperClasses
 {
 	/// <summary>
 	/// singleton implementation of the FieldInfoProvider. This class is thread-safe.

@@ -264,81 +264,6 @@ namespace CydeRex.Shared.Dal
 	}
 
 	/// <summary>
-	/// Enum which defines the field indices for the fields in an typed view of type 'ProductBatchHeaderView'<br/><br/>
-	/// </summary>
-	public enum ProductBatchHeaderViewFieldIndex
-	{
-		///<summary>BatchId. </summary>
-		BatchId,
-		///<summary>StoreId. </summary>
-		StoreId,
-		///<summary>StoreCount. </summary>
-		StoreCount,
-		///<summary>ProductBatchTypeId. </summary>
-		ProductBatchTypeId,
-		///<summary>TypeName. </summary>
-		TypeName,
-		///<summary>GroupName. </summary>
-		GroupName,
-		///<summary>AffectsPricing. </summary>
-		AffectsPricing,
-		///<summary>Priority. </summary>
-		Priority,
-		///<summary>StartDate. </summary>
-		StartDate,
-		///<summary>EndDate. </summary>
-		EndDate,
-		///<summary>Description. </summary>
-		Description,
-		///<summary>Sent. </summary>
-		Sent,
-		///<summary>DateSent. </summary>
-		DateSent,
-		///<summary>ShowInProcessItemUpdates. </summary>
-		ShowInProcessItemUpdates,
-		///<summary>DateSentToRcp. </summary>
-		DateSentToRcp,
-		///<summary>ReleasedTime. </summary>
-		ReleasedTime,
-		///<summary>CreateTime. </summary>
-		CreateTime,
-		///<summary>LastChangeTime. </summary>
-		LastChangeTime,
-		///<summary>AutoApplyOnTime. </summary>
-		AutoApplyOnTime,
-		///<summary>AutoApplyOnSentTime. </summary>
-		AutoApplyOnSentTime,
-		///<summary>AutoApplyOffTime. </summary>
-		AutoApplyOffTime,
-		///<summary>AutoApplyOffSentTime. </summary>
-		AutoApplyOffSentTime,
-		///<summary>IsReadOnly. </summary>
-		IsReadOnly,
-		///<summary>BatchStatusId. </summary>
-		BatchStatusId,
-		///<summary>ItemCount. </summary>
-		ItemCount,
-		///<summary>UnappliedItemCount. </summary>
-		UnappliedItemCount,
-		///<summary>AppliedItemCount. </summary>
-		AppliedItemCount,
-		///<summary>DaysSinceAutoApplyOnTime. </summary>
-		DaysSinceAutoApplyOnTime,
-		///<summary>MinutesSinceAutoApplyOnTime. </summary>
-		MinutesSinceAutoApplyOnTime,
-		///<summary>SecondsSinceAutoApplyOnTime. </summary>
-		SecondsSinceAutoApplyOnTime,
-		///<summary>DaysSinceAutoApplyOffTime. </summary>
-		DaysSinceAutoApplyOffTime,
-		///<summary>MinutesSinceAutoApplyOffTime. </summary>
-		MinutesSinceAutoApplyOffTime,
-		///<summary>SecondsSinceAutoApplyOffTime. </summary>
-		SecondsSinceAutoApplyOffTime,
-		/// <summary></summary>
-		AmountOfFields
-	}
-
-	/// <summary>
 	/// Enum which defines the field indices for the fields in an entity of type 'ProductBatchLog'<br/><br/>
 	/// </summary>
 	public enum ProductBatchLogFieldIndex
@@ -821,107 +746,6 @@ namespace CydeRex.Shared.Dal
 		ExportCount,
 		///<summary>ExportTime. </summary>
 		ExportTime,
-		/// <summary></summary>
-		AmountOfFields
-	}
-
-	/// <summary>
-	/// Enum which defines the field indices for the fields in an typed view of type 'ReceiveheaderView'<br/><br/>
-	/// </summary>
-	public enum ReceiveheaderViewFieldIndex
-	{
-		///<summary>ReceiveId. </summary>
-		ReceiveId,
-		///<summary>ReceiveStoreId. </summary>
-		ReceiveStoreId,
-		///<summary>DocStatus. </summary>
-		DocStatus,
-		///<summary>DocStatusDescription. </summary>
-		DocStatusDescription,
-		///<summary>DocType. </summary>
-		DocType,
-		///<summary>DocTypeDescription. </summary>
-		DocTypeDescription,
-		///<summary>ReceiveItemCount. </summary>
-		ReceiveItemCount,
-		///<summary>ReturnItemCount. </summary>
-		ReturnItemCount,
-		///<summary>ReceiveDate. </summary>
-		ReceiveDate,
-		///<summary>InvoiceDate. </summary>
-		InvoiceDate,
-		///<summary>DepartmentId. </summary>
-		DepartmentId,
-		///<summary>DepartmentName. </summary>
-		DepartmentName,
-		///<summary>SupplierId. </summary>
-		SupplierId,
-		///<summary>SupplierName. </summary>
-		SupplierName,
-		///<summary>SupplierShortName. </summary>
-		SupplierShortName,
-		///<summary>InvoiceNumber. </summary>
-		InvoiceNumber,
-		///<summary>PoNumber. </summary>
-		PoNumber,
-		///<summary>SupplierCost. </summary>
-		SupplierCost,
-		///<summary>TotalCost. </summary>
-		TotalCost,
-		///<summary>ExtendedCost. </summary>
-		ExtendedCost,
-		///<summary>SupplierCase. </summary>
-		SupplierCase,
-		///<summary>SupplierUnits. </summary>
-		SupplierUnits,
-		///<summary>SupplierWeight. </summary>
-		SupplierWeight,
-		///<summary>TotalCase. </summary>
-		TotalCase,
-		///<summary>TotalUnit. </summary>
-		TotalUnit,
-		///<summary>TotalWeight. </summary>
-		TotalWeight,
-		///<summary>ReturnTotalUnits. </summary>
-		ReturnTotalUnits,
-		///<summary>ReturnTotalWeight. </summary>
-		ReturnTotalWeight,
-		///<summary>SuppReturnTotalUnits. </summary>
-		SuppReturnTotalUnits,
-		///<summary>SuppReturnTotalWght. </summary>
-		SuppReturnTotalWght,
-		///<summary>Note. </summary>
-		Note,
-		///<summary>ExportStatus. </summary>
-		ExportStatus,
-		///<summary>ExportTime. </summary>
-		ExportTime,
-		///<summary>ExportCount. </summary>
-		ExportCount,
-		///<summary>IsInBalance. </summary>
-		IsInBalance,
-		///<summary>IsWithinTolerance. </summary>
-		IsWithinTolerance,
-		///<summary>Variance. </summary>
-		Variance,
-		///<summary>Dealdescription. </summary>
-		Dealdescription,
-		///<summary>Chargedescription. </summary>
-		Chargedescription,
-		///<summary>IsApExport. </summary>
-		IsApExport,
-		///<summary>DealAmount. </summary>
-		DealAmount,
-		///<summary>ChargeAmount. </summary>
-		ChargeAmount,
-		///<summary>IsExported. </summary>
-		IsExported,
-		///<summary>IsReconciled. </summary>
-		IsReconciled,
-		///<summary>SwVersion. </summary>
-		SwVersion,
-		///<summary>IsTotalsOnly. </summary>
-		IsTotalsOnly,
 		/// <summary></summary>
 		AmountOfFields
 	}
@@ -1539,6 +1363,196 @@ namespace CydeRex.Shared.Dal
 		Sku,
 		///<summary>PosDescription. </summary>
 		PosDescription,
+		/// <summary></summary>
+		AmountOfFields
+	}
+
+	/// <summary>Enum definition for all the typed view types defined in the namespace CydeRex.Shared.Dal.</summary>
+	public enum TypedViewType
+	{
+		/// <summary>Member of the enum which represents the typed view of type 'ItemView'.</summary>
+		ItemViewTypedView,
+		/// <summary>Member of the enum which represents the typed view of type 'ProductBatchHeaderView'.</summary>
+		ProductBatchHeaderViewTypedView,
+		/// <summary>Member of the enum which represents the typed view of type 'ReceiveheaderView'.</summary>
+		ReceiveheaderViewTypedView
+	}
+}
+
+namespace CydeRex.Shared.Dal.HelperClasses
+{
+	/// <summary>
+	/// Enum which defines the field indices for the fields in a typed view of type 'ProductBatchHeaderView'<br/><br/>
+	/// </summary>
+	public enum ProductBatchHeaderViewFieldIndex
+	{
+		///<summary>BatchId. </summary>
+		BatchId,
+		///<summary>StoreId. </summary>
+		StoreId,
+		///<summary>StoreCount. </summary>
+		StoreCount,
+		///<summary>ProductBatchTypeId. </summary>
+		ProductBatchTypeId,
+		///<summary>TypeName. </summary>
+		TypeName,
+		///<summary>GroupName. </summary>
+		GroupName,
+		///<summary>AffectsPricing. </summary>
+		AffectsPricing,
+		///<summary>Priority. </summary>
+		Priority,
+		///<summary>StartDate. </summary>
+		StartDate,
+		///<summary>EndDate. </summary>
+		EndDate,
+		///<summary>Description. </summary>
+		Description,
+		///<summary>Sent. </summary>
+		Sent,
+		///<summary>DateSent. </summary>
+		DateSent,
+		///<summary>ShowInProcessItemUpdates. </summary>
+		ShowInProcessItemUpdates,
+		///<summary>DateSentToRcp. </summary>
+		DateSentToRcp,
+		///<summary>ReleasedTime. </summary>
+		ReleasedTime,
+		///<summary>CreateTime. </summary>
+		CreateTime,
+		///<summary>LastChangeTime. </summary>
+		LastChangeTime,
+		///<summary>AutoApplyOnTime. </summary>
+		AutoApplyOnTime,
+		///<summary>AutoApplyOnSentTime. </summary>
+		AutoApplyOnSentTime,
+		///<summary>AutoApplyOffTime. </summary>
+		AutoApplyOffTime,
+		///<summary>AutoApplyOffSentTime. </summary>
+		AutoApplyOffSentTime,
+		///<summary>IsReadOnly. </summary>
+		IsReadOnly,
+		///<summary>BatchStatusId. </summary>
+		BatchStatusId,
+		///<summary>ItemCount. </summary>
+		ItemCount,
+		///<summary>UnappliedItemCount. </summary>
+		UnappliedItemCount,
+		///<summary>AppliedItemCount. </summary>
+		AppliedItemCount,
+		///<summary>DaysSinceAutoApplyOnTime. </summary>
+		DaysSinceAutoApplyOnTime,
+		///<summary>MinutesSinceAutoApplyOnTime. </summary>
+		MinutesSinceAutoApplyOnTime,
+		///<summary>SecondsSinceAutoApplyOnTime. </summary>
+		SecondsSinceAutoApplyOnTime,
+		///<summary>DaysSinceAutoApplyOffTime. </summary>
+		DaysSinceAutoApplyOffTime,
+		///<summary>MinutesSinceAutoApplyOffTime. </summary>
+		MinutesSinceAutoApplyOffTime,
+		///<summary>SecondsSinceAutoApplyOffTime. </summary>
+		SecondsSinceAutoApplyOffTime,
+		/// <summary></summary>
+		AmountOfFields
+	}
+
+	/// <summary>
+	/// Enum which defines the field indices for the fields in a typed view of type 'ReceiveheaderView'<br/><br/>
+	/// </summary>
+	public enum ReceiveheaderViewFieldIndex
+	{
+		///<summary>ReceiveId. </summary>
+		ReceiveId,
+		///<summary>ReceiveStoreId. </summary>
+		ReceiveStoreId,
+		///<summary>DocStatus. </summary>
+		DocStatus,
+		///<summary>DocStatusDescription. </summary>
+		DocStatusDescription,
+		///<summary>DocType. </summary>
+		DocType,
+		///<summary>DocTypeDescription. </summary>
+		DocTypeDescription,
+		///<summary>ReceiveItemCount. </summary>
+		ReceiveItemCount,
+		///<summary>ReturnItemCount. </summary>
+		ReturnItemCount,
+		///<summary>ReceiveDate. </summary>
+		ReceiveDate,
+		///<summary>InvoiceDate. </summary>
+		InvoiceDate,
+		///<summary>DepartmentId. </summary>
+		DepartmentId,
+		///<summary>DepartmentName. </summary>
+		DepartmentName,
+		///<summary>SupplierId. </summary>
+		SupplierId,
+		///<summary>SupplierName. </summary>
+		SupplierName,
+		///<summary>SupplierShortName. </summary>
+		SupplierShortName,
+		///<summary>InvoiceNumber. </summary>
+		InvoiceNumber,
+		///<summary>PoNumber. </summary>
+		PoNumber,
+		///<summary>SupplierCost. </summary>
+		SupplierCost,
+		///<summary>TotalCost. </summary>
+		TotalCost,
+		///<summary>ExtendedCost. </summary>
+		ExtendedCost,
+		///<summary>SupplierCase. </summary>
+		SupplierCase,
+		///<summary>SupplierUnits. </summary>
+		SupplierUnits,
+		///<summary>SupplierWeight. </summary>
+		SupplierWeight,
+		///<summary>TotalCase. </summary>
+		TotalCase,
+		///<summary>TotalUnit. </summary>
+		TotalUnit,
+		///<summary>TotalWeight. </summary>
+		TotalWeight,
+		///<summary>ReturnTotalUnits. </summary>
+		ReturnTotalUnits,
+		///<summary>ReturnTotalWeight. </summary>
+		ReturnTotalWeight,
+		///<summary>SuppReturnTotalUnits. </summary>
+		SuppReturnTotalUnits,
+		///<summary>SuppReturnTotalWght. </summary>
+		SuppReturnTotalWght,
+		///<summary>Note. </summary>
+		Note,
+		///<summary>ExportStatus. </summary>
+		ExportStatus,
+		///<summary>ExportTime. </summary>
+		ExportTime,
+		///<summary>ExportCount. </summary>
+		ExportCount,
+		///<summary>IsInBalance. </summary>
+		IsInBalance,
+		///<summary>IsWithinTolerance. </summary>
+		IsWithinTolerance,
+		///<summary>Variance. </summary>
+		Variance,
+		///<summary>Dealdescription. </summary>
+		Dealdescription,
+		///<summary>Chargedescription. </summary>
+		Chargedescription,
+		///<summary>IsApExport. </summary>
+		IsApExport,
+		///<summary>DealAmount. </summary>
+		DealAmount,
+		///<summary>ChargeAmount. </summary>
+		ChargeAmount,
+		///<summary>IsExported. </summary>
+		IsExported,
+		///<summary>IsReconciled. </summary>
+		IsReconciled,
+		///<summary>SwVersion. </summary>
+		SwVersion,
+		///<summary>IsTotalsOnly. </summary>
+		IsTotalsOnly,
 		/// <summary></summary>
 		AmountOfFields
 	}

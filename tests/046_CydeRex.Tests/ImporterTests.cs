@@ -23,7 +23,7 @@ namespace CydeRex.Tests
         }
 
         const string Localhost = "Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2";
-        static readonly string DataDir = Path.Combine(Path.GetDirectoryName(typeof(ImporterTests).Assembly.Location), "TestData");
+        static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData");
         readonly Capture _log = new Capture();
         readonly string _work = Path.Combine(Path.GetTempPath(), "046-importers-" + Guid.NewGuid().ToString("N"));
 
@@ -62,7 +62,7 @@ namespace CydeRex.Tests
 
             // Line 2 has 22 fields and is skipped; line 3 has a cost that is not a number; lines 1
             // and 4 parse completely and fail only at the INSERT, for want of SQL Server.
-            Assert.Contains(_log.Events, e => e.Level == LogEventLevel.Debug && e.RenderMessage().StartsWith("Skipped bad record: 0001111111111~"));
+            Assert.Contains(_log.Events, e => e.Level == LogEventLevel.Debug && e.MessageTemplate.Text == "Skipped bad record: {0}" && e.RenderMessage().Contains("0001111111111~"));
             var errors = _log.Events.Where(e => e.Level == LogEventLevel.Error).ToList();
             Assert.Equal(3, errors.Count);
             Assert.IsType<FormatException>(errors[1].Exception);
@@ -76,6 +76,31 @@ namespace CydeRex.Tests
 
             // The whole import empties ProductXref first, which is where a run stops here.
             Assert.Throws<SqlException>(() => import.ImportFile(new FileInfo(Path.Combine(DataDir, "rtxrefgr0412.txt"))));
+        }
+
+        [Fact]
+        public void C3AdFileIsReadAndTheImportStopsAtTheDatabase()
+        {
+            UseSettings(new TellaNexSettings());
+            var import = new C3AdImport();
+            string xml = Path.Combine(DataDir, "C3Ad0412.xml");
+
+            var refused = import.ImportFile(new FileInfo(Path.Combine(DataDir, "wic.APL.dat")));
+            Assert.False(refused.Successful);
+            Assert.Equal("Unrecognized file format.  Must be XML or ZIP", Assert.Single(refused.Messages));
+
+            // A zipped ad file is read from its first entry.
+            string zip = Path.Combine(_work, "C3Ad0412.zip");
+            using (var z = new Ionic.Zip.ZipFile())
+            {
+                z.AddFile(xml, "");
+                z.Save(zip);
+            }
+            using (var z = Ionic.Zip.ZipFile.Read(zip))
+                Assert.Equal("0001111111111", import.DocumentFromZipEntry(z[0]).SelectSingleNode("/AdBatch/AdEvent/AdEvents/PageBlockInfo/PageBlock/ItemInfo/Item/UPC").InnerText);
+
+            // The duplicate-file check and the saves need SQL Server: the adapter's connection fails.
+            Assert.Throws<SqlException>(() => import.ImportFile(new FileInfo(xml)));
         }
 
         [Fact]

@@ -51,8 +51,7 @@ namespace CydeRex
 
 		static void ConfigureServiceStack()
 		{
-			// No licence key is registered: ServiceStack refuses the placeholder key that stood here, and
-			// ServiceStack.Text serializes without one.
+			ServiceStack.Licensing.RegisterLicense("YOUR_SERVICESTACK_LICENSE_KEY");
 			ServiceStack.Text.JsConfig.EmitCamelCaseNames = true;
 			// JsConfig is process-wide, so camel-case names and ISO 8601 dates apply to all
 			// ServiceStack JSON, including the user state file.

@@ -205,7 +205,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		}
 
 		/// <summary> Method which will construct a filter (predicate expression) for the unique constraint defined on the fields: Upc, GroupCode .</summary>
-		/// <returns>true if succeeded and the contents is read, false otherwise</returns>
+		/// <returns>the filter on the fields of the unique constraint, with their current values</returns>
 		public IPredicateExpression ConstructFilterForUCUpcGroupCode()
 		{
 			IPredicateExpression filter = new PredicateExpression();

@@ -5,6 +5,7 @@ using System.IO;
 using System;
 using QuabeRa.CodeParser.Interfaces;
 using QuabeRa.CodeParser.Exceptions;
+using QuabeRa.CodeParser.Statements;
 
 namespace QuabeRa.CodeParser.Builder
 {

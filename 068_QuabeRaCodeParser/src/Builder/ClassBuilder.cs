@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using QuabeRa.CodeParser.Interfaces;
 using QuabeRa.CodeParser.Enums;
+using QuabeRa.CodeParser.Statements;
 
 namespace QuabeRa.CodeParser.Builder
 {

@@ -50,18 +50,18 @@ namespace QuabeRa.CodeParser.Builder
                 case FormObjectType.Task:
                     baseClass = Statements.ClassStatements.Task;
                     break;
-                case FormObjectType.Event:
+                case FormObjectType.Schedule:
                     baseClass = Statements.ClassStatements.TigerEventObjectBase;
                     break;
-                case FormObjectType.DocumentMerge:
+                case FormObjectType.MailMerge:
                     baseClass = Statements.ClassStatements.DocumentMergeObject;
                     isAuditable = true;
                     break;
-                case FormObjectType.Tree:
+                case FormObjectType.TreeList:
                     baseClass = Statements.ClassStatements.TreeListObject;
                     isAuditable = true;
                     break;
-                case FormObjectType.Document:
+                case FormObjectType.Word:
                     baseClass = Statements.ClassStatements.DocumentObject;
                     isAuditable = true;
                     break;
@@ -69,7 +69,7 @@ namespace QuabeRa.CodeParser.Builder
                     baseClass = Statements.ClassStatements.SpreadsheetObject;
                     isAuditable = true;
                     break;
-                case FormObjectType.SpreadsheetMerge:
+                case FormObjectType.SpreadsheetMailMerge:
                     baseClass = Statements.ClassStatements.SpreadsheetMergeObject;
                     isAuditable = true;
                     break;

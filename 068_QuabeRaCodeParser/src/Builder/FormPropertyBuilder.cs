@@ -38,7 +38,7 @@ namespace QuabeRa.CodeParser.Builder
                     if (editor.EditorType == typeof(string))
                     {
                         // Hyperlink strings get size 200; other strings get -1 (unlimited).
-                        if (property.PropertyEditor == PropertyEditorType.HyperLinkEditor) {
+                        if (property.PropertyEditor == PropertyEditorType.WebsiteEditor) {
                             return Statements.PropertyStatements.GetXpoPropertyCode(name, memberType, editorType, p.PropertyName.Replace(" ", ""), 200);
                         }
                         return Statements.PropertyStatements.GetXpoPropertyCode(name, memberType, editorType, p.PropertyName.Replace(" ", ""), -1);
@@ -52,7 +52,7 @@ namespace QuabeRa.CodeParser.Builder
 
             if (editor.EditorType == typeof(string))
             {
-                if (property.PropertyEditor == PropertyEditorType.HyperLinkEditor)
+                if (property.PropertyEditor == PropertyEditorType.WebsiteEditor)
                 {
                     return Statements.PropertyStatements.GetXpoPropertyCode(name, memberType, editorType, 200);
                 }
@@ -60,16 +60,16 @@ namespace QuabeRa.CodeParser.Builder
             }
             // These editors use the default size; for string types this branch is never reached
             // because the string check returns first.
-            if (property.PropertyEditor == PropertyEditorType.HtmlTextEditor || property.PropertyEditor == PropertyEditorType.CodeEditor)
+            if (property.PropertyEditor == PropertyEditorType.HTMLEditor || property.PropertyEditor == PropertyEditorType.CodeEditor)
             {
                 return Statements.PropertyStatements.GetXpoPropertyCode(name, memberType, editorType);
             }
-            if (property.PropertyEditor == PropertyEditorType.FileDataEditor)
+            if (property.PropertyEditor == PropertyEditorType.FileEditor)
             {
                 var formType = property.Form.FormType;
                 // Document forms get a document-specific file data property; other forms get the
                 // XPO file data property.
-                if (formType == FormObjectType.Document || formType == FormObjectType.DocumentMerge)
+                if (formType == FormObjectType.Word || formType == FormObjectType.MailMerge)
                 {
                     return Statements.PropertyStatements.GetDocPropertyFileDataCode(name);
                 }

@@ -34,7 +34,7 @@ namespace QuabeRa.CodeParser.Builder
                 {
                     switch (item.RelationalType)
                     {
-                        case RelationTypes.None:
+                        case RelationTypes.OneToOne:
                             return_value += space + RelationshipStatements.GetOneToOneRelationCode(item.RelationName, GetConcatName(item.ChildForm.Name));
                             break;
                         case RelationTypes.OneToMany:
@@ -53,7 +53,7 @@ namespace QuabeRa.CodeParser.Builder
                 {
                     switch (item.RelationalType)
                     {
-                        case RelationTypes.None:
+                        case RelationTypes.OneToOne:
                             return_value += space + RelationshipStatements.GetOneToOneRelationCode(item.RelationName, GetConcatName(item.ParentForm.Name));
                             break;
                         case RelationTypes.OneToMany:

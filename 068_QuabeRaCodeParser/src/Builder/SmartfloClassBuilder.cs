@@ -32,20 +32,20 @@ namespace QuabeRa.CodeParser.Builder
             switch (form.FormType)
             {
                 // Event is the only typed base class here that is not auditable.
-                case FormObjectType.Event:
+                case FormObjectType.Schedule:
                     baseClass = Statements.ClassStatements.TigerEventObjectBase;
                     break;
-                case FormObjectType.DocumentMerge:
+                case FormObjectType.MailMerge:
                     baseClass = Statements.ClassStatements.DocumentMergeObject;
                     isAuditable = true;
                     break;
-                case FormObjectType.Tree:
+                case FormObjectType.TreeList:
                     // Tree, Diagram and Mindmap use literal base class names rather than the
                     // shared statements.
                     baseClass = "TreeObjectBase";
                     isAuditable = true;
                     break;
-                case FormObjectType.Document:
+                case FormObjectType.Word:
                     baseClass = Statements.ClassStatements.DocumentObject;
                     isAuditable = true;
                     break;               
@@ -53,7 +53,7 @@ namespace QuabeRa.CodeParser.Builder
                     baseClass = Statements.ClassStatements.SpreadsheetObject;
                     isAuditable = true;
                     break;
-                case FormObjectType.SpreadsheetMerge:
+                case FormObjectType.SpreadsheetMailMerge:
                     baseClass = Statements.ClassStatements.SpreadsheetMergeObject;
                     isAuditable = true;
                     break;

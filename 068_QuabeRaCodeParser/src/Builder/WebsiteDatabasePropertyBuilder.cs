@@ -126,7 +126,7 @@ namespace QuabeRa.CodeParser.Builder
                     attributes.Add(AttributeStatements.GetStringSizeUnlimitedAttribute());
                 }
             }
-            else if(property.PropertyEditor == PropertyEditorType.TextArea)
+            else if(property.PropertyEditor == PropertyEditorType.MemoEditor)
             {
                 attributes.Add(AttributeStatements.GetStringSizeUnlimitedAttribute());
             }

@@ -9,6 +9,25 @@ namespace QuabeRa.CodeParser.Statements
     public class ClassStatements
     {
         /// <summary>
+        /// Names of the business classes that a form type's generated class inherits.
+        /// </summary>
+        public const string Person = "Person";
+        public const string Organization = "Organization";
+        public const string Task = "Task";
+        public const string TigerEventObjectBase = "TigerEventObjectBase";
+        public const string DocumentMergeObject = "DocumentMergeObject";
+        public const string TreeListObject = "TreeListObject";
+        public const string DocumentObject = "DocumentObject";
+        public const string SpreadsheetObject = "SpreadsheetObject";
+        public const string SpreadsheetMergeObject = "SpreadsheetMergeObject";
+        public const string PdfObject = "PdfObject";
+        public const string BrireraDiagramObject = "BrireraDiagramObject";
+        public const string OauthOneAccount = "OauthOneAccount";
+        public const string OauthAccount = "OauthAccount";
+        public const string BasicAuthAccount = "BasicAuthAccount";
+        public const string TigerAccountBase = "TigerAccountBase";
+
+        /// <summary>
         /// Only the class name is used; properties and caption are passed to Format but have no
         /// placeholder, and the returned text leaves the class body open.
         /// </summary>

@@ -1,5 +1,4 @@
 namespace QuabeRa.Data.BusinessObjects {
-    using QuabeRa.Utils.Enums;
     using QuabeRa.Utils.Interfaces;
 
     /// <summary>

@@ -5,14 +5,12 @@ namespace QuabeRa.Data.ConnectionManagers {
     using DevExpress.ExpressApp.Xpo;
     using DevExpress.Xpo;
     using DevExpress.Xpo.DB;
-    using DevExpress.Xpo.DB.Exceptions;
     using DevExpress.Xpo.Metadata;
     using DevExpress.Xpo.Metadata.Helpers;
     using QuabeRa.Data.Connections;
     using QuabeRa.Data.Interfaces;
     using QuabeRa.Utils.Interfaces;
     using QuabeRa.Utils.Repository;
-    using QuabeRa.Utils.Service;
     using VistaDB.Diagnostic;
     using VistaDB.Provider;
 

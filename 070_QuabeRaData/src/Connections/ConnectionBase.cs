@@ -7,7 +7,6 @@ using QuabeRa.Utils.Extensions;
 using System;
 using QuabeRa.Data.Sessions;
 using DevExpress.ExpressApp.Xpo;
-using DevExpress.ExpressApp.Security;
 using System.Collections.Generic;
 using QuabeRa.Data.Interfaces;
 using System.Linq;

@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo.Metadata;
 using DevExpress.Xpo.Metadata.Helpers;
 using QuabeRa.Data.Interfaces;

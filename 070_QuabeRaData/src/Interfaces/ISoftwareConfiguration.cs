@@ -1,26 +1,27 @@
 namespace QuabeRa.Data.Interfaces
 {
     /// <summary>
-    /// Describes the database names and the local, upgrade and storage folders for one
-    /// configuration.
+    /// Describes the database names, the credentials and the local storage, backup, repair and
+    /// testing paths for one configuration.
     /// </summary>
     public interface ISoftwareConfiguration
     {
         string Id { get; set; }
-        string BrandDatabaseName { get; }
+        bool IsViewer { get; }
         string DatabaseName { get; }
-        string LocalFolder { get; set; }
-        string UpgradeFolderName { get; set; }
-        string StorageFolderName { get; set; }
-        string LocalDirectory { get; }
-        string UpgradeDirectory { get; }
+        string BrandDatabaseName { get; }
+        string UserName { get; }
+        string Profile { get; }
+        string BackupFormat { get; }
+        string DatabasePath { get; }
+        string BrandDatabasePath { get; }
+        string UpgradePath { get; }
+        string BackupPath { get; }
+        string RepairPath { get; }
         /// <summary>
-        /// The Get methods build paths from the folder properties above.
+        /// The folder that holds the database; the path properties above are built from it.
         /// </summary>
-        string GetInstallUpgradeDirectory();
-        string GetDataDirectory();
-        string GetDatabaseFile();
-        string GetBrandFile();
-        string GetTestDirectory(string id);
+        string StorageDirectory();
+        string TestingPath(string id);
     }
 }

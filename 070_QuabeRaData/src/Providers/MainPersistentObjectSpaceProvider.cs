@@ -1,6 +1,5 @@
 using System.Data;
 using DevExpress.ExpressApp.Xpo;
-using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.DC.Xpo;
 using DevExpress.ExpressApp.DC;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using CliSharp;
 using CydeRex;
-using static CydeRex.Data.SqlHelper;
+using static WELVANIX.Data.SqlHelper;
 
 namespace SgCli.Commands.Config
 {

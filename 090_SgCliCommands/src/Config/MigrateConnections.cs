@@ -121,7 +121,7 @@ namespace SgCli.Commands.Config
     /// </summary>
     class DataConnection
     {
-        public string DbName { get { return CydeRex.Data.SqlHelper.ParseDatabaseFromConnectString(ConnectString); } }
+        public string DbName { get { return WELVANIX.Data.SqlHelper.ParseDatabaseFromConnectString(ConnectString); } }
 
         public string Name { get; set; } = string.Empty;
 

@@ -5,7 +5,7 @@ using System.Reflection;
 using CliSharp;
 using Serilog;
 using CydeRex;
-using static CydeRex.Data.SqlHelper;
+using static WELVANIX.Data.SqlHelper;
 
 namespace SgCli.Commands.Config
 {

@@ -11,7 +11,7 @@ using WELVANIX.UI;
 using CydeRex.Data.AppDb;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Facilitators;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 namespace CydeRex.Shared {
 	/// <summary>

@@ -19,7 +19,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
 using CydeRex.Data.AppDb;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Reports;
 using CydeRex.Shared.Args;
 

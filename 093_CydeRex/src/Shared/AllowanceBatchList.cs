@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Base;
 using CydeRex.Data.AppDb;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Args;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 namespace CydeRex.Shared
 {

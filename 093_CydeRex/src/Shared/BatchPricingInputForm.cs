@@ -12,7 +12,7 @@ using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.TypedLists;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.UiCore;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Data.SqlClient;

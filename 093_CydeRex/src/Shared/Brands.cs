@@ -20,7 +20,7 @@ using WELVANIX.Common;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.EntityClasses;

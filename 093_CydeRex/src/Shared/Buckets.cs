@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraPivotGrid;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 namespace CydeRex.Shared
 {

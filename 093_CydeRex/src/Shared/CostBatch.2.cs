@@ -9,7 +9,7 @@ using WELVANIX.Framework;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using CydeRex.Data.AppDb;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;

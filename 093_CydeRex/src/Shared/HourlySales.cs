@@ -18,7 +18,7 @@ namespace CydeRex.Shared
     using DevExpress.XtraPivotGrid;
     using Dapper;
     using CydeRex.Shared.Args;
-    using CydeRex.Settings;
+    using static CydeRex.Settings;
     using CydeRex.UI;
 
     [SmallImage("history2_16")]

@@ -24,7 +24,7 @@ using WELVANIX.Reports;
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Reports;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Data.AppDb;
 
 namespace CydeRex.Shared

@@ -10,7 +10,7 @@ using WELVANIX.UI;
 using WELVANIX.Common;
 using WELVANIX.UI.Controls;
 
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 namespace CydeRex.Shared
 {

@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data.PivotGrid;
 using CydeRex.Reports;
 using CydeRex.Shared.Args;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 
 namespace CydeRex.Shared

@@ -25,7 +25,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 
 
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Biz.EntitySpecificManagers;
 using CydeRex.Core;
 using CydeRex.Core.Utilities;

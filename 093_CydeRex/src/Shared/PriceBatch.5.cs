@@ -18,7 +18,7 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraTab;
 using CydeRex.Shared.Args;
 using CydeRex.ImportLib;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Biz;
 using CydeRex.Reports;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using DevExpress.XtraEditors.Controls;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;

@@ -7,7 +7,7 @@ namespace CydeRex.Shared {
     using WELVANIX.UI;
     using WELVANIX.UI.Controls;
     using CydeRex.Data;
-    using CydeRex.Settings;
+    using static CydeRex.Settings;
     using CydeRex.Shared.Biz;
     using CydeRex.Shared.Dal.FactoryClasses;
     using DevExpress.XtraEditors;

@@ -33,7 +33,7 @@ using WELVANIX.UI.Controls;
 using CydeRex.Shared;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Reports;
 using CydeRex.Hq;
 using CydeRex.Store;

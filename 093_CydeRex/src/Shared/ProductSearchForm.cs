@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using CydeRex;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 
 namespace CydeRex.Shared
 {

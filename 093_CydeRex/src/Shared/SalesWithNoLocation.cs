@@ -9,7 +9,7 @@ using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using CydeRex.Shared.Args;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using WELVANIX.RuleBase;
 using WELVANIX.Framework;
 using CydeRex.Hq.Args;

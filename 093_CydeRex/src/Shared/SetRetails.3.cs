@@ -24,7 +24,7 @@ using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 using CydeRex.Shared.Dal.FactoryClasses;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Biz;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

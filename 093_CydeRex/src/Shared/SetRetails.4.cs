@@ -21,7 +21,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using CydeRex.Data.AppDb;
 using CydeRex.Reports.ZetaProducer;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;

@@ -26,7 +26,7 @@ using CydeRex.Reports;
 using CydeRex.Shared.Args;
 using CydeRex.Data;
 using CydeRex.Shared.Biz;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using WELVANIX.Data;
 using CydeRex.Shared.BizServices;
 using CydeRex.Utilities.Excel;

@@ -23,7 +23,7 @@ using WELVANIX.UI;
 using WELVANIX.UI.Utils;
 
 using CydeRex.Ui.Core;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using CydeRex;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Args;
 using CydeRex.Data;
 using CydeRex.Shared.Args;

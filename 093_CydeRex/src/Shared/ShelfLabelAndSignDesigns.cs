@@ -12,7 +12,7 @@ using WELVANIX.UI;
 using WELVANIX.Data;
 using WELVANIX.Reports;
 using WELVANIX.UI.Controls;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;

@@ -15,7 +15,7 @@ namespace CydeRex.Shared {
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraVerticalGrid;
     using CydeRex;
-    using CydeRex.Settings;
+    using static CydeRex.Settings;
     using CydeRex.Shared;
     using CydeRex.Shared.Biz;
     using CydeRex.Shared.Dal;

@@ -21,7 +21,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 

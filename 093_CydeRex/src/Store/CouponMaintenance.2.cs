@@ -11,7 +11,7 @@ using WELVANIX.DataUtilities;
 using WELVANIX.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using DevExpress.XtraVerticalGrid.Events;
 using CydeRex.Reports;

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using CydeRex;
 using CydeRex.BarcodeDll;
 using CydeRex.Controls;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;

@@ -30,7 +30,7 @@ namespace CydeRex.Store
     using System.Linq.Expressions;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using WELVANIX.Reports;
-    using CydeRex.Settings;
+    using static CydeRex.Settings;
     using CydeRex.Dw.EntityClasses;
     using CydeRex.UI.Dialog;
     using Store.Args;

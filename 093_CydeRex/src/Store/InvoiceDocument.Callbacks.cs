@@ -20,7 +20,7 @@ using WELVANIX.UI;
 using CydeRex.Data.AppDb;
 using CydeRex.Reports;
 using CydeRex.Shared;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Biz;

@@ -7,7 +7,7 @@ using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using CydeRex.Data.AppDb;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Biz;
 using CydeRex.Store.Args;
 namespace CydeRex.Store

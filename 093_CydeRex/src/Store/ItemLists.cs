@@ -10,7 +10,7 @@ using WELVANIX.Framework;
 using WELVANIX.UI;
 using CydeRex.Biz;
 using WELVANIX.Data;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
 using DevExpress.XtraBars;

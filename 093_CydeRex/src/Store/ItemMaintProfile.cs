@@ -33,7 +33,7 @@ using CydeRex.Biz.Logic;
 using CydeRex.Biz.Poco;
 using CydeRex.Dal.Common;
 using CydeRex.Rpt;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
 using CydeRex.Store.Dal;

@@ -24,7 +24,7 @@ using CydeRex.TellaNex.Biz;
 using CydeRex.Core.Export;
 using CydeRex.Reports;
 using CydeRex.Reports.ReportGui;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;

@@ -18,7 +18,7 @@ using Humanizer;
 using CydeRex.Biz;
 using CydeRex.Data.AppDb;
 using CydeRex.Reports;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared;
 using CydeRex.UI.Controls;
 using CydeRex.Store.Args;

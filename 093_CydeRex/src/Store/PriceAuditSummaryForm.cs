@@ -9,7 +9,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using CydeRex;
 using CydeRex.Forms;
 using CydeRex.Shared;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Store;
 using WELVANIX.UI;
 using DevExpress.XtraPrinting;

@@ -22,7 +22,7 @@ using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.TypedViewClasses;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
 using SX = CydeRex.XsdDal.ItemMaintDataSetTableAdapters;

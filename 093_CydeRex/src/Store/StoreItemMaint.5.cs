@@ -25,7 +25,7 @@ using WELVANIX.UI;
 using WELVANIX.XtraUiCore;
 using CydeRex;
 using CydeRex.Core;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;

@@ -9,7 +9,7 @@ using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using CydeRex.Shared.Biz;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace QuabeRa.Utils.Extensions
@@ -31,6 +32,22 @@ namespace QuabeRa.Utils.Extensions
                 }
             }
             return parent.IsInterface && type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == parent);
+        }
+
+        public static bool InheritsOrImplements<T>(this Type type)
+        {
+            return type.InheritsOrImplements(typeof(T));
+        }
+
+        /// <summary>
+        /// The classes the type derives from, nearest first, without object.
+        /// </summary>
+        public static IEnumerable<Type> GetBaseTypes(this Type type)
+        {
+            for (var current = type.BaseType; current != null && current != typeof(object); current = current.BaseType)
+            {
+                yield return current;
+            }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DevExpress.Xpo
     {
         private readonly List<object> toSave = new List<object>();
         private readonly List<object> toDelete = new List<object>();
-        private readonly SimpleDataLayer layer;
+        private SimpleDataLayer layer;
 
         public Session()
             : this((IDataLayer)null)
@@ -29,16 +29,22 @@ namespace DevExpress.Xpo
             this.layer = DataLayer as SimpleDataLayer ?? new SimpleDataLayer(DataLayer.Dictionary, null, AutoCreateOption.None);
         }
 
-        public IDataLayer DataLayer { get; }
+        public IDataLayer DataLayer { get; private set; }
 
         public XPDictionary Dictionary
         {
             get { return DataLayer.Dictionary; }
         }
 
+        /// <summary>Setting a connection puts the session on a new layer over it.</summary>
         public IDbConnection Connection
         {
             get { return layer.Connection; }
+            set
+            {
+                layer = new SimpleDataLayer(Dictionary, value, AutoCreateOption.SchemaAlreadyExists);
+                DataLayer = layer;
+            }
         }
 
         public bool IsConnected
@@ -83,6 +89,11 @@ namespace DevExpress.Xpo
             return GetClassInfo(theObject).GetId(theObject);
         }
 
+        public void SetKeyValue(object theObject, object value)
+        {
+            GetClassInfo(theObject).KeyProperty.SetValue(theObject, value);
+        }
+
         public bool IsNewObject(object theObject)
         {
             return !layer.Objects.Contains(theObject);
@@ -106,6 +117,12 @@ namespace DevExpress.Xpo
         public ICollection GetObjectsToDelete()
         {
             return toDelete.ToList();
+        }
+
+        /// <summary>The stand-in keeps no parent sessions, so the flag changes nothing.</summary>
+        public ICollection GetObjectsToDelete(bool includeParent)
+        {
+            return GetObjectsToDelete();
         }
 
         public void RemoveFromSaveList(object theObject)
@@ -329,6 +346,35 @@ namespace DevExpress.Xpo
         {
             using (IDbCommand command = CreateCommand(sql))
                 return command.ExecuteScalar();
+        }
+
+        /// <summary>Runs a query on the layer's connection; all of its result sets are read.</summary>
+        public SelectedData ExecuteQuery(string sql)
+        {
+            var results = new List<SelectStatementResult>();
+            using (IDbCommand command = CreateCommand(sql))
+            using (IDataReader reader = command.ExecuteReader())
+            {
+                do
+                {
+                    var rows = new List<SelectStatementResultRow>();
+                    while (reader.Read())
+                    {
+                        var values = new object[reader.FieldCount];
+                        reader.GetValues(values);
+                        rows.Add(new SelectStatementResultRow(values));
+                    }
+                    results.Add(new SelectStatementResult(rows.ToArray()));
+                }
+                while (reader.NextResult());
+            }
+            return new SelectedData(results.ToArray());
+        }
+
+        /// <summary>The stand-in keeps objects in memory and does not build them from SQL rows.</summary>
+        public ICollection GetObjectsFromQuery(XPClassInfo classInfo, string sql)
+        {
+            throw new NotSupportedException("The XPO stand-in keeps objects in memory; it does not load " + classInfo.FullName + " objects from SQL results.");
         }
 
         public void Disconnect()

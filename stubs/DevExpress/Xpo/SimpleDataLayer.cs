@@ -21,6 +21,12 @@ namespace DevExpress.Xpo
         {
         }
 
+        /// <summary>A layer on a store; a store over a connection gives the layer that connection.</summary>
+        public SimpleDataLayer(XPDictionary dictionary, IDataStore store)
+            : this(dictionary, (store as ConnectionDataStore)?.Connection, store == null ? AutoCreateOption.DatabaseAndSchema : store.AutoCreateOption)
+        {
+        }
+
         public XPDictionary Dictionary { get; }
 
         public IDbConnection Connection { get; }

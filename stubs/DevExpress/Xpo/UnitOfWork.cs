@@ -12,6 +12,21 @@ namespace DevExpress.Xpo
         {
         }
 
+        /// <summary>The container is not kept: the stand-in session is no component.</summary>
+        public UnitOfWork(System.ComponentModel.IContainer container)
+        {
+        }
+
+        public UnitOfWork(Metadata.XPDictionary dictionary)
+            : base(new SimpleDataLayer(dictionary, null, DB.AutoCreateOption.DatabaseAndSchema))
+        {
+        }
+
+        public UnitOfWork(IObjectLayer layer, params System.IDisposable[] disposeOnDisconnect)
+            : base(layer.DataLayer, disposeOnDisconnect)
+        {
+        }
+
         protected override bool KeepsChanges
         {
             get { return true; }

@@ -12,6 +12,12 @@ namespace DevExpress.Xpo
         {
         }
 
+        public XPCollection(Session session, Type objectType, bool loadingEnabled)
+            : this(session, objectType)
+        {
+            LoadingEnabled = loadingEnabled;
+        }
+
         public XPCollection(Session session, Type objectType, CriteriaOperator criteria, params SortProperty[] sortProperties)
             : base(session, objectType, null, null)
         {

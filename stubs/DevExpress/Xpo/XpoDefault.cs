@@ -22,5 +22,10 @@ namespace DevExpress.Xpo
         {
             return GetDataLayer(connection, null, autoCreateOption);
         }
+
+        public static IDataStore GetConnectionProvider(IDbConnection connection, AutoCreateOption autoCreateOption)
+        {
+            return new ConnectionDataStore(connection, autoCreateOption);
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors
 
         public new CheckedListBoxItemCollection Items { get; }
 
-        public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
 
         public void CheckAll() => SetAll(CheckState.Checked);
 

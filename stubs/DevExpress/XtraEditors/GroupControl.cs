@@ -11,5 +11,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
+        public GroupStyle GroupStyle { get; set; }
+        public bool AllowBorderColorBlending { get; set; }
     }
 }

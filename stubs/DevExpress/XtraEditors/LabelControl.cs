@@ -14,6 +14,22 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public string ToolTip { get; set; }
+
+        private DevExpress.XtraEditors.Controls.BorderStyles _borderStyle;
+
+        /// <summary>Shown through the Label's own border: Simple as a single line, the 3D styles as Fixed3D.</summary>
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get { return _borderStyle; }
+            set
+            {
+                _borderStyle = value;
+                base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.Simple ? System.Windows.Forms.BorderStyle.FixedSingle
+                    : value == DevExpress.XtraEditors.Controls.BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D
+                    : System.Windows.Forms.BorderStyle.None;
+            }
+        }
 
         public bool AllowHtmlString
         {
@@ -46,6 +62,19 @@ namespace DevExpress.XtraEditors
                 _text = value ?? "";
                 base.Text = _allowHtmlString ? Regex.Replace(_text, "<[^>]+>", "") : _text;
             }
+        }
+
+        /// <summary>The Label paints Text, which keeps the tags; an HTML label paints the text without them.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!_allowHtmlString)
+            {
+                base.OnPaint(e);
+                return;
+            }
+
+            TextRenderer.DrawText(e.Graphics, Regex.Replace(_text, "<[^>]+>", ""), Font, ClientRectangle, ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.WordBreak);
         }
     }
 }

@@ -7,7 +7,7 @@ using DevExpress.Utils.Drawing;
 
 namespace DevExpress.XtraEditors
 {
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
         public ListBoxControl()
         {
@@ -19,6 +19,14 @@ namespace DevExpress.XtraEditors
         public HighlightStyle HighlightedItemStyle { get; set; }
         public bool ItemAutoHeight { get; set; }
         public bool ShowFocusRect { get; set; } = true;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public new event ListBoxDrawItemEventHandler DrawItem;
 

@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : DataGridView
+    public class GridControl : DataGridView, DevExpress.XtraPrinting.IPrintable
     {
         private object _dataSource;
         private BaseView _mainView;
@@ -26,6 +26,122 @@ namespace DevExpress.XtraGrid
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            BackgroundColor = System.Drawing.SystemColors.Window;
+            _defaultView = CreateDefaultView();
+            MainView = _defaultView;
+        }
+
+        public const int InvalidRowHandle = int.MinValue + 1;
+
+        private BaseView _defaultView;
+        private DevExpress.XtraGrid.Registrator.InfoCollection _availableViews;
+
+        /// <summary>The view the grid makes for itself; a MainView set later replaces it.</summary>
+        protected virtual BaseView CreateDefaultView() => CreateView("GridView");
+
+        /// <summary>A new view of the kind registered under this name; null for an unknown name.</summary>
+        public BaseView CreateView(string viewName)
+        {
+            if (_availableViews == null)
+            {
+                _availableViews = new DevExpress.XtraGrid.Registrator.InfoCollection();
+                RegisterAvailableViewsCore(_availableViews);
+            }
+            return _availableViews[viewName]?.CreateView(this);
+        }
+
+        protected virtual void RegisterAvailableViewsCore(DevExpress.XtraGrid.Registrator.InfoCollection collection)
+        {
+            collection.Add(new DevExpress.XtraGrid.Registrator.GridInfoRegistrator());
+        }
+
+        public BaseView DefaultView => MainView;
+
+        public bool IsDesignMode => DesignMode;
+
+        /// <summary>Raised once, when the grid is first created on screen.</summary>
+        public event EventHandler Load;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            Load?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            MainView?.RaiseMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            MainView?.RaiseMouseUp(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            MainView?.RaiseMouseMove(e);
+        }
+
+        internal int RowObjectCount => _rows.Count;
+
+        internal object GetRowObject(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
+
+        void DevExpress.XtraPrinting.IPrintable.Initialize(DevExpress.XtraPrinting.IPrintingSystem ps, DevExpress.XtraPrinting.ILink link)
+        {
+        }
+
+        void DevExpress.XtraPrinting.IPrintable.Finalize(DevExpress.XtraPrinting.IPrintingSystem ps, DevExpress.XtraPrinting.ILink link)
+        {
+        }
+
+        /// <summary>Prints the column captions (when the view prints its header) and then each row's cell texts, styled by RowStyle.</summary>
+        void DevExpress.XtraPrinting.IPrintable.CreateArea(string areaName, DevExpress.XtraPrinting.IBrickGraphics graph)
+        {
+            var view = MainView as GridView;
+            if (view == null) return;
+            var font = Font;
+            if (areaName == "DetailHeader" && view.OptionsPrint.PrintHeader && view.OptionsView.ShowColumnHeaders)
+                PrintLine(graph, 0, font, column => column.Caption);
+            if (areaName != "Detail") return;
+            for (int row = 0; row < _rows.Count; row++)
+            {
+                var style = view.GetRowStyle(row);
+                var rowFont = style.FontStyleDelta != System.Drawing.FontStyle.Regular ? new System.Drawing.Font(font, font.Style | style.FontStyleDelta) : font;
+                PrintLine(graph, row * RowTemplate.Height, rowFont, column => view.GetRowCellDisplayText(row, column));
+            }
+        }
+
+        private void PrintLine(DevExpress.XtraPrinting.IBrickGraphics graph, float top, System.Drawing.Font font, Func<GridColumn, string> text)
+        {
+            var view = (GridView)MainView;
+            float left = 0;
+            foreach (var column in view.Columns.VisibleColumns)
+            {
+                var brick = new DevExpress.XtraPrinting.TextBrick { Text = text(column), Font = font, Sides = DevExpress.XtraPrinting.BorderSide.None };
+                graph.DrawBrick(brick, new System.Drawing.RectangleF(left, top, column.Width, RowTemplate.Height));
+                left += column.Width;
+            }
+        }
+
+        bool DevExpress.XtraPrinting.IPrintable.HasPropertyEditor() => false;
+        UserControl DevExpress.XtraPrinting.IPrintable.PropertyEditorControl => null;
+        bool DevExpress.XtraPrinting.IPrintable.CreatesIntersectedBricks => false;
+        bool DevExpress.XtraPrinting.IPrintable.SupportsHelp() => false;
+
+        void DevExpress.XtraPrinting.IPrintable.ShowHelp()
+        {
+        }
+
+        void DevExpress.XtraPrinting.IPrintable.AcceptChanges()
+        {
+        }
+
+        void DevExpress.XtraPrinting.IPrintable.RejectChanges()
+        {
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -37,9 +153,16 @@ namespace DevExpress.XtraGrid
             get { return _mainView; }
             set
             {
+                // A view set in place of the grid's own default view replaces it in ViewCollection too.
+                if (_mainView != null && _mainView == _defaultView && value != _defaultView)
+                    ViewCollection.Remove(_defaultView);
                 _mainView = value;
                 if (value != null)
+                {
                     value.GridControl = this;
+                    if (!ViewCollection.Contains(value))
+                        ViewCollection.Add(value);
+                }
             }
         }
 
@@ -62,6 +185,7 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource()
         {
             var view = MainView as GridView;
+            var oldCount = _rows.Count;
             Rows.Clear();
             Columns.Clear();
             _rows.Clear();
@@ -107,6 +231,8 @@ namespace DevExpress.XtraGrid
                     Rows.Add(values);
                 }
             }
+            if (_rows.Count != oldCount)
+                view.RaiseRowCountChanged();
         }
 
         internal object GetRowValue(int rowHandle, string fieldName)
@@ -119,6 +245,21 @@ namespace DevExpress.XtraGrid
             if (item == null || string.IsNullOrEmpty(fieldName))
                 return null;
             return TypeDescriptor.GetProperties(item)[fieldName]?.GetValue(item);
+        }
+
+        /// <summary>
+        /// A cell's text is read from its row object when it is shown, so a FieldName set after
+        /// the DataSource still shows.
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            var column = e.ColumnIndex >= 0 && e.ColumnIndex < Columns.Count ? Columns[e.ColumnIndex].Tag as GridColumn : null;
+            if (column != null && e.RowIndex >= 0 && e.RowIndex < _rows.Count)
+            {
+                e.Value = column.DisplayFormat.GetDisplayText(GetValue(_rows[e.RowIndex], column.FieldName));
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace QuabeRa.Core.Attributes
     public class ComponentAccessAttribute : Attribute
     {
         private SoftwareNameType[] softwareVersions;
-        public ComponentAccessAttribute(SoftwareNameType[] versions)
+        public ComponentAccessAttribute(params SoftwareNameType[] versions)
         {
             this.softwareVersions = versions;
         }

@@ -6,7 +6,6 @@ using DevExpress.Xpo;
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Windows.Forms;
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Builder;
 using QuabeRa.Core.Enums;

@@ -1,4 +1,8 @@
 using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.Xpo;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.BusinessObjects;
 

@@ -1,3 +1,7 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
 namespace QuabeRa.Core.BusinessObjects;
 
 /// <summary>

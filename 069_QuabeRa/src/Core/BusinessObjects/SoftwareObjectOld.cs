@@ -1,5 +1,9 @@
 using QuabeRa.Core.Collections;
 using QuabeRa.Core.Enums;
+using System;
+using System.ComponentModel;
+using DevExpress.Xpo;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.BusinessObjects;
 

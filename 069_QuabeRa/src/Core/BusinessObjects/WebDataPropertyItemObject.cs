@@ -1,4 +1,7 @@
 using System.ComponentModel;
+using DevExpress.Xpo;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.BusinessObjects;
 

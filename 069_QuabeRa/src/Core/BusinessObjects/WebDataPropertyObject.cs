@@ -1,3 +1,12 @@
+using System;
+using System.ComponentModel;
+using DevExpress.Xpo;
+using QuabeRa.Core.Converters;
+using QuabeRa.Core.Enums;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils.Converters;
+
 namespace QuabeRa.Core.BusinessObjects;
 
 /// <summary>

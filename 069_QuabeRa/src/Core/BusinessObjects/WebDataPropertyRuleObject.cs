@@ -1,3 +1,10 @@
+using System.ComponentModel;
+using DevExpress.Persistent.Validation;
+using DevExpress.Xpo;
+using QuabeRa.Core.Enums;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Data.Interfaces;
+
 namespace QuabeRa.Core.BusinessObjects;
 
 /// <summary>

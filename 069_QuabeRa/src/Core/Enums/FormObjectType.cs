@@ -56,5 +56,9 @@ namespace QuabeRa.Core.Enums
         OauthOne,
         [Description("Oauth Two Form"), ComponentAccess(SoftwareNameType.Expert)]
         OauthTwo,
+        [Description("Basic Authentication Form"), ComponentAccess(SoftwareNameType.Expert)]
+        BasicAuthentication,
+        [Description("Mail Form"), ComponentAccess(SoftwareNameType.Expert)]
+        Mail,
     }
 }

@@ -123,5 +123,7 @@ namespace QuabeRa.Core.Enums
         IPEditor,
         [Description("File Path Editor"), PropertyCategory(EditorCategory.TextEditors, "filepath.png"), PropertyType(typeof(System.String)), ComponentAccess(SoftwareNameType.Expert, SoftwareNameType.Professional)]
         FilePathEditor,
+        [Description("Code Editor"), PropertyCategory(EditorCategory.TextEditors, "code.png"), PropertyType(typeof(System.String)), ComponentAccess(SoftwareNameType.Expert, SoftwareNameType.Personal, SoftwareNameType.Professional)]
+        CodeEditor,
     }
 }

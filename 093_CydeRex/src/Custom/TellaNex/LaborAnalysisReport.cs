@@ -30,7 +30,7 @@ using CydeRex.UiCore.Reports;
 using CydeRex.UiCore.Utilities;
 using DataTable = System.Data.DataTable;
 using CydeRex.UiCore;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using PeriodType = CydeRex.UiCore.PeriodType;

@@ -27,7 +27,7 @@ using CydeRex.Data.AppDb.Repos;
 using CydeRex.Exceptions;
 using CydeRex.Helpers;
 using CydeRex.Reports;
-using CydeRex.Settings;
+using static CydeRex.Settings;
 using CydeRex.UI.Reports;
 using CydeRex.UI.TellaNex;
 

@@ -11,6 +11,9 @@ namespace DevExpress.XtraGrid.Columns
 
         public string Name { get; set; }
         public string Caption { get; set; }
+        /// <summary>The caption shown in the customization form, and the column's tool tip.</summary>
+        public string CustomizationCaption { get; set; }
+        public string ToolTip { get; set; }
         public string FieldName { get; set; }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; } = 20;

@@ -6,6 +6,7 @@ using CydeRex.TellaNex.Dal.EntityClasses;
 using CydeRex.TellaNex.Dal.FactoryClasses;
 using CydeRex.TellaNex.Dal.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
+using SD.LLBLGen.Pro.DQE.SqlServer;
 using Serilog;
 using Ionic.Zip;
 using System;

@@ -15,7 +15,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             Bounds = bounds;
             Column = column;
             Appearance = appearance;
+            Info = new DevExpress.XtraGrid.Drawing.GridColumnInfoArgs(column) { Cache = cache, Bounds = bounds };
         }
+
+        public DevExpress.XtraGrid.Drawing.GridColumnInfoArgs Info { get; }
+        public DevExpress.XtraGrid.Drawing.HeaderObjectPainter Painter { get; } = new DevExpress.XtraGrid.Drawing.HeaderObjectPainter();
 
         public GraphicsCache Cache { get; }
         public Rectangle Bounds { get; }

@@ -40,9 +40,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event System.EventHandler RowCountChanged;
         public event ColumnEventHandler ColumnWidthChanged;
         public event DragObjectDropEventHandler DragObjectDrop;
-        public event System.Windows.Forms.MouseEventHandler MouseDown;
-        public event System.Windows.Forms.MouseEventHandler MouseUp;
-        public event System.Windows.Forms.MouseEventHandler MouseMove;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
 
         /// <summary>The text a cell shows: the column's format of its value, as CustomColumnDisplayText handlers leave it.</summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
@@ -64,7 +62,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseRowCountChanged() => RowCountChanged?.Invoke(this, System.EventArgs.Empty);
 
         public int FocusedRowHandle { get; set; } = GridControl.InvalidRowHandle;
-        public GridColumn FocusedColumn { get; set; }
+        GridColumn focusedColumn;
+
+        public GridColumn FocusedColumn
+        {
+            get { return focusedColumn; }
+            set
+            {
+                if (focusedColumn == value) return;
+                var previous = focusedColumn;
+                focusedColumn = value;
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, value));
+            }
+        }
 
         readonly System.Collections.Generic.List<int> selectedRows = new System.Collections.Generic.List<int>();
 

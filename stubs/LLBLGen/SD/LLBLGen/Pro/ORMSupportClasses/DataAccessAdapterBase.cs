@@ -31,7 +31,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public CatalogNameUsage CatalogNameUsageSetting { get; set; }
         public string CatalogNameToUse { get; set; }
         public bool IsTransactionInProgress => _transactionRequested;
-        public string TransactionName { get; private set; }
 
         /// <summary>The last query the adapter built and sent (or was about to send): its command text and parameters.</summary>
         public IQuery LastQuery { get; private set; }
@@ -75,7 +74,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
             _transactionRequested = true;
             _transactionIsolationLevel = isolationLevelToUse;
-            TransactionName = name;
         }
 
         public void Commit()
@@ -113,7 +111,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 _transaction?.Dispose();
                 _transaction = null;
                 _transactionRequested = false;
-                TransactionName = null;
                 if(!KeepConnectionOpen)
                 {
                     CloseConnection();
@@ -530,15 +527,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 : Convert.ToString(v, CultureInfo.InvariantCulture)));
         }
 
-        public object GetScalar(IEntityField2 field, IExpression expressionToExecute, AggregateFunction aggregateToApply, IPredicate filter)
-            => GetScalar(field, expressionToExecute, aggregateToApply, filter, null);
-
         /// <summary>SELECT of one (aggregated) field; the value as the database returns it, DBNull for an empty set.</summary>
-        public object GetScalar(IEntityField2 field, IExpression expressionToExecute, AggregateFunction aggregateToApply, IPredicate filter, IRelationCollection relations)
+        public object GetScalar(IEntityField2 field, IExpression expressionToExecute, AggregateFunction aggregateToApply, IPredicate filter)
         {
             var fieldToSelect = field.Clone();
             fieldToSelect.AggregateFunctionToApply = aggregateToApply;
-            using(var query = CreateQueryEngine().CreateSelectDQ(new IEntityFieldCore[] { fieldToSelect }, null, filter, 0, null, relations, true))
+            using(var query = CreateQueryEngine().CreateSelectDQ(new IEntityFieldCore[] { fieldToSelect }, null, filter, 0, null, null, true))
             {
                 return ExecuteScalarQuery(query);
             }
@@ -549,7 +543,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public bool SaveEntity(IEntity2 entityToSave) => SaveEntity(entityToSave, false, null, true);
         public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave) => SaveEntity(entityToSave, refetchAfterSave, null, true);
         public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, bool recurse) => SaveEntity(entityToSave, refetchAfterSave, null, recurse);
-        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, IPredicateExpression updateRestriction) => SaveEntity(entityToSave, refetchAfterSave, updateRestriction, true);
 
         /// <summary>
         /// Saves the entity and, when recursing, the entities it points at (first) and the ones in its member collections and
@@ -623,7 +616,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return queue.Count;
         }
 
-        private static void BuildSaveQueue(IEntity2 entity, HashSet<IEntity2> visited, List<IEntity2> queue)
+        internal static void BuildSaveQueue(IEntity2 entity, HashSet<IEntity2> visited, List<IEntity2> queue)
         {
             if(entity == null || !visited.Add(entity))
             {
@@ -652,7 +645,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         }
 
         /// <summary>INSERT for a new entity, UPDATE of the changed fields (by the primary-key values as read) for a fetched one.</summary>
-        private void PersistEntity(IEntity2 entity, IPredicateExpression updateRestriction)
+        internal void PersistEntity(IEntity2 entity, IPredicateExpression updateRestriction)
         {
             var fields = entity.Fields;
             var infos = GetFieldPersistenceInfos(entity.LLBLGenProEntityName);
@@ -718,24 +711,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
         }
 
-        public bool DeleteEntity(IEntity2 entityToDelete) => DeleteEntity(entityToDelete, null);
-
         /// <summary>DELETE of the entity's row by its primary-key values.</summary>
-        public bool DeleteEntity(IEntity2 entityToDelete, IPredicateExpression deleteRestriction)
+        public bool DeleteEntity(IEntity2 entityToDelete)
         {
-            var filter = CreatePrimaryKeyFilter(entityToDelete);
-            if(deleteRestriction != null)
-            {
-                filter.AddWithAnd(deleteRestriction);
-            }
             var infos = GetFieldPersistenceInfos(entityToDelete.LLBLGenProEntityName);
-            using(var query = CreateQueryEngine().CreateDeleteDQ(infos, filter, null))
+            using(var query = CreateQueryEngine().CreateDeleteDQ(infos, CreatePrimaryKeyFilter(entityToDelete), null))
             {
-                int affected = ExecuteActionQuery(query);
-                if(affected == 0 && deleteRestriction != null)
-                {
-                    throw new ORMConcurrencyException("The delete action of an entity failed. The entity which failed is enclosed.", entityToDelete);
-                }
+                ExecuteActionQuery(query);
                 entityToDelete.Fields.State = EntityState.Deleted;
             }
             return true;
@@ -754,16 +736,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return entities.Count;
         }
 
+        /// <summary>DELETE of the rows of the entity's table that the bucket selects, without fetching them.</summary>
         public int DeleteEntitiesDirectly(Type typeOfEntity, IRelationPredicateBucket filterBucket)
         {
             var entity = (IEntity2)Activator.CreateInstance(typeOfEntity);
-            return DeleteEntitiesDirectly(entity.LLBLGenProEntityName, filterBucket);
-        }
-
-        /// <summary>DELETE of the rows of the entity's table that the bucket selects, without fetching them.</summary>
-        public int DeleteEntitiesDirectly(string entityName, IRelationPredicateBucket filterBucket)
-        {
-            var infos = GetFieldPersistenceInfos(entityName);
+            var infos = GetFieldPersistenceInfos(entity.LLBLGenProEntityName);
             using(var query = CreateQueryEngine().CreateDeleteDQ(infos, filterBucket?.PredicateExpression, filterBucket?.Relations))
             {
                 return ExecuteActionQuery(query);

@@ -229,6 +229,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         protected virtual bool CheckOneWayRelations(string propertyName) => false;
 
+        /// <summary>Whether the one-way relations counted by the generated code are matched by relations back; none of the generated models declares a one-way relation, so none is.</summary>
+        protected bool CheckForTwoWayRelations(int numberOfOneWayRelations) => false;
+
         protected virtual void PerformDesyncSetupFKFieldChange(int fieldIndex)
         {
         }

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
     [Serializable]
-    public abstract class EntityCollectionBase2<TEntity> : IList<TEntity>, IList, IEntityCollection2, IEntityCollectionSilentAccess, ISerializable
+    public abstract class EntityCollectionBase2<TEntity> : CollectionCore<TEntity>, IList<TEntity>, IList, IEntityCollection2, IEntityCollectionSilentAccess, ISerializable
         where TEntity : EntityBase2, IEntity2
     {
         private readonly List<TEntity> _items = new List<TEntity>();
@@ -23,7 +23,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         protected EntityCollectionBase2(IEntityFactory2 entityFactoryToUse)
         {
             _entityFactoryToUse = entityFactoryToUse;
-            DoNotPerformAddIfPresent = true;
         }
 
         protected EntityCollectionBase2(IList<TEntity> initialContents) : this((IEntityFactory2)null)
@@ -65,9 +64,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         /// <summary>When set, entities removed from this collection that exist in the database are collected here, for deletion later.</summary>
         public IEntityCollection2 RemovedEntitiesTracker { get; set; }
 
-        /// <summary>When true (the default) an entity already in the collection is not added again.</summary>
-        public bool DoNotPerformAddIfPresent { get; set; }
-
         public void SetContainingEntityInfo(IEntity2 containingEntity, string containingEntityMemberName)
         {
             _containingEntity = containingEntity;
@@ -75,9 +71,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         }
 
         public int Count => _items.Count;
-
-        /// <summary>A read-only collection (an m:n collection of an entity) refuses adds and removes.</summary>
-        public bool IsReadOnly { get; set; }
 
         public TEntity this[int index]
         {
@@ -97,7 +90,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
             CheckWritable();
             int index = _items.IndexOf(entityToAdd);
-            if(index >= 0 && DoNotPerformAddIfPresent)
+            if(index >= 0)
             {
                 return index;
             }
@@ -125,7 +118,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public void Insert(int index, TEntity entityToAdd)
         {
             CheckWritable();
-            if(_items.Contains(entityToAdd) && DoNotPerformAddIfPresent)
+            if(_items.Contains(entityToAdd))
             {
                 return;
             }
@@ -179,22 +172,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 }
             }
             return toReturn;
-        }
-
-        /// <summary>True when an entity in the collection is new or has changes.</summary>
-        public bool ContainsDirtyContents
-        {
-            get
-            {
-                foreach(var entity in _items)
-                {
-                    if(entity.IsNew || entity.IsDirty)
-                    {
-                        return true;
-                    }
-                }
-                return false;
-            }
         }
 
         private void CheckWritable()

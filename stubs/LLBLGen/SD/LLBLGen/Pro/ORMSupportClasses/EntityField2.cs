@@ -63,14 +63,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             _isChanged = false;
         }
 
-        /// <summary>Puts the database value back as the current value.</summary>
-        public void RejectChange()
-        {
-            _currentValue = _dbValue;
-            _isNull = _dbValue == null;
-            _isChanged = false;
-        }
-
         public IEntityField2 Clone()
         {
             var clone = new EntityField2(_fieldInfo);
@@ -82,13 +74,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             clone.ObjectAlias = ObjectAlias;
             clone.AggregateFunctionToApply = AggregateFunctionToApply;
             return clone;
-        }
-
-        /// <summary>Sets the alias of the entity the field belongs to in a query with aliased relations.</summary>
-        public EntityField2 SetObjectAlias(string objectAlias)
-        {
-            ObjectAlias = objectAlias ?? string.Empty;
-            return this;
         }
 
         public override string ToString() => ContainingObjectName + "." + Name;
@@ -118,9 +103,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public static Predicate operator <(EntityField2 field, object value) => Compare(field, ComparisonOperator.LesserThan, value);
         public static Predicate operator >=(EntityField2 field, object value) => Compare(field, ComparisonOperator.GreaterEqual, value);
         public static Predicate operator <=(EntityField2 field, object value) => Compare(field, ComparisonOperator.LesserEqual, value);
-
-        /// <summary>field % pattern: a LIKE filter.</summary>
-        public static Predicate operator %(EntityField2 field, string pattern) => new FieldLikePredicate(field, null, pattern);
 
         /// <summary>field | SortOperator: a sort clause on the field.</summary>
         public static SortClause operator |(EntityField2 field, SortOperator sortOperator) => new SortClause(field, null, sortOperator);

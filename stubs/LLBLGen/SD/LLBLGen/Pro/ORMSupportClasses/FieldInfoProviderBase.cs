@@ -47,6 +47,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             throw new ArgumentException("No fields are known for '" + elementName + "'.", nameof(elementName));
         }
 
+        public Dictionary<string, int> GetFieldIndexes(string elementName)
+        {
+            return GetFieldInfos(elementName).ToDictionary(f => f.Name, f => f.FieldIndex);
+        }
+
         public IFieldInfo GetFieldInfo(string elementName, int fieldIndex) => GetFieldInfos(elementName)[fieldIndex];
 
         public IFieldInfo GetFieldInfo(string elementName, string elementFieldName)

@@ -26,7 +26,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         bool DeleteEntity(IEntity2 entityToDelete);
         int DeleteEntityCollection(IEntityCollection2 collectionToDelete);
         int DeleteEntitiesDirectly(Type typeOfEntity, IRelationPredicateBucket filterBucket);
-        int DeleteEntitiesDirectly(string entityName, IRelationPredicateBucket filterBucket);
         int UpdateEntitiesDirectly(IEntity2 entityWithNewValues, IRelationPredicateBucket filterBucket);
 
         bool FetchEntity(IEntity2 entityToFetch);
@@ -39,7 +38,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         void FetchEntityCollection(IEntityCollection2 collectionToFill, IRelationPredicateBucket filterBucket, int maxNumberOfItemsToReturn, ISortExpression sortClauses);
         void FetchEntityCollection(IEntityCollection2 collectionToFill, IRelationPredicateBucket filterBucket, int maxNumberOfItemsToReturn, ISortExpression sortClauses, IPrefetchPath2 prefetchPath);
         object GetScalar(IEntityField2 field, IExpression expressionToExecute, AggregateFunction aggregateToApply, IPredicate filter);
-        object GetScalar(IEntityField2 field, IExpression expressionToExecute, AggregateFunction aggregateToApply, IPredicate filter, IRelationCollection relations);
 
         int ExecuteActionQuery(IActionQuery queryToExecute);
         int CallActionStoredProcedure(string storedProcedureToCall, DbParameter[] parameters);

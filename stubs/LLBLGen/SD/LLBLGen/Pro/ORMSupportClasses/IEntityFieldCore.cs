@@ -33,6 +33,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         void ForcedCurrentValueWrite(object value);
         void ForcedCurrentValueWrite(object value, object dbValue);
         void AcceptChange();
-        void RejectChange();
     }
 }

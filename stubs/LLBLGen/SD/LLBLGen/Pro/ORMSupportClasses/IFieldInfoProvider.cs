@@ -6,6 +6,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         IFieldInfo GetFieldInfo(string elementName, int fieldIndex);
         IFieldInfo GetFieldInfo(string elementName, string elementFieldName);
         IFieldInfo[] GetFieldInfos(string elementName);
+        /// <summary>The index of each field of the element, by field name.</summary>
+        System.Collections.Generic.Dictionary<string, int> GetFieldIndexes(string elementName);
         IEntityFields2 GetEntityFields(IInheritanceInfoProvider inheritanceInfoProvider, string elementName);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the LLBLGen Pro runtime (ORMSupportClasses), which no registry serves: the base of the predicates; & and | join them into predicate expressions.
+// Stand-in for the LLBLGen Pro runtime (ORMSupportClasses), which no registry serves: the base of the predicates.
 using System;
 using System.Collections;
 
@@ -15,20 +15,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         /// <summary>Wraps the text in NOT ( ) when the predicate is negated.</summary>
         protected string ApplyNegate(string text) => Negate ? "NOT (" + text + ")" : text;
-
-        public static PredicateExpression operator &(Predicate left, IPredicate right)
-        {
-            var toReturn = new PredicateExpression(left);
-            toReturn.AddWithAnd(right);
-            return toReturn;
-        }
-
-        public static PredicateExpression operator |(Predicate left, IPredicate right)
-        {
-            var toReturn = new PredicateExpression(left);
-            toReturn.AddWithOr(right);
-            return toReturn;
-        }
 
         /// <summary>The current value of the entity's field of the same name as the predicate's field.</summary>
         protected static object GetEntityFieldValue(IEntity2 entity, IEntityFieldCore field)

@@ -20,5 +20,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         protected virtual void InitClass()
         {
         }
+
+        /// <summary>Called by the generated typed view when its columns and fields are built.</summary>
+        protected virtual void OnInitialized()
+        {
+        }
     }
 }

@@ -143,8 +143,12 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
             {
                 infos[i] = (fieldsPersistenceInfo != null && i < fieldsPersistenceInfo.Length ? fieldsPersistenceInfo[i] : null) ?? Resolve(selectList[i]);
             }
+            // Joins can repeat rows of the selected entity; DISTINCT folds them, unless a blob column or aggregate is selected or a
+            // sort field is not in the select list (SQL Server refuses both with DISTINCT).
             bool distinct = !allowDuplicates && relationsToWalk != null && relationsToWalk.Count > 0 && !infos.Any(IsBlobType)
-                && selectList.All(f => f.AggregateFunctionToApply == AggregateFunction.None);
+                && selectList.All(f => f.AggregateFunctionToApply == AggregateFunction.None)
+                && (sortClauses == null || sortClauses.All(s => selectList.Any(f => f.ContainingObjectName == s.FieldToSortCore.ContainingObjectName
+                    && f.Name == s.FieldToSortCore.Name && (f.ObjectAlias ?? string.Empty) == (s.FieldToSortCore.ObjectAlias ?? string.Empty))));
             var text = new StringBuilder("SELECT ");
             if(distinct)
             {

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using CydeRex.Dw.Dal;
+using CydeRex.Dw.Dal.FactoryClasses;
+using CydeRex.Dw.Dal.HelperClasses;
+
+namespace CydeRex.Dw.Dal.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: EventCalendarDim. </summary>
+	public class EventCalendarDimRelations
+	{
+		/// <summary>CTor</summary>
+		public EventCalendarDimRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the EventCalendarDimEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			return toReturn;
+		}
+
+		#region Class Property Declarations
+
+		/// <summary>stub, not used in this entity, only for TargetPerEntity entities.</summary>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName) { return null; }
+		/// <summary>stub, not used in this entity, only for TargetPerEntity entities.</summary>
+		public virtual IEntityRelation GetSuperTypeRelation() { return null;}
+		#endregion
+	}
+}

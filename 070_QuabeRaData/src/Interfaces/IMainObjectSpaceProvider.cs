@@ -1,0 +1,9 @@
+namespace QuabeRa.Data.Interfaces
+{
+    /// <summary>
+    /// Provider of main object spaces, each paired with a new data object space.
+    /// </summary>
+    public interface IMainObjectSpaceProvider : IDataObjectSpaceProvider
+    {
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for DevExpress, which no registry serves: a command a controller offers in the UI.
+using System;
+using System.ComponentModel;
+
+namespace DevExpress.ExpressApp.Actions
+{
+    public abstract class ActionBase : Component
+    {
+        protected ActionBase(Controller owner, string id, string category)
+        {
+            Id = id;
+            Category = category;
+            Controller = owner;
+            owner?.Actions.Add(this);
+        }
+
+        protected ActionBase(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public string Id { get; set; }
+
+        public string Caption { get; set; }
+
+        public string Category { get; set; }
+
+        public string ImageName { get; set; }
+
+        public string ToolTip { get; set; }
+
+        public Controller Controller { get; set; }
+
+        public BoolList Active { get; } = new BoolList();
+
+        public BoolList Enabled { get; } = new BoolList();
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for DevExpress, which no registry serves: a set of named switches; the list is true while every switch is true (Active, Enabled of controllers and actions).
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.ExpressApp
+{
+    public class BoolList
+    {
+        private readonly Dictionary<string, bool> items = new Dictionary<string, bool>();
+
+        public bool this[string key]
+        {
+            get { bool value; return !items.TryGetValue(key, out value) || value; }
+            set { SetItemValue(key, value); }
+        }
+
+        public void SetItemValue(string key, bool value)
+        {
+            items[key] = value;
+        }
+
+        public void RemoveItem(string key)
+        {
+            items.Remove(key);
+        }
+
+        public bool Contains(string key)
+        {
+            return items.ContainsKey(key);
+        }
+
+        public static implicit operator bool(BoolList list)
+        {
+            return list.items.Values.All(v => v);
+        }
+    }
+}

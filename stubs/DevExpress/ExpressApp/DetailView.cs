@@ -1,0 +1,33 @@
+// Stand-in for DevExpress, which no registry serves: a view of one object and its members.
+using System;
+using System.Collections;
+
+namespace DevExpress.ExpressApp
+{
+    public class DetailView : ObjectView
+    {
+        private object currentObject;
+
+        public DetailView(string id, IObjectSpace objectSpace, object obj)
+            : base(id, objectSpace, obj?.GetType())
+        {
+            currentObject = obj;
+        }
+
+        public override object CurrentObject
+        {
+            get { return currentObject; }
+            set { currentObject = value; OnCurrentObjectChanged(); }
+        }
+
+        public override IList SelectedObjects
+        {
+            get { return currentObject == null ? new object[0] : new[] { currentObject }; }
+        }
+
+        protected override object CreateControlsCore()
+        {
+            return new System.Windows.Forms.Panel();
+        }
+    }
+}

@@ -1,0 +1,83 @@
+// Stand-in for DevExpress, which no registry serves: the unit of work that XAF views create, find, change and commit objects through.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp.DC;
+using DevExpress.Xpo;
+
+namespace DevExpress.ExpressApp
+{
+    public interface IObjectSpace : IDisposable
+    {
+        ITypesInfo TypesInfo { get; }
+
+        bool IsModified { get; }
+
+        IList ModifiedObjects { get; }
+
+        bool IsDisposed { get; }
+
+        event EventHandler<CancelEventArgs> Committing;
+
+        event EventHandler Committed;
+
+        event EventHandler<ObjectChangedEventArgs> ObjectChanged;
+
+        event EventHandler<ObjectsGettingEventArgs> ObjectsGetting;
+
+        event EventHandler Disposed;
+
+        object CreateObject(Type type);
+
+        T CreateObject<T>();
+
+        IList CreateCollection(Type objectType, CriteriaOperator criteria, IList<SortProperty> sorting);
+
+        IList<T> GetObjects<T>(CriteriaOperator criteria);
+
+        object FindObject(Type objectType, CriteriaOperator criteria, bool inTransaction);
+
+        T FindObject<T>(CriteriaOperator criteria);
+
+        object GetObject(object objectFromDifferentObjectSpace);
+
+        T GetObject<T>(T objectFromDifferentObjectSpace);
+
+        object GetObjectByKey(Type type, object key);
+
+        T GetObjectByKey<T>(object key);
+
+        object GetObjectKey(Type objectType, string objectKeyString);
+
+        object GetKeyValue(object obj);
+
+        string GetKeyValueAsString(object obj);
+
+        bool IsNewObject(object obj);
+
+        bool IsDeletedObject(object obj);
+
+        bool IsObjectToSave(object obj);
+
+        bool IsObjectToDelete(object obj);
+
+        bool Contains(object obj);
+
+        bool CanInstantiate(Type type);
+
+        void Delete(object obj);
+
+        void SetModified(object obj);
+
+        void CommitChanges();
+
+        void Rollback();
+
+        /// <summary>Drops the uncommitted changes; the stand-in asks no confirmation and answers true.</summary>
+        bool Rollback(bool askConfirmation);
+
+        void Refresh();
+    }
+}

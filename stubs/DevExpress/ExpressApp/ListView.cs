@@ -1,0 +1,38 @@
+// Stand-in for DevExpress, which no registry serves: a view of a list of objects from a collection source.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace DevExpress.ExpressApp
+{
+    public class ListView : ObjectView
+    {
+        private object currentObject;
+
+        public ListView(string id, CollectionSourceBase collectionSource, Type objectType)
+            : base(id, collectionSource?.ObjectSpace, objectType)
+        {
+            CollectionSource = collectionSource;
+        }
+
+        public CollectionSourceBase CollectionSource { get; }
+
+        public override object CurrentObject
+        {
+            get { return currentObject; }
+            set { currentObject = value; OnCurrentObjectChanged(); }
+        }
+
+        public List<object> Selection { get; } = new List<object>();
+
+        public override IList SelectedObjects
+        {
+            get { return Selection.Count > 0 ? (IList)Selection : (currentObject == null ? new object[0] : new[] { currentObject }); }
+        }
+
+        protected override object CreateControlsCore()
+        {
+            return new System.Windows.Forms.DataGridView();
+        }
+    }
+}

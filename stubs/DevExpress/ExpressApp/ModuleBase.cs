@@ -1,0 +1,34 @@
+// Stand-in for DevExpress, which no registry serves: an XAF module: the business classes, required modules and database updaters it brings.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Updating;
+
+namespace DevExpress.ExpressApp
+{
+    public class ModuleBase : Component
+    {
+        public List<Type> AdditionalBusinessClasses { get; } = new List<Type>();
+
+        public List<Type> AdditionalExportedTypes { get; } = new List<Type>();
+
+        public List<Type> RequiredModuleTypes { get; } = new List<Type>();
+
+        public XafApplication Application { get; private set; }
+
+        public virtual void Setup(XafApplication application)
+        {
+            Application = application;
+        }
+
+        public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
+        {
+            return new ModuleUpdater[0];
+        }
+
+        public virtual void CustomizeTypesInfo(ITypesInfo typesInfo)
+        {
+        }
+    }
+}

@@ -1,0 +1,35 @@
+// Stand-in for DevExpress, which no registry serves: updates the database of a module after the schema is updated.
+using System;
+using DevExpress.Xpo;
+
+namespace DevExpress.ExpressApp.Updating
+{
+    public class ModuleUpdater
+    {
+        public ModuleUpdater(IObjectSpace objectSpace, Version currentDBVersion)
+        {
+            ObjectSpace = objectSpace;
+            CurrentDBVersion = currentDBVersion;
+        }
+
+        public ModuleUpdater(Session session, Version currentDBVersion)
+        {
+            Session = session;
+            CurrentDBVersion = currentDBVersion;
+        }
+
+        public IObjectSpace ObjectSpace { get; }
+
+        public Session Session { get; }
+
+        public Version CurrentDBVersion { get; }
+
+        public virtual void UpdateDatabaseBeforeUpdateSchema()
+        {
+        }
+
+        public virtual void UpdateDatabaseAfterUpdateSchema()
+        {
+        }
+    }
+}

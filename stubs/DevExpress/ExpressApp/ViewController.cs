@@ -1,0 +1,44 @@
+// Stand-in for DevExpress, which no registry serves: a controller bound to the view of its frame.
+using System;
+
+namespace DevExpress.ExpressApp
+{
+    public class ViewController : Controller
+    {
+        private View view;
+
+        public View View
+        {
+            get { return view ?? Frame?.View; }
+        }
+
+        public IObjectSpace ObjectSpace
+        {
+            get { return View?.ObjectSpace; }
+        }
+
+        public Type TargetObjectType { get; set; }
+
+        public ViewType TargetViewType { get; set; }
+
+        public Nesting TargetViewNesting { get; set; }
+
+        public string TargetViewId { get; set; }
+
+        /// <summary>The view class a controller of the old API targets.</summary>
+        public Type TypeOfView { get; set; }
+
+        public event EventHandler ViewControlsCreated;
+
+        public void SetView(View value)
+        {
+            view = value;
+            if (view != null)
+                view.ControlsCreated += (s, e) => { OnViewControlsCreated(); ViewControlsCreated?.Invoke(this, EventArgs.Empty); };
+        }
+
+        protected virtual void OnViewControlsCreated()
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for DevExpress, which no registry serves: an XAF application with a WinForms main window.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.ExpressApp.Win
+{
+    public class WinApplication : XafApplication
+    {
+        public ISplash SplashScreen { get; set; }
+
+        public Form MainForm { get; private set; }
+
+        /// <summary>Shows the splash screen, then runs the main window's message loop.</summary>
+        public virtual void Start()
+        {
+            SplashScreen?.Start();
+            MainForm = new Form { Text = Title ?? ApplicationName };
+            SplashScreen?.Stop();
+            Application.Run(MainForm);
+        }
+
+        public override void Exit()
+        {
+            MainForm?.Close();
+            base.Exit();
+        }
+    }
+}

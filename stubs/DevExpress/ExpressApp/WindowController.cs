@@ -1,0 +1,13 @@
+// Stand-in for DevExpress, which no registry serves: a controller bound to a window.
+namespace DevExpress.ExpressApp
+{
+    public class WindowController : Controller
+    {
+        public Window Window
+        {
+            get { return Frame as Window; }
+        }
+
+        public WindowType TargetWindowType { get; set; }
+    }
+}

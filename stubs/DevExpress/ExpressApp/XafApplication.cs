@@ -1,0 +1,54 @@
+// Stand-in for DevExpress, which no registry serves: an XAF application: its modules, object space provider and the views it creates.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.ExpressApp
+{
+    public abstract class XafApplication : IDisposable
+    {
+        public List<ModuleBase> Modules { get; } = new List<ModuleBase>();
+
+        public string ApplicationName { get; set; }
+
+        public string Title { get; set; }
+
+        public IObjectSpaceProvider ObjectSpaceProvider { get; set; }
+
+        public event EventHandler<EventArgs> SetupComplete;
+
+        public virtual void Setup()
+        {
+            foreach (ModuleBase module in Modules.ToList())
+                module.Setup(this);
+            SetupComplete?.Invoke(this, EventArgs.Empty);
+        }
+
+        public IObjectSpace CreateObjectSpace()
+        {
+            if (ObjectSpaceProvider == null)
+                throw new InvalidOperationException("The application has no object space provider.");
+            return ObjectSpaceProvider.CreateObjectSpace();
+        }
+
+        public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewID, bool isRoot, object obj)
+        {
+            return new DetailView(detailViewID, objectSpace, obj) { IsRoot = isRoot };
+        }
+
+        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj)
+        {
+            return CreateDetailView(objectSpace, obj.GetType().Name + "_DetailView", true, obj);
+        }
+
+        public virtual void Exit()
+        {
+            Dispose();
+        }
+
+        public virtual void Dispose()
+        {
+            ObjectSpaceProvider?.Dispose();
+        }
+    }
+}

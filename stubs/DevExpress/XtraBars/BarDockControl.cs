@@ -1,0 +1,9 @@
+// Stand-in for DevExpress, which no registry serves: the edge of a form where bars dock, on a WinForms Control.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarDockControl : Control
+    {
+    }
+}

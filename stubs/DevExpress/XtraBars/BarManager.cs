@@ -1,0 +1,32 @@
+// Stand-in for DevExpress, which no registry serves: holds the bars, menus and items of a form.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarManager : Component, ISupportInitialize
+    {
+        public BarManager()
+        {
+        }
+
+        public BarManager(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public Control Form { get; set; }
+        public BarItems Items { get; } = new BarItems();
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public int MaxItemId { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress, which no registry serves: an item placed in a menu, possibly starting a group.
+namespace DevExpress.XtraBars
+{
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) : this(item, false)
+        {
+        }
+
+        public LinkPersistInfo(BarItem item, bool beginGroup)
+        {
+            Item = item;
+            BeginGroup = beginGroup;
+        }
+
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for DevExpress, which no registry serves: a tree with columns, on a WinForms Control (the stand-in draws no nodes).
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public class TreeList : Control
+    {
+        public TreeListNode FocusedNode { get; set; }
+        public Control ActiveEditor { get; private set; }
+
+        public event CustomDrawRowEventHandler CustomDrawRow;
+
+        public TreeListHitInfo CalcHitInfo(Point point) => new TreeListHitInfo();
+
+        public void PostEditor()
+        {
+        }
+
+        public void RefreshNode(TreeListNode node) => Invalidate();
+    }
+}
