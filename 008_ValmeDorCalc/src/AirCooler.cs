@@ -322,7 +322,7 @@ namespace ValmeDor.Calc
 
             // An unset service takes a default that follows the heater type: electric for space
             // heaters, steam for heating coils, and Program otherwise.
-            if (StartupHeaterService == AirCoolerStartupHeaterService.None)
+            if (StartupHeaterService == AirCoolerStartupHeaterService.Program)
             {
                 if (StartupHeaterType == AirCoolerStartupHeaterType.SpaceHeater)
                 {

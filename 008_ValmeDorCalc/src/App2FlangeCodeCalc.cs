@@ -232,7 +232,7 @@ namespace ValmeDor.Calc
             Pcc1AppOCalc.FlangeName = Flange.Name;
             Pcc1AppOCalc.Calculate();
 
-            if (CodeContext.FlangeSizingMethod == FlangeSizingMethod.None)
+            if (CodeContext.FlangeSizingMethod == FlangeSizingMethod.App2Only)
                 return false;
 
             switch (Pcc1AppOCalc.RecommendedResizeAction)
@@ -251,7 +251,7 @@ namespace ValmeDor.Calc
 
         private void ResetIfAnsiFlange()
         {
-            if (Flange.IsAnsiFlange && Flange.FlangeDesignInput == FlangeDesignInput.None)
+            if (Flange.IsAnsiFlange && Flange.FlangeDesignInput == FlangeDesign.Program)
                 Flange.SwitchFromAnsiToCustomFlangeDesign();
         }
         private bool TryIncreaseGasketWidthForPcc()

@@ -152,7 +152,7 @@ namespace ValmeDor.Calc
             // nozzle is above 13.5, so it is a cone; smaller nozzles give a covered cylinder. With
             // no axial nozzle, maxNozzle is null, both comparisons are false, and the end becomes
             // a covered cylinder.
-            if (FrontChanType == Enums.ChannelType.Undefined)
+            if (FrontChanType == Enums.ChannelType.Program)
             {
                 var maxNozzle = FrontChanNozzles.OrderByDescending(x => x.NominalSize).FirstOrDefault(x => x.Orientation == Enums.NozzleOrientation.Axial)?.NominalSize;
                 if (maxNozzle > (InsideDiameter * 0.9))
@@ -169,7 +169,7 @@ namespace ValmeDor.Calc
                 }
             }
 
-            if (RearChanType == Enums.ChannelType.Undefined)
+            if (RearChanType == Enums.ChannelType.Program)
             {
                 var maxNozzle = RearChanNozzles.OrderByDescending(x => x.NominalSize).FirstOrDefault(x => x.Orientation == Enums.NozzleOrientation.Axial)?.NominalSize;
                 if (maxNozzle > (InsideDiameter * 0.9))
@@ -211,7 +211,7 @@ namespace ValmeDor.Calc
 
             // Middle and Undefined are treated as Front, so the odd-pass split below always has a
             // definite inlet end.
-            if (TubesideInletPosition== Enums.NozzleAxialLocation.Undefined 
+            if (TubesideInletPosition== Enums.NozzleAxialLocation.Program 
                 || TubesideInletPosition== Enums.NozzleAxialLocation.Middle)
             {
                 TubesideInletPosition = Enums.NozzleAxialLocation.Front;
@@ -269,15 +269,15 @@ namespace ValmeDor.Calc
                 // Only unset radial positions are filled in. The inlet is on top when the hot
                 // fluid is on the shell side and on the bottom otherwise; the outlet takes the
                 // opposite side. Liquid outlets and drains go to the bottom, vents to the top.
-                if (item.RadialPosition == NozzleRadialPosition.Undefined)
+                if (item.RadialPosition == NozzleRadialPosition.Program)
                 {
                     if (item.Service == NozzleService.Inlet)
                     {
-                        item.RadialPosition = _shellTube.HotFluidLocation == FluidLocationType.Shell ? NozzleRadialPosition.Top : NozzleRadialPosition.Bottom;
+                        item.RadialPosition = _shellTube.HotFluidLocation == HotFluidLocations.Shellside ? NozzleRadialPosition.Top : NozzleRadialPosition.Bottom;
                     }
                     if (item.Service == NozzleService.Outlet)
                     {
-                        item.RadialPosition = _shellTube.HotFluidLocation == FluidLocationType.Shell ? NozzleRadialPosition.Bottom : NozzleRadialPosition.Top;
+                        item.RadialPosition = _shellTube.HotFluidLocation == HotFluidLocations.Shellside ? NozzleRadialPosition.Bottom : NozzleRadialPosition.Top;
                     }
                     if (item.Service == NozzleService.LiquidOutlet)
                     {
@@ -606,7 +606,7 @@ namespace ValmeDor.Calc
             cylinder.LengthCalc = OptimizerMath.Max(2, 6 * cylinder.Thickness);
             // Pipe-form channels default to ANSI flanges when no flange code was given. The flange
             // methods read BodyFlangeCode, so this must run before them.
-            if (BodyFlangeCode== Enums.FlangeCode.Undefined 
+            if (BodyFlangeCode== Enums.FlangeCode.Program 
                 && cylinder.ProductForm== Enums.ProductForm.Pipe)
             {
                 BodyFlangeCode= Enums.FlangeCode.Ansi;
@@ -854,7 +854,7 @@ namespace ValmeDor.Calc
 
                     Id = "front_chan_to_cover_flange",
                     Name = "Front chan to cover flange",
-                    FlangeDesignInput = BodyFlangeCode== Enums.FlangeCode.Ansi ? FlangeDesign.Ansi : FlangeDesign.Custom,
+                    FlangeDesignInput = BodyFlangeCode== Enums.FlangeCode.Ansi ? FlangeDesign.Program : FlangeDesign.Custom,
                     CalculateLoadsForAnsiFlanges = true,
                     TemaClass = _shellTube.TemaClass,
                     Sno = FrontCylinder.AllowableStressDesign,
@@ -903,7 +903,7 @@ namespace ValmeDor.Calc
                 {
                     Id = "rear_chan_to_cover_flange",
                     Name = "Rear chan to cover flange",
-                    FlangeDesignInput = BodyFlangeCode == Enums.FlangeCode.Ansi ? FlangeDesign.Ansi : FlangeDesign.Custom,
+                    FlangeDesignInput = BodyFlangeCode == Enums.FlangeCode.Ansi ? FlangeDesign.Program : FlangeDesign.Custom,
                     CalculateLoadsForAnsiFlanges = true, 
                     TemaClass = _shellTube.TemaClass,
                     Sno = RearCylinder.AllowableStressDesign,
@@ -945,7 +945,7 @@ namespace ValmeDor.Calc
                     Sno = FrontCylinder?.AllowableStressDesign ?? FrontCone?.AllowableStressDesign,
                     Sna = FrontCylinder?.AllowableStressAtm ?? FrontCone?.AllowableStressAtm,
 
-                    FlangeDesignInput = BodyFlangeCode == Enums.FlangeCode.Ansi ? FlangeDesign.Ansi : FlangeDesign.Custom,
+                    FlangeDesignInput = BodyFlangeCode == Enums.FlangeCode.Ansi ? FlangeDesign.Program : FlangeDesign.Custom,
                     CalculateLoadsForAnsiFlanges = true,
                     FlangeTypeDefault = BodyFlangeType
                 };
@@ -982,7 +982,7 @@ namespace ValmeDor.Calc
                     Sno = partalloand.AllowableStressDesign,
                     Sna = partalloand.AllowableStressAtm,
 
-                    FlangeDesignInput = BodyFlangeCode == Enums.FlangeCode.Ansi ? FlangeDesign.Ansi : FlangeDesign.Custom,
+                    FlangeDesignInput = BodyFlangeCode == Enums.FlangeCode.Ansi ? FlangeDesign.Program : FlangeDesign.Custom,
                     CalculateLoadsForAnsiFlanges = true,
                     FlangeTypeDefault = BodyFlangeType
                 };
@@ -1011,13 +1011,13 @@ namespace ValmeDor.Calc
             {
                 return 0;
             }
-            else if (HeatTreatment== Enums.HeatTreatmentRequirement.Undefined)
+            else if (HeatTreatment== Enums.HeatTreatmentRequirement.Program)
             {
                 HeatTreatment = (isHtRequired) ? Enums.HeatTreatmentRequirement.Yes : Enums.HeatTreatmentRequirement.No;
             }
 
             //Inspired by ASME SEC VIII Division 1 - UCS-56 item a 
-            if (_shellTube.Api660Requirement== Enums.Api660Edition.Undefined)
+            if (_shellTube.Api660Requirement== Enums.Api660Requirement.None)
             {
                 // This expression uses FrontCone when FrontCylinder is null.
                 if (FrontCylinder?.IsLowAlloy ?? FrontCone.IsLowAlloy)

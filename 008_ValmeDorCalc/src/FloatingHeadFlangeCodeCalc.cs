@@ -565,7 +565,7 @@ namespace ValmeDor.Calc
 
             // The remaining area is spread over the chord. The factor 2 and the raised-face recess
             // depth add to the thickness.
-            ThicknessForCrossover = (2 * thicknessForCrossover / chord) + (FloatingHeadFlange.Facing == GasketFace.RAISED_FACE ? FloatingHeadFlange.RecessDepth : 0);
+            ThicknessForCrossover = (2 * thicknessForCrossover / chord) + (FloatingHeadFlange.Facing == FlangeFacing.RaisedFace ? FloatingHeadFlange.RecessDepth : 0);
         }
     }
 

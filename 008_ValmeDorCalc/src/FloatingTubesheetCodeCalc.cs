@@ -79,15 +79,15 @@ namespace ValmeDor.Calc
             // Welded joint types map directly. Otherwise the groove count picks the rolled type,
             // with zero or a negative count treated as no grooves.
             if (ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldOnly)
-                TableA2TubeJointType = ASMETubeJointType.UpToThreeGroovesStrengthWeldOnly;
+                TableA2TubeJointType = ASMETubeJointType.a;
             else if (ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldAndExpand)
-                TableA2TubeJointType = ASMETubeJointType.StrengthWeldAndExpand;
+                TableA2TubeJointType = ASMETubeJointType.e;
             else if (ShellTube.Bundle.Tubes.JointGrooveCount <= 0)
-                TableA2TubeJointType = ASMETubeJointType.RolledWithNoGrooves;
+                TableA2TubeJointType = ASMETubeJointType.k;
             else if(ShellTube.Bundle.Tubes.JointGrooveCount == 1)
-                TableA2TubeJointType = ASMETubeJointType.RolledOrExpandedWithOneGroove;
+                TableA2TubeJointType = ASMETubeJointType.j;
             else
-                TableA2TubeJointType = ASMETubeJointType.RolledOrExpandedWithUptoThreeGrooves;
+                TableA2TubeJointType = ASMETubeJointType.i;
 
             #region Design
             TubesheetCalcCases.Add(new FloatingTubesheetCalcCase

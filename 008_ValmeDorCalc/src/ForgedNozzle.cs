@@ -163,7 +163,7 @@ namespace ValmeDor.Calc
                 Initialize();
             // Only forged nozzle types are valid here. A type not handled below still leaves
             // InsideDiameterCalc and ThicknessCalc unset.
-            if (this.Nozzle.NozzleType == NozzleType.None || this.Nozzle.NozzleType == NozzleType.SlipOn || this.Nozzle.NozzleType == NozzleType.WeldNeck)
+            if (this.Nozzle.NozzleType == NozzleType.Program || this.Nozzle.NozzleType == NozzleType.SlipOn || this.Nozzle.NozzleType == NozzleType.WeldNeck)
                 throw new InvalidOperationException($"Nozzle type {this.Nozzle.NozzleType} is not a forged nozzle");
             if (this.Nozzle.NozzleType == NozzleType.LongWeldNeck || this.Nozzle.NozzleType == NozzleType.EqualBarrel)
                 InsideDiameterCalc = this.Nozzle.NominalSize;

@@ -113,7 +113,7 @@ namespace ValmeDor.Calc
                 // Under the 2023 edition a b0 of 0.25 or less, or a null b0, takes G as the mean
                 // of OD and ID (OD - N); otherwise G = OD - 2b. Example: OD = 20, N = 1, b0 = 0.5,
                 // b ≈ 0.354 gives G ≈ 19.29. G_equation must keep the same branches.
-                if (this.AsmeEdition == AsmeEdition.Div1App2_2023)
+                if (this.AsmeEdition == AsmeEdition.VIII_2023)
                     {
                     if (!(this.b0 > 0.25))
                         return this.OutsideDiameterContactFace - this.N;
@@ -127,7 +127,7 @@ namespace ValmeDor.Calc
             get
                 {
                 // Must mirror the branches of G so the shown equation matches the value.
-                if (this.AsmeEdition == AsmeEdition.Div1App2_2023)
+                if (this.AsmeEdition == AsmeEdition.VIII_2023)
                     {
                     if (!(this.b0 > 0.25))
                         return "Gasket OD - N";
@@ -228,7 +228,7 @@ namespace ValmeDor.Calc
             // their previous values.
             if (this.N is null) return;
             this.AsmeEdition = asmeEdition;
-            if (asmeEdition == AsmeEdition.Div1App2_2023)
+            if (asmeEdition == AsmeEdition.VIII_2023)
                 this.CalcEffectiveAndBasicSeatingWidth_App2_2023();
             else
                 this.CalcEffectiveAndBasicSeatingWidth_App2_2025();

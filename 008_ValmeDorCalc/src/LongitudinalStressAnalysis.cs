@@ -415,7 +415,7 @@ namespace ValmeDor.Calc
                     }
 
                     // calculate axial liquid load
-                    if (loadCase.LiquidLoadType == WeightLoadTypes.EmptyWeight)
+                    if (loadCase.LiquidLoadType == WeightLoadTypes.Empty)
                     {
                         result.AddStress(loadCase.IsCorroded ? eachLocation.LongStressWeightEmptyCor : eachLocation.LongStressWeightEmptyNew);
                         result.AddMomentStress(loadCase.IsCorroded ? eachLocation.LongStressWeightMomentEmptyCor : eachLocation.LongStressWeightMomentEmptyNew);
@@ -439,9 +439,9 @@ namespace ValmeDor.Calc
 
                     // Seismic force follows the weight type. Empty cases use the empty-weight
                     // forces and operating cases use the operating-weight forces.
-                    if (loadCase.SeismicLoadType != LoadTypes.NotIncluded)
+                    if (loadCase.SeismicLoadType != LoadTypes.None)
                     {
-                        if (loadCase.LiquidLoadType == WeightLoadTypes.EmptyWeight)
+                        if (loadCase.LiquidLoadType == WeightLoadTypes.Empty)
                         {
                             // Vertical force is added both for bending-with-vertical cases and for
                             // vertical-only cases, but bending is added only for
@@ -483,9 +483,9 @@ namespace ValmeDor.Calc
 
                     // Wind adds bending only. A wind type of vertical force only contributes
                     // nothing.
-                    if (loadCase.WindLoadType != LoadTypes.NotIncluded)
+                    if (loadCase.WindLoadType != LoadTypes.None)
                     {
-                        if (loadCase.LiquidLoadType == WeightLoadTypes.EmptyWeight)
+                        if (loadCase.LiquidLoadType == WeightLoadTypes.Empty)
                         {
                             if (loadCase.WindLoadType == LoadTypes.BendingAndVerticalForce)
                             {
@@ -531,7 +531,7 @@ namespace ValmeDor.Calc
                         result.AllowableCompressiveStress = (eachLocation.CompressiveAllowableStressAtVacuumTemp * AllowableStressFactor);
                     }
 
-                    if (loadCase.PressureLoadType == PressureLoadTypes.InternalPressure || loadCase.PressureLoadType == PressureLoadTypes.NotIncluded)
+                    if (loadCase.PressureLoadType == PressureLoadTypes.InternalPressure || loadCase.PressureLoadType == PressureLoadTypes.None)
                     {
                         result.AllowableTensileStress = (eachLocation.TensileAllowableStressAtDesignTemp * AllowableStressFactor) * eachLocation.TensileJointEfficiency;
                         result.AllowableCompressiveStress = (eachLocation.CompressiveAllowableStressAtDesignTemp * AllowableStressFactor);

@@ -46,7 +46,7 @@ namespace ValmeDor.Calc
             NozzleTypeInput = this.Nozzle.NozzleType;
             // The type as entered is recorded before it may be overwritten, so callers can tell a
             // user choice from a system choice.
-            if (NozzleTypeInput == NozzleType.System)
+            if (NozzleTypeInput == NozzleType.Program)
             {
                 // When the type is left to the system, nominal sizes of 4 or less become slip-on
                 // and larger ones weld neck.
@@ -89,7 +89,7 @@ namespace ValmeDor.Calc
 
             // When the type is given explicitly, it is sized only; there is no escalation to
             // heavier forgings.
-            if (NozzleTypeInput != NozzleType.System)
+            if (NozzleTypeInput != NozzleType.Program)
             {
                 if (this.Nozzle.NozzleType == NozzleType.SlipOn || this.Nozzle.NozzleType == NozzleType.WeldNeck)
                 {

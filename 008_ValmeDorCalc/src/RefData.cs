@@ -249,7 +249,7 @@ namespace ValmeDor.Calc
             {
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.A,
+                    TypeJoint = ASMETubeJointType.a,
                     Description ="Welded only, total weld size (0.7af + ag) ≥ t",
                     Notes = "(4)",
                     fr_Test = 1,
@@ -257,7 +257,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.B,
+                    TypeJoint = ASMETubeJointType.b,
                     Description ="Welded only, total weld size (0.7af + ag) < t",
                     Notes = "(4)",
                     fr_Test = 0.7,
@@ -265,7 +265,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.D,
+                    TypeJoint = ASMETubeJointType.c,
                     Description ="Brazed, examined",
                     Notes = "(5)",
                     fr_Test = 1,
@@ -273,7 +273,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.E,
+                    TypeJoint = ASMETubeJointType.d,
                     Description ="Brazed, not fully examined",
                     Notes = "(6)",
                     fr_Test = 0.5,
@@ -281,7 +281,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.F,
+                    TypeJoint = ASMETubeJointType.e,
                     Description ="Welded, total weld size (0.7af + ag) ≥ t, and expanded",
                     Notes = "(3)",
                     fr_Test = 1,
@@ -289,7 +289,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.G,
+                    TypeJoint = ASMETubeJointType.f,
                     Description ="Welded, total weld size (0.7af + ag) < t, and expanded, enhanced with two or more grooves",
                     Notes = "(3) (7) (8) (9) (10)",
                     fr_Test = 0.95,
@@ -297,7 +297,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.H,
+                    TypeJoint = ASMETubeJointType.g,
                     Description ="Welded, total weld size (0.7af + ag) < t, and expanded, enhanced with single groove",
                     Notes = "(3) (7) (8) (9) (10)",
                     fr_Test = 0.85,
@@ -305,7 +305,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.I,
+                    TypeJoint = ASMETubeJointType.h,
                     Description ="Welded, total weld size (0.7af + ag) < t, and expanded, not enhanced",
                     Notes = "(3) (7) (8)",
                     fr_Test = 0.7,
@@ -313,7 +313,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.J,
+                    TypeJoint = ASMETubeJointType.i,
                     Description ="Expanded, enhanced with two or more grooves",
                     Notes = "(7) (8) (9) (10)",
                     fr_Test = 0.9,
@@ -321,7 +321,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.K,
+                    TypeJoint = ASMETubeJointType.j,
                     Description ="Expanded, enhanced with single groove",
                     Notes = "(7) (8) (9) (10)",
                     fr_Test = 0.8,
@@ -329,7 +329,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.L,
+                    TypeJoint = ASMETubeJointType.k,
                     Description ="Expanded, not enhanced",
                     Notes = "(7) (8)",
                     fr_Test = 0.6,
@@ -344,7 +344,7 @@ namespace ValmeDor.Calc
             {
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.A,
+                    TypeJoint = ASMETubeJointType.a,
                     Description ="Welded only, a ≥ 1.4t",
                     Notes = "(3)",
                     fr_Test = 1,
@@ -352,7 +352,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.B,
+                    TypeJoint = ASMETubeJointType.b,
                     Description ="Welded only, t ≤ a < 1.4t",
                     Notes = "(3)",
                     fr_Test = 0.7,
@@ -360,7 +360,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.C,
+                    TypeJoint = ASMETubeJointType.b1,
                     Description ="Welded only, a < t",
                     Notes = "(4)",
                     fr_Test = 0.7,
@@ -368,7 +368,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.D,
+                    TypeJoint = ASMETubeJointType.c,
                     Description ="Brazed, examined",
                     Notes = "(5)",
                     fr_Test = 1,
@@ -376,7 +376,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.E,
+                    TypeJoint = ASMETubeJointType.d,
                     Description ="Brazed, not fully examined",
                     Notes = "(6)",
                     fr_Test = 0.5,
@@ -384,7 +384,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.F,
+                    TypeJoint = ASMETubeJointType.e,
                     Description ="Welded, a ≥ 1.4t , and expanded",
                     Notes = "(3)",
                     fr_Test = 1,
@@ -392,7 +392,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.G,
+                    TypeJoint = ASMETubeJointType.f,
                     Description ="Welded, a < 1.4t , and expanded, enhanced with two or more grooves",
                     Notes = "(3),(7),(8),(9)",
                     fr_Test = 0.95,
@@ -400,7 +400,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.H,
+                    TypeJoint = ASMETubeJointType.g,
                     Description ="Welded, a < 1.4t , and expanded, enhanced with single groove",
                     Notes = "(3),(7),(8),(9)",
                     fr_Test = 0.85,
@@ -408,7 +408,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.I,
+                    TypeJoint = ASMETubeJointType.h,
                     Description ="Welded, a < 1.4t , and expanded, not enhanced",
                     Notes = "(3),(7),(8)",
                     fr_Test = 0.7,
@@ -416,7 +416,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.J,
+                    TypeJoint = ASMETubeJointType.i,
                     Description ="Expanded, enhanced with two or more grooves",
                     Notes = "(7),(8),(9)",
                     fr_Test = 0.9,
@@ -424,7 +424,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.K,
+                    TypeJoint = ASMETubeJointType.j,
                     Description ="Expanded, enhanced with single groove",
                     Notes = "(7),(8),(9)",
                     fr_Test = 0.8,
@@ -432,7 +432,7 @@ namespace ValmeDor.Calc
                 },
                 new ASMETubeJoint()
                 {
-                    TypeJoint = ASMETubeJointType.L,
+                    TypeJoint = ASMETubeJointType.k,
                     Description ="Expanded, not enhanced",
                     Notes = "(7),(8)",
                     fr_Test = 0.6,

@@ -148,7 +148,7 @@ namespace ValmeDor.Calc
                 ShellInletLocation = EnumsCalc.NozzleAxialLocation.Front;
             }
 
-            if (KettleType == EnumsCalc.KettleType.NotApplicable)
+            if (KettleType == EnumsCalc.KettleType.Program)
             {
                 KettleType = EnumsCalc.KettleType.ConeWithStub;
             }
@@ -163,25 +163,25 @@ namespace ValmeDor.Calc
 
             AddCylinders();
 
-            if (ShellInletLocation == EnumsCalc.NozzleAxialLocation.NotApplicable)
+            if (ShellInletLocation == EnumsCalc.NozzleAxialLocation.Program)
             {
                 ShellInletLocation = EnumsCalc.NozzleAxialLocation.Front;
             }
 
             foreach (var nozzle in Nozzles)
             {
-                if (nozzle.RadialPosition == EnumsCalc.NozzleRadialPosition.NotApplicable)
+                if (nozzle.RadialPosition == EnumsCalc.NozzleRadialPosition.Program)
                 {
                     if (nozzle.Service == EnumsCalc.NozzleService.Inlet)
                     {
                         // Hot shell fluid enters at the top and leaves at the bottom. Cold shell
                         // fluid is reversed.
-                        nozzle.RadialPosition = shellTube.HotFluidLocation == EnumsCalc.HotFluidLocation.Shell ? EnumsCalc.NozzleRadialPosition.Top : EnumsCalc.NozzleRadialPosition.Bottom;
+                        nozzle.RadialPosition = shellTube.HotFluidLocation == EnumsCalc.HotFluidLocations.Shellside ? EnumsCalc.NozzleRadialPosition.Top : EnumsCalc.NozzleRadialPosition.Bottom;
                     }
 
                     if (nozzle.Service == EnumsCalc.NozzleService.Outlet)
                     {
-                        nozzle.RadialPosition = shellTube.HotFluidLocation == EnumsCalc.HotFluidLocation.Shell ? EnumsCalc.NozzleRadialPosition.Bottom : EnumsCalc.NozzleRadialPosition.Top;
+                        nozzle.RadialPosition = shellTube.HotFluidLocation == EnumsCalc.HotFluidLocations.Shellside ? EnumsCalc.NozzleRadialPosition.Bottom : EnumsCalc.NozzleRadialPosition.Top;
                     }
 
                     if (nozzle.Service == EnumsCalc.NozzleService.LiquidOutlet)
@@ -217,7 +217,7 @@ namespace ValmeDor.Calc
             }
 
 
-            if (NozzleUBendLocation == EnumsCalc.NozzleUBendLocation.NotApplicable)
+            if (NozzleUBendLocation == EnumsCalc.NozzleUBendLocation.Program)
             {
                 NozzleUBendLocation = EnumsCalc.NozzleUBendLocation.BeforeUBend;
             }
@@ -563,7 +563,7 @@ namespace ValmeDor.Calc
 
             Cylinder.CalcThickness();
 
-            if (this.Radiography == EnumsCalc.Radiography.NotApplicable)
+            if (this.Radiography == EnumsCalc.RadiographyRequirement.Program)
             {
                 Radiography = Cylinder.Radiography;
             }
@@ -822,7 +822,7 @@ namespace ValmeDor.Calc
                 }
             }
 
-            if (BodyFlangeCode == EnumsCalc.FlangeCode.NotApplicable)
+            if (BodyFlangeCode == EnumsCalc.FlangeCode.Program)
             {
                 // A pipe shell or stub defaults to an ANSI body flange when no code was given.
                 if (Cylinder.ProductForm == EnumsCalc.ProductForm.Pipe || FrontKettleStub?.ProductForm == EnumsCalc.ProductForm.Pipe)
@@ -983,7 +983,7 @@ namespace ValmeDor.Calc
                     TemaClass = shellTube.TemaClass,
                     Sno = thisPart.AllowableStressDesign,
                     Sna = thisPart.AllowableStressAtm,
-                    FlangeDesignInput = BodyFlangeCode == EnumsCalc.FlangeCode.Ansi ? EnumsCalc.FlangeDesign.Ansi : EnumsCalc.FlangeDesign.AsmeCodeAppendix2,
+                    FlangeDesignInput = BodyFlangeCode == EnumsCalc.FlangeCode.Ansi ? EnumsCalc.FlangeDesign.Program : EnumsCalc.FlangeDesign.Custom,
                     CalculateLoadsForAnsiFlanges = true,
                     FlangeTypeDefault= this.BodyFlangeType
                 };
@@ -1021,7 +1021,7 @@ namespace ValmeDor.Calc
                     TemaClass = shellTube.TemaClass,
                     Sno = Cylinder.AllowableStressDesign,
                     Sna = Cylinder.AllowableStressAtm,
-                    FlangeDesignInput = shellTube.TemaRear == EnumsCalc.TemaRearType.S ? EnumsCalc.FlangeDesign.AsmeCodeAppendix2 : BodyFlangeCode == EnumsCalc.FlangeCode.Ansi ? EnumsCalc.FlangeDesign.Ansi : EnumsCalc.FlangeDesign.AsmeCodeAppendix2,
+                    FlangeDesignInput = shellTube.TemaRear == EnumsCalc.TemaRearType.S ? EnumsCalc.FlangeDesign.Custom : BodyFlangeCode == EnumsCalc.FlangeCode.Ansi ? EnumsCalc.FlangeDesign.Program : EnumsCalc.FlangeDesign.Custom,
                     CalculateLoadsForAnsiFlanges=true,
                     Facing = EnumsCalc.FlangeFacing.RaisedFace,
                     FlangeTypeDefault= this.BodyFlangeType
@@ -1149,7 +1149,7 @@ namespace ValmeDor.Calc
             // Top nozzles are ignored for saddle clearance unless shells are stacked. The
             // NotApplicable value then filters nothing, since radial positions are always set
             // during Initialize.
-            var ignoredPosition = shellTube.ShellStackingCount > 1 ? EnumsCalc.NozzleRadialPosition.NotApplicable : EnumsCalc.NozzleRadialPosition.Top;
+            var ignoredPosition = shellTube.ShellStackingCount > 1 ? EnumsCalc.NozzleRadialPosition.Program : EnumsCalc.NozzleRadialPosition.Top;
 
             var totalStraightLength = shellTube.Bundle.Tubes.StraightLength;
 
@@ -1340,7 +1340,7 @@ namespace ValmeDor.Calc
             }
 
             // A given requirement is kept. The calculated need only fills in NotApplicable.
-            if (this.HeatTreatment == EnumsCalc.HeatTreatmentRequirement.NotApplicable)
+            if (this.HeatTreatment == EnumsCalc.HeatTreatmentRequirement.Program)
             {
                 this.HeatTreatment = isRequired ? EnumsCalc.HeatTreatmentRequirement.Yes : EnumsCalc.HeatTreatmentRequirement.No;
             }

@@ -240,7 +240,7 @@ namespace ValmeDor.Calc
                 part.IncludeInEstimateCalc = true;
             }
 
-            if (Scope == ShellTubeFabricationScope.All || Scope == ShellTubeFabricationScope.NewBundle || Scope == ShellTubeFabricationScope.NewBundleAndChannel || Scope == ShellTubeFabricationScope.NewBundleAndShell)
+            if (Scope == ShellTubeFabricationScope.CompleteUnit || Scope == ShellTubeFabricationScope.NewBundle || Scope == ShellTubeFabricationScope.NewBundleAndChannel || Scope == ShellTubeFabricationScope.NewBundleAndShell)
             {
                 foreach (var part in Bundle.Parts)
                 {
@@ -248,7 +248,7 @@ namespace ValmeDor.Calc
                 }
             }
 
-            if (Scope == ShellTubeFabricationScope.All || Scope == ShellTubeFabricationScope.NewShell || Scope == ShellTubeFabricationScope.NewShellAndChannel || Scope == ShellTubeFabricationScope.NewBundleAndShell)
+            if (Scope == ShellTubeFabricationScope.CompleteUnit || Scope == ShellTubeFabricationScope.NewShell || Scope == ShellTubeFabricationScope.NewShellAndChannel || Scope == ShellTubeFabricationScope.NewBundleAndShell)
             {
                 foreach (var part in ShellAssembly.Parts)
                 {
@@ -271,7 +271,7 @@ namespace ValmeDor.Calc
                 }
             }
 
-            if (Scope == ShellTubeFabricationScope.All || Scope == ShellTubeFabricationScope.NewChannel || Scope == ShellTubeFabricationScope.NewShellAndChannel || Scope == ShellTubeFabricationScope.NewBundleAndChannel)
+            if (Scope == ShellTubeFabricationScope.CompleteUnit || Scope == ShellTubeFabricationScope.NewChannel || Scope == ShellTubeFabricationScope.NewShellAndChannel || Scope == ShellTubeFabricationScope.NewBundleAndChannel)
             {
                 foreach (var part in ChannelAssembly.Parts)
                 {

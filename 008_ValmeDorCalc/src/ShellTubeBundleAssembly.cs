@@ -192,7 +192,7 @@ namespace ValmeDor.Calc
             }
         }
 
-		public bool IsDoubleTubesheet => TubesheetType != TubesheetType.None;
+		public bool IsDoubleTubesheet => TubesheetType != TubesheetType.Normal;
 
 		public TubesheetType TubesheetType { get; set; }
 

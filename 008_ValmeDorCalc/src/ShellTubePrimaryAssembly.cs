@@ -217,18 +217,18 @@ namespace ValmeDor.Calc
         internal void CalcProperties()
         {
             //Heat Treatment
-            if (HeatTreatmentMethod == HeatTreatmentMethod.NotSet)
+            if (HeatTreatmentMethod == HeatTreatmentMethod.Program)
                 HeatTreatmentMethod = HeatTreatmentMethod.Furnace;
 
             //Heat Treatment of floating head only
-            if (ShellTube.Bundle.FloatingHeadHeatTreatmentRequirement == HeatTreatmentRequirement.NotSet)
+            if (ShellTube.Bundle.FloatingHeadHeatTreatmentRequirement == HeatTreatmentRequirement.Program)
             {
                 // A NotSet floating head requirement is resolved once here and written back to the
                 // bundle, so later calls keep the first answer. The low-alloy dish rule applies
                 // only when the API 660 requirement is NotSet.
                 if (ShellTube.ChannelAssembly.HeatTreatment == HeatTreatmentRequirement.Yes ||
                     ShellTube.ShellAssembly.HeatTreatment == HeatTreatmentRequirement.Yes ||
-                    (ShellTube.Api660Requirement == Api660.NotSet && ShellTube.Bundle?.FloatingHead?.Dish?.IsLowAlloy == true))
+                    (ShellTube.Api660Requirement == Api660Requirement.None && ShellTube.Bundle?.FloatingHead?.Dish?.IsLowAlloy == true))
 
                     ShellTube.Bundle.FloatingHeadHeatTreatmentRequirement = HeatTreatmentRequirement.Yes;
                 else

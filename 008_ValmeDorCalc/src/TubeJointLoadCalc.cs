@@ -74,7 +74,7 @@ namespace ValmeDor.Calc
         /// </summary>
         public void CalcLmax(Enums.AsmeEdition asmeEdition)
         {
-            if (Enums.AsmeEdition.Asme2023Addendum == asmeEdition)
+            if (Enums.AsmeEdition.VIII_2023 == asmeEdition)
                 this.CalcLmax2023();
             else this.CalcLmax2025UW20_4();
         }

@@ -230,7 +230,7 @@ namespace ValmeDor.Calc
 
         private string GetTypeString()
         {
-            if (Type == TubeType.NA || Type == TubeType.UserDefined || Type == TubeType.HighFin)
+            if (Type == TubeType.Plain || Type == TubeType.UserDefined || Type == TubeType.HighFin)
                 return null;
             else
                 return $"- {Type.Description()}";
@@ -298,7 +298,7 @@ namespace ValmeDor.Calc
 
             // NA is normalized to No before the quantity rules below, so an unset treatment leaves
             // no heat-treated U's.
-            if (UtubeHeatTreatment == UtubeHeatTreatments.NA)
+            if (UtubeHeatTreatment == UtubeHeatTreatments.Program)
             {
                 UtubeHeatTreatment = UtubeHeatTreatments.No;
             }
@@ -337,7 +337,7 @@ namespace ValmeDor.Calc
 
         public bool IsEmbeddedWithHighFins { get; internal set; }
 
-        public bool IsMechanicallyEnhancedTube => Type != TubeType.NA
+        public bool IsMechanicallyEnhancedTube => Type != TubeType.Plain
             && Type != TubeType.HighFin
             && !(Type == TubeType.UopHighFlux && IsUTube);
 

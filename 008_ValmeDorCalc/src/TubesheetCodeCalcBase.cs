@@ -249,23 +249,23 @@ namespace ValmeDor.Calc
 
             if (this.ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldOnly)
             {
-                this.ASMETubeJointType = ASMETubeJointType.Strength_Weld_Only;
+                this.ASMETubeJointType = ASMETubeJointType.a;
             }
             else if (this.ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldAndExpand)
             {
-                this.ASMETubeJointType = ASMETubeJointType.Strength_Weld_and_Expand;
+                this.ASMETubeJointType = ASMETubeJointType.e;
             }
             else if (this.ShellTube.Bundle.Tubes.JointGrooveCount <= 0)
             {
-                this.ASMETubeJointType = ASMETubeJointType.Full_Expanded_without_Grooves;
+                this.ASMETubeJointType = ASMETubeJointType.k;
             }
             else if (this.ShellTube.Bundle.Tubes.JointGrooveCount == 1)
             {
-                this.ASMETubeJointType = ASMETubeJointType.Full_Expanded_One_Groove;
+                this.ASMETubeJointType = ASMETubeJointType.j;
             }
             else
             {
-                this.ASMETubeJointType = ASMETubeJointType.Full_Expanded_Two_or_More_Grooves;
+                this.ASMETubeJointType = ASMETubeJointType.i;
             }
 
 

@@ -100,7 +100,7 @@ namespace ValmeDor.Calc
                 messages.Design.Add("TEMA requires a pitch ratio (tube pitch / tube OD) of at least 1.25");
             // Only plain, low-fin and high-fin tubes have a computed price. Every other type needs
             // a user price per foot.
-            if (tubes.Type != TubeType.PlainTube && tubes.Type != TubeType.LowFin && tubes.Type != TubeType.HighFin)
+            if (tubes.Type != TubeType.Plain && tubes.Type != TubeType.LowFin && tubes.Type != TubeType.HighFin)
             {
                 if (tubes.PricePerFoot == null)
                     messages.InvalidInput.Add("Program cannot calculate the cost for " + tubes.Type.Description() + " Tubes.  User defined tube price is required.");
@@ -187,7 +187,7 @@ namespace ValmeDor.Calc
             ValidateTubes(shellTube, shellTube.Bundle.Tubes);
 
             // Installation cost for a non-single scope is noted as a complete new-plant figure.
-            if (shellTube.Scope != ProjectScope.Single && shellTube.IncludeInstallationCost)
+            if (shellTube.Scope != ShellTubeFabricationScope.CompleteUnit && shellTube.IncludeInstallationCost)
                 messages.Informative.Add("The calculated installaton cost is based on a complete unit in a new plant.  Override the calculated installation costs as necessary.  Consider adding additional cost if demolition and disposal of existing components is required.");
 
             // The default of 2 passes is set first, so a missing value never reaches the "< 1"
@@ -223,7 +223,7 @@ namespace ValmeDor.Calc
 
             if (shellAssembly.ShellInsideDiameter < 3)
                 messages.InvalidInput.Add("Shell diameter is invalid.");
-            if (shellTube.TemaRear == TemaRearType.NotSpecified || shellTube.TemaShell == TemaShellType.NotSpecified || shellTube.TemaFront == TemaFrontType.NotSpecified)
+            if (shellTube.TemaRear == TemaRearType.Unspecified || shellTube.TemaShell == TemaShellType.Unspecified || shellTube.TemaFront == TemaFrontType.Unspecified)
                 messages.InvalidInput.Add("TEMA type is invalid.");
 
             if (shellTube.TemaFront == TemaFrontType.D)
@@ -594,7 +594,7 @@ namespace ValmeDor.Calc
             if (airCooler.Bundle.TubeRows < 4 && airCooler.Bundle.TubeRows > 0)
                 messages.Design.Add("Minimum recommended number of tube rows is 4.  The heat exchanger effectiveness is reduced with tube rows less than 4.");
 
-            if (airCooler.Bundle.TubeRows > 8 && tubes.Type != TubeType.PlainTube)
+            if (airCooler.Bundle.TubeRows > 8 && tubes.Type != TubeType.Plain)
                 messages.Design.Add("A tube bundle with greater than 8 rows is rarely an economical design, and is more difficult to clean on the airside.  Consider using less tube rows.");
 
             if (airCooler.Bundle.TubeRows < 1)

@@ -215,11 +215,11 @@ namespace ValmeDor.Calc
                 this.InsulationThickness = this.InsulationSpecification.GetInsulationThickness(firstSectionDia, this.OperatingTemp ?? this.DesignTemp);
             }
             //------------Initialize Parts----------
-            if (this.NearHeadConfig == ValmeDor.Calc.Enums.VesselHeadConfiguration.None)
+            if (this.NearHeadConfig == ValmeDor.Calc.Enums.VesselHeadConfiguration.Program)
             {
                 this.NearHeadConfig = ValmeDor.Calc.Enums.VesselHeadConfiguration.DishedIntegral;
             }
-            if (this.FarHeadConfig == ValmeDor.Calc.Enums.VesselHeadConfiguration.None)
+            if (this.FarHeadConfig == ValmeDor.Calc.Enums.VesselHeadConfiguration.Program)
             {
                 this.FarHeadConfig = ValmeDor.Calc.Enums.VesselHeadConfiguration.DishedIntegral;
             }
@@ -506,7 +506,7 @@ namespace ValmeDor.Calc
             // to the top. A set radial position is kept.
             if (nozzle.IsBoot)
             {
-                if (nozzle.RadialPosition == NozzleRadialPosition.None)
+                if (nozzle.RadialPosition == NozzleRadialPosition.Program)
                 {
                     nozzle.RadialPosition = NozzleRadialPosition.Top;
                 }
@@ -514,13 +514,13 @@ namespace ValmeDor.Calc
             }
             if (nozzle.IsDome)
             {
-                if (nozzle.RadialPosition == NozzleRadialPosition.None)
+                if (nozzle.RadialPosition == NozzleRadialPosition.Program)
                 {
                     nozzle.RadialPosition = NozzleRadialPosition.Bottom;
                 }
                 return;
             }
-            if (nozzle.RadialPosition == NozzleRadialPosition.None)
+            if (nozzle.RadialPosition == NozzleRadialPosition.Program)
             {
                 nozzle.RadialPosition = NozzleRadialPosition.Top;
             }
@@ -639,7 +639,7 @@ namespace ValmeDor.Calc
             if (cylinders.Any(x => x.Radiography == ValmeDor.Calc.Enums.RadiographyRequirement.OneHundredPercent))
             {
                 radiography = ValmeDor.Calc.Enums.RadiographyRequirement.OneHundredPercent;
-                if (Radiography == ValmeDor.Calc.Enums.RadiographyRequirement.None)
+                if (Radiography == ValmeDor.Calc.Enums.RadiographyRequirement.Program)
                 {
                     this.Vessel.Messages.Informative.Add($"100% radiography (RT-1) of butt-welds are required for some of the cylinder welds per ASME Code Section VIII, Div 1 - UCS-57.  The program set the vessel radiography to RT-1.");
                 }
@@ -648,7 +648,7 @@ namespace ValmeDor.Calc
             {
                 radiography = ValmeDor.Calc.Enums.RadiographyRequirement.Full;
             }
-            if (Radiography == ValmeDor.Calc.Enums.RadiographyRequirement.None)
+            if (Radiography == ValmeDor.Calc.Enums.RadiographyRequirement.Program)
             {
                 Radiography = radiography;
             }
@@ -977,7 +977,7 @@ namespace ValmeDor.Calc
         internal void CalcHeatTreatWeightAndPaintArea()
         {
             // A heat treatment method of None is changed to furnace.
-            if (this.HeatTreatmentMethod == HeatTreatmentMethod.None)
+            if (this.HeatTreatmentMethod == HeatTreatmentMethod.Program)
             {
                 HeatTreatmentMethod = HeatTreatmentMethod.Furnace;
             }

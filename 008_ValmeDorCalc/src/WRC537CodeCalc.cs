@@ -77,7 +77,7 @@ namespace ValmeDor.Calc
                     // and 2.4 becomes 2.
                     int nozzleNPS = (int)Math.Round(Nozzle.NominalSize, 0);
                     if (nozzleNPS < 2) { nozzleNPS = 2; }
-                    FlangeDesign? nozzleFlangeClass = Nozzle.FlangeClassDesired == FlangeDesign.None ? Nozzle.Flange?.FlangeDesignCalc : Nozzle.FlangeClassDesired;
+                    FlangeDesign? nozzleFlangeClass = Nozzle.FlangeClassDesired == FlangeDesign.Program ? Nozzle.Flange?.FlangeDesignCalc : Nozzle.FlangeClassDesired;
                     // The lookup is capped at 24, so a 30 NPS nozzle uses the 24 NPS loads and
                     // gets the warning below.
                     APINozzleLoadCase apiNozzleLoad = API660.GetNozzleLoadCase(Math.Min(nozzleNPS, 24), nozzleFlangeClass);

@@ -25,7 +25,7 @@ namespace ValmeDor.Calc
         /// <summary>
         /// NotSpecified as a hold means no hold, so the calculated value is used.
         /// </summary>
-        public Enums.RadiographyRequirement Radiography => RadiographyHold != Enums.RadiographyRequirement.NotSpecified ? RadiographyHold : RadiographyCalc;
+        public Enums.RadiographyRequirement Radiography => RadiographyHold != Enums.RadiographyRequirement.Program ? RadiographyHold : RadiographyCalc;
         internal Enums.RadiographyRequirement RadiographyHold { get; set; }
         /// <summary>
         /// Calculated radiography starts at Spot and is raised by CalcRadiographyRequirements.
@@ -74,7 +74,7 @@ namespace ValmeDor.Calc
             // Pipe has no welded long seam to derate, so efficiency is 1 whatever the radiography.
             if (ProductForm == Enums.ProductForm.Pipe) return 1;
             // Spot or unspecified radiography derates the long seam to 0.85; Full and 100% give 1.
-            if (Radiography == Enums.RadiographyRequirement.Spot || Radiography == Enums.RadiographyRequirement.NotSpecified) return 0.85;
+            if (Radiography == Enums.RadiographyRequirement.Spot || Radiography == Enums.RadiographyRequirement.Program) return 0.85;
             return 1;
         }
 
@@ -108,7 +108,7 @@ namespace ValmeDor.Calc
             if (IsRT1RequiredPerUCS57.GetValueOrDefault() && AddRadiographyInformativeMessage) Messages.Informative.Add($"100% radiography (RT1) is required for the '{Name.ToLower()}' per ASME Code Section VIII, Div 1 - UCS-57.");
             
             // Don't continue if it's been held by a user input
-            if (RadiographyHold != Enums.RadiographyRequirement.NotSpecified) return;
+            if (RadiographyHold != Enums.RadiographyRequirement.Program) return;
 
             // Seek full xray
             if (IsRT1RequiredPerUCS57.GetValueOrDefault() && RadiographyCalc == Enums.RadiographyRequirement.Spot)

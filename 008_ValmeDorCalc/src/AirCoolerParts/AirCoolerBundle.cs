@@ -90,12 +90,12 @@ namespace ValmeDor.Calc.AirCoolerParts
 
             // Only a Calc split is changed by the temperature rule; an explicit None is kept even
             // when the inlet to outlet difference reaches 200 and there is more than one pass.
-            if (this.IsSplitHeaderRequired && this.HeaderBoxSplit == HeaderBoxSplit.Calc)
+            if (this.IsSplitHeaderRequired && this.HeaderBoxSplit == HeaderBoxSplit.Program)
             {
                 airCooler.Messages.Informative.Add("The header box is designed with one header box split because the fluid temperature difference exceeds 200°F (110°C) in the Xchanger Suite file");
                 this.HeaderBoxSplit = HeaderBoxSplit.OneSplit;
             }
-            if (this.SlopingConfig == AirCoolerBundleSlopeConfig.Calc) this.SlopingConfig = AirCoolerBundleSlopeConfig.None;
+            if (this.SlopingConfig == AirCoolerBundleSlopeConfig.Program) this.SlopingConfig = AirCoolerBundleSlopeConfig.None;
 
 
 
@@ -110,7 +110,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             if (this.Tubes.LongitudinalPitch == null) this.Tubes.LongitudinalPitch = 0.5 * this.Tubes.TransversePitch * Math.Tan(60 * Math.PI / 180); // equilateral triangle pitch;
 
             // Any Calc still left after the temperature rule means no split.
-            if (this.HeaderBoxSplit == HeaderBoxSplit.Calc) this.HeaderBoxSplit = HeaderBoxSplit.None;
+            if (this.HeaderBoxSplit == HeaderBoxSplit.Program) this.HeaderBoxSplit = HeaderBoxSplit.None;
 
             inletHeaderBox = this.HeaderBox1;
 
@@ -430,7 +430,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             // Only a Calc requirement is worked out and explained here. A stated No that conflicts
             // with either rule is always reported as a code message, while a stated Yes stands
             // without a message.
-            if (this.HeaderBoxHeatTreatmentRequirement == HeatTreatmentRequirement.Calc)
+            if (this.HeaderBoxHeatTreatmentRequirement == HeatTreatmentRequirement.Program)
             {
                 this.HeaderBoxHeatTreatmentRequirement = isHTRequiedPerPWHT || isHTRequiedPerXchangerSuite ? HeatTreatmentRequirement.Yes : HeatTreatmentRequirement.No;
                 if (isHTRequiedPerPWHT && isHTRequiedPerXchangerSuite)

@@ -28,7 +28,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             WeightRoughSingleCalc = Thickness * (Length + ShopConfiguration.PlateLengthAdder) * (Width + ShopConfiguration.PlateLengthAdder) * Material.Density;
 
             // Any plug type other than WeldInPlug takes the insert plug formula.
-            if (HeaderBoxPlug.PlugType == AirCoolerHeaderBoxPlugType.WeldInPlug)
+            if (HeaderBoxPlug.PlugType == HeaderBoxPlugType.WeldInPlug)
             {
                 // Weld-in plugs: each hole removes a full-thickness cylinder. If HoleDiameter or
                 // HoleCount is null, the finished weight becomes null.

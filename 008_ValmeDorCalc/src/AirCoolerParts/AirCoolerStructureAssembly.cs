@@ -62,7 +62,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             Motor.CalcRatedHorsePower();
             // A drive type the caller set is kept; only Unspecified is replaced, with Gear above
             // 60 hp and Belt at 60 hp or less.
-            if (DriveSystem.FanDriveType == FanDriveType.Unspecified)
+            if (DriveSystem.FanDriveType == FanDriveType.Program)
             {
                 DriveSystem.FanDriveType = (Motor.RatedHorsePower > 60 ? FanDriveType.Gear : FanDriveType.Belt);
             }
@@ -72,7 +72,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             {
                 // Forced units default to 13 ft 1 in (13.083 ft), all others to 8.5 ft; a height
                 // already set is kept.
-                HeightFeet = _airCooler.FanArrangement == FanArrangement.Forced ? 13.0 + 1.0 / 12 : 8.5;
+                HeightFeet = _airCooler.FanArrangement == FanArrangement.ForcedDraft ? 13.0 + 1.0 / 12 : 8.5;
             }
             Plenum.Fan = Fan;
             // Economizers add no structure parts, and natural-draft units have no fan or drive, so

@@ -76,7 +76,7 @@ namespace ValmeDor.Calc.AirCoolerParts
         internal void Initialize(AirCooler airCooler)
         {
             _airCooler = airCooler;
-            if( AirRecirculationDuctType == AirRecirculationDuctType.Unspecified )
+            if( AirRecirculationDuctType == AirRecirculationDuctType.Program )
             {
                 AirRecirculationDuctType = AirRecirculationDuctType.OverBothSides;
             }

@@ -73,7 +73,7 @@ namespace ValmeDor.Calc.AirCoolerParts
 
             // Only an undefined requirement is derived here; any value set by the caller is kept
             // as given.
-            if (MountingBeamRequirement == HorizontalMountingBeamRequirement.Undefined)
+            if (MountingBeamRequirement == HorizontalMountingBeamRequirement.Program)
             {
                 CalculateMountingBeamRequirement();
             }
@@ -232,7 +232,7 @@ namespace ValmeDor.Calc.AirCoolerParts
                 {
                     MountingBeamRequirement = HorizontalMountingBeamRequirement.ProvidedByOthers;
                 }
-                else if (_airCooler.FanArrangement == FanArrangement.InducedArrangement)
+                else if (_airCooler.FanArrangement == FanArrangement.InducedDraft)
                 {
                     // Without pipe rack spacing the estimate assumes beams by others and adds a
                     // message saying so.

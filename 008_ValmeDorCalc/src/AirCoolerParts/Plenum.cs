@@ -79,9 +79,9 @@ namespace ValmeDor.Calc.AirCoolerParts
             this.SetUserDefinedProperties();
 
             // An undefined type defaults to Box for induced arrangement and Transition otherwise.
-            if (AirCoolerPlenumType == AirCoolerPlenumType.Undefined)
+            if (AirCoolerPlenumType == AirCoolerPlenumType.Program)
             {
-                if (this.AirCooler.FanArrangement == FanArrangement.InducedArrangement)
+                if (this.AirCooler.FanArrangement == FanArrangement.InducedDraft)
                 {
                     AirCoolerPlenumType = AirCoolerPlenumType.Box;
                 }

@@ -154,7 +154,7 @@ namespace ValmeDor.Calc.Entities
         /// reads as a double tubesheet.
         /// </summary>
         [Display(Description = "Specifies if the tube bundle has a double tubesheet (connected, separate, or integral).")]
-        internal bool? is_double_tubesheet { get { return Bundle?.TubesheetType != TubesheetType.SingleTubesheet; } }
+        internal bool? is_double_tubesheet { get { return Bundle?.TubesheetType != TubesheetType.Normal; } }
        
         [Display(Description = "Specifies if the tube-to-tubesheet joint is shear load tested per Appendix A")]
         internal bool? is_tube_joint_load_tested { get { return Bundle?.Tubes?.ShearLoadTestTubeToTubesheetJoint; } }

@@ -114,7 +114,7 @@ namespace ValmeDor.Calc.Entities
             {
                 return AirCoolerEntities.Select(x => x.NewSpreadsheetCalc()).OrderBy(x => x.MasterSpreadsheetName).ToList();
             }
-            else if (heatExchangerType == HeatExchangerType.ShellTubeExchanger)
+            else if (heatExchangerType == HeatExchangerType.ShellTube)
             {
                 return ShellTubeEntities.Select(x => x.NewSpreadsheetCalc()).OrderBy(x => x.MasterSpreadsheetName).ToList();
             }
@@ -146,7 +146,7 @@ namespace ValmeDor.Calc.Entities
             {
                 return AirCoolerEntities;
             }
-            else if (heatExchangerType == HeatExchangerType.ShellTubeExchanger)
+            else if (heatExchangerType == HeatExchangerType.ShellTube)
             {
                 return ShellTubeEntities;
             }
@@ -178,7 +178,7 @@ namespace ValmeDor.Calc.Entities
             {
                 return AirCoolerEntities.SelectMany(x => x.DefaultOperations).ToList();
             }
-            else if (heatExchangerType == HeatExchangerType.ShellTubeExchanger)
+            else if (heatExchangerType == HeatExchangerType.ShellTube)
             {
                 return ShellTubeEntities.SelectMany(x => x.DefaultOperations).ToList();
             }

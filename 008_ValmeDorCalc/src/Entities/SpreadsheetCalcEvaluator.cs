@@ -285,7 +285,7 @@ namespace ValmeDor.Calc.Entities
 
 
 
-                            if (spreadsheetActivity.LaborType == LaborResultType.Time)
+                            if (spreadsheetActivity.LaborType == LaborResultType.Hours)
                             {
                                 activity.LaborHoursCalculated = spreadsheetActivity.TotalLaborValue;
                             }

@@ -120,7 +120,7 @@ namespace ValmeDor.Calc.Fabrication
             // them before it is used.
             activity.Parts.RemoveAll(x => x == null);
 
-            if (operation.ResultType == LaborResultType.LaborHour)
+            if (operation.ResultType == LaborResultType.Hours)
             {
                 // An erroneous formula leaves hours null rather than 0, so a failed formula does
                 // not count as zero work.

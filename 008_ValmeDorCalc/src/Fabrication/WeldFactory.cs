@@ -69,7 +69,7 @@ namespace ValmeDor.Calc.Fabrication
                 //cylinder-flange
                 if (otherpart is Flange flange)
                 {
-                    if (flange.FlangeType == FlangeType.WeldneckGeneric)
+                    if (flange.FlangeType == FlangeType.WeldNeck)
                     {
                         weld.Size = cylinder.Thickness;
                         weld.Type = WeldEntityTypes.CylinderToWeldNeckFlange;
@@ -138,7 +138,7 @@ namespace ValmeDor.Calc.Fabrication
                     //cone-flange 
                     if (otherpart is Flange flange)
                     {
-                        if (flange.FlangeType == FlangeType.WeldneckGeneric)
+                        if (flange.FlangeType == FlangeType.WeldNeck)
                         {
                             weld.Size = cone.Thickness;
                             weld.Type = WeldEntityTypes.ConeToWeldNeckFlange;
@@ -178,7 +178,7 @@ namespace ValmeDor.Calc.Fabrication
 
                     Flange cylinderFlangePart = cylinderPart as Flange;
 
-                    if (cylinderFlangePart.FlangeType == FlangeType.WeldneckGeneric)
+                    if (cylinderFlangePart.FlangeType == FlangeType.WeldNeck)
                     {
                         weld.Size = ellipicalHead.Thickness;
                         weld.Type = WeldEntityTypes.ConeToWeldNeckFlange;
@@ -664,8 +664,8 @@ namespace ValmeDor.Calc.Fabrication
                         Length = distributionBelt.OuterCylinder.BaseOutsideDiameter * System.Math.PI,
                         Size = distributionBelt.ClosureMember.Thickness,
                         Type = distributionBelt.ClosureMember is DistributionBeltFlangedClosureRing ?
-                        WeldEntityTypes.DistributionBeltClosurePlateToOuterCylinder :
-                        WeldEntityTypes.DistributionBeltClosureBarToOuterCylinder
+                        WeldEntityTypes.DistributionBeltClosurePlateToOutsideCylinder :
+                        WeldEntityTypes.DistributionBeltClosureBarToOutsideCylinder
                     });
                 }
             }

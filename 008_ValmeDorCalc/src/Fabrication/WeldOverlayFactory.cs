@@ -81,8 +81,8 @@ namespace ValmeDor.Calc.Fabrication
                     Lining = (weld.Part as ILinable)?.Lining,
                     Quantity = weld.Count,
                     Type = weld.SecondaryPart == null
-                        ? WeldOverlayEntityTypes.SeamWeldOverlay
-                        : WeldOverlayEntityTypes.LongitudinalSeamWeldOverlay
+                        ? WeldOverlayEntityTypes.GirthSeamOverlay
+                        : WeldOverlayEntityTypes.LongSeamOverlay
                 };
 
 
@@ -136,7 +136,7 @@ namespace ValmeDor.Calc.Fabrication
                     if (nozzle.Neck is Cylinder neckCylinder && (neckCylinder.Lining?.IsTypeWeldOverlay ?? false))
                         weldOverlays.Add(GetNozzleCylinderOverlay(nozzle));
                 }
-                else if ((nozzle.Flange?.Lining?.IsTypeWeldOverlay ?? false) && nozzle.Flange.FlangeType == FlangeType.WeldingType1)
+                else if ((nozzle.Flange?.Lining?.IsTypeWeldOverlay ?? false) && nozzle.Flange.FlangeType == FlangeType.WeldNeck)
                 {
                     weldOverlays.Add(GetFlangeInsideDiameterOverlay(nozzle.Flange));
                 }
@@ -240,7 +240,7 @@ namespace ValmeDor.Calc.Fabrication
 
                 if (part is Flange flange)
                 {
-                    if (flange.FlangeType == FlangeType.WeldingType1)
+                    if (flange.FlangeType == FlangeType.WeldNeck)
                         weldOverlays.Add(GetFlangeInsideDiameterOverlay(flange));
                     weldOverlays.Add(GetFlangeFaceOverlay(flange));
                 }

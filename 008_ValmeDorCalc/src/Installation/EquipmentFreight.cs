@@ -64,7 +64,7 @@ namespace ValmeDor.Calc.Installation
 
             // Auto is resolved here and written back to the scope's Freight item, so later calls
             // see the chosen type.
-            if (HeatExchanger.Installation.Freight.FreightType == FreightType.Auto)
+            if (HeatExchanger.Installation.Freight.FreightType == FreightType.Program)
             {
                 HeatExchanger.Installation.Freight.FreightType = FreightType.MarineVessel;
                 if (endCity == startCity) {

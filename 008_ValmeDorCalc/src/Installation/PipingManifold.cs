@@ -28,7 +28,7 @@ namespace ValmeDor.Calc.Installation
             MetricFinishedDimensions = $"{PipeStandardConverter.Convert(ManifoldNPS, "DN")}, {BranchCount} x {PipeStandardConverter.Convert(BranchNPS, "DN")}";
 
             // An unknown fabrication type falls back to branch welded.
-            if (PipingManifoldFabricationType == PipingManifoldFabricationType.Unknown) {
+            if (PipingManifoldFabricationType == PipingManifoldFabricationType.Program) {
                 PipingManifoldFabricationType = PipingManifoldFabricationType.BranchWelded;
             }
 

@@ -78,7 +78,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         /// <summary>
         /// Gets the cone type.  If not set by the user, then returns the calculated cone type.
         /// </summary>
-        public ConeType ConeType => ConeTypeInput != ConeType.NoneAssigned ? ConeTypeInput : ConeTypeCalc;
+        public ConeType ConeType => ConeTypeInput != ConeType.Program ? ConeTypeInput : ConeTypeCalc;
         public ConeType ConeTypeInput { get; set; }
         public ConeType ConeTypeCalc { get; internal set; }
         public double? TemaMinimumThickness { get; private set; }

@@ -74,7 +74,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         /// </summary>
         public void CalcWeights()
         {
-            if (Type == DistributionBeltType.TypeB)
+            if (Type == DistributionBeltType.TypeB3)
             {
                 ClosureMember = new DistributionBeltFlangedClosureRing
                 {
@@ -138,7 +138,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 // Only the ring and bar closures warn here, since they expose the shell base
                 // material at the belt.
-                if (Type == DistributionBeltType.TypeB || Type == DistributionBeltType.TypeF)
+                if (Type == DistributionBeltType.TypeB3 || Type == DistributionBeltType.TypeF)
                 {
                     OuterCylinder.Messages.Design.Add("The shell side process fluid is exposed to the shell base material at the distribution belt.  Distribution belts with continuous clad shells are not recommended.");
                 }
@@ -150,7 +150,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             }
             Parts.Add(OuterCylinder);
 
-            if (Type == DistributionBeltType.TypeB || Type == DistributionBeltType.TypeF)
+            if (Type == DistributionBeltType.TypeB3 || Type == DistributionBeltType.TypeF)
             {
                 // Cylinder length adds one closure thickness; the outside length adds both ends,
                 // e.g. Length 200 and thickness 20 give 220 and 240.

@@ -143,7 +143,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         public bool IsLocatedOnNearHead { get; internal set; }
 
         public FormedHeadType FormedHeadType =>
-            this.FormedHeadTypeInput == FormedHeadType.NotSet
+            this.FormedHeadTypeInput == FormedHeadType.Program
                 ? FormedHeadTypeCalc
                 : FormedHeadTypeInput;
 
@@ -511,7 +511,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             ThinningAllowanceInput = head.ThinningAllowanceInput ?? ThinningAllowanceInput;
             // A NotSet head type on the customized part keeps the current input, because the enum
             // has no null to fall back on the way the nullable holds do.
-            FormedHeadTypeInput = head.FormedHeadTypeInput == FormedHeadType.NotSet ? FormedHeadTypeInput : head.FormedHeadTypeInput;
+            FormedHeadTypeInput = head.FormedHeadTypeInput == FormedHeadType.Program ? FormedHeadTypeInput : head.FormedHeadTypeInput;
         }
     }
 }

@@ -143,7 +143,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         /// <summary>
         /// An explicit input design overrides the calculated one; None means no input.
         /// </summary>
-        public Enums.FlangeDesign FlangeDesign => FlangeDesignInput != Enums.FlangeDesign.None ? FlangeDesignInput : FlangeDesignCalc;
+        public Enums.FlangeDesign FlangeDesign => FlangeDesignInput != Enums.FlangeDesign.Program ? FlangeDesignInput : FlangeDesignCalc;
         public Enums.FlangeDesign FlangeDesignInput { get; set; }
 
         public double? InternalVolumeSinglePartCorroded => 0;
@@ -293,7 +293,7 @@ namespace ValmeDor.Calc.ShellTubeParts
                 return;
 
             // Cost needs a product form; thickness null skips costing instead.
-            if (this.ProductForm == Enums.ProductForm.None)
+            if (this.ProductForm == Enums.ProductForm.Unspecified)
                 throw new ArgumentException("invalid flat cover product form");
 
             if (this.FlangeDesign == Enums.FlangeDesign.Custom)

@@ -76,7 +76,7 @@ namespace ValmeDor.Calc.ShellTubeParts
       {
          // A layout already chosen is kept; only None is filled in. Three or more passes with a
          // rear head other than U stay at None.
-         if (PassLayoutType == PassLayoutType.None)
+         if (PassLayoutType == PassLayoutType.Program)
          {
             if (ShellTube.Bundle.Tubepasses <= 2) PassLayoutType = PassLayoutType.Ribbon;
             else if (ShellTube.Bundle.TemaRear == TemaRearType.U) PassLayoutType = PassLayoutType.Quadrant;

@@ -1,4 +1,4 @@
-// Stand-in for VistaDB, which no registry serves: packs a database file (SQLite VACUUM); passwords are not enforced by the SQLite file underneath.
+// Stand-in for VistaDB, which no registry serves: packs a database file (SQLite VACUUM) and changes its password.
 using VistaDB.Provider;
 
 namespace VistaDB.DDA
@@ -14,7 +14,7 @@ namespace VistaDB.DDA
 
         public void PackDatabase(string fileName, string oldEncryptionPhrase, string newEncryptionPhrase, int pageSize, int localeId, bool caseSensitive, bool backup, OperationCallback callback)
         {
-            VistaDBConnection.PackDatabase(fileName, newEncryptionPhrase, backup, callback);
+            VistaDBConnection.PackDatabase(fileName, oldEncryptionPhrase, newEncryptionPhrase, callback);
         }
 
         public void Dispose()

@@ -80,6 +80,61 @@ namespace VistaDB.Provider
             };
             inner = new SqliteConnection(sqliteBuilder.ConnectionString);
             Run(() => { inner.Open(); return 0; });
+            try
+            {
+                CheckPassword(inner, builder.Password, !readOnly);
+            }
+            catch
+            {
+                inner.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The password is kept as a hash in the file's user_version: a new, empty database takes
+        /// the password it is first opened with, and a protected one refuses any other (error 116).
+        /// </summary>
+        private static void CheckPassword(SqliteConnection connection, string password, bool mayProtect)
+        {
+            int stored = Convert.ToInt32(Scalar(connection, "PRAGMA user_version"));
+            int given = PasswordHash(password);
+            if (stored == 0)
+            {
+                if (given != 0 && mayProtect && Convert.ToInt32(Scalar(connection, "SELECT count(*) FROM sqlite_master")) == 0)
+                {
+                    Scalar(connection, "PRAGMA user_version = " + given);
+                }
+            }
+            else if (stored != given)
+            {
+                throw new VistaDBException(116, "The password of the database is not valid.");
+            }
+        }
+
+        private static int PasswordHash(string password)
+        {
+            if (string.IsNullOrEmpty(password))
+            {
+                return 0;
+            }
+            unchecked
+            {
+                uint hash = 2166136261;
+                foreach (char c in password)
+                {
+                    hash = (hash ^ c) * 16777619;
+                }
+                return (int)(hash & 0x7fffffff) | 1;
+            }
+        }
+
+        private static object Scalar(SqliteConnection connection, string sql)
+        {
+            using (var command = new SqliteCommand(sql, connection))
+            {
+                return Run(() => command.ExecuteScalar());
+            }
         }
 
         public override void Close()
@@ -180,6 +235,7 @@ namespace VistaDB.Provider
             using (var connection = Open(path))
             using (var command = new SqliteCommand("PRAGMA integrity_check", connection))
             {
+                CheckPassword(connection, password, false);
                 var result = Convert.ToString(Run(() => command.ExecuteScalar()));
                 if (!string.Equals(result, "ok", StringComparison.OrdinalIgnoreCase))
                 {
@@ -193,10 +249,20 @@ namespace VistaDB.Provider
         /// </summary>
         public static void PackDatabase(string path, string password, bool backup, OperationCallback callback)
         {
+            PackDatabase(path, password, password, callback);
+        }
+
+        /// <summary>
+        /// Packs the file, which must open with the old password, and protects it with the new one.
+        /// </summary>
+        internal static void PackDatabase(string path, string oldPassword, string newPassword, OperationCallback callback)
+        {
             using (var connection = Open(path))
             using (var command = new SqliteCommand("VACUUM", connection))
             {
+                CheckPassword(connection, oldPassword, false);
                 Run(() => command.ExecuteNonQuery());
+                Scalar(connection, "PRAGMA user_version = " + PasswordHash(newPassword));
             }
         }
 

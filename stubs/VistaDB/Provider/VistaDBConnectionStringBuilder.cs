@@ -21,8 +21,7 @@ namespace VistaDB.Provider
         }
 
         /// <summary>
-        /// Kept in the string; the SQLite file underneath is not encrypted, so the stand-in does not
-        /// check it.
+        /// Checked against the one the database was created with; the file itself is not encrypted.
         /// </summary>
         public string Password
         {

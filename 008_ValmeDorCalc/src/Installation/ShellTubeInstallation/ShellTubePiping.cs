@@ -226,10 +226,10 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
             this.ChannelOutletLine.Manifold.BranchCount = this.ChannelInletLine.Manifold.BranchCount;
             this.ChannelLiquidOutletLine.Manifold.BranchCount = this.ChannelOutletLine.Manifold.BranchCount;
 
-            if (shellTube.ParallelTrainPipingTypeInput == ParallelTrainPipingType.Default)
+            if (shellTube.ParallelTrainPipingTypeInput == ParallelTrainPipingType.Program)
             {
-                shellTube.ParallelTrainPipingTypeInput = (shellTube.ShellTubeServiceType == ServiceType.AcetyleneConverter)
-                                                         ? ParallelTrainPipingType.IndividualLines
+                shellTube.ParallelTrainPipingTypeInput = (shellTube.ShellTubeServiceType == ShellTubeServiceType.AcetyleneConverter)
+                                                         ? ParallelTrainPipingType.IndependentLines
                                                          : ParallelTrainPipingType.ManifoldedLines;
             }
 
@@ -237,14 +237,14 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
             // are handled in the interconnecting block further down.
             foreach (ShellTubePipeline pipeline in this.Pipelines.Cast<ShellTubePipeline>().Where(x => x.Nozzles != null).ToList())
             {
-                if (pipeline.IncludeParallelUnitManifold == ProgramYesNo.Default)
+                if (pipeline.IncludeParallelUnitManifold == ProgramYesNo.Program)
                 {
                     pipeline.IncludeParallelUnitManifold = (shellTube.ParallelTrainPipingTypeInput == ParallelTrainPipingType.ManifoldedLines)
                                                                ? ProgramYesNo.Yes
                                                                : ProgramYesNo.No;
                 }
 
-                if (pipeline.IncludeParallelNozzleManifold == ProgramYesNo.Default)
+                if (pipeline.IncludeParallelNozzleManifold == ProgramYesNo.Program)
                 {
                     pipeline.IncludeParallelNozzleManifold = ProgramYesNo.Yes;
                 }

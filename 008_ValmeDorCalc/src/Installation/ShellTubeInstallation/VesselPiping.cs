@@ -161,17 +161,17 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
             if (Exch.ParallelTrainPipingTypeInput == default)
             {
                 Exch.ParallelTrainPipingTypeInput = Exch.ShellTubeServiceType == default
-                    ? Enums.ParallelTrainPipingType.IndividualLines : Enums.ParallelTrainPipingType.ManifoldedLines;
+                    ? Enums.ParallelTrainPipingType.IndependentLines : Enums.ParallelTrainPipingType.ManifoldedLines;
             }
 
             foreach (var p in Pipelines.Cast<ShellTubePipeline>().Where(x => x.Nozzles is not null).ToList())
             {
-                if (p.IncludeParallelUnitManifold == Enums.ProgramYesNo.NoInputReceived)
+                if (p.IncludeParallelUnitManifold == Enums.ProgramYesNo.Program)
                 {
                     p.IncludeParallelUnitManifold = Exch.ParallelTrainPipingTypeInput == Enums.ParallelTrainPipingType.ManifoldedLines
                         ? Enums.ProgramYesNo.Yes : Enums.ProgramYesNo.No;
                 }
-                if (p.IncludeParallelNozzleManifold == Enums.ProgramYesNo.NoInputReceived)
+                if (p.IncludeParallelNozzleManifold == Enums.ProgramYesNo.Program)
                 {
                     p.IncludeParallelNozzleManifold = Enums.ProgramYesNo.Yes;
                 }
