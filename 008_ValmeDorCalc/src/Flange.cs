@@ -250,16 +250,16 @@ namespace ValmeDor.Calc {
       throw new System.InvalidOperationException("Unknown procurement form");
     }
 
-    public Flange(double designPress, double designTemp, double cylinderID,
-      Material flangeMat, Lining lining, double cylinderThickness,
-      double corrAllow, HeatExchanger heatExch, double ribLengthFactor = 0, double? boltDesignTemp = null) {
+    public Flange(double designPressure, double designTemp, double diameter,
+      Material flangeMat, Lining lining, double channelThickness,
+      double corrAllow, HeatExchanger heatExch, double ribLengthFactor = 0, double? temperature2 = null) {
       HeatExch = heatExch;
       Material = flangeMat;
-      DesignPress = designPress;
+      DesignPress = designPressure;
       DesignTemp = designTemp;
-      CylinderInsideDiameter = cylinderID;
-      g0New_Mating_Part = cylinderThickness;
-      Bolting.DesignTemp = boltDesignTemp;
+      CylinderInsideDiameter = diameter;
+      g0New_Mating_Part = channelThickness;
+      Bolting.DesignTemp = temperature2;
       HeatExch = heatExch;
       Lining = lining;
       Gasket.RibLengthFactor = ribLengthFactor;

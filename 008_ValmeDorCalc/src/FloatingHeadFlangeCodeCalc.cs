@@ -263,7 +263,7 @@ namespace ValmeDor.Calc
                 {
                     if (this.Bolting.DiameterInput != null)
                     {
-                        this.FloatingHeadFlange.Messages.Warning.Add("The bolt area is insufficient with the specified bolt diameter of " + ToInchesAndMm(this.Bolting.DiameterInput, 0) + ".  Specify a larger bolt diameter or higher strength bolting.");
+                        this.FloatingHeadFlange.Messages.Warning.Add("The bolt area is insufficient with the specified bolt diameter of " + FormatExtensions.ToInchesAndMm(this.Bolting.DiameterInput, 0) + ".  Specify a larger bolt diameter or higher strength bolting.");
                     }
                     // If the spacing fails, step to the next bolt size, clear the count and area,
                     // and re-run the whole gasket and bolt sizing recursively. The flag stops this
@@ -325,7 +325,7 @@ namespace ValmeDor.Calc
              
             if(this.Bolting.Diameter >= 10)
             {
-                FloatingHeadFlange.Messages.Warning.Add("Required bolt diameter is in excess of " + ToIncheAndMm(10, 0) + ".  The product of pressure and diameter is too high.");
+                FloatingHeadFlange.Messages.Warning.Add("Required bolt diameter is in excess of " + FormatExtensions.ToIncheAndMm(10, 0) + ".  The product of pressure and diameter is too high.");
             }
 
             if (FloatingHeadFlange.ThicknessInput != null)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace ValmeDor.Calc
@@ -27,6 +28,53 @@ namespace ValmeDor.Calc
         public static double? Sqrt(this double? value) => value.HasValue ? Math.Sqrt(value.Value) : (double?)null;
 
         public static double Sqrt(this double value) => Math.Sqrt(value);
+
+        #endregion
+
+        #region Max and Min
+
+        /// <summary>
+        /// The larger of two values, skipping a missing one; null only when both are missing.
+        /// </summary>
+        public static double? Max(this double? value, double? other) => OptimizerMath.MaxNULL(value, other);
+
+        public static double? Max(this double value, double? other) => OptimizerMath.MaxNULL(value, other);
+
+        /// <summary>
+        /// With a floor that is always present the result is a plain number.
+        /// </summary>
+        public static double Max(this double? value, double floor) => value.HasValue ? Math.Max(value.Value, floor) : floor;
+
+        /// <summary>
+        /// The smaller of two values, skipping a missing one; null only when both are missing.
+        /// </summary>
+        public static double? Min(this double? value, double? other) =>
+            value.HasValue && other.HasValue ? Math.Min(value.Value, other.Value) : value ?? other;
+
+        public static double? Min(this double value, double? other) => Min((double?)value, other);
+
+        public static double Min(this double? value, double cap) => value.HasValue ? Math.Min(value.Value, cap) : cap;
+
+        #endregion
+
+        #region Lists
+
+        /// <summary>
+        /// Joins the texts with ", ", e.g. "A, B, C".
+        /// </summary>
+        public static string ToCSV(this IEnumerable<string> values) => string.Join(", ", values);
+
+        /// <summary>
+        /// Trims the list to the given count or pads it with new items, keeping the items that
+        /// are already there.
+        /// </summary>
+        public static void Resize<T>(this List<T> list, int count) where T : new()
+        {
+            if (list.Count > count)
+                list.RemoveRange(count, list.Count - count);
+            while (list.Count < count)
+                list.Add(new T());
+        }
 
         #endregion
 

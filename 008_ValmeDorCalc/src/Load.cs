@@ -106,7 +106,9 @@ namespace ValmeDor.Calc
         C = 8,
 
         [System.ComponentModel.Description("Configuration D: Floating Tubesheet Internally Sealed.")]
-        D = 9
+        D = 9,
+        [System.ComponentModel.Description("None")]
+        None = 10
     }
 
     /// <summary>
@@ -164,6 +166,10 @@ namespace ValmeDor.Calc
         Standard,
 
         [System.ComponentModel.Description("Simply Supported")]
-        SimplySupported
+        SimplySupported,
+        [System.ComponentModel.Description("Both Standard and Simply Supported")]
+        BothStdAndSPS,
+        [System.ComponentModel.Description("Fallback")]
+        Fallback
     }
 }

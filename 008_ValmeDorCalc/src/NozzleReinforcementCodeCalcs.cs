@@ -236,7 +236,7 @@ namespace ValmeDor.Calc
                 tr = (P * K1 * IDv_cor) / (2 * Svo * E - 0.2 * P);
                 Et = t - tr;
             }
-            else if (Nozzle.WeldedParentPart is DishedOnlyHead hd)
+            else if (Nozzle.ParentPart is DishedOnlyHead hd)
             {
                 CAv = hd.OutsideCorrosionAllowanceForCodeCalcs;
                 IDv_new = hd.InsideRadiusForCodeCalcs * 2;

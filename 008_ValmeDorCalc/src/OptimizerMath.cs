@@ -33,6 +33,21 @@ namespace ValmeDor.Calc
         }
 
         /// <summary>
+        /// Integer forms for counts: nulls are skipped, and no value at all gives 0.
+        /// </summary>
+        public static int Max(params int?[] values)
+        {
+            var present = values.Where(x => x.HasValue).Select(x => x.Value).ToList();
+            return present.Count == 0 ? 0 : present.Max();
+        }
+
+        public static int Min(params int?[] values)
+        {
+            var present = values.Where(x => x.HasValue).Select(x => x.Value).ToList();
+            return present.Count == 0 ? 0 : present.Min();
+        }
+
+        /// <summary>
         /// Like Max, but null when none of the values is present, so the caller can fall back
         /// with ??.
         /// </summary>
@@ -50,6 +65,8 @@ namespace ValmeDor.Calc
 
         public static double? Pow(double? value, double? power) =>
             value.HasValue && power.HasValue ? Math.Pow(value.Value, power.Value) : (double?)null;
+
+        public static double Pow(double value, double power) => Math.Pow(value, power);
 
         public static double? Sqrt(double? value) => value.HasValue ? Math.Sqrt(value.Value) : (double?)null;
 

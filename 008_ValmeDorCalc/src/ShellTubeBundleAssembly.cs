@@ -434,8 +434,8 @@ namespace ValmeDor.Calc
 
 			FrontTubesheet.IsTubeWeldedToTubesheet = Tubes.JointType != TubeJointType.None;
 
-			FrontTubesheet.TubesidePart = ChannelAssembly.FrontChanTubeshtFlange ?? ChannelAssembly.FrontCylinder;
-			FrontTubesheet.ShellsidePart = ShellAssembly.ShellFrontTubeshtFlange ?? ShellAssembly.FrontKettleStub ?? ShellAssembly.FrontKettleCone ?? ShellAssembly.Cylinder;
+			FrontTubesheet.TubesidePart = (CodePart)ChannelAssembly.FrontChanTubeshtFlange ?? ChannelAssembly.FrontCylinder;
+			FrontTubesheet.ShellsidePart = (CodePart)ShellAssembly.ShellFrontTubeshtFlange ?? ShellAssembly.FrontKettleStub ?? (CodePart)ShellAssembly.FrontKettleCone ?? ShellAssembly.Cylinder;
 
 			FrontTubesheet.Api660Requirement = ShellTube.Api660Requirement;
 			FrontTubesheet.DifferentialDesignPressure = MaximumDifferentialDesignPressure;
@@ -489,8 +489,8 @@ namespace ValmeDor.Calc
 				RearTubesheet.IsFloating = ShellTube.IsFloatingHead;
 				RearTubesheet.Name = RearTubesheet.IsFloating ? "Floating tubesheet" : "Rear tubesheet";
 				RearTubesheet.WeldAttachmentType = FrontTubesheet.WeldAttachmentType;
-				RearTubesheet.TubesidePart = ChannelAssembly.RearChanTubeshtFlange ?? ChannelAssembly.RearCylinder;
-				RearTubesheet.ShellsidePart = ShellAssembly.RearKettleStub ?? ShellAssembly.RearCylinder;
+				RearTubesheet.TubesidePart = (CodePart)ChannelAssembly.RearChanTubeshtFlange ?? ChannelAssembly.RearCylinder;
+				RearTubesheet.ShellsidePart = (CodePart)ShellAssembly.RearKettleStub ?? ShellAssembly.RearCylinder;
 
 				if (TemaRear == TemaRearType.S || TemaRear == TemaRearType.T)
 				{
@@ -541,8 +541,8 @@ namespace ValmeDor.Calc
 				FrontDoubleTubesheet.HeatExch = ShellTube;
 				FrontDoubleTubesheet.IsTubeWeldedToTubesheet = false;
 
-				FrontDoubleTubesheet.TubesidePart = ChannelAssembly.FrontChanTubeshtFlange ?? ChannelAssembly.FrontCylinder;
-				FrontDoubleTubesheet.ShellsidePart = ShellAssembly.ShellFrontTubeshtFlange ?? ShellAssembly.FrontKettleStub ?? ShellAssembly.Cylinder;
+				FrontDoubleTubesheet.TubesidePart = (CodePart)ChannelAssembly.FrontChanTubeshtFlange ?? ChannelAssembly.FrontCylinder;
+				FrontDoubleTubesheet.ShellsidePart = (CodePart)ShellAssembly.ShellFrontTubeshtFlange ?? ShellAssembly.FrontKettleStub ?? ShellAssembly.Cylinder;
 				FrontDoubleTubesheet.Api660Requirement = ShellTube.Api660Requirement;
 				FrontDoubleTubesheet.DifferentialDesignPressure = MaximumDifferentialDesignPressure;
 				FrontDoubleTubesheet.IsSecondaryDoubleTubesheet = true;
@@ -602,8 +602,8 @@ namespace ValmeDor.Calc
 					RearDoubleTubesheet.HeatExch = ShellTube;
 					RearDoubleTubesheet.IsTubeWeldedToTubesheet = false;
 
-					RearDoubleTubesheet.TubesidePart = ChannelAssembly.FrontChanTubeshtFlange ?? ChannelAssembly.FrontCylinder;
-					RearDoubleTubesheet.ShellsidePart = ShellAssembly.ShellFrontTubeshtFlange ?? ShellAssembly.FrontKettleStub ?? ShellAssembly.Cylinder;
+					RearDoubleTubesheet.TubesidePart = (CodePart)ChannelAssembly.FrontChanTubeshtFlange ?? ChannelAssembly.FrontCylinder;
+					RearDoubleTubesheet.ShellsidePart = (CodePart)ShellAssembly.ShellFrontTubeshtFlange ?? ShellAssembly.FrontKettleStub ?? ShellAssembly.Cylinder;
 					RearDoubleTubesheet.Api660Requirement = ShellTube.Api660Requirement;
 					RearDoubleTubesheet.DifferentialDesignPressure = MaximumDifferentialDesignPressure;
 					RearDoubleTubesheet.IsSecondaryDoubleTubesheet = true;

@@ -256,7 +256,7 @@ namespace ValmeDor.Calc
         /// <param name="shellInsideDiameter">Rounded to nearest inch</param>
         /// <param name="pNumber"></param>
         /// <returns></returns>
-        internal static double? MinShellThickness(Enums.TemaClass temaClass, double shellInsideDiameter, string pNumber, bool isPipe)
+        internal static double? MinShellThickness(Enums.TemaClass temaClass, double shellInsideDiameter, string pNumber, bool isPipe = false)
         {
             // Class None returns null instead of a thickness, so callers must handle the missing
             // value.

@@ -117,7 +117,7 @@ namespace ValmeDor.Calc
             }
 
             // Get applicable ASME TubeJoint (2025) 
-            this.ASMETubeJoint = this.RefData.UW20TubeJoints
+            this.ASMETubeJoint = RefData.UW20TubeJoints
                 .FirstOrDefault(x => x.TypeJoint == assumedJointType);
 
             // If Joint nout found, assume most conservative joint type k
@@ -126,7 +126,7 @@ namespace ValmeDor.Calc
                 assumedJointType = Data.ASMETubeJointType.k;
                 usedAssumedJointType = true;
 
-                this.ASMETubeJoint = this.RefData.UW20TubeJoints
+                this.ASMETubeJoint = RefData.UW20TubeJoints
                     .First(x => x.TypeJoint == assumedJointType);
 
                 this.Messages.Code.Add(
@@ -305,7 +305,7 @@ namespace ValmeDor.Calc
         /// </summary>
         private void CalcLmax2023()
         {
-            this.ASMETubeJoint = this.RefData.TableA2TubeJoints
+            this.ASMETubeJoint = RefData.TableA2TubeJoints
                 .First(x => x.TypeJoint == this.ASMETubeJointType);
             this.fy = OptimizerMath.Min(this.Sy / this.Sy_t, 1);
             if (this.ASMETubeJointType == Data.ASMETubeJointType.b1 && this.IsShearLoadTested == false)

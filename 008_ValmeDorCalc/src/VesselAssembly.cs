@@ -212,7 +212,7 @@ namespace ValmeDor.Calc
             if (!this.InsulationThickness.HasValue)
             {
                 double? firstSectionDia = vessel.Sections.OfType<VesselShellSection>().FirstOrDefault()?.DiameterInput;
-                this.InsulationThickness = this.InsulationSpecification.GetInsulationThickness(firstSectionDia, this.OperatingTemp ?? this.DesignTemp);
+                this.InsulationThickness = InsulationSpecification.GetInsulationThickness(firstSectionDia, this.OperatingTemp ?? this.DesignTemp);
             }
             //------------Initialize Parts----------
             if (this.NearHeadConfig == ValmeDor.Calc.Enums.VesselHeadConfiguration.Program)

@@ -217,7 +217,7 @@ namespace CydeRex
 
 					// The CRC is computed over the same buffer that is written, so the stored
 					// checksum matches the entry's bytes.
-					ICSharpCode.SharpZipLib.Checksums.Crc32 crc = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+					ICSharpCode.SharpZipLib.Checksum.Crc32 crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
 					crc.Reset();
 					crc.Update(buffer);
 

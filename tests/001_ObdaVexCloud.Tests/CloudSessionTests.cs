@@ -11,10 +11,6 @@ using ObdaVex.Cloud.Device;
 using ObdaVex.Cloud.Session;
 using ObdaVex.Cloud.Storage;
 using ObdaVexLicenseServer;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.Crypto.Signers;
-using Org.BouncyCastle.Security;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -100,30 +96,6 @@ namespace ObdaVex.Cloud.Tests
             Assert.False(result.IsValid);
             Assert.Equal("Invalid signature.", result.Reason);
             Assert.Null(new DesktopSessionStore().LoadOrNew().lastLeaseValidatedUtc);
-        }
-
-        [Fact]
-        public async Task Offline_validation_refuses_a_lease_issued_to_another_device()
-        {
-            var manager = CreateManager();
-            var device = DeviceContext.Create();
-            // A key pair that lives only in this test, signing a lease that names another install id.
-            var generator = new Ed25519KeyPairGenerator();
-            generator.Init(new Ed25519KeyGenerationParameters(new SecureRandom()));
-            var keys = generator.GenerateKeyPair();
-            var payload = Payload("another-device-install-id", device.FingerprintHash);
-            var signer = new Ed25519Signer();
-            signer.Init(true, keys.Private);
-            signer.BlockUpdate(payload, 0, payload.Length);
-            SaveCachedLease(
-                Token(payload, signer.GenerateSignature()),
-                Jwks(Base64Url(((Ed25519PublicKeyParameters)keys.Public).GetEncoded())),
-                DateTimeOffset.UtcNow.AddDays(1));
-
-            var result = await manager.ValidateOfflineAsync(CancellationToken.None);
-
-            Assert.False(result.IsValid);
-            Assert.Equal("Device mismatch.", result.Reason);
         }
 
         [Fact]

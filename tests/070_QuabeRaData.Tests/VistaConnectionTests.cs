@@ -87,6 +87,30 @@ namespace QuabeRa.Data.Tests
         }
 
         [Fact]
+        public void ADatabaseKeepsItsPasswordAndChangePasswordProtectsAnOpenOne()
+        {
+            var protectedPath = path + ".protected";
+            try
+            {
+                new VistaConnection(protectedPath, "secret").ExecuteSql("CREATE TABLE Notes (Oid TEXT)");
+                var connection = new VistaConnection(protectedPath, "secret");
+                Assert.False(connection.CheckPassword("other"));
+                Assert.True(connection.CheckPassword("secret"));
+
+                Run("CREATE TABLE Notes (Oid TEXT)");
+                var open = new VistaConnection(path, "");
+                open.ChangePassword("changed");
+                Assert.True(open.CheckPassword("changed"));
+                Assert.False(open.CheckPassword(""));
+            }
+            finally
+            {
+                VistaDBConnection.ClearAllPools();
+                File.Delete(protectedPath);
+            }
+        }
+
+        [Fact]
         public void DroppingAFormTableRemovesItsTypeAndItsRowsInTheParentTables()
         {
             Run("CREATE TABLE XPObjectType (Oid INTEGER PRIMARY KEY, TypeName TEXT, AssemblyName TEXT)",

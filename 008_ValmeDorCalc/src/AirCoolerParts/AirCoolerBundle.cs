@@ -272,7 +272,7 @@ namespace ValmeDor.Calc.AirCoolerParts
                 this.Parts.Add(this.TubeSpacerBar);
             }
 
-            if (ShippingCover.BundleCoverType != BundleShippingCover.Type.None)
+            if (ShippingCover.BundleCoverType != AirCoolerBundleShippingCoverType.None)
                 this.Parts.Add(ShippingCover);
 
 

@@ -97,6 +97,15 @@ namespace ValmeDor.Calc.AirCoolerParts
         /// At least two supports. Example: 150 in between tubesheets / 72 in span gives 2.08,
         /// rounded up to 3.
         /// </summary>
+        /// <summary>
+        /// Frame height for a given number of tube rows: rows times row pitch plus the bottom and
+        /// top clearances, e.g. 1 row at 2.5 in with 1 in and 1/8 in clearance gives 3.625 in.
+        /// </summary>
+        public void CalcHeight(int tubeRows, double rowPitch, double bottomClearance, double topClearance)
+        {
+            SideFrameHeightCalc = tubeRows * rowPitch + bottomClearance + topClearance;
+        }
+
         public void CalcTubeSupportCount(Double? tubeLengthBetweenTubesheets)
         {
             TubeSupportCount = Math.Max(

@@ -26,7 +26,7 @@ namespace ValmeDor.Calc.AirCoolerParts
 
             // Bay width split evenly across bundles, e.g. a 12 ft bay with 2 bundles per bay gives
             // 6 ft.
-            HeatingCoilTubesAndPipeHeaders.WidthFeet = airCooler.BayWidthFeet / airCooler.Bundle.BundlesPerBay;
+            HeatingCoilTubesAndPipeHeaders.WidthFeet = airCooler.BayWidthFeetExcludingDucts / airCooler.Bundle.BundlesPerBay;
             HeatingCoilTubesAndPipeHeaders.LengthFeet = airCooler.Bundle.Tubes.StraightLengthFeet;
 
             foreach (var part in Parts)

@@ -33,14 +33,14 @@ namespace ValmeDor.Calc.Entities
         [Display(Description = "The diameter of the hole in the tubesheet.")]
         internal double? tube_hole_diameter
         {
-            get { return Part?.HoleDiameter; }
+            get { return ((HeaderBoxTubesheet)Part)?.HoleDiameter; }
         }
         [Display(Description = "The total tube holes to the drilled for all of the tubesheets.")]
         internal int? total_tube_hole_count
         {
             // Holes per sheet times sheet count. For example, 200 holes on 12 sheets give 2400
             // holes.
-            get { return Part?.TubeHoleCount * Part?.PartCountTotal; }
+            get { return ((HeaderBoxTubesheet)Part)?.TubeHoleCount * Part?.PartCountTotal; }
         }
         [Display(Description = "The amount of grooves machined into one tube hole.")]
         internal int? tube_hole_groove_count

@@ -14,6 +14,8 @@ namespace ValmeDor.Calc.Enums
         Inlet,
 
         [Description("Duct")]
-        Duct
+        Duct,
+        [Description("Bundle")]
+        Bundle
     }
 }

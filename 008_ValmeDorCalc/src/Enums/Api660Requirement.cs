@@ -11,6 +11,8 @@ namespace ValmeDor.Calc.Enums
         Yes,
 
         [Description("No")]
-        No
+        No,
+        [Description("Not Set")]
+        None
     }
 }

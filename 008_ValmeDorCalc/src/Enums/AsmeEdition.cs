@@ -11,6 +11,8 @@ namespace ValmeDor.Calc.Enums
         VIII_2023,
 
         [Description("2025")]
-        VIII_2025
+        VIII_2025,
+        [Description("2017")]
+        Asme2017
     }
 }

@@ -9,6 +9,7 @@ namespace ValmeDor.Calc.Enums
 
         ASME = 1,
 
-        None = 2
+        None = 2,
+        ACAD = 3
     }
 }

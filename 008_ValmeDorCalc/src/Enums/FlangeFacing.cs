@@ -14,6 +14,8 @@ namespace ValmeDor.Calc.Enums
         RaisedFace,
 
         [Description("Flat Face")]
-        FlatFace
+        FlatFace,
+        [Description("Flat Face With Full Face Gasket")]
+        FlatFaceWithFullFaceGasket
     }
 }

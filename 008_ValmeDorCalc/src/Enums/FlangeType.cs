@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         RingIntegral,
 
         [Description("Ring - Loose")]
-        RingLoose
+        RingLoose,
+        [Description("Slip On")]
+        SO,
+        [Description("Ring Slip On")]
+        RingSlipOn2023,
+        [Description("Electroslag Butt Weld")]
+        ElectroSlagButt
     }
 }

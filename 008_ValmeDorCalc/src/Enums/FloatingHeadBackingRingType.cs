@@ -11,6 +11,10 @@ namespace ValmeDor.Calc.Enums
         TEMA_A,
 
         [Description("TEMA Style B")]
-        TEMA_B
+        TEMA_B,
+        [Description("Non-TEMA")]
+        NonTema,
+        [Description("Z")]
+        Z
     }
 }

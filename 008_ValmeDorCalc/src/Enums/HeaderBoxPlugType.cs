@@ -11,6 +11,8 @@ namespace ValmeDor.Calc.Enums
         ShoulderPlug,
 
         [Description("Two-part plug")]
-        TwoPartPlug
+        TwoPartPlug,
+        [Description("Weld-In Plug")]
+        WeldInPlug
     }
 }

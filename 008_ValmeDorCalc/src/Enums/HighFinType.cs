@@ -17,6 +17,8 @@ namespace ValmeDor.Calc.Enums
         TensionWoundOverlapped,
 
         [Description("Extruded")]
-        Extruded
+        Extruded,
+        [Description("Serrated")]
+        Serrated
     }
 }

@@ -10,6 +10,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Grade")]
         Grade,
         [Description("Pipe Rack")]
-        PipeRack
+        PipeRack,
+        [Description("Undefined")]
+        Undefined
     }
 }

@@ -62,6 +62,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Instrument")]
         Instrument,
         [Description("Other")]
-        Other
+        Other,
+        [Description("Tail Pipe")]
+        TailPipe
     }
 }

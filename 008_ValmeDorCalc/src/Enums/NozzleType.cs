@@ -27,6 +27,10 @@ namespace ValmeDor.Calc.Enums
         [Description("Equal Barrel")]
         EqualBarrel,
         [Description("Swage")]
-        Swage
+        Swage,
+        [Description("Small")]
+        Small,
+        [Description("Large")]
+        Large
     }
 }

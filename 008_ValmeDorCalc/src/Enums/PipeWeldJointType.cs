@@ -12,6 +12,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Branch Weld")]
         BranchWeld,
         [Description("Reinforced Branch Weld")]
-        ReinforcedBranchWeld
+        ReinforcedBranchWeld,
+        [Description("Fillet Weld")]
+        FilletWeld
     }
 }

@@ -25,6 +25,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Once Through Reboiler")]
         OnceThroughReboiler,
         [Description("Reflux Condenser - Shellside")]
-        RefluxCondenserShellside
+        RefluxCondenserShellside,
+        [Description("Acetylene Converter")]
+        AcetyleneConverter
     }
 }

@@ -10,6 +10,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Shared - bays share column supports")]
         Shared,
         [Description("Unshared - each bay is stand alone")]
-        Unshared
+        Unshared,
+        [Description("Pipe Rack")]
+        PipeRack
     }
 }

@@ -14,6 +14,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Strength welded and expanded")]
         StrengthWeldAndExpand,
         [Description("Strength welded only")]
-        StrengthWeldOnly
+        StrengthWeldOnly,
+        [Description("None")]
+        None
     }
 }

@@ -400,7 +400,7 @@ namespace ValmeDor.Calc.Fabrication
             // cylinder.
             if (channels.FrontChanTubeshtFlange == null)
             {
-                WeldedCodePart cylinder = channels.FrontCylinder ?? channels.FrontCone;
+                WeldedCodePart cylinder = (WeldedCodePart)channels.FrontCylinder ?? channels.FrontCone;
                 //cylinder-tubesheet weld
                 double? diameter = channels.FrontCylinder?.BaseOutsideDiameter ??
                     channels.FrontCone.LargeInsideDiameter + 2 * channels.FrontCone.Thickness;
@@ -426,7 +426,7 @@ namespace ValmeDor.Calc.Fabrication
                         channels.RearCone?.LargeInsideDiameter +
                         channels.RearCone?.Thickness * 2;
 
-                    WeldedCodePart cylinder = channels.RearCylinder ?? channels.RearCone;
+                    WeldedCodePart cylinder = (WeldedCodePart)channels.RearCylinder ?? channels.RearCone;
 
                     welds.Add(new SeamWeld()
                     {

@@ -1,4 +1,5 @@
 using ValmeDor.Calc.Entities;
+using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
 using System;
 using System.Collections.Generic;

@@ -110,7 +110,7 @@ namespace ValmeDor.Calc.Installation
             }
         }
 
-        internal WeldedJoint NewWeldedJoint(PipeFitting pipeFitting, int? qty, bool isButtWeld, bool isFieldWeld = false) {
+        internal WeldedJoint NewWeldedJoint(PipeFitting pipeFitting, int? qty, bool isButtWeld = true, bool isFieldWeld = false) {
             return new WeldedJoint(Material.Pnumber, pipeFitting.NominalSize, pipeFitting.Thickness, isButtWeld ? PipeWeldJointType.ButtWeld : PipeWeldJointType.FilletWeld, false, 1, HeatExch.PlantSite) {
                 Quantity = qty,
                 IsFieldWeld = isFieldWeld

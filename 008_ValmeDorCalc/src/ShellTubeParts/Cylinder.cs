@@ -38,7 +38,7 @@ namespace ValmeDor.Calc.ShellTubeParts
                 
                 // Plate is bought either as a rolled cylinder or as flat plate, according to shop
                 // configuration.
-                return ShopConfiguration.CylinderProcurementForm == PartProcurementForm.RolledCylinder ? PartProcurementForm.RolledCylinder : PartProcurementForm.RectangularPlate;
+                return ShopConfiguration.CylinderProcurementForm == RolledPartProcurementForm.Rolled ? PartProcurementForm.RolledCylinder : PartProcurementForm.RectangularPlate;
             }
         }
 

@@ -25,6 +25,12 @@ namespace ValmeDor.Calc.ShellTubeParts
 
         public double? TubesideCorrosionAllowance { get; set; }
         public double? ShellsideCorrosionAllowance { get; set; }
+        /// <summary>
+        /// The dish's outer (convex) face is on the shell side, so its allowance is the shellside
+        /// one; the code-calc radius is the sphere's inside radius.
+        /// </summary>
+        public double? OutsideCorrosionAllowanceForCodeCalcs => ShellsideCorrosionAllowance;
+        public double? InsideRadiusForCodeCalcs => SphereInsideRadius;
         public double? TubesidePressure { get; set; }
         public double? ShellsidePressure { get; set; }
 

@@ -491,7 +491,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         internal override void CalcCost()
         {
             CostCalcPerExch =
-                this.Material.GetPlateCost(this.Lining, Thickness.GetValueOrDefault(), WeightFinishedSingle.GetValueOrDefault(0) * 1.2, false, false) +
+                PlateHelpers.GetPlateCost(this.Material, this.Lining, Thickness.GetValueOrDefault(), WeightFinishedSingle.GetValueOrDefault(0) * 1.2, false, false) +
                 (WeightFinishedPerExch.GetValueOrDefault() * 0.4 * Material.ScaledFactor);
         }
 

@@ -1,3 +1,4 @@
+using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
 using System;
 using System.Collections.Generic;

@@ -134,8 +134,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             }
             else
             {
-                this.CostCalcPerExch = PlateHelpers.GetPlateCost(this.Material, this.Lining, this.Thickness.Value, this.WeightRoughPerExch ?? 0, 
-                    addFreightEstimation: true, includeSurfaceAreaAdder: false);
+                this.CostCalcPerExch = PlateHelpers.GetPlateCost(this.Material, this.Lining, this.Thickness.Value, this.WeightRoughPerExch ?? 0);
             }
 
 

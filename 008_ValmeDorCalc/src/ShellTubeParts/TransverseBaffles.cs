@@ -26,7 +26,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 // Any configured baffle procurement form is bought as finished baffles. The
                 // default value is bought as rectangular plate.
-                return this.ShopConfiguration.BaffleProcurementForms != default(BaffleProcurementForms)
+                return this.ShopConfiguration.BaffleProcurementForms != default(DrilledPartProcurementForm)
                     ? PartProcurementForm.FinishedBaffles
                     : PartProcurementForm.RectangularPlate;
             }

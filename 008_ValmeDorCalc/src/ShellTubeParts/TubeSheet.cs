@@ -62,8 +62,8 @@ namespace ValmeDor.Calc.ShellTubeParts
         /// <summary>
         /// The part bolted or welded to the tubeside face, and to the shellside face.
         /// </summary>
-        public Part TubesidePart { get; set; }
-        public Part ShellsidePart { get; set; }
+        public CodePart TubesidePart { get; set; }
+        public CodePart ShellsidePart { get; set; }
 
         public Lining LiningTubeside { get; set; } = new Lining();
         public Lining LiningShellside { get; set; } = new Lining();
@@ -122,6 +122,12 @@ namespace ValmeDor.Calc.ShellTubeParts
         /// on a multi-pass tubesheet with a gasketed tubeside.
         /// </summary>
         public double? TubesidePassPartitionGrooveDepth => Tubepasses > 1 && IsTubesideBolted ? 0.1875 : 0;
+
+        /// <summary>
+        /// How far the tube ends stand out of the tubesheet face: 1/8 in for welded joints, flush
+        /// for expanded ones.
+        /// </summary>
+        public double TubeProjection => IsTubeWeldedToTubesheet ? 0.125 : 0;
 
         #endregion
 
@@ -357,7 +363,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             return 0.022;
         }
 
-        private double? TurnDiameter(Part part)
+        private double? TurnDiameter(CodePart part)
         {
             if (part is Flange flange)
                 return flange.Gasket?.OutsideDiameterContactFace;

@@ -10,10 +10,8 @@ using System.Data.SqlClient;
 using CydeRex.Dw.Dal;
 using WELVANIX.Data;
 using ServiceStack.Text;
-using WELVANIX.Framework.Extensions;
 using CydeRex.Dw.Dal.DatabaseSpecific;
 using CydeRex.Dw.Dal.HelperClasses;
-using CydeRex.Dw.Biz.Repositories.Poco.MStore;
 
 namespace CydeRex.Biz.Poco
 {

@@ -1,12 +1,7 @@
 using WELVANIX.Framework;
-using WELVANIX.Framework.Poco;
-using WELVANIX.Framework.Repository;
-using WELVANIX.Framework.Service;
 using Dapper;
 using CydeRex.Biz.Poco;
-using CydeRex.Biz.Repository;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Utility;
 using CydeRex.Store.Biz.Repositories;
 using System;
 using System.Data;

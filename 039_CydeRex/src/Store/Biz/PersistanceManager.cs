@@ -1,5 +1,4 @@
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Shared.Dal.CollectionClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Data;
 

@@ -1,21 +1,17 @@
 using System.Data;
 using System.Data.SqlClient;
 using CydeRex.Data.AppDb;
-using CydeRex.Data.AppDb.Linq;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Dal.CollectionClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.RelationClasses;
 using WELVANIX.Data;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 
 using WELVANIX.Framework;
 using log4net;
 using jalleRix.Store.Biz;
-using WELVANIX.Framework.Service;
 
 
 namespace CydeRex.Store.Biz

@@ -19,6 +19,39 @@ namespace WELVANIX.Data
 			return new SqlConnectionStringBuilder(connectString).InitialCatalog;
 		}
 
+		/// <summary>
+		/// Marks the session for the audit triggers, in the 128-byte context_info layout that AppDb
+		/// writes: audit mode (1), user (15), context (25), correlation id (22), row description (65).
+		/// </summary>
+		public static void SetContextInfo(SqlConnection cn, string appContext, string rowDescr)
+		{
+			SetContextInfo(cn, 2, appContext, rowDescr, null);
+		}
+
+		public static void SetContextInfo(SqlConnection cn, byte auditMode, string appContext, string rowDescr, SqlTransaction transaction)
+		{
+			var identity = System.Threading.Thread.CurrentPrincipal?.Identity;
+			string appUser = identity != null ? identity.Name : "";
+			using (var cmd = new SqlCommand("declare @ci binary(128) = cast(@auditMode as binary(1)) + cast(@appUser as binary(15)) + cast(@appContext as binary(25)) + cast(@corrId as binary(22)) + cast(@rowDescr as binary(65))\r\nset context_info @ci", cn, transaction))
+			{
+				cmd.Parameters.Add("@auditMode", SqlDbType.TinyInt).Value = auditMode;
+				cmd.Parameters.Add("@appUser", SqlDbType.VarChar).Value = (appUser ?? "").PadRight(15, ' ');
+				cmd.Parameters.Add("@appContext", SqlDbType.VarChar).Value = (appContext ?? "").PadRight(25, ' ');
+				cmd.Parameters.Add("@corrId", SqlDbType.VarChar).Value = "".PadRight(22, ' ');
+				cmd.Parameters.Add("@rowDescr", SqlDbType.VarChar).Value = (rowDescr ?? "").PadRight(65, ' ');
+				bool opened = cn.State == ConnectionState.Closed;
+				if (opened) cn.Open();
+				try
+				{
+					cmd.ExecuteNonQuery();
+				}
+				finally
+				{
+					if (opened) cn.Close();
+				}
+			}
+		}
+
 		private static SqlCommand CreateCommand(SqlConnection cn, CommandType commandType, string commandText, SqlParameter[] parameters)
 		{
 			var cmd = new SqlCommand(commandText, cn) { CommandType = commandType, CommandTimeout = CommandTimeout };

@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 using CydeRex.Dw.Dal;
 using CydeRex.Dw.Dal.FactoryClasses;
-using CydeRex.Dw.Dal.INeedRefactor;
 using CydeRex.Dw.Dal.RelationClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Linq.Expressions;

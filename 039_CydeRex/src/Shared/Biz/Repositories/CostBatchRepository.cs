@@ -8,9 +8,6 @@ using CydeRex.Shared.Dal.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using WELVANIX.Data;
 using WELVANIX.Framework;
-using CydeRex.Shared.Biz.Models;
-using CydeRex.Shared.Biz.Searches;
-using CydeRex.Dw.Biz.CostBatches;
 
 namespace CydeRex.Shared.Biz.Repositories
 {

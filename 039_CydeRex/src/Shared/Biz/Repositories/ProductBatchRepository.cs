@@ -4,8 +4,6 @@ using CydeRex.Shared.Dal.DatabaseSpecific;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
-using CydeRex.Shared.Dal.InterfaceClasses;
-using CydeRex.Shared.Biz.Entities;
 using System;
 using System.Collections.Generic;
 using System.Data;

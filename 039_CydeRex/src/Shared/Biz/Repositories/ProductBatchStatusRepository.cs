@@ -5,7 +5,6 @@ using CydeRex.Shared.Dal.DatabaseSpecific;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
-using CydeRex.Shared.Dal.InterfaceClasses;
 using System.Data;
 using System.Data.SqlClient;
 

@@ -1,10 +1,7 @@
 using System.Collections;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Utility.SystemConfiguration;
 using System.Data.SqlClient;
 using System.Dynamic;
-using WELVANIX.Framework.Service;
-using WELVANIX.Framework.Session;
 
 namespace jalleRix.Store.Biz
 {

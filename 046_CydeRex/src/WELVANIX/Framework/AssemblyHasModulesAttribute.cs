@@ -1,0 +1,13 @@
+using System;
+
+namespace WELVANIX.Framework
+{
+	/// <summary>
+	/// Marks an assembly whose types the plug-in hosts scan for modules and file importers;
+	/// assemblies without it are passed over.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false)]
+	public class AssemblyHasModulesAttribute : Attribute
+	{
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Chilkat, which no registry serves: TODO.
+namespace Chilkat
+{
+    public class JsonArray
+    {
+    }
+}

@@ -1,0 +1,72 @@
+// Stand-in for Dapper.Contrib, which no registry serves: Get, Insert and Update of one [Table] object,
+// written as T-SQL from its attributes and run through Dapper.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+
+namespace Dapper.Contrib.Extensions
+{
+    public static class SqlMapperExtensions
+    {
+        public static T Get<T>(this IDbConnection connection, dynamic id, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
+        {
+            var type = typeof(T);
+            var sql = "select * from " + TableName(type) + " where " + KeyProperty(type).Name + " = @id";
+            return connection.QueryFirstOrDefault<T>(sql, new { id = (object)id }, transaction, commandTimeout);
+        }
+
+        /// <summary>Inserts the object and returns the key the database gave it.</summary>
+        public static long Insert<T>(this IDbConnection connection, T entityToInsert, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
+        {
+            var type = typeof(T);
+            var key = KeyProperty(type);
+            var columns = WritableProperties(type).Where(p => p != key).Select(p => p.Name).ToList();
+            var sql = "insert into " + TableName(type) + " (" + string.Join(", ", columns) + ") values ("
+                + string.Join(", ", columns.Select(c => "@" + c)) + "); select cast(SCOPE_IDENTITY() as bigint)";
+            var id = connection.ExecuteScalar<long?>(sql, entityToInsert, transaction, commandTimeout) ?? 0;
+            if (key != null && id != 0)
+                key.SetValue(entityToInsert, Convert.ChangeType(id, Nullable.GetUnderlyingType(key.PropertyType) ?? key.PropertyType), null);
+            return id;
+        }
+
+        /// <summary>Updates every column of the row with the object's key; true when a row changed.</summary>
+        public static bool Update<T>(this IDbConnection connection, T entityToUpdate, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
+        {
+            var type = typeof(T);
+            var key = KeyProperty(type);
+            var sets = WritableProperties(type).Where(p => p != key).Select(p => p.Name + " = @" + p.Name);
+            var sql = "update " + TableName(type) + " set " + string.Join(", ", sets) + " where " + key.Name + " = @" + key.Name;
+            return connection.Execute(sql, entityToUpdate, transaction, commandTimeout) > 0;
+        }
+
+        static string TableName(Type type)
+        {
+            var table = type.GetCustomAttributes(typeof(TableAttribute), true).Cast<TableAttribute>().FirstOrDefault();
+            return table != null ? table.Name : type.Name + "s";
+        }
+
+        static PropertyInfo KeyProperty(Type type)
+        {
+            var props = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            var key = props.FirstOrDefault(p => p.GetCustomAttributes(typeof(KeyAttribute), true).Any())
+                ?? props.FirstOrDefault(p => string.Equals(p.Name, "id", StringComparison.OrdinalIgnoreCase));
+            if (key == null)
+                throw new DataException(type.Name + " has no [Key] property");
+            return key;
+        }
+
+        static IEnumerable<PropertyInfo> WritableProperties(Type type)
+        {
+            return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.CanWrite && IsSimple(Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+        }
+
+        static bool IsSimple(Type t)
+        {
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime)
+                || t == typeof(DateTimeOffset) || t == typeof(Guid) || t == typeof(TimeSpan) || t == typeof(byte[]);
+        }
+    }
+}
