@@ -437,7 +437,7 @@ namespace ValmeDor.Calc
             if (this.TC.Config == UHX_FTS_Configs.d)
             {
                 base.IsSigma_s_OK = true;
-                base.IsSigma_s_m_OK = true;
+                IsSigma_s_m_OK = true;
             }
             else
             {

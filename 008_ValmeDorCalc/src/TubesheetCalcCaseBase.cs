@@ -38,7 +38,6 @@ namespace ValmeDor.Calc
         public bool IsSigmaOK { get; protected set; }
         public bool IsSigma_s_OK { get; protected set; }
         public bool IsSigma_c_OK { get; protected set; }
-        public bool IsSigma_s_m_OK { get; protected set; }
         public bool IsTau_OK { get; protected set; }
         public double? Xa { get; protected set; }
         public double? Za { get; protected set; }

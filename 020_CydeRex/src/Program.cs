@@ -20,10 +20,11 @@ namespace CydeRex {
   /// its publish.
   /// </summary>
   class SendLogs {
-    private const string RABBITMQ_HOST = "logs.example";
+    // Host and password are taken from App.config (RabbitMqHost, RabbitMqPassword) where it sets them.
+    private static readonly string RABBITMQ_HOST = System.Configuration.ConfigurationManager.AppSettings["RabbitMqHost"] ?? "logs.example";
     private const int RABBITMQ_PORT = 5672;
     private const string RABBITMQ_USER = "logsender";
-    private const string RABBITMQ_PASSWORD = "<RABBITMQ_PASSWORD>";
+    private static readonly string RABBITMQ_PASSWORD = System.Configuration.ConfigurationManager.AppSettings["RabbitMqPassword"] ?? "<RABBITMQ_PASSWORD>";
     private const string RABBITMQ_VHOST = "store-logs";
 
     static void Main(string[] args) {

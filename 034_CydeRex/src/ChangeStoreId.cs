@@ -7,7 +7,6 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Text;
 using WELVANIX.Common;
-using WELVANIX.Common.IO;
 using WELVANIX.Framework;
 using Dapper;
 using CydeRex.Data.AppDb;

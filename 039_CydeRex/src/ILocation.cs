@@ -2,6 +2,7 @@ using System.Data.SqlClient;
 using System.Security;
 using System.Xml.Serialization;
 using CydeRex.Lib;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace CydeRex
 {

@@ -80,10 +80,17 @@ namespace ValmeDor.Calc.ShellTubeParts
 
         public double? ThicknessHold { get; set; }
 
+        private double? _thicknessUHX;
+
         /// <summary>
-        /// Thickness required by the ASME Part UHX calculation.
+        /// Thickness required by the ASME Part UHX calculation. UHX takes the tubesheets of one
+        /// bundle as equally thick, so a rear or double tubesheet reads the front one's.
         /// </summary>
-        public double? ThicknessUHX { get; set; }
+        public double? ThicknessUHX
+        {
+            get => FrontTubeSheet != null && FrontTubeSheet != this ? FrontTubeSheet.ThicknessUHX : _thicknessUHX;
+            set => _thicknessUHX = value;
+        }
 
         public double? ThicknessTema { get; private set; }
 
@@ -345,8 +352,12 @@ namespace ValmeDor.Calc.ShellTubeParts
             CostCalcPerExch = PlateHelpers.GetPlateCost(Material, LiningTubeside, PurchasedDisk.Thickness ?? Thickness.Value, WeightRoughPerExch ?? 0);
         }
 
-        internal void CalcAll()
+        /// <summary>
+        /// Sizes the tubesheet before the weight and cost steps of Part.CalcAll.
+        /// </summary>
+        internal new void CalcAll()
         {
+            SetUserDefinedProperties();
             CalcDimensions();
             CalcWeight();
             CalcCost();

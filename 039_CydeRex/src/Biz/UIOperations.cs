@@ -6,6 +6,8 @@ using CydeRex.Biz.Item;
 
 
 namespace CydeRex.Biz {
+    using CydeRex.Store.Biz.WebServices.Schema;
+    using CydeRex.Store.Biz.WebServices.Schema.Tables;
 	/// <summary>
 	/// UI helpers that call the item service and then show the outcome in message boxes and an
 	/// optional label.

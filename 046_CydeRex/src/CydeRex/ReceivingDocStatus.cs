@@ -8,6 +8,8 @@ namespace CydeRex
         Open = 1,
         Closed = 2,
         Reconciled = 3,
-        AtHq = 4
+        AtHq = 4,
+        // Exported to accounts payable; like Reconciled, such a document can no longer be deleted.
+        ExportedToAp = 5
     }
 }

@@ -7,7 +7,7 @@ using DevExpress.ExpressApp.Updating;
 
 namespace QuabeRa.Core
 {
-    public sealed class CoreModule : ModuleBase {
+    public sealed class CoreModule : DevExpress.ExpressApp.ModuleBase {
         private IContainer components;
         public CoreModule() {
             InitializeComponent();

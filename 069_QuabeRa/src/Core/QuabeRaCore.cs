@@ -6,7 +6,7 @@ using DevExpress.Persistent.BaseImpl;
 using QuabeRa.Builder.Core.BusinessObjects;
 
 namespace QuabeRa.Core {
-    public sealed class QuabeRaCore : ModuleBase {
+    public sealed class QuabeRaCore : DevExpress.ExpressApp.ModuleBase {
         private System.ComponentModel.IContainer components;
 
         public QuabeRaCore() {

@@ -2,9 +2,7 @@ using CliSharp;
 using WELVANIX.Framework;
 using Serilog;
 using CydeRex;
-using CydeRex.Data.Dwh;
 using System.Data.SqlClient;
-using static CydeRex.Data.Dwh.DwhSchema;
 
 namespace SgCli.Commands.System
 {

@@ -10,7 +10,6 @@ using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Builder.Core.Factory;
 using QuabeRa.SetupBuilder;
 
-using QuabeRa.Builder.Core.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.ExpressApp;
 

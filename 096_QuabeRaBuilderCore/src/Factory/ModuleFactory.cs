@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.Base;
-using QuabeRa.Builder.Core.Enums;
+using QuabeRa.Core.Enums;
 
 namespace QuabeRa.Builder.Core.Factory{
     public class ModuleFactory{
@@ -14,15 +14,15 @@ namespace QuabeRa.Builder.Core.Factory{
         /// folder and creates an instance of the first ModuleBase descendant found there. Returns
         /// null when the assembly holds no such type.
         /// </summary>
-        public static ModuleBase LoadModule( ModuleFactory.Modules moduleType ){
+        public static DevExpress.ExpressApp.ModuleBase LoadModule( ModuleFactory.Modules moduleType ){
             
             System.Reflection.FieldInfo fi =	moduleType.GetType().GetField(moduleType.ToString());
             ModuleAttribute[] attributes =(ModuleAttribute[])fi.GetCustomAttributes(typeof(ModuleAttribute),false);			
                         
             System.Reflection.Assembly assd = DevExpress.Persistent.Base.ReflectionHelper.GetAssembly(attributes[0].AssemblyName, Application.StartupPath + attributes[0].AssemblyName + ".dll");
-            IList<Type> scheduleModules = ReflectionHelper.FindTypeDescendants(assd, typeof(ModuleBase), false);
+            IList<Type> scheduleModules = ReflectionHelper.FindTypeDescendants(assd, typeof(DevExpress.ExpressApp.ModuleBase), false);
 			if(scheduleModules.Count>0)
-				return (ModuleBase)ReflectionHelper.CreateObject(scheduleModules[0]);
+				return (DevExpress.ExpressApp.ModuleBase)ReflectionHelper.CreateObject(scheduleModules[0]);
             return null;
         }
         

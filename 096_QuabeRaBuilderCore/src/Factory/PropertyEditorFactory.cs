@@ -4,9 +4,11 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Persistent.Base;
-using QuabeRa.Builder.Core.Enums;
+using QuabeRa.Core.Enums;
 using QuabeRa.Builder.Core.Builder;
 using QuabeRa.Builder.Core.PropertyEditor;
+using QuabeRa.Core.Attributes;
+using QuabeRa.Core.Builder;
 
 namespace QuabeRa.Builder.Core.Factory{
     public class PropertyEditorFactory{
@@ -41,7 +43,7 @@ namespace QuabeRa.Builder.Core.Factory{
 			// Returns null for a value not defined in Editors.
 			foreach(Editors enumValue in Enum.GetValues(typeof(Editors))){
 				if( enumValue == editor){
-					QuabeRa.Builder.Core.PropertyEditor.PropertyTypeAttribute attribute = GetPropertyTypeAttribute( enumValue );
+					PropertyTypeAttribute attribute = GetPropertyTypeAttribute( enumValue );
 					return attribute.EditorType;
 				}
 			}
@@ -106,10 +108,10 @@ namespace QuabeRa.Builder.Core.Factory{
 		/// </summary>
 		/// <param name="editor"></param>
 		/// <returns>PropertyTypeAttribute</returns>
-		private static QuabeRa.Builder.Core.PropertyEditor.PropertyTypeAttribute GetPropertyTypeAttribute( Enum editor ){
+		private static PropertyTypeAttribute GetPropertyTypeAttribute( Enum editor ){
             try{
                 System.Reflection.FieldInfo fi =	editor.GetType().GetField(editor.ToString());
-                QuabeRa.Builder.Core.PropertyEditor.PropertyTypeAttribute[] attributes =(QuabeRa.Builder.Core.PropertyEditor.PropertyTypeAttribute[])fi.GetCustomAttributes(typeof(QuabeRa.Builder.Core.PropertyEditor.PropertyTypeAttribute), false);
+                PropertyTypeAttribute[] attributes =(PropertyTypeAttribute[])fi.GetCustomAttributes(typeof(PropertyTypeAttribute), false);
                 if( attributes.Length > 0 )
                     return attributes[0];
             }catch(NullReferenceException){

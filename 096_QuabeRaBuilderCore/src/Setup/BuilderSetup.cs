@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using QuabeRa.Builder.Core.Enums;
+using QuabeRa.Core.Enums;
 using QuabeRa.SetupBuilder;
 using QuabeRa.SetupBuilder.Components;
 using DevExpress.XtraEditors;

@@ -7,7 +7,7 @@ namespace QuabeRa.Builder.Core.ValueConverter {
     /// Stores a Font as text such as "Tahoma, 8.25pt, style=Regular" and parses it back with
     /// FontConverter.
     /// </summary>
-    public class FontValueConverter : ValueConverter {
+    public class FontValueConverter : DevExpress.Xpo.Metadata.ValueConverter {
         public override object ConvertFromStorageType(object value) {
             if((value != null) || (value is string) ) {
 			

@@ -1,4 +1,5 @@
 namespace CydeRex.Biz.Admin {
+    using CydeRex.Store.Biz.WebServices.Schema;
     using System;
     using System.Web.Services;
     using System.Diagnostics;

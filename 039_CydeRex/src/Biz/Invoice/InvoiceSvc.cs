@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 namespace CydeRex.Biz.Invoice {
+    using CydeRex.Store.Biz.WebServices.Schema;
     using System;
     using System.Web.Services;
     using System.Diagnostics;

@@ -6,6 +6,8 @@ using System.ComponentModel;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 namespace CydeRex.Biz.Item {
+    using CydeRex.Store.Biz.WebServices.Schema;
+    using CydeRex.Store.Biz.WebServices.Schema.Tables;
 	using CydeRex.Biz.Aspects;
 	
 	/// <summary>

@@ -1,4 +1,5 @@
 namespace CydeRex.Biz.Location {
+    using CydeRex.Store.Biz.WebServices.Schema;
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;

@@ -9,6 +9,7 @@ using CydeRex.Biz.Aspects;
 
 namespace CydeRex.Biz.Order 
 {
+    using CydeRex.Store.Biz.WebServices.Schema;
 	/// <summary>
 	/// This aspect is multicast to every method of this class, including the Begin/End pairs and
 	/// GetWebRequest, so any method added here is wrapped by it too. Each service call should

@@ -2,6 +2,7 @@ using WELVANIX.Framework;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Dw.Dal.DatabaseSpecific;
 using WELVANIX.Data;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Dw.Biz
 {

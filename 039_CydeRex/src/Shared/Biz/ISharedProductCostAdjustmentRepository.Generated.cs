@@ -14,6 +14,8 @@ namespace CydeRex.Shared.Biz
     /// </summary>
     public partial interface ISharedProductCostAdjustmentRepository
     {
+        ConnectionType ConnectionType { get; set; }
+
         DataTable GetByAdjType(string costAdjType);
 
         ProductCostAdjustmentEntity GetByRowId(int rowId);

@@ -61,9 +61,13 @@ namespace CydeRex.Shared.Biz
 
         ServiceResult CreateCostAdjustments(List<string> upcCodes, DateTime startDate, DateTime endDate, decimal amount, decimal inflationFactor, int groupCode, string costAdjType, int batchId, IProgressReporter prog);
 
+        EntityCollection<ProductCostAdjustmentEntity> GetCostAdjustmentEntitiesByUpc(string upc);
+
         DataTable GetCostAdjustmentsByUpc(string upc);
 
         EntityCollection<ProductCostAdjustmentEntity> GetCostAdjustmentsByUpcStartDate(string upc, DateTime startDate);
+
+        DataTable GetAllCoupons(short storeId);
 
         DataTable GetCouponsByRange(short storeId, string beginUpc, string endUpc);
 
@@ -83,13 +87,25 @@ namespace CydeRex.Shared.Biz
 
         UnitOfMeasureEntity GetUom(string uomCode);
 
+        ProductStatusEntity GetProductStatusEntity(string productStatus);
+
         ProductStatusEntity GetProductStatusEntityByDescription(string productStatusDescription);
+
+        ProductTypeEntity GetProductTypeEntity(string productType);
+
+        ServiceResult CloneItem(string fromUpc, string toUpc, string source);
+
+        void LinkSupplierToItem(string upc, string supplierId, short storeId, string source);
 
         void LinkSupplierToItem(string upc, string newSupplierId, short storeId, string oldSupplierId, string source);
 
         ServiceResult UnlinkSupplierFromItem(string upc, string supplierId, short storeId, string source);
 
         ServiceResult SetPrimarySupplier(string upc, string supplierId, short storeId, string source);
+
+        LocationItemEntity GetLocation(string upc);
+
+        DataTable GetProductTypes();
 
         List<string> GetNewItemsByDateRange(DateTime startDate, DateTime endDate, bool includeReviewedItems);
 

@@ -9,6 +9,7 @@ using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.DatabaseSpecific;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz
 {

@@ -4,6 +4,7 @@ using System.Linq;
 
 using WELVANIX.Common;
 using WELVANIX.Data;
+using CydeRex.Shared.Dal;
 using WELVANIX.Framework;
 using CydeRex.Shared.Biz.Repositories;
 using System.Data;

@@ -97,8 +97,8 @@ namespace CydeRex.Shared.Biz
         public bool CanDelete(int receiveId, int docStatus)
         {
             // Documents exported to AP or reconciled cannot be deleted; every other status can.
-            if (docStatus == (int)ReceivingDocStatusHelper.Status.ExportedToAp) return false;
-            if (docStatus == (int)ReceivingDocStatusHelper.Status.Reconciled) return false;
+            if (docStatus == (int)ReceivingDocStatus.ExportedToAp) return false;
+            if (docStatus == (int)ReceivingDocStatus.Reconciled) return false;
             return true;
         }
 

@@ -6,6 +6,7 @@ using System.Threading;
 using WELVANIX.Framework;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal.DatabaseSpecific;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz
 {
@@ -57,7 +58,7 @@ namespace CydeRex.Shared.Biz
         /// <summary>
         /// Commits the unit of work after setting the audit context info on the connection.
         /// </summary>
-        public ServiceResult SaveUnitOfWork(UnitOfWork2 uow, string auditSource, string extraInfo)
+        public ServiceResult SaveUnitOfWork(UnitOfWork2 uow, string auditSource, string extraInfo = null)
         {
             ServiceResult result = new ServiceResult();
             using (DataAccessAdapter dap = Utils.NewAdapter(ConnectionType))

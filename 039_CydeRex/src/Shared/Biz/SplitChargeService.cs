@@ -8,6 +8,7 @@ using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Biz.Repositories;
 using WELVANIX.Framework;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz
 {

@@ -5,6 +5,7 @@ using WELVANIX.Framework;
 using Dapper;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal.DatabaseSpecific;
+using SD.LLBLGen.Pro.DQE.SqlServer;
 using CydeRex.Data.AppDb;
 using CydeRex.Shared.Dal.EntityClasses;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using WELVANIX.Framework;
+using CydeRex.Shared.Biz;
 using Dapper;
 using CydeRex.Biz.Poco;
 using CydeRex.Shared.Dal;

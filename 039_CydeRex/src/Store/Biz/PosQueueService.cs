@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Net.Sockets;
 using System.Net;
+using ServiceStack;
 using ServiceStack.Text;
 using WELVANIX.Framework;
 using WELVANIX.Common;
@@ -239,7 +240,7 @@ namespace CydeRex.Store.Biz
                 uow.AddForSave(pqh);
                 // Inserts run before updates, so the new header exists before its items reference
                 // it.
-                UnitOfWorkBlockType[] blockTypes = new UnitOfWorkBlockType[2] { UnitOfWorkBlockType.Insert, UnitOfWorkBlockType.Update };
+                UnitOfWorkBlockType[] blockTypes = new UnitOfWorkBlockType[2] { UnitOfWorkBlockType.Inserts, UnitOfWorkBlockType.Updates };
                 uow.CommitOrder = new List<UnitOfWorkBlockType>(blockTypes);
                 
                 // An exception thrown by the commit goes to the catch below, so the ESL job and
@@ -345,7 +346,7 @@ namespace CydeRex.Store.Biz
             UnitOfWork2 uow = new UnitOfWork2();
             uow.AddForSave(h);
             uow.AddCollectionForSave(h.PosQueueItem);
-            UnitOfWorkBlockType[] blockTypes = new UnitOfWorkBlockType[2] { UnitOfWorkBlockType.Insert, UnitOfWorkBlockType.Update };
+            UnitOfWorkBlockType[] blockTypes = new UnitOfWorkBlockType[2] { UnitOfWorkBlockType.Inserts, UnitOfWorkBlockType.Updates };
             uow.CommitOrder = new List<UnitOfWorkBlockType>(blockTypes);
 
             // The result is ignored; a commit failure comes out as an exception, so Successful =
@@ -402,7 +403,7 @@ namespace CydeRex.Store.Biz
 
             uow.AddCollectionForSave(h.PosQueueItem);
 
-            UnitOfWorkBlockType[] blockTypes = new UnitOfWorkBlockType[2] { UnitOfWorkBlockType.Insert, UnitOfWorkBlockType.Update };
+            UnitOfWorkBlockType[] blockTypes = new UnitOfWorkBlockType[2] { UnitOfWorkBlockType.Inserts, UnitOfWorkBlockType.Updates };
             uow.CommitOrder = new List<UnitOfWorkBlockType>(blockTypes);
 
             this.SaveUnitOfWork(uow);

@@ -3,6 +3,7 @@ using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using WELVANIX.Framework;
+using CydeRex.Shared.Biz;
 
 namespace CydeRex.Store.Biz
 {

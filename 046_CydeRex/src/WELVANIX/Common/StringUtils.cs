@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace WELVANIX.Common
 {
 	/// <summary>
@@ -10,9 +12,34 @@ namespace WELVANIX.Common
 		/// Pads a UPC with leading zeros to thirteen digits, as the item tables store it; null gives
 		/// thirteen zeros, and a longer code is returned trimmed but otherwise unchanged.
 		/// </summary>
-		public static string ExpandUpc(string upc)
+		public static string ExpandUpc(this string upc)
 		{
 			return (upc ?? string.Empty).Trim().PadLeft(13, '0');
+		}
+
+		/// <summary>
+		/// A UPC as messages and screens show it: expanded to thirteen digits and cut as
+		/// 00-12345-67890-5 (number system, maker, item, check digit). A code that is not all
+		/// digits, or longer than thirteen, is returned trimmed but otherwise unchanged.
+		/// </summary>
+		public static string FormatUpc(this string upc)
+		{
+			string s = (upc ?? string.Empty).Trim();
+			if (s.Length == 0 || s.Length > 13 || !s.All(char.IsDigit))
+				return s;
+			s = s.PadLeft(13, '0');
+			return s.Substring(0, 2) + "-" + s.Substring(2, 5) + "-" + s.Substring(7, 5) + "-" + s.Substring(12, 1);
+		}
+
+		/// <summary>
+		/// A SKU as it is shown and written on invoices: trimmed and without the leading zeros that
+		/// the item tables pad it with; all zeros give "0", and null or blanks an empty string.
+		/// </summary>
+		public static string FormatSku(string sku)
+		{
+			string s = (sku ?? string.Empty).Trim();
+			string trimmed = s.TrimStart('0');
+			return trimmed.Length == 0 && s.Length > 0 ? "0" : trimmed;
 		}
 
 		/// <summary>

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
 
 namespace WELVANIX.Data
 {
@@ -80,6 +83,22 @@ namespace WELVANIX.Data
 				// this.
 				return _connectionProfile.DefaultConnection;
 			}
+		}
+
+		/// <summary>
+		/// The connection profiles by name, as ReadProfiles last read them.
+		/// </summary>
+		public static SortedDictionary<string, ConnectionProfile> Profiles { get; private set; } = new SortedDictionary<string, ConnectionProfile>();
+
+		/// <summary>
+		/// Reads the machine's connection profiles from profiles.json in
+		/// %ProgramData%\&lt;client&gt;\&lt;app&gt;, the folder of the machine settings: a JSON object
+		/// with one ConnectionProfile per name. A missing or unreadable file throws.
+		/// </summary>
+		public static void ReadProfiles(string client, string app)
+		{
+			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), client, app, "profiles.json");
+			Profiles = JsonConvert.DeserializeObject<SortedDictionary<string, ConnectionProfile>>(File.ReadAllText(path));
 		}
 	}
 }

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 
-using Factories = QuabeRa.Utils.TypeRepository;
+using Factories = QuabeRa.Utils.Repository.TypeRepository;
 using BrireraConfig = QuabeRa.Core.Brirera.Configuration.BrireraConfiguration;
 
 namespace QuabeRa.Core.Brirera

@@ -7,7 +7,6 @@ using XPClassInfo = DevExpress.Xpo.Metadata.XPClassInfo;
 using XPMemberInfo = DevExpress.Xpo.Metadata.XPMemberInfo;
 using DevExpress.Data.Filtering;
 using QuabeRa.Builder.Core.BusinessObjects;
-using QuabeRa.Builder.Core.BusinessObjects.BNO;
 using DevExpress.ExpressApp;
 
 namespace QuabeRa.Core.Builder {

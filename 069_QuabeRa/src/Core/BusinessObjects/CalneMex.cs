@@ -41,6 +41,9 @@ namespace QuabeRa.Core.BusinessObjects
         public string ObjectId => Oid.ToString();
 
         [Browsable(false)]
+        public string Id => ObjectId;
+
+        [Browsable(false)]
         [NonPersistent]
         public bool ObjectChanged { get; set; }
 
@@ -103,6 +106,11 @@ namespace QuabeRa.Core.BusinessObjects
             if (commit && Session is UnitOfWork unitOfWork)
                 unitOfWork.CommitChanges();
             ObjectChanged = false;
+        }
+
+        public void SaveChanges()
+        {
+            SaveChanges(true);
         }
 
         public void CancelChanges()

@@ -7,7 +7,7 @@ using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.BusinessObjects
 {
-    public class DataProjectObject : CalneMex, IProjectModel
+    public class DataProjectObject : CalneMex, IProjectModel, ISupportRelationships
     {
         public DataProjectObject() { }
         public DataProjectObject(Session session)

@@ -7,7 +7,6 @@ using DevExpress.Persistent.Validation;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
 using DevExpress.ExpressApp.DC;
-using QuabeRa.Core.SearchQueries;
 
 namespace QuabeRa.Core.BusinessObjects
 {

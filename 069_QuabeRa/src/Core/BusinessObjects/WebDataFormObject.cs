@@ -13,7 +13,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(true)]
     [Custom("Caption", "WebApi Form")]    
-    public class WebDataFormObject : CalneMex, IFormType, IWebDataForm
+    public class WebDataFormObject : CalneMex, IFormType, IWebDataForm, IStaticContent, IDatabaseObject
     {
         public WebDataFormObject(Session session)
             : base(session)
@@ -105,7 +105,7 @@ namespace QuabeRa.Core.BusinessObjects
         /// <summary>
         /// Exposes the project through the IForm interface using the typed association below.
         /// </summary>
-        IProjectModel IForm.Project => Project;
+        IProjectModel IWebDataForm.Project => Project;
 
         private WebDataProjectObject project;
         [Association("WebDataProject-Forms")]
@@ -116,7 +116,7 @@ namespace QuabeRa.Core.BusinessObjects
         }
 
         ISyncList<IPropertyEditor> properties;
-        ISyncList<IPropertyEditor> IForm.Properties => properties ??= new XpoList<IPropertyEditor>(Properties);
+        IList<IPropertyEditor> IForm.Properties => properties ??= new XpoList<IPropertyEditor>(Properties);
 
         /// <summary>
         /// Aggregated: properties are owned by the form and deleted with it.

@@ -11,7 +11,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(true)]
     [Custom("Caption", "Web Database")]
-    public class WebDataProjectObject : CalneMex, IWebDataProject
+    public class WebDataProjectObject : CalneMex, IWebDataProject, ISupportRelationships
     {
         public WebDataProjectObject(Session session)
             : base(session)

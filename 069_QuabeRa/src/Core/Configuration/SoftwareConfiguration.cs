@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using QuabeRa.Data.Core;
 using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.Configuration

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using QuabeRa.Data.Core;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils;
 

@@ -10,14 +10,12 @@ using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.Security;
-using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.ExpressApp.Validation;
 using DevExpress.ExpressApp.Win;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.Utils;
 using System.Windows.Forms;
-using DevExpress.ExpressApp.Win.Templates;
 using QuabeRa.Builder.Core.BusinessObjects;
 
 namespace QuabeRa.Core.Controller

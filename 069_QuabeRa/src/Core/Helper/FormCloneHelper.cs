@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using System;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;

@@ -2,7 +2,6 @@ using System;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Extensions;
-using QuabeRa.Core.Interfaces.Designer;
 
 namespace QuabeRa.Core.Helper
 {

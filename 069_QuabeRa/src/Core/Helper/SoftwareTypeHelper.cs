@@ -1,5 +1,4 @@
 using DevExpress.Xpo.DB;
-using DevExpress.Xpo.Logger;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Helpers;
 using System;

@@ -1,4 +1,3 @@
-using DevExpress.ExpressApp.Win.Utils;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using QuabeRa.Core.Automations;
 using QuabeRa.Core.Enums;
 
 namespace QuabeRa.Core.Interfaces

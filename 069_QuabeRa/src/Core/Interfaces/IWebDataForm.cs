@@ -10,5 +10,6 @@ namespace QuabeRa.Core.Interfaces
         bool AllowDelete { get; set; }
         string TableName { get; set; }
         string DatabaseName { get; set; }
+        IProjectModel Project { get; }
     }
 }

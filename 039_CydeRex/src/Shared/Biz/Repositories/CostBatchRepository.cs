@@ -8,6 +8,7 @@ using CydeRex.Shared.Dal.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using WELVANIX.Data;
 using WELVANIX.Framework;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz.Repositories
 {

@@ -9,6 +9,7 @@ namespace CydeRex.Shared.Biz.Repositories
 		using CydeRex.Shared.Dal.DatabaseSpecific;
 		using CydeRex.Shared.Dal.EntityClasses;
 	using SD.LLBLGen.Pro.ORMSupportClasses;
+	using CydeRex.Store.Biz;
 	
 	#endregion
 

@@ -12,6 +12,7 @@ namespace CydeRex.Shared.Biz.Repositories
 
 		using SD.LLBLGen.Pro.ORMSupportClasses;
 		using WELVANIX.Data;
+	using CydeRex.Store.Biz;
 
 		#endregion
 

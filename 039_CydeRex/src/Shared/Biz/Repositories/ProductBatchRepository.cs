@@ -240,7 +240,7 @@ WHERE
 			// The output value is read only after the connection is disposed. This still works
 			// because output parameters are populated once ExecuteNonQuery returns.
 			newBatchId = (int)param[3].Value;
-			if (Settings.Licensing.StoreType == StoreTypeEnum.Chain)
+			if (Settings.Licensing.StoreType == StoreType.ChainStore)
 			{
 				using (DataAccessAdapter adapter = Utils.NewAdapter(ConnectionType))
 				{

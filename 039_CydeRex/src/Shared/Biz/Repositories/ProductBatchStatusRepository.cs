@@ -28,7 +28,7 @@ namespace CydeRex.Shared.Biz.Repositories
         public ConnectionType ConnectionType { get; set; }
         public ProductBatchStatusRepository()
         {
-            this.ConnectionType = ConnectionTypeEnum.SGDesktop;
+            this.ConnectionType = ConnectionType.Shared;
         }
         public ProductBatchStatusRepository(ConnectionType connectionType)
         {

@@ -11,6 +11,7 @@ using System.Data.SqlClient;
 using System.Data;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using Dapper;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz.Repositories
 {

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 using WELVANIX.Common;
 using WELVANIX.Data;
+using CydeRex.Shared.Dal;
 using WELVANIX.Framework;
 using Dapper;
 
@@ -13,6 +14,7 @@ using CydeRex.Shared.Dal.DatabaseSpecific;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz.Repositories
 {

@@ -40,7 +40,7 @@ namespace CydeRex.Shared.Biz.Repositories
 	  {
 	    // Always queries the HQ connection, ignoring the ConnectionType property set on this
 	    // repository.
-	    using (var conn = Utils.NewConnection(ConnectionTypes.HQ))
+	    using (var conn = Utils.NewConnection(ConnectionType.Hq))
 	    {
 	      var parameters = new SqlParameter[]
 	      { 

@@ -11,6 +11,7 @@ using CydeRex.Shared.Dal.DatabaseSpecific;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
+using CydeRex.Store.Biz;
 
 namespace CydeRex.Shared.Biz.Repositories
 {
@@ -33,7 +34,7 @@ namespace CydeRex.Shared.Biz.Repositories
         DataTable GetStoresWhereVendorIsPrimary(string upc, string supplierId);
     }
 
-    public class SupplierProductRepository : ISharedSupplierProductRepository
+    public class SupplierProductRepository : CydeRex.Shared.Biz.ISharedSupplierProductRepository
     {
         public SupplierProductRepository(ConnectionType connectionType)
         {

@@ -8,7 +8,6 @@ using DevExpress.ExpressApp;
 using DevExpress.Xpo;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Helpers;
 using DevExpress.Utils;
 
 using DevExpress.Persistent.Base;
@@ -32,7 +31,7 @@ namespace QuabeRa.Builder.Core.BusinessObjects
         private bool _LocalDatabase;
         private int _TrialPeriod;
 
-        private QuabeRa.Core.Builder.SoftwareSingleton.SoftwareNameType _SoftwareVersion;
+        private QuabeRa.Builder.Core.Builder.SoftwareSingleton.SoftwareNameType _SoftwareVersion;
 
         /// <summary>
         /// Only this assembly or subclasses can create it directly; XPO supplies the session.
@@ -127,12 +126,12 @@ namespace QuabeRa.Builder.Core.BusinessObjects
             }
         }
 
-        public QuabeRa.Core.Builder.SoftwareSingleton.SoftwareNameType SoftwareVersion
+        public QuabeRa.Builder.Core.Builder.SoftwareSingleton.SoftwareNameType SoftwareVersion
         {
             get { return _SoftwareVersion; }
             set
             {
-                SetPropertyValue<QuabeRa.Core.Builder.SoftwareSingleton.SoftwareNameType>("SoftwareVersion", ref _SoftwareVersion, value); ;
+                SetPropertyValue<QuabeRa.Builder.Core.Builder.SoftwareSingleton.SoftwareNameType>("SoftwareVersion", ref _SoftwareVersion, value); ;
             }
         }
 

@@ -13,7 +13,7 @@ namespace Dapper.Contrib.Extensions
         public static T Get<T>(this IDbConnection connection, dynamic id, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
         {
             var type = typeof(T);
-            var sql = "select * from " + TableName(type) + " where " + KeyProperty(type).Name + " = @id";
+            var sql = "select * from " + TableName(type) + " where " + KeyProperties(type).Single().Name + " = @id";
             return connection.QueryFirstOrDefault<T>(sql, new { id = (object)id }, transaction, commandTimeout);
         }
 
@@ -21,23 +21,25 @@ namespace Dapper.Contrib.Extensions
         public static long Insert<T>(this IDbConnection connection, T entityToInsert, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
         {
             var type = typeof(T);
-            var key = KeyProperty(type);
-            var columns = WritableProperties(type).Where(p => p != key).Select(p => p.Name).ToList();
+            var keys = KeyProperties(type);
+            var columns = WritableProperties(type).Where(p => !keys.Contains(p)).Select(p => p.Name).ToList();
             var sql = "insert into " + TableName(type) + " (" + string.Join(", ", columns) + ") values ("
                 + string.Join(", ", columns.Select(c => "@" + c)) + "); select cast(SCOPE_IDENTITY() as bigint)";
             var id = connection.ExecuteScalar<long?>(sql, entityToInsert, transaction, commandTimeout) ?? 0;
-            if (key != null && id != 0)
+            var key = keys.First();
+            if (keys.Count == 1 && id != 0 && key.PropertyType != typeof(string))
                 key.SetValue(entityToInsert, Convert.ChangeType(id, Nullable.GetUnderlyingType(key.PropertyType) ?? key.PropertyType), null);
             return id;
         }
 
-        /// <summary>Updates every column of the row with the object's key; true when a row changed.</summary>
+        /// <summary>Updates every column of the row with the object's keys; true when a row changed.</summary>
         public static bool Update<T>(this IDbConnection connection, T entityToUpdate, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
         {
             var type = typeof(T);
-            var key = KeyProperty(type);
-            var sets = WritableProperties(type).Where(p => p != key).Select(p => p.Name + " = @" + p.Name);
-            var sql = "update " + TableName(type) + " set " + string.Join(", ", sets) + " where " + key.Name + " = @" + key.Name;
+            var keys = KeyProperties(type);
+            var sets = WritableProperties(type).Where(p => !keys.Contains(p)).Select(p => p.Name + " = @" + p.Name);
+            var sql = "update " + TableName(type) + " set " + string.Join(", ", sets) + " where "
+                + string.Join(" and ", keys.Select(k => k.Name + " = @" + k.Name));
             return connection.Execute(sql, entityToUpdate, transaction, commandTimeout) > 0;
         }
 
@@ -47,14 +49,15 @@ namespace Dapper.Contrib.Extensions
             return table != null ? table.Name : type.Name + "s";
         }
 
-        static PropertyInfo KeyProperty(Type type)
+        static List<PropertyInfo> KeyProperties(Type type)
         {
             var props = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            var key = props.FirstOrDefault(p => p.GetCustomAttributes(typeof(KeyAttribute), true).Any())
-                ?? props.FirstOrDefault(p => string.Equals(p.Name, "id", StringComparison.OrdinalIgnoreCase));
-            if (key == null)
+            var keys = props.Where(p => p.GetCustomAttributes(typeof(KeyAttribute), true).Any()).ToList();
+            if (keys.Count == 0)
+                keys = props.Where(p => string.Equals(p.Name, "id", StringComparison.OrdinalIgnoreCase)).ToList();
+            if (keys.Count == 0)
                 throw new DataException(type.Name + " has no [Key] property");
-            return key;
+            return keys;
         }
 
         static IEnumerable<PropertyInfo> WritableProperties(Type type)

@@ -4,9 +4,14 @@ using System;
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
     [Serializable]
-    public abstract class CollectionCore<T>
+    public abstract class CollectionCore<T> : IDisposable
     {
         /// <summary>A read-only collection (an m:n collection of an entity) refuses adds and removes.</summary>
         public bool IsReadOnly { get; set; }
+
+        /// <summary>Callers put collections in using blocks; the collection holds no connection or handle to release.</summary>
+        public void Dispose()
+        {
+        }
     }
 }
