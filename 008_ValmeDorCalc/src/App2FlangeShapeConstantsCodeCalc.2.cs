@@ -88,7 +88,7 @@ namespace ValmeDor.Calc
         {
             // HubLengthCalc is set only for the three flange types tested here; any other type
             // keeps whatever value it already had.
-            if (CodeCalc.Flange.FlangeType == FlangeType.RingSlipOn2023)
+            if (CodeCalc.Flange.FlangeType == FlangeType.WeldNeck)
             {
                 CodeCalc.Flange.HubLengthCalc = OptimizerMath.Max(1.5 * CodeCalc.Flange.g0Cor, OptimizerMath.Max(3 * (CodeCalc.Flange.g1Cor - CodeCalc.Flange.g0Cor), 1.25));
             }

@@ -986,7 +986,7 @@ namespace ValmeDor.Calc
                 g0New_Mating_Part = nozzleNeck is ShellTubeParts.Cylinder || nozzleNeck is SwagedNozzle ? Neck.Thickness ?? .375 : ((ForgedNozzle)nozzleNeck).ThicknessAtFlange ?? .375,
                 Facing = FlangeFacing.RaisedFace,
                 Gasket = { RibLengthFactor = 0 },
-                FlangeTypeDefault = NozzleType == NozzleType.SlipOn ? FlangeType.SO : FlangeType.WeldNeck,
+                FlangeTypeDefault = NozzleType == NozzleType.SlipOn ? FlangeType.RingIntegral : FlangeType.WeldNeck,
                 PartCountPerExch = QuantityPerExch,
 
             };

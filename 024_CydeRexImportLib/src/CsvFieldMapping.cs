@@ -1,8 +1,6 @@
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.DatabaseSpecific;
-using CydeRex.Biz.Utility;
 using CydeRex.Shared.Dal.EntityClasses;
-using WELVANIX.Common.BusinessRuleInterface;
 
 namespace CydeRex.ImportLib {
 	/// <summary>

@@ -5,7 +5,6 @@ using System.IO;
 using WELVANIX.Common;
 using CydeRex.Shared.Dal;
 using CydeRex.Biz;
-using CydeRex.Core;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 
 namespace CydeRex.ImportLib {

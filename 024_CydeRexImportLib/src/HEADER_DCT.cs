@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CydeRex.DB.EntityClasses;
-using CydeRex.DB.CollectionClasses;
-using CydeRex.BI.Core;
 
 namespace CydeRex.ImportLib
 {

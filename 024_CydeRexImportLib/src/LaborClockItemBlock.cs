@@ -1,4 +1,3 @@
-using CydeRex.ImportDataObjects;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,14 +5,8 @@ using System.Linq;
 using System.Security.Permissions;
 using System.Text;
 using Dapper;
-using CydeRex.Biz.GeneralInfoUpdate;
-using CydeRex.Core.Constants.Database;
-using CydeRex.Core.Validation;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.DalDBSpecific;
-using CydeRex.Shared.DalDBSpecific.EntityClasses;
-using CydeRex.Shared.SubSonicDalDB.Core;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace CydeRex.ImportLib

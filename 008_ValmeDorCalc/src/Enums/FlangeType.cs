@@ -15,10 +15,6 @@ namespace ValmeDor.Calc.Enums
 
         [Description("Ring - Loose")]
         RingLoose,
-        [Description("Slip On")]
-        SO,
-        [Description("Ring Slip On")]
-        RingSlipOn2023,
         [Description("Electroslag Butt Weld")]
         ElectroSlagButt
     }

@@ -75,5 +75,17 @@ namespace CydeRex.Store.Biz
         {
             return _adapter.FetchEntity(entity);
         }
+
+        /// <summary>
+        /// Puts the entity's audit source and row description in the connection's context info,
+        /// where the audit triggers read them, before a save or direct update on this adapter.
+        /// </summary>
+        public void SetContextInfoFromEntity(IEntity2 entity)
+        {
+            CommonEntityBase audited = entity as CommonEntityBase;
+            if (audited == null)
+                return;
+            new CydeRex.Shared.Biz.SharedBizService().SetContextInfo((CydeRex.Shared.Dal.DatabaseSpecific.DataAccessAdapter)_adapter, audited.AuditSource, audited.AuditRowDescr);
+        }
     }
 }

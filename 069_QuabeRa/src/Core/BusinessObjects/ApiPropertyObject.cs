@@ -44,6 +44,10 @@ namespace QuabeRa.Core.BusinessObjects
             set => base.SetPropertyValue<bool>("IsKey", ref this.isKey, value);
         }
 
+        public string ToolTipTitle { get; set; }
+
+        public string ToolTip { get; set; }
+
         public bool IsRequired
         {
             get => this.isRequired;

@@ -124,6 +124,10 @@ namespace QuabeRa.Core.BusinessObjects
             set { SetPropertyValue(nameof(IsKey), ref _IsKey, value); }
         }
 
+        public string ToolTipTitle { get; set; }
+
+        public string ToolTip { get; set; }
+
         private PropertyEditorType _PropertyEditor;
         public PropertyEditorType PropertyEditor
         {

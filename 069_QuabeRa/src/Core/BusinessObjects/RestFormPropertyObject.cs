@@ -61,6 +61,10 @@ namespace QuabeRa.Core.BusinessObjects
                 SetPropertyValue("IsKey", ref isKey, value);
             }
         }
+
+        public string ToolTipTitle { get; set; }
+
+        public string ToolTip { get; set; }
         public bool IsRequired
         {
             get

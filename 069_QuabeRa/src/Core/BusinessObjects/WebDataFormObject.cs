@@ -116,7 +116,7 @@ namespace QuabeRa.Core.BusinessObjects
         }
 
         ISyncList<IPropertyEditor> properties;
-        IList<IPropertyEditor> IForm.Properties => properties ??= new XpoList<IPropertyEditor>(Properties);
+        System.Collections.Generic.IList<IPropertyEditor> IForm.Properties => properties ??= new XpoList<IPropertyEditor>(Properties);
 
         /// <summary>
         /// Aggregated: properties are owned by the form and deleted with it.

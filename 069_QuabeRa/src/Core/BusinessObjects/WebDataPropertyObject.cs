@@ -224,7 +224,7 @@ public class WebDataPropertyObject : CalneMex, IWebDataPropertyEditor
     /// Explicit interface view of PropertyItems as ISyncList; the wrapper is built on first access
     /// so the XPO collection is only loaded when asked for.
     /// </summary>
-    ISyncList<IPropertyItem> IPropertyEditor.PropertyItems
+    ISyncList<IPropertyItem> IWebDataPropertyEditor.PropertyItems
     {
         get
         {
@@ -241,7 +241,7 @@ public class WebDataPropertyObject : CalneMex, IWebDataPropertyEditor
     [Association("WebDataProperty-PropertyItems"), Aggregated]
     public XPCollection<WebDataPropertyItemObject> PropertyItems => GetCollection<WebDataPropertyItemObject>(nameof(PropertyItems));
 
-    ISyncList<IPropertyRule> IPropertyEditorRule.Rules
+    System.Collections.Generic.IList<IPropertyRule> IPropertyEditorRule.Rules
     {
         get
         {

@@ -5,7 +5,7 @@ namespace QuabeRa.Core.Interfaces
     /// <summary>
     /// A persisted field of a form, with its editor kind and where it is shown.
     /// </summary>
-    public interface IPropertyEditor : IPropertyEditorType, IDataObject
+    public interface IPropertyEditor : IPropertyEditorType, IDataObject, IPropertyEditorRule
     {
         Guid Oid { get; }
 
@@ -26,5 +26,8 @@ namespace QuabeRa.Core.Interfaces
         Boolean VisibleInList { get; set; }
         Boolean VisibleInListLookup { get; set; }
         Boolean VisibleInDetail { get; set; }
+
+        String ToolTip { get; set; }
+        String ToolTipTitle { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DevExpress.Xpo;
 
 namespace QuabeRa.Core.Interfaces
 {
@@ -9,12 +8,5 @@ namespace QuabeRa.Core.Interfaces
     public interface IPropertyEditorRule : IDataObject
     {
         IList<IPropertyRule> Rules { get; }
-        IPropertyRule GetNewRule();
-        /// <summary>
-        /// Creates the rule within the given XPO session.
-        /// </summary>
-        IPropertyRule GetNewRule(Session session);
-        void AddRule(IPropertyRule rule);
-        void RemoveRule(IPropertyRule rule);
     }
 }

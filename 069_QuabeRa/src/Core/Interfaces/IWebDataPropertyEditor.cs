@@ -1,4 +1,5 @@
 using System;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.Interfaces
 {
@@ -7,6 +8,8 @@ namespace QuabeRa.Core.Interfaces
     /// </summary>
     public interface IWebDataPropertyEditor : IPropertyEditor
     {
+        ISyncList<IPropertyItem> PropertyItems { get; }
+
         //Database info
         bool IsRequired { get; set; }
         bool IsVisible { get; set; }
