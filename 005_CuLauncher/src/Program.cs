@@ -38,7 +38,7 @@ namespace CuLauncher
                     // compile time.
                     PropertyInfo profileProperty = settingsProperties.Where(x => x.Name == "DefaultProfile").FirstOrDefault();
                     if (profileProperty != null)
-                        profileName = profileProperty.GetValue(settings, null).ToString();
+                        profileName = profileProperty.GetValue(settings, null)?.ToString();
                 }
 
                 DataController.ReadProfiles(client, app);

@@ -46,7 +46,17 @@ public enum ImportEventTask
     LaborClockProcess,
     ProcessHeaderDct,
     ParseDataValueTableFromTable,
-    ParseDataValueTableFromView
+    ParseDataValueTableFromView,
+    // Steps of the import screen's progress bars (one event per record or block).
+    Reading_File,
+    Parsing_File,
+    Processing_Item_Records,
+    Adding_Cost_Changes,
+    Writing_Cost_Changes,
+    Adding_Allowances,
+    Writing_Allowances,
+    Adding_Price_Changes,
+    Writing_Price_Changes
 }
 
 public enum TextCaseConversion

@@ -486,10 +486,10 @@ SET CONTEXT_INFO @ci";
                 // and no warning is raised.
                 if (block.DepartmentId == 0)
                 {
-                    short? dept = Cn.Query<short?>(@"SELECT CategoryClassDept FROM CategoryClass WHERE CategoryClassId = @p1", new { p1 = block.SectionId }, buffered: true).FirstOrDefault();
+                    short? sectionDept = Cn.Query<short?>(@"SELECT CategoryClassDept FROM CategoryClass WHERE CategoryClassId = @p1", new { p1 = block.SectionId }, buffered: true).FirstOrDefault();
 
-                    if ((dept ?? 0) > 0)
-                        block.DepartmentId = dept.Value;
+                    if ((sectionDept ?? 0) > 0)
+                        block.DepartmentId = sectionDept.Value;
                 }
             }
 
@@ -842,10 +842,10 @@ SET CONTEXT_INFO @ci";
                 // DepartmentId moves the item.
                 if (block.DepartmentId == 0 && newItem)
                 {
-                    short? dept = Cn.Query<short?>(@"SELECT CategoryClassDept FROM CategoryClass WHERE CategoryClassId = @p1", new { p1 = block.SectionId }, buffered: true).FirstOrDefault();
+                    short? sectionDept = Cn.Query<short?>(@"SELECT CategoryClassDept FROM CategoryClass WHERE CategoryClassId = @p1", new { p1 = block.SectionId }, buffered: true).FirstOrDefault();
 
-                    if ((dept ?? 0) > 0)
-                        block.DepartmentId = dept.Value;
+                    if ((sectionDept ?? 0) > 0)
+                        block.DepartmentId = sectionDept.Value;
                 }
             }
 
@@ -1148,7 +1148,7 @@ SET CONTEXT_INFO @ci";
                 if (!string.IsNullOrEmpty(block.OrderCode))
                     supplierProduct.SupplierSku = StringUtils.ExpandSku(block.OrderCode);
                 else
-                    supplierProduct.SetNewFieldValue(SupplierProductFieldIndex.SupplierSku, null);
+                    supplierProduct.SetNewFieldValue((int)SupplierProductFieldIndex.SupplierSku, null);
                 supplierProduct.IsAuthorizedForReceiving = supplier != null ? supplier.IsAuthorizedForReceiving : false;
                 supplierProduct.IsAuthorizedForOrdering = supplier != null ? supplier.IsAuthorizedForOrdering : false;
                 if (!string.IsNullOrEmpty(block.ShipType))
@@ -1237,7 +1237,7 @@ SET CONTEXT_INFO @ci";
             if (!string.IsNullOrEmpty(block.OrderCode))
                 supplierProduct.SupplierSku = block.OrderCode.PadLeft(13, '0');
             else
-                supplierProduct.SetNewFieldValue(SupplierProductFieldIndex.SupplierSku, null);
+                supplierProduct.SetNewFieldValue((int)SupplierProductFieldIndex.SupplierSku, null);
             if (!string.IsNullOrEmpty(block.ShipType))
                 supplierProduct.ShipType = block.ShipType;
 

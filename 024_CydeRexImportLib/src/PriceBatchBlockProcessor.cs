@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
@@ -204,20 +205,23 @@ namespace CydeRex.ImportLib
         else
           header.EndDate = endDate;
         header.Description = batchDescription;
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
+        // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
         header.IsReadOnly = Options.IsReadOnly;
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
+        // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
         header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedTime, null);
         header.CreateTime = DateTime.Now;
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
-        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
+        // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
+        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
         // A null or empty AssignedStores falls back to the single store from the options.
         if (String.IsNullOrEmpty(Options.AssignedStores))
         {
@@ -307,12 +311,14 @@ namespace CydeRex.ImportLib
           detailEntity.BatchDealPrice = 0.00M;
           detailEntity.BatchMultiPriceGroup = 0;
           detailEntity.Advertised = false;
-          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
-          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
-          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
+          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
+          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
           detailEntity.HasStarted = false;
           detailEntity.HasEnded = false;
-          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
+          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
 
           // remove item if already in batch
           var matches = header.ProductBatchDetail.FindMatches(new PredicateExpression(ProductBatchDetailFields.Upc == detailEntity.Upc));
@@ -453,22 +459,25 @@ namespace CydeRex.ImportLib
           else
             header.EndDate = endDate;
           header.Description = batchDescription;
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
+          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
           header.IsReadOnly = Options.IsReadOnly;
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
+          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
           // A newly built header here gets ReleasedTime set to now, while the add path leaves it
           // NULL.
           header.ReleasedTime = DateTime.Now;
           header.CreateTime = DateTime.Now;
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
-          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
+          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
+          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
           #endregion
         }
 
@@ -558,12 +567,14 @@ namespace CydeRex.ImportLib
             detailEntity.BatchDealPrice = 0.00M;
             detailEntity.BatchMultiPriceGroup = 0;
             detailEntity.Advertised = false;
-            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
-            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
-            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
+            // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
+            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
             detailEntity.HasStarted = false;
             detailEntity.HasEnded = false;
-            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
+            // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
 
             // remove item if already in batch
             var matches = header.ProductBatchDetail.FindMatches(new PredicateExpression(ProductBatchDetailFields.Upc == detailEntity.Upc));
@@ -593,12 +604,14 @@ namespace CydeRex.ImportLib
               detailEntity.BatchDealPrice = 0.00M;
               detailEntity.BatchMultiPriceGroup = 0;
               detailEntity.Advertised = false;
-              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
-              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
-              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
+              // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
+              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
               detailEntity.HasStarted = false;
               detailEntity.HasEnded = false;
-              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
+              // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
 
               // remove item if already in batch
               var matches = header.ProductBatchDetail.FindMatches(new PredicateExpression(ProductBatchDetailFields.Upc == detailEntity.Upc));
@@ -615,7 +628,8 @@ namespace CydeRex.ImportLib
                 detailEntity.BatchPriceMethod = "B";
               detailEntity.BatchDealQty = priceBlock.PriceMult;
               detailEntity.BatchSpecialPrice = priceBlock.PriceAmt;
-              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+              // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
+              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
 
               detailEntity.HasStarted = false;
               detailEntity.HasEnded = false;

@@ -387,7 +387,7 @@ namespace CydeRex.ImportLib
                                         iop.TextCase = TextCaseConversion.Leave;
                                         break;
                                 }
-                                iop.Action = record.ActionType == ActionType.REMOVE ? ActionCode.Remove : ActionCode.AddChange;
+                                iop.Action = record.ActionType == ActionType.REMOVE ? ActionCode.Delete : ActionCode.AddChange;
                                 var item = new ItemBlock(iop);
                                 for (var i = 0; i < this.ImportFormat.ItemMappings.Length; i++) item.FillFromCurrentRecord(this.ImportFormat.ItemMappings[i].FieldName, csv[this.ImportFormat.ItemMappings[i].FieldIndex - 1], this.ImportFormat.ItemMappings[i].Format);
                                 // The feed's status codes are shifted up into the store system's
@@ -423,7 +423,7 @@ namespace CydeRex.ImportLib
                                 var costChange = new CostChangeBlock(new CostChangeOptions()
                                 {
                                     DescriptionPrefix = "FCOST:",
-                                    Action = record.ActionType == ActionType.REMOVE ? ActionCode.Remove : ActionCode.AddChange
+                                    Action = record.ActionType == ActionType.REMOVE ? ActionCode.Delete : ActionCode.AddChange
                                 });
 
                                 for (var i = 0; i < this.ImportFormat.CostChangeMappings.Length; i++) costChange.FillFromCurrentRecord(this.ImportFormat.CostChangeMappings[i].FieldName, csv[this.ImportFormat.CostChangeMappings[i].FieldIndex - 1], this.ImportFormat.CostChangeMappings[i].Format);
@@ -453,7 +453,7 @@ namespace CydeRex.ImportLib
                                     {
                                         DescriptionPrefix = record.RecordType == RecordType.CSTBRK ? "CSTBRK:" : "ALLOW:",
                                         ProcessMode = 1,
-                                        Action = record.ActionType == ActionType.REMOVE ? ActionCode.Remove : ActionCode.AddChange
+                                        Action = record.ActionType == ActionType.REMOVE ? ActionCode.Delete : ActionCode.AddChange
                                     });
                                 for (var i = 0; i < this.ImportFormat.AllowanceMappings.ToArray().Length; i++) allowance.FillFromCurrentRecord(this.ImportFormat.AllowanceMappings[i].FieldName, csv[this.ImportFormat.AllowanceMappings[i].FieldIndex - 1], this.ImportFormat.AllowanceMappings[i].Format);
 
@@ -484,7 +484,7 @@ namespace CydeRex.ImportLib
                                     {
                                         DescriptionPrefix = "FPRICE",
                                         StoreId = Settings.Shared.StoreNumber,
-                                        Action = record.ActionType == ActionType.REMOVE ? ActionCode.Remove : ActionCode.AddChange
+                                        Action = record.ActionType == ActionType.REMOVE ? ActionCode.Delete : ActionCode.AddChange
                                     });
                                 for (var i = 0; i < this.ImportFormat.PriceBatchMappings.ToArray().Length; i++) priceBatch.FillFromCurrentRecord(this.ImportFormat.PriceBatchMappings[i].FieldName, csv[this.ImportFormat.PriceBatchMappings[i].FieldIndex - 1], this.ImportFormat.PriceBatchMappings[i].Format);
 

@@ -216,7 +216,7 @@ namespace CydeRex.Store
 
                 // found EAMCSCF1, grab it, read it, delete it
                 string tempPath = Path.GetTempPath();
-                localPath = Path.Combine(tempPath, "EAMCSCF1");
+                localPath = Path.Combine(tempPath, "eamcscf1"); // the name it is fetched under, which a case-sensitive file system keeps
 
                 if (File.Exists(localPath))
                     File.Delete(localPath);

@@ -7,8 +7,6 @@ using Serilog;
 using Serilog.Events;
 using CydeRex.Common;
 using CydeRex.Core;
-using CydeRex.Core.Data;
-using CydeRex.Core.Data.Interfaces;
 using CydeRex.Pos.IBM.RCO;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;

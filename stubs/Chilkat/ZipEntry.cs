@@ -1,7 +1,17 @@
-// Stand-in for Chilkat, which no registry serves: TODO.
+// Stand-in for Chilkat, which no registry serves: an entry of a zip archive. Every use of Chilkat in this program sits behind
+// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
+// properties keep what is set and the methods report that the library is not there.
 namespace Chilkat
 {
     public class ZipEntry
     {
+        public dynamic ExtractInto(params object[] args)
+        {
+            throw Unavailable.Member("ZipEntry.ExtractInto");
+        }
+
+        public dynamic FileName { get; set; }
+
+        public dynamic IsDirectory { get; set; }
     }
 }

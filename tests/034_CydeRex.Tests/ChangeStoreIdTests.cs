@@ -62,11 +62,16 @@ namespace CydeRex.Tests
         [Fact]
         public void GoodStoreIdsGoOnPastTheMissingServiceControlToTheDatabase()
         {
+            // The store's connection profile, as ConsoleApp sets it up from connections.json.
+            var profile = new WELVANIX.Data.ConnectionProfile("ServerApps") { DefaultConnectionName = "Store" };
+            profile.Connections.Add("Store", new WELVANIX.Data.DataConnection("Store", "Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2"));
+            WELVANIX.Data.DataController.ConnectionProfile = profile;
+
             // Mono has no Windows service control: stopping sgcrond fails, is logged, and the run
             // goes on to the store database, where it stops here.
             var ex = Assert.Throws<TargetInvocationException>(() => DoWork("-oid", "12", "-nid", "14"));
             Assert.Contains(_log.Lines, l => l.StartsWith("there was a problem managing service") && l.Contains("sgcrond"));
-            Assert.IsNotType<NotImplementedException>(ex.InnerException);
+            Assert.IsType<System.Data.SqlClient.SqlException>(ex.InnerException);
             Assert.DoesNotContain(_log.Lines, l => l.StartsWith("changing store # in settings"));
         }
     }

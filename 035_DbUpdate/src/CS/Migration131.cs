@@ -1,8 +1,5 @@
 using MigSharp;
-using CydeRex.Dal.Models;
-using CydeRex.Dal.Misc;
 using Dapper;
-using CydeRex.Logging;
 using Serilog;
 
 namespace DbUpdate.CS

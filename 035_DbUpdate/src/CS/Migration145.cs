@@ -1,6 +1,4 @@
 using MigSharp;
-using MigSharp.Providers.SqlServer;
-using MigSharp.Providers.SqlServer.Compact;
 
 namespace DbUpdate.CS
 {

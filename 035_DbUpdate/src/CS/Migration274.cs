@@ -33,7 +33,7 @@ namespace DbUpdate.CS
             var d0 = new Action<IRuntimeContext>(
             context =>
             {
-			    CydeRex.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, CydeRex.Data.EventLogging.SourceModuleIdentifiers.DbUpdateInstallerSqlModule, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+			    WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
 
                 context.Connection.Execute(               
 @"ALTER     PROCEDURE [dbo].[ProductBatchDetail_SelectByBatchId]

@@ -1,6 +1,5 @@
 using MigSharp;
 using CydeRex.Data;
-using CydeRex.Log;
 using System.Data.SqlClient;
 using Dapper;
 
@@ -38,7 +37,7 @@ namespace DbUpdate.CS
                 var trans = (SqlTransaction)context.Transaction;
                 
                 // Set audit info
-                SqlHelper.SetContextInfo(conn, (byte)AuditMode.DatabaseChanges
+                WELVANIX.Data.SqlHelper.SetContextInfo(conn, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges
                                             , CydeRex.App.Instance.EntryAssemblyNameWithoutVersion
                                             , null
                                             , trans);

@@ -2,37 +2,7 @@ using System;
 using Dapper;
 using MigSharp;
 using CydeRex;
-using CydeRex.ABCAnalysis2;
-using CydeRex.AppServer2;
-using CydeRex.AppServer2.AccessControl;
-using CydeRex.AppServer2.Cardusage;
-using CydeRex.AppServer2.Giftcards;
-using CydeRex.AppServer2.Layaway;
-using CydeRex.AppServer2.Migration;
-using CydeRex.AppServer2.Preferences;
-using CydeRex.AppServer2.Shrink;
-using CydeRex.AppServer2.Terminals;
-using CydeRex.AppServer2.VipMembers;
-using CydeRex.AppServer2.Vouchers;
-using CydeRex.ContentWizard;
-using CydeRex.Core.Update.Binaries;
 using CydeRex.Data;
-using CydeRex.Email;
-using CydeRex.HealthCheck;
-using CydeRex.Office2013;
-using CydeRex.Pos;
-using CydeRex.PosControlCenter.Committed;
-using CydeRex.PosControlCenter.PosDatawedge;
-using CydeRex.Scales;
-using CydeRex.Scales.DibalCas;
-using CydeRex.SimpleSettings;
-using CydeRex.SkyCommerceDatabase;
-using CydeRex.ZKTeco;
-using CydeRex.ZKTeco.Cardusage;
-using CydeRex.ZKTeco.Committed;
-using CydeRex.ZKTeco.Events;
-using CydeRex.ZKTeco.Schedules;
-using CydeRex.ZKTeco.Committed.Facade;
 using System.Data.SqlClient;
 
 namespace DbUpdate.CS
@@ -57,10 +27,10 @@ namespace DbUpdate.CS
 			Action<IRuntimeContext> ExecuteSql = (context) =>
 			{
 				// The audit context is set on the same connection and transaction that the ALTER
-				// statements use, with the source Tran and the entry assembly name. The 'as' casts
+				// statements use, with the database-changes audit mode and the entry assembly name. The 'as' casts
 				// yield null when the runtime context does not hold SqlClient objects, so this
 				// step assumes a SQL Server provider.
-				SqlHelper.SetContextInfo(context.Connection as SqlConnection, ProductAudit.AuditSource.Tran, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as System.Data.SqlClient.SqlTransaction);
+				WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as System.Data.SqlClient.SqlTransaction);
 
 				// ALTER TRIGGER only works if ai_ProductStore already exists, and this statement
 				// fails otherwise. It is sent as a single batch because a trigger definition must

@@ -23,9 +23,9 @@ namespace DbUpdate.CS
 				// null and fail at the next call.
 				var connection = context.Connection as SqlConnection;
 				// The session is tagged before the ALTER runs so that anything reading the context
-				// info during the change sees it as provisioning work by this entry assembly. It
+				// info during the change sees it as database changes by this entry assembly. It
 				// passes the migration's transaction so both run in the same unit of work.
-				CydeRex.Data.SqlHelper.SetContextInfo(connection, SqlHelper.EntityType.Provisioning, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
+				WELVANIX.Data.SqlHelper.SetContextInfo(connection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
 				// ALTER keeps the view's existing permissions, and the statement restates the
 				// whole column list, so any column left out here disappears from item_view.
 				// QtyOnOrder is wrapped in ISNULL like QtyOnHand, so stores with no productstore

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using Dapper;
 using MigSharp;
-using MigSharp.Providers;
 using DbUpdate;
-using CydeRex.Core.Db.Migrations;
 
 /* Compare Pricing: Only show differences */
 namespace DbUpdate.HQ

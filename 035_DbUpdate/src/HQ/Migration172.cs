@@ -1,7 +1,6 @@
 using System.Linq;
 using Dapper;
 using MigSharp;
-using MigSharp.Providers;
 
 namespace DbUpdate.HQ
 {

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using Dapper;
 using MigSharp;
-using MigSharp.Providers;
 using DbUpdate;
-using CydeRex.Core.Db.Migrations;
 
 /* ProductSign: Populate when cloning Product */
 namespace DbUpdate.HQ

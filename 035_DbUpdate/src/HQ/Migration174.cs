@@ -1,8 +1,6 @@
 using Dapper;
 using MigSharp;
-using MigSharp.Providers;
 using DbUpdate;
-using CydeRex.Core.Db.Migrations;
 
 /* Handheld Profile: Rename SMI->Reclaim */
 namespace DbUpdate.HQ

@@ -19,7 +19,7 @@ namespace DbUpdate.HQ
             {
                 // Sets CONTEXT_INFO on this connection and transaction before the ALTER, so any
                 // audit trigger fired during the migration records this assembly as its source.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // Mode 1 parses byte-delimited fields: the user name runs from byte 2 to the first
                 // 0x01 after it, then the source runs to 0x02, then extra info runs to 0x03. All
                 // three markers must be present, or the fields fall back to SYSTEM_USER and

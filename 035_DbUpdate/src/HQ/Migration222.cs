@@ -16,7 +16,7 @@ namespace DbUpdate.HQ
         {
             db.Execute(context =>
             {
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // Matching DELETED to INSERTED on Upc alone would pair each store's new row with
                 // every store's old row for that product. That would write false audit entries on
                 // multi-store updates. Each block writes one ProductAudit row per changed field.

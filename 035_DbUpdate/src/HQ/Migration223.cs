@@ -32,7 +32,7 @@ namespace DbUpdate.HQ
 				var sqltran = context.Transaction as SqlTransaction;
 				// Sets session context info before updating, so audit triggers record this script
 				// as the source.
-				sqlconn.SetContextInfo(SourceType.scriptc, App.Instance.EntryAssemblyNameWithoutVersion, tran:sqltran);
+				WELVANIX.Data.SqlHelper.SetContextInfo(sqlconn, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, App.Instance.EntryAssemblyNameWithoutVersion, transaction: sqltran);
 
 				// Only normal price lines with a positive price, DealQty 0 and PriceMult above 0
 				// at a store not requiring price entry are changed; for example DealQty 0 with

@@ -23,12 +23,12 @@ namespace DbUpdate.HQ
             // change is applied as one step with the rest of the migration.
             db.Execute(context =>
             {
-                // Tags the session with the database-update application type and entry assembly
+                // Tags the session with the database-changes audit mode and entry assembly
                 // name. The migration's own transaction is passed along, so the tag applies to the
                 // same connection that runs the ALTER. The as casts yield null when the context
                 // objects are not SqlClient types.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection,
-                    ApplicationType.DatabaseUpdate, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection,
+                    (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 context.Connection.Execute($@"ALTER procedure [dbo].[ReceiveHeader_SearchForReconciliation]
 	@startDate DATETIME
 	,@endDate DATETIMe

@@ -23,9 +23,9 @@ namespace DbUpdate.HQ
             // info and the ALTER commit or roll back together.
             db.Execute(context =>
             {
-                // Tags the session as a back-office deploy, named after the entry assembly, before
+                // Tags the session with the database-changes audit mode, named after the entry assembly, before
                 // the ALTER runs on the same connection and transaction.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, SqlHelper.CommandType.DeployBackOfficeChanges, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // The last argument is a command timeout of zero, which ADO.NET reads as no limit.
                 // In the procedure text, price_diff compares the regular unit price with the batch
                 // unit price. For example, 2 for 3.00 against 1 for 1.25 gives 1.50 - 1.25 > 0, so

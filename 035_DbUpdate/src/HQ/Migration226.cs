@@ -17,7 +17,7 @@ namespace DbUpdate.HQ
         {
             db.Execute(context =>
             {
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // Only unprocessed details whose batch start date is on or before today are picked
                 // up. A NULL @BatchId applies all such batches. Invalid new values are replaced
                 // with the old ones before the update: a NULL or 0 pack, a NULL or 0.00 cost, or a

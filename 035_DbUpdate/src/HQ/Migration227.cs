@@ -34,7 +34,7 @@ namespace DbUpdate.HQ
                 // triggers are altered. This lets fn_GetContextInfo, which the triggers cross join
                 // on, find the caller's name and source for any audited change made in this
                 // session.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
                 // The insert trigger writes one audit row per listed field for every inserted row,
                 // with OldValue always NULL. For example, inserting 3 items writes 3 × 24 rows.
                 // The FieldName literal, not the column name in the comment above each block, is

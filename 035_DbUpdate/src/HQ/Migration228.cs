@@ -35,7 +35,7 @@ namespace DbUpdate.HQ
                 // "as", so a provider that is not SqlClient passes null for both. Keep this call
                 // first inside the callback and on the same transaction as the statements below,
                 // so it applies to the same session.
-                CydeRex.Data.SqlHelper.SetContextInfo(
+                WELVANIX.Data.SqlHelper.SetContextInfo(
                     context.Connection as System.Data.SqlClient.SqlConnection,
                     2,
                     CydeRex.App.Instance.EntryAssemblyNameWithoutVersion,

@@ -27,7 +27,7 @@ namespace DbUpdate.HQ
                 // view is altered, so the schema change runs under the migration's tag. The
                 // transaction must be passed because SqlClient rejects commands on a connection
                 // with a pending local transaction unless they are enlisted in it.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, SqlContext.MigSharpMigration,
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges,
                     App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
 
                 // The whole view is replaced, so any column dropped from this text disappears from

@@ -19,9 +19,9 @@ namespace DbUpdate.HQ {
 			// call and the Dapper Execute both need.
 			Action<IRuntimeContext> rc = delegate(IRuntimeContext context) {
 				// Context info is set on this same connection and transaction before the ALTER,
-				// with change tracking set to None, so that code which reads context info sees the
-				// change as untracked.
-				CydeRex.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, CydeRex.Data.SqlHelper.ChangeTrack.None, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+				// with the database-changes audit mode, so that code which reads context info sees
+				// the change as made by the update.
+				WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
 				// The final argument 0 is Dapper's commandTimeout. The statement is passed
 				// context.Transaction so that it joins the migration's transaction. The store
 				// table variable has no key here, so repeated StoreIds return repeated rows.

@@ -1,5 +1,4 @@
 using MigSharp;
-using CydeRex.Core.Infrastructure;
 
 namespace DbUpdate.SS
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using MigSharp;
-using CydeRex.Core.Infrastructure;
 
 namespace DbUpdate.SS
 {

@@ -1,7 +1,6 @@
 using MigSharp;
 
 using DbUpdate;
-using DbUpdate.Utility;
 
 namespace DbUpdate.SS
 {

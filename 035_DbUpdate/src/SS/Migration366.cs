@@ -22,7 +22,7 @@ namespace DbUpdate.SS
 			{
 				// The as casts give null when the provider is not SqlClient, so the helper depends
 				// on MigSharp handing over a SqlConnection and a SqlTransaction.
-				CydeRex.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, CydeRex.SettingsRup.ApplicationId.SmartStore, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
+				WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, transaction: context.Transaction as SqlTransaction);
 				const string query = @"update pp set
 	DealQty = PriceMult
 	,PriceMult = 0

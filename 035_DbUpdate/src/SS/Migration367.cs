@@ -19,9 +19,9 @@ namespace DbUpdate.SS
             db.Execute(context =>
             {
                 // Sets the session context on the same connection and transaction before the
-                // ALTER, so this migration's statement runs with the solution code and entry
+                // ALTER, so this migration's statement runs with the database-changes audit mode and entry
                 // assembly name applied.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, APSolution.SolutionCode.SS, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, CydeRex.App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // The date filter turns InvoiceDate into an mm/dd/yyyy string, and SQL Server
                 // converts it back to a datetime before comparing it with the parameters. That
                 // drops the time of day, so the end date covers its whole day. An invoice at 3:45

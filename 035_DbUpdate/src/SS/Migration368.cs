@@ -21,7 +21,7 @@ namespace DbUpdate.SS
 			{
 				// Tags the session with the application context on the migration's own transaction
 				// before the ALTER runs, so the change is attributed to this application.
-				SqlHelper.SetContextInfo(context.Connection as SqlConnection, AppType.ServerManagement, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+				WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
 
 				// The SKU CASE returns NULL when the trimmed SKU is empty, so blank and
 				// whitespace-only codes come back as NULL and non-blank codes come back unchanged.

@@ -111,9 +111,9 @@ IF @@ERROR <> 0
 COMMIT TRANSACTION";
             db.Execute(
                 context => {
-                    // Session context info marks the ALTER with ImplicitRuleOverride and the entry
+                    // Session context info marks the ALTER with the database-changes audit mode and the entry
                     // assembly name, on the migration's own connection and transaction.
-                    SqlHelper.SetContextInfo(context.Connection as SqlConnection, ContextInfo.ImplicitRuleOverride, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                    WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)CydeRex.Data.AppDb.AuditMode.DatabaseChanges, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                     // Passing 0 as the command timeout gives the ALTER an unlimited wait instead
                     // of the default.
                     context.Connection.Execute(sql, null, context.Transaction, new int?(0), null);

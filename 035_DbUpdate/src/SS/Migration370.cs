@@ -27,7 +27,7 @@ namespace DbUpdate.SS
 				// The audit context is set first, on the same connection and transaction, so that
 				// it is in place before the ALTER statements below run. The arguments are passed
 				// through as they stand; only this call gives them meaning.
-				SqlHelper.SetContextInfo(
+				WELVANIX.Data.SqlHelper.SetContextInfo(
 					context.Connection as SqlConnection,
 					2, 
 					App.Instance.EntryAssemblyNameWithoutVersion, 

@@ -36,7 +36,7 @@ namespace DbUpdate.SS
                 // ALTER statements, so anything the migration writes is attributed to this
                 // program. The connection and transaction are cast to their SqlClient types. This
                 // is done first, before either trigger is altered.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, (byte)2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
 
                 context.Connection.Execute(@"ALTER TRIGGER [dbo].[ai_ProductStore]
    ON [dbo].[ProductStore] 

@@ -27,7 +27,7 @@ namespace DbUpdate.SS
                 // Context info is set on the same connection and transaction before the ALTER, so
                 // whatever reads it during this step sees this tool as the source. The casts
                 // assume a SQL Server connection; any other provider yields null here.
-                SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
+                WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // QtyOnOrder is wrapped in ISNULL, like QtyOnHand, so items with no ProductStore
                 // row for the store show 0 rather than NULL. CasesOnHand stays NULL when the pack
                 // size is missing or zero. With 30 on hand and a pack of 12 it gives 2.5.

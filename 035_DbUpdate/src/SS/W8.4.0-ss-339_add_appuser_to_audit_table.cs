@@ -1,4 +1,3 @@
-using DbUpdate.Infrastructure;
 using MigSharp;
 
 namespace DbUpdate.SS

@@ -146,7 +146,9 @@ namespace QuabeRa.Builder.Core.Builder
             [System.ComponentModel.Description("Normal")]
             Normal = 5,
             [System.ComponentModel.Description("CYSALIN Expert")]
-            CYSALINExpert = 6
+            CYSALINExpert = 6,
+            [System.ComponentModel.Description("TSSmart")]
+            TSSmart = 7
         }
         #endregion
     }

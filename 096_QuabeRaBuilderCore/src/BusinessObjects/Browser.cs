@@ -2,7 +2,6 @@ using System;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
-using QuabeRa.Builder.Core.Properties;
 namespace QuabeRa.Builder.Core.BusinessObjects
 {
     [ImageName("TigerBrowser")]

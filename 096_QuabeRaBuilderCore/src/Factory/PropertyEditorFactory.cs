@@ -6,7 +6,6 @@ using DevExpress.Xpo;
 using DevExpress.Persistent.Base;
 using QuabeRa.Core.Enums;
 using QuabeRa.Builder.Core.Builder;
-using QuabeRa.Builder.Core.PropertyEditor;
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Builder;
 

@@ -11,5 +11,14 @@ namespace QuabeRa.Utils.Extensions
         {
             return !string.IsNullOrEmpty(value);
         }
+
+        /// <summary>
+        /// True when the text reads as a decimal number in the current culture.
+        /// </summary>
+        public static bool IsNumeric(this string value)
+        {
+            decimal number;
+            return decimal.TryParse(value, out number);
+        }
     }
 }

@@ -14,6 +14,8 @@ namespace DevExpress.ExpressApp
             currentObject = obj;
         }
 
+        public BoolList AllowEdit { get; } = new BoolList();
+
         public override object CurrentObject
         {
             get { return currentObject; }

@@ -6,6 +6,7 @@ namespace DevExpress.ExpressApp
         Success,
         Info,
         Warning,
-        Error
+        Error,
+        None
     }
 }

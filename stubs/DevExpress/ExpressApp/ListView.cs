@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp
 {
@@ -16,6 +17,8 @@ namespace DevExpress.ExpressApp
         }
 
         public CollectionSourceBase CollectionSource { get; }
+
+        public IModelListView Model { get; } = new ModelListView();
 
         public override object CurrentObject
         {

@@ -4,5 +4,7 @@ namespace DevExpress.ExpressApp
     public class ShowViewParameters
     {
         public View CreatedView { get; set; }
+
+        public TargetWindow TargetWindow { get; set; }
     }
 }

@@ -29,6 +29,11 @@ namespace DevExpress.Xpo
             this.layer = DataLayer as SimpleDataLayer ?? new SimpleDataLayer(DataLayer.Dictionary, null, AutoCreateOption.None);
         }
 
+        public Session(XPDictionary dictionary)
+            : this(new SimpleDataLayer(dictionary, null, AutoCreateOption.DatabaseAndSchema))
+        {
+        }
+
         public IDataLayer DataLayer { get; private set; }
 
         public XPDictionary Dictionary
@@ -102,6 +107,22 @@ namespace DevExpress.Xpo
         public bool IsObjectToSave(object theObject)
         {
             return toSave.Contains(theObject);
+        }
+
+        /// <summary>With includeParent, a nested unit of work would also ask its parent; a session has none.</summary>
+        public bool IsNewObject(object theObject, bool includeParent)
+        {
+            return IsNewObject(theObject);
+        }
+
+        public bool IsObjectToSave(object theObject, bool includeParent)
+        {
+            return IsObjectToSave(theObject);
+        }
+
+        public bool IsObjectToDelete(object theObject, bool includeParent)
+        {
+            return IsObjectToDelete(theObject);
         }
 
         public bool IsObjectToDelete(object theObject)
@@ -300,6 +321,15 @@ namespace DevExpress.Xpo
         {
             return layer.Objects.FirstOrDefault(o => classType.IsInstanceOfType(o) && CriteriaOperator.Compare(GetKeyValue(o), id) == 0);
         }
+
+        /// <summary>The object with the key among those the session already holds, without loading.</summary>
+        public object GetLoadedObjectByKey(XPClassInfo classInfo, object id)
+        {
+            return identityMap.FirstOrDefault(o => classInfo.ClassType.IsInstanceOfType(o) && CriteriaOperator.Compare(GetKeyValue(o), id) == 0)
+                ?? GetObjectByKey(classInfo.ClassType, id);
+        }
+
+        internal readonly List<object> identityMap = new List<object>();
 
         public object GetObjectByKey(XPClassInfo classInfo, object id)
         {

@@ -4,11 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using DevExpress.Data.Filtering;
 using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
 {
-    public class XPBaseObject : IXPObject, INotifyPropertyChanged
+    public class XPBaseObject : PersistentBase, IXPObject, INotifyPropertyChanged
     {
         private readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -93,6 +94,23 @@ namespace DevExpress.Xpo
         {
             object value = GetPropertyValue(propertyName);
             return value == null ? default(T) : (T)value;
+        }
+
+        /// <summary>Delayed members load on first read in XPO; in memory they are plain values.</summary>
+        protected T GetDelayedPropertyValue<T>(string propertyName)
+        {
+            return GetPropertyValue<T>(propertyName);
+        }
+
+        protected bool SetDelayedPropertyValue<T>(string propertyName, T newValue)
+        {
+            return SetPropertyValue(propertyName, newValue);
+        }
+
+        /// <summary>The value of a criteria expression for this object.</summary>
+        public object Evaluate(CriteriaOperator expression)
+        {
+            return expression?.Evaluate(this);
         }
 
         public object GetMemberValue(string propertyName)

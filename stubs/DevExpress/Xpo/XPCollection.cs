@@ -25,6 +25,12 @@ namespace DevExpress.Xpo
             Sorting = new SortingCollection(sortProperties);
         }
 
+        public XPCollection(Session session, XPClassInfo classInfo, bool loadingEnabled)
+            : base(session, classInfo.ClassType, null, null)
+        {
+            LoadingEnabled = loadingEnabled;
+        }
+
         public XPCollection(Session session, XPClassInfo classInfo, CriteriaOperator criteria, params SortProperty[] sortProperties)
             : this(session, classInfo.ClassType, criteria, sortProperties)
         {

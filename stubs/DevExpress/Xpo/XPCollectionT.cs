@@ -8,6 +8,11 @@ namespace DevExpress.Xpo
 {
     public class XPCollection<T> : XPBaseCollection, IList<T>
     {
+        public XPCollection()
+            : this(XpoDefault.Session ?? new Session())
+        {
+        }
+
         public XPCollection(Session session)
             : base(session, typeof(T), null, null)
         {

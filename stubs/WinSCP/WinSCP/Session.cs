@@ -47,15 +47,22 @@ namespace WinSCP
             return files.Where(f => pattern.IsMatch(f.Name)).ToList();
         }
 
+        /// <summary>
+        /// Downloads one remote file. It is written to localPath.filepart first, so a failed transfer leaves no file
+        /// under the final name.
+        /// </summary>
         public void GetFiles(string remotePath, string localPath)
         {
+            string partPath = localPath + ".filepart";
             if (_sftp != null)
             {
-                using (var local = File.Create(localPath))
+                using (var local = File.Create(partPath))
                     _sftp.DownloadFile(remotePath, local);
             }
-            else if (_ftp.DownloadFile(localPath, remotePath) != FtpStatus.Success)
+            else if (_ftp.DownloadFile(partPath, remotePath) != FtpStatus.Success)
                 throw new IOException("Download of " + remotePath + " failed");
+            if (File.Exists(localPath)) File.Delete(localPath);
+            File.Move(partPath, localPath);
         }
 
         public void GetFileToDirectory(string remoteFilePath, string localDirectory)

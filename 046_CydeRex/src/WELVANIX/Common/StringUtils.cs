@@ -43,6 +43,41 @@ namespace WELVANIX.Common
 		}
 
 		/// <summary>
+		/// A supplier SKU as the supplier-product table keys it: trimmed and padded with leading
+		/// zeros to the SKU column's width of thirteen; null gives thirteen zeros.
+		/// </summary>
+		public static string ExpandSku(string sku)
+		{
+			return (sku ?? string.Empty).Trim().PadLeft(13, '0');
+		}
+
+		/// <summary>
+		/// Each word with its first letter upper case and the rest lower case ("CAMPBELL'S TOMATO
+		/// soup" gives "Campbell's Tomato Soup"); null stays null.
+		/// </summary>
+		public static string ConvertToTitleCase(string s)
+		{
+			if (s == null)
+				return null;
+			return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(s.ToLower());
+		}
+
+		/// <summary>
+		/// Like Substring, but a start or length past the end gives what is there (or an empty
+		/// string) instead of an exception; null stays null.
+		/// </summary>
+		public static string SafeSubstring(this string s, int startIndex, int length)
+		{
+			if (s == null)
+				return null;
+			if (startIndex >= s.Length || length <= 0)
+				return string.Empty;
+			if (startIndex < 0)
+				startIndex = 0;
+			return s.Substring(startIndex, System.Math.Min(length, s.Length - startIndex));
+		}
+
+		/// <summary>
 		/// The first length characters, or the whole string when it is shorter; null stays null.
 		/// </summary>
 		public static string Left(string s, int length)

@@ -28,7 +28,7 @@ namespace WELVANIX.Data
 			SetContextInfo(cn, 2, appContext, rowDescr, null);
 		}
 
-		public static void SetContextInfo(SqlConnection cn, byte auditMode, string appContext, string rowDescr, SqlTransaction transaction)
+		public static void SetContextInfo(SqlConnection cn, byte auditMode, string appContext, string rowDescr = null, SqlTransaction transaction = null)
 		{
 			var identity = System.Threading.Thread.CurrentPrincipal?.Identity;
 			string appUser = identity != null ? identity.Name : "";

@@ -20,6 +20,8 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Converters;
 using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
+using System.ComponentModel;
 
 #endregion
 

@@ -48,6 +48,11 @@ namespace QuabeRa.Core.BusinessObjects
 
         public string ToolTip { get; set; }
 
+        /// <summary>
+        /// Properties of an API resource carry no validation rules.
+        /// </summary>
+        System.Collections.Generic.IList<IPropertyRule> IPropertyEditorRule.Rules => new System.Collections.Generic.List<IPropertyRule>();
+
         public bool IsRequired
         {
             get => this.isRequired;
@@ -135,7 +140,7 @@ namespace QuabeRa.Core.BusinessObjects
         /// Explicit implementation exposes the association end as IForm, so interface callers see
         /// the form without depending on ApiFormObjectBase.
         /// </summary>
-        IForm IPropertyEditor.Form => this.Form;
+        IForm IPropertyEditor.Form => (IForm)this.Form;
 
         /// <summary>
         /// The association name must match the one on the form's collection side, or XPO cannot

@@ -249,7 +249,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(false)]
     [DeferredDeletion(false)]
-    public class FormPropertyItemObject : CalneMex, IPropertyEditorItem, IDataObject
+    public class FormPropertyItemObject : CalneMex, IPropertyEditorItem, IDataObject, IPropertyItem
     {
         public FormPropertyItemObject(Session session) : base(session) { }
 

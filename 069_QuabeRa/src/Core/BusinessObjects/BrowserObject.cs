@@ -16,7 +16,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(true)]
     [DeferredDeletion(true)]
-    public class BrowserObject : CalneMex, IStaticBrowserObject
+    public class BrowserObject : CalneMex, IStaticBrowserObject, IStaticBrowser
     {
         private string _URL;
         private FormObject _Form;

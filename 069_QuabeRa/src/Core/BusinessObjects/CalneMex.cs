@@ -20,6 +20,8 @@ namespace QuabeRa.Core.BusinessObjects
 
         public CalneMex(Session session) : base(session) { }
 
+        public CalneMex() : base(null) { }
+
         public event EventHandler OnSavingEvent;
 
         /// <summary>

@@ -3,6 +3,9 @@ using System.ComponentModel;
 using DevExpress.Xpo;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
+using QuabeRa.Core.Helper;
+using QuabeRa.Utils.Repository;
+using QuabeRa.Data.Helper;
 
 namespace QuabeRa.Core.BusinessObjects;
 

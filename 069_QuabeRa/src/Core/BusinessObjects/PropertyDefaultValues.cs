@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using System.Linq;
 
 namespace QuabeRa.Core.BusinessObjects;
 

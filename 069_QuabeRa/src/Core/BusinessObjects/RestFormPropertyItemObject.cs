@@ -16,7 +16,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(false)]
     [DeferredDeletion(false)]
-    public class RestFormPropertyItemObject : CalneMex, IPropertyEditorItem
+    public class RestFormPropertyItemObject : CalneMex, IPropertyEditorItem, IPropertyItem
     {
         string _Caption;
         string _ItemValue;

@@ -119,6 +119,12 @@ namespace QuabeRa.Core.BusinessObjects
             this.Delete();
         }
 
+        string ISnapReportData.Name
+        {
+            get { return DocumentName; }
+            set { DocumentName = value; }
+        }
+
         private string _DocumentName;
         private SnapDatasourceObject _FormSource;
     }

@@ -4,6 +4,8 @@ using System;
 using System.ComponentModel;
 using DevExpress.Xpo;
 using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils.Extensions;
+using QuabeRa.Data.Helper;
 
 namespace QuabeRa.Core.BusinessObjects;
 

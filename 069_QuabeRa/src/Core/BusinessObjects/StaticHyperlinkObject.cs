@@ -16,7 +16,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(true)]
     [DeferredDeletion(false)]
-    public class StaticHyperlinkObject : CalneMex, IStaticHyperlinkObject
+    public class StaticHyperlinkObject : CalneMex, IStaticHyperlinkObject, IStaticHyperlink
     {
         public StaticHyperlinkObject(Session session) : base(session) { }        
         string _HyperlinkCaption;

@@ -19,7 +19,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(true)]
     [DeferredDeletion(false)]
-    public class StaticImageObject : CalneMex, IStaticImageObject
+    public class StaticImageObject : CalneMex, IStaticImageObject, IStaticImage
     {
         public StaticImageObject(Session session) : base(session) { }        
         Image _Image;
@@ -39,6 +39,14 @@ namespace QuabeRa.Core.BusinessObjects
             {
                 SetPropertyValue("Image", ref _Image, value);
             }
+        }
+        /// <summary>
+        /// The image as the stored bytes, for callers that take it through IStaticImage.
+        /// </summary>
+        byte[] IStaticImage.Image
+        {
+            get { return (byte[])new ImageValueConverter().ConvertToStorageType(Image); }
+            set { Image = (Image)new ImageValueConverter().ConvertFromStorageType(value); }
         }
         public string URL
         {

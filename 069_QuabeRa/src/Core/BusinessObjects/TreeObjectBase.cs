@@ -52,6 +52,22 @@ namespace QuabeRa.Core.BusinessObjects
             }
         }
 
+        private string cloneId;
+        /// <summary>
+        /// The key of the object this one was copied from.
+        /// </summary>
+        public string CloneId
+        {
+            get
+            {
+                return cloneId;
+            }
+            set
+            {
+                SetProperty(ref cloneId, value);
+            }
+        }
+
         private TreeObjectBase parent;
         /// <summary>
         /// Both ends of this association share the same name and must stay identical.

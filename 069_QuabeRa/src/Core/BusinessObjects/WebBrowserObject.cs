@@ -16,7 +16,7 @@ namespace QuabeRa.Core.BusinessObjects
     [OptimisticLocking(false)]
     [Browsable(true)]
     [DeferredDeletion(true)]
-    public class WebBrowserObject : CalneMex, IStaticBrowserObject
+    public class WebBrowserObject : CalneMex, IStaticBrowserObject, IStaticBrowser
     {
         public WebBrowserObject(Session session) : base(session) { }        
         string _URL;

@@ -161,8 +161,8 @@ namespace QuabeRa.Core.BusinessObjects
         [Association("WebDataForm-StaticTexts")]
         public XPCollection<StaticTextObject> StaticTexts => GetCollection<StaticTextObject>();
 
-        ISyncList<IStaticText> staticTexts;
-        ISyncList<IStaticText> IStaticContent.StaticText => staticTexts ??= new XpoList<IStaticText>(StaticTexts);
+        ISyncList<IStaticTextObject> staticTexts;
+        ISyncList<IStaticTextObject> IStaticContent.StaticText => staticTexts ??= new XpoList<IStaticTextObject>(StaticTexts);
 
         [Association("WebDataForm-WebBrowsers")]
         public XPCollection<WebBrowserObject> WebBrowser => GetCollection<WebBrowserObject>();

@@ -6,6 +6,7 @@ using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Converters;
+using QuabeRa.Core.Collections;
 
 namespace QuabeRa.Core.BusinessObjects;
 
@@ -15,7 +16,7 @@ namespace QuabeRa.Core.BusinessObjects;
 /// conflict.
 /// </summary>
 [MemberDesignTimeVisibility(false), OptimisticLocking(false), Browsable(true)]
-public class WebDataPropertyObject : CalneMex, IWebDataPropertyEditor
+public class WebDataPropertyObject : CalneMex, IWebDataPropertyEditor, IDatabaseObject
 {
     #region - Variables -
 

@@ -4,6 +4,7 @@ using DevExpress.Xpo;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Core.BusinessObjects;
 
@@ -13,7 +14,7 @@ namespace QuabeRa.Core.BusinessObjects;
 /// </summary>
 [MemberDesignTimeVisibility(false), OptimisticLocking(false), Browsable(false)]
 [CustomAttribute("Caption", "Property Rule")]
-public class WebDataPropertyRuleObject : CalneMex, IPropertyRule
+public class WebDataPropertyRuleObject : CalneMex, IPropertyRule, IDatabaseObject
 {
     #region Variables
 

@@ -3,13 +3,14 @@ using DevExpress.Xpo;
 using System.ComponentModel;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.BusinessObjects
 {
     [MemberDesignTimeVisibility(false)]
     [OptimisticLocking(false)]
     [Browsable(true)]    
-    public class WebDataRelationshipObject : CalneMex, IRelationship
+    public class WebDataRelationshipObject : CalneMex, IRelationship, IDatabaseObject
     {
         public WebDataRelationshipObject(Session session)
             : base(session)

@@ -32,6 +32,12 @@ namespace QuabeRa.Core.Configuration
         public string Profile { get; set; }
 
         [XmlIgnore]
+        public string UserName { get; set; }
+
+        [XmlIgnore]
+        public bool IsViewer { get; set; }
+
+        [XmlIgnore]
         public string StorageDirectoryName { get; set; }
 
         [XmlIgnore]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Core.Configuration
 {

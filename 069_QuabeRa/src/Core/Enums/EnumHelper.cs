@@ -8,7 +8,7 @@ namespace QuabeRa.Core.Enums
     /// </summary>
     public static class EnumHelper
     {
-        public static string Description(Enum value)
+        public static string Description(this Enum value)
         {
             return value.GetDescription();
         }

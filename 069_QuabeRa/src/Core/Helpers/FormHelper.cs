@@ -1,3 +1,4 @@
+using DevExpress.ExpressApp.Win.Utils;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;

@@ -3,6 +3,7 @@ using System.Linq;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Core.Helpers
 {

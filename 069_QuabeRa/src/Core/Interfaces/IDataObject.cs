@@ -1,11 +1,12 @@
 using System;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Core.Interfaces
 {
     /// <summary>
     /// Edit lifecycle for a persisted object: reload, save, cancel and delete.
     /// </summary>
-    public interface IDataObject
+    public interface IDataObject : IDatabaseObject
     {
         String Id { get; }
         Boolean IsNew();

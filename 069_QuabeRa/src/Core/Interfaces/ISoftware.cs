@@ -17,6 +17,7 @@ namespace QuabeRa.Core.Interfaces
         XPCollection<FormObject> Forms { get; }
         XPCollection<WebDatabaseFormObject> DatabaseForms { get; }
         XPCollection<RestFormObject> RestForms { get; }
+        XPCollection<WebDataFormObject> WebApiForms { get; }
         Font SystemFont { get; }
 
         /// <summary>

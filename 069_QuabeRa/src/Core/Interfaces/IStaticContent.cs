@@ -10,7 +10,7 @@ namespace QuabeRa.Core.Interfaces
     {
         ISyncList<IStaticHyperlink> StaticHyperlinks { get; }
 
-        ISyncList<IStaticText> StaticText { get; }
+        ISyncList<IStaticTextObject> StaticText { get; }
 
         ISyncList<IStaticImage> StaticImages { get; }
 

@@ -15,6 +15,7 @@ using QuabeRa.Core.NonPersistent;
 using QuabeRa.Core.Services;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Extensions;
+using IApiObject = QuabeRa.Core.Interfaces.IApiObject;
 
 namespace QuabeRa.Core.Providers
 {

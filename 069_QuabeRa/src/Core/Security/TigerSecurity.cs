@@ -7,6 +7,8 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.Utils;
+using QuabeRa.Builder.Core.Builder;
+using QuabeRa.Builder.Core.Security;
 
 namespace QuabeRa.Core.Security
 {
@@ -19,7 +21,7 @@ namespace QuabeRa.Core.Security
         public static void CheckRoles()
         {
             Session x = new Session(new DevExpress.Xpo.Metadata.ReflectionDictionary());
-            x.Connection = QuabeRa.Core.Factory.Connection.GetVistaDBConnection(SoftwareSingleton.Datalocation);
+            x.Connection = QuabeRa.Builder.Core.Factory.Connection.GetVistaDBConnection(SoftwareSingleton.Datalocation);
             Role admin = x.FindObject<Role>(new BinaryOperator("Name", "Administrators"));
             if (admin == null)
             {

@@ -18,6 +18,7 @@ namespace QuabeRa.Core.Services
     using Data.Events;
     using Data.Helper;
     using Utils;
+    using Utils.Repository;
     using Utils.Events;
 
     /// <summary>

@@ -36,6 +36,7 @@ namespace QuabeRa.Core.Singletons {
 
                 DatabaseForms = new XPCollection<WebDatabaseFormObject>(session);
                 RestForms = new XPCollection<RestFormObject>(session);
+                WebApiForms = new XPCollection<WebDataFormObject>(session);
             }
             catch (Exception ex) {
                 throw ex;
@@ -60,6 +61,8 @@ namespace QuabeRa.Core.Singletons {
         public XPCollection<WebDatabaseFormObject> DatabaseForms { get; private set; }
 
         public XPCollection<RestFormObject> RestForms { get; private set; }
+
+        public XPCollection<WebDataFormObject> WebApiForms { get; private set; }
 
         public XPCollection<FormObject> Forms { get { return Software.Forms; } }
 

@@ -14,6 +14,11 @@ namespace DevExpress.ExpressApp.Actions
             owner?.Actions.Add(this);
         }
 
+        protected ActionBase(Controller owner, string id, DevExpress.Persistent.Base.PredefinedCategory category)
+            : this(owner, id, category.ToString())
+        {
+        }
+
         protected ActionBase(IContainer container)
         {
             container?.Add(this);
@@ -30,6 +35,10 @@ namespace DevExpress.ExpressApp.Actions
         public string ToolTip { get; set; }
 
         public Controller Controller { get; set; }
+
+        public ViewType TargetViewType { get; set; }
+
+        public SelectionDependencyType SelectionDependencyType { get; set; }
 
         public BoolList Active { get; } = new BoolList();
 

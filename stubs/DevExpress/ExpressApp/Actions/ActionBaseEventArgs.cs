@@ -11,5 +11,7 @@ namespace DevExpress.ExpressApp.Actions
         }
 
         public ActionBase Action { get; }
+
+        public ShowViewParameters ShowViewParameters { get; } = new ShowViewParameters();
     }
 }

@@ -11,6 +11,11 @@ namespace DevExpress.ExpressApp.Actions
         {
         }
 
+        public SimpleAction(Controller owner, string id, DevExpress.Persistent.Base.PredefinedCategory category)
+            : base(owner, id, category)
+        {
+        }
+
         public SimpleAction(IContainer container)
             : base(container)
         {

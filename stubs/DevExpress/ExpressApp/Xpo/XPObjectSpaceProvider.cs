@@ -42,6 +42,21 @@ namespace DevExpress.ExpressApp.Xpo
         {
         }
 
+        public XPObjectSpaceProvider(IXpoDataStoreProvider dataStoreProvider, bool threadSafe)
+            : this(dataStoreProvider, null, null)
+        {
+        }
+
+        public XPObjectSpaceProvider(string connectionString, IDbConnection connection, bool threadSafe)
+            : this(connectionString, connection)
+        {
+        }
+
+        public XPObjectSpaceProvider(IXpoDataStoreProvider dataStoreProvider, ITypesInfo typesInfo, XpoTypeInfoSource xpoTypeInfoSource, bool threadSafe)
+            : this(dataStoreProvider, typesInfo, xpoTypeInfoSource)
+        {
+        }
+
         public XPObjectSpaceProvider(IXpoDataStoreProvider dataStoreProvider, bool threadSafe, bool useSeparateDataLayers)
             : this(dataStoreProvider, null, null)
         {

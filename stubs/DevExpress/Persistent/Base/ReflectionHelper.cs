@@ -25,7 +25,7 @@ namespace DevExpress.Persistent.Base
         {
             Type type = FindType(typeName);
             if (type == null)
-                throw new TypeLoadException("The type " + typeName + " is not in a loaded assembly.");
+                throw new TypeWasNotFoundException(typeName);
             return type;
         }
     }

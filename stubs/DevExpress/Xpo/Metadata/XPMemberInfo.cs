@@ -63,6 +63,12 @@ namespace DevExpress.Xpo.Metadata
             get { return HasAttribute(typeof(DelayedAttribute)); }
         }
 
+        /// <summary>A member of a struct type, stored in the columns of its own members.</summary>
+        public bool IsStruct
+        {
+            get { return MemberType.IsValueType && !MemberType.IsPrimitive && !MemberType.IsEnum && SubMembers.Count > 0; }
+        }
+
         public bool IsAggregated
         {
             get { return HasAttribute(typeof(AggregatedAttribute)); }

@@ -58,6 +58,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             set => _fields = value;
         }
 
+        /// <summary>The auditor the entity reports its changes to; the stand-in runs none, callers set it to null to switch auditing off.</summary>
+        public object AuditorToUse { get; set; }
+
         public bool IsNew
         {
             get => _fields == null || _fields.State == EntityState.New;

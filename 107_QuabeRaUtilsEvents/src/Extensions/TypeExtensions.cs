@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace QuabeRa.Utils.Extensions
+{
+    public static class TypeExtensions
+    {
+        /// <summary>
+        /// True when type is parent, derives from it or implements it; an open generic parent
+        /// (typeof(IList&lt;&gt;)) matches any of its constructed forms.
+        /// </summary>
+        public static bool InheritsOrImplements(this Type type, Type parent)
+        {
+            if (type == null || parent == null)
+            {
+                return false;
+            }
+            if (parent.IsAssignableFrom(type))
+            {
+                return true;
+            }
+            if (!parent.IsGenericTypeDefinition)
+            {
+                return false;
+            }
+            for (var current = type; current != null; current = current.BaseType)
+            {
+                if (current.IsGenericType && current.GetGenericTypeDefinition() == parent)
+                {
+                    return true;
+                }
+            }
+            return parent.IsInterface && type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == parent);
+        }
+
+        public static bool InheritsOrImplements<T>(this Type type)
+        {
+            return type.InheritsOrImplements(typeof(T));
+        }
+
+        public static bool HasTypeAttribute<T>(this Type type) where T : Attribute
+        {
+            return type.IsDefined(typeof(T), true);
+        }
+
+        /// <summary>
+        /// The type of that full name in any assembly loaded in the application, or null.
+        /// </summary>
+        public static Type GetType(string fullName)
+        {
+            return Type.GetType(fullName) ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(fullName)).FirstOrDefault(t => t != null);
+        }
+
+        /// <summary>
+        /// The classes of the loaded assemblies that derive from the type.
+        /// </summary>
+        public static IEnumerable<Type> GetAllInheritedClasses(this Type type)
+        {
+            return LoadedTypes().Where(t => t.IsClass && t != type && t.InheritsOrImplements(type));
+        }
+
+        /// <summary>
+        /// The classes of the loaded assemblies that implement the interface.
+        /// </summary>
+        public static IEnumerable<Type> GetAllImplementedInterfaces(this Type type)
+        {
+            return LoadedTypes().Where(t => t.IsClass && !t.IsAbstract && t.InheritsOrImplements(type));
+        }
+
+        private static IEnumerable<Type> LoadedTypes()
+        {
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException ex)
+                {
+                    types = ex.Types.Where(t => t != null).ToArray();
+                }
+                foreach (var type in types)
+                {
+                    yield return type;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The classes the type derives from, nearest first, without object.
+        /// </summary>
+        public static IEnumerable<Type> GetBaseTypes(this Type type)
+        {
+            for (var current = type.BaseType; current != null && current != typeof(object); current = current.BaseType)
+            {
+                yield return current;
+            }
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using ValmeDor.Calc.ShellTubeParts;
+using Xunit;
+
+namespace ValmeDor.Calc.Tests
+{
+    /// <summary>
+    /// Each kind's estimate, run behind the licence check: the totals are positive and add up
+    /// from their parts.
+    /// </summary>
+    public class EstimateTests
+    {
+        private static void AssertAddsUp(HeatExchanger exchanger)
+        {
+            Assert.False(exchanger.Messages.IsCalcCancelled, string.Join(" | ", exchanger.Messages.Warning.Concat(exchanger.Messages.InvalidInput)));
+            Assert.True(exchanger.PurchasePriceTotal > 0);
+            Assert.True(exchanger.Installation.TotalInstallationCost > 0);
+            Assert.True(exchanger.EmptyWeightTotal > 0);
+
+            // Purchase price is shop labour plus material for each exchanger, escalated.
+            double expectedPurchase = (exchanger.LaborPricePerExch.Value + exchanger.MaterialPricePerExch.Value) * exchanger.ExchCount * exchanger.PurchasePriceEscalationFactor;
+            Assert.Equal(expectedPurchase, exchanger.PurchasePriceTotal.Value, 6);
+
+            // Installation is the sum of its summary lines, and each line of its parts, labour and
+            // indirect costs.
+            Assert.Equal(exchanger.Installation.InstallationSummaryItems.Sum(x => x.TotalCost).Value, exchanger.Installation.TotalInstallationCost.Value, 6);
+            foreach (var item in exchanger.Installation.InstallationSummaryItems.Where(x => x.IsEnabled))
+                Assert.Equal((item.MaterialCost ?? 0) + (item.LaborCost ?? 0) + (item.IndirectCost ?? 0), item.TotalCost.Value, 6);
+
+            // Empty weight is the finished weight of the estimated parts.
+            double partsWeight = exchanger.Parts.Where(x => x.IncludeInEstimate).Sum(x => x.WeightFinishedTotalMinusNozzleHoles) ?? 0;
+            Assert.Equal(partsWeight * exchanger.WeightMarkupFactors.Empty, exchanger.EmptyWeightTotal.Value, 6);
+        }
+
+        [Fact]
+        public void ShellTubeEstimateAddsUp()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            BehindLicenceCheck.Run(shellTube);
+            AssertAddsUp(shellTube);
+            Assert.Contains(shellTube.Parts, x => x is TubeSheet && x.WeightFinishedTotal > 0 && x.CostTotal > 0);
+        }
+
+        [Fact]
+        public void AirCoolerEstimateAddsUp()
+        {
+            var airCooler = ReadmeExample.BuildAirCooler();
+            BehindLicenceCheck.Run(airCooler);
+            AssertAddsUp(airCooler);
+        }
+
+        [Fact]
+        public void VesselEstimateAddsUp()
+        {
+            var vessel = ReadmeExample.BuildVessel();
+            BehindLicenceCheck.Run(vessel);
+            AssertAddsUp(vessel);
+        }
+
+        [Fact]
+        public void ThickerShellWeighsMore()
+        {
+            var thin = ReadmeExample.BuildVessel();
+            var thick = ReadmeExample.BuildVessel();
+            thick.Assembly.DesignPressure = 600;
+            BehindLicenceCheck.Run(thin);
+            BehindLicenceCheck.Run(thick);
+
+            var thinShell = thin.Parts.OfType<Cylinder>().First();
+            var thickShell = thick.Parts.OfType<Cylinder>().First();
+            Assert.True(thickShell.Thickness > thinShell.Thickness);
+            Assert.True(thickShell.WeightFinishedTotal > thinShell.WeightFinishedTotal);
+            Assert.True(thick.EmptyWeightTotal > thin.EmptyWeightTotal);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Xunit;
+
+namespace ValmeDor.Calc.Tests
+{
+    public class LicenceCheckTests
+    {
+        /// <summary>
+        /// The HASP stand-in finds no key, so the licence check adds its warning and the totals
+        /// are withheld.
+        /// </summary>
+        [Fact]
+        public void WithoutLicenceTheEstimateIsWithheld()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.RunCalculations();
+
+            Assert.Contains("License for ValmeDor is missing.  Reconnect the HASP device if it has been disconnected..", shellTube.Messages.Warning);
+            Assert.Null(shellTube.TotalCost);
+            Assert.Null(shellTube.PurchasePriceTotal);
+        }
+
+        [Fact]
+        public void MissingTubeCountGivesTheValidatorsMessage()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.Bundle.Tubes.TubesheetHoleCount = null;
+            shellTube.RunCalculations();
+
+            Assert.Contains("Surface area or tube count is required", shellTube.Messages.InvalidInput);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using CydeRex.Core.Settings;
+using WELVANIX.Framework;
+using Xunit;
+
+namespace CydeRex.Tests
+{
+    public class AceGetTlogsTests : IDisposable
+    {
+        static readonly Type Program = Type.GetType("AceGetTlogs.Program, AceGetTlogs", true);
+        // acecontroller-sftp.sh serves this folder as the root of user acectl's SFTP sessions on localhost.
+        const string ControllerRoot = "/srv/acecontroller";
+        static readonly string Adx4 = ControllerRoot + "/opt/vx4690/fuse/c_drive/adx_idt4";
+        readonly string _tlogPath = Path.Combine(Path.GetTempPath(), "021-tlogs-" + Guid.NewGuid().ToString("N"));
+        readonly string[] _remote = { "eamj2403.dba", "eamj2404.dbb", "eamj2402.dba", "eamtrana.dat" };
+
+        public void Dispose()
+        {
+            foreach (var name in _remote) File.Delete(Path.Combine(Adx4, name));
+            Directory.Delete(_tlogPath, true);
+        }
+
+        static void UseSettings(params ApplicationOptions[] groups)
+        {
+            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (var g in groups)
+                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
+        }
+
+        [Fact]
+        public void NewTlogsOfTheAceControllerAreFetchedOverSftpUnderTheStoreNumber()
+        {
+            foreach (var name in _remote) File.WriteAllText(Path.Combine(Adx4, name), "tlog " + name);
+            // eamj2402.dba of store 12 is archived already, as a zip.
+            Directory.CreateDirectory(Path.Combine(_tlogPath, "archive", "2024", "12"));
+            File.WriteAllText(Path.Combine(_tlogPath, "archive", "2024", "12", "eamj2402.12.dba.2024.zip"), "");
+
+            UseSettings(
+                new LicensingSettings { StoreType = StoreType.AceController },
+                new ChainStoreSettings { Cs_TlogPath = _tlogPath },
+                new SharedSettings { StoreNumber = 12 },
+                new StoreSettings { Pos_ToshibaAceController = "localhost", Pos_ToshibaAceUserId = "acectl", Pos_ToshibaAcePassword = "acectl-local" });
+
+            // Main stops at the ServiceStack licence (App.Init in ConsoleApp); the job starts behind it.
+            var result = Program.GetMethod("Execute", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null });
+
+            Assert.Equal(0, result);
+            Assert.Equal(new[] { "eamj2403.12.dba", "eamj2404.12.dbb" }, Directory.GetFiles(_tlogPath).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal("tlog eamj2404.dbb", File.ReadAllText(Path.Combine(_tlogPath, "eamj2404.12.dbb")));
+        }
+    }
+}

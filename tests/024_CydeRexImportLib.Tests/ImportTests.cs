@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using CydeRex.Shared.Dal.DatabaseSpecific;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SmartXLS;
+using Xunit;
+
+namespace CydeRex.ImportLib.Tests
+{
+    public class ImportTests
+    {
+        const string Localhost = "Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2";
+        static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData");
+
+        static ParseInputResult ParseCosts(List<ImportWarningEventArgs> warnings)
+        {
+            var format = new CsvImportFormat();
+            format.CsvOptions = new CsvOptions { HasHeaders = true, FieldCount = 5, DelimiterChar = ',', QuoteChar = '"', EscapeChar = '"', CommentChar = '#' };
+            format.HasCostChangeBlock = true;
+            format.CostChangeOptions = new CostChangeOptions { DescriptionPrefix = "Vendor costs" };
+            format.CostChangeMappings = new[]
+            {
+                new CsvFieldMapping { FieldIndex = 1, FieldName = "Upc" },
+                new CsvFieldMapping { FieldIndex = 2, FieldName = "SupplierId" },
+                new CsvFieldMapping { FieldIndex = 3, FieldName = "CaseCost" },
+                new CsvFieldMapping { FieldIndex = 4, FieldName = "CasePack" },
+                new CsvFieldMapping { FieldIndex = 5, FieldName = "EffDate", Format = "MM/dd/yyyy" },
+            };
+            var importer = new CsvImporter(format, Path.Combine(DataDir, "costs.csv"));
+            importer.ImportWarning += (s, e) => warnings.Add(e);
+            using (var sr = new StreamReader(Path.Combine(DataDir, "costs.csv")))
+                return importer.ParseInput(sr);
+        }
+
+        [Fact]
+        public void CsvCostChangesAreParsedAndTheBadRecordIsReported()
+        {
+            var warnings = new List<ImportWarningEventArgs>();
+            var result = ParseCosts(warnings);
+
+            Assert.Equal(3, result.CostChanges.Count);
+            Assert.Equal(1, result.SkippedLineCount);
+            var first = result.CostChanges[0];
+            Assert.Equal("012345678901", first.Upc);
+            Assert.Equal(12.00m, first.CaseCost);
+            Assert.Equal(12, first.CasePack);
+            Assert.Equal(new DateTime(2024, 3, 4), first.EffDate);
+            Assert.Equal(1210.00m, result.CostChanges[2].CaseCost);
+            Assert.Contains(warnings, w => w.Message == "Invalid Case Cost: 'abc' (Line=3)");
+        }
+
+        [Fact]
+        public void FixedWidthPriceChangesAreCutByPositionAndTheBadRecordIsReported()
+        {
+            var format = new FixedWidthImportFormat();
+            format.Options.LinesToSkip = 1;
+            format.HasPriceBatchBlock = true;
+            format.PriceBatchOptions = new PriceBatchOptions();
+            format.PriceBatchMappings = new[]
+            {
+                new FixedWidthFieldMapping { FieldName = "Upc", Start = 0, Length = 12 },
+                new FixedWidthFieldMapping { FieldName = "PriceMult", Start = 14, Length = 4 },
+                new FixedWidthFieldMapping { FieldName = "PriceAmt", Start = 18, Length = 7 },
+                new FixedWidthFieldMapping { FieldName = "StartDate", Start = 27, Length = 8, Format = "yyyyMMdd" },
+            };
+            var warnings = new List<string>();
+            var importer = new FixedWidthImporter(format, Path.Combine(DataDir, "prices.txt"));
+            importer.ImportWarning += (s, e) => warnings.Add(e.Message);
+            var result = importer.ParseInput();
+
+            Assert.Equal(3, result.PriceBatches.Count);
+            var first = result.PriceBatches[0];
+            Assert.Equal("012345678901", first.Upc);
+            Assert.Equal(2, first.PriceMult);
+            Assert.Equal(5.00m, first.PriceAmt);
+            Assert.Equal(new DateTime(2024, 3, 4), first.StartDate);
+            Assert.Equal(new DateTime(2024, 3, 11), result.PriceBatches[2].StartDate);
+            Assert.Contains(warnings, w => w.StartsWith("Invalid Price '0.00': cannot <= 0.00 Upc='032345678901'"));
+        }
+
+        [Fact]
+        public void ExcelAllowancesAreReadCellByCellAndTheBadRowIsReported()
+        {
+            var format = new ExcelImportFormat();
+            format.ExcelOptions.RowStart = 2;
+            format.ExcelOptions.DefaultSheetIndex = 1;
+            format.HasAllowanceBlock = true;
+            format.AllowanceOptions = new AllowanceOptions { DescriptionPrefix = "Spring deal" };
+            format.AllowanceMappings = new[]
+            {
+                new ExcelFieldMapping { FieldName = "Upc", Column = "A" },
+                new ExcelFieldMapping { FieldName = "Amount", Column = "B" },
+                new ExcelFieldMapping { FieldName = "StartDate", Column = "C", Format = "MM/dd/yyyy" },
+                new ExcelFieldMapping { FieldName = "EndDate", Column = "D", Format = "MM/dd/yyyy" },
+                new ExcelFieldMapping { FieldName = "SupplierId", Column = "E" },
+            };
+            var warnings = new List<string>();
+            var importer = new ExcelImporter(format, Path.Combine(DataDir, "allowances.xlsx"));
+            importer.ImportWarning += (s, e) => warnings.Add(e.Message);
+            var result = importer.ParseInput(new WorkBook());
+
+            Assert.Equal(3, result.Allowances.Count);
+            Assert.Equal("12345678901", result.Allowances[0].Upc);
+            Assert.Equal(1.25m, result.Allowances[0].Amount);
+            Assert.Equal(new DateTime(2024, 3, 31), result.Allowances[0].EndDate);
+            Assert.Equal("200", result.Allowances[2].SupplierId);
+            Assert.Contains(warnings, w => w.Contains("Invalid Amount: 'abc'"));
+        }
+
+        [Fact]
+        public void CostChangesAreBatchedBySupplierAndDateAndStopAtTheSupplierLookup()
+        {
+            var result = ParseCosts(new List<ImportWarningEventArgs>());
+            using (var adapter = new DataAccessAdapter(Localhost, false, CatalogNameUsage.ForceName, "CydeRex"))
+            using (var cn = new SqlConnection(Localhost))
+            {
+                var processor = new CostChangeBlockProcessor(new CostChangeOptions(), adapter, cn, result.CostChanges);
+                // One batch per supplier and effective date: the two supplier 100 rows share one.
+                Assert.Equal(new[] { "100_03/04/2024", "200_03/11/2024" }, processor.BlockAdds.Keys.OrderBy(k => k).ToArray());
+                Assert.Equal(2, processor.BlockAdds["100_03/04/2024"].Count);
+                // Writing starts by checking the supplier on file, which needs SQL Server.
+                Assert.Throws<SqlException>(() => processor.ProcessBlockAdds("100_03/04/2024", processor.BlockAdds["100_03/04/2024"]));
+            }
+        }
+    }
+}
