@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: a CSV table. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class Csv
+    public class Csv : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AutoTrim { get; set; }
 
         public dynamic Crlf { get; set; }
@@ -26,10 +32,6 @@ namespace Chilkat
 
         public dynamic Delimiter { get; set; }
 
-        public dynamic Dispose(params object[] args)
-        {
-            throw Unavailable.Member("Csv.Dispose");
-        }
 
         public dynamic GetCell(params object[] args)
         {

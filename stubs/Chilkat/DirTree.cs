@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: a walk over a directory tree. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class DirTree
+    public class DirTree : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AdvancePosition(params object[] args)
         {
             throw Unavailable.Member("DirTree.AdvancePosition");
@@ -17,10 +23,6 @@ namespace Chilkat
             throw Unavailable.Member("DirTree.BeginIterate");
         }
 
-        public dynamic Dispose(params object[] args)
-        {
-            throw Unavailable.Member("DirTree.Dispose");
-        }
 
         public dynamic DoneIterating { get; set; }
 

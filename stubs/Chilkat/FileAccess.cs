@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: file reading and writing. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class FileAccess
+    public class FileAccess : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AppendAnsi(params object[] args)
         {
             throw Unavailable.Member("FileAccess.AppendAnsi");
@@ -20,10 +26,6 @@ namespace Chilkat
             throw Unavailable.Member("FileAccess.DirCreate");
         }
 
-        public dynamic Dispose(params object[] args)
-        {
-            throw Unavailable.Member("FileAccess.Dispose");
-        }
 
         public dynamic FileClose(params object[] args)
         {

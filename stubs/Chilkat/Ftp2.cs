@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: an FTP client. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class Ftp2
+    public class Ftp2 : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AuthSsl { get; set; }
 
         public dynamic ChangeRemoteDir(params object[] args)
@@ -46,10 +52,6 @@ namespace Chilkat
             throw Unavailable.Member("Ftp2.Disconnect");
         }
 
-        public dynamic Dispose(params object[] args)
-        {
-            throw Unavailable.Member("Ftp2.Dispose");
-        }
 
         public dynamic DownloadTree(params object[] args)
         {

@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: an HTTP client. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class Http
+    public class Http : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic BasicAuth { get; set; }
 
         public dynamic ClearInMemoryCookies(params object[] args)
@@ -36,10 +42,7 @@ namespace Chilkat
 
         public dynamic LastStatus { get; set; }
 
-        public dynamic Login(params object[] args)
-        {
-            throw Unavailable.Member("Http.Login");
-        }
+        public dynamic Login { get; set; }
 
         public dynamic LoginDomain { get; set; }
 

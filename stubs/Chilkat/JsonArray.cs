@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: a JSON array. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class JsonArray
+    public class JsonArray : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AddObjectCopyAt(params object[] args)
         {
             throw Unavailable.Member("JsonArray.AddObjectCopyAt");
@@ -70,10 +76,7 @@ namespace Chilkat
             throw Unavailable.Member("JsonArray.SetStringAt");
         }
 
-        public dynamic Size(params object[] args)
-        {
-            throw Unavailable.Member("JsonArray.Size");
-        }
+        public dynamic Size { get; set; }
 
         public dynamic StringAt(params object[] args)
         {

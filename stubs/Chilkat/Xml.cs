@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: an XML element tree. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class Xml
+    public class Xml : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AddOrUpdateAttribute(params object[] args)
         {
             throw Unavailable.Member("Xml.AddOrUpdateAttribute");
@@ -17,10 +23,6 @@ namespace Chilkat
 
         public dynamic Content { get; set; }
 
-        public dynamic Dispose(params object[] args)
-        {
-            throw Unavailable.Member("Xml.Dispose");
-        }
 
         public dynamic Encoding { get; set; }
 

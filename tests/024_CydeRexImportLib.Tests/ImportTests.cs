@@ -53,32 +53,33 @@ namespace CydeRex.ImportLib.Tests
         }
 
         [Fact]
-        public void FixedWidthPriceChangesAreCutByPositionAndTheBadRecordIsReported()
+        public void FixedWidthAllowancesAreCutByPositionAndTheBadRecordIsReported()
         {
             var format = new FixedWidthImportFormat();
             format.Options.LinesToSkip = 1;
-            format.HasPriceBatchBlock = true;
-            format.PriceBatchOptions = new PriceBatchOptions();
-            format.PriceBatchMappings = new[]
+            format.HasAllowanceBlock = true;
+            format.AllowanceOptions = new AllowanceOptions { DescriptionPrefix = "Spring deal" };
+            format.AllowanceMappings = new[]
             {
                 new FixedWidthFieldMapping { FieldName = "Upc", Start = 0, Length = 12 },
-                new FixedWidthFieldMapping { FieldName = "PriceMult", Start = 14, Length = 4 },
-                new FixedWidthFieldMapping { FieldName = "PriceAmt", Start = 18, Length = 7 },
-                new FixedWidthFieldMapping { FieldName = "StartDate", Start = 27, Length = 8, Format = "yyyyMMdd" },
+                new FixedWidthFieldMapping { FieldName = "SupplierId", Start = 14, Length = 3 },
+                new FixedWidthFieldMapping { FieldName = "Amount", Start = 17, Length = 7 },
+                new FixedWidthFieldMapping { FieldName = "StartDate", Start = 26, Length = 8, Format = "yyyyMMdd" },
+                new FixedWidthFieldMapping { FieldName = "EndDate", Start = 36, Length = 8, Format = "yyyyMMdd" },
             };
             var warnings = new List<string>();
-            var importer = new FixedWidthImporter(format, Path.Combine(DataDir, "prices.txt"));
+            var importer = new FixedWidthImporter(format, Path.Combine(DataDir, "allowances.txt"));
             importer.ImportWarning += (s, e) => warnings.Add(e.Message);
             var result = importer.ParseInput();
 
-            Assert.Equal(3, result.PriceBatches.Count);
-            var first = result.PriceBatches[0];
+            Assert.Equal(3, result.Allowances.Count);
+            var first = result.Allowances[0];
             Assert.Equal("012345678901", first.Upc);
-            Assert.Equal(2, first.PriceMult);
-            Assert.Equal(5.00m, first.PriceAmt);
+            Assert.Equal("100", first.SupplierId);
+            Assert.Equal(1.25m, first.Amount);
             Assert.Equal(new DateTime(2024, 3, 4), first.StartDate);
-            Assert.Equal(new DateTime(2024, 3, 11), result.PriceBatches[2].StartDate);
-            Assert.Contains(warnings, w => w.StartsWith("Invalid Price '0.00': cannot <= 0.00 Upc='032345678901'"));
+            Assert.Equal(new DateTime(2024, 4, 30), result.Allowances[2].EndDate);
+            Assert.Contains(warnings, w => w.StartsWith("Invalid Start Date: '20241304'"));
         }
 
         [Fact]
@@ -122,7 +123,8 @@ namespace CydeRex.ImportLib.Tests
                 Assert.Equal(new[] { "100_03/04/2024", "200_03/11/2024" }, processor.BlockAdds.Keys.OrderBy(k => k).ToArray());
                 Assert.Equal(2, processor.BlockAdds["100_03/04/2024"].Count);
                 // Writing starts by checking the supplier on file, which needs SQL Server.
-                Assert.Throws<SqlException>(() => processor.ProcessBlockAdds("100_03/04/2024", processor.BlockAdds["100_03/04/2024"]));
+                var ex = Assert.Throws<ORMQueryExecutionException>(() => processor.ProcessBlockAdds("100_03/04/2024", processor.BlockAdds["100_03/04/2024"]));
+                Assert.IsType<SqlException>(ex.InnerException);
             }
         }
     }

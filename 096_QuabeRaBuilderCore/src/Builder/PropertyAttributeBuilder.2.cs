@@ -9,6 +9,7 @@ namespace QuabeRa.Builder.Core.Builder
     using QuabeRa.Builder.Core.BusinessObjects;
     using QuabeRa.Builder.Core.Factory;
     using QuabeRa.Builder.Core.ValueConverter;
+    using QuabeRa.Utils.Converters;
 
     /// <summary>
     /// Creates attributes for Properties that need code attributes added

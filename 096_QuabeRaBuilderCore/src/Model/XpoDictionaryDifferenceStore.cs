@@ -32,7 +32,7 @@ namespace QuabeRa.Builder.Core.Model
             this.application = winApplication;
             // One object space is created here and used for every load and save made through this
             // store.
-            this.objectSpace = winApplication.CreateObjectSpace();
+            this.objectSpace = (ObjectSpace)winApplication.CreateObjectSpace();
         }
 
         /// <summary>

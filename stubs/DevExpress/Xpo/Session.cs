@@ -61,6 +61,9 @@ namespace DevExpress.Xpo
 
         public bool InTransaction { get; private set; }
 
+        /// <summary>Objects are not written to tables, so there are no concurrent row changes to check.</summary>
+        public LockingOption LockingOption { get; set; } = LockingOption.Optimistic;
+
         public event EventHandler Disposed;
 
         /// <summary>Objects are kept until commit in a unit of work or an open transaction, else saved at once.</summary>

@@ -165,6 +165,7 @@ namespace DevExpress.Xpo
         void IList.Remove(object value) { BaseRemove(value); }
         public bool Contains(object value) { return Visible.Contains(value); }
         public int IndexOf(object value) { return Visible.IndexOf(value); }
+        public int BaseIndexOf(object value) { return IndexOf(value); }
         void IList.Insert(int index, object value) { BaseAdd(value); }
         void IList.RemoveAt(int index) { BaseRemove(Visible[index]); }
         void IList.Clear() { foreach (object item in Items.ToList()) BaseRemove(item); }

@@ -11,6 +11,7 @@ using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Events;
 using QuabeRa.Core.Interfaces;
+using QuabeRa.Utils.Converters;
 
 namespace QuabeRa.Core.BusinessObjects
 {
@@ -108,6 +109,37 @@ namespace QuabeRa.Core.BusinessObjects
         {
             get { return _Software; }
             set { SetPropertyValue<SoftwareObject>("Software", ref _Software, value); }
+        }
+
+        private DataProjectObject _Project;
+
+        /// <summary>
+        /// The data project that owns the form, the other end of DataProjectObject.Forms.
+        /// </summary>
+        [Association("DataProject-Forms")]
+        public DataProjectObject Project
+        {
+            get { return _Project; }
+            set { SetPropertyValue<DataProjectObject>("Project", ref _Project, value); }
+        }
+
+        private PropertyDefaultCollection _DefaultPropertyValues = new PropertyDefaultCollection();
+
+        /// <summary>
+        /// The default values of the generated class's properties, kept serialized in one column.
+        /// Never null: an empty column loads as an empty collection.
+        /// </summary>
+        [Size(SizeAttribute.Unlimited)]
+        [ValueConverter(typeof(ObjectSerializeConverter<PropertyDefaultCollection>))]
+        public PropertyDefaultCollection DefaultPropertyValues
+        {
+            get
+            {
+                if (_DefaultPropertyValues == null)
+                    _DefaultPropertyValues = new PropertyDefaultCollection();
+                return _DefaultPropertyValues;
+            }
+            set { SetPropertyValue<PropertyDefaultCollection>("DefaultPropertyValues", ref _DefaultPropertyValues, value); }
         }
 
         [Association("Form-Properties"), Aggregated]

@@ -4,6 +4,7 @@ using DevExpress.ExpressApp;
 using DevExpress.Xpo;
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Interfaces;
+using IApiSession = QuabeRa.Data.Interfaces.IApiSession;
 
 namespace QuabeRa.Core.BusinessObjects
 {

@@ -7,6 +7,7 @@ using DevExpress.Persistent.Validation;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
 using DevExpress.ExpressApp.DC;
+using IApiSession = QuabeRa.Data.Interfaces.IApiSession;
 
 namespace QuabeRa.Core.BusinessObjects
 {

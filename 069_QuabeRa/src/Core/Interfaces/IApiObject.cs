@@ -1,3 +1,4 @@
+using IApiSession = QuabeRa.Data.Interfaces.IApiSession;
 namespace QuabeRa.Core.Interfaces
 {
     /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils.Extensions;
+using IApiService = QuabeRa.Data.Interfaces.IApiService;
 
 namespace QuabeRa.Core.NonPersistent
 {

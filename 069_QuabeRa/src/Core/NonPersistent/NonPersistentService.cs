@@ -9,6 +9,7 @@ namespace QuabeRa.Core.NonPersistent
     using Utils;
     using Utils.Events;
     using Utils.Extensions;
+    using IApiSession = QuabeRa.Data.Interfaces.IApiSession;
 
     /// <summary>
     /// Routes loading and saving of API-backed objects in a non-persistent object space to their

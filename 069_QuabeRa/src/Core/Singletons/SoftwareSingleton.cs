@@ -17,7 +17,7 @@ namespace QuabeRa.Core.Singletons {
         public SoftwareSingleton() {
             try {
                 SystemFont = new Font("Segoe UI", 11);
-                Session session = DefaultConnectionManager.Instance.GetSession(false);
+                UnitOfWork session = DefaultConnectionManager.Instance.GetSession(false);
                 Software = session.FindObject<SoftwareObject>(null);
                 if (Software == null) {
                     Software = new SoftwareObject(session);

@@ -6,6 +6,7 @@ using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Attributes;
 using QuabeRa.Utils.Extensions;
+using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Core.Singletons {
     [Singleton]

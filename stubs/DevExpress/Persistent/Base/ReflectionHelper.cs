@@ -1,5 +1,8 @@
-// Stand-in for DevExpress, which no registry serves: finds types by name among the loaded assemblies.
+// Stand-in for DevExpress, which no registry serves: finds types and assemblies by name and creates objects.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace DevExpress.Persistent.Base
 {
@@ -27,6 +30,27 @@ namespace DevExpress.Persistent.Base
             if (type == null)
                 throw new TypeWasNotFoundException(typeName);
             return type;
+        }
+
+        /// <summary>The loaded assembly of the name, else the one at the path.</summary>
+        public static Assembly GetAssembly(string assemblyName, string assemblyPath)
+        {
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (assembly.GetName().Name == assemblyName)
+                    return assembly;
+            }
+            return Assembly.LoadFrom(assemblyPath);
+        }
+
+        public static IList<Type> FindTypeDescendants(Assembly assembly, Type baseType, bool includeBaseType)
+        {
+            return assembly.GetTypes().Where(t => baseType.IsAssignableFrom(t) && (includeBaseType || t != baseType)).ToList();
+        }
+
+        public static object CreateObject(Type type, params object[] args)
+        {
+            return Activator.CreateInstance(type, args);
         }
     }
 }

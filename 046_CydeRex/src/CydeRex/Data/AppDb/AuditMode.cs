@@ -9,7 +9,7 @@ namespace CydeRex.Data.AppDb
         LegacyOn,
         Normal,
         Detailed,
-        // Names that callers in other parts use and that no declared member stands for.
-        DatabaseChanges
+        // The migrations set this mode where others pass 2 (Normal): their changes are audited as normal ones.
+        DatabaseChanges = Normal
     }
 }

@@ -347,6 +347,18 @@ namespace QuabeRa.Builder.Core.BusinessObjects
             set { SetPropertyValue("HelpFilePath", ref _HelpFilePath, value); }
         }
 
+        private string _LicenseFilePath;
+        /// <summary>
+        /// The licence text that the client setup ships as license.txt.
+        /// </summary>
+        [Size(SizeAttribute.Unlimited)]
+        [VisibleInLookupListView(false), VisibleInListView(false)]
+        public string LicenseFilePath
+        {
+            get { return _LicenseFilePath; }
+            set { SetPropertyValue("LicenseFilePath", ref _LicenseFilePath, value); }
+        }
+
         private bool _Reports;
         public bool Reports
         {

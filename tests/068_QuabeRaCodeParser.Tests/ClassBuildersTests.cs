@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+using DevExpress.Persistent.Base;
+using DevExpress.Persistent.Validation;
+using DevExpress.Xpo;
+using QuabeRa.CodeParser.Builder;
+using QuabeRa.CodeParser.Exceptions;
+using QuabeRa.CodeParser.Interfaces;
+using QuabeRa.Core.BusinessObjects;
+using QuabeRa.Core.Enums;
+using QuabeRa.Core.Factory;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Core.Singletons;
+using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils.Repository;
+using Xunit;
+
+namespace QuabeRa.CodeParser.Tests
+{
+    /// <summary>
+    /// The designer's build of business classes: the class builders write C# for the designed
+    /// forms, AssemblyBuilder compiles it with Mono's C# compiler, and ClassAttributeBuilder puts
+    /// the forms' captions, editors and rules on the compiled types.
+    /// </summary>
+    public class ClassBuildersTests
+    {
+        private static readonly string BinDirectory = Path.GetDirectoryName(typeof(ClassBuildersTests).Assembly.Location);
+
+        static ClassBuildersTests()
+        {
+            // As the designer's start-up registers them.
+            TypeRepository.Register<IPropertyEditorFactory>(typeof(PropertyEditorFactory));
+            TypeRepository.Register<ISoftware>(typeof(SoftwareSingleton));
+        }
+
+        /// <summary>
+        /// AssemblyBuilder set up as the designer's DesktopAssemblyBuilder does, with the stand-in
+        /// assemblies of this folder as references.
+        /// </summary>
+        private static Assembly Compile(string assemblyName, params IClassBuilder[] classes)
+        {
+            var builder = new AssemblyBuilder { Namespace = ClassAttributeBuilder.ClientDllName };
+            foreach (var nameSpace in new[] { "DevExpress.ExpressApp", "DevExpress.ExpressApp.Model", "DevExpress.Persistent.Base", "DevExpress.Xpo", "System", "System.Collections.Generic", "System.ComponentModel", "System.Drawing", "QuabeRa.Core.BusinessObjects", "Newtonsoft.Json" })
+            {
+                builder.AddUsingStatement(nameSpace);
+            }
+            foreach (var item in classes)
+            {
+                builder.AddClassBuilder(item);
+            }
+            var references = new List<string> { "System.dll", "System.Drawing.dll", "System.ComponentModel.DataAnnotations.dll" };
+            references.AddRange(new[] { "QuabeRa.Core.dll", "QuabeRa.Data.dll", "QuabeRa.Utils.dll", "DevExpress.dll", "Newtonsoft.Json.dll" }.Select(file => Path.Combine(BinDirectory, file)));
+
+            var directory = Path.Combine(Path.GetTempPath(), "codeparser-" + Guid.NewGuid().ToString("N"));
+            var currentDirectory = Environment.CurrentDirectory;
+            try
+            {
+                return builder.CreateAssembly(references, assemblyName + ".dll", directory);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = currentDirectory;
+            }
+        }
+
+        private static FormObject Form(Session session, string name)
+        {
+            var form = new FormObject(session) { Name = name, Caption = name + "s", FormType = FormObjectType.Grid, NavigationCategory = "Sales" };
+            form.Properties.Add(new FormPropertyObject(session) { PropertyName = "Order Number", PropertyCaption = "Order No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+            form.Properties.Add(new FormPropertyObject(session) { PropertyName = "Amount", PropertyCaption = "Amount", PropertyEditor = PropertyEditorType.CurrencyEditor, VisibleInList = false, VisibleInDetail = true });
+            return form;
+        }
+
+        [Fact]
+        public void ADesignedFormCompilesIntoAPersistentBusinessClass()
+        {
+            var session = new UnitOfWork();
+            var form = Form(session, "Sales Order");
+
+            var assembly = Compile("SalesOrders", new FormClassBuilder(form));
+
+            var type = assembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
+            Assert.True(typeof(CalneMex).IsAssignableFrom(type));
+            Assert.True(typeof(IDataGenClass).IsAssignableFrom(type));
+            Assert.Equal(typeof(string), type.GetProperty("OrderNumber").PropertyType);
+            Assert.Equal(typeof(decimal), type.GetProperty("Amount").PropertyType);
+
+            var order = Activator.CreateInstance(type, session);
+            type.GetProperty("OrderNumber").SetValue(order, "SO-1");
+            type.GetProperty("Amount").SetValue(order, 12.5m);
+            ((XPBaseObject)order).Save();
+            session.CommitChanges();
+            var saved = session.FindObject(type, null);
+            Assert.Equal("SO-1", type.GetProperty("OrderNumber").GetValue(saved));
+            Assert.Equal(12.5m, type.GetProperty("Amount").GetValue(saved));
+        }
+
+        [Fact]
+        public void TheFormsCaptionsEditorsAndRulesGoOnTheCompiledType()
+        {
+            var session = new UnitOfWork();
+            var form = Form(session, "Purchase Order");
+            var number = form.Properties.First(p => p.PropertyName == "Order Number");
+            number.Rules.Add(new FormPropertyRuleObject(session) { RuleName = "Number", Required = true, RuleType = RuleContextType.Save });
+            var assembly = Compile("PurchaseOrders", new FormClassBuilder(form));
+            TypeRepository.GetItem<ISoftware>().ClassAssembly = assembly;
+
+            ClassAttributeBuilder.BuildObject(form, XafTypesInfo.Instance);
+
+            var typeInfo = XafTypesInfo.Instance.FindTypeInfo(assembly.GetType("QuabeRa.BusinessObjects.PurchaseOrder"));
+            Assert.Contains(typeInfo.FindAttributes<ModelDefaultAttribute>(), a => a.PropertyName == "Caption" && a.PropertyValue == "Purchase Orders");
+            Assert.Equal("Sales", typeInfo.FindAttribute<NavigationItemAttribute>().GroupName);
+
+            var member = typeInfo.FindMember("OrderNumber");
+            Assert.Contains(member.FindAttributes<ModelDefaultAttribute>(), a => a.PropertyName == "PropertyEditorType" && a.PropertyValue == "QuabeRa.Modules.Controls.StringPropertyEditorBrirera");
+            Assert.Contains(member.FindAttributes<ModelDefaultAttribute>(), a => a.PropertyName == "Caption" && a.PropertyValue == "Order No.");
+            Assert.NotNull(member.FindAttribute<RuleRequiredFieldAttribute>());
+            Assert.False(typeInfo.FindMember("Amount").FindAttribute<VisibleInListViewAttribute>().Value);
+        }
+
+        [Fact]
+        public void CompilerErrorsComeBackAsAClassBuilderException()
+        {
+            var session = new UnitOfWork();
+            var form = Form(session, "Broken Order");
+            form.Properties.Add(new FormPropertyObject(session) { PropertyName = "Amount %", PropertyEditor = PropertyEditorType.DecimalEditor });
+
+            var error = Assert.Throws<ClassBuilderException>(() => Compile("BrokenOrders", new FormClassBuilder(form)));
+
+            Assert.Contains("Generated assembly failed", error.Message);
+        }
+    }
+}
