@@ -25,7 +25,14 @@ namespace ValmeDor.Calc
     public enum Units
     {
         InFt,
-        Lbs
+        Lbs,
+        UnitConversionArgs,
+        PropertyChangedSettings,
+        Length,
+        UomRepository,
+        Press,
+        Currency,
+        UomController
     }
 
     public enum Quantity

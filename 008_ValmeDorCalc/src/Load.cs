@@ -108,7 +108,15 @@ namespace ValmeDor.Calc
         [System.ComponentModel.Description("Configuration D: Floating Tubesheet Internally Sealed.")]
         D = 9,
         [System.ComponentModel.Description("None")]
-        None = 10
+        None = 10,
+        [System.ComponentModel.Description("SO Floating Tubesheet With Extension Integral ASME Shell and Channel")]
+        SO_Floating_TubesheetWithExtension_IntegralASME_Shell_and_Channel = 11,
+        [System.ComponentModel.Description("SO Floating Tubesheet With Shell slip On Connection Bolted ASME Channel Connection")]
+        SO_FloatingTubesheet_WithShell_slip_On_ConnectionBolted_ASME_Channel_Connection = 12,
+        [System.ComponentModel.Description("SO Floating Tubesheet Packed Shell Connection Gasketed Channel")]
+        SO_FloatingTubesheet_Packed_Shell_Connection_Gasketed_Channel = 13,
+        [System.ComponentModel.Description("SO Floating Tubesheet Packed Lantern Ring")]
+        SO_FloatingTubesheet_Packed_Lantern_Ring = 14
     }
 
     /// <summary>
@@ -133,7 +141,9 @@ namespace ValmeDor.Calc
         e = 4,
 
         [System.ComponentModel.Description("Configuration f: Tubesheet Gasketed with the shell and integral with channel, Not Extended as a Flange.")]
-        f = 5
+        f = 5,
+        [System.ComponentModel.Description("SO Tubesheet With Extension Simply Supported ASME Shell Hx U in Configuration 3")]
+        SO_TubesheetWithExtension_SimplySupportedASME_Shell_HxU_inConfiguration_3 = 6
     }
 
     /// <summary>
@@ -151,7 +161,9 @@ namespace ValmeDor.Calc
         c = 2,
 
         [System.ComponentModel.Description("Configuration d: Tubesheet Gasketed With Shell and Channel.")]
-        d = 3
+        d = 3,
+        [System.ComponentModel.Description("FO Fixed Tubesheet With Shell Connection Unequal Stiffness ASME Channel Connection")]
+        FO_FixedTubesheetWithShell_Connection_Unequal_StiffnessASME_Channel_Connection = 4
     }
 
     /// <summary>
@@ -170,6 +182,8 @@ namespace ValmeDor.Calc
         [System.ComponentModel.Description("Both Standard and Simply Supported")]
         BothStdAndSPS,
         [System.ComponentModel.Description("Fallback")]
-        Fallback
+        Fallback,
+        [System.ComponentModel.Description("Standard Code")]
+        StandardCode
     }
 }

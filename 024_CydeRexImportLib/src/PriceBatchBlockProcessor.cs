@@ -205,23 +205,20 @@ namespace CydeRex.ImportLib
         else
           header.EndDate = endDate;
         header.Description = batchDescription;
-        // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
         header.IsReadOnly = Options.IsReadOnly;
-        // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
         header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedTime, null);
         header.CreateTime = DateTime.Now;
-        // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
-        // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
+        header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
         // A null or empty AssignedStores falls back to the single store from the options.
         if (String.IsNullOrEmpty(Options.AssignedStores))
         {
@@ -311,14 +308,12 @@ namespace CydeRex.ImportLib
           detailEntity.BatchDealPrice = 0.00M;
           detailEntity.BatchMultiPriceGroup = 0;
           detailEntity.Advertised = false;
-          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
-          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
-          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
+          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
+          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
           detailEntity.HasStarted = false;
           detailEntity.HasEnded = false;
-          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-          // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
+          detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
 
           // remove item if already in batch
           var matches = header.ProductBatchDetail.FindMatches(new PredicateExpression(ProductBatchDetailFields.Upc == detailEntity.Upc));
@@ -459,25 +454,22 @@ namespace CydeRex.ImportLib
           else
             header.EndDate = endDate;
           header.Description = batchDescription;
-          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PriceCreateId, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdDescription, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.PageDescription, null);
           header.IsReadOnly = Options.IsReadOnly;
-          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ReleasedId, null);
           // A newly built header here gets ReleasedTime set to now, while the add path leaves it
           // NULL.
           header.ReleasedTime = DateTime.Now;
           header.CreateTime = DateTime.Now;
-          // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
-          // header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.CreateId, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyTime, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.ModifyId, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.IsCheetoAd, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdTemplateId, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.AdSourceId, null);
+          header.SetNewFieldValue((int) ProductBatchHeaderFieldIndex.BudgetPricingStrategy, null);
           #endregion
         }
 
@@ -567,14 +559,12 @@ namespace CydeRex.ImportLib
             detailEntity.BatchDealPrice = 0.00M;
             detailEntity.BatchMultiPriceGroup = 0;
             detailEntity.Advertised = false;
-            // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
-            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
-            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
+            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
+            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
             detailEntity.HasStarted = false;
             detailEntity.HasEnded = false;
-            // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-            // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
+            detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
 
             // remove item if already in batch
             var matches = header.ProductBatchDetail.FindMatches(new PredicateExpression(ProductBatchDetailFields.Upc == detailEntity.Upc));
@@ -604,14 +594,12 @@ namespace CydeRex.ImportLib
               detailEntity.BatchDealPrice = 0.00M;
               detailEntity.BatchMultiPriceGroup = 0;
               detailEntity.Advertised = false;
-              // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
-              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
-              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
+              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactor, null);
+              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorAmount, null);
               detailEntity.HasStarted = false;
               detailEntity.HasEnded = false;
-              // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
+              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.PriceSetNumber, null);
 
               // remove item if already in batch
               var matches = header.ProductBatchDetail.FindMatches(new PredicateExpression(ProductBatchDetailFields.Upc == detailEntity.Upc));
@@ -628,8 +616,7 @@ namespace CydeRex.ImportLib
                 detailEntity.BatchPriceMethod = "B";
               detailEntity.BatchDealQty = priceBlock.PriceMult;
               detailEntity.BatchSpecialPrice = priceBlock.PriceAmt;
-              // Columns of a later schema than the generated data access (050) maps; a new row leaves them NULL anyway.
-              // detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
+              detailEntity.SetNewFieldValue((int) ProductBatchDetailFieldIndex.BatchFactorType, null);
 
               detailEntity.HasStarted = false;
               detailEntity.HasEnded = false;

@@ -210,6 +210,14 @@ namespace CydeRex.Shared.Dal
 		HasEnded,
 		///<summary>LabelBatchId. </summary>
 		LabelBatchId,
+		///<summary>BatchFactor. </summary>
+		BatchFactor,
+		///<summary>BatchFactorType. </summary>
+		BatchFactorType,
+		///<summary>BatchFactorAmount. </summary>
+		BatchFactorAmount,
+		///<summary>PriceSetNumber. </summary>
+		PriceSetNumber,
 		/// <summary></summary>
 		AmountOfFields
 	}
@@ -259,6 +267,30 @@ namespace CydeRex.Shared.Dal
 		HqNotes,
 		///<summary>StoreNotes. </summary>
 		StoreNotes,
+		///<summary>PriceCreateId. </summary>
+		PriceCreateId,
+		///<summary>AdDescription. </summary>
+		AdDescription,
+		///<summary>PageDescription. </summary>
+		PageDescription,
+		///<summary>ReleasedId. </summary>
+		ReleasedId,
+		///<summary>CreateId. </summary>
+		CreateId,
+		///<summary>ModifyTime. </summary>
+		ModifyTime,
+		///<summary>ModifyId. </summary>
+		ModifyId,
+		///<summary>IsCheetoAd. </summary>
+		IsCheetoAd,
+		///<summary>AdTemplateId. </summary>
+		AdTemplateId,
+		///<summary>AdSourceId. </summary>
+		AdSourceId,
+		///<summary>BudgetPricingStrategy. </summary>
+		BudgetPricingStrategy,
+		///<summary>BatchStatus. </summary>
+		BatchStatus,
 		/// <summary></summary>
 		AmountOfFields
 	}

@@ -177,9 +177,9 @@ namespace CydeRex.Shared.Dal.DatabaseSpecific
 		/// <summary>Method which adds EntityMappings for a specific typed class</summary>
 		private void InitProductBatchDetailEntityMappings()
 		{
-			// 14 field mappings follow. The count must stay in step with the calls and the field
+			// 18 field mappings follow. The count must stay in step with the calls and the field
 			// index enum.
-			this.AddElementMapping("ProductBatchDetailEntity", "CydeRex_2010_SingleStore", @"dbo", "ProductBatchDetail", 14);
+			this.AddElementMapping("ProductBatchDetailEntity", "CydeRex_2010_SingleStore", @"dbo", "ProductBatchDetail", 18);
 			this.AddElementFieldMapping("ProductBatchDetailEntity", "Upc", "UPC", false, (int)SqlDbType.Char, 13, 0, 0, false, "", new TrimmedStringConverter(), typeof(System.String), (int)ProductBatchDetailFieldIndex.Upc);
 			this.AddElementFieldMapping("ProductBatchDetailEntity", "BatchId", "BatchId", false, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchDetailFieldIndex.BatchId);
 			this.AddElementFieldMapping("ProductBatchDetailEntity", "BatchPriceMethod", "BatchPriceMethod", true, (int)SqlDbType.Char, 1, 0, 0, false, "", new TrimmedStringConverter(), typeof(System.String), (int)ProductBatchDetailFieldIndex.BatchPriceMethod);
@@ -201,13 +201,17 @@ namespace CydeRex.Shared.Dal.DatabaseSpecific
 			this.AddElementFieldMapping("ProductBatchDetailEntity", "HasStarted", "HasStarted", false, (int)SqlDbType.Bit, 0, 0, 1, false, "", null, typeof(System.Boolean), (int)ProductBatchDetailFieldIndex.HasStarted);
 			this.AddElementFieldMapping("ProductBatchDetailEntity", "HasEnded", "HasEnded", false, (int)SqlDbType.Bit, 0, 0, 1, false, "", null, typeof(System.Boolean), (int)ProductBatchDetailFieldIndex.HasEnded);
 			this.AddElementFieldMapping("ProductBatchDetailEntity", "LabelBatchId", "LabelBatchId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchDetailFieldIndex.LabelBatchId);
+			this.AddElementFieldMapping("ProductBatchDetailEntity", "BatchFactor", "BatchFactor", true, (int)SqlDbType.Decimal, 0, 4, 18, false, "", null, typeof(System.Decimal), (int)ProductBatchDetailFieldIndex.BatchFactor);
+			this.AddElementFieldMapping("ProductBatchDetailEntity", "BatchFactorType", "BatchFactorType", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchDetailFieldIndex.BatchFactorType);
+			this.AddElementFieldMapping("ProductBatchDetailEntity", "BatchFactorAmount", "BatchFactorAmount", true, (int)SqlDbType.Decimal, 0, 4, 18, false, "", null, typeof(System.Decimal), (int)ProductBatchDetailFieldIndex.BatchFactorAmount);
+			this.AddElementFieldMapping("ProductBatchDetailEntity", "PriceSetNumber", "PriceSetNumber", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchDetailFieldIndex.PriceSetNumber);
 		}
 		
 		/// <summary>Method which adds EntityMappings for a specific typed class</summary>
 		private void InitProductBatchHeaderEntityMappings()
 		{
-			// 20 field mappings follow, and that count has to match the calls below.
-			this.AddElementMapping("ProductBatchHeaderEntity", "CydeRex_2010_SingleStore", @"dbo", "ProductBatchHeader", 20);
+			// 32 field mappings follow, and that count has to match the calls below.
+			this.AddElementMapping("ProductBatchHeaderEntity", "CydeRex_2010_SingleStore", @"dbo", "ProductBatchHeader", 32);
 			// BatchId is an identity assigned on insert and returned via SCOPE_IDENTITY().
 			// ProductBatchDetail, ProductBatchLog and ProductBatchStore map BatchId as a plain
 			// Int.
@@ -238,6 +242,18 @@ namespace CydeRex.Shared.Dal.DatabaseSpecific
 			// whatever text is read.
 			this.AddElementFieldMapping("ProductBatchHeaderEntity", "HqNotes", "HqNotes", true, (int)SqlDbType.Text, 2147483647, 0, 0, false, "", new TrimmedStringConverter(), typeof(System.String), (int)ProductBatchHeaderFieldIndex.HqNotes);
 			this.AddElementFieldMapping("ProductBatchHeaderEntity", "StoreNotes", "StoreNotes", true, (int)SqlDbType.Text, 2147483647, 0, 0, false, "", new TrimmedStringConverter(), typeof(System.String), (int)ProductBatchHeaderFieldIndex.StoreNotes);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "PriceCreateId", "PriceCreateId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.PriceCreateId);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "AdDescription", "AdDescription", true, (int)SqlDbType.NVarChar, 255, 0, 0, false, "", null, typeof(System.String), (int)ProductBatchHeaderFieldIndex.AdDescription);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "PageDescription", "PageDescription", true, (int)SqlDbType.NVarChar, 255, 0, 0, false, "", null, typeof(System.String), (int)ProductBatchHeaderFieldIndex.PageDescription);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "ReleasedId", "ReleasedId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.ReleasedId);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "CreateId", "CreateId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.CreateId);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "ModifyTime", "ModifyTime", true, (int)SqlDbType.DateTime, 0, 3, 23, false, "", null, typeof(System.DateTime), (int)ProductBatchHeaderFieldIndex.ModifyTime);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "ModifyId", "ModifyId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.ModifyId);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "IsCheetoAd", "IsCheetoAd", true, (int)SqlDbType.Bit, 0, 0, 1, false, "", null, typeof(System.Boolean), (int)ProductBatchHeaderFieldIndex.IsCheetoAd);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "AdTemplateId", "AdTemplateId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.AdTemplateId);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "AdSourceId", "AdSourceId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.AdSourceId);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "BudgetPricingStrategy", "BudgetPricingStrategy", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.BudgetPricingStrategy);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "BatchStatus", "BatchStatus", true, (int)SqlDbType.NVarChar, 50, 0, 0, false, "", null, typeof(System.String), (int)ProductBatchHeaderFieldIndex.BatchStatus);
 		}
 		
 		/// <summary>Method which adds EntityMappings for a specific typed class</summary>

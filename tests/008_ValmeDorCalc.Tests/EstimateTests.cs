@@ -59,6 +59,18 @@ namespace ValmeDor.Calc.Tests
         }
 
         [Fact]
+        public void MissingTubeCountGivesTheValidatorsMessage()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.Bundle.Tubes.TubesheetHoleCount = null;
+            BehindLicenceCheck.Run(shellTube);
+
+            Assert.Contains("Surface area or tube count is required", shellTube.Messages.InvalidInput);
+            Assert.True(shellTube.Messages.IsCalcCancelled);
+            Assert.Null(shellTube.PurchasePriceTotal);
+        }
+
+        [Fact]
         public void ThickerShellWeighsMore()
         {
             var thin = ReadmeExample.BuildVessel();

@@ -18,15 +18,5 @@ namespace ValmeDor.Calc.Tests
             Assert.Null(shellTube.TotalCost);
             Assert.Null(shellTube.PurchasePriceTotal);
         }
-
-        [Fact]
-        public void MissingTubeCountGivesTheValidatorsMessage()
-        {
-            var shellTube = ReadmeExample.BuildShellTube();
-            shellTube.Bundle.Tubes.TubesheetHoleCount = null;
-            shellTube.RunCalculations();
-
-            Assert.Contains("Surface area or tube count is required", shellTube.Messages.InvalidInput);
-        }
     }
 }

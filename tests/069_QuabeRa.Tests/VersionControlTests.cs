@@ -32,8 +32,8 @@ namespace QuabeRa.Core.Tests
             var express = new VersionControl(SoftwareNameType.Express);
             var expert = new VersionControl(SoftwareNameType.Expert);
 
-            Assert.False(express.HasAccess(PropertyEditorType.Address));
-            Assert.True(expert.HasAccess(PropertyEditorType.Address));
+            Assert.False(express.HasAccess(PropertyEditorType.AddressEditor));
+            Assert.True(expert.HasAccess(PropertyEditorType.AddressEditor));
             Assert.False(express.HasAccess(FormObjectType.TreeList));
             Assert.True(expert.HasAccess(FormObjectType.TreeList));
         }

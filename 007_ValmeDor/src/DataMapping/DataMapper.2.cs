@@ -93,7 +93,7 @@ namespace ValmeDor.DataMapping
             // Only the exact text "Yes" is turned into the plain-bellows description. Any other
             // text, including "YES", goes to the enum parse unchanged. This must run before
             // ShellExpansionJointType is parsed below.
-            var expansionJointType = shellTubeViewModel.ExpansionJointRequirementInput == "Yes" ? ShellExpansionJointType.PlainBellows.Description() : shellTubeViewModel.ExpansionJointRequirementInput;
+            var expansionJointType = shellTubeViewModel.ExpansionJointRequirementInput == "Yes" ? ShellExpansionJointType.Bellows.Description() : shellTubeViewModel.ExpansionJointRequirementInput;
             shellTube.CodeContext.BoltedJointAnalysis = GetEnumValue<BoltedJointAnalysis>(shellTubeViewModel.BoltedJointAnalysisInput, shellTube.Messages.Design);
             shellTube.CodeContext.FlangeSizingMethod = GetEnumValue<FlangeSizingMethod>(shellTubeViewModel.FlangeSizingMethodInput, shellTube.Messages.Design);
             shellTube.ShellAssembly.ShellExpansionJointType = GetEnumValue<ShellExpansionJointType>(expansionJointType, shellTube.Messages.Design);

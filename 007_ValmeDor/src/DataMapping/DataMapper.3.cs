@@ -25,7 +25,7 @@ namespace ValmeDor.DataMapping
             vessel.VesselType = vesselViewModel.VesselTypeInput;
 
             vessel.IsShellThicknessVaribleInput = vesselViewModel.IsShellThicknessVaribleInput;
-            if (vessel.VesselType == Enums.VesselType.Tray)
+            if (vessel.VesselType == Enums.VesselType.Column)
             {
                 // Sections are added in the reverse of the screen's list order, so the model's
                 // first section is the screen's last.
@@ -58,7 +58,7 @@ namespace ValmeDor.DataMapping
 
             // A single-shell vessel gets exactly one shell section with the fixed ID "shell_1".
             // Column internals that name another ID fall back to it.
-            if (vessel.VesselType == Enums.VesselType.Single)
+            if (vessel.VesselType == Enums.VesselType.Drum)
             {
                 vessel.Sections.Add(
                     new VesselShellSection()

@@ -94,8 +94,8 @@ namespace ValmeDor.DataMapping
             // The list is cleared before the type check, so a W or P rear head is left with no
             // drawing rather than an old one.
             shellTubeViewModel.SettingPlanDrawingViewModels.Clear();
-            if (shellTube.TemaRear == TemaRearType.WRear ||
-                shellTube.TemaRear == TemaRearType.PRear)
+            if (shellTube.TemaRear == TemaRearType.W ||
+                shellTube.TemaRear == TemaRearType.P)
             {
                 // This note goes into the calculation's messages, not the view model list. It
                 // reaches the screen only if the messages are mapped after this call.

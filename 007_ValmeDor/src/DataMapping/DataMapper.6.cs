@@ -271,7 +271,7 @@ namespace ValmeDor.DataMapping
 
                 activityViewModel.Code = activity.OperationResult.Operation.Code;
 
-                var uom = activity.OperationResult.Operation.ResultType == LaborResultType.Time
+                var uom = activity.OperationResult.Operation.ResultType == LaborResultType.Hours
                     ? "hours"
                     : shopConfiguration.FormulaCurrencyName;
                 var sb = new StringBuilder();
@@ -289,7 +289,7 @@ namespace ValmeDor.DataMapping
                 sb.AppendLine("=" + activityViewModel.OperationResultViewModel.FormulaWithParameters);
 
                 var result = SignificantDidgetsFormat(activity.OperationResult.FormulaResult.Value) ?? "#VALUE";
-                if (activity.OperationResult.Operation.ResultType == LaborResultType.Time)
+                if (activity.OperationResult.Operation.ResultType == LaborResultType.Hours)
                 {
                     // A time result is shown with the labor rate converted from USD into the
                     // shop's display currency, for example 2.5 hours at 85 USD/hr with a rate of

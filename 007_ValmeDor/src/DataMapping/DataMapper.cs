@@ -309,22 +309,22 @@ namespace ValmeDor.DataMapping
                         nozzle.Service = NozzleService.General;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Tubeside_inlet)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ChannelInlet)
                     {
                         nozzle.Service = NozzleService.Inlet;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Tubeside_outlet)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ChannelOutlet)
                     {
                         nozzle.Service = NozzleService.Outlet;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Tube_vent)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ChannelVent)
                     {
                         nozzle.Service = NozzleService.Vent;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Tube_drain)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ChannelDrain)
                     {
                         nozzle.Service = NozzleService.Drain;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
@@ -339,22 +339,22 @@ namespace ValmeDor.DataMapping
                         nozzle.Service = NozzleService.General;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Shellside_inlet)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellInlet)
                     {
                         nozzle.Service = NozzleService.Inlet;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Shellside_outlet)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellOutlet)
                     {
                         nozzle.Service = NozzleService.Outlet;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Shell_vent)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellVent)
                     {
                         nozzle.Service = NozzleService.Vent;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Shell_drain)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellDrain)
                     {
                         nozzle.Service = NozzleService.Drain;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
@@ -364,7 +364,7 @@ namespace ValmeDor.DataMapping
                         nozzle.Service = NozzleService.Expansion_Joint;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Front_Tubesheet_Drain)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.TubesheetDrain)
                     {
                         nozzle.Service = NozzleService.Drain;
                         shellTube.Bundle.FrontTubesheet.Nozzles.Add(nozzle);

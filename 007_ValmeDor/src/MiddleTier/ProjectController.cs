@@ -1293,7 +1293,7 @@ namespace ValmeDor.MiddleTier
                 }
                 else
                 {
-                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.BundleOnly.Description();
+                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.NewBundle.Description();
                 }
               }
             }
@@ -1327,7 +1327,7 @@ namespace ValmeDor.MiddleTier
                 else
                 {
                   exchViewModel.ItemNo = string.Format("{0} - Service {1} Bundle Only", Path.GetFileNameWithoutExtension(exchViewModel.XsFile.NameNoPath), serviceIndex);
-                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.BundleOnly.Description();
+                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.NewBundle.Description();
                 }
               }
 

@@ -764,7 +764,7 @@ namespace ValmeDor.MiddleTier
                     }
                     else
                     {
-                        ExchViewModel.Tubes.Type = TubeType.Bare.Description();
+                        ExchViewModel.Tubes.Type = TubeType.Plain.Description();
                         ExchViewModel.Tubes.EnhancementRootDiameter = null;
                         ExchViewModel.Tubes.EnhancementMinimumThickness = null;
                     }
@@ -821,7 +821,7 @@ namespace ValmeDor.MiddleTier
             switch (finType)
             {
                 case 1:
-                    vm.Tubes.HighFinType = HighFinType.Tension.Description();
+                    vm.Tubes.HighFinType = HighFinType.TensionWound.Description();
                     vm.Tubes.XsProperties.HighFinType = vm.Tubes.HighFinType;
                     break;
                 case 2:
@@ -1046,7 +1046,7 @@ namespace ValmeDor.MiddleTier
                 return TubeInsertType.Vortex.Description();
             }
 
-            return TubeInsertType.Other.Description();
+            return TubeInsertType.UserDefined.Description();
         }
 
         /// <summary>
@@ -1406,22 +1406,22 @@ namespace ValmeDor.MiddleTier
                 }
                 else if (jointSelection == 4)
                 {
-                    ExchViewModel.Tubes.JointType = TubeJointType.Expanded.Description();
+                    ExchViewModel.Tubes.JointType = TubeJointType.Expand.Description();
                     ExchViewModel.Tubes.JointGrooveCount = 0;
                 }
                 else if (jointSelection == 5)
                 {
-                    ExchViewModel.Tubes.JointType = TubeJointType.ExpandedAndSeal.Description();
+                    ExchViewModel.Tubes.JointType = TubeJointType.SealWeldAndExpand.Description();
                     ExchViewModel.Tubes.JointGrooveCount = 1;
                 }
                 else if (jointSelection == 6)
                 {
-                    ExchViewModel.Tubes.JointType = TubeJointType.ExpandedAndSeal.Description();
+                    ExchViewModel.Tubes.JointType = TubeJointType.SealWeldAndExpand.Description();
                     ExchViewModel.Tubes.JointGrooveCount = 2;
                 }
                 else if (jointSelection == 7)
                 {
-                    ExchViewModel.Tubes.JointType = TubeJointType.Welded.Description();
+                    ExchViewModel.Tubes.JointType = TubeJointType.StrengthWeldOnly.Description();
                     ExchViewModel.Tubes.JointGrooveCount = 2;
                 }
 
@@ -1437,11 +1437,11 @@ namespace ValmeDor.MiddleTier
             }
             else if (layoutAngle == 45)
             {
-                ExchViewModel.Tubes.TubeLayoutAngle = TubeLayoutAngle.Rotated45;
+                ExchViewModel.Tubes.TubeLayoutAngle = TubeLayoutAngle.RotatedSquare;
             }
             else if (layoutAngle == 60)
             {
-                ExchViewModel.Tubes.TubeLayoutAngle = TubeLayoutAngle.Rotated60;
+                ExchViewModel.Tubes.TubeLayoutAngle = TubeLayoutAngle.RotatedTriangular;
             }
             else
             {
@@ -1506,7 +1506,7 @@ namespace ValmeDor.MiddleTier
                 }
                 else
                 {
-                    ExchViewModel.Tubes.Type = TubeType.Bare.Description();
+                    ExchViewModel.Tubes.Type = TubeType.Plain.Description();
                     ExchViewModel.Tubes.EnhancementRootDiameter = null;
                     ExchViewModel.Tubes.EnhancementMinimumThickness = null;
                 }
@@ -1752,7 +1752,7 @@ namespace ValmeDor.MiddleTier
             }
             else if (impPlateType == 2 && impPlateLocation == 1)
             {
-                stData.shellTubeViewModel.ImpingementType = ImpingementType.ImpingementRods;
+                stData.shellTubeViewModel.ImpingementType = ImpingementType.Rods;
                 stData.shellTubeViewModel.ImpingementRodViewModel.QuantityInput = GetHtriIntNullable(2025, "0,3");
                 stData.shellTubeViewModel.ImpingementRodViewModel.XsProperties.QuantityInput = stData.shellTubeViewModel.ImpingementRodViewModel.QuantityInput;
                 stData.shellTubeViewModel.ImpingementRodViewModel.DiameterInput = GetHtriDoubleNullable(2034, "0,3");
@@ -1991,7 +1991,7 @@ namespace ValmeDor.MiddleTier
                 if (GetHtriDouble(1539, "0,ShellOutletLiquid") > 0)
                 {
                     shellOutletQuantityMulti = GetHtriInt(1534, "0,ShellOutletLiquid");
-                    ExchViewModel.Nozzles.Add(NewNozzle(ShellTubeNozzleService.ShellOutletLiquid.Description(), "0,ShellOutletLiquid", "shell_liquid_outlet" + (i + 1), $"S{qty + 1}", shellOutletQuantityMulti, NozzleOrientation.Radial, channelNozzleList));
+                    ExchViewModel.Nozzles.Add(NewNozzle(ShellTubeNozzleService.ShellLiquidOutlet.Description(), "0,ShellOutletLiquid", "shell_liquid_outlet" + (i + 1), $"S{qty + 1}", shellOutletQuantityMulti, NozzleOrientation.Radial, channelNozzleList));
                     qty += shellOutletQuantityMulti;
                 }
 
@@ -2042,7 +2042,7 @@ namespace ValmeDor.MiddleTier
             }
             else
             {
-                stData.shellTubeViewModel.UBendNozzleLocation = NozzleUBendLocation.None.Description();
+                stData.shellTubeViewModel.UBendNozzleLocation = NozzleUBendLocation.Program.Description();
             }
 
             stData.shellTubeViewModel.XsProperties.UBendNozzleLocation = stData.shellTubeViewModel.UBendNozzleLocation;
@@ -2060,7 +2060,7 @@ namespace ValmeDor.MiddleTier
                         var match = stData.shellTubeViewModel.DistributionBelts.FirstOrDefault(x => x.Function == DistributionBeltFunction.Outlet.Description() && x.Length == belt.Length && x.RadialClearance == belt.RadialClearance);
                         if (match != null)
                         {
-                            belt.Function = DistributionBeltFunction.Both.Description();
+                            belt.Function = DistributionBeltFunction.InletAndOutlet.Description();
                             stData.shellTubeViewModel.DistributionBelts.Remove(match);
                         }
                     }
@@ -2119,7 +2119,7 @@ namespace ValmeDor.MiddleTier
             if (GetHtriDouble(1539, "0,TubeOutletLiquid") > 0)
             {
                 tubeInletQuantity = 1;
-                ExchViewModel.Nozzles.Add(NewNozzle(ShellTubeNozzleService.ChannelOutletLiquid.Description(), "0,TubeOutletLiquid", "channel_liquid_outlet", "T3", tubeInletQuantity, NozzleOrientation.Radial, oldNozzles));
+                ExchViewModel.Nozzles.Add(NewNozzle(ShellTubeNozzleService.ChannelLiquidOutlet.Description(), "0,TubeOutletLiquid", "channel_liquid_outlet", "T3", tubeInletQuantity, NozzleOrientation.Radial, oldNozzles));
             }
         }
 

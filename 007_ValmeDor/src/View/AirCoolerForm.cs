@@ -45,7 +45,7 @@ namespace ValmeDor.View
             schedulePage.Controls.AddWithDockStyleFill(scheduleControl);
 
             //dropdown items
-            tubeInsertCB.Properties.Items.AddRange(new object[] { TubeInsertType.Toconstruct.Description(), TubeInsertType.KKKfin.Description(), TubeInsertType.Other.Description(), TubeInsertType.RollToFit.Description() });
+            tubeInsertCB.Properties.Items.AddRange(new object[] { TubeInsertType.Toconstruct.Description(), TubeInsertType.KKKfin.Description(), TubeInsertType.UserDefined.Description(), TubeInsertType.RollToFit.Description() });
             // The scope items are the description strings, so the bound FabricationScope value
             // must match one of these texts exactly.
             scopeEdit.Properties.Items.AddRange(new object[] { AirCoolerFabricationScope.AllBayComponents.Description(), AirCoolerFabricationScope.ExcludeFinTube.Description() });
@@ -197,14 +197,14 @@ namespace ValmeDor.View
             // pushed the new value first.
             freightMethodCB.SelectedValueChanged += (s, a) =>
             {
-                waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.ShipOverSeas.Description();
+                waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.MarineVessel.Description();
             };
             Bind(freightMethodCB, ExchViewModel.Installation, nameof(InstallationViewModel.FreightMethodInput));
             // Items are added after binding; the freight method value is compared as a description
             // string.
-            freightMethodCB.Properties.Items.Add(FreightType.LandFreight.Description());
-            freightMethodCB.Properties.Items.Add(FreightType.ShipOverSeas.Description());
-            freightMethodCB.Properties.Items.Add(FreightType.LandFreight_And_ShipOverSeas.Description());
+            freightMethodCB.Properties.Items.Add(FreightType.Truck.Description());
+            freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
+            freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
 
             landSpanEdit.BindData(nameof(InstallationViewModel.LandFreightSpanInput), nameof(InstallationViewModel.FreightSpanUom), ExchViewModel.Installation);
@@ -264,11 +264,11 @@ namespace ValmeDor.View
             // Each winterization entry pairs a display caption with the description string stored
             // in WinterType; captions may differ from the stored text.
             winterizationTypeEditor.AddEnumItem("None", WinterizationType.None.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers", WinterizationType.LouversOnly.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers", WinterizationType.Louvers.Description(), 0);
             winterizationTypeEditor.AddEnumItem("Louvers with actuator", WinterizationType.LouversWithAuto.Description(), 0);
             winterizationTypeEditor.AddEnumItem("Louvers and start-up heater", WinterizationType.FullAccessLiquidWithHeater.Description(), 0);
             winterizationTypeEditor.AddEnumItem("Louvers with actuator and start-up heater", WinterizationType.FullAccessLiquidWithAutoHeater.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("External hot air recirculation system", WinterizationType.ExternalAirRecirculationSystem.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("External hot air recirculation system", WinterizationType.ExternalHotAirRecirculation.Description(), 0);
             winterizationTypeEditor.BindData(nameof(AirCoolerViewModel.WinterType), exchViewModel);
             
             Bind(walkwaysCB, exchViewModel, nameof(AirCoolerViewModel.WalkwayPosition));
@@ -283,10 +283,10 @@ namespace ValmeDor.View
 
             // Input Panel 1
 
-            tubeTubeshtJointCB.Properties.Items.AddRange(new object[]{TubeJointType.Welded.Description(),
-                                                                    TubeJointType.Strengthwelded.Description(),
-                                                                    TubeJointType.Expanded.Description(),
-                                                                    TubeJointType.StrengthExpnaded.Description()});
+            tubeTubeshtJointCB.Properties.Items.AddRange(new object[]{TubeJointType.StrengthWeldOnly.Description(),
+                                                                    TubeJointType.StrengthWeldOnly.Description(),
+                                                                    TubeJointType.Expand.Description(),
+                                                                    TubeJointType.StrengthWeldAndExpand.Description()});
 
             bundleCoverEdit.Editor.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                     new DevExpress.XtraEditors.Controls.ImageComboBoxItem(AirCoolerBundleShippingCoverType.Permanent.Description(), AirCoolerBundleShippingCoverType.Permanent.Description()),
@@ -304,8 +304,8 @@ namespace ValmeDor.View
             airCoolerUnitTypeEdit.BindData(nameof(AirCoolerViewModel.AirCoolerUnitType), ExchViewModel, true);
 
             fanBladeMaterialEdit.Editor.Properties.Items.AddRange(new object[]{
-                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(FanBladeMaterial.Aluminium.Description(), FanBladeMaterial.Aluminium.Description()),
-                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(FanBladeMaterial.CompositeFRP.Description(), FanBladeMaterial.CompositeFRP.Description())});
+                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(FanBladeMaterial.Aluminum.Description(), FanBladeMaterial.Aluminum.Description()),
+                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(FanBladeMaterial.FiberReinforcedPlastic.Description(), FanBladeMaterial.FiberReinforcedPlastic.Description())});
             fanBladeMaterialEdit.BindData(nameof(AirCoolerViewModel.FanBladeMaterial), ExchViewModel);
 
             // Only these two structure types are offered, not every SupportStructureType value.
@@ -327,7 +327,7 @@ namespace ValmeDor.View
             maintenancePlatformTypeEdit.BindData(nameof(AirCoolerViewModel.MaintenancePlatformType), ExchViewModel);
             
             mountingBeamRequirementEdit.AddEnumWithStringValues(new[] {
-                HorizontalMountingBeamRequirement.NA.Description(),
+                HorizontalMountingBeamRequirement.None.Description(),
                 HorizontalMountingBeamRequirement.Both214And58.Description(),
                 HorizontalMountingBeamRequirement._214OnTopOnly.Description(),
                 HorizontalMountingBeamRequirement._12AndOrTwoSteelRestrainingChannel.Description()
@@ -339,7 +339,7 @@ namespace ValmeDor.View
             // values cannot be picked here.
             headerBoxSplitCountEdit.AddEnumItem(HeaderBoxSplit.XNozzle);
             headerBoxSplitCountEdit.AddEnumItem(HeaderBoxSplit.OneSplit);
-            headerBoxSplitCountEdit.AddEnumItem(HeaderBoxSplit.TwoSplit);
+            headerBoxSplitCountEdit.AddEnumItem(HeaderBoxSplit.TwoSplits);
             headerBoxSplitCountEdit.AddEnumItem(HeaderBoxSplit.ThreeSplit);
 
             headerBoxSplitCountEdit.BindData(nameof(AirCoolerViewModel.HeaderBoxSplitCount), ExchViewModel);

@@ -28,10 +28,10 @@ namespace ValmeDor.View
             #region Winterization types
             winterizationTypeEditor.AddEnumItem("None", WinterizationType.None.Description(), 0);
             winterizationTypeEditor.AddEnumItem("Louvers", WinterizationType.Louvers.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers with actuator", WinterizationType.LouversAct.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers and heating coil", WinterizationType.LouversHeatCoil.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers with actuator and heating coil", WinterizationType.LouversActHeatingCoil.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("External hot air recirculation system", WinterizationType.HotAirRecirc.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers with actuator", WinterizationType.LouversWithActuator.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers and heating coil", WinterizationType.LouversAndHeatingCoil.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers with actuator and heating coil", WinterizationType.LouversWithActuatorAndHeatingCoil.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("External hot air recirculation system", WinterizationType.ExternalHotAirRecirculation.Description(), 0);
 
             // Binding follows the AddEnumItem calls so the bound value can match an item that
             // already exists.
@@ -40,8 +40,8 @@ namespace ValmeDor.View
 
             #region Air recirculation types
             airRecirculationTypeEdit.AddEnumItem("Program", AirRecirculationDuctType.Program.Description(), 0);
-            airRecirculationTypeEdit.AddEnumItem("Over one side", AirRecirculationDuctType.SingleSide.Description(), 0);
-            airRecirculationTypeEdit.AddEnumItem("Over both sides", AirRecirculationDuctType.BothSides.Description(), 0);
+            airRecirculationTypeEdit.AddEnumItem("Over one side", AirRecirculationDuctType.OverOneSide.Description(), 0);
+            airRecirculationTypeEdit.AddEnumItem("Over both sides", AirRecirculationDuctType.OverBothSides.Description(), 0);
 
             airRecirculationTypeEdit.BindData(nameof(AirCoolerViewModel.AirRecirculationDuctTypeInput), _airCoolerViewModel);
             #endregion Air recirculation types
@@ -70,7 +70,7 @@ namespace ValmeDor.View
             heaterServiceTypeEdit.AddEnumItem("Electric", AirCoolerStartupHeaterService.Electric.Description(), 0);
             heaterServiceTypeEdit.AddEnumItem("Propylene Glycol", AirCoolerStartupHeaterService.PropyleneGlycol.Description(), 0);
             heaterServiceTypeEdit.AddEnumItem("Steam", AirCoolerStartupHeaterService.Steam.Description(), 0);
-            heaterServiceTypeEdit.AddEnumItem("Other", AirCoolerStartupHeaterService.Other.Description(), 0);
+            heaterServiceTypeEdit.AddEnumItem("Other", AirCoolerStartupHeaterService.OtherFluid.Description(), 0);
 
             heaterServiceTypeEdit.BindData(nameof(AirCoolerViewModel.StartupHeaterServiceInput), _airCoolerViewModel);
             #endregion Start-up heater service
@@ -91,7 +91,7 @@ namespace ValmeDor.View
             // values added above must use the same Description() text or the fields stay disabled.
             this.ExecuteOnPropertyChanged(_airCoolerViewModel, nameof(AirCoolerViewModel.WinterType), () =>
             {
-                var isHotAirRecirc = _airCoolerViewModel.WinterType == WinterizationType.HotAirRecirc.Description();
+                var isHotAirRecirc = _airCoolerViewModel.WinterType == WinterizationType.ExternalHotAirRecirculation.Description();
                 airRecirculationTypeEdit.Enabled = isHotAirRecirc;
                 sideDuctWidthEdit.Enabled = isHotAirRecirc;
                 upperPlenumHeightEdit.Enabled = isHotAirRecirc;

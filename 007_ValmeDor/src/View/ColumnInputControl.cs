@@ -253,7 +253,7 @@ namespace ValmeDor.View
                 ((RepositoryItemImageComboBox) supportTypeEdit.Editor.Properties).Items.AddRange(
                     new ImageComboBoxItem[]
                     {
-                        new ImageComboBoxItem {Description = "Saddles", Value = VesselSupportType.Saddle.Description()},
+                        new ImageComboBoxItem {Description = "Saddles", Value = VesselSupportType.Saddles.Description()},
                     });
 
                 head1TypeEdit.CaptionText = "Front head";
@@ -268,7 +268,7 @@ namespace ValmeDor.View
                     new ImageComboBoxItem[]
                     {
                         new ImageComboBoxItem {Description = "Skirt", Value = VesselSupportType.Skirt.Description()},
-                        new ImageComboBoxItem {Description = "Lugs", Value = VesselSupportType.Lug.Description()},
+                        new ImageComboBoxItem {Description = "Lugs", Value = VesselSupportType.Lugs.Description()},
                     });
 
                 head1TypeEdit.CaptionText = "Bottom head";
@@ -277,7 +277,7 @@ namespace ValmeDor.View
                 // The comparison is against the lug's Description string, because the support
                 // combo stores descriptions as values rather than enum members.
                 supportHeightEdit.Enabled = _vesselViewModel.SupportTypeInput !=
-                                            VesselSupportType.Lug.Description();
+                                            VesselSupportType.Lugs.Description();
             }
         }
 

@@ -34,7 +34,7 @@ namespace ValmeDor.View
 
       this.longSeamCountEdit.SetItems(new object[] { 1, 2, 3 });
       // The empty first entry lets a choice be cleared back to no input.
-      this.ProductFormEdit.SetItems(new object[] { string.Empty, ProductForm.Plate.Description(), ProductForm.Seamless.Description() });
+      this.ProductFormEdit.SetItems(new object[] { string.Empty, ProductForm.Plate.Description(), ProductForm.SeamlessTube.Description() });
       this.JointEfficiencyEdit.SetItems(new object[] { string.Empty, 1, 0.85, 0.7 });
       this.coneTypeEditor.SetItems(new object[] { string.Empty, ConeType.Toriconical, ConeType.Conical });
     }

@@ -48,7 +48,7 @@ namespace ValmeDor.View
 
                     // Convolutions only mean something for a flexible shell element, so the editor
                     // is enabled only when that joint type is selected.
-                    fseConvolutionsEdit.Enabled = (expansionJointTypeEdit.Editor.EditValue as string) == ShellExpansionJointType.FlexibleShellElement.Description();
+                    fseConvolutionsEdit.Enabled = (expansionJointTypeEdit.Editor.EditValue as string) == ShellExpansionJointType.FlangedAndFlued.Description();
                 };
             }
             else
@@ -89,7 +89,7 @@ namespace ValmeDor.View
 
             expansionJointTypeEdit.SetItems(
                     ShellExpansionJointType.None.Description(),
-                    ShellExpansionJointType.FlexibleShellElement.Description(),
+                    ShellExpansionJointType.FlangedAndFlued.Description(),
                     ShellExpansionJointType.Program.Description());
 
             // The items pair captions with boolean values, so the bound property holds true for

@@ -138,7 +138,7 @@ namespace ValmeDor.View
 
             // The same three heat-treatment choices fill both the shellside and the tubeside lists
             // further down.
-            string[] heatTreatReqs = { HeatTreatmentRequirement.NotRequired.Description(), HeatTreatmentRequirement.Required.Description(), HeatTreatmentRequirement.Unspecified.Description() };
+            string[] heatTreatReqs = { HeatTreatmentRequirement.No.Description(), HeatTreatmentRequirement.Yes.Description(), HeatTreatmentRequirement.Program.Description() };
 
             // The water span only applies when freight is not by barge alone. Both truck/rail and
             // both modes leave it enabled. The handler is attached before the binding and the
@@ -153,7 +153,7 @@ namespace ValmeDor.View
             Bind(this.freightMethodCB, ExchViewModel.Installation, "FreightMethodInput");
             freightMethodCB.Properties.Items.Add(FreightType.TruckRail.Description());
             freightMethodCB.Properties.Items.Add(FreightType.Barge.Description());
-            freightMethodCB.Properties.Items.Add(FreightType.Both.Description());
+            freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
             landSpanEdit.BindData("LandFreightSpanInput", "FreightSpanUom", ExchViewModel.Installation, false);
             waterSpanEdit.BindData("WaterFreightSpanInput", "FreightSpanUom", ExchViewModel.Installation, false);
@@ -182,11 +182,11 @@ namespace ValmeDor.View
 
             Bind(this.scopeEdit, ExchViewModel, "FabricationScope");
 
-            this.tubeInsertCB.Properties.Items.AddRange(new object[] { TubeInsertType.NoInserts.Description(), TubeInsertType.EnhancedTubes.Description(), TubeInsertType.Rods.Description(), TubeInsertType.Baskets.Description() });
+            this.tubeInsertCB.Properties.Items.AddRange(new object[] { TubeInsertType.None.Description(), TubeInsertType.EnhancedTubes.Description(), TubeInsertType.Rods.Description(), TubeInsertType.Baskets.Description() });
 
             // The same four radiography choices fill both the shellside and the channel lists
             // further down.
-            string[] radioRequirements = { RadiographyRequirement.NoRadiography.Description(), RadiographyRequirement.AsRequired.Description(), RadiographyRequirement.Full_100_.Description(), RadiographyRequirement.Spot_20_.Description() };
+            string[] radioRequirements = { RadiographyRequirement.NoRadiography.Description(), RadiographyRequirement.AsRequired.Description(), RadiographyRequirement.OneHundredPercent.Description(), RadiographyRequirement.Spot.Description() };
 
             this.tubesideInletPositionEdit.SetItems(new[] { NozzleAxialLocation.WithinConger.Description(), NozzleAxialLocation.NotWithinConger.Description() });
             this.shellSideInletPositionEdit.SetItems(new[] { NozzleAxialLocation.WithinConger.Description(), NozzleAxialLocation.NotWithinConger.Description() });
@@ -203,7 +203,7 @@ namespace ValmeDor.View
             // All three flange codes use image index 0. The caption text differs from the stored
             // description for Custom and StandardNJ, so the model keeps the description and the
             // user sees the caption. The binding is made further down, after the tube setup.
-            this.bodyFlangeCodeEdit.AddEnumItem(FlangeCode.Unspecified.Description(), FlangeCode.Unspecified.Description(), 0);
+            this.bodyFlangeCodeEdit.AddEnumItem(FlangeCode.Program.Description(), FlangeCode.Program.Description(), 0);
             this.bodyFlangeCodeEdit.AddEnumItem("Custom - Appendix 2", FlangeCode.Custom.Description(), 0);
             this.bodyFlangeCodeEdit.AddEnumItem("Standard - B16.5/16.47", FlangeCode.StandardNJ.Description(), 0);
 
@@ -246,13 +246,13 @@ namespace ValmeDor.View
             // change.
             this.doubleTubesheetGapEdit.BindData("DoubleTubesheetGapInput", "LengthU", ExchViewModel, false);
 
-            impingementTypeEdit.AddEnumItem(ImpingementType.NA);
+            impingementTypeEdit.AddEnumItem(ImpingementType.None);
             impingementTypeEdit.AddEnumItem(ImpingementType.None);
             impingementTypeEdit.AddEnumItem(ImpingementType.Plate);
-            impingementTypeEdit.AddEnumItem(ImpingementType.Rod);
+            impingementTypeEdit.AddEnumItem(ImpingementType.Rods);
             impingementTypeEdit.BindData("ImpingementType", ExchViewModel, true);
 
-            parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.None);
+            parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.Program);
             parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.NoLoadBalanceControl);
             parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.CommonHeatSourceSinkAndLoadBalanceControl);
             parallelPipingEdit.BindData("ParallelTrainPipingTypeInput", ExchViewModel, false);
@@ -271,7 +271,7 @@ namespace ValmeDor.View
             // The expansion joint binding is made before its items are added, the reverse of most
             // lists here.
             expansionJointTypeEdit.BindData("ExpansionJointRequirementInput", ExchViewModel, false);
-            expansionJointTypeEdit.SetItems(new object[] { ShellExpansionJointType.Unspecified.Description(), ShellExpansionJointType.None.Description(), ShellExpansionJointType.Yes.Description() });
+            expansionJointTypeEdit.SetItems(new object[] { ShellExpansionJointType.Program.Description(), ShellExpansionJointType.None.Description(), ShellExpansionJointType.Yes.Description() });
 
             // Orientation is stored as a bool: true means Horizontal and false means Vertical.
             this.orientationEdit.Editor.Properties.Items.AddRange(new ImageComboBoxItem[] { new ImageComboBoxItem() { Description = "Horizontal", Value = true }, new ImageComboBoxItem() { Description = "Vertical", Value = false } });
@@ -333,7 +333,7 @@ namespace ValmeDor.View
             // The tube type items are added after the binding was made above.
             this.tubeTypeCB.Properties.Items.AddRange(new string[] { TubeType.SeamlessWelded.Description(), TubeType.Welded.Description(), TubeType.Extruded.Description(), TubeType.UGrooved.Description(), TubeType.Solid.Description(), TubeType.SeamlessExtruded.Description() });
 
-            this.tubesheetWeldTypeEdit.AddEnumItem(DiskWeldAttachmentType.Unspecified);
+            this.tubesheetWeldTypeEdit.AddEnumItem(DiskWeldAttachmentType.Program);
             this.tubesheetWeldTypeEdit.AddEnumItem(DiskWeldAttachmentType.Overlay);
             this.tubesheetWeldTypeEdit.AddEnumItem(DiskWeldAttachmentType.Mounted);
             this.tubesheetWeldTypeEdit.BindData("TubesheetWeldAttachementType", ExchViewModel, false);
@@ -365,7 +365,7 @@ namespace ValmeDor.View
             this.rearChannelTypeEdit.BindData("RearChannelType", ExchViewModel, false);
 
             // The kettle items are not in image order: Size uses 10 and Height uses 9.
-            kettleTypeEdit.AddEnumItem(KettleType.NotAssigned.Description(), KettleType.NotAssigned.Description(), -1);
+            kettleTypeEdit.AddEnumItem(KettleType.Program.Description(), KettleType.Program.Description(), -1);
             kettleTypeEdit.AddEnumItem(KettleType.Width.Description(), KettleType.Width.Description(), 8);
             kettleTypeEdit.AddEnumItem(KettleType.Size.Description(), KettleType.Size.Description(), 10);
             kettleTypeEdit.AddEnumItem(KettleType.Height.Description(), KettleType.Height.Description(), 9);
@@ -402,10 +402,10 @@ namespace ValmeDor.View
             this.channelRadiographyEdit.DataBindings.Add("EditValue", ExchViewModel, "ChanRadiographyInput", true, DataSourceUpdateMode.OnPropertyChanged);
             this.channelRadiographyEdit.Properties.Items.AddRange(radioRequirements);
 
-            this.api660Edit.Properties.Items.AddRange(new object[] { Api660Requirement.NA.Description(), Api660Requirement.Yes.Description() });
+            this.api660Edit.Properties.Items.AddRange(new object[] { Api660Requirement.No.Description(), Api660Requirement.Yes.Description() });
             this.api660Edit.DataBindings.Add("EditValue", ExchViewModel, "Api660Requirement", true, DataSourceUpdateMode.OnPropertyChanged);
 
-            this.temaClassEdit.Properties.Items.AddRange(new[] { TemaClass.Unspecified.Description(), TemaClass.R.Description(), TemaClass.B.Description() });
+            this.temaClassEdit.Properties.Items.AddRange(new[] { TemaClass.None.Description(), TemaClass.R.Description(), TemaClass.B.Description() });
             this.BindWithHtriValue(this.temaClassEdit, ExchViewModel, "TemaClass");
             this.BindWithHtriValue(this.includeWeirComboboxEdit, ExchViewModel, "IncludeKettleWier");
             this.weirLengthEdit.BindData("KettleDistanceAfterWeirOrBundle", "KettleDistanceAfterWeirUom", ExchViewModel, false);

@@ -44,7 +44,7 @@ namespace ValmeDor.View
         {
             var oldMaterModel = matTubeCB.Text;
 
-            if (tubeFormCB.Text == ProductForm.Seamless.Description())
+            if (tubeFormCB.Text == ProductForm.SeamlessTube.Description())
             {
                 matTubeCB.Properties.DataSource = IocContainer.MaterialSetRepository.SeamlessTubes;
             }

@@ -175,7 +175,7 @@ namespace ValmeDor.View
             // Each picker lists only the configurations for its exchanger type.
             void SetShopConfigurations()
             {
-                shellTubeConfigEdit.Properties.DataSource = IocContainer.ShopConfigurations.Where(x => x.Type == HeatExchangerType.ShellAndTube);
+                shellTubeConfigEdit.Properties.DataSource = IocContainer.ShopConfigurations.Where(x => x.Type == HeatExchangerType.ShellTube);
                 airCoolerConfigEdit.Properties.DataSource = IocContainer.ShopConfigurations.Where(x => x.Type == HeatExchangerType.AirCooler);
             }
 

@@ -23,12 +23,12 @@ namespace ValmeDor.View
 
             // The list holds the descriptions of the stream types rather than their names, so the
             // bound StreamName value must match one of these strings.
-            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.LP_Steam.Description());
-            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.MP_Steam.Description());
-            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.HP_Steam.Description());
+            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.LowPressureSteam.Description());
+            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.MediumPressureSteam.Description());
+            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.HighPressureSteam.Description());
             this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.On_Site_Generation.Description());
             this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.Air_Cooler.Description());
-            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.Cooling_Water.Description());
+            this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.CoolingWater.Description());
             this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.Electricity.Description());
             this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.Fired_Heater.Description());
             this.utilityStreamNameCB.Properties.Items.Add(UtilityStream.Refrigeration.Description());

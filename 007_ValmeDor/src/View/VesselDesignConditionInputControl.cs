@@ -40,7 +40,7 @@ namespace ValmeDor.View
             var heatTreatmentOptions = new object[]
             {
                 HeatTreatmentRequirement.Original.Description(),
-                HeatTreatmentRequirement.None.Description(),
+                HeatTreatmentRequirement.No.Description(),
                 HeatTreatmentRequirement.Full.Description()
             };
 

@@ -114,14 +114,14 @@ namespace ValmeDor.View
 
 			freightMethodCB.SelectedValueChanged += (s, a) =>
 			{
-				waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.GroundOnly.Description();
+				waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.Truck.Description();
 			};
 
 			Bind(freightMethodCB, ExchViewModel.Installation, "FreightMethodInput");
 
-			freightMethodCB.Properties.Items.Add(FreightType.GroundAndWater.Description());
-			freightMethodCB.Properties.Items.Add(FreightType.GroundOnly.Description());
-			freightMethodCB.Properties.Items.Add(FreightType.WaterOnly.Description());
+			freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
+			freightMethodCB.Properties.Items.Add(FreightType.Truck.Description());
+			freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
 			landSpanEdit.BindData("LandFreightSpanInput", "FreightSpanUom", ExchViewModel.Installation);
 			waterSpanEdit.BindData("WaterFreightSpanInput", "FreightSpanUom", ExchViewModel.Installation);
@@ -133,7 +133,7 @@ namespace ValmeDor.View
 			};
 			bodyFlangeTypeEdit.SetItems(FlangeType.StandardFlange.Description(), FlangeType.LaplateFlange.Description(), FlangeType.LightwallDesign.Description());
 			bodyFlangeTypeEdit.BindData("BodyFlangeType", ExchViewModel);
-			bodyFlangeCodeEdit.SetItems(FlangeCode.AsmeB16_5.Description(), FlangeCode.AsmeB17.Description(), FlangeCode.En13445.Description());
+			bodyFlangeCodeEdit.SetItems(FlangeCode.Ansi.Description(), FlangeCode.AsmeB17.Description(), FlangeCode.En13445.Description());
 			parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.SameInOutLocation);
 			parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.SameInLocationDifferentOutLocation);
 			parallelPipingEdit.AddEnumItem(ParallelTrainPipingType.DifferentLocation);

@@ -386,12 +386,12 @@ namespace ValmeDor.ViewModels
                 LouverFrameWidth = airCooler.Structure.Louvers?.FrameWidth ?? 0,
 
                 PlenumHeight = airCooler.Structure?.Plenum?.Height ?? 36,
-                PlenumIsTransitionType = airCooler.Structure.Plenum?.AirCoolerPlenumType == AirCoolerPlenumType.PlenumTransition,
+                PlenumIsTransitionType = airCooler.Structure.Plenum?.AirCoolerPlenumType == AirCoolerPlenumType.Transition,
 
                 FanRingHeight = airCooler.Structure.FanRing.Height ?? 0,
                 FanRingWidth = airCooler.Structure.Fan.OutsideDiameter ?? 0,
                 IsInducedDraft = airCooler.FanArrangement == FanArrangement.InducedDraft,
-                IsHotAirRecirculationUnit = airCooler.WinterizationType == WinterizationType.HotAirRecirculation
+                IsHotAirRecirculationUnit = airCooler.WinterizationType == WinterizationType.ExternalHotAirRecirculation
             };
 
             // l2 refers to the same object as l, so the edits below change the returned layout.

@@ -261,7 +261,7 @@ namespace ValmeDor.ViewModels
         }
 
         public override string FabricationScope { get; set; } =
-            AirCoolerFabricationScope.NewExchanger.Description();
+            AirCoolerFabricationScope.CompleteUnit.Description();
 
         /// <summary>
         /// Input and output design pressure share one controller and always switch unit together.
@@ -343,7 +343,7 @@ namespace ValmeDor.ViewModels
 
         #region StartupHeater
         private string _startupHeaterTypeInput = AirCoolerStartupHeaterType.Electric.Description();
-        private string _startupHeaterServiceInput = AirCoolerStartupHeaterService.None.Description();
+        private string _startupHeaterServiceInput = AirCoolerStartupHeaterService.Program.Description();
         #endregion
 
         #endregion
@@ -1025,7 +1025,7 @@ namespace ValmeDor.ViewModels
 
         #region Private Properties
 
-        private string plenumTypeInput = AirCoolerPlenumType.Default.Description();
+        private string plenumTypeInput = AirCoolerPlenumType.Program.Description();
 
 
         #region UI Model

@@ -436,7 +436,7 @@ namespace ValmeDor.ViewModels
             // Any edition text other than the 2023 description, including an unrecognised one,
             // selects the 2025 layout; only a null text falls back to 2023 alongside the exact
             // match.
-            if (EnumExtensions.Description(AsmeEdition.AsmeGeneral2023) == AsmeEditionText || AsmeEditionText == null)
+            if (EnumExtensions.Description(AsmeEdition.VIII_2023) == AsmeEditionText || AsmeEditionText == null)
             {
                 CreateOutputReport_2023(stream);
             }
@@ -670,7 +670,7 @@ namespace ValmeDor.ViewModels
             doc.AddWhiteSpace(10);
 
             // Bolt load concentration factor
-            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.AsmeApp2Equation3)
+            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.ASME)
             {
                 doc.AddSemiboldLine("Bolt load concentration factor based on ASME App 2 equation 3");
                 doc.AddEq($"= Max( Sqrt( Bs / ( 2 * a + t ) ), 1 )");
@@ -678,7 +678,7 @@ namespace ValmeDor.ViewModels
                 doc.AddEq($"= {nameof(Bsc)}");
             }
 
-            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.TemaRcb11_23)
+            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.TEMA)
             {
                 doc.AddSemiboldLine("Bolt load concentration factor based on TEMA RCB 11.23");
                 doc.AddEq($"= Max( Sqrt( Bs / Bsmax) ), 1 )");
@@ -933,7 +933,7 @@ namespace ValmeDor.ViewModels
             doc.AddWhiteSpace(10);
 
             // Bolt load concentration factor
-            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.AsmeApp2Equation3)
+            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.ASME)
             {
                 doc.AddSemiboldLine("Bolt load concentration factor based on ASME App 2 equation 3");
                 doc.AddEq($"= Max( Sqrt( Bs / ( 2 * a + t ) ), 1 )");
@@ -941,7 +941,7 @@ namespace ValmeDor.ViewModels
                 doc.AddEq($"= {nameof(Bsc)}");
             }
 
-            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.TemaRcb11_23)
+            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.TEMA)
             {
                 doc.AddSemiboldLine("Bolt load concentration factor based on TEMA RCB 11.23");
                 doc.AddEq($"= Max( Sqrt( Bs / Bsmax) ), 1 )");

@@ -24,12 +24,12 @@ namespace ValmeDor.ViewModels
             set
             {
                 _emissionsFactorType = value;
-                if (_emissionsFactorType == EmissionsFactorType.PerMass)
+                if (_emissionsFactorType == EmissionsFactorType.Weight)
                 {
                     EmissionsFactorUom.Reset(UomGroup.EmissionsFactor);
                     EmissionsFactorQuantityUom.Reset(UomGroup.Mass);
                 }
-                if (_emissionsFactorType == EmissionsFactorType.PerVolume)
+                if (_emissionsFactorType == EmissionsFactorType.Volume)
                 {
                     EmissionsFactorUom.Reset(UomGroup.EmissionsPerVolume);
                     EmissionsFactorQuantityUom.Reset(UomGroup.Volume);
@@ -49,12 +49,12 @@ namespace ValmeDor.ViewModels
                     EmissionsFactorUom.Reset(UomGroup.EmissionsPerHeat);
                     EmissionsFactorQuantityUom.Reset(UomGroup.Heat);
                 }
-                if (_emissionsFactorType == EmissionsFactorType.PerDuty)
+                if (_emissionsFactorType == EmissionsFactorType.Duty)
                 {
                     EmissionsFactorUom.Reset(UomGroup.EmissionsPerDuty);
                     EmissionsFactorQuantityUom.Reset(UomGroup.Duty);
                 }
-                if (_emissionsFactorType == EmissionsFactorType.PerEnergy)
+                if (_emissionsFactorType == EmissionsFactorType.Energy)
                 {
                     EmissionsFactorUom.Reset(UomGroup.EmissionsPerEnergy);
                     EmissionsFactorQuantityUom.Reset(UomGroup.Energy);

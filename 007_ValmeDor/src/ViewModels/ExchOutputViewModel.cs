@@ -330,7 +330,7 @@ namespace ValmeDor.ViewModels
             TubeOutsideDiameter = OptimizerMath.Rnd(exchViewModel.Tubes.OutsideDiameter, 3);
             // The insert suffix is added only when the insert type differs from the NoInsert
             // description text. Appending null to a string adds nothing.
-            TubeType = exchViewModel.Tubes.Type + (exchViewModel.Tubes.InsertType != TubeInsertType.NoInsert.Description() ? " with " + exchViewModel.Tubes.InsertType + " Inserts" : null);
+            TubeType = exchViewModel.Tubes.Type + (exchViewModel.Tubes.InsertType != TubeInsertType.None.Description() ? " with " + exchViewModel.Tubes.InsertType + " Inserts" : null);
             TubeThickness = OptimizerMath.Round(exchViewModel.Tubes.Thickness, 4);
             TubeJointType = exchViewModel.Tubes.JointType;
             // An entered tube count takes precedence over the estimate.

@@ -71,7 +71,7 @@ namespace ValmeDor.ViewModels
 		private string _messageSeverity;
 		private string _service;
 		private string _optionNo;
-		protected string _fabricationScope = ShellTubeFabricationScope.Complete.Description();
+		protected string _fabricationScope = ShellTubeFabricationScope.CompleteUnit.Description();
 
 		#endregion
 

@@ -541,7 +541,7 @@ namespace ValmeDor.ViewModels
             //
             // RCB-8.4.5(i)
             //
-            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.Asme_App2_Eqn3)
+            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.ASME)
             {
                 docServer.AddSemiboldLine("Bolt load concentration factor based on ASME App 2 equation 3");
 
@@ -553,7 +553,7 @@ namespace ValmeDor.ViewModels
                 docServer.AddEq($"= {nameof(Bsc)}");
             }
 
-            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.Tema_RCB_11_23)
+            if (BoltLoadConcentrationMethod == BoltLoadConcentrationMethod.TEMA)
             {
                 docServer.AddSemiboldLine("Bolt load concentration factor based on TEMA RCB 11.23");
 

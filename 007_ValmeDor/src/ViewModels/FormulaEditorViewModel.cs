@@ -179,7 +179,7 @@ namespace ValmeDor.ViewModels
                 var calcAttribute = info.GetCustomAttributes(typeof(UomCalcAttribute), false).FirstOrDefault() as UomCalcAttribute;
                 // The flag picks SI_ASME units; every other unit system is given the other label
                 // set.
-                string units = calcAttribute?.GetUomText(shopConfigurationViewModel.FormulaUnitSystem == FormulaUnitSystem.SI_ASME);
+                string units = calcAttribute?.GetUomText(shopConfigurationViewModel.FormulaUnitSystem == FormulaUnitSystem.SI);
 
                 if (units == "Currency")
                 {

@@ -36,10 +36,10 @@ namespace ValmeDor.ViewModels
         public double? TotalCostThousands => TotalCost / 1000;
 
         /// <summary>
-        /// Starts as the description text of FreightType.Land, so a new scope has a freight method
+        /// Starts as the description text of FreightType.Truck, so a new scope has a freight method
         /// before any value is mapped in.
         /// </summary>
-        private string _freightMethodInput = FreightType.Land.Description();
+        private string _freightMethodInput = FreightType.Truck.Description();
 
         [MapFrom(ClientProperty = nameof(Calc.ForeSighting.Costs.FreightSpan.FreightType))]
         [MapFrom(ClientProperty = nameof(Calc.CommonCalc.Costs.FreightSpan.FreightType))]

@@ -19,7 +19,7 @@ namespace ValmeDor.ViewModels
     /// </summary>
     public class NozzleViewModel : PartViewModel, IXsNozzleProperties
     {
-        private string _inputFlangeClass = FlangeDesign.None.Description();
+        private string _inputFlangeClass = FlangeDesign.Program.Description();
         private string _requiredFlangeClass;
         private string _outputFlangeClass;
         private string _orientation = NozzleOrientation.Normal.Description();

@@ -437,10 +437,10 @@ namespace ValmeDor.ViewModels
         /// list.
         /// </summary>
         [JsonIgnore]
-        public List<ExchViewModel> VesselDrums => ExchCollectionViewModel.OfType<VesselViewModel>().Where(x => x.VesselTypeInput != VesselType.TowerColumn).OfType<ExchViewModel>().ToList();
+        public List<ExchViewModel> VesselDrums => ExchCollectionViewModel.OfType<VesselViewModel>().Where(x => x.VesselTypeInput != VesselType.Column).OfType<ExchViewModel>().ToList();
 
         [JsonIgnore]
-        public List<ExchViewModel> VesselColumns => ExchCollectionViewModel.OfType<VesselViewModel>().Where(x => x.VesselTypeInput == VesselType.TowerColumn).OfType<ExchViewModel>().ToList();
+        public List<ExchViewModel> VesselColumns => ExchCollectionViewModel.OfType<VesselViewModel>().Where(x => x.VesselTypeInput == VesselType.Column).OfType<ExchViewModel>().ToList();
 
         /// <summary>
         /// Each exchanger is notified through RaisePropertyChanged with its second argument set to
@@ -1069,7 +1069,7 @@ namespace ValmeDor.ViewModels
                 }
 
                 // renamed to fit new convention
-                exchanger.Tubes.Form = exchanger.Tubes.ProductFormInput == ProductForm.Seamless.Description() ? @"Seamless" : @"Welded";
+                exchanger.Tubes.Form = exchanger.Tubes.ProductFormInput == ProductForm.SeamlessTube.Description() ? @"Seamless" : @"Welded";
             }
 
             // A missing Program.Version is stored as 0.0.0.

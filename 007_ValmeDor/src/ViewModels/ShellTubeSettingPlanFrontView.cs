@@ -63,7 +63,7 @@ namespace ValmeDor.ViewModels
                 // YOffset.
                 void RotateOffsetAdd(DPolyline poly)
                 {
-                    if (nozzle.RadialPosition == NozzleRadialPosition.North)
+                    if (nozzle.RadialPosition == NozzleRadialPosition.Top)
                     {
                         poly.Offset(nozzle.Offset ?? 0, cylinderRadius + nozzle.YOffset);
                     }
@@ -80,7 +80,7 @@ namespace ValmeDor.ViewModels
                         poly.Offset(cylinderRadius, nozzle.YOffset + (nozzle.Offset ?? 0));
                     }
 
-                    if (nozzle.RadialPosition == NozzleRadialPosition.South)
+                    if (nozzle.RadialPosition == NozzleRadialPosition.Bottom)
                     {
                         poly.Rotate180();
                         poly.Offset((nozzle.Offset ?? 0), -cylinderRadius + nozzle.YOffset);
@@ -157,7 +157,7 @@ namespace ValmeDor.ViewModels
                 {
                     // South and West are turned so that model +x points the other way. Their
                     // offset is negated to find the real chord position of the neck.
-                    int sign = nozzle.RadialPosition == NozzleRadialPosition.South || nozzle.RadialPosition == NozzleRadialPosition.West ? -1 : 1;
+                    int sign = nozzle.RadialPosition == NozzleRadialPosition.Bottom || nozzle.RadialPosition == NozzleRadialPosition.West ? -1 : 1;
 
                     double leftBase = sign * (nozzle.Offset ?? 0) - nozzleOD / 2;
                     double rightBase = sign * (nozzle.Offset ?? 0) + nozzleOD / 2;
@@ -172,7 +172,7 @@ namespace ValmeDor.ViewModels
                     double endAngle = -Math.Asin(leftBase / (cylinderRadius + repadThickness)) + Math.PI / 2 + repadAngle;
 
                     // The arc was worked out as if facing North, so it is turned to the real side.
-                    if (nozzle.RadialPosition == NozzleRadialPosition.South)
+                    if (nozzle.RadialPosition == NozzleRadialPosition.Bottom)
                     {
                         startAngle += Math.PI;
                         endAngle += Math.PI;
@@ -260,7 +260,7 @@ namespace ValmeDor.ViewModels
 
 
 
-                if (nozzle.RadialPosition == NozzleRadialPosition.North || nozzle.RadialPosition == NozzleRadialPosition.South)
+                if (nozzle.RadialPosition == NozzleRadialPosition.Top || nozzle.RadialPosition == NozzleRadialPosition.Bottom)
                 {
                     var label = new VerticalLabel()
                     {
@@ -276,8 +276,8 @@ namespace ValmeDor.ViewModels
                     // South.
                     label.Scale(Scale);
                     label.Offset(Position.x, Position.y);
-                    label.y1 = (nozzle.RadialPosition == NozzleRadialPosition.North ? .3 : -.3) + Position.y + nozzle.ParentPart.CenterlineOffset * Scale;
-                    label.y2 = (nozzle.RadialPosition == NozzleRadialPosition.North ? .65 : -.65) + Position.y + nozzle.ParentPart.CenterlineOffset * Scale;
+                    label.y1 = (nozzle.RadialPosition == NozzleRadialPosition.Top ? .3 : -.3) + Position.y + nozzle.ParentPart.CenterlineOffset * Scale;
+                    label.y2 = (nozzle.RadialPosition == NozzleRadialPosition.Top ? .65 : -.65) + Position.y + nozzle.ParentPart.CenterlineOffset * Scale;
 
                     // Matching on exact double values means only nozzles with identical offset and
                     // position are merged.
@@ -331,7 +331,7 @@ namespace ValmeDor.ViewModels
                 // still passes this test and draws a zero-length dimension.
                 if (nozzle.Offset != 0)
                 {
-                    if (nozzle.RadialPosition == NozzleRadialPosition.North || nozzle.RadialPosition == NozzleRadialPosition.South)
+                    if (nozzle.RadialPosition == NozzleRadialPosition.Top || nozzle.RadialPosition == NozzleRadialPosition.Bottom)
                     {
                         var dim3 = new DSmallHorizontalDimension();
 
@@ -347,7 +347,7 @@ namespace ValmeDor.ViewModels
                         dim3.Offset(Position.x, Position.y);
                         // The dimension line is moved to a fixed 0.56 paper units from the centre,
                         // after scaling.
-                        dim3.y = nozzle.RadialPosition == NozzleRadialPosition.North ? .56 + Position.y : -.56 + Position.y;
+                        dim3.y = nozzle.RadialPosition == NozzleRadialPosition.Top ? .56 + Position.y : -.56 + Position.y;
                         Entities.Add(dim3);
                     }
                     else
@@ -479,8 +479,8 @@ namespace ValmeDor.ViewModels
             {
                 // Max over an empty sequence of nullable values returns null, so a side without
                 // radial nozzles gets a null distance. The null checks below depend on this.
-                var northDistance = nozzles.Where(x => x.RadialPosition == NozzleRadialPosition.North && x.Orientation == NozzleOrientation.Radial).Max(x => x.Projection);
-                var southDistance = nozzles.Where(x => x.RadialPosition == NozzleRadialPosition.South && x.Orientation == NozzleOrientation.Radial).Max(x => x.Projection);
+                var northDistance = nozzles.Where(x => x.RadialPosition == NozzleRadialPosition.Top && x.Orientation == NozzleOrientation.Radial).Max(x => x.Projection);
+                var southDistance = nozzles.Where(x => x.RadialPosition == NozzleRadialPosition.Bottom && x.Orientation == NozzleOrientation.Radial).Max(x => x.Projection);
                 var westDistance = nozzles.Where(x => x.RadialPosition == NozzleRadialPosition.West && x.Orientation == NozzleOrientation.Radial).Max(x => x.Projection);
                 var eastDistance =  nozzles.Where(x => x.RadialPosition == NozzleRadialPosition.East && x.Orientation == NozzleOrientation.Radial).Max(x => x.Projection);
 

@@ -63,7 +63,7 @@ namespace ValmeDor.ViewModels {
 			Entities.Add(ttToTtDim);
 
 			//Left head extension dimension
-			if (vessel.Assembly.SupportType == Calc.Enums.VesselSupportType.SaddleSupport) {
+			if (vessel.Assembly.SupportType == Calc.Enums.VesselSupportType.Saddles) {
 				DHorizontalDimension leftHeadExtension = new DHorizontalDimension() {
 					dist_inches = -vessel.AxialAssembly.FirstOrDefault().DatumStart,
 					x1 = vessel.AxialAssembly.FirstOrDefault().DatumStart * Scale + Position.x,

@@ -417,7 +417,7 @@ namespace ValmeDor.ViewModels
         public double? ShellDesignTempOutput { get; set; }
 
 
-        private string _shellHeatTreatmentInput = HeatTreatmentRequirement.Unspecified.Description();
+        private string _shellHeatTreatmentInput = HeatTreatmentRequirement.Program.Description();
 
         public string ShellHeatTreatmentInput
         {
@@ -434,7 +434,7 @@ namespace ValmeDor.ViewModels
             }
         }
 
-        private string _shellRadiographyInput = RadiographyRequirement.Unspecified.Description();
+        private string _shellRadiographyInput = RadiographyRequirement.Program.Description();
 
         public string ShellRadiographyInput
         {
@@ -665,7 +665,7 @@ namespace ValmeDor.ViewModels
             }
         }
 
-        private string _chanRadiographyInput = RadiographyRequirement.Unspecified.Description();
+        private string _chanRadiographyInput = RadiographyRequirement.Program.Description();
 
         public string ChanRadiographyInput
         {
@@ -781,7 +781,7 @@ namespace ValmeDor.ViewModels
             }
         }
 
-        private string _chanHeatTreatmentInput = HeatTreatmentRequirement.Unspecified.Description();
+        private string _chanHeatTreatmentInput = HeatTreatmentRequirement.Program.Description();
 
         public string ChanHeatTreatmentInput
         {
@@ -1489,7 +1489,7 @@ namespace ValmeDor.ViewModels
             set { _heightUnderOutletNozzle = value; }
         }
 
-        private string _expansionJointRequirementInput = ShellExpansionJointType.Unspecified.Description();
+        private string _expansionJointRequirementInput = ShellExpansionJointType.Program.Description();
 
         [Display(Name = "Shell expansion joint", Description = "Specifies the kind of expansion joint that is attached to the shell cylinder.")]
         public string ExpansionJointRequirementInput
@@ -2238,7 +2238,7 @@ namespace ValmeDor.ViewModels
         /// </summary>
         public override void AddNewNozzle()
         {
-            NozzleViewModel nozzle = new NozzleViewModel() { Service = ShellTubeNozzleService.ShellsideVent.Description() };
+            NozzleViewModel nozzle = new NozzleViewModel() { Service = ShellTubeNozzleService.ShellVent.Description() };
             nozzle.SetUomSystem(new UnitConversionArgs(ProjectViewModel.UomSystem, ProjectViewModel.Currency, true));
             nozzle.CodeCalcViewModel.InitializeWRCLoadCases(true);
             nozzle.CodeCalcViewModel.SetupInputRevisedEvents(this);

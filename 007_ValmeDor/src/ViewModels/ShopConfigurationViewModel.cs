@@ -46,7 +46,7 @@ namespace ValmeDor.ViewModels
         public FormulaUnitSystem FormulaUnitSystem { get; set; }
         public DateTime? DateModified { get; set; }
         public string Remarks { get; set; }
-        public HeatExchangerType Type { get; set; } = HeatExchangerType.ShellAndTube;
+        public HeatExchangerType Type { get; set; } = HeatExchangerType.ShellTube;
 
         /// <summary>
         /// The copy gets a new ID, the given name and the current time, so it is not treated as the
@@ -183,7 +183,7 @@ namespace ValmeDor.ViewModels
             defaultConfig.ResetAllToDefault();
             var airCoolerConfig = new ShopConfigurationViewModel()
             {
-                Type = HeatExchangerType.AirCooled,
+                Type = HeatExchangerType.AirCooler,
                 Name = "Default Air Cooler Configuration"
             };
             airCoolerConfig.ResetAllToDefault();
@@ -204,7 +204,7 @@ namespace ValmeDor.ViewModels
             var engine = new FormulaEngine();
             foreach(var operation in Operations)
             {
-                if (operation.ResultType == LaborResultType.Laborcost)
+                if (operation.ResultType == LaborResultType.Cost)
                 {
                     operation.LaborFormula = engine.ConvertFormula(convertToSI, operation.Entity,
                         operation.LaborFormula, currency.ConvRateFromUSD);

@@ -43,7 +43,7 @@ namespace ValmeDor.ViewModels
                 // circle overlaps the bore circle.
                 var recessDiameter = Nozzle.Flange.Facing == FlangeFacing.NoFF? center_diameter: Nozzle.Flange.RecessDiameter ?? 0;
 
-                LineTypes lineType = Nozzle.RadialPosition == NozzleRadialPosition.FRONT ? LineTypes.DOT_DASHED : LineTypes.SOLID;
+                LineTypes lineType = Nozzle.RadialPosition == NozzleRadialPosition.Front ? LineTypes.DOT_DASHED : LineTypes.SOLID;
 
                 Circles.Add(new DCircle() {radius = outside_diameter / 2, 
                     LineType = lineType
@@ -59,7 +59,7 @@ namespace ValmeDor.ViewModels
             {
                 var OD = Nozzle.Neck.BaseOutsideDiameter ?? 0;
 
-                LineTypes lineType = Nozzle.RadialPosition == NozzleRadialPosition.FRONT ? LineTypes.DOT_DASHED : LineTypes.SOLID;
+                LineTypes lineType = Nozzle.RadialPosition == NozzleRadialPosition.Front ? LineTypes.DOT_DASHED : LineTypes.SOLID;
 
 
                 Circles.Add(new DCircle() {
@@ -295,7 +295,7 @@ namespace ValmeDor.ViewModels
 
                 // Only a raised face gets a step drawn above the bolting thickness, RecessDepth
                 // high.
-                if (Nozzle.Flange.Facing == FlangeFacing.RF)
+                if (Nozzle.Flange.Facing == FlangeFacing.RaisedFace)
                 {
                     var rf = new DPolyline
                     {
@@ -324,7 +324,7 @@ namespace ValmeDor.ViewModels
                     // Side-mounted sub-nozzles are drawn in profile and turned to point out of the
                     // neck side. All others are drawn end-on as circles placed RefDistance up the
                     // neck.
-                    if ((nozzle.RadialPosition == NozzleRadialPosition.TANGENTIAL) || (nozzle.RadialPosition == NozzleRadialPosition.LEFT) || (nozzle.RadialPosition == NozzleRadialPosition.RIGHT))
+                    if ((nozzle.RadialPosition == NozzleRadialPosition.TANGENTIAL) || (nozzle.RadialPosition == NozzleRadialPosition.Left) || (nozzle.RadialPosition == NozzleRadialPosition.Right))
                     {
                         // Each sub-nozzle uses its own instance, so only its polylines are merged
                         // back here.
@@ -344,7 +344,7 @@ namespace ValmeDor.ViewModels
 
                         Entities.Add(pug);
 
-                        if (nozzle.RadialPosition == NozzleRadialPosition.RIGHT)
+                        if (nozzle.RadialPosition == NozzleRadialPosition.Right)
                         {
                             // The label and the view get the same offset and rotation so they stay
                             // aligned. Offset is applied before rotation, so it happens in the
@@ -424,7 +424,7 @@ namespace ValmeDor.ViewModels
                     poly.Rotate90();
                     poly.Offset(0, heightAboveVessel + ReinforcingPadThickness);
                 }
-                if (Nozzle.RadialPosition == NozzleRadialPosition.RIGHT)
+                if (Nozzle.RadialPosition == NozzleRadialPosition.Right)
                 {
                     poly.Rotate90();
                     poly.Offset(0, heightAboveVessel + ReinforcingPadThickness);

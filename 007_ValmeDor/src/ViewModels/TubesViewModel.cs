@@ -94,9 +94,9 @@ namespace ValmeDor.ViewModels
 		/// Unknown is excluded here but not in HasInserts. An Unknown insert therefore counts as
 		/// having inserts without making an insert price a condition of IsModelValid.
 		/// </summary>
-		[JsonIgnore] public bool IsInsertPricePerLengthRequired => InsertType != TubeInsertType.NotUsed.Description() && InsertType != TubeInsertType.Unknown.Description();
+		[JsonIgnore] public bool IsInsertPricePerLengthRequired => InsertType != TubeInsertType.None.Description() && InsertType != TubeInsertType.Unknown.Description();
 
-		[JsonIgnore] public bool HasInserts => InsertType != TubeInsertType.NotUsed.Description();
+		[JsonIgnore] public bool HasInserts => InsertType != TubeInsertType.None.Description();
 
 		/// <summary>
 		/// These defaults apply to a new tube before any file or user input overrides them: a
@@ -111,9 +111,9 @@ namespace ValmeDor.ViewModels
 		private string _highFinType = "Tension Wound";
 		private double? _highFinHeight = 0.625;
 		private string _heliumLeakTestTubeJoint = "No";
-		private string _internalType = TubeInsertType.NotUsed.Description();
+		private string _internalType = TubeInsertType.None.Description();
 		private string _wallSpec = "Average";
-		private TubeLayoutAngle? _tubeLayoutAngle = TubeLayoutAngle._30;
+		private TubeLayoutAngle? _tubeLayoutAngle = TubeLayoutAngle.Triangular;
 		private int _jointWeldProcessNumber = 1;
 		private int? _jointGrooveCount = 2;
 		#endregion

@@ -30,7 +30,7 @@ namespace ValmeDor.ViewModels
         private ParallelTrainPipingType _parallelTrainPipingTypeInput;
         private double? _inletOperatingTemp;
         private string bodyFlangeType = FlangeType.Ring.Description();
-        private string bodyFlangeCode = FlangeCode.Asme_B16_5.Description();
+        private string bodyFlangeCode = FlangeCode.Ansi.Description();
         private double? _vacuumPressureInput;
         private double? _designPressureOutput;
         private double? _designTempOutput;
@@ -194,7 +194,7 @@ namespace ValmeDor.ViewModels
                 {
                     if (this.SupportTypeInput == VesselSupportType.Horizontal.Description())
                     {
-                        this.SupportTypeInput = VesselSupportType.Saddle.Description();
+                        this.SupportTypeInput = VesselSupportType.Saddles.Description();
                     }
                 }
             }

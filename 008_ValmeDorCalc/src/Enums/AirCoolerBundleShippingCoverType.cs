@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         Plywood,
 
         [Description("Corrugated sheet")]
-        Sheet
+        Sheet,
+        [Description("Permanent")]
+        Permanent,
+        [Description("Temporary")]
+        Temporary,
+        [Description("Octagonal")]
+        Octagonal
     }
 }

@@ -17,6 +17,14 @@ namespace ValmeDor.Calc.Enums
         SlopeEntireBundle,
 
         [Description("Slope last tubepass")]
-        SlopeLastTubepass
+        SlopeLastTubepass,
+        [Description("Commerce Bar")]
+        CommerceBar,
+        [Description("Left To Right")]
+        LeftToRight,
+        [Description("Right To Left")]
+        RightToLeft,
+        [Description("Uniform")]
+        Uniform
     }
 }

@@ -11,6 +11,12 @@ namespace ValmeDor.Calc.Enums
         CompleteUnit,
 
         [Description("New Bundle")]
-        NewBundle
+        NewBundle,
+        [Description("One Piece Bundle And Structure")]
+        OnePieceBundleAndStructure,
+        [Description("All Bay Components")]
+        AllBayComponents,
+        [Description("Exclude Fin Tube")]
+        ExcludeFinTube
     }
 }

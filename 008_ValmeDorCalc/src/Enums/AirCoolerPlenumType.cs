@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         Box,
 
         [Description("Transition")]
-        Transition
+        Transition,
+        [Description("Centrifugal")]
+        Centrifugal,
+        [Description("Vaneaxial")]
+        Vaneaxial,
+        [Description("None")]
+        None
     }
 }

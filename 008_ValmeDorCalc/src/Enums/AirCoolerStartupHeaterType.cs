@@ -17,6 +17,8 @@ namespace ValmeDor.Calc.Enums
         HeatingCoil,
 
         [Description("None")]
-        None
+        None,
+        [Description("Electric")]
+        Electric
     }
 }

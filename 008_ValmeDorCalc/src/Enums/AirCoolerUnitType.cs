@@ -18,6 +18,16 @@ namespace ValmeDor.Calc.Enums
         Economizer = 3,
 
         [Description("A-Frame Air Cooler")]
-        AFrameAirCooler = 7
+        AFrameAirCooler = 7,
+        [Description("Heater Bank")]
+        HeaterBank = 8,
+        [Description("Pressure")]
+        Pressure = 9,
+        [Description("Air Cooler Fin Tube")]
+        AirCoolerFinTube = 10,
+        [Description("Air Cooler Fin Tube F")]
+        AirCoolerFinTube_F = 11,
+        [Description("Small")]
+        Small = 12
     }
 }

@@ -14,6 +14,10 @@ namespace ValmeDor.Calc.Enums
         OverOneSide,
 
         [Description("Over both sides")]
-        OverBothSides
+        OverBothSides,
+        [Description("Type3")]
+        Type3,
+        [Description("Full Surround Two Sided")]
+        FullSurroundTwoSided
     }
 }

@@ -28,6 +28,10 @@ namespace ValmeDor.Calc.Enums
         /// None is 64, not 0, so default(BaffleType) is not a named member.
         /// </summary>
         [Description("None")]
-        None = 1 << 6
+        None = 1 << 6,
+        [Description("Disc and Donut ODF")]
+        DiscAndDonutOdf = 1 << 7,
+        [Description("No Tell")]
+        NoTell = 1 << 8
     }
 }

@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         Pcc1AppendixOJointComponent,
 
         [Description("None")]
-        None
+        None,
+        [Description("Standard")]
+        Standard,
+        [Description("Full Face")]
+        FullFace,
+        [Description("Other")]
+        Other
     }
 }

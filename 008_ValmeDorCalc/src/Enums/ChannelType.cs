@@ -20,6 +20,18 @@ namespace ValmeDor.Calc.Enums
         EccentricCone,
 
         [Description("Flanged cylinder")]
-        FlangedCylinder
+        FlangedCylinder,
+        [Description("Not Assigned")]
+        NotAssigned,
+        [Description("Revcover")]
+        Revcover,
+        [Description("Welded")]
+        Welded,
+        [Description("Bolted With Gasket")]
+        BoltedWithGasket,
+        [Description("Bolted With Integral Tubesheet")]
+        BoltedWithIntegralTubesheet,
+        [Description("Full")]
+        Full
     }
 }

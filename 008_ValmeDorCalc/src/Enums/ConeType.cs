@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         Concentric,
 
         [Description("Eccentric")]
-        Eccentric
+        Eccentric,
+        [Description("One Cone Section")]
+        OneConeSection,
+        [Description("Toriconical")]
+        Toriconical,
+        [Description("Conical")]
+        Conical
     }
 }

@@ -14,6 +14,10 @@ namespace ValmeDor.Calc.Enums
         CornerWeld,
 
         [Description("Butt-Welded Hub - UW-13.3")]
-        ButtWeldedHub
+        ButtWeldedHub,
+        [Description("Overlay")]
+        Overlay,
+        [Description("Mounted")]
+        Mounted
     }
 }

@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         Outlet,
 
         [Description("Inlet and Outlet")]
-        InletAndOutlet
+        InletAndOutlet,
+        [Description("Perforated")]
+        Perforated,
+        [Description("Slotted Vertical")]
+        SlottedVertical,
+        [Description("Slotted Horizontal")]
+        SlottedHorizontal
     }
 }

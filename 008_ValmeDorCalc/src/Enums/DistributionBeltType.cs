@@ -14,6 +14,16 @@ namespace ValmeDor.Calc.Enums
         TypeF,
 
         [Description("Flanged and Flued")]
-        FlangedAndFlued
+        FlangedAndFlued,
+        [Description("Impingement")]
+        Impingement,
+        [Description("Circular")]
+        Circular,
+        [Description("Horizontal")]
+        Horizontal,
+        [Description("Vertical")]
+        Vertical,
+        [Description("Vertical Center")]
+        VerticalCenter
     }
 }

@@ -11,6 +11,10 @@ namespace ValmeDor.Calc.Enums
         Rough,
 
         [Description("Finished")]
-        Finished
+        Finished,
+        [Description("Plate")]
+        Plate,
+        [Description("Forging")]
+        Forging
     }
 }

@@ -26,6 +26,20 @@ namespace ValmeDor.Calc.Enums
         Energy,
 
         [Description("Duty")]
-        Duty
+        Duty,
+        [Description("Stream Duty")]
+        StreamDuty,
+        [Description("Per Standard Volume")]
+        PerStandardVolume,
+        [Description("Per Liquid Volume")]
+        PerLiquidVolume,
+        [Description("Per Heat")]
+        PerHeat,
+        [Description("Initial Utils")]
+        InitialUtils,
+        [Description("Always")]
+        Always,
+        [Description("Motor Energy")]
+        MotorEnergy
     }
 }

@@ -21,6 +21,8 @@ namespace ValmeDor.Calc.Enums
         Miscellaneous,
 
         [System.ComponentModel.Description("Operation")]
-        Operation
+        Operation,
+        [System.ComponentModel.Description("Exchanger And Users")]
+        ExchangerAndUsers
     }
 }

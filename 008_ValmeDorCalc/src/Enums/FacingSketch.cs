@@ -33,6 +33,24 @@ namespace ValmeDor.Calc.Enums
         Sketch5,
 
         [Description("Sketch 6")]
-        Sketch6
+        Sketch6,
+        [Description("Applicable For Single And Double JPTE")]
+        ApplicableForSingleAndDoubleJPTE,
+        [Description("Applicable For Nonseized STHE")]
+        ApplicableForNonseizedSTHE,
+        [Description("Applicable For Nonseized Double Pipe HE")]
+        ApplicableForNonseizedDoublePipeHE,
+        [Description("Applicable For Seized Or Nonseized STHE")]
+        ApplicableForSeizedOrNonseizedSTHE,
+        [Description("Applicable For Nonvariable Floating Or Internal Head")]
+        ApplicableForNonvariableFloatingOrInternalHead,
+        [Description("Applicable For UTube STHE")]
+        ApplicableForUTubeSTHE,
+        [Description("Applicable For Single And Double Split Ring Floating Head STHE")]
+        ApplicableForSingleAndDoubleSplitRingFloatingHeadSTHE,
+        [Description("Applicable For Seized STHEWith Slip On Flanges")]
+        ApplicableForSeizedSTHEWithSlipOnFlanges,
+        [Description("Applicable For Single And Double Pipe HE")]
+        ApplicableForSingleAndDoublePipeHE
     }
 }

@@ -14,6 +14,14 @@ namespace ValmeDor.Calc.Enums
         Ansi,
 
         [Description("Appendix 2")]
-        Custom
+        Custom,
+        [Description("Standard")]
+        Standard,
+        [Description("Asme B17")]
+        AsmeB17,
+        [Description("En13445")]
+        En13445,
+        [Description("Standard NJ")]
+        StandardNJ
     }
 }

@@ -30,6 +30,22 @@ namespace ValmeDor.Calc.Enums
         Class1500,
 
         [Description("Class 2500")]
-        Class2500
+        Class2500,
+        [Description("Weld")]
+        Weld,
+        [Description("Weld Neck Type Flange")]
+        WeldNeckTypeFlange,
+        [Description("Slip On Type Flange")]
+        SlipOnTypeFlange,
+        [Description("Lap Joint Flange")]
+        LapJointFlange,
+        [Description("Lap Joint Flange With Backing Ring Ansi")]
+        LapJointFlangeWithBackingRingAnsi,
+        [Description("Vanstone Lap Joint Flange")]
+        VanstoneLapJointFlange,
+        [Description("Rev Miller Lap Joint Flange")]
+        RevMillerLapJointFlange,
+        [Description("Can Assembly")]
+        CanAssembly
     }
 }

@@ -16,6 +16,12 @@ namespace ValmeDor.Calc.Enums
         [Description("Flat Face")]
         FlatFace,
         [Description("Flat Face With Full Face Gasket")]
-        FlatFaceWithFullFaceGasket
+        FlatFaceWithFullFaceGasket,
+        [Description("Face To Face Raised")]
+        FaceToFaceRaised,
+        [Description("EHT")]
+        EHT,
+        [Description("No FF")]
+        NoFF
     }
 }

@@ -11,6 +11,12 @@ namespace ValmeDor.Calc.Enums
         App2Only,
 
         [Description("Appendix 2 and PCC-1")]
-        App2AndPCC1
+        App2AndPCC1,
+        [Description("Appendix VIII")]
+        AppendixVIII,
+        [Description("Code")]
+        Code,
+        [Description("One 37 A")]
+        One_37A
     }
 }

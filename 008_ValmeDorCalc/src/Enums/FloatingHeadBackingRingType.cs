@@ -15,6 +15,12 @@ namespace ValmeDor.Calc.Enums
         [Description("Non-TEMA")]
         NonTema,
         [Description("Z")]
-        Z
+        Z,
+        [Description("Circumferential CSkirt Type")]
+        CircumferentialCSkirtType,
+        [Description("Angled")]
+        Angled,
+        [Description("Straight")]
+        Straight
     }
 }

@@ -14,6 +14,10 @@ namespace ValmeDor.Calc.Enums
         Truck,
 
         [Description("Marine Vessel")]
-        MarineVessel
+        MarineVessel,
+        [Description("Barge")]
+        Barge,
+        [Description("Truck Rail")]
+        TruckRail
     }
 }

@@ -8,6 +8,10 @@ namespace ValmeDor.Calc.Enums
         I,
 
         [Description("Column II")]
-        II
+        II,
+        [Description("Middle")]
+        Middle,
+        [Description("Narrow")]
+        Narrow
     }
 }

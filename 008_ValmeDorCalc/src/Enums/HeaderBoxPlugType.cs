@@ -13,6 +13,12 @@ namespace ValmeDor.Calc.Enums
         [Description("Two-part plug")]
         TwoPartPlug,
         [Description("Weld-In Plug")]
-        WeldInPlug
+        WeldInPlug,
+        [Description("Removable")]
+        Removable,
+        [Description("Hex Plug")]
+        HexPlug,
+        [Description("Square Plug")]
+        SquarePlug
     }
 }

@@ -17,6 +17,10 @@ namespace ValmeDor.Calc.Enums
         OneSplit,
 
         [Description("Two Splits")]
-        TwoSplits
+        TwoSplits,
+        [Description("XNozzle")]
+        XNozzle,
+        [Description("Three Split")]
+        ThreeSplit
     }
 }

@@ -20,6 +20,16 @@ namespace ValmeDor.Calc.Enums
         HeadersAndOneSide,
 
         [Description("Headers and two sides")]
-        HeadersAndTwoSides
+        HeadersAndTwoSides,
+        [Description("NA")]
+        NA,
+        [Description("Both Headers")]
+        BothHeaders,
+        [Description("AHeader")]
+        AHeader,
+        [Description("BHeader")]
+        BHeader,
+        [Description("Through Bundle")]
+        ThroughBundle
     }
 }

@@ -14,6 +14,12 @@ namespace ValmeDor.Calc.Enums
         Yes,
 
         [Description("No")]
-        No
+        No,
+        [Description("Always")]
+        Always,
+        [Description("Original")]
+        Original,
+        [Description("Full")]
+        Full
     }
 }

@@ -19,6 +19,12 @@ namespace ValmeDor.Calc.Enums
         [Description("Extruded")]
         Extruded,
         [Description("Serrated")]
-        Serrated
+        Serrated,
+        [Description("Studded")]
+        Studded,
+        [Description("Welded")]
+        Welded,
+        [Description("None")]
+        None
     }
 }

@@ -15,6 +15,12 @@ namespace ValmeDor.Calc.Enums
         [Description("Provided by Others")]
         ProvidedByOthers,
         [Description("None")]
-        None
+        None,
+        [Description("Both214 And58")]
+        Both214And58,
+        [Description("214 On Top Only")]
+        _214OnTopOnly,
+        [Description("12 And Or Two Steel Restraining Channel")]
+        _12AndOrTwoSteelRestrainingChannel
     }
 }

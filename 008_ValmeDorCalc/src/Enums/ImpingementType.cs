@@ -15,6 +15,10 @@ namespace ValmeDor.Calc.Enums
         [Description("Rods")]
         Rods,
         [Description("Rectangular Plate")]
-        RectangularPlate
+        RectangularPlate,
+        [Description("Plate")]
+        Plate,
+        [Description("Plate And Protection Tubes")]
+        PlateAndProtectionTubes
     }
 }

@@ -14,6 +14,14 @@ namespace ValmeDor.Calc.Enums
         [Description("Cone with Stub")]
         ConeWithStub,
         [Description("Head with Stub")]
-        HeadWithStub
+        HeadWithStub,
+        [Description("Width")]
+        Width,
+        [Description("Size")]
+        Size,
+        [Description("Height")]
+        Height,
+        [Description("Single")]
+        Single
     }
 }

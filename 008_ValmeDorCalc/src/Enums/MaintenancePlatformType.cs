@@ -16,6 +16,14 @@ namespace ValmeDor.Calc.Enums
         [Description("Motor Walkways by Others")]
         MotorWalkwaysByOthers,
         [Description("Full Floor by Others")]
-        FullFloorByOthers
+        FullFloorByOthers,
+        [Description("Baked")]
+        Baked,
+        [Description("Aluminium 405")]
+        Aluminium_405,
+        [Description("FRP")]
+        FRP,
+        [Description("Hybrid")]
+        Hybrid
     }
 }

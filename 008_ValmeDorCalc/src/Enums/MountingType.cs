@@ -12,6 +12,10 @@ namespace ValmeDor.Calc.Enums
         [Description("Pipe Rack")]
         PipeRack,
         [Description("Undefined")]
-        Undefined
+        Undefined,
+        [Description("Horizontal")]
+        Horizontal,
+        [Description("Vertical")]
+        Vertical
     }
 }

@@ -15,6 +15,16 @@ namespace ValmeDor.Calc.Enums
         [Description("Rear Head")]
         Rear = 3,
         [Description("Middle")]
-        Middle = 2
+        Middle = 2,
+        [Description("Shell Head")]
+        ShellHead = 4,
+        [Description("Adjacent To Trasnverse Baffle")]
+        AdjacentToTrasnverseBaffle = 5,
+        [Description("Forward")]
+        Forward = 6,
+        [Description("Within Conger")]
+        WithinConger = 7,
+        [Description("Not Within Conger")]
+        NotWithinConger = 8
     }
 }

@@ -10,6 +10,16 @@ namespace ValmeDor.Calc.Enums
         [Description("Radial")]
         Radial,
         [Description("Axial")]
-        Axial
+        Axial,
+        [Description("Top")]
+        Top,
+        [Description("Tangential")]
+        Tangential,
+        [Description("UP")]
+        UP,
+        [Description("DOWN")]
+        DOWN,
+        [Description("Normal")]
+        Normal
     }
 }

@@ -16,6 +16,34 @@ namespace ValmeDor.Calc.Enums
         [Description("Front side")]
         FrontSide,
         [Description("Back side")]
-        BackSide
+        BackSide,
+        [Description("West")]
+        West,
+        [Description("Right")]
+        Right,
+        [Description("Left")]
+        Left,
+        [Description("East")]
+        East,
+        [Description("Front")]
+        Front,
+        [Description("TANGENTIAL")]
+        TANGENTIAL,
+        [Description("Radial Side B")]
+        RadialSideB,
+        [Description("Radial Side C")]
+        RadialSideC,
+        [Description("Inner")]
+        Inner,
+        [Description("Outer")]
+        Outer,
+        [Description("Nine OClock")]
+        NineOClock,
+        [Description("Saddle")]
+        Saddle,
+        [Description("Six OClock")]
+        SixOClock,
+        [Description("External")]
+        External
     }
 }

@@ -64,6 +64,30 @@ namespace ValmeDor.Calc.Enums
         [Description("Other")]
         Other,
         [Description("Tail Pipe")]
-        TailPipe
+        TailPipe,
+        [Description("Plug")]
+        Plug,
+        [Description("Steam")]
+        Steam,
+        [Description("Expansion Joint")]
+        Expansion_Joint,
+        [Description("Baffle Cut")]
+        BaffleCut,
+        [Description("UT")]
+        UT,
+        [Description("General")]
+        General,
+        [Description("UTSleeve")]
+        UTSleeve,
+        [Description("UTTap")]
+        UTTap,
+        [Description("Blow Down")]
+        BlowDown,
+        [Description("Custom")]
+        Custom,
+        [Description("M")]
+        M,
+        [Description("Process Fluid")]
+        ProcessFluid
     }
 }

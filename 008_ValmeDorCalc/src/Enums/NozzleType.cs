@@ -31,6 +31,40 @@ namespace ValmeDor.Calc.Enums
         [Description("Small")]
         Small,
         [Description("Large")]
-        Large
+        Large,
+        [Description("Creeping")]
+        Creeping,
+        [Description("Salamander")]
+        Salamander,
+        [Description("Drawing Dimension")]
+        DrawingDimension,
+        [Description("Drawing Dimension From Tangent")]
+        DrawingDimensionFromTangent,
+        [Description("Existing")]
+        Existing,
+        [Description("Stub")]
+        Stub,
+        [Description("Stub By Others")]
+        StubByOthers,
+        [Description("Stub Blinded By Others")]
+        StubBlindedByOthers,
+        [Description("Blind Stack Furnished")]
+        BlindStackFurnished,
+        [Description("From Component")]
+        FromComponent,
+        [Description("To Standard Flush")]
+        ToStandardFlush,
+        [Description("To Standard Self")]
+        ToStandardSelf,
+        [Description("To Standard Outward")]
+        ToStandardOutward,
+        [Description("To Exact")]
+        ToExact,
+        [Description("From Exact")]
+        FromExact,
+        [Description("Reinforcing Pad")]
+        ReinforcingPad,
+        [Description("Self Reinforced")]
+        SelfReinforced
     }
 }

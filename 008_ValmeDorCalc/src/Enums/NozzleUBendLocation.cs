@@ -16,6 +16,22 @@ namespace ValmeDor.Calc.Enums
         [Description("After U-bend")]
         AfterUBend,
         [Description("At rear head")]
-        AtRearHead
+        AtRearHead,
+        [Description("Shortert Long Pitch")]
+        ShortertLongPitch,
+        [Description("Shortert Short Pitch")]
+        ShortertShortPitch,
+        [Description("Longer Long Pitch")]
+        LongerLongPitch,
+        [Description("Longer Short Pitch")]
+        LongerShortPitch,
+        [Description("Elliptical")]
+        Elliptical,
+        [Description("Tangent At Tubesheet")]
+        TangentAtTubesheet,
+        [Description("End To End")]
+        End_To_End,
+        [Description("Other")]
+        Other
     }
 }

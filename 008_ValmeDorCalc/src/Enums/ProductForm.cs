@@ -27,6 +27,26 @@ namespace ValmeDor.Calc.Enums
         [Description("Pipe Fitting")]
         PipeFitting,
         [Description("Nozzle Forging")]
-        NozzleForging
+        NozzleForging,
+        [Description("ERW")]
+        ERW,
+        [Description("Plate Ring")]
+        PlateRing,
+        [Description("Tube")]
+        Tube,
+        [Description("Tube Sheet")]
+        TubeSheet,
+        [Description("Shell")]
+        Shell,
+        [Description("Cylinder")]
+        Cylinder,
+        [Description("Lapweld Canistlaw6")]
+        LapweldCanistlaw6,
+        [Description("Ring")]
+        Ring,
+        [Description("Bar")]
+        Bar,
+        [Description("Coil")]
+        Coil
     }
 }

@@ -14,6 +14,14 @@ namespace ValmeDor.Calc.Enums
         [Description("Full")]
         Full,
         [Description("100%")]
-        OneHundredPercent
+        OneHundredPercent,
+        [Description("Original")]
+        Original,
+        [Description("Ignore")]
+        Ignore,
+        [Description("No Radiography")]
+        NoRadiography,
+        [Description("As Required")]
+        AsRequired
     }
 }

@@ -10,6 +10,10 @@ namespace ValmeDor.Calc.Enums
         [Description("Flat")]
         Flat,
         [Description("Rolled")]
-        Rolled
+        Rolled,
+        [Description("Wide Coil")]
+        WideCoil,
+        [Description("Narrow Coil")]
+        NarrowCoil
     }
 }

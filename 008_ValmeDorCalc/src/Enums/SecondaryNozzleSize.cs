@@ -12,6 +12,14 @@ namespace ValmeDor.Calc.Enums
         [Description("1 Inch (25 DN)")]
         OneInch,
         [Description("2 Inch (50 DN)")]
-        TwoInch
+        TwoInch,
+        [Description("Welded Coupling1 Inch")]
+        WeldedCoupling1Inch,
+        [Description("Standard")]
+        Standard,
+        [Description("Nubbin")]
+        Nubbin,
+        [Description("Sripped")]
+        Sripped
     }
 }

@@ -15,6 +15,12 @@ namespace ValmeDor.Calc.Enums
         [Description("Flanged and Flued")]
         FlangedAndFlued,
         [Description("Bellows")]
-        Bellows
+        Bellows,
+        [Description("Fixed")]
+        Fixed = 3,
+        [Description("Yes")]
+        Yes = 4,
+        [Description("Sliding")]
+        Sliding = 5
     }
 }

@@ -39,6 +39,34 @@ namespace ValmeDor.Calc.Enums
         [Description("Tubesheet Vent")]
         TubesheetVent,
         [Description("Tubesheet Drain")]
-        TubesheetDrain
+        TubesheetDrain,
+        [Description("Other")]
+        Other,
+        [Description("Baffle Cut")]
+        BaffleCut,
+        [Description("Exchanger Vent Out")]
+        ExchangerVentOut,
+        [Description("Exchanger Vent Piped To")]
+        ExchangerVentPipedTo,
+        [Description("Inlet Interconnect")]
+        InletInterconnect,
+        [Description("Outlet Interconnect")]
+        OutletInterconnect,
+        [Description("Process In")]
+        ProcessIn,
+        [Description("Bundle Pull")]
+        BundlePull,
+        [Description("Process Out")]
+        ProcessOut,
+        [Description("Channel")]
+        Channel,
+        [Description("Tube Expansion Joint")]
+        Tube_Expansion_Joint,
+        [Description("Shell")]
+        Shell,
+        [Description("Expansion Joint")]
+        Expansion_Joint,
+        [Description("Rear Tube Expansion Joint")]
+        Rear_Tube_Expansion_Joint
     }
 }

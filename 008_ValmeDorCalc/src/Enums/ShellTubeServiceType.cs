@@ -27,6 +27,24 @@ namespace ValmeDor.Calc.Enums
         [Description("Reflux Condenser - Shellside")]
         RefluxCondenserShellside,
         [Description("Acetylene Converter")]
-        AcetyleneConverter
+        AcetyleneConverter,
+        [Description("Air Commercial")]
+        Air_Commercial,
+        [Description("Air Residential")]
+        Air_Residential,
+        [Description("EB E Train")]
+        EB_E_Train,
+        [Description("EO Train")]
+        EO_Train,
+        [Description("EO Train w Thermal Oxidizer")]
+        EO_Train_w_ThermalOxidizer,
+        [Description("HDAU E Train")]
+        HDAU_E_Train,
+        [Description("HDU E Train")]
+        HDU_E_Train,
+        [Description("MTO Train")]
+        MTO_Train,
+        [Description("HDAU E Train Mod")]
+        HDAU_E_Train_Mod
     }
 }

@@ -12,6 +12,10 @@ namespace ValmeDor.Calc.Enums
         [Description("Unshared - each bay is stand alone")]
         Unshared,
         [Description("Pipe Rack")]
-        PipeRack
+        PipeRack,
+        [Description("Open Steel")]
+        OpenSteel,
+        [Description("Cooling 211")]
+        Cooling_211
     }
 }

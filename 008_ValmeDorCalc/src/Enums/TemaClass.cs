@@ -14,6 +14,8 @@ namespace ValmeDor.Calc.Enums
         [Description("B")]
         B,
         [Description("None")]
-        None
+        None,
+        [Description("A")]
+        A
     }
 }

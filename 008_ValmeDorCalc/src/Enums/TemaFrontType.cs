@@ -17,6 +17,10 @@ namespace ValmeDor.Calc.Enums
         [Description("N")]
         N,
         [Description("D")]
-        D
+        D,
+        [Description("DL")]
+        DL,
+        [Description("CChannel And Cover")]
+        CChannelAndCover
     }
 }

@@ -23,6 +23,8 @@ namespace ValmeDor.Calc.Enums
         [Description("U")]
         U,
         [Description("W")]
-        W
+        W,
+        [Description("Nma")]
+        Nma
     }
 }

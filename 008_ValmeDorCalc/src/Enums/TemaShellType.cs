@@ -24,6 +24,28 @@ namespace ValmeDor.Calc.Enums
         [Description("K")]
         K,
         [Description("X")]
-        X
+        X,
+        [Description("J")]
+        J,
+        [Description("O")]
+        O,
+        [Description("P")]
+        P,
+        [Description("Kettle")]
+        Kettle,
+        [Description("One Passer")]
+        OnePasser,
+        [Description("Two Passer")]
+        TwoPasser,
+        [Description("Divided Flow")]
+        DividedFlow,
+        [Description("Double Divided Flow")]
+        DoubleDividedFlow,
+        [Description("Split Flow")]
+        SplitFlow,
+        [Description("Double Split Flow")]
+        DoubleSplitFlow,
+        [Description("Cross Flow")]
+        CrossFlow
     }
 }

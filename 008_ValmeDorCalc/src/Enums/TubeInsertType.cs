@@ -14,6 +14,26 @@ namespace ValmeDor.Calc.Enums
         [Description("hiTRAN")]
         HiTran,
         [Description("User Defined")]
-        UserDefined
+        UserDefined,
+        [Description("Toconstruct")]
+        Toconstruct,
+        [Description("Internal Spiral")]
+        InternalSpiral,
+        [Description("Turbulator")]
+        Turbulator,
+        [Description("Vortex")]
+        Vortex,
+        [Description("Unknown")]
+        Unknown,
+        [Description("KKKfin")]
+        KKKfin,
+        [Description("Roll To Fit")]
+        RollToFit,
+        [Description("Enhanced Tubes")]
+        EnhancedTubes,
+        [Description("Rods")]
+        Rods,
+        [Description("Baskets")]
+        Baskets
     }
 }

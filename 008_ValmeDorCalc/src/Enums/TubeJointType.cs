@@ -16,6 +16,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Strength welded only")]
         StrengthWeldOnly,
         [Description("None")]
-        None
+        None,
+        [Description("Cemented")]
+        Cemented
     }
 }

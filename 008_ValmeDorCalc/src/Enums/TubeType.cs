@@ -22,5 +22,41 @@ namespace ValmeDor.Calc.Enums
         UserDefined,
         [Description("UOP High Cond")]
         UopHighCond,
+        [Description("Internal Enhanced")]
+        InternalEnhanced,
+        [Description("Smooth2fins")]
+        Smooth2fins,
+        [Description("Spiral Finned")]
+        SpiralFinned,
+        [Description("Machined Internal Enhanced")]
+        MachinedInternalEnhanced,
+        [Description("Custom")]
+        Custom,
+        [Description("To Upper")]
+        ToUpper,
+        [Description("Nougaud Type")]
+        NougaudType,
+        [Description("Reverse Nougaud Type")]
+        ReverseNougaudType,
+        [Description("UFin Type")]
+        UFinType,
+        [Description("Microfin")]
+        Microfin,
+        [Description("Corrugated")]
+        Corrugated,
+        [Description("Finned")]
+        Finned,
+        [Description("Seamless Welded")]
+        SeamlessWelded,
+        [Description("Welded")]
+        Welded,
+        [Description("Extruded")]
+        Extruded,
+        [Description("UGrooved")]
+        UGrooved,
+        [Description("Solid")]
+        Solid,
+        [Description("Seamless Extruded")]
+        SeamlessExtruded
     }
 }

@@ -14,6 +14,18 @@ namespace ValmeDor.Calc.Enums
         [Description("Double Tubesheet - Connected")]
         Connected,
         [Description("Double Tubesheet - Separate")]
-        Separate
+        Separate,
+        [Description("Fixed")]
+        Fixed,
+        [Description("Fixed Double")]
+        FixedDouble,
+        [Description("U Tube")]
+        U_Tube,
+        [Description("Floating Double")]
+        Floating_Double,
+        [Description("Floating")]
+        Floating,
+        [Description("Single")]
+        Single
     }
 }

@@ -13,5 +13,11 @@ namespace ValmeDor.Calc.Enums
         TubesideInSeriesShellsideInParallel,
         [Description("Tubeside in parallel, shellside in series")]
         TubesideInParallelShellsideInSeries,
+        [Description("Counterflow")]
+        Counterflow,
+        [Description("Parallelflow")]
+        Parallelflow,
+        [Description("Crossflow")]
+        Crossflow
     }
 }

@@ -24,6 +24,22 @@ namespace ValmeDor.Calc.Enums
         [Description("Refrigerant 0°F (-17.8°C)")]
         Refrigerant0F,
         [Description("Refrigerant -50°F (-45.6°C)")]
-        RefrigerantNeg50F
+        RefrigerantNeg50F,
+        [Description("Refrigerant Moderate Temp Liquid")]
+        RefrigerantModerateTempLiquid,
+        [Description("Refrigerant Low Temp Liquid")]
+        RefrigerantLowTempLiquid,
+        [Description("Refrigerant Very Low Temp Liquid")]
+        RefrigerantVeryLowTempLiquid,
+        [Description("On Site Generation")]
+        On_Site_Generation,
+        [Description("Air Cooler")]
+        Air_Cooler,
+        [Description("Electricity")]
+        Electricity,
+        [Description("Fired Heater")]
+        Fired_Heater,
+        [Description("Refrigeration")]
+        Refrigeration
     }
 }

@@ -12,6 +12,20 @@ namespace ValmeDor.Calc.Enums
         [Description("Dished - Integral")]
         DishedIntegral,
         [Description("Flat - Removable")]
-        FlatRemovable
+        FlatRemovable,
+        [Description("Hemi Head")]
+        HemiHead,
+        [Description("Torispherical Head")]
+        TorisphericalHead,
+        [Description("Blank Flange")]
+        BlankFlange,
+        [Description("Ellipsoidal Or Hemispherical")]
+        EllipsoidalOrHemispherical,
+        [Description("Bonnet")]
+        Bonnet,
+        [Description("Return Bend")]
+        ReturnBend,
+        [Description("Plug")]
+        Plug
     }
 }

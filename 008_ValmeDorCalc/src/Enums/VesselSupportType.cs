@@ -14,6 +14,8 @@ namespace ValmeDor.Calc.Enums
         [Description("Legs")]
         Legs,
         [Description("Lugs")]
-        Lugs
+        Lugs,
+        [Description("Horizontal")]
+        Horizontal
     }
 }

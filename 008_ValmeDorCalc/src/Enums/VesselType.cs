@@ -12,6 +12,14 @@ namespace ValmeDor.Calc.Enums
         [Description("Column")]
         Column,
         [Description("Custom")]
-        Custom
+        Custom,
+        [Description("Pressure")]
+        Pressure,
+        [Description("Vertical")]
+        Vertical,
+        [Description("Horizontal")]
+        Horizontal,
+        [Description("Reaction")]
+        Reaction
     }
 }

@@ -18,6 +18,16 @@ namespace ValmeDor.Calc.Enums
         [Description("Louvers with actuator and heating coil")]
         LouversWithActuatorAndHeatingCoil,
         [Description("External hot air recirculation system")]
-        ExternalHotAirRecirculation
+        ExternalHotAirRecirculation,
+        [Description("Insulated With Steam Coils")]
+        InsulatedWithSteamCoils,
+        [Description("Unknown")]
+        Unknown,
+        [Description("Louvers With Auto")]
+        LouversWithAuto,
+        [Description("Full Access Liquid With Heater")]
+        FullAccessLiquidWithHeater,
+        [Description("Full Access Liquid With Auto Heater")]
+        FullAccessLiquidWithAutoHeater
     }
 }

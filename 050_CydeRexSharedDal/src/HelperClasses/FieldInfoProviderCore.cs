@@ -604,6 +604,10 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			this.AddElementFieldInfo("ProductBatchDetailEntity", "HasStarted", typeof(System.Boolean), false, false, false, false,  (int)ProductBatchDetailFieldIndex.HasStarted, 0, 0, 1);
 			this.AddElementFieldInfo("ProductBatchDetailEntity", "HasEnded", typeof(System.Boolean), false, false, false, false,  (int)ProductBatchDetailFieldIndex.HasEnded, 0, 0, 1);
 			this.AddElementFieldInfo("ProductBatchDetailEntity", "LabelBatchId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchDetailFieldIndex.LabelBatchId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchDetailEntity", "BatchFactor", typeof(System.Decimal), false, false, false, true,  (int)ProductBatchDetailFieldIndex.BatchFactor, 0, 4, 18);
+			this.AddElementFieldInfo("ProductBatchDetailEntity", "BatchFactorType", typeof(System.Int32), false, false, false, true,  (int)ProductBatchDetailFieldIndex.BatchFactorType, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchDetailEntity", "BatchFactorAmount", typeof(System.Decimal), false, false, false, true,  (int)ProductBatchDetailFieldIndex.BatchFactorAmount, 0, 4, 18);
+			this.AddElementFieldInfo("ProductBatchDetailEntity", "PriceSetNumber", typeof(System.Int32), false, false, false, true,  (int)ProductBatchDetailFieldIndex.PriceSetNumber, 0, 0, 10);
 		}
 		/// <summary>Inits ProductBatchHeaderEntity's FieldInfo objects</summary>
 		private void InitProductBatchHeaderEntityInfos()
@@ -632,6 +636,18 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// Unbounded text columns.
 			this.AddElementFieldInfo("ProductBatchHeaderEntity", "HqNotes", typeof(System.String), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.HqNotes, 2147483647, 0, 0);
 			this.AddElementFieldInfo("ProductBatchHeaderEntity", "StoreNotes", typeof(System.String), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.StoreNotes, 2147483647, 0, 0);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "PriceCreateId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.PriceCreateId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "AdDescription", typeof(System.String), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.AdDescription, 255, 0, 0);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "PageDescription", typeof(System.String), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.PageDescription, 255, 0, 0);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "ReleasedId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.ReleasedId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "CreateId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.CreateId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "ModifyTime", typeof(System.DateTime), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.ModifyTime, 0, 3, 23);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "ModifyId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.ModifyId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "IsCheetoAd", typeof(System.Boolean), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.IsCheetoAd, 0, 0, 1);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "AdTemplateId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.AdTemplateId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "AdSourceId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.AdSourceId, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "BudgetPricingStrategy", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.BudgetPricingStrategy, 0, 0, 10);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "BatchStatus", typeof(System.String), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.BatchStatus, 50, 0, 0);
 		}
 		/// <summary>Inits ProductBatchLogEntity's FieldInfo objects</summary>
 		private void InitProductBatchLogEntityInfos()

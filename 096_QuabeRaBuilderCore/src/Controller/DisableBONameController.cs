@@ -5,7 +5,6 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.Base;
 using QuabeRa.Builder.Core.BusinessObjects;
-using QuabeRa.Builder.Core.PropertyEditor;
 namespace QuabeRa.Builder.Core.Controller
 {
     public class DisableBONameController : ViewController

@@ -65,7 +65,7 @@ namespace QuabeRa.Builder.Core.Controller
           {
                try
                {
-                    using (ObjectSpace os = Application.CreateObjectSpace())
+                    using (ObjectSpace os = (ObjectSpace)Application.CreateObjectSpace())
                     {
                          os.Session.PurgeDeletedObjects();
                          os.CommitChanges();

@@ -1,6 +1,9 @@
 // Stand-in for DevExpress, which no registry serves: a view of one object and its members.
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.ExpressApp.Editors;
 
 namespace DevExpress.ExpressApp
 {
@@ -15,6 +18,14 @@ namespace DevExpress.ExpressApp
         }
 
         public BoolList AllowEdit { get; } = new BoolList();
+
+        /// <summary>The items the view shows, property editors among them.</summary>
+        public List<ViewItem> Items { get; } = new List<ViewItem>();
+
+        public IList<T> GetItems<T>()
+        {
+            return Items.OfType<T>().ToList();
+        }
 
         public override object CurrentObject
         {

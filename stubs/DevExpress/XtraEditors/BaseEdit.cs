@@ -84,6 +84,21 @@ namespace DevExpress.XtraEditors
             finally { typing = false; }
         }
 
+        private BorderStyles borderStyle;
+
+        /// <summary>Shown through the TextBox's own border: NoBorder as none, Simple as a single line, the others as Fixed3D.</summary>
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None
+                    : value == BorderStyles.Simple ? System.Windows.Forms.BorderStyle.FixedSingle
+                    : System.Windows.Forms.BorderStyle.Fixed3D;
+            }
+        }
+
         public string ErrorText { get; set; }
         public string ToolTip { get; set; }
         public bool IsEditorActive => Focused;

@@ -29,11 +29,13 @@ namespace CydeRex.Shared.Biz
             DataConnection dataConnection = null;
 
             // Shared resolves by licence type; Store, Dw and Hq always use that named connection.
-            // CydeRex, the application database as ChangeStoreId names it, resolves as Shared.
+            // CydeRex, the application database as ChangeStoreId names it, and Operational, as
+            // AcePosUpdate names it, resolve as Shared.
             switch (connectionType)
             {
                 case ConnectionType.Shared:
                 case ConnectionType.CydeRex:
+                case ConnectionType.Operational:
                     // If the licence type is neither store kind nor Hq, the name stays empty and
                     // the lookup uses an empty key.
                     string connectionName = string.Empty;

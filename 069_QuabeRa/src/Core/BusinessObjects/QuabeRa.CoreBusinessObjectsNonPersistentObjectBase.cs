@@ -123,6 +123,23 @@ namespace QuabeRa.Core.BusinessObjects
         {
         }
 
+        /// <summary>
+        /// The data layer's view of the same object: its session, copy and key.
+        /// </summary>
+        IApiSession QuabeRa.Data.Interfaces.IApiObject.ApiSession
+        {
+            get => Session;
+            set => Session = value;
+        }
+
+        void QuabeRa.Data.Interfaces.IApiObject.Clone(QuabeRa.Data.Interfaces.IApiObject apiObject) => Clone((IApiObject)apiObject);
+
+        object QuabeRa.Data.Interfaces.IApiObject.Clone() => MemberwiseClone();
+
+        object QuabeRa.Data.Interfaces.IObjectBase.GetKey() => GetId();
+
+        void QuabeRa.Data.Interfaces.IObjectBase.SetKey(object key) => SetId(key?.ToString());
+
         public void Clone(IApiObject obj)
         {
             // Values are copied only between objects of exactly the same runtime type, and

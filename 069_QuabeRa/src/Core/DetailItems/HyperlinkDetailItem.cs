@@ -3,6 +3,7 @@ using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp;
 using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Core.Builder;
+using QuabeRa.Builder.Core.Builder;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Xpo;

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Core.Builder;
+using QuabeRa.Builder.Core.Builder;
 
 namespace QuabeRa.Core.DetailItems
 {

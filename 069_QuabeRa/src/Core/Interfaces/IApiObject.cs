@@ -4,7 +4,7 @@ namespace QuabeRa.Core.Interfaces
     /// <summary>
     /// An object stored through a remote API session, keyed by a string id.
     /// </summary>
-    public interface IApiObject
+    public interface IApiObject : QuabeRa.Data.Interfaces.IApiObject
     {
         IApiSession Session { get; set; }
         string GetId();

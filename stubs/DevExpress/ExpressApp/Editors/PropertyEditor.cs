@@ -20,7 +20,7 @@ namespace DevExpress.ExpressApp.Editors
 
         public IMemberInfo MemberInfo { get; }
 
-        public bool AllowEdit { get; set; } = true;
+        public BoolList AllowEdit { get; } = new BoolList();
 
         public string DisplayFormat { get; set; }
 
