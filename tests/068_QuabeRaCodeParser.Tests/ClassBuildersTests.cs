@@ -30,7 +30,8 @@ namespace QuabeRa.CodeParser.Tests
     /// </summary>
     public class ClassBuildersTests
     {
-        private static readonly string BinDirectory = Path.GetDirectoryName(typeof(ClassBuildersTests).Assembly.Location);
+        // The build folder itself, not the test host's shadow copy.
+        private static readonly string BinDirectory = Path.GetDirectoryName(new Uri(typeof(ClassBuildersTests).Assembly.CodeBase).LocalPath);
 
         static ClassBuildersTests()
         {
@@ -122,6 +123,33 @@ namespace QuabeRa.CodeParser.Tests
             Assert.Contains(member.FindAttributes<ModelDefaultAttribute>(), a => a.PropertyName == "Caption" && a.PropertyValue == "Order No.");
             Assert.NotNull(member.FindAttribute<RuleRequiredFieldAttribute>());
             Assert.False(typeInfo.FindMember("Amount").FindAttribute<VisibleInListViewAttribute>().Value);
+        }
+
+        [Fact]
+        public void AWebsiteDatabaseTableCompilesIntoAnApiClassAndARestSourceIntoItsSource()
+        {
+            var session = new UnitOfWork();
+            var table = new WebDataFormObject(session) { Name = "Customer Table", AllowNew = true, AllowSave = true, AllowDelete = false };
+            table.Properties.Add(new WebDataPropertyObject(session) { PropertyName = "Customer Code", PropertyCaption = "Code", ColumnName = "customer_code", PropertyEditor = PropertyEditorType.TextEditor, DBType = typeof(string), Size = "20", IsKey = true });
+            table.Properties.Add(new WebDataPropertyObject(session) { PropertyName = "Customer Name", PropertyCaption = "Name", ColumnName = "customer_name", PropertyEditor = PropertyEditorType.TextEditor, DBType = typeof(string) });
+            var rest = new RestFormObject(session) { Name = "Invoice Api", CreateScript = "", UpdateScript = null, DeleteScript = null };
+            rest.Properties.Add(new RestFormPropertyObject(session) { PropertyName = "Invoice Id", PropertyCaption = "Invoice", JsonName = "id", PropertyEditor = PropertyEditorType.TextEditor, IsKey = true });
+
+            var assembly = Compile("CustomerTables", new WebsiteDatabaseClassBuilder(table));
+
+            var type = assembly.GetType("QuabeRa.BusinessObjects.CustomerTable");
+            Assert.True(typeof(NonPersistentObjectBase).IsAssignableFrom(type));
+            Assert.True(typeof(IWebDataObject).IsAssignableFrom(type));
+            var code = type.GetProperty("CustomerCode");
+            Assert.Equal("customer_code", code.GetCustomAttribute<Newtonsoft.Json.JsonPropertyAttribute>().PropertyName);
+            Assert.Equal(20, code.GetCustomAttribute<SizeAttribute>().Size);
+            Assert.NotNull(code.GetCustomAttribute<QuabeRa.Data.Attributes.IsKeyAttribute>());
+
+            // A REST class derives from QuabeRa.Api's RestNonPersistentObjectBase, so only its source is read here.
+            var source = new RestClassBuilder(rest).GetClassCode();
+            Assert.Contains("public class InvoiceApi : RestNonPersistentObjectBase, QuabeRa.Data.Interfaces.IRestApiObject", source);
+            Assert.Contains("[Newtonsoft.Json.JsonProperty(\"id\")]", source);
+            Assert.Contains("[QuabeRa.Data.Attributes.ApiClass(true,false,false)]", source);
         }
 
         [Fact]

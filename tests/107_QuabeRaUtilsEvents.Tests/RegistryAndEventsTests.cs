@@ -65,7 +65,7 @@ namespace QuabeRa.Utils.Tests
             var stock = new FormObject(session) { Name = "Stock" };
             session.CommitChanges();
             var list = new XpoList<FormObject>(new XPCollection<FormObject>(session));
-            Assert.Equal(2, list.Count);
+            Assert.Equal(2, list.Count());
 
             // Modules send through the publisher the registry hands out or through the static one.
             TypeRepository.GetItem<IEventPublisher>().PublishEvent(new DeleteObjectEvent(sales));

@@ -1,6 +1,7 @@
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
+using QuabeRa.CodeParser.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;

@@ -27,15 +27,15 @@ namespace QuabeRa.CodeParser.Builder
             string return_value = "";
             // Forms are matched by ObjectId, and without a project all relationship objects in the
             // session are considered.
-            foreach (var item in (form.Project == null ? new XPCollection<RestFormRelationshipObject>(form.Session) : form.Project.Relationships).Where(c => c.ParentForm.ObjectId == form.ObjectId))
+            foreach (var item in (form.Project == null ? new XPCollection<RestFormRelationshipObject>(form.Session) : form.Relationships).Where(c => c.Form.ObjectId == form.ObjectId))
             {
-                string name = GetConcatName(item.RelationName);
+                string name = GetConcatName(item.Caption);
                 string type = GetConcatName(item.ChildForm.Name);
                 string jsonAttribute = SerializationStatements.GetJsonPropertyNameAttribute(item.JsonName);
 
-                // Only one-to-many gives a list; every other relation type, None included, gives a
-                // single object.
-                if(item.RelationalType == RelationTypes.OneToMany)
+                // Only a to-many relationship gives a list; a to-one relationship gives a single
+                // object.
+                if(item.RelationshipType == RestRelationshipType.Many)
                 {
                     return_value += (space + PropertyStatements.GetNonPersistentListPropertyCode( name, type, jsonAttribute) );
                 }

@@ -8,7 +8,9 @@ namespace QuabeRa.Builder.Core.Builder
     /// <summary>
     /// Static holder for the single Software record and the application-wide settings.
     /// </summary>
-    public sealed class SoftwareSingleton
+    // Not sealed here: QuabeRa.Core.Builder.SoftwareSingleton (069), the name 069's and 097's code uses, derives from it
+    // so that both names share this one state.
+    public class SoftwareSingleton
     {
         private static BusinessObjects.Software softwareSingleton;
         private static Session softwareSession;
@@ -85,61 +87,6 @@ namespace QuabeRa.Builder.Core.Builder
         {
             // Requires LoadSoftware first, and saves through the same session.
             softwareSession.Save(softwareSingleton);
-        }
-
-        private static BusinessObjects.CYSALIN cysalinSingleton;
-        private static BusinessObjects.Brander branderSingleton;
-
-        // CYSALIN, Brander, LoadCYSALIN and LoadBrander are what 069's start-up utilities and detail
-        // items call on the singleton; they follow LoadSoftware: the first record of the database
-        // is used, and a new one is saved at once when there is none.
-
-        /// <summary>The licence and trial record of the database at Datalocation; null before LoadCYSALIN.</summary>
-        public static BusinessObjects.CYSALIN CYSALIN
-        {
-            get { return cysalinSingleton; }
-        }
-
-        /// <summary>The branding of the designed software; null before LoadBrander.</summary>
-        public static BusinessObjects.Brander Brander
-        {
-            get { return branderSingleton; }
-        }
-
-        public static void LoadCYSALIN()
-        {
-            Session session = OpenSession(_Datalocation);
-            cysalinSingleton = session.FindObject<BusinessObjects.CYSALIN>(null);
-            if (cysalinSingleton == null)
-            {
-                cysalinSingleton = new BusinessObjects.CYSALIN(session);
-                cysalinSingleton.Save();
-            }
-        }
-
-        /// <summary>Reads the branding from the database at Datalocation.</summary>
-        public static void LoadBrander()
-        {
-            LoadBrander(_Datalocation);
-        }
-
-        /// <summary>Reads the branding from the database file at databasePath.</summary>
-        public static void LoadBrander(string databasePath)
-        {
-            Session session = OpenSession(databasePath);
-            branderSingleton = session.FindObject<BusinessObjects.Brander>(null);
-            if (branderSingleton == null)
-            {
-                branderSingleton = new BusinessObjects.Brander(session);
-                branderSingleton.Save();
-            }
-        }
-
-        static Session OpenSession(string databasePath)
-        {
-            Session session = new Session(new DevExpress.Xpo.Metadata.ReflectionDictionary());
-            session.Connection = Factory.Connection.GetVistaDBConnection(databasePath);
-            return session;
         }
 
         public static SoftwareNameType SoftwareName

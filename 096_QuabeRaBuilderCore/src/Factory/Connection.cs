@@ -28,6 +28,12 @@ namespace QuabeRa.Builder.Core.Factory
             return GetVistaDBConnection(filePath);
         }
 
+        /// <summary>The database file fileName in directoryPath, as 069's start-up opens a shipped database beside the program.</summary>
+        public static IDbConnection GetVistaDBConnection(string directoryPath, string fileName)
+        {
+            return GetVistaDBConnection(Path.Combine(directoryPath, fileName));
+        }
+
         public static IDbConnection GetVistaDBConnection(string filePath)
         {
             return VistaConnection.GetVistaDBConnection(filePath);

@@ -15,6 +15,9 @@ namespace DevExpress.ExpressApp
 
         public IObjectSpaceProvider ObjectSpaceProvider { get; set; }
 
+        /// <summary>The application model of the old API; its root node's Title attribute, when set, titles the main window.</summary>
+        public Dictionary Model { get; } = new Dictionary();
+
         public event EventHandler<EventArgs> SetupComplete;
 
         public virtual void Setup()

@@ -11,19 +11,18 @@ using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using QuabeRa.Builder.Core.BusinessObjects;
-using DevExpress.ExpressApp.Layout;
 using DevExpress.ExpressApp.Model;
-using QuabeRa.Core.Editors;
 using DevExpress.Utils;
 using QuabeRa.Core;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Drawing;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
-using QuabeRa.Core.BNO.BusinessObjects;
 using QuabeRa.Builder.Core.Controllers;
 using System.Xml.Serialization;
 using System.Data;
+// The builder's connection factory (096), which opens a database by file or by folder and file name.
+using VistaConnection = QuabeRa.Builder.Core.Factory.Connection;
 
 namespace QuabeRa.Core.Builder {
     public class BranderMainUtility : BuilderUtility,ISoftwareUtility {

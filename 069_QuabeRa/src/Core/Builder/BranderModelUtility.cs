@@ -9,9 +9,7 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using QuabeRa.Builder.Core.BusinessObjects;
-using DevExpress.ExpressApp.Layout;
 using DevExpress.ExpressApp.Model;
-using QuabeRa.Core.Editors;
 using DevExpress.Utils;
 
 namespace QuabeRa.Core.Builder {

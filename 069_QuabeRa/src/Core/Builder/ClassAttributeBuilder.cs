@@ -315,7 +315,7 @@ namespace QuabeRa.Core.Builder
         /// <returns></returns>
         public static Attribute GetDisplayNameAttribute(string name)
         {
-            return new DisplayNameAttribute(name);
+            return new DevExpress.Xpo.DisplayNameAttribute(name);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeRa.Core.Forms;
 using QuabeRa.Core.Enums;
-using QuabeRa.Builder.Core.Builder;
 using PropertyEditorFactory = QuabeRa.Builder.Core.Factory.PropertyEditorFactory;
 using PropertyEditorCategoryAttribute = QuabeRa.Builder.Core.Factory.PropertyEditorCategoryAttribute;
 

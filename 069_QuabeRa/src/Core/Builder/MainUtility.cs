@@ -10,16 +10,13 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using QuabeRa.Builder.Core.BusinessObjects;
-using DevExpress.ExpressApp.Layout;
 using DevExpress.ExpressApp.Model;
-using QuabeRa.Core.Editors;
 using DevExpress.Utils;
 using QuabeRa.Core;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Drawing;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
-using QuabeRa.Core.BNO.BusinessObjects;
 using QuabeRa.Builder.Core.Controllers;
 using System.Xml.Serialization;
 

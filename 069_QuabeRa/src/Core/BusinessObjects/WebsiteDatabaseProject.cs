@@ -201,6 +201,11 @@ namespace QuabeRa.Core.BusinessObjects
         /// </summary>
         IList<IPropertyEditor> IForm.Properties => Properties.ToList<IPropertyEditor>();
 
+        /// <summary>
+        /// A website-database form has no form image.
+        /// </summary>
+        string IForm.FormImageName => null;
+
         [Browsable(false)]
         public string TableName
         {

@@ -3,7 +3,6 @@ using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp;
 using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Core.Builder;
-using QuabeRa.Builder.Core.Builder;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Xpo;

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Core.Builder;
-using QuabeRa.Builder.Core.Builder;
 
 namespace QuabeRa.Core.DetailItems
 {

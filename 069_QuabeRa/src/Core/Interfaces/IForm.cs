@@ -14,6 +14,7 @@ namespace QuabeRa.Core.Interfaces
         FormObjectType FormType { get; set; }
         Boolean ShowListDetail { get; set; }
         IList<IPropertyEditor> Properties { get; }
+        string FormImageName { get; }
         event ObjectChangeEventHandler Changed;
     }
 }

@@ -7,7 +7,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.Utils;
-using QuabeRa.Builder.Core.Builder;
 using QuabeRa.Builder.Core.Security;
 
 namespace QuabeRa.Core.Security

@@ -14,7 +14,8 @@ namespace DevExpress.ExpressApp.Win
         public virtual void Start()
         {
             SplashScreen?.Start();
-            MainForm = new Form { Text = Title ?? ApplicationName };
+            string modelTitle = Model.RootNode.GetAttributeValue("Title");
+            MainForm = new Form { Text = Title ?? (string.IsNullOrEmpty(modelTitle) ? ApplicationName : modelTitle) };
             SplashScreen?.Stop();
             Application.Run(MainForm);
         }

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeRa.Core.Builder;
 using QuabeRa.Core.Enums;
-using QuabeRa.Builder.Core.Builder;
 
 namespace QuabeRa.Builder.Core.BusinessObjects
 {
