@@ -25,14 +25,7 @@ namespace ValmeDor.Calc
     public enum Units
     {
         InFt,
-        Lbs,
-        UnitConversionArgs,
-        PropertyChangedSettings,
-        Length,
-        UomRepository,
-        Press,
-        Currency,
-        UomController
+        Lbs
     }
 
     public enum Quantity

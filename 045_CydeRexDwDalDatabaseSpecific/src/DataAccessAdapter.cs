@@ -26,13 +26,6 @@ namespace CydeRex.Dw.Dal.DatabaseSpecific
 		{
 		}
 
-		/// <summary>Sets the SQL Server compatibility level the queries of all adapters of this subsystem are written for.</summary>
-		/// <param name="compatibilityLevel">The compatibility level to use.</param>
-		public static void SetSqlServerCompatibilityLevel(SqlServerCompatibilityLevel compatibilityLevel)
-		{
-			DynamicQueryEngine.DefaultCompatibilityLevel = compatibilityLevel;
-		}
-
 		/// <summary>Creates a new physical connection object.</summary>
 		/// <param name="connectionString">Connectionstring to use for the new connection object</param>
 		/// <returns>IDbConnection implementing connection object.</returns>

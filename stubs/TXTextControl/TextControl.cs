@@ -1,5 +1,5 @@
 // Stand-in for TX Text Control, which no registry serves: the word-processing control, built on the WinForms rich text
-// box. Documents in its internal format are kept as RTF, so what the stand-in saves it loads again.
+// box. A document is loaded as RTF text.
 using System.Text;
 using System.Windows.Forms;
 

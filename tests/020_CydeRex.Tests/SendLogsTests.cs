@@ -10,20 +10,13 @@ using Newtonsoft.Json.Linq;
 using RabbitMQ.Client;
 using WELVANIX.Framework;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Tests
 {
     public class SendLogsTests
     {
         static readonly Type Program = Type.GetType("CydeRex.SendLogs, SendLogs", true);
-
-        // Puts loaded settings groups in place, as Settings.LoadAll does from the database.
-        static void UseSettings(params ApplicationOptions[] groups)
-        {
-            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (var g in groups)
-                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
-        }
 
         // Main stops at the ServiceStack licence (App.Init) inside the ConsoleApp constructor, so
         // DoWork gets a ConsoleApp that holds only the parsed command line.

@@ -6,6 +6,7 @@ using System.Reflection;
 using CydeRex.Core.Settings;
 using WELVANIX.Framework;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Tests
 {
@@ -22,13 +23,6 @@ namespace CydeRex.Tests
         {
             foreach (var name in _remote) File.Delete(Path.Combine(Adx4, name));
             Directory.Delete(_tlogPath, true);
-        }
-
-        static void UseSettings(params ApplicationOptions[] groups)
-        {
-            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (var g in groups)
-                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
         }
 
         [Fact]

@@ -3,10 +3,13 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using CydeRex.Core.Settings;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SmartXLS;
+using WELVANIX.Data;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.ImportLib.Tests
 {
@@ -109,6 +112,18 @@ namespace CydeRex.ImportLib.Tests
             Assert.Equal(new DateTime(2024, 3, 31), result.Allowances[0].EndDate);
             Assert.Equal("200", result.Allowances[2].SupplierId);
             Assert.Contains(warnings, w => w.Contains("Invalid Amount: 'abc'"));
+        }
+
+        [Fact]
+        public void OptionsAreCheckedOnTheDatabaseOfTheLicence()
+        {
+            // At head office the importers' connection resolves to the profile's Hq connection;
+            // the options check opens it, which is where a run without SQL Server stops.
+            UseSettings(new LicensingSettings { StoreType = StoreType.ChainHq });
+            DataController.ConnectionProfile = new ConnectionProfile("ServerApps");
+            DataController.ConnectionProfile.Connections["Hq"] = new DataConnection("Hq", Localhost);
+            var format = new CsvImportFormat { HasCostChangeBlock = true, CostChangeOptions = new CostChangeOptions() };
+            Assert.Throws<SqlException>(() => new CsvImporter(format, Path.Combine(DataDir, "costs.csv")).IsValidImportFormat());
         }
 
         [Fact]

@@ -50,7 +50,7 @@ namespace Updater.Tests
                 var deadline = DateTime.Now.AddSeconds(60);
                 while (thread.IsAlive && DateTime.Now < deadline)
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => !(f is UpdaterForm)))
+                    foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => !(f is UpdaterForm) && f.IsHandleCreated && f.Visible))
                         box.BeginInvoke(new Action(box.Close));
                     Thread.Sleep(200);
                 }

@@ -10,6 +10,7 @@ using CydeRex.Core.Settings;
 using CydeRex.Pos.Ace.Tlog;
 using WELVANIX.Framework;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Tests
 {
@@ -26,13 +27,6 @@ namespace CydeRex.Tests
             File.Delete(Path.Combine(CDrive, "adx_idt4", "EAMTRANB.DAT"));
             File.Delete(Path.Combine(Path.GetTempPath(), "EAMTRANB.DAT"));
             Directory.Delete(_tlogPath, true);
-        }
-
-        static void UseSettings(params ApplicationOptions[] groups)
-        {
-            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (var g in groups)
-                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
         }
 
         static object Call(string method, params object[] args)

@@ -9,6 +9,7 @@ using Serilog.Core;
 using Serilog.Events;
 using WELVANIX.Framework;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Tests
 {
@@ -26,9 +27,7 @@ namespace CydeRex.Tests
         public ChangeStoreIdTests()
         {
             Log.Logger = new LoggerConfiguration().MinimumLevel.Debug().WriteTo.Sink(_log).CreateLogger();
-            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            var licensing = new LicensingSettings { StoreType = StoreType.ChainStore };
-            dict[Settings.TypeMaps.Single(x => x.ModernTypeName == licensing.GetType().FullName).LegacyTypeName] = licensing;
+            UseSettings(new LicensingSettings { StoreType = StoreType.ChainStore });
         }
 
         // Main stops at the ServiceStack licence (App.Init) inside the ConsoleApp constructor, so

@@ -17,6 +17,7 @@ using CydeRex.Store.Biz.WebServices.Schema;
 using PostSharp.Aspects;
 using WELVANIX.Data;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Biz.Tests
 {
@@ -98,7 +99,7 @@ namespace CydeRex.Biz.Tests
         {
             var aspect = new RetryWebServiceAspect { DelayMilliseconds = 1 };
             int calls = 0;
-            var args = new MethodInterceptionArgs(null, MethodBase.GetCurrentMethod(), () =>
+            var args = new MethodInterceptionArgs(() =>
             {
                 if (++calls < 3) throw new WebException("down", WebExceptionStatus.ConnectFailure);
                 return 5;
@@ -108,22 +109,14 @@ namespace CydeRex.Biz.Tests
             Assert.Equal(5, args.ReturnValue);
 
             calls = 0;
-            var refused = new MethodInterceptionArgs(null, MethodBase.GetCurrentMethod(), () => { calls++; throw new WebException("500", WebExceptionStatus.ProtocolError); });
+            var refused = new MethodInterceptionArgs(() => { calls++; throw new WebException("500", WebExceptionStatus.ProtocolError); });
             Assert.Throws<WebException>(() => aspect.OnInvoke(refused));
             Assert.Equal(1, calls);
 
             calls = 0;
-            var down = new MethodInterceptionArgs(null, MethodBase.GetCurrentMethod(), () => { calls++; throw new WebException("down", WebExceptionStatus.Timeout); });
+            var down = new MethodInterceptionArgs(() => { calls++; throw new WebException("down", WebExceptionStatus.Timeout); });
             Assert.Throws<WebException>(() => aspect.OnInvoke(down));
             Assert.Equal(aspect.MaxAttempts, calls);
-        }
-
-        // Puts loaded settings groups in place, as Settings.LoadAll does from the database.
-        static void UseSettings(params WELVANIX.Framework.ApplicationOptions[] groups)
-        {
-            var dict = (Dictionary<string, WELVANIX.Framework.ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (var g in groups)
-                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
         }
 
         static void UseLocalStore()

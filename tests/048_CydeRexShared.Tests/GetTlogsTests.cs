@@ -11,6 +11,7 @@ using CydeRex.Core.Settings;
 using CydeRex.Shared;
 using WELVANIX.Framework;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Tests
 {
@@ -27,13 +28,6 @@ namespace CydeRex.Tests
         public void Dispose()
         {
             Directory.Delete(_work, true);
-        }
-
-        static void UseSettings(params ApplicationOptions[] groups)
-        {
-            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (var g in groups)
-                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
         }
 
         static object Call(string method, params object[] args)

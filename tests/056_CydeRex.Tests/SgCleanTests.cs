@@ -10,6 +10,7 @@ using Serilog.Core;
 using Serilog.Events;
 using WELVANIX.Framework;
 using Xunit;
+using static CydeRexSettings;
 
 namespace CydeRex.Tests
 {
@@ -36,14 +37,6 @@ namespace CydeRex.Tests
         public void Dispose()
         {
             Directory.Delete(_work, true);
-        }
-
-        // Puts loaded settings groups in place, as Settings.LoadAll does from the database.
-        static void UseSettings(params ApplicationOptions[] groups)
-        {
-            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (var g in groups)
-                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
         }
 
         // Main stops at the ServiceStack licence (App.Init), so its steps are started behind it.

@@ -94,10 +94,6 @@ namespace ValmeDor.Calc.AirCoolerParts
         public Double? MaximumTubeUnsupportedSpan { get; set; } = 6 * 12;
         public StructuralBeam TubeSupportBeam { get; private set; }
         /// <summary>
-        /// At least two supports. Example: 150 in between tubesheets / 72 in span gives 2.08,
-        /// rounded up to 3.
-        /// </summary>
-        /// <summary>
         /// Frame height for a given number of tube rows: rows times row pitch plus the bottom and
         /// top clearances, e.g. 1 row at 2.5 in with 1 in and 1/8 in clearance gives 3.625 in.
         /// </summary>
@@ -106,6 +102,10 @@ namespace ValmeDor.Calc.AirCoolerParts
             SideFrameHeightCalc = tubeRows * rowPitch + bottomClearance + topClearance;
         }
 
+        /// <summary>
+        /// At least two supports. Example: 150 in between tubesheets / 72 in span gives 2.08,
+        /// rounded up to 3.
+        /// </summary>
         public void CalcTubeSupportCount(Double? tubeLengthBetweenTubesheets)
         {
             TubeSupportCount = Math.Max(

@@ -32,8 +32,6 @@ namespace ValmeDor.Calc.Enums
         MachinedInternalEnhanced,
         [Description("Custom")]
         Custom,
-        [Description("To Upper")]
-        ToUpper,
         [Description("Nougaud Type")]
         NougaudType,
         [Description("Reverse Nougaud Type")]

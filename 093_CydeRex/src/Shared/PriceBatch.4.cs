@@ -695,7 +695,7 @@ where
 
 				// For every store type except Dw, the deleted UPCs are queued as a POS update so
 				// the tills drop the batch pricing.
-				if (Settings.Licensing.StoreType != StoreType.Dw)
+				if (Settings.Licensing.StoreType != StoreType.DataWarehouse)
 				{
 					progressReporter.SetMsg2("Create pos update batch");
 					var posService = new PosQueueService();

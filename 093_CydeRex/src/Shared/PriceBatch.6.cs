@@ -119,7 +119,7 @@ namespace CydeRex.Shared
 			// Distribution sites without full batch control cannot change the batch type, and
 			// cannot clear an end date that is already set; if there is no end date, they cannot
 			// add one.
-			if(Settings.Licensing.StoreType == StoreType.Distribution && !Settings.ChainStore.PriceBatch_FullBatchControl)
+			if(Settings.Licensing.StoreType == StoreType.DistributionCenter && !Settings.ChainStore.PriceBatch_FullBatchControl)
 			{
                 if (this.endDateDateEdit.EditValue != null)
                 {
@@ -169,7 +169,7 @@ namespace CydeRex.Shared
 			// Distribution sites hide release, split, distribute and similar actions. RCP export
 			// is the only one that can come back, through its own setting. The advertised column
 			// is always read-only here.
-			if (Settings.Licensing.StoreType == StoreType.Distribution)
+			if (Settings.Licensing.StoreType == StoreType.DistributionCenter)
 			{
 				splitBatchButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 				costAdjustmentButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;

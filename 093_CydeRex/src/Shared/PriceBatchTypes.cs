@@ -26,7 +26,7 @@ namespace CydeRex.Shared
 
         private void PriceBatchTypes_Load(object sender, EventArgs e)
         {
-            if (Licensing.StoreType == StoreType.Dwh)
+            if (Licensing.StoreType == StoreType.DataWarehouse)
             {
                 newButton.Enabled = false;
                 priceBatchTypesGridView.OptionsBehavior.Editable = false;

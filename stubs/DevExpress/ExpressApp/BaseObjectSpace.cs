@@ -133,12 +133,6 @@ namespace DevExpress.ExpressApp
                 modifiedObjects.Add(obj);
         }
 
-        protected void OnObjectChanged(object obj, string propertyName, object oldValue, object newValue)
-        {
-            SetModified(obj);
-            ObjectChanged?.Invoke(this, new ObjectChangedEventArgs(obj, propertyName, oldValue, newValue));
-        }
-
         protected IList OnObjectsGetting(Type objectType, CriteriaOperator criteria, IList<SortProperty> sorting)
         {
             var args = new ObjectsGettingEventArgs(objectType, criteria, sorting);

@@ -18,20 +18,5 @@ namespace DevExpress.ExpressApp
         {
             items[key] = value;
         }
-
-        public void RemoveItem(string key)
-        {
-            items.Remove(key);
-        }
-
-        public bool Contains(string key)
-        {
-            return items.ContainsKey(key);
-        }
-
-        public static implicit operator bool(BoolList list)
-        {
-            return list.items.Values.All(v => v);
-        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a unit of UI logic that a frame activates; holds actions and an Active switch list.
+// Stand-in for DevExpress, which no registry serves: a unit of UI logic for the views of a frame; holds actions and an Active switch list. No frame is shown here, so none activates it.
 using System;
 using System.ComponentModel;
 
@@ -27,35 +27,12 @@ namespace DevExpress.ExpressApp
             get { return frame; }
         }
 
-        public event EventHandler Activated;
-
-        public event EventHandler Deactivated;
-
-        public void SetFrame(Frame value)
-        {
-            frame = value;
-            OnFrameAssigned();
-        }
-
         protected virtual void OnFrameAssigned()
         {
         }
 
         protected virtual void RegisterActions(IContainer container)
         {
-        }
-
-        /// <summary>Runs the controller's activation when its frame shows a view it targets.</summary>
-        public void Activate()
-        {
-            OnActivated();
-            Activated?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void Deactivate()
-        {
-            OnDeactivated();
-            Deactivated?.Invoke(this, EventArgs.Empty);
         }
 
         protected virtual void OnActivated()

@@ -30,17 +30,7 @@ namespace DevExpress.ExpressApp
         public override object CurrentObject
         {
             get { return currentObject; }
-            set { currentObject = value; OnCurrentObjectChanged(); }
-        }
-
-        public override IList SelectedObjects
-        {
-            get { return currentObject == null ? new object[0] : new[] { currentObject }; }
-        }
-
-        protected override object CreateControlsCore()
-        {
-            return new System.Windows.Forms.Panel();
+            set { currentObject = value; }
         }
     }
 }

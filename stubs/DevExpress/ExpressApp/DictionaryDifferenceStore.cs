@@ -5,11 +5,6 @@ namespace DevExpress.ExpressApp
     {
         public abstract string Name { get; }
 
-        public Dictionary LoadDifference(Schema schema)
-        {
-            return LoadDifferenceCore(schema);
-        }
-
         protected abstract Dictionary LoadDifferenceCore(Schema schema);
 
         public abstract void SaveDifference(Dictionary diffDictionary);

@@ -6,8 +6,5 @@ namespace DevExpress.ExpressApp
 {
     public interface IEntityStore
     {
-        IEnumerable<Type> RegisteredEntities { get; }
-
-        void RegisterEntity(Type type);
     }
 }

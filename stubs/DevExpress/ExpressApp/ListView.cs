@@ -23,19 +23,7 @@ namespace DevExpress.ExpressApp
         public override object CurrentObject
         {
             get { return currentObject; }
-            set { currentObject = value; OnCurrentObjectChanged(); }
-        }
-
-        public List<object> Selection { get; } = new List<object>();
-
-        public override IList SelectedObjects
-        {
-            get { return Selection.Count > 0 ? (IList)Selection : (currentObject == null ? new object[0] : new[] { currentObject }); }
-        }
-
-        protected override object CreateControlsCore()
-        {
-            return new System.Windows.Forms.DataGridView();
+            set { currentObject = value; }
         }
     }
 }

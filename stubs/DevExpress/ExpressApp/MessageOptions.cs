@@ -12,9 +12,5 @@ namespace DevExpress.ExpressApp
         public int Duration { get; set; }
 
         public WinMessageOptions Win { get; } = new WinMessageOptions();
-
-        public Action OkDelegate { get; set; }
-
-        public Action CancelDelegate { get; set; }
     }
 }

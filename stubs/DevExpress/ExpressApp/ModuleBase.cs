@@ -11,8 +11,6 @@ namespace DevExpress.ExpressApp
     {
         public List<Type> AdditionalBusinessClasses { get; } = new List<Type>();
 
-        public List<Type> AdditionalExportedTypes { get; } = new List<Type>();
-
         public List<Type> RequiredModuleTypes { get; } = new List<Type>();
 
         public XafApplication Application { get; private set; }
@@ -25,10 +23,6 @@ namespace DevExpress.ExpressApp
         public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
         {
             return new ModuleUpdater[0];
-        }
-
-        public virtual void CustomizeTypesInfo(ITypesInfo typesInfo)
-        {
         }
     }
 }

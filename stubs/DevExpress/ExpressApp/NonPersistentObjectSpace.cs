@@ -24,10 +24,7 @@ namespace DevExpress.ExpressApp
         public NonPersistentObjectSpace(ITypesInfo typesInfo, IEntityStore entityStore)
             : base(typesInfo)
         {
-            EntityStore = entityStore;
         }
-
-        public IEntityStore EntityStore { get; }
 
         protected override object CreateObjectCore(Type objectType)
         {

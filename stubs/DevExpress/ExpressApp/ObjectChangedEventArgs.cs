@@ -5,20 +5,6 @@ namespace DevExpress.ExpressApp
 {
     public class ObjectChangedEventArgs : EventArgs
     {
-        public ObjectChangedEventArgs(object obj, string propertyName, object oldValue, object newValue)
-        {
-            Object = obj;
-            PropertyName = propertyName;
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
         public object Object { get; }
-
-        public string PropertyName { get; }
-
-        public object OldValue { get; }
-
-        public object NewValue { get; }
     }
 }

@@ -12,15 +12,9 @@ namespace DevExpress.ExpressApp
         public ObjectsGettingEventArgs(Type objectType, CriteriaOperator criteria, IList<SortProperty> sorting)
         {
             ObjectType = objectType;
-            Criteria = criteria;
-            Sorting = sorting;
         }
 
         public Type ObjectType { get; }
-
-        public CriteriaOperator Criteria { get; }
-
-        public IList<SortProperty> Sorting { get; }
 
         public IList Objects { get; set; }
     }

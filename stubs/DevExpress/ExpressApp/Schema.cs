@@ -3,11 +3,6 @@ namespace DevExpress.ExpressApp
 {
     public class Schema
     {
-        public Schema(DictionaryNode rootNode)
-        {
-            RootNode = rootNode;
-        }
-
         public DictionaryNode RootNode { get; }
     }
 }

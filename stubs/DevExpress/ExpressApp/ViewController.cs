@@ -21,21 +21,10 @@ namespace DevExpress.ExpressApp
 
         public ViewType TargetViewType { get; set; }
 
-        public Nesting TargetViewNesting { get; set; }
-
         public string TargetViewId { get; set; }
 
         /// <summary>The view class a controller of the old API targets.</summary>
         public Type TypeOfView { get; set; }
-
-        public event EventHandler ViewControlsCreated;
-
-        public void SetView(View value)
-        {
-            view = value;
-            if (view != null)
-                view.ControlsCreated += (s, e) => { OnViewControlsCreated(); ViewControlsCreated?.Invoke(this, EventArgs.Empty); };
-        }
 
         protected virtual void OnViewControlsCreated()
         {

@@ -3,17 +3,5 @@ namespace DevExpress.ExpressApp
 {
     public class Window : Frame
     {
-        public Window(XafApplication application, TemplateContext context, bool isMain, params Controller[] controllers)
-            : base(application, context, controllers)
-        {
-            IsMain = isMain;
-        }
-
-        public bool IsMain { get; }
-
-        public void Close()
-        {
-            Dispose();
-        }
     }
 }

@@ -39,11 +39,6 @@ namespace DevExpress.ExpressApp
             return new DetailView(detailViewID, objectSpace, obj) { IsRoot = isRoot };
         }
 
-        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj)
-        {
-            return CreateDetailView(objectSpace, obj.GetType().Name + "_DetailView", true, obj);
-        }
-
         public virtual void Exit()
         {
             Dispose();

@@ -3,8 +3,6 @@ namespace DevExpress.LookAndFeel
 {
     public class UserLookAndFeel
     {
-        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
-
         public bool UseDefaultLookAndFeel { get; set; } = true;
 
         public string SkinName { get; set; } = "";

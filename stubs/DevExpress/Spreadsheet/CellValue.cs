@@ -16,19 +16,7 @@ namespace DevExpress.Spreadsheet
 
         public double NumericValue => Xl.IsNumber ? Xl.GetNumber() : Xl.IsBoolean ? (Xl.GetBoolean() ? 1 : 0) : 0;
 
-        public bool IsText => Xl.IsText;
-
-        public string TextValue => Xl.IsText ? Xl.GetText() : null;
-
-        public bool IsBoolean => Xl.IsBoolean;
-
-        public bool IsError => Xl.IsError;
-
         public static implicit operator CellValue(string value) => new CellValue(value);
-
-        public static implicit operator CellValue(double value) => new CellValue(value);
-
-        public static implicit operator CellValue(bool value) => new CellValue(value);
 
         public override string ToString() => Xl.ToString();
     }

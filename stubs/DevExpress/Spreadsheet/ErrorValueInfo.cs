@@ -5,11 +5,8 @@ namespace DevExpress.Spreadsheet
     {
         internal ErrorValueInfo(string name, string description)
         {
-            Name = name;
             Description = description;
         }
-
-        public string Name { get; }
 
         public string Description { get; }
     }

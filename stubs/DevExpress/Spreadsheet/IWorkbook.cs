@@ -10,11 +10,5 @@ namespace DevExpress.Spreadsheet
         DefinedNameCollection DefinedNames { get; }
 
         DocumentSettings DocumentSettings { get; }
-
-        WorksheetCollection Worksheets { get; }
-
-        byte[] SaveDocument(DocumentFormat format);
-
-        void LoadDocument(byte[] buffer, DocumentFormat format);
     }
 }

@@ -17,8 +17,6 @@ namespace DevExpress.Spreadsheet
 
         public IWorkbook Workbook => _workbook;
 
-        public string Name => Xl.Name;
-
         public DefinedNameCollection DefinedNames => new DefinedNameCollection(Xl.DefinedNames);
 
         public CellCollection Cells => new CellCollection(this);

@@ -12,11 +12,6 @@ namespace DevExpress.Utils
         {
         }
 
-        public SvgImageCollection(IContainer container)
-        {
-            container?.Add(new Component());
-        }
-
         public Size ImageSize { get; set; } = new Size(16, 16);
     }
 }

@@ -15,21 +15,8 @@ namespace DevExpress.Xpo
             Name = name;
         }
 
-        public AssociationAttribute(string name, Type elementType)
-        {
-            Name = name;
-            ElementType = elementType;
-        }
-
-        public AssociationAttribute(Type elementType)
-        {
-            ElementType = elementType;
-        }
-
         public string Name { get; }
 
         public Type ElementType { get; }
-
-        public bool UseAssociationNameAsIntermediateTableName { get; set; }
     }
 }

@@ -12,16 +12,6 @@ namespace DevExpress.Xpo
 
         public DelayedAttribute(bool updateModifiedOnly)
         {
-            UpdateModifiedOnly = updateModifiedOnly;
         }
-
-        public DelayedAttribute(string fieldName)
-        {
-            FieldName = fieldName;
-        }
-
-        public bool UpdateModifiedOnly { get; }
-
-        public string FieldName { get; }
     }
 }

@@ -8,9 +8,6 @@ namespace DevExpress.Xpo
     {
         public DisplayNameAttribute(string displayName)
         {
-            DisplayName = displayName;
         }
-
-        public string DisplayName { get; }
     }
 }

@@ -8,9 +8,6 @@ namespace DevExpress.Xpo
     {
         public MapInheritanceAttribute(MapInheritanceType mapType)
         {
-            MapType = mapType;
         }
-
-        public MapInheritanceType MapType { get; }
     }
 }

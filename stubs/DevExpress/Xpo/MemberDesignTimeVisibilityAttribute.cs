@@ -13,9 +13,6 @@ namespace DevExpress.Xpo
 
         public MemberDesignTimeVisibilityAttribute(bool isVisible)
         {
-            IsVisible = isVisible;
         }
-
-        public bool IsVisible { get; }
     }
 }

@@ -13,9 +13,6 @@ namespace DevExpress.Xpo
 
         public OptimisticLockingAttribute(bool enabled)
         {
-            Enabled = enabled;
         }
-
-        public bool Enabled { get; }
     }
 }

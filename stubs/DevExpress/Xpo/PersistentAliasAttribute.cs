@@ -8,9 +8,6 @@ namespace DevExpress.Xpo
     {
         public PersistentAliasAttribute(string aliasExpression)
         {
-            AliasExpression = aliasExpression;
         }
-
-        public string AliasExpression { get; }
     }
 }

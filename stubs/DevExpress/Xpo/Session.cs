@@ -52,11 +52,6 @@ namespace DevExpress.Xpo
             }
         }
 
-        public bool IsConnected
-        {
-            get { return !IsDisposed; }
-        }
-
         public bool IsDisposed { get; private set; }
 
         public bool InTransaction { get; private set; }
@@ -80,11 +75,6 @@ namespace DevExpress.Xpo
         public XPClassInfo GetClassInfo(Type classType)
         {
             return Dictionary.GetClassInfo(classType);
-        }
-
-        public XPClassInfo GetClassInfo<T>()
-        {
-            return Dictionary.GetClassInfo(typeof(T));
         }
 
         public XPClassInfo GetClassInfo(string assemblyName, string className)
@@ -178,12 +168,6 @@ namespace DevExpress.Xpo
             SaveNow(theObject);
         }
 
-        public void Save(ICollection objects)
-        {
-            foreach (object item in objects.Cast<object>().ToList())
-                Save(item);
-        }
-
         public virtual void Delete(object theObject)
         {
             if (theObject == null)
@@ -203,17 +187,6 @@ namespace DevExpress.Xpo
         {
             foreach (object item in objects.Cast<object>().ToList())
                 Delete(item);
-        }
-
-        public void BeginTransaction()
-        {
-            InTransaction = true;
-        }
-
-        public void CommitTransaction()
-        {
-            Flush();
-            InTransaction = false;
         }
 
         public void RollbackTransaction()
@@ -290,11 +263,6 @@ namespace DevExpress.Xpo
             return found.ToList();
         }
 
-        public IEnumerable<T> GetObjects<T>(CriteriaOperator criteria)
-        {
-            return Select(typeof(T), criteria).Cast<T>().ToList();
-        }
-
         internal IEnumerable<object> Select(Type classType, CriteriaOperator criteria)
         {
             return layer.Objects.Where(o => classType.IsInstanceOfType(o) && !(o is XPBaseObject b && b.IsDeleted) && CriteriaOperator.Fit(criteria, o)).ToList();
@@ -308,11 +276,6 @@ namespace DevExpress.Xpo
         public object FindObject(Type classType, CriteriaOperator criteria)
         {
             return Select(classType, criteria).FirstOrDefault();
-        }
-
-        public object FindObject(XPClassInfo classInfo, CriteriaOperator criteria)
-        {
-            return FindObject(classInfo.ClassType, criteria);
         }
 
         public T GetObjectByKey<T>(object id)

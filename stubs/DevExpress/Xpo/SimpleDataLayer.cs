@@ -13,7 +13,6 @@ namespace DevExpress.Xpo
         {
             Dictionary = dictionary ?? new ReflectionDictionary();
             Connection = connection;
-            AutoCreateOption = autoCreateOption;
         }
 
         public SimpleDataLayer()
@@ -30,8 +29,6 @@ namespace DevExpress.Xpo
         public XPDictionary Dictionary { get; }
 
         public IDbConnection Connection { get; }
-
-        public AutoCreateOption AutoCreateOption { get; }
 
         /// <summary>The saved objects of every session on this layer.</summary>
         internal List<object> Objects { get; } = new List<object>();

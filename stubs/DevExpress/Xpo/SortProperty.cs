@@ -23,11 +23,6 @@ namespace DevExpress.Xpo
 
         public CriteriaOperator Property { get; set; }
 
-        public string PropertyName
-        {
-            get { return (Property as OperandProperty)?.PropertyName; }
-        }
-
         public SortingDirection Direction { get; set; }
     }
 }

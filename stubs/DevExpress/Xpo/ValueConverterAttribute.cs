@@ -9,14 +9,6 @@ namespace DevExpress.Xpo
     {
         public ValueConverterAttribute(Type converterType)
         {
-            ConverterType = converterType;
-        }
-
-        public Type ConverterType { get; }
-
-        public ValueConverter Converter
-        {
-            get { return (ValueConverter)Activator.CreateInstance(ConverterType); }
         }
     }
 }

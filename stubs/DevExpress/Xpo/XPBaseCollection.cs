@@ -44,19 +44,9 @@ namespace DevExpress.Xpo
 
         public bool DeleteObjectOnRemove { get; set; }
 
-        public bool IsLoaded
-        {
-            get { return loaded; }
-        }
-
         public XPClassInfo GetObjectClassInfo()
         {
             return Session.Dictionary.GetClassInfo(objectType);
-        }
-
-        public XPClassInfo ObjectClassInfo
-        {
-            get { return GetObjectClassInfo(); }
         }
 
         public event ListChangedEventHandler ListChanged;
@@ -81,11 +71,6 @@ namespace DevExpress.Xpo
         protected List<object> Visible
         {
             get { return ReferenceEquals(Filter, null) ? Items : Items.Where(i => CriteriaOperator.Fit(Filter, i)).ToList(); }
-        }
-
-        public void Load()
-        {
-            _ = Items;
         }
 
         public void Reload()

@@ -36,12 +36,6 @@ namespace DevExpress.Xpo
         }
 
         [Browsable(false)]
-        public object This
-        {
-            get { return this; }
-        }
-
-        [Browsable(false)]
         public bool IsDeleted { get; internal set; }
 
         [Browsable(false)]
@@ -79,11 +73,6 @@ namespace DevExpress.Xpo
             return changed;
         }
 
-        protected bool SetPropertyValue(string propertyName, object newValue)
-        {
-            return SetPropertyValue<object>(propertyName, newValue);
-        }
-
         protected object GetPropertyValue(string propertyName)
         {
             object value;
@@ -113,16 +102,6 @@ namespace DevExpress.Xpo
             return expression?.Evaluate(this);
         }
 
-        public object GetMemberValue(string propertyName)
-        {
-            return ClassInfo.GetMember(propertyName).GetValue(this);
-        }
-
-        public void SetMemberValue(string propertyName, object newValue)
-        {
-            ClassInfo.GetMember(propertyName).SetValue(this, newValue);
-        }
-
         protected XPCollection<T> GetCollection<T>([CallerMemberName] string propertyName = null) where T : class
         {
             XPBaseCollection collection;
@@ -132,18 +111,6 @@ namespace DevExpress.Xpo
                 collections[propertyName] = collection;
             }
             return (XPCollection<T>)collection;
-        }
-
-        protected XPCollection GetCollection(string propertyName)
-        {
-            XPBaseCollection collection;
-            if (!collections.TryGetValue(propertyName, out collection))
-            {
-                XPMemberInfo member = ClassInfo.FindMember(propertyName);
-                collection = new XPCollection(Session, this, member);
-                collections[propertyName] = collection;
-            }
-            return (XPCollection)collection;
         }
 
         /// <summary>Keeps the collection at the other end of an association in step with a reference property.</summary>
@@ -175,11 +142,6 @@ namespace DevExpress.Xpo
         protected void OnChanged(string propertyName)
         {
             OnChanged(propertyName, null, null);
-        }
-
-        protected void RaisePropertyChangedEvent(string propertyName)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         public virtual void Save()

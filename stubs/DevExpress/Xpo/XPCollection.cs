@@ -30,25 +30,5 @@ namespace DevExpress.Xpo
         {
             LoadingEnabled = loadingEnabled;
         }
-
-        public XPCollection(Session session, XPClassInfo classInfo, CriteriaOperator criteria, params SortProperty[] sortProperties)
-            : this(session, classInfo.ClassType, criteria, sortProperties)
-        {
-        }
-
-        internal XPCollection(Session session, object owner, XPMemberInfo ownerMember)
-            : base(session, ownerMember.CollectionElementType?.ClassType ?? typeof(object), owner, ownerMember)
-        {
-        }
-
-        public int Add(object newObject)
-        {
-            return BaseAdd(newObject);
-        }
-
-        public void Remove(object theObject)
-        {
-            BaseRemove(theObject);
-        }
     }
 }

@@ -18,25 +18,10 @@ namespace DevExpress.Xpo
         {
         }
 
-        public XPCollection(Session session, CriteriaOperator criteria, params SortProperty[] sortProperties)
-            : base(session, typeof(T), null, null)
-        {
-            Criteria = criteria;
-            Sorting = new SortingCollection(sortProperties);
-        }
-
         public XPCollection(Session session, bool loadingEnabled)
             : base(session, typeof(T), null, null)
         {
             LoadingEnabled = loadingEnabled;
-        }
-
-        public XPCollection(Session session, IEnumerable<T> objects)
-            : base(session, typeof(T), null, null)
-        {
-            LoadingEnabled = false;
-            foreach (T item in objects)
-                AddSilently(item);
         }
 
         internal XPCollection(Session session, object owner, XPMemberInfo ownerMember)
@@ -53,12 +38,6 @@ namespace DevExpress.Xpo
         public void Add(T newObject)
         {
             BaseAdd(newObject);
-        }
-
-        public void AddRange(IEnumerable<T> objects)
-        {
-            foreach (T item in objects.ToList())
-                BaseAdd(item);
         }
 
         public bool Remove(T theObject)

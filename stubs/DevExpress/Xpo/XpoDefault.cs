@@ -11,8 +11,6 @@ namespace DevExpress.Xpo
 
         public static Session Session { get; set; }
 
-        public static string ConnectionString { get; set; }
-
         public static IDataLayer GetDataLayer(IDbConnection connection, XPDictionary dictionary, AutoCreateOption autoCreateOption)
         {
             return new SimpleDataLayer(dictionary, connection, autoCreateOption);

@@ -55,7 +55,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         protected virtual void OnEditValueChanged()
         {
@@ -64,7 +63,6 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanging(ChangingEventArgs e)
         {
-            EditValueChanging?.Invoke(this, e);
         }
 
         /// <summary>Shows the value as the repository item formats it.</summary>
@@ -114,8 +112,6 @@ namespace DevExpress.XtraEditors
             OnValidated(EventArgs.Empty);
             return true;
         }
-
-        public bool DoValidate() => DoValidate(PopupCloseMode.Normal);
 
         protected virtual bool OnInvalidValue(Exception sourceException) => true;
 

@@ -18,14 +18,5 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-
-        /// <summary>Checks the items whose values the edit value lists.</summary>
-        public void SetEditValue(object value)
-        {
-            EditValue = value;
-            var values = System.Convert.ToString(value).Split(Properties.SeparatorChar);
-            foreach (var item in Properties.Items)
-                item.CheckState = System.Array.Exists(values, v => v.Trim() == System.Convert.ToString(item.Value)) ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
-        }
     }
 }

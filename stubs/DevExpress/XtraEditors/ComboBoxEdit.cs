@@ -18,17 +18,5 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
-
-        public virtual object SelectedItem
-        {
-            get { return EditValue; }
-            set { EditValue = value; }
-        }
-
-        public int SelectedIndex
-        {
-            get { return Properties.Items.IndexOf(SelectedItem); }
-            set { SelectedItem = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
-        }
     }
 }

@@ -18,11 +18,5 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
-
-        public System.DateTime DateTime
-        {
-            get { return EditValue is System.DateTime d ? d : System.DateTime.MinValue; }
-            set { EditValue = value; }
-        }
     }
 }

@@ -7,10 +7,8 @@ namespace DevExpress.XtraEditors
 {
     public class GroupControl : GroupBox
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool ShowCaption { get; set; } = true;
         public GroupStyle GroupStyle { get; set; }
         public bool AllowBorderColorBlending { get; set; }
     }

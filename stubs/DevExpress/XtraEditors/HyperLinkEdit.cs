@@ -15,8 +15,5 @@ namespace DevExpress.XtraEditors
         }
 
         public override string EditorTypeName => "HyperLinkEdit";
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
     }
 }

@@ -19,11 +19,5 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
-
-        public override object SelectedItem
-        {
-            get { return Properties.Items.GetItem(EditValue); }
-            set { EditValue = (value as ImageComboBoxItem)?.Value; }
-        }
     }
 }

@@ -13,8 +13,6 @@ namespace DevExpress.XtraEditors
         {
             DrawMode = DrawMode.OwnerDrawFixed;
         }
-
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public HighlightStyle HighlightedItemStyle { get; set; }
         public bool ItemAutoHeight { get; set; }

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors
         }
 
         public GraphicsCache Cache { get; }
-        public Graphics Graphics => Cache.Graphics;
         public AppearanceObject Appearance { get; }
         public Rectangle Bounds { get; }
         public object Item { get; }

@@ -18,7 +18,5 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
-
-        public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
     }
 }

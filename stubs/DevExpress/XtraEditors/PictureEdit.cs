@@ -8,11 +8,5 @@ namespace DevExpress.XtraEditors
     public class PictureEdit : PictureBox
     {
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
-
-        public object EditValue
-        {
-            get { return Image; }
-            set { Image = value as Image; }
-        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: an editor with a drop-down form, which CreatePopupForm makes and ShowPopup shows.
+// Stand-in for DevExpress, which no registry serves: an editor with a drop-down form, which CreatePopupForm makes; no caller opens it here.
 using System.ComponentModel;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
@@ -25,20 +25,5 @@ namespace DevExpress.XtraEditors
         public bool IsPopupOpen => popupForm != null && popupForm.Visible;
 
         protected virtual PopupBaseForm CreatePopupForm() => null;
-
-        public void ShowPopup()
-        {
-            if (IsPopupOpen) return;
-            popupForm = CreatePopupForm();
-            if (popupForm == null) return;
-            popupForm.Location = PointToScreen(new System.Drawing.Point(0, Height));
-            popupForm.Show(FindForm());
-        }
-
-        public void ClosePopup()
-        {
-            popupForm?.Close();
-            popupForm = null;
-        }
     }
 }

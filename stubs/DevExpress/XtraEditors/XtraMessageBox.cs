@@ -19,10 +19,5 @@ namespace DevExpress.XtraEditors
         {
             return MessageBox.Show(text, caption, buttons);
         }
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(text, caption, buttons, icon);
-        }
     }
 }

@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors
         bool loaded;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         protected override void OnLoad(EventArgs e)
         {

@@ -7,10 +7,7 @@ namespace DevExpress.XtraPrinting
     {
         public BrickStringFormat(StringFormat value)
         {
-            Value = value;
         }
-
-        public StringFormat Value { get; }
 
         public static BrickStringFormat Create(TextAlignment alignment, bool wordWrap)
         {

@@ -3,6 +3,5 @@ namespace DevExpress.XtraPrinting
 {
     public interface ILink
     {
-        void CreateDocument();
     }
 }

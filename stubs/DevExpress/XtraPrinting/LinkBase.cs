@@ -20,16 +20,6 @@ namespace DevExpress.XtraPrinting
             set { PrintingSystemBase = value; }
         }
 
-        public bool Landscape { get; set; }
-        public PaperKind PaperKind { get; set; } = PaperKind.Letter;
-        public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
-
-        public void CreateDocument(PrintingSystemBase ps)
-        {
-            PrintingSystemBase = ps;
-            CreateDocument();
-        }
-
         public void CreateDocument()
         {
             var graph = new BrickGraphics(PrintingSystemBase.NewDocument());

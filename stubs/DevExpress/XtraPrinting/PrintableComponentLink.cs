@@ -12,11 +12,6 @@ namespace DevExpress.XtraPrinting
         {
         }
 
-        public PrintableComponentLink(PrintingSystemBase ps)
-        {
-            PrintingSystemBase = ps;
-        }
-
         public IComponent Component { get; set; }
 
         protected override void CreateDocumentCore(BrickGraphics graph)

@@ -12,18 +12,6 @@ namespace DevExpress.XtraRichEdit
     {
         public Document Document { get; } = new Document();
 
-        public string Text
-        {
-            get { return Document.Text; }
-            set { Document.Text = value; }
-        }
-
-        public string RtfText
-        {
-            get { return Document.RtfText; }
-            set { Document.RtfText = value; }
-        }
-
         void IPrintable.Initialize(IPrintingSystem ps, ILink link)
         {
         }

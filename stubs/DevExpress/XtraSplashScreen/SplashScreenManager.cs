@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: shows a splash form and passes commands to it; Default is null while no splash is shown.
+// Stand-in for DevExpress, which no registry serves: passes commands to the splash form it shows; no caller shows one here, so Default stays null.
 using System;
 
 namespace DevExpress.XtraSplashScreen
@@ -7,29 +7,11 @@ namespace DevExpress.XtraSplashScreen
     {
         private readonly SplashScreen form;
 
-        private SplashScreenManager(SplashScreen form)
-        {
-            this.form = form;
-        }
-
         public static SplashScreenManager Default { get; private set; }
 
         public bool IsSplashFormVisible
         {
             get { return form.Visible; }
-        }
-
-        public static void ShowForm(Type splashFormType)
-        {
-            var splash = (SplashScreen)Activator.CreateInstance(splashFormType);
-            Default = new SplashScreenManager(splash);
-            splash.Show();
-        }
-
-        public static void CloseForm()
-        {
-            Default?.form.Close();
-            Default = null;
         }
 
         public void SendCommand(Enum cmd, object arg)

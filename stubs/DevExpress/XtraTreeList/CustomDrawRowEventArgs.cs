@@ -8,13 +8,6 @@ namespace DevExpress.XtraTreeList
 {
     public class CustomDrawRowEventArgs : EventArgs
     {
-        public CustomDrawRowEventArgs(GraphicsCache cache, Rectangle bounds, RowInfo rowInfo)
-        {
-            Cache = cache;
-            Bounds = bounds;
-            RowInfo = rowInfo;
-        }
-
         public GraphicsCache Cache { get; }
         public Rectangle Bounds { get; }
         public RowInfo RowInfo { get; }

@@ -16,12 +16,6 @@ namespace VistaDB.Provider
         {
         }
 
-        public VistaDBCommand(string commandText, VistaDBConnection connection)
-        {
-            CommandText = commandText;
-            Connection = connection;
-        }
-
         public override string CommandText { get; set; }
         public override int CommandTimeout { get; set; } = 30;
         public override CommandType CommandType { get; set; } = CommandType.Text;

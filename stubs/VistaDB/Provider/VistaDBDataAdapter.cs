@@ -9,11 +9,6 @@ namespace VistaDB.Provider
         {
         }
 
-        public VistaDBDataAdapter(VistaDBCommand selectCommand)
-        {
-            SelectCommand = selectCommand;
-        }
-
         public new VistaDBCommand SelectCommand
         {
             get { return (VistaDBCommand)base.SelectCommand; }

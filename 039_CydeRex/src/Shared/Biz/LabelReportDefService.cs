@@ -11,8 +11,8 @@ namespace CydeRex.Shared.Biz
     {
         public LabelReportDefService()
         {
-            // Sets the test connection explicitly, so a new instance with no arguments targets
-            // CydeRexTest.
+            // Sets the connection explicitly, so a new instance with no arguments targets
+            // Shared.
             ConnectionType = ConnectionType.Shared;
         }
 

@@ -372,16 +372,16 @@ namespace CydeRex.Shared.Biz
             TimeSpan age = DateTime.Today.Date.Subtract(((DateTime)startDate).Date);
             result.Age = age;
 
-            // A batch that has an end date counts as Processed whatever its age.
+            // A batch that has an end date counts as OkToSend whatever its age.
             if (endDate != null && endDate != DBNull.Value)
             {
                 result.Status = PriceBatchSendStatus.OkToSend;
             }
             else
             {
-                // Without an end date: a future start is Future, 0 up to
-                // PriceChangeBatchMaxSendAge days old is Processed, older is Expired. With a max
-                // age of 7, age 7 is Processed and age 8 is Expired.
+                // Without an end date: a future start is BeforeStartDate, 0 up to
+                // PriceChangeBatchMaxSendAge days old is OkToSend, older is Expired. With a max
+                // age of 7, age 7 is OkToSend and age 8 is Expired.
                 if (age.Days < 0)
                     result.Status = PriceBatchSendStatus.BeforeStartDate;
                 else if (age.Days == 0)

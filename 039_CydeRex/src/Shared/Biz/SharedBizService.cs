@@ -16,7 +16,7 @@ namespace CydeRex.Shared.Biz
     public class SharedBizService
     {
         /// <summary>
-        /// Defaults to Single, which resolves to the store or head office database by licence type.
+        /// Defaults to Shared, which resolves to the store or head office database by licence type.
         /// </summary>
         private ConnectionType _connectionType = ConnectionType.Shared;
 

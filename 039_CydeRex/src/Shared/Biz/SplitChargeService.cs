@@ -16,7 +16,7 @@ namespace CydeRex.Shared.Biz
     {
         /// <summary>
         /// This class does not derive from SharedBizService and keeps its own connection type,
-        /// defaulting to Single.
+        /// defaulting to Shared.
         /// </summary>
         private ConnectionType _connectionType = ConnectionType.Shared;
         public ConnectionType ConnectionType

@@ -27,7 +27,7 @@ namespace CydeRex.Shared.Biz
         /// <param name="connectionType"></param>
         public StoreService(ConnectionType connectionType)
         {
-            // Without this constructor the service uses the Single connection type.
+            // Without this constructor the service uses the Shared connection type.
             ConnectionType = connectionType;
         }
 

@@ -21,7 +21,7 @@ namespace CydeRex.Shared.Biz
     public class SupplierService
     {
         /// <summary>
-        /// Independent of SharedBizService; defaults to Single.
+        /// Independent of SharedBizService; defaults to Shared.
         /// </summary>
         private ConnectionType _connectionType = ConnectionType.Shared;
 

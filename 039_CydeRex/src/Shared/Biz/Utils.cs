@@ -29,13 +29,19 @@ namespace CydeRex.Shared.Biz
             DataConnection dataConnection = null;
 
             // Shared resolves by licence type; Store, Dw and Hq always use that named connection.
-            // CydeRex, the application database as ChangeStoreId names it, and Operational, as
-            // AcePosUpdate names it, resolve as Shared.
+            // CydeRex, the application database as ChangeStoreId names it, Operational, as
+            // AcePosUpdate names it, and the names the importers give it resolve as Shared; Host,
+            // the host database as the inventory batches name it, as Hq.
             switch (connectionType)
             {
                 case ConnectionType.Shared:
                 case ConnectionType.CydeRex:
                 case ConnectionType.Operational:
+                case ConnectionType.Import:
+                case ConnectionType.Server:
+                case ConnectionType.SqlServer:
+                case ConnectionType.WebRead:
+                case ConnectionType.Writable:
                     // If the licence type is neither store kind nor Hq, the name stays empty and
                     // the lookup uses an empty key.
                     string connectionName = string.Empty;
@@ -59,6 +65,7 @@ namespace CydeRex.Shared.Biz
                     dataConnection = DataController.ConnectionProfile.Connections["Dw"];
                     break;
                 case ConnectionType.Hq:
+                case ConnectionType.Host:
                     dataConnection = DataController.ConnectionProfile.Connections["Hq"];
                     break;
                 default:

@@ -27,10 +27,6 @@ namespace WELVANIX.Common
 		public string ExceptionDetail { get; set; }
 		public Dictionary<string, string> ContextInfo { get; set; } = new Dictionary<string, string>();
 
-		public ExceptionReport()
-		{
-		}
-
 		public ExceptionReport(Exception ex)
 		{
 			LogTime = DateTime.Now;

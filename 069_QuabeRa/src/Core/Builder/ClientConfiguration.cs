@@ -24,11 +24,6 @@ namespace QuabeRa.Core.Builder
             return string.Format(@"{0}\{1}", AppDomain.CurrentDomain.BaseDirectory, FileName);
         }
 
-        public static void SaveLocalConfigFile(ClientConfiguration file)
-        {
-            Serialize(GetLocalConfigPath(), file);
-        }
-
         /// <summary>The client database of the software, TSbuilder\TSbuilder_{SoftwareID}\TSsoftware.CYSALIN under the local application data.</summary>
         public string GetDatabasePath()
         {

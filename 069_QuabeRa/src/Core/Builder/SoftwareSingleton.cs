@@ -60,15 +60,6 @@ namespace QuabeRa.Core.Builder
             }
         }
 
-        /// <summary>Saves the licence record (after a form changed its database location or mode) and the branding, when loaded.</summary>
-        public static void Save()
-        {
-            if (cysalinSingleton != null)
-                cysalinSingleton.Save();
-            if (branderSingleton != null)
-                branderSingleton.Save();
-        }
-
         private static Session OpenSession(string databasePath)
         {
             Session session = new Session(new DevExpress.Xpo.Metadata.ReflectionDictionary());

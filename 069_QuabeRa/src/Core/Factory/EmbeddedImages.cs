@@ -15,11 +15,6 @@ namespace QuabeRa.Core.Factory
     {
         private const string DefaultImageAssembly = "QuabeRa.Images";
 
-        public static Image GetImageResource(string name)
-        {
-            return GetImageResource(DefaultImageAssembly, name);
-        }
-
         public static Image GetEditorImageResource(string name)
         {
             return GetImageResource(DefaultImageAssembly, name);
@@ -36,15 +31,6 @@ namespace QuabeRa.Core.Factory
                 return null;
             using (Stream stream = assembly.GetManifestResourceStream(resource))
                 return Image.FromStream(new MemoryStream(ReadAll(stream)));
-        }
-
-        /// <summary>
-        /// The names of the images in an image assembly; empty when the assembly is not there.
-        /// </summary>
-        public static string[] GetResources(string assemblyName)
-        {
-            Assembly assembly = LoadAssembly(assemblyName);
-            return assembly == null ? new string[0] : assembly.GetManifestResourceNames();
         }
 
         private static Assembly LoadAssembly(string assemblyName)

@@ -10,11 +10,6 @@ namespace DevExpress.Data.Filtering
         {
         }
 
-        public GroupOperator(params CriteriaOperator[] operands)
-            : this(GroupOperatorType.And, operands)
-        {
-        }
-
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands)
         {
             OperatorType = type;
@@ -24,16 +19,6 @@ namespace DevExpress.Data.Filtering
         public GroupOperatorType OperatorType { get; set; }
 
         public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
-
-        public static CriteriaOperator And(params CriteriaOperator[] operands)
-        {
-            return new GroupOperator(GroupOperatorType.And, operands);
-        }
-
-        public static CriteriaOperator Or(params CriteriaOperator[] operands)
-        {
-            return new GroupOperator(GroupOperatorType.Or, operands);
-        }
 
         public override object Evaluate(object target)
         {

@@ -14,11 +14,6 @@ namespace DevExpress.Data.Filtering
 
         public string PropertyName { get; set; }
 
-        public UnaryOperator IsNull()
-        {
-            return new UnaryOperator(UnaryOperatorType.IsNull, this);
-        }
-
         public CriteriaOperator IsNotNull()
         {
             return new UnaryOperator(UnaryOperatorType.Not, new UnaryOperator(UnaryOperatorType.IsNull, this));

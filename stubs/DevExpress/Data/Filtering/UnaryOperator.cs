@@ -15,11 +15,6 @@ namespace DevExpress.Data.Filtering
             Operand = operand;
         }
 
-        public UnaryOperator(UnaryOperatorType operatorType, string propertyName)
-            : this(operatorType, new OperandProperty(propertyName))
-        {
-        }
-
         public UnaryOperatorType OperatorType { get; set; }
 
         public CriteriaOperator Operand { get; set; }

@@ -19,11 +19,6 @@ namespace DevExpress.ExpressApp.Actions
         {
         }
 
-        protected ActionBase(IContainer container)
-        {
-            container?.Add(this);
-        }
-
         public string Id { get; set; }
 
         public string Caption { get; set; }
@@ -32,16 +27,10 @@ namespace DevExpress.ExpressApp.Actions
 
         public string ImageName { get; set; }
 
-        public string ToolTip { get; set; }
-
         public Controller Controller { get; set; }
 
         public ViewType TargetViewType { get; set; }
 
         public SelectionDependencyType SelectionDependencyType { get; set; }
-
-        public BoolList Active { get; } = new BoolList();
-
-        public BoolList Enabled { get; } = new BoolList();
     }
 }

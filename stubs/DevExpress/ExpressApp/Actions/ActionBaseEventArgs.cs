@@ -5,13 +5,6 @@ namespace DevExpress.ExpressApp.Actions
 {
     public class ActionBaseEventArgs : EventArgs
     {
-        public ActionBaseEventArgs(ActionBase action)
-        {
-            Action = action;
-        }
-
-        public ActionBase Action { get; }
-
         public ShowViewParameters ShowViewParameters { get; } = new ShowViewParameters();
     }
 }

@@ -16,18 +16,6 @@ namespace DevExpress.ExpressApp.Actions
         {
         }
 
-        public SimpleAction(IContainer container)
-            : base(container)
-        {
-        }
-
         public event SimpleActionExecuteEventHandler Execute;
-
-        /// <summary>Runs the handlers on the frame view's selection, as a click on the action's button does.</summary>
-        public void DoExecute()
-        {
-            IList selection = (Controller as ViewController)?.View?.SelectedObjects ?? new ArrayList();
-            Execute?.Invoke(this, new SimpleActionExecuteEventArgs(this, selection));
-        }
     }
 }

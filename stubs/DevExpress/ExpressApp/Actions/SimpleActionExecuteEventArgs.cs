@@ -5,17 +5,6 @@ namespace DevExpress.ExpressApp.Actions
 {
     public class SimpleActionExecuteEventArgs : ActionBaseEventArgs
     {
-        public SimpleActionExecuteEventArgs(ActionBase action, IList selectedObjects)
-            : base(action)
-        {
-            SelectedObjects = selectedObjects;
-        }
-
         public IList SelectedObjects { get; }
-
-        public object CurrentObject
-        {
-            get { return SelectedObjects != null && SelectedObjects.Count > 0 ? SelectedObjects[0] : null; }
-        }
     }
 }

@@ -10,17 +10,9 @@ namespace DevExpress.ExpressApp.DC
 
         Type MemberType { get; }
 
-        ITypeInfo Owner { get; }
-
         bool IsKey { get; }
 
-        bool IsPersistent { get; }
-
-        IEnumerable<Attribute> Attributes { get; }
-
         object GetValue(object obj);
-
-        void SetValue(object obj, object value);
 
         void AddAttribute(Attribute attribute);
 

@@ -8,17 +8,7 @@ namespace DevExpress.ExpressApp.DC
     {
         Type Type { get; }
 
-        string Name { get; }
-
-        string FullName { get; }
-
-        bool IsPersistent { get; }
-
-        IEnumerable<IMemberInfo> Members { get; }
-
         IMemberInfo KeyMember { get; }
-
-        IEnumerable<Attribute> Attributes { get; }
 
         IMemberInfo FindMember(string name);
 

@@ -14,28 +14,15 @@ namespace DevExpress.ExpressApp.DC
 
         public TypeInfo(ITypesInfo typesInfo, Type type)
         {
-            TypesInfo = typesInfo;
             Type = type;
             attributes = type.GetCustomAttributes(true).OfType<Attribute>().ToList();
         }
 
-        public ITypesInfo TypesInfo { get; }
-
         public Type Type { get; }
-
-        public string Name
-        {
-            get { return Type.Name; }
-        }
 
         public string FullName
         {
             get { return Type.FullName; }
-        }
-
-        public bool IsPersistent
-        {
-            get { return typeof(IXPSimpleObject).IsAssignableFrom(Type) && !Type.IsDefined(typeof(NonPersistentAttribute), false); }
         }
 
         public IEnumerable<IMemberInfo> Members
@@ -53,11 +40,6 @@ namespace DevExpress.ExpressApp.DC
         public IMemberInfo KeyMember
         {
             get { return Members.FirstOrDefault(m => m.IsKey); }
-        }
-
-        public IEnumerable<Attribute> Attributes
-        {
-            get { return attributes; }
         }
 
         public IMemberInfo FindMember(string name)

@@ -8,9 +8,6 @@ namespace DevExpress.ExpressApp.DC
     {
         public XafDefaultPropertyAttribute(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; }
     }
 }

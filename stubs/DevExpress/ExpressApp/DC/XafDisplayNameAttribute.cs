@@ -8,9 +8,6 @@ namespace DevExpress.ExpressApp.DC
     {
         public XafDisplayNameAttribute(string displayName)
         {
-            DisplayName = displayName;
         }
-
-        public string DisplayName { get; }
     }
 }

@@ -14,7 +14,6 @@ namespace DevExpress.ExpressApp.DC
 
         public XafMemberInfo(ITypeInfo owner, PropertyInfo property)
         {
-            Owner = owner;
             this.property = property;
             attributes = property.GetCustomAttributes(true).OfType<Attribute>().ToList();
         }
@@ -29,31 +28,14 @@ namespace DevExpress.ExpressApp.DC
             get { return property.PropertyType; }
         }
 
-        public ITypeInfo Owner { get; }
-
         public bool IsKey
         {
             get { return attributes.OfType<KeyAttribute>().Any(); }
         }
 
-        public bool IsPersistent
-        {
-            get { return Owner.IsPersistent && property.CanWrite && !attributes.OfType<NonPersistentAttribute>().Any(); }
-        }
-
-        public IEnumerable<Attribute> Attributes
-        {
-            get { return attributes; }
-        }
-
         public object GetValue(object obj)
         {
             return property.GetValue(obj, null);
-        }
-
-        public void SetValue(object obj, object value)
-        {
-            property.SetValue(obj, value, null);
         }
 
         public void AddAttribute(Attribute attribute)

@@ -11,11 +11,6 @@ namespace DevExpress.ExpressApp.Editors
             Info = info;
         }
 
-        protected DetailViewItem(Type objectType, DictionaryNode info)
-            : this(info, objectType)
-        {
-        }
-
         public DictionaryNode Info { get; }
     }
 }

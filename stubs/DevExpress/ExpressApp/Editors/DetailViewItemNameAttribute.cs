@@ -3,15 +3,11 @@ using System;
 
 namespace DevExpress.ExpressApp.Editors
 {
-
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public sealed class DetailViewItemNameAttribute : Attribute
     {
         public DetailViewItemNameAttribute(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; }
     }
 }

@@ -9,33 +9,6 @@ namespace DevExpress.ExpressApp.Editors
 
         protected ViewItem(Type objectType, string id)
         {
-            ObjectType = objectType;
-            Id = id;
-        }
-
-        public Type ObjectType { get; }
-
-        public string Id { get; }
-
-        public string Caption { get; set; }
-
-        public object CurrentObject { get; set; }
-
-        public View View { get; set; }
-
-        public object Control
-        {
-            get
-            {
-                if (control == null)
-                    CreateControl();
-                return control;
-            }
-        }
-
-        public void CreateControl()
-        {
-            control = CreateControlCore();
         }
 
         protected abstract object CreateControlCore();

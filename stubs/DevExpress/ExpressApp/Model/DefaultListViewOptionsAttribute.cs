@@ -8,13 +8,6 @@ namespace DevExpress.ExpressApp.Model
     {
         public DefaultListViewOptionsAttribute(MasterDetailMode masterDetailMode)
         {
-            MasterDetailMode = masterDetailMode;
         }
-
-        public MasterDetailMode MasterDetailMode { get; }
-
-        public bool AllowEdit { get; set; }
-
-        public NewItemRowPosition NewItemRowPosition { get; set; }
     }
 }

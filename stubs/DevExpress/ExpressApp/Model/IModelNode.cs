@@ -3,8 +3,5 @@ namespace DevExpress.ExpressApp.Model
 {
     public interface IModelNode
     {
-        string Id { get; }
-
-        IModelNode Parent { get; }
     }
 }

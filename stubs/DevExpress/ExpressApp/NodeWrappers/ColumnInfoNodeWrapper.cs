@@ -3,11 +3,5 @@ namespace DevExpress.ExpressApp.NodeWrappers
 {
     public class ColumnInfoNodeWrapper
     {
-        public ColumnInfoNodeWrapper(DictionaryNode node)
-        {
-            Node = node;
-        }
-
-        public DictionaryNode Node { get; }
     }
 }

@@ -4,7 +4,5 @@ namespace DevExpress.ExpressApp.Security
     public class AuthenticationStandardLogonParameters
     {
         public string UserName { get; set; }
-
-        public string Password { get; set; }
     }
 }

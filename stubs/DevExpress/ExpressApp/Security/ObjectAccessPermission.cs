@@ -13,15 +13,6 @@ namespace DevExpress.ExpressApp.Security
 
         public ObjectAccessPermission(Type objectType, ObjectAccess access, ObjectAccessModifier modifier)
         {
-            ObjectType = objectType;
-            Access = access;
-            Modifier = modifier;
         }
-
-        public Type ObjectType { get; }
-
-        public ObjectAccess Access { get; }
-
-        public ObjectAccessModifier Modifier { get; }
     }
 }

@@ -8,21 +8,11 @@ namespace DevExpress.ExpressApp.Updating
     {
         public ModuleUpdater(IObjectSpace objectSpace, Version currentDBVersion)
         {
-            ObjectSpace = objectSpace;
-            CurrentDBVersion = currentDBVersion;
         }
 
         public ModuleUpdater(Session session, Version currentDBVersion)
         {
-            Session = session;
-            CurrentDBVersion = currentDBVersion;
         }
-
-        public IObjectSpace ObjectSpace { get; }
-
-        public Session Session { get; }
-
-        public Version CurrentDBVersion { get; }
 
         public virtual void UpdateDatabaseBeforeUpdateSchema()
         {

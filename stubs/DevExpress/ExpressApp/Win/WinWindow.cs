@@ -6,25 +6,6 @@ namespace DevExpress.ExpressApp.Win
 {
     public class WinWindow : Window
     {
-        private Form form;
-
-        public WinWindow(XafApplication application, TemplateContext context, bool isMain, params Controller[] controllers)
-            : base(application, context, isMain, controllers)
-        {
-        }
-
         public event CancelEventHandler Closing;
-
-        /// <summary>The form the window is shown in; its closing is passed on as the window's Closing.</summary>
-        public Form Form
-        {
-            get { return form; }
-            set
-            {
-                form = value;
-                if (form != null)
-                    form.Closing += (s, e) => Closing?.Invoke(this, e);
-            }
-        }
     }
 }

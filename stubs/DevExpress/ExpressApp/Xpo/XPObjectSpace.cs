@@ -20,11 +20,8 @@ namespace DevExpress.ExpressApp.Xpo
         public XPObjectSpace(ITypesInfo typesInfo, XpoTypeInfoSource xpoTypeInfoSource, CreateUnitOfWorkHandler createUnitOfWorkDelegate)
             : base(typesInfo)
         {
-            XpoTypeInfoSource = xpoTypeInfoSource;
             createUnitOfWork = createUnitOfWorkDelegate;
         }
-
-        public XpoTypeInfoSource XpoTypeInfoSource { get; }
 
         public Session Session
         {

@@ -8,9 +8,6 @@ namespace DevExpress.Office.Printing
     {
         public OfficeImageBrick(DocumentLayoutUnitConverter unitConverter)
         {
-            UnitConverter = unitConverter;
         }
-
-        public DocumentLayoutUnitConverter UnitConverter { get; }
     }
 }

@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
     {
         public CriteriaOptionsAttribute(string objectTypeMemberName)
         {
-            ObjectTypeMemberName = objectTypeMemberName;
         }
-
-        public string ObjectTypeMemberName { get; }
     }
 }

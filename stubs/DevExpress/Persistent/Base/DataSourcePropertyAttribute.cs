@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
     {
         public DataSourcePropertyAttribute(string dataSourceProperty)
         {
-            DataSourceProperty = dataSourceProperty;
         }
-
-        public string DataSourceProperty { get; }
     }
 }

@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
     {
         public FieldSizeAttribute(int size)
         {
-            Size = size;
         }
-
-        public int Size { get; }
     }
 }

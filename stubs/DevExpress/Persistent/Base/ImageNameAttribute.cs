@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
     {
         public ImageNameAttribute(string imageName)
         {
-            ImageName = imageName;
         }
-
-        public string ImageName { get; }
     }
 }

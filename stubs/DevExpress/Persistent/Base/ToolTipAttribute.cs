@@ -18,15 +18,6 @@ namespace DevExpress.Persistent.Base
 
         public ToolTipAttribute(string toolTip, string toolTipTitle, ToolTipIconType toolTipIconType)
         {
-            ToolTip = toolTip;
-            ToolTipTitle = toolTipTitle;
-            ToolTipIconType = toolTipIconType;
         }
-
-        public string ToolTip { get; }
-
-        public string ToolTipTitle { get; }
-
-        public ToolTipIconType ToolTipIconType { get; }
     }
 }

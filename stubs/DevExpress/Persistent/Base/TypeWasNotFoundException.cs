@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
         public TypeWasNotFoundException(string typeName)
             : base("The type " + typeName + " was not found.")
         {
-            TypeName = typeName;
         }
-
-        public string TypeName { get; }
     }
 }

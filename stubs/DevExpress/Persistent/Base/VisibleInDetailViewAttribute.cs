@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
     {
         public VisibleInDetailViewAttribute(bool value)
         {
-            Value = value;
         }
-
-        public bool Value { get; }
     }
 }

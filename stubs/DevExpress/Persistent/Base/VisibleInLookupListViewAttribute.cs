@@ -8,9 +8,6 @@ namespace DevExpress.Persistent.Base
     {
         public VisibleInLookupListViewAttribute(bool value)
         {
-            Value = value;
         }
-
-        public bool Value { get; }
     }
 }

@@ -13,9 +13,6 @@ namespace DevExpress.Persistent.Base
 
         public VisibleInReportsAttribute(bool value)
         {
-            Value = value;
         }
-
-        public bool Value { get; }
     }
 }

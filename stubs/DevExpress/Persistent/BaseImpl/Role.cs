@@ -20,12 +20,6 @@ namespace DevExpress.Persistent.BaseImpl
             set { SetPropertyValue("Name", ref name, value); }
         }
 
-        [Association("User-Role")]
-        public XPCollection<User> Users
-        {
-            get { return GetCollection<User>("Users"); }
-        }
-
         public List<IPermission> Permissions { get; } = new List<IPermission>();
 
         public void AddPermission(IPermission permission)

@@ -9,15 +9,6 @@ namespace DevExpress.Persistent.Validation
         public RuleCombinationOfPropertiesIsUniqueAttribute(string id, DefaultContexts targetContexts, string targetProperties)
             : base(id, targetContexts)
         {
-            TargetProperties = targetProperties;
         }
-
-        public RuleCombinationOfPropertiesIsUniqueAttribute(string id, DefaultContexts targetContexts, string targetProperties, string messageTemplate)
-            : base(id, targetContexts, messageTemplate)
-        {
-            TargetProperties = targetProperties;
-        }
-
-        public string TargetProperties { get; }
     }
 }

@@ -3,19 +3,12 @@ using System;
 
 namespace DevExpress.Persistent.Validation
 {
-
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
     public sealed class RuleStringComparisonAttribute : RuleBaseAttribute
     {
         public RuleStringComparisonAttribute(string id, DefaultContexts targetContexts, StringComparisonType operatorType, string operandValue)
             : base(id, targetContexts)
         {
-            OperatorType = operatorType;
-            OperandValue = operandValue;
         }
-
-        public StringComparisonType OperatorType { get; }
-
-        public string OperandValue { get; }
     }
 }

@@ -9,10 +9,8 @@ namespace DevExpress.Spreadsheet.Functions
         {
             IsNumeric = value.IsNumber;
             IsBoolean = value.IsBoolean;
-            IsText = value.IsText;
             IsError = value.IsError;
             NumericValue = value.IsNumber ? value.GetNumber() : value.IsBoolean ? (value.GetBoolean() ? 1 : 0) : 0;
-            TextValue = value.IsText ? value.GetText() : null;
             if (IsError)
                 ErrorValue = Describe(value.GetError());
         }
@@ -21,13 +19,9 @@ namespace DevExpress.Spreadsheet.Functions
 
         public bool IsBoolean { get; }
 
-        public bool IsText { get; }
-
         public bool IsError { get; }
 
         public double NumericValue { get; }
-
-        public string TextValue { get; }
 
         public ErrorValueInfo ErrorValue { get; }
 

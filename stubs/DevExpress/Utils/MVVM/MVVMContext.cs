@@ -8,7 +8,6 @@ namespace DevExpress.Utils.MVVM
     public class MVVMContext : Component, ISupportInitialize
     {
         public ContainerControl ContainerControl { get; set; }
-        public Type ViewModelType { get; set; }
 
         public void BeginInit()
         {

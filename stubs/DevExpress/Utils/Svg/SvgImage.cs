@@ -1,5 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a vector image read from SVG markup; it keeps the parsed document and its size.
-using System.Globalization;
+// Stand-in for DevExpress, which no registry serves: a vector image read from SVG markup; it keeps the parsed document.
 using System.IO;
 using System.Reflection;
 using System.Xml.Linq;
@@ -11,14 +10,9 @@ namespace DevExpress.Utils.Svg
         SvgImage(XDocument document)
         {
             Document = document;
-            var root = document.Root;
-            Width = ReadLength(root?.Attribute("width")?.Value);
-            Height = ReadLength(root?.Attribute("height")?.Value);
         }
 
         public XDocument Document { get; }
-        public double Width { get; }
-        public double Height { get; }
 
         public static SvgImage FromStream(Stream stream)
         {
@@ -30,13 +24,6 @@ namespace DevExpress.Utils.Svg
         {
             using (var stream = assembly.GetManifestResourceStream(resourceName))
                 return stream == null ? null : FromStream(stream);
-        }
-
-        static double ReadLength(string value)
-        {
-            if (string.IsNullOrEmpty(value)) return 0;
-            double result;
-            return double.TryParse(value.TrimEnd('p', 'x'), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
         }
     }
 }

@@ -40,25 +40,6 @@ namespace DevExpress.Xpo.Metadata
             }
         }
 
-        public bool IsAbstract
-        {
-            get { return ClassType.IsAbstract; }
-        }
-
-        public bool IsPersistent
-        {
-            get { return !HasAttribute(typeof(NonPersistentAttribute)) && typeof(IXPSimpleObject).IsAssignableFrom(ClassType); }
-        }
-
-        public XPClassInfo BaseClass
-        {
-            get
-            {
-                Type baseType = ClassType.BaseType;
-                return baseType == null || baseType.Assembly == typeof(XPClassInfo).Assembly ? null : Dictionary.QueryClassInfo(baseType);
-            }
-        }
-
         public ICollection<XPMemberInfo> Members
         {
             get
@@ -84,11 +65,6 @@ namespace DevExpress.Xpo.Metadata
             get { return Members.Where(m => m.IsAssociationList).ToList(); }
         }
 
-        public ICollection<XPMemberInfo> ObjectProperties
-        {
-            get { return Members.Where(m => m.IsPersistent && m.ReferenceType != null).ToList(); }
-        }
-
         public XPMemberInfo KeyProperty
         {
             get { return Members.FirstOrDefault(m => m.IsKey); }
@@ -111,11 +87,6 @@ namespace DevExpress.Xpo.Metadata
         {
             XPMemberInfo key = KeyProperty;
             return key == null ? null : key.GetValue(theObject);
-        }
-
-        public bool IsAssignableTo(XPClassInfo other)
-        {
-            return other != null && other.ClassType.IsAssignableFrom(ClassType);
         }
 
         /// <summary>Creates an object of the class in the session, as its Session constructor does.</summary>

@@ -9,11 +9,6 @@ namespace DevExpress.Xpo.Metadata
     {
         private readonly Dictionary<Type, XPClassInfo> classes = new Dictionary<Type, XPClassInfo>();
 
-        public ICollection<XPClassInfo> Classes
-        {
-            get { return classes.Values; }
-        }
-
         public XPClassInfo GetClassInfo(Type classType)
         {
             XPClassInfo info = QueryClassInfo(classType);
@@ -60,17 +55,6 @@ namespace DevExpress.Xpo.Metadata
         public XPClassInfo QueryClassInfo(object theObject)
         {
             return theObject == null ? null : QueryClassInfo(theObject.GetType());
-        }
-
-        public XPClassInfo QueryClassInfo(string assemblyName, string className)
-        {
-            return GetClassInfo(assemblyName, className);
-        }
-
-        public void CollectClassInfos(params Type[] types)
-        {
-            foreach (Type type in types)
-                QueryClassInfo(type);
         }
     }
 }

@@ -38,16 +38,6 @@ namespace DevExpress.Xpo.Metadata
             get { return property != null ? property.PropertyType : memberField.FieldType; }
         }
 
-        public bool IsPublic
-        {
-            get { return property != null ? property.GetGetMethod() != null : memberField.IsPublic; }
-        }
-
-        public bool IsReadOnly
-        {
-            get { return property != null ? !property.CanWrite : memberField.IsInitOnly; }
-        }
-
         public bool IsKey
         {
             get { return HasAttribute(typeof(KeyAttribute)); }
@@ -56,11 +46,6 @@ namespace DevExpress.Xpo.Metadata
         public bool IsAliased
         {
             get { return HasAttribute(typeof(PersistentAliasAttribute)); }
-        }
-
-        public bool IsDelayed
-        {
-            get { return HasAttribute(typeof(DelayedAttribute)); }
         }
 
         /// <summary>A member of a struct type, stored in the columns of its own members.</summary>
@@ -119,24 +104,6 @@ namespace DevExpress.Xpo.Metadata
                         .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))
                         .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
                 return element == null ? null : Owner.Dictionary.QueryClassInfo(element);
-            }
-        }
-
-        public string MappingField
-        {
-            get
-            {
-                var persistent = FindAttributeInfo(typeof(PersistentAttribute)) as PersistentAttribute;
-                return persistent != null && !string.IsNullOrEmpty(persistent.MapTo) ? persistent.MapTo : Name;
-            }
-        }
-
-        public ValueConverter Converter
-        {
-            get
-            {
-                var attribute = FindAttributeInfo(typeof(ValueConverterAttribute)) as ValueConverterAttribute;
-                return attribute?.Converter;
             }
         }
 

@@ -24,11 +24,6 @@ namespace DevExpress.Xpo.Metadata
             attributes.Add(attribute);
         }
 
-        public void RemoveAttribute(Type attributeType)
-        {
-            attributes.RemoveAll(a => attributeType.IsInstanceOfType(a));
-        }
-
         public bool HasAttribute(Type attributeType)
         {
             return FindAttributeInfo(attributeType) != null;

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: the ribbon at the top of a ribbon form: its application button icon and the status bar it pairs with.
+// Stand-in for DevExpress, which no registry serves: the ribbon at the top of a ribbon form: its application button icon.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -12,9 +12,5 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public Image ApplicationIcon { get; set; }
-
-        public string ApplicationButtonKeyTip { get; set; }
-
-        public RibbonStatusBar StatusBar { get; set; }
     }
 }

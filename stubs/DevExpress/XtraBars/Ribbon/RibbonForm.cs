@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a form with a ribbon and a status bar.
+// Stand-in for DevExpress, which no registry serves: a form with a ribbon.
 using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars.Ribbon
@@ -6,7 +6,5 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonForm : XtraForm
     {
         public RibbonControl Ribbon { get; set; }
-
-        public RibbonStatusBar StatusBar { get; set; }
     }
 }

@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public override string ToString() => Description;
     }

@@ -7,16 +7,9 @@ namespace DevExpress.XtraEditors.Controls
     {
         public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
 
-        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
-
         public void AddRange(object[] values)
         {
             foreach (var value in values) Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value, false));
-        }
-
-        public void AddRange(CheckedListBoxItem[] items)
-        {
-            foreach (var item in items) Add(item);
         }
     }
 }

@@ -10,10 +10,5 @@ namespace DevExpress.XtraEditors.Controls
         {
             foreach (var item in items) Add(item);
         }
-
-        public void AddRange(ICollection items)
-        {
-            foreach (var item in items) Add(item);
-        }
     }
 }

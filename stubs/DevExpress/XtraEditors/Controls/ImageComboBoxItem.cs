@@ -9,10 +9,6 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
-        public ImageComboBoxItem(object value) : this(Convert.ToString(value), value, -1)
-        {
-        }
-
         public ImageComboBoxItem(string description, object value) : this(description, value, -1)
         {
         }

@@ -6,11 +6,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
     {
-        public void AddRange(ImageComboBoxItem[] items)
-        {
-            foreach (var item in items) Add(item);
-        }
-
         /// <summary>The item that holds this value; null when none does.</summary>
         public ImageComboBoxItem GetItem(object value) => this.FirstOrDefault(i => Equals(i.Value, value));
     }

@@ -7,10 +7,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public SpinEventArgs(bool isSpinUp)
         {
-            IsSpinUp = isSpinUp;
         }
-
-        public bool IsSpinUp { get; }
         public bool Handled { get; set; }
     }
 }

@@ -7,12 +7,9 @@ namespace DevExpress.XtraEditors.Popup
     {
         public PopupBaseForm(PopupBaseEdit ownerEdit)
         {
-            OwnerEdit = ownerEdit;
             FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
         }
-
-        public PopupBaseEdit OwnerEdit { get; }
     }
 }

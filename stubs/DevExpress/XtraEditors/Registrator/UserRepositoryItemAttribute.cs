@@ -8,9 +8,6 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public UserRepositoryItemAttribute(string registerMethodName)
         {
-            RegisterMethodName = registerMethodName;
         }
-
-        public string RegisterMethodName { get; }
     }
 }

@@ -4,8 +4,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public override string EditorTypeName => "LookUpEdit";
-
-        public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
     }
 }

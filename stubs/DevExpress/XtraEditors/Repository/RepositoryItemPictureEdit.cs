@@ -14,6 +14,5 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
         public PictureSizeMode SizeMode { get; set; }
         public System.Drawing.Image InitialImage { get; set; }
-        public System.Drawing.Image ErrorImage { get; set; }
     }
 }

@@ -19,8 +19,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public int Count => _columns.Count;
 
-        public GridColumn this[int index] => _columns[index];
-
         /// <summary>
         /// Columns already marked visible join the visible order at their VisibleIndex.
         /// </summary>

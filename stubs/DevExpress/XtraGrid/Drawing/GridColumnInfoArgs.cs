@@ -9,11 +9,8 @@ namespace DevExpress.XtraGrid.Drawing
     {
         public GridColumnInfoArgs(GridColumn column)
         {
-            Column = column;
             Caption = column?.Caption ?? "";
         }
-
-        public GridColumn Column { get; }
         public string Caption { get; set; }
         public List<DrawElementInfo> InnerElements { get; } = new List<DrawElementInfo>();
     }

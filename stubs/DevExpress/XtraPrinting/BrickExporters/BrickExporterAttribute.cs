@@ -8,9 +8,6 @@ namespace DevExpress.XtraPrinting.BrickExporters
     {
         public BrickExporterAttribute(Type exporterType)
         {
-            ExporterType = exporterType;
         }
-
-        public Type ExporterType { get; }
     }
 }

@@ -14,8 +14,6 @@ namespace DevExpress.XtraReports.UI
         {
             Controls = new XRControlCollection(this);
         }
-
-        public string Name { get; set; }
         public virtual string Text { get; set; } = "";
         public DXFont Font { get; set; } = new DXFont("Arial", 9.75f);
         public Color ForeColor { get; set; } = Color.Black;
@@ -36,11 +34,8 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public event CancelEventHandler BeforePrint;
-
         protected virtual void OnBeforePrint(CancelEventArgs e)
         {
-            BeforePrint?.Invoke(this, e);
         }
 
         protected virtual void SerializeProperties(XRSerializer serializer)

@@ -12,11 +12,6 @@ namespace DevExpress.XtraReports.UI
             this.owner = owner;
         }
 
-        public void AddRange(XRControl[] controls)
-        {
-            foreach (var control in controls) Add(control);
-        }
-
         protected override void InsertItem(int index, XRControl item)
         {
             item.Parent = owner;

@@ -3,8 +3,5 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
     {
-        public TreeListNode ParentNode { get; internal set; }
-        public object Tag { get; set; }
-        public bool Expanded { get; set; }
     }
 }

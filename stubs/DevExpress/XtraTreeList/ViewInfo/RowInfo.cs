@@ -6,11 +6,6 @@ namespace DevExpress.XtraTreeList.ViewInfo
 {
     public class RowInfo
     {
-        public RowInfo(TreeListNode node)
-        {
-            Node = node;
-        }
-
         public TreeListNode Node { get; }
         public AppearanceObject IndentAppearance { get; } = new AppearanceObject();
     }

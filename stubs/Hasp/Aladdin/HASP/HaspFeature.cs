@@ -3,16 +3,16 @@ namespace Aladdin.HASP
 {
     public sealed class HaspFeature
     {
-        private HaspFeature(int featureId)
+        private HaspFeature()
         {
-            FeatureId = featureId;
         }
 
-        public int FeatureId { get; }
-
+        /// <summary>
+        /// No key is ever attached, so the feature id is never looked up.
+        /// </summary>
         public static HaspFeature FromFeature(int featureId)
         {
-            return new HaspFeature(featureId);
+            return new HaspFeature();
         }
     }
 }

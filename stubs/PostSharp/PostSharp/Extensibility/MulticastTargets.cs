@@ -6,8 +6,6 @@ namespace PostSharp.Extensibility
     [Flags]
     public enum MulticastTargets
     {
-        Default = 0,
-        Class = 1,
         Method = 0x400,
     }
 }

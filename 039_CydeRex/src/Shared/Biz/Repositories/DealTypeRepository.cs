@@ -20,7 +20,7 @@ namespace CydeRex.Shared.Biz.Repositories
 		public ConnectionType ConnectionType { get; set; }
 
 		/// <summary>
-		/// Defaults to the ERPCydeRex connection; use the other constructor to read the same table
+		/// Defaults to the Shared connection; use the other constructor to read the same table
 		/// from a different database.
 		/// </summary>
 		public DealTypeRepository()

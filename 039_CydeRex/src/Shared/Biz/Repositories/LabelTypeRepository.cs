@@ -23,7 +23,7 @@ namespace CydeRex.Shared.Biz.Repositories
 
 		public LabelTypeRepository()
 		{
-			// Defaults to the ERPCydeRex connection, like DealTypeRepository.
+			// Defaults to the Shared connection, like DealTypeRepository.
 			this.ConnectionType = ConnectionType.Shared;
 		}
 		public LabelTypeRepository(ConnectionType context)

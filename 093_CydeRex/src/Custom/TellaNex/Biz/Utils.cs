@@ -71,7 +71,7 @@ namespace CydeRex.Custom.TellaNex.Biz
                 case CydeRex.ConnectionType.Shared:
                       // Pos and Prem installations both read the store database; only Hq reads the
                       // headquarters one.
-                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Pos)
+                      if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.POS)
                         conn = DataController.ConnectionProfile.Connections["Store"];
                       if (CydeRex.Settings.Licensing.StoreType == CydeRex.StoreType.Prem)
                         conn = DataController.ConnectionProfile.Connections["Store"];

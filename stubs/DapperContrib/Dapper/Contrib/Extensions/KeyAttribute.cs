@@ -1,4 +1,4 @@
-// Stand-in for Dapper.Contrib, which no registry serves: marks the database-generated key property.
+// Stand-in for Dapper.Contrib, which no registry serves: marks the key property that Get and Update find a row by.
 using System;
 
 namespace Dapper.Contrib.Extensions

@@ -1,4 +1,4 @@
-// Stand-in for Dapper.Contrib, which no registry serves: Get, Insert and Update of one [Table] object,
+// Stand-in for Dapper.Contrib, which no registry serves: Get and Update of one [Table] object,
 // written as T-SQL from its attributes and run through Dapper.
 using System;
 using System.Collections.Generic;
@@ -15,21 +15,6 @@ namespace Dapper.Contrib.Extensions
             var type = typeof(T);
             var sql = "select * from " + TableName(type) + " where " + KeyProperties(type).Single().Name + " = @id";
             return connection.QueryFirstOrDefault<T>(sql, new { id = (object)id }, transaction, commandTimeout);
-        }
-
-        /// <summary>Inserts the object and returns the key the database gave it.</summary>
-        public static long Insert<T>(this IDbConnection connection, T entityToInsert, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
-        {
-            var type = typeof(T);
-            var keys = KeyProperties(type);
-            var columns = WritableProperties(type).Where(p => !keys.Contains(p)).Select(p => p.Name).ToList();
-            var sql = "insert into " + TableName(type) + " (" + string.Join(", ", columns) + ") values ("
-                + string.Join(", ", columns.Select(c => "@" + c)) + "); select cast(SCOPE_IDENTITY() as bigint)";
-            var id = connection.ExecuteScalar<long?>(sql, entityToInsert, transaction, commandTimeout) ?? 0;
-            var key = keys.First();
-            if (keys.Count == 1 && id != 0 && key.PropertyType != typeof(string))
-                key.SetValue(entityToInsert, Convert.ChangeType(id, Nullable.GetUnderlyingType(key.PropertyType) ?? key.PropertyType), null);
-            return id;
         }
 
         /// <summary>Updates every column of the row with the object's keys; true when a row changed.</summary>

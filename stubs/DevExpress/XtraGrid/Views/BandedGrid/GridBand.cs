@@ -10,9 +10,5 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             get { return caption; }
             set { caption = value; }
         }
-
-        public string Name { get; set; }
-        public int Width { get; set; } = 75;
-        public bool Visible { get; set; } = true;
     }
 }

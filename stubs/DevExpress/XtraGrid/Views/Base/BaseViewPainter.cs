@@ -5,9 +5,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public BaseViewPainter(BaseView view)
         {
-            View = view;
         }
-
-        public BaseView View { get; }
     }
 }

@@ -6,11 +6,5 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class ColumnEventArgs : EventArgs
     {
-        public ColumnEventArgs(GridColumn column)
-        {
-            Column = column;
-        }
-
-        public GridColumn Column { get; }
     }
 }

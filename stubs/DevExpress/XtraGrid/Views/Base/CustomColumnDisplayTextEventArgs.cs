@@ -10,13 +10,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             Column = column;
             ListSourceRowIndex = listSourceRowIndex;
-            Value = value;
             DisplayText = displayText;
         }
 
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }
-        public object Value { get; }
         public string DisplayText { get; set; }
     }
 }

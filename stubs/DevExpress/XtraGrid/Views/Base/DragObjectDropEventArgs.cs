@@ -5,11 +5,5 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class DragObjectDropEventArgs : EventArgs
     {
-        public DragObjectDropEventArgs(object dragObject)
-        {
-            DragObject = dragObject;
-        }
-
-        public object DragObject { get; }
     }
 }

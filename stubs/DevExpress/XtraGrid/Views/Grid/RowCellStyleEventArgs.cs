@@ -7,14 +7,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            CellValue = cellValue;
-            Appearance = appearance;
-        }
-
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object CellValue { get; }

@@ -29,19 +29,11 @@ namespace DevExpress.XtraRichEdit.API.Native
         public string Text
         {
             get { return new string(Glyphs.Select(g => g.C).ToArray()); }
-            set { Clear(); AppendText(value); }
         }
 
         public string RtfText
         {
             get { return RtfFormat.Write(this); }
-            set { Clear(); AppendRtfText(value); }
-        }
-
-        void Clear()
-        {
-            Glyphs.Clear();
-            Tables.Clear();
         }
 
         public DocumentRange AppendText(string text) => InsertText(Range.End, text);
@@ -94,10 +86,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             while (end < Glyphs.Count && !Glyphs[end].EndsParagraph) end++;
             end = System.Math.Min(end + 1, Glyphs.Count);
             return new ParagraphProperties(Glyphs.GetRange(start, end - start));
-        }
-
-        public void EndUpdateParagraphs(ParagraphProperties properties)
-        {
         }
 
         internal string FontName(Glyph g) => g.FontName ?? DefaultCharacterProperties.FontName ?? "Calibri";

@@ -10,8 +10,6 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         internal int Value { get; }
 
-        public int ToInt() => Value;
-
         public override string ToString() => Value.ToString();
     }
 }

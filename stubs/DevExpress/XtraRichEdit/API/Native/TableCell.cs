@@ -10,12 +10,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         internal TableCell(Document document, int row, int column)
         {
             this.document = document;
-            RowIndex = row;
-            ColumnIndex = column;
         }
-
-        public int RowIndex { get; }
-        public int ColumnIndex { get; }
         public Color BackgroundColor { get; set; } = Color.Empty;
         public TableCellBorders Borders { get; } = new TableCellBorders();
         public float PreferredWidth { get; set; }

@@ -5,7 +5,5 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         public TableBorder Left { get; } = new TableBorder();
         public TableBorder Right { get; } = new TableBorder();
-        public TableBorder Top { get; } = new TableBorder();
-        public TableBorder Bottom { get; } = new TableBorder();
     }
 }

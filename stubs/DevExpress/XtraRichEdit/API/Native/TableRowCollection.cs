@@ -11,6 +11,5 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
 
         public TableRow First => Count > 0 ? this[0] : null;
-        public TableRow Last => Count > 0 ? this[Count - 1] : null;
     }
 }

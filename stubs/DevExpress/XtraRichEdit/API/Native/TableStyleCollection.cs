@@ -7,7 +7,5 @@ namespace DevExpress.XtraRichEdit.API.Native
     public class TableStyleCollection : Collection<TableStyle>
     {
         public TableStyle CreateNew() => new TableStyle();
-
-        public TableStyle this[string name] => this.FirstOrDefault(s => s.Name == name);
     }
 }

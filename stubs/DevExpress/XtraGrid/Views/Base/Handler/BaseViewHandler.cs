@@ -5,9 +5,6 @@ namespace DevExpress.XtraGrid.Views.Base.Handler
     {
         public BaseViewHandler(BaseView view)
         {
-            View = view;
         }
-
-        public BaseView View { get; }
     }
 }

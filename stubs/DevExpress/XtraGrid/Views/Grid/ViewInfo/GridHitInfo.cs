@@ -8,6 +8,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; set; }
         public bool InRowCell => Column != null && RowHandle >= 0;
-        public bool InRow => RowHandle >= 0;
     }
 }

@@ -56,11 +56,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public string PkEntityName => _pkFields.Count > 0 ? _pkFields[0].ContainingObjectName : string.Empty;
         /// <summary>Entity name of the foreign-key side.</summary>
         public string FkEntityName => _fkFields.Count > 0 ? _fkFields[0].ContainingObjectName : string.Empty;
-        public string StartEntityName => StartEntityIsPkSide ? PkEntityName : FkEntityName;
-        public string EndEntityName => StartEntityIsPkSide ? FkEntityName : PkEntityName;
-        /// <summary>Fields on the start entity's side, in pair order.</summary>
-        public List<IEntityFieldCore> StartFields => StartEntityIsPkSide ? GetAllPKEntityFieldCoreObjects() : GetAllFKEntityFieldCoreObjects();
-        /// <summary>Fields on the end entity's side, in pair order.</summary>
-        public List<IEntityFieldCore> EndFields => StartEntityIsPkSide ? GetAllFKEntityFieldCoreObjects() : GetAllPKEntityFieldCoreObjects();
     }
 }

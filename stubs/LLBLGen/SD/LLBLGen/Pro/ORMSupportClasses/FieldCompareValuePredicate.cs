@@ -41,7 +41,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             Negate = negate;
         }
 
-        public IEntityFieldCore FieldCore => _field;
         public ComparisonOperator Operator => _operator;
         public object Value => _useFieldValue ? _field.CurrentValue : _value;
         public string ObjectAlias { get; set; }

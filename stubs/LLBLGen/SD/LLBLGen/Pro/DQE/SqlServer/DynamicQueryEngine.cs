@@ -12,10 +12,8 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 {
     public class DynamicQueryEngine : DynamicQueryEngineBase
     {
-        /// <summary>The level new engines take; the generated adapters set it through SetSqlServerCompatibilityLevel.</summary>
+        /// <summary>The level the generated adapters set through SetSqlServerCompatibilityLevel; the statements written here (TOP with a parameter) suit SQL Server 2005 on.</summary>
         public static SqlServerCompatibilityLevel DefaultCompatibilityLevel { get; set; } = SqlServerCompatibilityLevel.SqlServer2005;
-
-        public SqlServerCompatibilityLevel CompatibilityLevel { get; set; } = DefaultCompatibilityLevel;
 
         /// <summary>Writes the names and parameters of one statement.</summary>
         private class Creator : IDbSpecificCreator

@@ -3,10 +3,6 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 {
     public enum SqlServerCompatibilityLevel
     {
-        SqlServer7,
-        SqlServer2000,
-        SqlServer2005,
-        SqlServer2008,
-        SqlServer2012
+        SqlServer2005
     }
 }
