@@ -4,13 +4,13 @@ namespace QuabeRa.Api {
     /// construction.
     /// </summary>
     public class ApiServiceListener {
-        public ApiServiceListener(string className, Core.Interfaces.IApiSession session) {
+        public ApiServiceListener(string className, Data.Interfaces.IApiSession session) {
             this.ClassName = className;
             this.Session = session;
         }
         #region Properties
         public string ClassName { get; private set; }
-        public Core.Interfaces.IApiSession Session { get; private set; }
+        public Data.Interfaces.IApiSession Session { get; private set; }
         #endregion
     }
 }

@@ -5,7 +5,10 @@ using System.Reflection;
 using System.Linq.Expressions;
 using QuabeRa.Utils.Attributes;
 using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Core;
+using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Api {
 
@@ -70,6 +73,20 @@ namespace QuabeRa.Api {
             } else {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The API service of an object type: a new instance of the service registered for the
+        /// first mapped object interface or class that the type implements or derives from, or null
+        /// when there is none.
+        /// </summary>
+        public static IApiService GetService(Type objectType) {
+            foreach (KeyValuePair<Type, Type> item in map) {
+                if (objectType.InheritsOrImplements(item.Key)) {
+                    return (IApiService)Activator.CreateInstance(item.Value);
+                }
+            }
+            return null;
         }
 
         public static object Create(Type type) {

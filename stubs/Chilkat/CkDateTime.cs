@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: a date and time. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class CkDateTime
+    public class CkDateTime : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic GetAsDateTimeTicks(params object[] args)
         {
             throw Unavailable.Member("CkDateTime.GetAsDateTimeTicks");
@@ -13,6 +19,36 @@ namespace Chilkat
         public dynamic GetAsIso8601(params object[] args)
         {
             throw Unavailable.Member("CkDateTime.GetAsIso8601");
+        }
+
+        public dynamic GetAsRfc822(params object[] args)
+        {
+            throw Unavailable.Member("CkDateTime.GetAsRfc822");
+        }
+
+        public dynamic GetAsTimestamp(params object[] args)
+        {
+            throw Unavailable.Member("CkDateTime.GetAsTimestamp");
+        }
+
+        public dynamic GetAsUnixTime(params object[] args)
+        {
+            throw Unavailable.Member("CkDateTime.GetAsUnixTime");
+        }
+
+        public dynamic SetFromDateTime(params object[] args)
+        {
+            throw Unavailable.Member("CkDateTime.SetFromDateTime");
+        }
+
+        public dynamic SetFromRfc822(params object[] args)
+        {
+            throw Unavailable.Member("CkDateTime.SetFromRfc822");
+        }
+
+        public dynamic SetFromUnixTime(params object[] args)
+        {
+            throw Unavailable.Member("CkDateTime.SetFromUnixTime");
         }
     }
 }

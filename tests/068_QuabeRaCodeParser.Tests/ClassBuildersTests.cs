@@ -47,7 +47,7 @@ namespace QuabeRa.CodeParser.Tests
         private static Assembly Compile(string assemblyName, params IClassBuilder[] classes)
         {
             var builder = new AssemblyBuilder { Namespace = ClassAttributeBuilder.ClientDllName };
-            foreach (var nameSpace in new[] { "DevExpress.ExpressApp", "DevExpress.ExpressApp.Model", "DevExpress.Persistent.Base", "DevExpress.Xpo", "System", "System.Collections.Generic", "System.ComponentModel", "System.Drawing", "QuabeRa.Core.BusinessObjects", "Newtonsoft.Json" })
+            foreach (var nameSpace in new[] { "DevExpress.ExpressApp", "DevExpress.ExpressApp.Model", "DevExpress.Persistent.Base", "DevExpress.Xpo", "System", "System.Collections.Generic", "System.ComponentModel", "System.Drawing", "QuabeRa.Core.BusinessObjects", "QuabeRa.Api.BusinessObjects", "QuabeRa.Api.Interfaces", "Newtonsoft.Json" })
             {
                 builder.AddUsingStatement(nameSpace);
             }
@@ -56,7 +56,7 @@ namespace QuabeRa.CodeParser.Tests
                 builder.AddClassBuilder(item);
             }
             var references = new List<string> { "System.dll", "System.Drawing.dll", "System.ComponentModel.DataAnnotations.dll" };
-            references.AddRange(new[] { "QuabeRa.Core.dll", "QuabeRa.Data.dll", "QuabeRa.Utils.dll", "DevExpress.dll", "Newtonsoft.Json.dll" }.Select(file => Path.Combine(BinDirectory, file)));
+            references.AddRange(new[] { "QuabeRa.Core.dll", "QuabeRa.Data.dll", "QuabeRa.Utils.dll", "QuabeRa.Api.dll", "DevExpress.dll", "Newtonsoft.Json.dll" }.Select(file => Path.Combine(BinDirectory, file)));
 
             var directory = Path.Combine(Path.GetTempPath(), "codeparser-" + Guid.NewGuid().ToString("N"));
             var currentDirectory = Environment.CurrentDirectory;
@@ -126,14 +126,12 @@ namespace QuabeRa.CodeParser.Tests
         }
 
         [Fact]
-        public void AWebsiteDatabaseTableCompilesIntoAnApiClassAndARestSourceIntoItsSource()
+        public void AWebsiteDatabaseTableCompilesIntoAnApiClass()
         {
             var session = new UnitOfWork();
             var table = new WebDataFormObject(session) { Name = "Customer Table", AllowNew = true, AllowSave = true, AllowDelete = false };
             table.Properties.Add(new WebDataPropertyObject(session) { PropertyName = "Customer Code", PropertyCaption = "Code", ColumnName = "customer_code", PropertyEditor = PropertyEditorType.TextEditor, DBType = typeof(string), Size = "20", IsKey = true });
             table.Properties.Add(new WebDataPropertyObject(session) { PropertyName = "Customer Name", PropertyCaption = "Name", ColumnName = "customer_name", PropertyEditor = PropertyEditorType.TextEditor, DBType = typeof(string) });
-            var rest = new RestFormObject(session) { Name = "Invoice Api", CreateScript = "", UpdateScript = null, DeleteScript = null };
-            rest.Properties.Add(new RestFormPropertyObject(session) { PropertyName = "Invoice Id", PropertyCaption = "Invoice", JsonName = "id", PropertyEditor = PropertyEditorType.TextEditor, IsKey = true });
 
             var assembly = Compile("CustomerTables", new WebsiteDatabaseClassBuilder(table));
 
@@ -144,12 +142,31 @@ namespace QuabeRa.CodeParser.Tests
             Assert.Equal("customer_code", code.GetCustomAttribute<Newtonsoft.Json.JsonPropertyAttribute>().PropertyName);
             Assert.Equal(20, code.GetCustomAttribute<SizeAttribute>().Size);
             Assert.NotNull(code.GetCustomAttribute<QuabeRa.Data.Attributes.IsKeyAttribute>());
+        }
 
-            // A REST class derives from QuabeRa.Api's RestNonPersistentObjectBase, so only its source is read here.
-            var source = new RestClassBuilder(rest).GetClassCode();
-            Assert.Contains("public class InvoiceApi : RestNonPersistentObjectBase, QuabeRa.Data.Interfaces.IRestApiObject", source);
-            Assert.Contains("[Newtonsoft.Json.JsonProperty(\"id\")]", source);
-            Assert.Contains("[QuabeRa.Data.Attributes.ApiClass(true,false,false)]", source);
+        [Fact]
+        public void ARestSourceCompilesIntoARestClassThatReadsItsJson()
+        {
+            var session = new UnitOfWork();
+            var rest = new RestFormObject(session) { Name = "Invoice Api", CreateScript = "", UpdateScript = null, DeleteScript = null };
+            rest.Properties.Add(new RestFormPropertyObject(session) { PropertyName = "Invoice Id", PropertyCaption = "Invoice", JsonName = "id", PropertyEditor = PropertyEditorType.TextEditor, IsKey = true });
+            rest.Properties.Add(new RestFormPropertyObject(session) { PropertyName = "Line Count", PropertyCaption = "Lines", JsonName = "lines", PropertyEditor = PropertyEditorType.NumericEditor });
+
+            var assembly = Compile("InvoiceApis", new RestClassBuilder(rest));
+
+            var type = assembly.GetType("QuabeRa.BusinessObjects.InvoiceApi");
+            Assert.True(typeof(QuabeRa.Api.BusinessObjects.RestNonPersistentObjectBase).IsAssignableFrom(type));
+            Assert.True(typeof(IRestApiObject).IsAssignableFrom(type));
+            Assert.Equal(rest.GetKey().ToString(), type.GetCustomAttribute<QuabeRa.Core.Attributes.RestApiAttribute>().FormId);
+            var allowed = type.GetCustomAttribute<QuabeRa.Data.Attributes.ApiClassAttribute>();
+            Assert.True(allowed.AllowNew);
+            Assert.False(allowed.AllowEdit);
+
+            // The reply's numbers may come as text; the generated int converter reads both.
+            var invoice = (QuabeRa.Data.Interfaces.IApiObject)QuabeRa.Api.Services.RestCallService.Deserialize("{\"id\":\"INV-7\",\"lines\":\"3\",\"other\":1}", type);
+            Assert.Equal("INV-7", invoice.GetKey());
+            Assert.Equal(3, type.GetProperty("LineCount").GetValue(invoice));
+            Assert.Equal("{\"id\":\"INV-7\",\"lines\":3}", QuabeRa.Api.Services.RestCallService.Serialize(invoice, false));
         }
 
         [Fact]

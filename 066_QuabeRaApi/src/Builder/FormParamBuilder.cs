@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using QuabeRa.Api.BusinessObjects;
 using QuabeRa.Api.Converters;
-using QuabeRa.Api.Models.Responses;
 using QuabeRa.Api.Services;
 using QuabeRa.Utils.Extensions;
 

@@ -5,7 +5,7 @@ using QuabeRa.Core;
 using DevExpress.ExpressApp;
 using DevExpress.Data.Filtering;
 using QuabeRa.Utils.Extensions;
-using QuabeRa.Core.Attributes;
+using QuabeRa.Data.Attributes;
 using QuabeRa.Core.Interfaces;
 
 namespace QuabeRa.Api.Controllers {

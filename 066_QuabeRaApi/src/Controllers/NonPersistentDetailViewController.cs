@@ -1,7 +1,7 @@
 using System;
 using QuabeRa.Core.Interfaces;
 using DevExpress.ExpressApp;
-using QuabeRa.Core.Attributes;
+using QuabeRa.Data.Attributes;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Api.Controllers {

@@ -136,7 +136,7 @@ namespace QuabeRa.Api.Converters
                 return true;
             }
 
-            bool isNullable = type.IsNullable();
+            bool isNullable = type.IsNullableType();
 
             if (isNullable && value != null)
             {

@@ -1,7 +1,6 @@
 using Chilkat;
 using Newtonsoft.Json;
 using System;
-using QuabeRa.Api.Extensions;
 using QuabeRa.Api.Helper;
 
 namespace QuabeRa.Api.Converters

@@ -12,7 +12,7 @@ namespace QuabeRa.Api.Module {
     /// XAF module entry point. It depends only on the system module and registers a single database
     /// updater.
     /// </summary>
-    public sealed class ApiModule : ModuleBase {
+    public sealed class ApiModule : DevExpress.ExpressApp.ModuleBase {
         private IContainer components;
 
         public ApiModule() {

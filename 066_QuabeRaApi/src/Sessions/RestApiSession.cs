@@ -4,6 +4,7 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Repository;
+using IApiObject = QuabeRa.Data.Interfaces.IApiObject;
 
 namespace QuabeRa.Api.Sessions
 {
@@ -35,6 +36,14 @@ namespace QuabeRa.Api.Sessions
 
         public void DeleteObject(string id)
         {
+        }
+
+        /// <summary>
+        /// Reading goes through the form's get workflow, whose result is the list of objects.
+        /// </summary>
+        public IList GetObjects(Type type)
+        {
+            return (IList)TypeRepository.GetItem<IAutomationRunService>().RunWorkflow(form.GetScript);
         }
 
         public IList GetObjects(Type type, object parameters)

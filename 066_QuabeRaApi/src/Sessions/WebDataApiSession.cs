@@ -7,11 +7,11 @@ using QuabeRa.Api.Services;
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Factory;
-using QuabeRa.Core.Mvc.BusinessObjects;
 using QuabeRa.Data.Attributes;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
+using ApiClassAttribute = QuabeRa.Data.Attributes.ApiClassAttribute;
 
 namespace QuabeRa.Api.Sessions
 {

@@ -28,7 +28,7 @@ namespace QuabeRa.CodeParser.Builder
                 // Each key property adds its own key-field attribute, so composite keys give
                 // several.
                 if (formProperty.IsKey) {
-                    attributes.Add(Statements.AttributeStatements.GetHasKeyFieldAttribute(formProperty.PropertyName));
+                    attributes.Add(Statements.AttributeStatements.GetHasKeyFieldAttribute(GetConcatName(formProperty.PropertyName)));
                 }
                 properties.Add(new RestFormPropertyBuilder(formProperty));
             }

@@ -22,7 +22,7 @@ namespace QuabeRa.CodeParser.Builder
             foreach (var formProperty in form.Properties)
             {
                 if (formProperty.IsKey) {
-                    attributes.Add(Statements.AttributeStatements.GetHasKeyFieldAttribute(formProperty.PropertyName));
+                    attributes.Add(Statements.AttributeStatements.GetHasKeyFieldAttribute(GetConcatName(formProperty.PropertyName)));
                 }
                 properties.Add(new WebsiteDatabasePropertyBuilder(formProperty));
             }

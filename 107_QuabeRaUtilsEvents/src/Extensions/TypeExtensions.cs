@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 
@@ -98,6 +100,67 @@ namespace QuabeRa.Utils.Extensions
             {
                 yield return current;
             }
+        }
+
+        /// <summary>
+        /// True for Nullable&lt;T&gt;, such as DateTime?.
+        /// </summary>
+        public static bool IsNullableType(this Type type)
+        {
+            return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
+        }
+
+        /// <summary>
+        /// True for a class other than string, whose properties are walked one by one.
+        /// </summary>
+        public static bool IsNonStringClass(this Type type)
+        {
+            return type.IsClass && type != typeof(string);
+        }
+
+        /// <summary>
+        /// True for a collection type other than string.
+        /// </summary>
+        public static bool IsNonStringEnumerable(this Type type)
+        {
+            return type != typeof(string) && typeof(IEnumerable).IsAssignableFrom(type);
+        }
+
+        /// <summary>
+        /// The value of an unset field of the type: null for references, zero values for structs.
+        /// </summary>
+        public static object GetDefaultValue(this Type type)
+        {
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+
+        /// <summary>
+        /// A new instance made with the parameterless constructor, or null when the type has none
+        /// (interfaces, abstract classes).
+        /// </summary>
+        public static object CreateType(this Type type)
+        {
+            if (type.IsAbstract || (!type.IsValueType && type.GetConstructor(Type.EmptyTypes) == null))
+            {
+                return null;
+            }
+            return Activator.CreateInstance(type);
+        }
+
+        /// <summary>
+        /// A new empty List&lt;type&gt;.
+        /// </summary>
+        public static IList CreateGenericListExt(this Type type)
+        {
+            return (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
+        }
+
+        /// <summary>
+        /// The type BindingList&lt;type&gt;.
+        /// </summary>
+        public static Type CreateGenericBindingListTypeExt(this Type type)
+        {
+            return typeof(BindingList<>).MakeGenericType(type);
         }
     }
 }

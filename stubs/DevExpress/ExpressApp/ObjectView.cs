@@ -9,5 +9,9 @@ namespace DevExpress.ExpressApp
             : base(id, objectSpace, objectType)
         {
         }
+
+        public BoolList AllowNew { get; } = new BoolList();
+
+        public BoolList AllowDelete { get; } = new BoolList();
     }
 }

@@ -20,6 +20,8 @@ namespace DevExpress.ExpressApp
 
         public event EventHandler<EventArgs> SetupComplete;
 
+        public event EventHandler<ViewCreatedEventArgs> ViewCreated;
+
         public virtual void Setup()
         {
             foreach (ModuleBase module in Modules.ToList())
@@ -36,7 +38,9 @@ namespace DevExpress.ExpressApp
 
         public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewID, bool isRoot, object obj)
         {
-            return new DetailView(detailViewID, objectSpace, obj) { IsRoot = isRoot };
+            var view = new DetailView(detailViewID, objectSpace, obj) { IsRoot = isRoot };
+            ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
+            return view;
         }
 
         public virtual void Exit()

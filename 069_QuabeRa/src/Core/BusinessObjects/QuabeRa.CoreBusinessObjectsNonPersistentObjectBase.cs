@@ -5,6 +5,7 @@ using DevExpress.Xpo;
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Interfaces;
 using IApiSession = QuabeRa.Data.Interfaces.IApiSession;
+using HasKeyAttribute = QuabeRa.Data.Attributes.HasKeyAttribute;
 
 namespace QuabeRa.Core.BusinessObjects
 {
