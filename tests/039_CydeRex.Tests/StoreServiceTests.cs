@@ -26,13 +26,13 @@ namespace CydeRex.Biz.Tests
         const string Localhost = "Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2";
 
         [Fact]
-        public void MonitorMessageGoesToTheMulticastGroupAsJson()
+        public void MonitorMessageGoesToTheMonitorAddressAsJson()
         {
+            // App.config's PosMonitorAddress points the monitor message at this machine.
             using (var listener = new UdpClient())
             {
                 listener.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 listener.Client.Bind(new IPEndPoint(IPAddress.Any, 1313));
-                listener.JoinMulticastGroup(IPAddress.Parse("224.3.3.3"));
                 listener.Client.ReceiveTimeout = 5000;
 
                 var msg = new PosMonitorMessage("Batch 12 sent", System.Drawing.Color.White, System.Drawing.Color.Red) { IsError = true };

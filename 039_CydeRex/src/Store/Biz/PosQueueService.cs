@@ -447,7 +447,8 @@ namespace CydeRex.Store.Biz
         {
             try
             {
-                IPAddress group = IPAddress.Parse("224.3.3.3");
+                // The monitors' multicast group; the PosMonitorAddress setting may point it at one machine.
+                IPAddress group = IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PosMonitorAddress"] ?? "224.3.3.3");
                 Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 s.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 20);
                 string j = msg.ToJson();
