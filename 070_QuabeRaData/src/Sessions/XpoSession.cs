@@ -31,7 +31,7 @@ namespace QuabeRa.Data.Sessions
     /// IDbSession over an XPO unit of work; interface types are resolved to concrete types through
     /// TypeRepository before querying.
     /// </summary>
-    public class XpoSession : IDbSession
+    public class XpoSession : IXpoSession
     {
         private IConnection connection;
 
@@ -86,6 +86,8 @@ namespace QuabeRa.Data.Sessions
         private string Password { get; set; }
 
         public XpoUnitOfWork Session { get; private set; }
+
+        UnitOfWork IXpoSession.Session => Session;
 
         /// <summary>
         /// Persistent classes must have a constructor taking the Session.
