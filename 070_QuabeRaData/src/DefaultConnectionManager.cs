@@ -26,8 +26,6 @@ namespace QuabeRa.Data
             }
         }
 
-        public string DataLocation { get; private set; }
-
         /// <summary>
         /// The session shared by the long-lived objects of the application.
         /// </summary>
@@ -48,7 +46,6 @@ namespace QuabeRa.Data
         /// </summary>
         public void SetDefaultConnection(string dataPath, bool isNewDatabase = false, string profile = "")
         {
-            DataLocation = dataPath;
             dataLayer = ConnectionHelper.GetDataLayer(dataPath, isNewDatabase, profile);
             defaultSession = new UnitOfWork(dataLayer);
         }

@@ -1,6 +1,6 @@
-// Stand-in for Chilkat, which no registry serves: a date and time. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a date and time. The QuabeRa proxies reach it only behind
+// Global.UnlockBundle, which the stand-in refuses; QuabeRa.Api's RFC 3339, RFC 822 and Unix-time JSON date converters
+// call it directly, so dates written or read through them fail here. The methods report that the library is not there.
 using System;
 
 namespace Chilkat

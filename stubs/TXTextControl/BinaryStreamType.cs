@@ -1,10 +1,8 @@
-// Stand-in for TX Text Control, which no registry serves: the binary formats a document is loaded from or saved to.
+// Stand-in for TX Text Control, which no registry serves: the binary format a document is loaded from.
 namespace TXTextControl
 {
     public enum BinaryStreamType
     {
-        InternalFormat,
-        InternalUnicodeFormat,
-        MSWord
+        InternalFormat
     }
 }

@@ -4,7 +4,6 @@ namespace TXTextControl
     public enum EditMode
     {
         Edit,
-        ReadAndSelect,
         ReadOnly
     }
 }

@@ -3,10 +3,7 @@ namespace VistaDB
 {
     public enum VistaDBDatabaseOpenMode
     {
-        ExclusiveReadWrite,
-        ExclusiveReadOnly,
         NonexclusiveReadWrite,
-        NonexclusiveReadOnly,
-        SharedReadOnly
+        NonexclusiveReadOnly
     }
 }

@@ -3,7 +3,7 @@ namespace ValmeDor.Calc.Tests
     /// <summary>
     /// Runs the estimate stages that RunCalculations runs once its licence check has added its
     /// warning, in the same order; with no licence key here, RunCalculations itself withholds the
-    /// totals (see LicenceCheckTests).
+    /// totals (see ReadmeExampleTests).
     /// </summary>
     internal static class BehindLicenceCheck
     {

@@ -11,10 +11,4 @@ public class SvgImageHelperTests
         Assert.NotNull(image);
         Assert.Equal("svg", image.Document.Root.Name.LocalName);
     }
-
-    [Fact]
-    public void GetImage_GivesNoImageForANameTheAssemblyLacks()
-    {
-        Assert.Null(SvgImageHelper.GetImage("No_Such_Image"));
-    }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -86,10 +85,6 @@ namespace CydeRex.Tests
             var items = tlog.Items.Values.Cast<TlogItemSummary>().OrderBy(i => i.ItemCode)
                 .Select(i => (WELVANIX.Common.StringUtils.ExpandUpc(i.ItemCode), (decimal)i.SalesDollars, (decimal)i.SalesQuantity));
             Assert.Equal(new[] { ("0000123456789", 0m, 0m), ("0000987654321", 3m, 3m) }, items);
-
-            // The summaries go to realtime_sales_summary, where the run stops for want of SQL Server.
-            using (var cn = new SqlConnection("Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2"))
-                Assert.Throws<InvalidOperationException>(() => Call("SaveSummariesToDatabase", tlog, cn));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
 
@@ -35,16 +34,8 @@ namespace ObdaVex.Cloud.Auth
                     DpapiStore.WriteProtected(PrivateKeyFileName, privateKey.GetEncoded());
                 }
 
-                return Base64UrlEncode(privateKey.GeneratePublicKey().GetEncoded());
+                return Pkce.Base64UrlEncode(privateKey.GeneratePublicKey().GetEncoded());
             }
-        }
-
-        private static string Base64UrlEncode(byte[] data)
-        {
-            return Convert.ToBase64String(data)
-                .TrimEnd('=')
-                .Replace('+', '-')
-                .Replace('/', '_');
         }
     }
 }

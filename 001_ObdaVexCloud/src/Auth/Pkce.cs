@@ -37,7 +37,7 @@ namespace ObdaVex.Cloud.Auth
         /// Unpadded base64url, e.g. 32 bytes make 44 base64 characters ending in one '=', which
         /// leaves 43.
         /// </summary>
-        private static string Base64UrlEncode(byte[] data)
+        internal static string Base64UrlEncode(byte[] data)
         {
             return Convert.ToBase64String(data)
                 .TrimEnd('=')

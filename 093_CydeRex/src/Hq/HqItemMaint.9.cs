@@ -126,9 +126,9 @@ namespace CydeRex.Hq
             else
             {
                 string t = str;
-                // NotSpecified means title case, not the text as typed; any case other than
-                // AllUpper falls through to lower case.
-                if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.LeaveAsIs)
+                // TitleCase is the unset value, so the text is title-cased unless set otherwise;
+                // any case other than UpperCase, LeaveAsIs too, falls through to lower case.
+                if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.TitleCase)
                     t = str.ConvertToTitleCase();
                 else if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.UpperCase)
                     t = str.ToUpper();

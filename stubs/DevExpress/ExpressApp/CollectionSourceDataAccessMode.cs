@@ -6,7 +6,6 @@ namespace DevExpress.ExpressApp
         Client,
         Server,
         DataView,
-        ServerView,
-        InstantFeedback
+        ServerView
     }
 }

@@ -5,7 +5,6 @@ namespace DevExpress.ExpressApp
     {
         Any,
         DetailView,
-        ListView,
-        DashboardView
+        ListView
     }
 }

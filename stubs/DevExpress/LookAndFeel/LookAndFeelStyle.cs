@@ -7,7 +7,6 @@ namespace DevExpress.LookAndFeel
         UltraFlat,
         Style3D,
         Office2003,
-        WindowsXP,
         Skin
     }
 }

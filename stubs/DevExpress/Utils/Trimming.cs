@@ -7,8 +7,6 @@ namespace DevExpress.Utils
         None,
         Character,
         Word,
-        EllipsisCharacter,
-        EllipsisWord,
-        EllipsisPath
+        EllipsisCharacter
     }
 }

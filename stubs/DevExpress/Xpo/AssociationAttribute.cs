@@ -16,7 +16,5 @@ namespace DevExpress.Xpo
         }
 
         public string Name { get; }
-
-        public Type ElementType { get; }
     }
 }

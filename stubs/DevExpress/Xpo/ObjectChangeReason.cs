@@ -5,7 +5,6 @@ namespace DevExpress.Xpo
     {
         PropertyChanged,
         Reset,
-        BeginEdit,
         EndEdit,
         CancelEdit,
         Delete,

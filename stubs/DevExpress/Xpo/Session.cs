@@ -16,6 +16,7 @@ namespace DevExpress.Xpo
     {
         private readonly List<object> toSave = new List<object>();
         private readonly List<object> toDelete = new List<object>();
+        internal readonly List<object> identityMap = new List<object>();
         private SimpleDataLayer layer;
 
         public Session()
@@ -294,8 +295,6 @@ namespace DevExpress.Xpo
             return identityMap.FirstOrDefault(o => classInfo.ClassType.IsInstanceOfType(o) && CriteriaOperator.Compare(GetKeyValue(o), id) == 0)
                 ?? GetObjectByKey(classInfo.ClassType, id);
         }
-
-        internal readonly List<object> identityMap = new List<object>();
 
         public object GetObjectByKey(XPClassInfo classInfo, object id)
         {

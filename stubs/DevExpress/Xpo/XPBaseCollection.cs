@@ -42,8 +42,6 @@ namespace DevExpress.Xpo
 
         public bool LoadingEnabled { get; set; } = true;
 
-        public bool DeleteObjectOnRemove { get; set; }
-
         public XPClassInfo GetObjectClassInfo()
         {
             return Session.Dictionary.GetClassInfo(objectType);
@@ -141,8 +139,6 @@ namespace DevExpress.Xpo
                 else if (other != null && other.GetValue(theObject) == Owner)
                     other.SetValue(theObject, null);
             }
-            if (DeleteObjectOnRemove)
-                Session.Delete(theObject);
             return true;
         }
 

@@ -41,9 +41,6 @@ namespace DevExpress.Xpo
         [Browsable(false)]
         protected bool IsLoading { get; set; }
 
-        [Browsable(false)]
-        protected bool IsSaving { get; set; }
-
         public event PropertyChangedEventHandler PropertyChanged;
 
         public event ObjectChangeEventHandler Changed;
@@ -183,7 +180,7 @@ namespace DevExpress.Xpo
         {
         }
 
-        void IXPObject.OnSaving() { IsSaving = true; try { OnSaving(); } finally { IsSaving = false; } }
+        void IXPObject.OnSaving() { OnSaving(); }
         void IXPObject.OnSaved() { OnSaved(); }
         void IXPObject.OnDeleting() { OnDeleting(); }
         void IXPObject.OnDeleted() { OnDeleted(); }

@@ -4,8 +4,6 @@ namespace DevExpress.XtraBars
     public enum BarItemVisibility
     {
         Always,
-        Never,
-        OnlyInCustomizing,
-        OnlyInRuntime
+        Never
     }
 }

@@ -44,11 +44,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(editValue, value)) return;
-                var e = new ChangingEventArgs(editValue, value);
-                OnEditValueChanging(e);
-                if (e.Cancel) return;
                 OldEditValue = editValue;
-                editValue = e.NewValue;
+                editValue = value;
                 if (!typing) UpdateDisplayText();
                 OnEditValueChanged();
             }
@@ -59,10 +56,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged()
         {
             EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected virtual void OnEditValueChanging(ChangingEventArgs e)
-        {
         }
 
         /// <summary>Shows the value as the repository item formats it.</summary>

@@ -5,7 +5,6 @@ namespace DevExpress.XtraPrinting
     {
         TopLeft, TopCenter, TopRight,
         MiddleLeft, MiddleCenter, MiddleRight,
-        BottomLeft, BottomCenter, BottomRight,
-        TopJustify, MiddleJustify, BottomJustify
+        BottomLeft, BottomCenter, BottomRight
     }
 }

@@ -70,7 +70,7 @@ namespace VistaDB.Provider
             {
                 return;
             }
-            var readOnly = builder.OpenMode == VistaDBDatabaseOpenMode.NonexclusiveReadOnly || builder.OpenMode == VistaDBDatabaseOpenMode.ExclusiveReadOnly || builder.OpenMode == VistaDBDatabaseOpenMode.SharedReadOnly;
+            var readOnly = builder.OpenMode == VistaDBDatabaseOpenMode.NonexclusiveReadOnly;
             var sqliteBuilder = new SqliteConnectionStringBuilder
             {
                 DataSource = builder.DataSource,

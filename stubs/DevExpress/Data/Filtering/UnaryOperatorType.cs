@@ -6,7 +6,6 @@ namespace DevExpress.Data.Filtering
         Not,
         IsNull,
         Minus,
-        Plus,
-        BitwiseNot
+        Plus
     }
 }

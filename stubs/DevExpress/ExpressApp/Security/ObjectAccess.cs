@@ -6,7 +6,6 @@ namespace DevExpress.ExpressApp.Security
     [Flags]
     public enum ObjectAccess
     {
-        NoAccess = 0,
         Read = 1,
         Write = 2,
         Create = 4,

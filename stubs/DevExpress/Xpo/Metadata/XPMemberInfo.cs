@@ -98,11 +98,9 @@ namespace DevExpress.Xpo.Metadata
             get
             {
                 if (!IsCollection) return null;
-                var association = (AssociationAttribute)FindAttributeInfo(typeof(AssociationAttribute));
-                Type element = association?.ElementType
-                    ?? MemberType.GetInterfaces().Concat(new[] { MemberType })
-                        .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))
-                        .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+                Type element = MemberType.GetInterfaces().Concat(new[] { MemberType })
+                    .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))
+                    .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
                 return element == null ? null : Owner.Dictionary.QueryClassInfo(element);
             }
         }

@@ -11,8 +11,6 @@ namespace DevExpress.XtraEditors.Controls
         Down,
         Ellipsis,
         Combo,
-        SpinUp,
-        SpinDown,
         Minus,
         Plus,
         Delete,

@@ -4,7 +4,6 @@ namespace DevExpress.XtraReports.UI
     public enum ReportUnit
     {
         HundredthsOfAnInch,
-        TenthsOfAMillimeter,
-        Pixels
+        TenthsOfAMillimeter
     }
 }

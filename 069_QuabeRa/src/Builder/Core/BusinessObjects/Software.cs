@@ -348,7 +348,7 @@ namespace QuabeRa.Builder.Core.BusinessObjects
 
         private string _LicenseFilePath;
         /// <summary>
-        /// The licence text that the client setup ships as license.txt.
+        /// The licence text file that Client copies into a software's client folder as license.txt.
         /// </summary>
         [Size(SizeAttribute.Unlimited)]
         [VisibleInLookupListView(false), VisibleInListView(false)]

@@ -5,7 +5,6 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         None,
         Auto,
-        FiftiethsOfPercent,
         Fixed
     }
 }

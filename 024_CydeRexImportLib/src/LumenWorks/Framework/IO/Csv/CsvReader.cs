@@ -1,3 +1,4 @@
+// Stand-in for LumenWorks.Framework.IO.Csv, which no registry serves: the CsvReader that the CSV and pipe-delimited non-SIL importers read their files with.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -5,11 +5,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         None,
         Count,
-        CountDistinct,
-        CountRow,
-        Sum,
-        Avg,
-        Max,
         Min
     }
 }

@@ -5,9 +5,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         Equal,
         NotEqual,
-        GreaterThan,
         GreaterEqual,
-        LesserThan,
         LesserEqual
     }
 }

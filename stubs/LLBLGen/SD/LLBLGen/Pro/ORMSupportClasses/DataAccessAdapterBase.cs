@@ -540,15 +540,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         #endregion
 
         #region Save and delete
-        public bool SaveEntity(IEntity2 entityToSave) => SaveEntity(entityToSave, false, null, true);
-        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave) => SaveEntity(entityToSave, refetchAfterSave, null, true);
-        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, bool recurse) => SaveEntity(entityToSave, refetchAfterSave, null, recurse);
+        public bool SaveEntity(IEntity2 entityToSave) => SaveEntity(entityToSave, false, true);
+        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave) => SaveEntity(entityToSave, refetchAfterSave, true);
 
         /// <summary>
         /// Saves the entity and, when recursing, the entities it points at (first) and the ones in its member collections and
         /// the ones pointing at it (after), each insert or update in its own statement, in one transaction when more than one is saved.
         /// </summary>
-        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, IPredicateExpression updateRestriction, bool recurse)
+        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, bool recurse)
         {
             var queue = new List<IEntity2>();
             if(recurse)
@@ -564,24 +563,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             {
                 return true;
             }
-            RunInTransaction(queue.Count > 1, "RecursiveSave", () =>
-            {
-                foreach(var entity in queue)
-                {
-                    PersistEntity(entity, ReferenceEquals(entity, entityToSave) ? updateRestriction : null);
-                }
-                if(refetchAfterSave)
-                {
-                    foreach(var entity in queue)
-                    {
-                        FetchEntity(entity);
-                    }
-                }
-            });
+            SaveQueue(queue, refetchAfterSave, "RecursiveSave");
             return true;
         }
-
-        public int SaveEntityCollection(IEntityCollection2 collectionToSave) => SaveEntityCollection(collectionToSave, false, true);
 
         public int SaveEntityCollection(IEntityCollection2 collectionToSave, bool refetchSavedEntitiesAfterSave, bool recurse)
         {
@@ -599,13 +583,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 }
             }
             queue = queue.Where(e => e.IsDirty).ToList();
-            RunInTransaction(queue.Count > 1, "SaveEntityCollection", () =>
+            SaveQueue(queue, refetchSavedEntitiesAfterSave, "SaveEntityCollection");
+            return queue.Count;
+        }
+
+        /// <summary>Persists the queued entities in order, in one transaction when more than one is saved, and refetches them when asked.</summary>
+        private void SaveQueue(List<IEntity2> queue, bool refetch, string transactionName)
+        {
+            RunInTransaction(queue.Count > 1, transactionName, () =>
             {
                 foreach(var entity in queue)
                 {
-                    PersistEntity(entity, null);
+                    PersistEntity(entity);
                 }
-                if(refetchSavedEntitiesAfterSave)
+                if(refetch)
                 {
                     foreach(var entity in queue)
                     {
@@ -613,7 +604,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                     }
                 }
             });
-            return queue.Count;
         }
 
         internal static void BuildSaveQueue(IEntity2 entity, HashSet<IEntity2> visited, List<IEntity2> queue)
@@ -645,7 +635,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         }
 
         /// <summary>INSERT for a new entity, UPDATE of the changed fields (by the primary-key values as read) for a fetched one.</summary>
-        internal void PersistEntity(IEntity2 entity, IPredicateExpression updateRestriction)
+        internal void PersistEntity(IEntity2 entity)
         {
             var fields = entity.Fields;
             var infos = GetFieldPersistenceInfos(entity.LLBLGenProEntityName);
@@ -659,17 +649,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
             else
             {
-                var filter = CreatePrimaryKeyFilter(entity);
-                if(updateRestriction != null)
+                using(var query = engine.CreateUpdateDQ(fields, infos, CreatePrimaryKeyFilter(entity), null))
                 {
-                    filter.AddWithAnd(updateRestriction);
-                }
-                using(var query = engine.CreateUpdateDQ(fields, infos, filter, null))
-                {
-                    if(ExecuteActionQuery(query) == 0 && updateRestriction != null)
-                    {
-                        throw new ORMConcurrencyException("During a save action an entity's update action failed. The entity which failed is enclosed.", entity);
-                    }
+                    ExecuteActionQuery(query);
                 }
             }
             ((EntityBase2)entity).MarkAsSaved();

@@ -73,17 +73,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
         }
 
-        public bool IsDirty
-        {
-            get => _fields != null && _fields.IsDirty;
-            set
-            {
-                if(_fields != null)
-                {
-                    _fields.IsDirty = value;
-                }
-            }
-        }
+        public bool IsDirty => _fields != null && _fields.IsDirty;
 
         public bool MarkedForDeletion { get => _markedForDeletion; set => _markedForDeletion = value; }
         public IValidator Validator { get => _validator; set => _validator = value; }
@@ -178,15 +168,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return targetType.IsEnum ? Enum.ToObject(targetType, value) : Convert.ChangeType(value, targetType);
         }
 
-        public object GetCurrentFieldValue(int fieldIndex) => _fields[fieldIndex].CurrentValue;
-
         public bool SetNewFieldValue(int fieldIndex, object value) => SetValue(fieldIndex, value, true);
 
-        public bool SetNewFieldValue(string fieldName, object value)
-        {
-            var field = _fields[fieldName] ?? throw new ArgumentException("Unknown field '" + fieldName + "'.", nameof(fieldName));
-            return SetValue(field.FieldIndex, value, true);
-        }
 
         protected bool CheckIfCurrentFieldValueIsNull(int fieldIndex) => _fields[fieldIndex].CurrentValue == null;
 

@@ -214,8 +214,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         IEntity2 IEntityCollection2.this[int index] => _items[index];
         int IEntityCollection2.Add(IEntity2 entityToAdd) => Add((TEntity)entityToAdd);
         void IEntityCollection2.Remove(IEntity2 entityToRemove) => Remove((TEntity)entityToRemove);
-        bool IEntityCollection2.Contains(IEntity2 entityToFind) => entityToFind is TEntity e && Contains(e);
-        int IEntityCollection2.IndexOf(IEntity2 entityToFind) => entityToFind is TEntity e ? IndexOf(e) : -1;
 
         object IList.this[int index] { get => _items[index]; set => this[index] = (TEntity)value; }
         int IList.Add(object value) => Add((TEntity)value);

@@ -16,8 +16,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public abstract IEntityFactory2 GetEntityFactory(object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
         public abstract IPredicateExpression GetEntityTypeFilter(bool negate);
         public abstract string ForEntityName { get; }
-
-        /// <summary>A collection for the entities of this factory.</summary>
-        public virtual IEntityCollection2 CreateEntityCollection() => new EntityCollectionNonGeneric(this);
     }
 }

@@ -18,18 +18,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             Alias = fieldInfo.Name;
         }
 
-        public IFieldInfo FieldInfo => _fieldInfo;
         public string Name => _fieldInfo.Name;
         public string ContainingObjectName => _fieldInfo.ContainingObjectName;
         public Type DataType => _fieldInfo.DataType;
         public int FieldIndex => _fieldInfo.FieldIndex;
         public bool IsPrimaryKey => _fieldInfo.IsPrimaryKey;
         public bool IsForeignKey => _fieldInfo.IsForeignKey;
-        public bool IsReadOnly => _fieldInfo.IsReadOnly;
         public bool IsNullable => _fieldInfo.IsNullable;
-        public int MaxLength => _fieldInfo.MaxLength;
-        public byte Scale => _fieldInfo.Scale;
-        public byte Precision => _fieldInfo.Precision;
 
         public object CurrentValue => _currentValue;
         public object DbValue => _dbValue;
@@ -99,8 +94,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         public static Predicate operator ==(EntityField2 field, object value) => Compare(field, ComparisonOperator.Equal, value);
         public static Predicate operator !=(EntityField2 field, object value) => Compare(field, ComparisonOperator.NotEqual, value);
-        public static Predicate operator >(EntityField2 field, object value) => Compare(field, ComparisonOperator.GreaterThan, value);
-        public static Predicate operator <(EntityField2 field, object value) => Compare(field, ComparisonOperator.LesserThan, value);
         public static Predicate operator >=(EntityField2 field, object value) => Compare(field, ComparisonOperator.GreaterEqual, value);
         public static Predicate operator <=(EntityField2 field, object value) => Compare(field, ComparisonOperator.LesserEqual, value);
 

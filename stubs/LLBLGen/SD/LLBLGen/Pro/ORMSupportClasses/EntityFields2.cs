@@ -39,21 +39,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         public List<IEntityField2> PrimaryKeyFields => _fields.Where(f => f != null && f.IsPrimaryKey).ToList();
 
-        public void DefineField(IEntityField2 fieldToDefine, int index)
-        {
-            DefineField(fieldToDefine, index, fieldToDefine.Name, string.Empty, AggregateFunction.None);
-        }
-
-        public void DefineField(IEntityField2 fieldToDefine, int index, string alias)
-        {
-            DefineField(fieldToDefine, index, alias, string.Empty, AggregateFunction.None);
-        }
-
-        public void DefineField(IEntityField2 fieldToDefine, int index, string alias, AggregateFunction aggregateFunctionToApply)
-        {
-            DefineField(fieldToDefine, index, alias, string.Empty, aggregateFunctionToApply);
-        }
-
         public void DefineField(IEntityField2 fieldToDefine, int index, string alias, string entityAlias, AggregateFunction aggregateFunctionToApply)
         {
             var field = fieldToDefine.Clone();

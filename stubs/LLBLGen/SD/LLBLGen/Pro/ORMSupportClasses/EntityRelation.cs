@@ -10,11 +10,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         private readonly List<IEntityFieldCore> _pkFields = new List<IEntityFieldCore>();
         private readonly List<IEntityFieldCore> _fkFields = new List<IEntityFieldCore>();
 
-        public EntityRelation(RelationType typeOfRelation)
-            : this(typeOfRelation, string.Empty, typeOfRelation == RelationType.OneToMany)
-        {
-        }
-
         public EntityRelation(RelationType typeOfRelation, string mappedFieldName, bool startEntityIsPkSide)
         {
             TypeOfRelation = typeOfRelation;
@@ -30,10 +25,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public int AmountFields => _pkFields.Count;
         public IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
         public IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
-        public JoinHint HintForJoins { get; set; }
         public string AliasStartEntity { get; private set; }
         public string AliasEndEntity { get; private set; }
-        public IPredicateExpression CustomFilter { get; set; }
 
         public void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField)
         {

@@ -5,7 +5,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         New,
         Fetched,
-        OutOfSync,
         Deleted
     }
 }

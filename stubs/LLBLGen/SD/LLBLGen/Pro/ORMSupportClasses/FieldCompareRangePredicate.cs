@@ -13,11 +13,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         private readonly IFieldPersistenceInfo _persistenceInfo;
         private readonly List<object> _values;
 
-        public FieldCompareRangePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, params object[] values)
-            : this(field, persistenceInfo, false, (ICollection)values)
-        {
-        }
-
         public FieldCompareRangePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, bool negate, ICollection values)
         {
             _field = field;

@@ -41,7 +41,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             Negate = negate;
         }
 
-        public ComparisonOperator Operator => _operator;
         public object Value => _useFieldValue ? _field.CurrentValue : _value;
         public string ObjectAlias { get; set; }
 
@@ -61,9 +60,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             {
                 case ComparisonOperator.Equal: matches = result == 0; break;
                 case ComparisonOperator.NotEqual: matches = result != 0; break;
-                case ComparisonOperator.GreaterThan: matches = result > 0; break;
                 case ComparisonOperator.GreaterEqual: matches = result >= 0; break;
-                case ComparisonOperator.LesserThan: matches = result < 0; break;
                 default: matches = result <= 0; break;
             }
             return matches ^ Negate;
@@ -75,9 +72,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             {
                 case ComparisonOperator.Equal: return "=";
                 case ComparisonOperator.NotEqual: return "<>";
-                case ComparisonOperator.GreaterThan: return ">";
                 case ComparisonOperator.GreaterEqual: return ">=";
-                case ComparisonOperator.LesserThan: return "<";
                 default: return "<=";
             }
         }

@@ -7,19 +7,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     public class FieldInfo : IFieldInfo
     {
         public FieldInfo(string name, string containingObjectName, Type dataType, bool isPrimaryKey, bool isForeignKey,
-            bool isReadOnly, bool isNullable, int fieldIndex, int maxLength, byte scale, byte precision)
+            bool isNullable, int fieldIndex)
         {
             Name = name;
             ContainingObjectName = containingObjectName;
             DataType = dataType;
             IsPrimaryKey = isPrimaryKey;
             IsForeignKey = isForeignKey;
-            IsReadOnly = isReadOnly;
             IsNullable = isNullable;
             FieldIndex = fieldIndex;
-            MaxLength = maxLength;
-            Scale = scale;
-            Precision = precision;
         }
 
         public string Name { get; }
@@ -27,11 +23,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public Type DataType { get; }
         public bool IsPrimaryKey { get; }
         public bool IsForeignKey { get; }
-        public bool IsReadOnly { get; }
         public bool IsNullable { get; }
         public int FieldIndex { get; }
-        public int MaxLength { get; }
-        public byte Scale { get; }
-        public byte Precision { get; }
     }
 }

@@ -24,8 +24,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 infos = new List<IFieldInfo>();
                 _fieldInfos.Add(elementName, infos);
             }
-            infos.Add(new FieldInfo(elementFieldName, elementName, dataType, isPrimaryKey, isForeignKey, isReadOnly,
-                isNullable, fieldIndex, maxLength, (byte)scale, (byte)precision));
+            infos.Add(new FieldInfo(elementFieldName, elementName, dataType, isPrimaryKey, isForeignKey, isNullable, fieldIndex));
         }
 
         /// <summary>Orders the registered fields of each element by their index.</summary>

@@ -15,7 +15,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             SourceSchemaName = schemaName ?? string.Empty;
             SourceObjectName = objectName;
             SourceColumnName = columnName;
-            SourceColumnIsNullable = isNullable;
             SourceColumnDbType = dbType;
             SourceColumnMaxLength = maxLength;
             SourceColumnScale = scale;
@@ -30,7 +29,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public string SourceSchemaName { get; }
         public string SourceObjectName { get; }
         public string SourceColumnName { get; }
-        public bool SourceColumnIsNullable { get; }
         public int SourceColumnDbType { get; }
         public int SourceColumnMaxLength { get; }
         public byte SourceColumnScale { get; }

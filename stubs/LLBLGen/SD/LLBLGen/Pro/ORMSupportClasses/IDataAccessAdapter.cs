@@ -20,8 +20,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         bool SaveEntity(IEntity2 entityToSave);
         bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave);
         bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, bool recurse);
-        bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, IPredicateExpression updateRestriction, bool recurse);
-        int SaveEntityCollection(IEntityCollection2 collectionToSave);
         int SaveEntityCollection(IEntityCollection2 collectionToSave, bool refetchSavedEntitiesAfterSave, bool recurse);
         bool DeleteEntity(IEntity2 entityToDelete);
         int DeleteEntityCollection(IEntityCollection2 collectionToDelete);

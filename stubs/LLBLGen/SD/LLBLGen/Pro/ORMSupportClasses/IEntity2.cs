@@ -9,7 +9,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         IEntityFields2 Fields { get; set; }
         bool IsNew { get; set; }
-        bool IsDirty { get; set; }
+        bool IsDirty { get; }
         bool MarkedForDeletion { get; set; }
         string LLBLGenProEntityName { get; }
         int LLBLGenProEntityTypeValue { get; }
@@ -20,9 +20,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         /// <summary>Raised after the adapter has saved the entity.</summary>
         event EventHandler AfterSave;
 
-        object GetCurrentFieldValue(int fieldIndex);
         bool SetNewFieldValue(int fieldIndex, object value);
-        bool SetNewFieldValue(string fieldName, object value);
 
         void SetRelatedEntityProperty(string propertyName, IEntity2 entity);
         void SetRelatedEntity(IEntity2 relatedEntity, string fieldName);

@@ -10,11 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         IEntity2 this[int index] { get; }
         int Add(IEntity2 entityToAdd);
         void Remove(IEntity2 entityToRemove);
-        bool Contains(IEntity2 entityToFind);
-        int IndexOf(IEntity2 entityToFind);
-        void Clear();
         IEntityFactory2 EntityFactoryToUse { get; set; }
-        Context ActiveContext { get; set; }
         IEntityCollection2 RemovedEntitiesTracker { get; set; }
         void SetContainingEntityInfo(IEntity2 containingEntity, string containingEntityMemberName);
         List<int> FindMatches(IPredicate filter);

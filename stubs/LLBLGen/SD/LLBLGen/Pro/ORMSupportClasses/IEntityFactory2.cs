@@ -13,6 +13,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         IEntityFactory2 GetEntityFactory(object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
         IPredicateExpression GetEntityTypeFilter(bool negate);
         string ForEntityName { get; }
-        IEntityCollection2 CreateEntityCollection();
     }
 }

@@ -11,12 +11,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         int FieldIndex { get; }
         bool IsPrimaryKey { get; }
         bool IsForeignKey { get; }
-        bool IsReadOnly { get; }
         bool IsNullable { get; }
-        int MaxLength { get; }
-        byte Scale { get; }
-        byte Precision { get; }
-        IFieldInfo FieldInfo { get; }
 
         object CurrentValue { get; }
         object DbValue { get; }

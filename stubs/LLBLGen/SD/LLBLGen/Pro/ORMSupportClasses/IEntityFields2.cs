@@ -14,6 +14,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         List<IEntityField2> PrimaryKeyFields { get; }
         void DefineField(IEntityField2 fieldToDefine, int index, string alias, string entityAlias, AggregateFunction aggregateFunctionToApply);
         void AcceptChanges();
-        IEntityFields2 Clone();
     }
 }

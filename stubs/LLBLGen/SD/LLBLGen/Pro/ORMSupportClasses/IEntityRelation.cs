@@ -12,10 +12,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         int AmountFields { get; }
         IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
         IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
-        JoinHint HintForJoins { get; set; }
         string AliasStartEntity { get; }
         string AliasEndEntity { get; }
-        IPredicateExpression CustomFilter { get; set; }
 
         void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField);
         IEntityFieldCore GetPKEntityFieldCore(int index);

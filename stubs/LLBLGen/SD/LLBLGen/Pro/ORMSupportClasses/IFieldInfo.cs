@@ -10,11 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         Type DataType { get; }
         bool IsPrimaryKey { get; }
         bool IsForeignKey { get; }
-        bool IsReadOnly { get; }
         bool IsNullable { get; }
         int FieldIndex { get; }
-        int MaxLength { get; }
-        byte Scale { get; }
-        byte Precision { get; }
     }
 }

@@ -10,7 +10,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         string SourceSchemaName { get; }
         string SourceObjectName { get; }
         string SourceColumnName { get; }
-        bool SourceColumnIsNullable { get; }
         /// <summary>The column's db type, as the int value of the provider's type enum (SqlDbType here).</summary>
         int SourceColumnDbType { get; }
         int SourceColumnMaxLength { get; }

@@ -3,7 +3,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
     public interface IInheritanceInfo
     {
-        string EntityName { get; }
-        InheritanceHierarchyType HierarchyType { get; }
     }
 }

@@ -7,6 +7,5 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         IPredicateExpression Add(IPredicate predicateToAdd);
         IPredicateExpression AddWithAnd(IPredicate predicateToAdd);
         IPredicateExpression AddWithOr(IPredicate predicateToAdd);
-        void Clear();
     }
 }

@@ -9,9 +9,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         int Count { get; }
         IPrefetchPathElement2 this[int index] { get; }
         IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd);
-        IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn);
         IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter);
-        IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations);
-        IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter);
     }
 }

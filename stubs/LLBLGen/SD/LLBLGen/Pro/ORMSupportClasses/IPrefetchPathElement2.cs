@@ -3,17 +3,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
     public interface IPrefetchPathElement2
     {
-        IEntityCollection2 RetrievalCollection { get; }
         IEntityRelation Relation { get; }
-        int DestinationEntityType { get; }
-        int ToFetchEntityType { get; }
         int MaxAmountOfItemsToReturn { get; set; }
-        ISortExpression Sorter { get; set; }
-        IPredicateExpression Filter { get; set; }
-        IRelationCollection FilterRelations { get; set; }
+        ISortExpression Sorter { get; }
+        IPredicateExpression Filter { get; }
+        IRelationCollection FilterRelations { get; }
         IEntityFactory2 EntityFactoryToUse { get; }
         string PropertyName { get; }
         RelationType TypeOfRelation { get; }
-        IPrefetchPath2 SubPath { get; set; }
+        IPrefetchPath2 SubPath { get; }
     }
 }

@@ -8,7 +8,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         int Count { get; }
         IEntityRelation this[int index] { get; }
         IEntityRelation Add(IEntityRelation relationToAdd);
-        IEntityRelation Add(IEntityRelation relationToAdd, JoinHint hint);
         IEntityRelation Add(IEntityRelation relationToAdd, string aliasStartEntity, string aliasEndEntity, JoinHint hint);
     }
 }

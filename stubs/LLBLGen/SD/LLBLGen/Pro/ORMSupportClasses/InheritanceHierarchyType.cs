@@ -4,7 +4,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     public enum InheritanceHierarchyType
     {
         None,
-        TargetPerEntity,
-        TargetPerEntityHierarchy
+        TargetPerEntity
     }
 }

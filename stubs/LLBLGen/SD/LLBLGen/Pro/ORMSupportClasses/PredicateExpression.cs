@@ -41,8 +41,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return this;
         }
 
-        public void Clear() => _elements.Clear();
-
         public override string ToQueryText(IDbSpecificCreator creator)
         {
             var text = new StringBuilder();

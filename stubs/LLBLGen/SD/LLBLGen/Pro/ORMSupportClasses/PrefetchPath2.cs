@@ -30,33 +30,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return elementToAdd;
         }
 
-        public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn)
-            => Add(elementToAdd, maxAmountOfItemsToReturn, null, null, null);
-
         public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter)
-            => Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, null, null);
-
-        public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations)
-            => Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, null);
-
-        public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter,
-            IRelationCollection additionalFilterRelations, ISortExpression additionalSorter)
         {
             elementToAdd.MaxAmountOfItemsToReturn = maxAmountOfItemsToReturn;
             if(additionalFilter != null)
             {
                 elementToAdd.Filter.Add(additionalFilter);
-            }
-            if(additionalFilterRelations != null)
-            {
-                foreach(var relation in additionalFilterRelations)
-                {
-                    elementToAdd.FilterRelations.Add(relation);
-                }
-            }
-            if(additionalSorter != null)
-            {
-                elementToAdd.Sorter = additionalSorter;
             }
             return Add(elementToAdd);
         }

@@ -10,10 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             int toFetchEntityType, int maxAmountOfItemsToReturn, ISortExpression sorter, IPredicateExpression filter,
             IRelationCollection filterRelations, IEntityFactory2 entityFactoryToUse, string propertyName, RelationType typeOfRelation)
         {
-            RetrievalCollection = retrievalCollection;
             Relation = relation;
-            DestinationEntityType = destinationEntityType;
-            ToFetchEntityType = toFetchEntityType;
             MaxAmountOfItemsToReturn = maxAmountOfItemsToReturn;
             Sorter = sorter;
             Filter = filter ?? new PredicateExpression();
@@ -24,17 +21,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             SubPath = new PrefetchPath2(toFetchEntityType);
         }
 
-        public IEntityCollection2 RetrievalCollection { get; }
         public IEntityRelation Relation { get; }
-        public int DestinationEntityType { get; }
-        public int ToFetchEntityType { get; }
         public int MaxAmountOfItemsToReturn { get; set; }
-        public ISortExpression Sorter { get; set; }
-        public IPredicateExpression Filter { get; set; }
-        public IRelationCollection FilterRelations { get; set; }
+        public ISortExpression Sorter { get; }
+        public IPredicateExpression Filter { get; }
+        public IRelationCollection FilterRelations { get; }
         public IEntityFactory2 EntityFactoryToUse { get; }
         public string PropertyName { get; }
         public RelationType TypeOfRelation { get; }
-        public IPrefetchPath2 SubPath { get; set; }
+        public IPrefetchPath2 SubPath { get; }
     }
 }

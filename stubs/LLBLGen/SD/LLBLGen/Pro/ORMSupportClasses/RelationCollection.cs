@@ -19,16 +19,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return relationToAdd;
         }
 
-        public IEntityRelation Add(IEntityRelation relationToAdd, JoinHint hint)
-        {
-            relationToAdd.HintForJoins = hint;
-            return Add(relationToAdd);
-        }
-
+        /// <summary>Adds the relation with aliases for its two entities; the callers ask for no hint but an inner join (JoinHint.None).</summary>
         public IEntityRelation Add(IEntityRelation relationToAdd, string aliasStartEntity, string aliasEndEntity, JoinHint hint)
         {
             relationToAdd.SetAliases(aliasStartEntity, aliasEndEntity);
-            return Add(relationToAdd, hint);
+            return Add(relationToAdd);
         }
 
         public IEnumerator<IEntityRelation> GetEnumerator() => _relations.GetEnumerator();

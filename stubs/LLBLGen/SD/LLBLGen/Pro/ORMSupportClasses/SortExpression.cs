@@ -7,10 +7,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     [Serializable]
     public class SortExpression : List<ISortClause>, ISortExpression
     {
-        public SortExpression()
-        {
-        }
-
         public SortExpression(ISortClause sortClause)
         {
             Add(sortClause);

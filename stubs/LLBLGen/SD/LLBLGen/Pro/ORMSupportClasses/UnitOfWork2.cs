@@ -1,4 +1,4 @@
-// Stand-in for the LLBLGen Pro runtime (ORMSupportClasses), which no registry serves: collects saves, deletes and direct deletes/updates, and runs them on an adapter in one transaction, block by block in the order CommitOrder gives.
+// Stand-in for the LLBLGen Pro runtime (ORMSupportClasses), which no registry serves: collects saves and deletes, and runs them on an adapter in one transaction, block by block in the order CommitOrder gives.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,37 +13,28 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         {
             public IEntity2 Entity;
             public IEntityCollection2 Collection;
-            public IPredicateExpression Restriction;
             public bool Refetch;
-            public bool Recurse;
         }
 
         private readonly List<SaveElement> _saves = new List<SaveElement>();
-        private readonly List<Func<IDataAccessAdapter, int>> _updatesDirectly = new List<Func<IDataAccessAdapter, int>>();
         private readonly List<Func<IDataAccessAdapter, int>> _deletes = new List<Func<IDataAccessAdapter, int>>();
-        private readonly List<Func<IDataAccessAdapter, int>> _deletesDirectly = new List<Func<IDataAccessAdapter, int>>();
 
         /// <summary>The order in which the blocks run; blocks left out are not run.</summary>
         public List<UnitOfWorkBlockType> CommitOrder { get; set; } = new List<UnitOfWorkBlockType>
         {
-            UnitOfWorkBlockType.Inserts, UnitOfWorkBlockType.Updates, UnitOfWorkBlockType.UpdatesPerformedDirectly,
-            UnitOfWorkBlockType.Deletes, UnitOfWorkBlockType.DeletesPerformedDirectly
+            UnitOfWorkBlockType.Inserts, UnitOfWorkBlockType.Updates, UnitOfWorkBlockType.Deletes
         };
 
-        public void AddForSave(IEntity2 entityToSave) => AddForSave(entityToSave, null, false, true);
-        public void AddForSave(IEntity2 entityToSave, bool refetch) => AddForSave(entityToSave, null, refetch, true);
-        public void AddForSave(IEntity2 entityToSave, bool refetch, bool recurse) => AddForSave(entityToSave, null, refetch, recurse);
+        public void AddForSave(IEntity2 entityToSave) => AddForSave(entityToSave, false);
 
-        public void AddForSave(IEntity2 entityToSave, IPredicateExpression restriction, bool refetch, bool recurse)
+        public void AddForSave(IEntity2 entityToSave, bool refetch)
         {
-            _saves.Add(new SaveElement { Entity = entityToSave, Restriction = restriction, Refetch = refetch, Recurse = recurse });
+            _saves.Add(new SaveElement { Entity = entityToSave, Refetch = refetch });
         }
 
-        public void AddCollectionForSave(IEntityCollection2 collectionToSave) => AddCollectionForSave(collectionToSave, false, true);
-
-        public void AddCollectionForSave(IEntityCollection2 collectionToSave, bool refetch, bool recurse)
+        public void AddCollectionForSave(IEntityCollection2 collectionToSave)
         {
-            _saves.Add(new SaveElement { Collection = collectionToSave, Refetch = refetch, Recurse = recurse });
+            _saves.Add(new SaveElement { Collection = collectionToSave });
         }
 
         public void AddCollectionForDelete(IEntityCollection2 collectionToDelete)
@@ -51,42 +42,22 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             _deletes.Add(a => a.DeleteEntityCollection(collectionToDelete));
         }
 
-        public void AddDeleteEntitiesDirectlyCall(Type typeOfEntity, IRelationPredicateBucket filterBucket)
-        {
-            _deletesDirectly.Add(a => a.DeleteEntitiesDirectly(typeOfEntity, filterBucket));
-        }
-
-        public int Commit(IDataAccessAdapter adapterToUse) => Commit(adapterToUse, true);
-
         /// <summary>
         /// Runs the blocks in CommitOrder: the new entities of the saves (with the graphs they recurse into) are inserted, the
-        /// changed ones updated, then the direct updates, deletes and direct deletes run. Returns the number of entities
-        /// saved and deleted plus the rows the direct calls report.
+        /// changed ones updated, then the collections to delete are deleted. Returns the number of entities saved and deleted.
         /// </summary>
-        public int Commit(IDataAccessAdapter adapterToUse, bool autoCommit)
+        public int Commit(IDataAccessAdapter adapterToUse)
         {
             var adapter = (DataAccessAdapterBase)adapterToUse;
             var queue = new List<IEntity2>();
             var visited = new HashSet<IEntity2>();
-            var restrictions = new Dictionary<IEntity2, IPredicateExpression>();
             var refetch = new HashSet<IEntity2>();
             foreach(var element in _saves)
             {
                 var roots = element.Entity != null ? new[] { element.Entity } : element.Collection.Cast<IEntity2>().ToArray();
                 foreach(var root in roots)
                 {
-                    if(element.Recurse)
-                    {
-                        DataAccessAdapterBase.BuildSaveQueue(root, visited, queue);
-                    }
-                    else if(visited.Add(root))
-                    {
-                        queue.Add(root);
-                    }
-                    if(element.Restriction != null)
-                    {
-                        restrictions[root] = element.Restriction;
-                    }
+                    DataAccessAdapterBase.BuildSaveQueue(root, visited, queue);
                     if(element.Refetch)
                     {
                         refetch.Add(root);
@@ -112,19 +83,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                         case UnitOfWorkBlockType.Updates:
                             foreach(var entity in block == UnitOfWorkBlockType.Inserts ? inserts : updates)
                             {
-                                restrictions.TryGetValue(entity, out var restriction);
-                                adapter.PersistEntity(entity, restriction);
+                                adapter.PersistEntity(entity);
                                 toReturn++;
                             }
                             break;
-                        case UnitOfWorkBlockType.UpdatesPerformedDirectly:
-                            toReturn += _updatesDirectly.Sum(call => call(adapterToUse));
-                            break;
                         case UnitOfWorkBlockType.Deletes:
                             toReturn += _deletes.Sum(call => call(adapterToUse));
-                            break;
-                        case UnitOfWorkBlockType.DeletesPerformedDirectly:
-                            toReturn += _deletesDirectly.Sum(call => call(adapterToUse));
                             break;
                     }
                 }
@@ -132,7 +96,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 {
                     adapterToUse.FetchEntity(entity);
                 }
-                if(ownTransaction && autoCommit)
+                if(ownTransaction)
                 {
                     adapterToUse.Commit();
                 }

@@ -5,8 +5,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         Inserts,
         Updates,
-        UpdatesPerformedDirectly,
-        Deletes,
-        DeletesPerformedDirectly
+        Deletes
     }
 }

@@ -280,11 +280,6 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
             switch(aggregate)
             {
                 case AggregateFunction.Count: return "COUNT(" + fieldName + ")";
-                case AggregateFunction.CountDistinct: return "COUNT(DISTINCT " + fieldName + ")";
-                case AggregateFunction.CountRow: return "COUNT(*)";
-                case AggregateFunction.Sum: return "SUM(" + fieldName + ")";
-                case AggregateFunction.Avg: return "AVG(" + fieldName + ")";
-                case AggregateFunction.Max: return "MAX(" + fieldName + ")";
                 case AggregateFunction.Min: return "MIN(" + fieldName + ")";
                 default: return fieldName;
             }
@@ -332,8 +327,7 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
                 bool joinedIsPkSide = joinEnd ^ relation.StartEntityIsPkSide;
                 var joinedInfo = Resolve(joinedIsPkSide ? pkFields[0] : fkFields[0]);
                 string joinedAlias = joinEnd ? relation.AliasEndEntity : relation.AliasStartEntity;
-                text.Append(' ').Append(JoinKeyword(relation.HintForJoins, joinEnd)).Append(' ')
-                    .Append(TableReference(joinedInfo, joinedAlias)).Append(" ON ");
+                text.Append(" INNER JOIN ").Append(TableReference(joinedInfo, joinedAlias)).Append(" ON ");
                 var conditions = new List<string>();
                 for(int i = 0; i < pkFields.Count; i++)
                 {
@@ -350,15 +344,5 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 
         private string FieldReference(IFieldPersistenceInfo info, string alias)
             => (string.IsNullOrEmpty(alias) ? CreateObjectName(info) : Quote(alias)) + "." + Quote(info.SourceColumnName);
-
-        private static string JoinKeyword(JoinHint hint, bool joinEnd)
-        {
-            switch(hint)
-            {
-                case JoinHint.Left: return joinEnd ? "LEFT JOIN" : "RIGHT JOIN";
-                case JoinHint.Right: return joinEnd ? "RIGHT JOIN" : "LEFT JOIN";
-                default: return "INNER JOIN";
-            }
-        }
     }
 }
