@@ -9,6 +9,9 @@ using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Builder.Core.Factory;
 using Xunit;
 
+// Side by side, these tests once crashed Mono's test host while it loaded classes on several threads.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuabeRa.Core.Tests
 {
     /// <summary>Stands for the class the builder generates from the designed object "Customer".</summary>
