@@ -178,12 +178,6 @@ namespace ValmeDor.Calc
         Standard,
 
         [System.ComponentModel.Description("Simply Supported")]
-        SimplySupported,
-        [System.ComponentModel.Description("Both Standard and Simply Supported")]
-        BothStdAndSPS,
-        [System.ComponentModel.Description("Fallback")]
-        Fallback,
-        [System.ComponentModel.Description("Standard Code")]
-        StandardCode
+        SimplySupported
     }
 }

@@ -574,9 +574,9 @@ namespace ValmeDor.Calc
                 return;
             else
             {
-                // In the Fallback procedure the switch to simply supported happens only when the
+                // In the Program procedure the switch to simply supported happens only when the
                 // channel or the shell stress fails.
-                if (this.TC.UHXCalculationProcedure == UHXCalculationProcedures.Fallback)
+                if (this.TC.UHXCalculationProcedure == UHXCalculationProcedures.Program)
                 {
                     //apply the method to EITHER Pt or Ps loading cases
                     if (!this.IsSigma_c_OK || !this.IsSigma_s_OK)

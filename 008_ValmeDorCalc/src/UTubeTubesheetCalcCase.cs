@@ -289,9 +289,9 @@ namespace ValmeDor.Calc
             // Based on setting and other known values, decide if we need to run as SPS and rerun if so
             if (!IsSimplySupported) // not alread sps
             {
-                // BothStdAndSPS reruns only when the shell or channel check fails. A bending
+                // Program reruns only when the shell or channel check fails. A bending
                 // failure alone does not trigger a rerun.
-                if (TC.UHXCalculationProcedure == UHXCalculationProcedures.BothStdAndSPS)
+                if (TC.UHXCalculationProcedure == UHXCalculationProcedures.Program)
                 {
                     // if either speciifed allowed is false
                     if (!IsSigma_c_OK || !IsSigma_s_OK)

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
 using Xunit;
 
@@ -40,6 +41,19 @@ namespace ValmeDor.Calc.Tests
             BehindLicenceCheck.Run(shellTube);
             AssertAddsUp(shellTube);
             Assert.Contains(shellTube.Parts, x => x is TubeSheet && x.WeightFinishedTotal > 0 && x.CostTotal > 0);
+        }
+
+        [Theory]
+        [InlineData(TemaFrontType.B, TemaRearType.M)]   // fixed tubesheet
+        [InlineData(TemaFrontType.A, TemaRearType.U)]   // U-tube bundle
+        public void FixedTubesheetAndUTubeAreEstimated(TemaFrontType front, TemaRearType rear)
+        {
+            // The tubesheet calc's default procedure (Program) reaches the UHX rule of each design.
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.TemaFront = front;
+            shellTube.TemaRear = rear;
+            BehindLicenceCheck.Run(shellTube);
+            Assert.True(shellTube.PurchasePriceTotal > 0, string.Join(" | ", shellTube.Messages.InvalidInput.Concat(shellTube.Messages.Design)));
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace ValmeDor.View
 				{
 					a.DisplayText = "Simply Supported - Procedure that reduces integral channel and integral shell stresses";
 				}
-				if (a.DisplayText == UHXCalculationProcedures.StandardCode.Description())
+				if (a.DisplayText == UHXCalculationProcedures.Standard.Description())
 				{
 					a.DisplayText = "Standard - Procedure that excludes simply supported or elastic-plastic analysis";
 				}
