@@ -8,6 +8,7 @@ using OpenNETCF.Windows.Forms;
 
 using CydeRex.Lib;
 using CydeRex.Biz;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace Inventory
 {
@@ -1400,10 +1401,10 @@ namespace Inventory
 		{
 			if (txtUpc.Text == "") return;
 
-			CydeRex.Biz.Item.LabelRequestRequest req = new  CydeRex.Biz.Item.LabelRequestRequest();
+			LabelRequestRequest req = new  LabelRequestRequest();
 			req.Upc = txtUpc.Text;
 			req.UserId = WebRefHelper.CurrentUserId;
-			CydeRex.Biz.Item.LabelRequestResponse resp = WebRefHelper.ItemService.RequestLabel(req);
+			LabelRequestResponse resp = WebRefHelper.ItemService.RequestLabel(req);
 			if (resp.Successful) Utils.PlaySound("Default.wav");
 		}
 

@@ -5,6 +5,8 @@ using OpenNETCF.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.PriceBatch;
+using CydeRex.Store.Biz.WebServices.Schema;
+using CydeRex.Store.Biz.WebServices.Schema.Tables;
 
 namespace PriceBatch
 {

@@ -12,6 +12,8 @@ using CydeRex.Biz;
 using CydeRex.Biz.PriceBatch;
 
 using NLog;
+using CydeRex.Store.Biz.WebServices.Schema;
+using CydeRex.Store.Biz.WebServices.Schema.Tables;
 
 namespace PriceBatch
 {
@@ -906,11 +908,11 @@ namespace PriceBatch
 		/// <param name="args">Scan data, includes barcode data and the symbology type.</param>
 		public void OnDecode( DecodeEventArgs args )
 		{
-			if( args.Symbology == Symbology.Upca ||
-				args.Symbology == Symbology.Upce0 ||
-				args.Symbology == Symbology.Upce1 ||
+			if( args.Symbology == Symbology.UpcA ||
+				args.Symbology == Symbology.UpcE0 ||
+				args.Symbology == Symbology.UpcE1 ||
 				args.Symbology == Symbology.Code128 ||
-				args.Symbology == Symbology.Int25 ||
+				args.Symbology == Symbology.Interleaved2of5 ||
 				args.Symbology == Symbology.Code93 ||
 				args.Symbology == Symbology.Ean13 )
 			{
@@ -919,8 +921,8 @@ namespace PriceBatch
 				// UPC-E symbologies are expanded with ExpandUpcE and all the other accepted types
 				// with ExpandUpc. The result goes into the search box, which sets the search mode
 				// through TextChanged before Search runs.
-				if( args.Symbology == Symbology.Upce0 ||
-					args.Symbology == Symbology.Upce1)
+				if( args.Symbology == Symbology.UpcE0 ||
+					args.Symbology == Symbology.UpcE1)
 					upc = WELVAVOUtils.ExpandUpcE( args.Data );
 				else
 					upc = WELVAVOUtils.ExpandUpc( args.Data );

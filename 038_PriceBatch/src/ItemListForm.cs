@@ -6,6 +6,7 @@ using PriceBatch;
 using CydeRex.Biz;
 using CydeRex.Biz.PriceBatch;
 using CydeRex.Lib;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace PriceBatch
 {

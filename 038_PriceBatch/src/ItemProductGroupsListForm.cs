@@ -7,6 +7,7 @@ using CydeRex.Biz;
 using CydeRex.Biz.Item;
 using CydeRex.Biz.PriceBatch;
 using CydeRex.Lib;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace PriceBatch
 {

@@ -8,6 +8,7 @@ namespace PriceBatch
 
 	using CydeRex.Lib;
 	using CydeRex.Biz;
+	using CydeRex.Store.Biz.WebServices.Schema;
 
 	/// <summary>
 	/// UIManager maintains the state of the UI at the application level.  
@@ -307,7 +308,7 @@ namespace PriceBatch
                 // throws, the table stays non-null and partly filled, and later calls will not
                 // retry.
                 _batchTypes = new Hashtable();
-                CydeRex.Biz.List.GetProductBatchTypeListResponse LoOResponse = null;
+                GetProductBatchTypeListResponse LoOResponse = null;
                 LoOResponse = WebRefHelper.ListService.GetListOfProductBatchTypes();
 
                 for (int i = 0; i < LoOResponse.Types.Length; i++)
@@ -368,7 +369,7 @@ namespace PriceBatch
                                        "default_normal_retail_when_item_added_to_batch",
                                        "Shared.Default Auto Apply On Time", "Shared.Default Auto Apply On Time Enabled",
                                        "Shared.Default Auto Apply Off Time", "Shared.Default Auto Apply Off Time Enabled"};
-            CydeRex.Biz.Admin.GetMultipleSystemOptionResponse loResponse = WebRefHelper.AdminSvc.GetMultipleSystemOptions(lsOptionNames);
+            GetMultipleSystemOptionResponse loResponse = WebRefHelper.AdminSvc.GetMultipleSystemOptions(lsOptionNames);
 
             string lsFullBatchControl = loResponse.OptionsValues[0];
             if (lsFullBatchControl != null)
@@ -410,7 +411,7 @@ namespace PriceBatch
 
             // The store type comes from a separate service call; an unrecognised or null value
             // leaves both store flags as they were, so both can stay false.
-            CydeRex.Biz.Admin.GetSystemOptionResponse loSO = WebRefHelper.AdminSvc.GetStoreType();
+            GetSystemOptionResponse loSO = WebRefHelper.AdminSvc.GetStoreType();
             if (loSO.OptionValue != null)
             {
                 if (loSO.OptionValue == "StandAloneStore")

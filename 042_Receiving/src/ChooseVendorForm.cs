@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 using NLog;
 using CydeRex.Biz;
-using CydeRex.Biz.Data;
-using CydeRex.Biz.Error;
 using CydeRex.Biz.List;
 using CydeRex.Lib;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace Receiving
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Invoice;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace Receiving
 {

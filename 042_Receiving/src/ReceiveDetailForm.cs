@@ -8,6 +8,7 @@ using CydeRex.Biz;
 using CydeRex.Biz.List;
 using CydeRex.Biz.Invoice;
 using NLog;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace Receiving
 {
@@ -19,7 +20,7 @@ namespace Receiving
         private const int DocTypeReceived = 1;
         private const int DocTypeReturned = 2;
 
-        private CydeRex.Biz.List.Department[] _depts = null;
+        private Department[] _depts = null;
         private ReceivingChargeType[] _chargeTypes = null;
         private ReceivingDealType[] _dealTypes = null;
 
@@ -111,9 +112,9 @@ namespace Receiving
         public ReceiveDetailForm(int receiveId,
             int docType,
             string supplierName,
-            CydeRex.Biz.List.Department[] depts,
-            CydeRex.Biz.List.ReceivingChargeType[] chargeTypes,
-            CydeRex.Biz.List.ReceivingDealType[] dealTypes,
+            Department[] depts,
+            ReceivingChargeType[] chargeTypes,
+            ReceivingDealType[] dealTypes,
             bool allowAdjustCost,
             bool isTotalsOnly,
             decimal totalsOnlyMarkupAmount)
@@ -951,9 +952,9 @@ namespace Receiving
             {
                 if (_docType == DocTypeReceived)
                 {
-                    CydeRex.Biz.Invoice.GetReceiveDetailListRequest request = new GetReceiveDetailListRequest();
+                    GetReceiveDetailListRequest request = new GetReceiveDetailListRequest();
                     request.ReceiveId = _receiveId;
-                    CydeRex.Biz.Invoice.GetReceiveDetailListResponse response =
+                    GetReceiveDetailListResponse response =
                         CydeRex.Biz.WebRefHelper.InvoiceService.GetReceiveDetailList(request);
                     if (response.Status.Successful == true && response.Items != null &&
                         response.Items.Length == 1)
@@ -967,9 +968,9 @@ namespace Receiving
                 }
                 else if (_docType == DocTypeReturned)
                 {
-                    CydeRex.Biz.Invoice.GetReturnDetailListRequest request = new GetReturnDetailListRequest();
+                    GetReturnDetailListRequest request = new GetReturnDetailListRequest();
                     request.ReceiveId = _receiveId;
-                    CydeRex.Biz.Invoice.GetReturnDetailListResponse response =
+                    GetReturnDetailListResponse response =
                         CydeRex.Biz.WebRefHelper.InvoiceService.GetReturnDetailList(request);
                     if (response.Status.Successful == true && response.Items != null &&
                         response.Items.Length == 1)
@@ -994,7 +995,7 @@ namespace Receiving
         {
             if (_docType == DocTypeReceived)
             {
-                CydeRex.Biz.Invoice.GetReceiveDetailRequest request = new GetReceiveDetailRequest();
+                GetReceiveDetailRequest request = new GetReceiveDetailRequest();
                 request.ReceiveId = _receiveId;
                 request.Upc = upc;
                 // Scanning the same UPC as the line just cleared asks the service to increment
@@ -1004,7 +1005,7 @@ namespace Receiving
                 {
                     request.Increment = true;
                 }
-                CydeRex.Biz.Invoice.GetReceiveDetailResponse response = null;
+                GetReceiveDetailResponse response = null;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.GetReceiveDetail(request);
@@ -1075,10 +1076,10 @@ namespace Receiving
             }
             else if (_docType == DocTypeReturned)
             {
-                CydeRex.Biz.Invoice.GetReturnDetailRequest request = new GetReturnDetailRequest();
+                GetReturnDetailRequest request = new GetReturnDetailRequest();
                 request.ReceiveId = _receiveId;
                 request.Upc = upc;
-                CydeRex.Biz.Invoice.GetReturnDetailResponse response = null;
+                GetReturnDetailResponse response = null;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.GetReturnDetail(request);
@@ -1144,7 +1145,7 @@ namespace Receiving
             }
         }
 
-        public void DtoToScreen(CydeRex.Biz.Invoice.ReceiveDetailDto dto)
+        public void DtoToScreen(ReceiveDetailDto dto)
         {
             try
             {
@@ -1234,7 +1235,7 @@ namespace Receiving
             }
         }
 
-        public void DtoToScreen(CydeRex.Biz.Invoice.ReturnDetailDto dto)
+        public void DtoToScreen(ReturnDetailDto dto)
         {
             inputTextbox.Text = dto.upc;
             _currentUpc = dto.upc;
@@ -1305,12 +1306,12 @@ namespace Receiving
             }
             // This default status is what gets reported when _docType matches neither type, since
             // no request is sent.
-            CydeRex.Biz.Invoice.ResponseStatus status = new CydeRex.Biz.Invoice.ResponseStatus();
+            ResponseStatus status = new ResponseStatus();
             using (new OpenNETCF.Windows.Forms.Cursor2())
             {
                 if (_docType == DocTypeReceived)
                 {
-                    CydeRex.Biz.Invoice.DeleteReceiveDetailRequest request =
+                    DeleteReceiveDetailRequest request =
                         new DeleteReceiveDetailRequest();
                     request.ReceiveId = _receiveId;
                     request.Upc = _currentUpc;
@@ -1318,7 +1319,7 @@ namespace Receiving
                 }
                 else if (_docType == DocTypeReturned)
                 {
-                    CydeRex.Biz.Invoice.DeleteReturnDetailRequest request =
+                    DeleteReturnDetailRequest request =
                         new DeleteReturnDetailRequest();
                     request.ReceiveId = _receiveId;
                     request.Upc = _currentUpc;
@@ -1400,7 +1401,7 @@ namespace Receiving
 
             // Plessey scans are rejected with a message, so an item can't be received by its shelf
             // SKU.
-            if (args.Symbology == Symbology.Plessey)
+            if (args.Symbology == Symbology.Plessy)
             {
                 Utils.PlaySound("error.wav");
                 MessageBox.Show("Receiving by SKU is not allowed.", "Receiving");
@@ -1507,7 +1508,7 @@ namespace Receiving
             }
             if (_docType == DocTypeReceived)
             {
-                CydeRex.Biz.Invoice.UpdateReceiveDetailRequest request = new UpdateReceiveDetailRequest();
+                UpdateReceiveDetailRequest request = new UpdateReceiveDetailRequest();
                 request.ReceiveId = _receiveId;
                 request.Upc = _currentUpc;
                 if (_isTotalsOnly)
@@ -1560,7 +1561,7 @@ namespace Receiving
                         request.ChargeAmountSpecified = true;
                     }
                 }
-                CydeRex.Biz.Invoice.GetReceiveDetailResponse response = null;
+                GetReceiveDetailResponse response = null;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.UpdateReceiveDetail(request);
@@ -1583,7 +1584,7 @@ namespace Receiving
             }
             else if (_docType == DocTypeReturned)
             {
-                CydeRex.Biz.Invoice.UpdateReturnDetailRequest request = new UpdateReturnDetailRequest();
+                UpdateReturnDetailRequest request = new UpdateReturnDetailRequest();
                 request.ReceiveId = _receiveId;
                 request.Upc = _currentUpc;
                 if (_isTotalsOnly)
@@ -1610,7 +1611,7 @@ namespace Receiving
                     }
                 }
 
-                CydeRex.Biz.Invoice.GetReturnDetailResponse response = null;
+                GetReturnDetailResponse response = null;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.UpdateReturnDetail(request);
@@ -1849,9 +1850,9 @@ namespace Receiving
         {
             if (_docType == DocTypeReceived)
             {
-                CydeRex.Biz.Invoice.GetReceiveDetailListRequest request = new GetReceiveDetailListRequest();
+                GetReceiveDetailListRequest request = new GetReceiveDetailListRequest();
                 request.ReceiveId = _receiveId;
-                CydeRex.Biz.Invoice.GetReceiveDetailListResponse response = null;
+                GetReceiveDetailListResponse response = null;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.GetReceiveDetailList(request);
@@ -1866,9 +1867,9 @@ namespace Receiving
             }
             else if (_docType == DocTypeReturned)
             {
-                CydeRex.Biz.Invoice.GetReturnDetailListRequest request = new GetReturnDetailListRequest();
+                GetReturnDetailListRequest request = new GetReturnDetailListRequest();
                 request.ReceiveId = _receiveId;
-                CydeRex.Biz.Invoice.GetReturnDetailListResponse response = null;
+                GetReturnDetailListResponse response = null;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.GetReturnDetailList(request);
@@ -1991,10 +1992,10 @@ namespace Receiving
             {
                 return;
             }
-            CydeRex.Biz.Item.LabelRequestRequest request = new CydeRex.Biz.Item.LabelRequestRequest();
+            LabelRequestRequest request = new LabelRequestRequest();
             request.Upc = _currentUpc;
             request.UserId = CydeRex.Biz.WebRefHelper.CurrentUserId;
-            CydeRex.Biz.Item.LabelRequestResponse response =
+            LabelRequestResponse response =
                 CydeRex.Biz.WebRefHelper.ItemService.RequestLabel(request);
             // A sound plays only when the request succeeds. A failure gives no feedback.
             if (response.Successful == true)

@@ -7,6 +7,7 @@ using CydeRex.Biz.List;
 using CydeRex.Biz.Invoice;
 using CydeRex.Lib;
 using OpenNETCF.Windows.Forms;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace Receiving
 {
@@ -69,10 +70,10 @@ namespace Receiving
         /// first.
         /// </summary>
         private bool _isTotalsOnly = false;
-        private CydeRex.Biz.Invoice.ReceiveHeaderDto _receiveHeaderDto = null;
-        private CydeRex.Biz.List.Department[] _depts = null;
-        private CydeRex.Biz.List.ReceivingChargeType[] _chargeTypes = null;
-        private CydeRex.Biz.List.ReceivingDealType[] _dealTypes = null;
+        private ReceiveHeaderDto _receiveHeaderDto = null;
+        private Department[] _depts = null;
+        private ReceivingChargeType[] _chargeTypes = null;
+        private ReceivingDealType[] _dealTypes = null;
         /// <summary>
         /// Loaded in LoadSettings. DtoToScreen reads the same option again on its own and defaults
         /// to 1.0 when the option is blank.
@@ -85,8 +86,8 @@ namespace Receiving
         /// </summary>
         private bool _needRefresh = false;
 
-        public ReceiveHeaderForm(int receiveId, CydeRex.Biz.List.Department[] depts,
-            CydeRex.Biz.List.ReceivingChargeType[] chargeTypes, CydeRex.Biz.List.ReceivingDealType[] dealTypes)
+        public ReceiveHeaderForm(int receiveId, Department[] depts,
+            ReceivingChargeType[] chargeTypes, ReceivingDealType[] dealTypes)
         {
             InitializeComponent();
             _receiveId = receiveId;
@@ -115,18 +116,18 @@ namespace Receiving
 
         private void LoadSettings()
         {
-            CydeRex.Biz.Admin.GetSystemOptionRequest req =
-                new CydeRex.Biz.Admin.GetSystemOptionRequest();
+            GetSystemOptionRequest req =
+                new GetSystemOptionRequest();
             req.OptionName = "receiving_tolerance";
-            CydeRex.Biz.Admin.GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
+            GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
             // A null or empty option keeps the tolerance at 0. A value that is not a number makes
             // decimal.Parse throw.
             if (!(resp.OptionValue == null || resp.OptionValue == ""))
                 _receivingTolerance = decimal.Parse(resp.OptionValue);
             //
-            CydeRex.Biz.Invoice.GetSupplierOptionsRequest req2 = new CydeRex.Biz.Invoice.GetSupplierOptionsRequest();
+            GetSupplierOptionsRequest req2 = new GetSupplierOptionsRequest();
             req2.SupplierId = _receiveHeaderDto.SupplierId;
-            CydeRex.Biz.Invoice.GetSupplierOptionsResponse resp2 = WebRefHelper.InvoiceService.GetSupplierOptions(req2);
+            GetSupplierOptionsResponse resp2 = WebRefHelper.InvoiceService.GetSupplierOptions(req2);
             // When this is false, SetEnabled disables the deal and charge fields.
             _allowAdjustCost = resp2.CanAdjustCostDuringReceiving;
         }
@@ -732,12 +733,12 @@ namespace Receiving
             System.Collections.DictionaryEntry de;
             // Open is offered only while the document is still open, so the handheld can close a
             // document but never reopen it.
-            if (_receiveHeaderDto.DocStatus == (int)InvoiceDocStatus.Open)
+            if (_receiveHeaderDto.DocStatus == (int)CydeRex.ReceivingDocStatus.Open)
             {
-                de = new System.Collections.DictionaryEntry((int)InvoiceDocStatus.Open, "Open");
+                de = new System.Collections.DictionaryEntry((int)CydeRex.ReceivingDocStatus.Open, "Open");
                 statusCombo.Items.Add(de);
             }
-            de = new System.Collections.DictionaryEntry((int)InvoiceDocStatus.Closed, "Closed");
+            de = new System.Collections.DictionaryEntry((int)CydeRex.ReceivingDocStatus.Closed, "Closed");
             statusCombo.Items.Add(de);
 
             departmentCombo.Items.Clear();
@@ -810,7 +811,7 @@ namespace Receiving
             // Returns lock the supplier, deal and charge fields. The status block below sets
             // ReadOnly again on these textboxes and Enabled again on the combos, so the later
             // values are the ones that stand.
-            if (_receiveHeaderDto.DocType == (int)CydeRex.Biz.Invoice.ReceivingDocType.Return)
+            if (_receiveHeaderDto.DocType == (int)CydeRex.ReceivingDocType.Outbound)
             {
                 dealTypeCombo.Enabled = false;
                 dealAmountTextbox.ReadOnly = true;
@@ -904,7 +905,7 @@ namespace Receiving
             // count is never sent.
             switch (_receiveHeaderDto.DocType)
             {
-                case (int)CydeRex.Biz.Invoice.ReceivingDocType.Invoice:
+                case (int)CydeRex.ReceivingDocType.Inbound:
                     if (supplierCaseTextbox.Text.Trim() != "")
                         _receiveHeaderDto.SupplierCase = int.Parse(supplierCaseTextbox.Text);
                     if (supplierUnitTextbox.Text.Trim() != "")
@@ -914,7 +915,7 @@ namespace Receiving
                     if (supplierCostTextbox.Text.Trim() != "")
                         _receiveHeaderDto.SupplierCost = decimal.Parse(supplierCostTextbox.Text);
                     break;
-                case (int)CydeRex.Biz.Invoice.ReceivingDocType.Return:
+                case (int)CydeRex.ReceivingDocType.Outbound:
                     if (supplierUnitTextbox.Text.Trim() != "")
                         _receiveHeaderDto.SuppReturnTotalUnits = int.Parse(supplierUnitTextbox.Text);
                     if (supplierWeightTextbox.Text.Trim() != "")
@@ -963,7 +964,7 @@ namespace Receiving
             SelectComboItem(statusCombo, _receiveHeaderDto.DocStatus);
             switch (_receiveHeaderDto.DocType)
             {
-                case (int)CydeRex.Biz.Invoice.ReceivingDocType.Invoice:
+                case (int)CydeRex.ReceivingDocType.Inbound:
                     supplierCaseTextbox.Text = _receiveHeaderDto.SupplierCase.ToString();
                     supplierUnitTextbox.Text = _receiveHeaderDto.SupplierUnits.ToString();
                     supplierWeightTextbox.Text = String.Format("{0:n2}", _receiveHeaderDto.SupplierWeight);
@@ -971,7 +972,7 @@ namespace Receiving
                     totalUnitTextbox.Text = _receiveHeaderDto.TotalUnit.ToString();
                     totalWeightTextbox.Text = String.Format("{0:n2}", _receiveHeaderDto.TotalWeight);
                     break;
-                case (int)CydeRex.Biz.Invoice.ReceivingDocType.Return:
+                case (int)CydeRex.ReceivingDocType.Outbound:
                     // Returns carry no case counts, so both case boxes show 0.
                     supplierCaseTextbox.Text = "0";
                     supplierUnitTextbox.Text = _receiveHeaderDto.SuppReturnTotalUnits.ToString();
@@ -1000,10 +1001,10 @@ namespace Receiving
             {
                 // A blank option value leaves this at the 1.0 default.
                 decimal recvTolerance = 1.0M;
-                CydeRex.Biz.Admin.GetSystemOptionRequest req =
-                    new CydeRex.Biz.Admin.GetSystemOptionRequest();
+                GetSystemOptionRequest req =
+                    new GetSystemOptionRequest();
                 req.OptionName = "receiving_tolerance";
-                CydeRex.Biz.Admin.GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
+                GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
                 if (!(resp.OptionValue == null || resp.OptionValue == ""))
                     recvTolerance = decimal.Parse(resp.OptionValue);
                 //
@@ -1057,10 +1058,10 @@ namespace Receiving
             try
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                CydeRex.Biz.Invoice.GetReceiveHeaderRequest req =
-                    new CydeRex.Biz.Invoice.GetReceiveHeaderRequest();
+                GetReceiveHeaderRequest req =
+                    new GetReceiveHeaderRequest();
                 req.ReceiveId = _receiveId;
-                CydeRex.Biz.Invoice.GetReceiveHeaderResponse resp =
+                GetReceiveHeaderResponse resp =
                     WebRefHelper.InvoiceService.GetReceiveHeader(req);
                 // After a failure, Close is requested, but the method still goes on to assign the
                 // response's header.
@@ -1158,14 +1159,14 @@ namespace Receiving
             System.Collections.DictionaryEntry item = (System.Collections.DictionaryEntry)statusCombo.SelectedItem;
             // The current status comes from the loaded DTO, not from the combo. So only a stored
             // Closed document is blocked.
-            if (_receiveHeaderDto.DocStatus == (int)InvoiceDocStatus.Closed && (int)item.Key == (int)InvoiceDocStatus.Open)
+            if (_receiveHeaderDto.DocStatus == (int)CydeRex.ReceivingDocStatus.Closed && (int)item.Key == (int)CydeRex.ReceivingDocStatus.Open)
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show(
                     "Status cannot be changed from 'Closed' to 'Open' on the handheld.", "Receiving",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 // A closed document has no Open entry, so this falls back to index 0, which is
                 // Closed.
-                SelectComboItem(statusCombo, (int)InvoiceDocStatus.Open);
+                SelectComboItem(statusCombo, (int)CydeRex.ReceivingDocStatus.Open);
             }
         }
 
@@ -1175,9 +1176,9 @@ namespace Receiving
             {
                 morePanel.Visible = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                CydeRex.Biz.Admin.GetSystemOptionRequest req = new CydeRex.Biz.Admin.GetSystemOptionRequest();
+                GetSystemOptionRequest req = new GetSystemOptionRequest();
                 req.OptionName = "receiving_printers";
-                CydeRex.Biz.Admin.GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
+                GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
                 // The option value is passed through as the list of printers to choose from.
                 ChoosePrinterForm frm = new ChoosePrinterForm(resp.OptionValue);
                 System.Windows.Forms.DialogResult dr = Dialogs.ShowDialog(frm, false);
@@ -1187,12 +1188,12 @@ namespace Receiving
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 string printer = frm.SelectedPrinter;
                 frm.Dispose();
-                CydeRex.Biz.Invoice.PrintReceiverRequest req3 = new PrintReceiverRequest();
+                PrintReceiverRequest req3 = new PrintReceiverRequest();
                 req3.ReceiveId = _receiveId;
                 req3.PrinterName = printer;
                 req3.NumberOfCopies = 1;
                 //
-                CydeRex.Biz.Invoice.ResponseStatus resp3 = WebRefHelper.InvoiceService.PrintReceiver(req3);
+                ResponseStatus resp3 = WebRefHelper.InvoiceService.PrintReceiver(req3);
                 if (resp3.Successful)
                     MessageBox.Show("Print request was successful", "Receiving");
                 else
@@ -1213,12 +1214,12 @@ namespace Receiving
             using (new OpenNETCF.Windows.Forms.Cursor2())
             {
                 ScreenToDto();
-                CydeRex.Biz.Invoice.UpdateReceiveHeaderRequest req = new UpdateReceiveHeaderRequest();
+                UpdateReceiveHeaderRequest req = new UpdateReceiveHeaderRequest();
                 req.ReceiveHeader = _receiveHeaderDto;
                 // The source and user name are sent with every header update.
                 req.Source = "Receiving (HH)";
                 req.UserName = CydeRex.Biz.WebRefHelper.CurrentUserId;
-                CydeRex.Biz.Invoice.UpdateReceiveHeaderResponse resp =
+                UpdateReceiveHeaderResponse resp =
                     WebRefHelper.InvoiceService.UpdateReceiveHeader(req);
                 if (!resp.Status.Successful)
                 {
@@ -1354,12 +1355,12 @@ namespace Receiving
             morePanel.Visible = false;
             // Set before the list opens so the header reloads once the list dialog closes.
             _needRefresh = true;
-            if (_docType == (int)ReceivingDocType.Invoice)
+            if (_docType == (int)CydeRex.ReceivingDocType.Inbound)
             {
-                CydeRex.Biz.Invoice.GetReceiveDetailListRequest req =
-                    new CydeRex.Biz.Invoice.GetReceiveDetailListRequest();
+                GetReceiveDetailListRequest req =
+                    new GetReceiveDetailListRequest();
                 req.ReceiveId = _receiveId;
-                CydeRex.Biz.Invoice.GetReceiveDetailListResponse resp;
+                GetReceiveDetailListResponse resp;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     resp = CydeRex.Biz.WebRefHelper.InvoiceService.GetReceiveDetailList(req);
@@ -1377,12 +1378,12 @@ namespace Receiving
                     Dialogs.ShowDialog(frm, true);
                 }
             }
-            else if (_docType == (int)ReceivingDocType.Return)
+            else if (_docType == (int)CydeRex.ReceivingDocType.Outbound)
             {
-                CydeRex.Biz.Invoice.GetReturnDetailListRequest req =
-                    new CydeRex.Biz.Invoice.GetReturnDetailListRequest();
+                GetReturnDetailListRequest req =
+                    new GetReturnDetailListRequest();
                 req.ReceiveId = _receiveId;
-                CydeRex.Biz.Invoice.GetReturnDetailListResponse resp;
+                GetReturnDetailListResponse resp;
                 using (new OpenNETCF.Windows.Forms.Cursor2())
                 {
                     resp = WebRefHelper.InvoiceService.GetReturnDetailList(req);
@@ -1446,19 +1447,19 @@ namespace Receiving
         {
          using (new OpenNETCF.Windows.Forms.Cursor2())
          {
-            CydeRex.Biz.Admin.GetSystemOptionRequest req = new CydeRex.Biz.Admin.GetSystemOptionRequest();
+            GetSystemOptionRequest req = new GetSystemOptionRequest();
             req.OptionName = "receiving_printers";
-            CydeRex.Biz.Admin.GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
+            GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
             // Quick print always uses the first printer in the semicolon-separated option. A null
             // option value makes Split throw here. Nothing catches that.
             string[] printers = resp.OptionValue.Split(';');
             //
-            CydeRex.Biz.Invoice.PrintReceiverRequest req3 = new PrintReceiverRequest();
+            PrintReceiverRequest req3 = new PrintReceiverRequest();
             req3.ReceiveId = _receiveId;
             req3.PrinterName = printers[0];
             req3.NumberOfCopies = 1;
             //
-            CydeRex.Biz.Invoice.ResponseStatus resp3 = WebRefHelper.InvoiceService.PrintReceiver(req3);
+            ResponseStatus resp3 = WebRefHelper.InvoiceService.PrintReceiver(req3);
             if (resp3.Successful)
                MessageBox.Show("Print request was successful", "Receiving");
             else
@@ -1486,7 +1487,7 @@ namespace Receiving
             // On a return, the first character typed other than "-" or "0" gets a leading minus,
             // so return costs are entered as negatives. For example, typing "5" gives "-5". The
             // caret then moves to the end so typing continues after it.
-            if (_docType == (int)ReceivingDocType.Return)
+            if (_docType == (int)CydeRex.ReceivingDocType.Outbound)
             {
                 if (supplierCostTextbox.Text.Length == 1 && 
                     supplierCostTextbox.Text != "-" && 

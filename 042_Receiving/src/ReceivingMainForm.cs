@@ -12,6 +12,7 @@ using CydeRex.Biz;
 using CydeRex.Biz.List;
 using CydeRex.Biz.Invoice;
 using CydeRex.Lib;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 // misc
 
@@ -625,9 +626,9 @@ namespace Receiving
       req.IncludeReceivable = true;
 
       // if upc-e, expand it
-      if (args.Symbology == Symbology.UpcE || args.Symbology == Symbology.UpcE1)
+      if (args.Symbology == Symbology.UpcE0 || args.Symbology == Symbology.UpcE1)
         req.Upc = WELVAVOUtils.ExpandUpcE(args.Data);
-      else if(args.Symbology == Symbology.Ean13 || args.Symbology == Symbology.Upc12 || args.Symbology == Symbology.Upc13 || args.Symbology == Symbology.Ean8 || args.Symbology == Symbology.EanJan13Isbn13)
+      else if(args.Symbology == Symbology.Ean13 || args.Symbology == Symbology.UpcA || args.Symbology == Symbology.Upc13 || args.Symbology == Symbology.Ean8 || args.Symbology == Symbology.Ean13)
         req.Upc = WELVAVOUtils.ExpandUpc(args.Data);
       else
         // invalid or unneeded symbology

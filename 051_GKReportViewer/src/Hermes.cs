@@ -31,7 +31,7 @@ namespace GKReportViewer
 
             try
             {
-                if (pMessage.Status == Message.MailStatus.Valid)
+                if (pMessage.Status == Message.MessageStatus.ReadyToSend)
                 {
                     if (GKReportViewer.My.MySettingsProperty.Settings.SendCarbonCopies)
                     {

@@ -593,7 +593,7 @@ namespace GKReportViewer
                 // For this account type the choice is locked. The combo is disabled, and nothing
                 // in this form enables it again. The warning box is unchecked in code, which does
                 // not raise Click, so the stored ShowWarnings setting is left unchanged.
-                if (acc.IsAdkadService)
+                if (acc.IsFentadexService)
                 {
                     this.chkShowWarningMessages.Checked = false;
                     this.cboMailAccount.Enabled = false;

@@ -8,6 +8,7 @@ using QuabeRa.Core;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Core.Providers;
 using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Activities.Common
 {

@@ -7,10 +7,10 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Windows.Forms;
-using DevExpress.Xpo.DB.Helpers;
 using QuabeRa.Installation.Extensions;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Interfaces;
+using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Installation
 {

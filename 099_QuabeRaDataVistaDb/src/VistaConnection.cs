@@ -15,10 +15,11 @@ using DevExpress.ExpressApp.Xpo;
 using VistaDB;
 using VistaDB.Provider;
 using VistaDB.Diagnostic;
+using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Data.VistaDb
 {
-    public class VistaConnection : IConnection, IDatabaseTools, IDisposable
+    public partial class VistaConnection : IConnection, IDatabaseTools, IDisposable
     {
         VistaDBConnection conn;
 

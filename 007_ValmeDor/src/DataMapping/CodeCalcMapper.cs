@@ -1,7 +1,6 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Calc.UnitOfMeasure;
 using ValmeDor.ViewModels;
 using System;
 using System.Linq;

@@ -8,8 +8,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.Warning;
-using ValmeDor.Utility;
 using Newtonsoft.Json;
 using System.Net;
 using System.Net.Http;

@@ -4,8 +4,6 @@ using ValmeDor.Drawings;
 using ValmeDor.ViewModels;
 using System.Collections.Generic;
 using System.Linq;
-using TubeLayout = ValmeDor.Calc.Enums.TubeLayout;
-using TubeLayoutDesignAngle = ValmeDor.Calc.Enums.TubeLayoutDesignAngle;
 
 namespace ValmeDor.DataMapping
 {

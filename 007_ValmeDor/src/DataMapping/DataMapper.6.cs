@@ -4,16 +4,7 @@ namespace ValmeDor.DataMapping
     using ValmeDor.Calc;
     using ValmeDor.Calc.Enums;
     using ValmeDor.Calc.Fabrication;
-    using ValmeDor.Calc.Film;
-    using ValmeDor.Calc.Flow;
     using ValmeDor.Calc.Installation;
-    using ValmeDor.Calc.LMTD;
-    using ValmeDor.Calc.NozzleOrientation;
-    using ValmeDor.Calc.PressureDrop;
-    using ValmeDor.Calc.RatingService;
-    using ValmeDor.Calc.shelltube;
-    using ValmeDor.Calc.ShellTube;
-    using ValmeDor.Calc.Thermal;
     using ValmeDor.ViewModels;
     using System;
     using System.Collections.Generic;

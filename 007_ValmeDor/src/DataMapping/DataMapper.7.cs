@@ -6,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Activity = ValmeDor.Calc.Fabrication.Activity;
-using EstimateSteelPartAssembly = ValmeDor.Calc.Fabrication.EstimateSteelPartAssembly;
-using Point2d = ValmeDor.Controls.Point2d;
 
 namespace ValmeDor.DataMapping
 {

@@ -1,25 +1,13 @@
 using AutoMapper;
 using ValmeDor.Calc;
-using ValmeDor.Calc.Calculations;
-using ValmeDor.Calc.Code.Mawp;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.ExtensionMethods;
-using ValmeDor.Calc.ExtensionMethods.NationalStandards;
 using ValmeDor.Drawings;
-using ValmeDor.Siphon;
 using ValmeDor.ViewModels;
-using ValmeDor.ViewModels.ExchViewModels;
-using ValmeDor.ViewModels.ExchViewModels.Common;
-using ValmeDor.ViewModels.ExchViewModels.Exchangers;
-using ValmeDor.ViewModels.ExchViewModels.ExchangersOutput;
 using NLog;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValmeDor.Analyzer;
-using ValmeDor.Calc.Utilities;
 using ValmeDor.Calc.Installation;
-using Exchanger = ValmeDor.Calc.Exchanger;
 
 namespace ValmeDor.DataMapping
 {

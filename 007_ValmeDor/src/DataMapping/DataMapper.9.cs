@@ -12,23 +12,15 @@ using ValmeDor.Calc.Enums;
 using ValmeDor.Units;
 using ValmeDor.Calc.Entities;
 using ValmeDor.ViewModels;
-using ValmeDor.JsonModels;
-using ValmeDor.ViewModelCommon;
-using ValmeDor.ViewModelCommon.Version8;
 using ValmeDor.Calc.Installation;
-using ValmeDor.ViewModelCommon.Assignment;
 using ValmeDor.MiddleTier;
 using System.Dynamic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using ValmeDor.Windows.Controllers;
-using ValmeDor.Windows.ChildWindows;
 using DevExpress.XtraEditors;
 using System.Collections;
 using System.Net.Http;
-using ValmeDor.JsonModels.Version8;
 using ValmeDor.WebApiCommon;
-using ValmeDor.WebApiCommon.Version8;
 using ValmeDor.Data;
 
 #endregion Imports

@@ -1,13 +1,8 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.QuoteOutputs;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.DataAccess;
-using ValmeDor.Models;
-using ValmeDor.TempUtilities;
 using ValmeDor.ViewModels;
-using ValmeDor.ViewModels.QuoteWorkbook;
 using MathNet.Numerics;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using ValmeDor.Interfaces;
 
 namespace ValmeDor.Repository
 {

@@ -5,11 +5,6 @@ using ValmeDor.Controls;
 using DevExpress.Utils.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
-using ValmeDor.Calc.Model;
-using ValmeDor.Calc.Design;
-using ValmeDor.Calc.Design.Tables;
-using ValmeDor.Calc.Standards;
-using ValmeDor.Reports;
 
 namespace ValmeDor.View
 {

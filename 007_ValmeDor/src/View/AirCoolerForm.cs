@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.View.Report;
 using ValmeDor.ViewModels;
 using System;
 

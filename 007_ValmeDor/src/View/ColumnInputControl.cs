@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Model;
 using ValmeDor.Controls;
 using ValmeDor.Data;
 using ValmeDor.ViewModels;

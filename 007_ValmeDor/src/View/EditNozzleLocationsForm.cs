@@ -7,7 +7,6 @@ using System.Linq;
 using ValmeDor.Controls;
 using ValmeDor.ViewModels;
 using DevExpress.XtraEditors;
-using ValmeDor.Utils.Extensions;
 
 namespace ValmeDor.View
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using ValmeDor.Repository;
-using ValmeDor.View.Controls;
 using ValmeDor.ViewModels;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;

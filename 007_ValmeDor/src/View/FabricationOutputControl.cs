@@ -10,9 +10,7 @@ namespace ValmeDor.View
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraPrinting;
-    using ViewCommon;
     using DevExpress.XtraGrid.Views.Grid;
-    using Exchanger.Service;
 
 
     internal partial class FabricationOutputControl : XtraUserControl, IPrintableOutputControl

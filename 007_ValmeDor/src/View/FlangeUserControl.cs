@@ -1,17 +1,12 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Extensions;
-using ValmeDor.Calc.Helpers;
 using ValmeDor.Controls;
-using ValmeDor.Data.Validation;
 using ValmeDor.Units;
 using ValmeDor.ViewModels;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ValmeDor.Calc;
-using ValmeDor.View.Internal;
-using ValmeDor.ViewModels.CodeCalc;
 
 namespace ValmeDor.View
 {

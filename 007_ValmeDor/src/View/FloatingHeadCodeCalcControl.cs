@@ -6,7 +6,6 @@ namespace ValmeDor.View
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using ValmeDor.ViewModels;
-    using ValmeDor.WindowsFormsExtensions;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;

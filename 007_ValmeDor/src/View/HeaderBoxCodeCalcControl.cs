@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using ValmeDor.ViewModels;
-using ValmeDor.WindowsFormsExtensions;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

@@ -1,4 +1,3 @@
-using ValmeDor.Calc.Calculations;
 using ValmeDor.ViewModels;
 
 namespace ValmeDor.View

@@ -19,16 +19,12 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ValmeDor.Controls;
 using ValmeDor.LicenseMonitor;
 using ValmeDor.Repository;
-using ValmeDor.Repository.ReportSettings;
 using ValmeDor.MiddleTier;
 using ValmeDor.Units;
-using ValmeDor.View.ReportServerSettings;
-using SylaNiaWebServices.Common.ViewModels.Customer;
 using ValmeDor.ViewModels;
 using DevExpress.Snap.Properties;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraReports.UI;
-using ValmeDor.Repository.Entities;
 using Newtonsoft.Json;
 
 namespace ValmeDor.View

@@ -6,7 +6,6 @@ namespace ValmeDor.View
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using ValmeDor.ViewModels;
-    using ValmeDor.WindowsFormsExtensions;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;

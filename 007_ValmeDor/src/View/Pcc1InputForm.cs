@@ -2,11 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Layout;
 using ValmeDor.Calc;
 using ValmeDor.Data;
-using ValmeDor.Model;
 using ValmeDor.Units;
-using ValmeDor.ViewModelCommon.DataAnnotations;
-using ValmeDor.ViewModelCommon.DataAnnotations.RangeAttributes;
-using ValmeDor.ViewModelCommon.Extensions;
 using ValmeDor.ViewModels;
 using System.Windows.Forms;
 

@@ -1,8 +1,6 @@
 using ValmeDor.Controls;
 using ValmeDor.ViewModels;
-using ValmeDor.ViewModels.Import;
 using System.Windows.Forms;
-using ValmeDor.Model.Properties;
 
 namespace ValmeDor.View
 {

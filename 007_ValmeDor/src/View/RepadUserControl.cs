@@ -1,4 +1,3 @@
-using ValmeDor.Enums;
 using ValmeDor.ViewModels;
 using System.Windows.Forms;
 

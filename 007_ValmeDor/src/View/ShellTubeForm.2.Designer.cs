@@ -3,12 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ValmeDor.Units.Resources;
-using ValmeDor.Base.Controls;
 using ValmeDor.Controls;
-using ValmeDor.WinForms;
-using ValmeDor.WinForms.Controls.EditSystem;
-using ValmeDor.ViewModel;
 
 namespace ValmeDor.View {
 	internal partial class ShellTubeForm : ExchForm {

@@ -1,10 +1,3 @@
-using ValmeDor.Commands;
-using ValmeDor.DataDomain;
-using ValmeDor.Extensions;
-using ValmeDor.HeatExchange;
-using ValmeDor.Interfaces;
-using ValmeDor.Models;
-using ValmeDor.ViewModel;
 using ValmeDor.Units;
 
 namespace ValmeDor.View

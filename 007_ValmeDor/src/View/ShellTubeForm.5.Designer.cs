@@ -13,7 +13,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using ValmeDor.LicenseMonitor;
 using ValmeDor.Units;
-using ValmeDor.ViewModelCommon;
 using NLog;
 using System.Net.Http;
 using ValmeDor.WebApiCommon;

@@ -8,7 +8,6 @@ using ValmeDor.Controls;
 using System;
 using ValmeDor.Units;
 using ValmeDor.ViewModels;
-using ValmeDor.ViewModelCommon;
 using DevExpress.XtraEditors.Controls;
 
 namespace ValmeDor.View

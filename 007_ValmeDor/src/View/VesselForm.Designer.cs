@@ -6,7 +6,6 @@ using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Controls;
 using ValmeDor.Data;
-using ValmeDor.Models;
 using ValmeDor.ViewModels;
 using DevExpress.XtraGrid.Columns;
 

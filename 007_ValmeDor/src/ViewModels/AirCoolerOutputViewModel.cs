@@ -1,10 +1,8 @@
 using AutoMapper;
-using ValmeDor.Criteria;
 using ValmeDor.Units;
 using System;
 using System.Linq;
 using static ValmeDor.Calc.OptimizerMath;
-using static ValmeDor.Logic.Effects.Uom;
 using static System.Convert;
 using System.ComponentModel;
 

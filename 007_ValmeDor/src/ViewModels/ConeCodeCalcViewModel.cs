@@ -4,8 +4,6 @@ using System.IO;
 using Newtonsoft.Json;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Units.Attributes;
-using static ValmeDor.ViewModels.RtfDocumentHelper;
 
 
 #endregion

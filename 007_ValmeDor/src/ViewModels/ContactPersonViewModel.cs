@@ -1,7 +1,4 @@
 using ValmeDor.Data;
-using ValmeDor.InputForms;
-using ValmeDor.InputForms.FilterOptions;
-using ValmeDor.InputForms.TubularExchanger.ShellAndTube;
 using ValmeDor.WebApiCommon;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,6 +1,5 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Signatures;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ValmeDor.Calc;
-using ValmeDor.Calc.Equipment;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
 using ValmeDor.Drawings;

@@ -4,9 +4,7 @@ using System.IO;
 using Newtonsoft.Json;
 using ValmeDor.Calc;
 using ValmeDor.Calc.ShellTubeParts;
-using ValmeDor.Units.Attributes;
 using ValmeDor.Calc.Enums;
-using static ValmeDor.ViewModels.RtfDocumentHelper;
 
 #endregion
 

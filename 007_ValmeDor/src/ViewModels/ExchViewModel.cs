@@ -14,7 +14,6 @@ using ValmeDor.Controls;
 using ValmeDor.Drawings;
 using ValmeDor.Repository;
 using ValmeDor.Units;
-using ValmeDor.WebApi.Native;
 
 namespace ValmeDor.ViewModels
 {

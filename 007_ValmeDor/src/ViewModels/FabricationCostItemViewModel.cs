@@ -1,5 +1,4 @@
 using System;
-using ValmeDor.Commands;
 using ValmeDor.Repository;
 using ValmeDor.Units;
 using Newtonsoft.Json;

@@ -1,7 +1,3 @@
-using ValmeDor.Features.AHEH;
-using ValmeDor.Model.TUBESHEET;
-using ValmeDor.Model;
-using ValmeDor.Model.TUBESHEET.Model_Export;
 using ValmeDor.Units;
 using System;
 using System.ComponentModel.DataAnnotations;

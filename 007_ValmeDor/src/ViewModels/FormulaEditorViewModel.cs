@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using ValmeDor.Calc.Entities;
-using ValmeDor.Calc.Entities.ShellAndTube;
 using ValmeDor.Calc.Enums;
 
 namespace ValmeDor.ViewModels

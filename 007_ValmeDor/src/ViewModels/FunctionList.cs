@@ -1,4 +1,3 @@
-using ValmeDor.InputForms;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using ValmeDor.AutoMapperCommon;
 using ValmeDor.MiddleTier;
 using ValmeDor.Repository;
 using ValmeDor.Units;

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Properties;
 using ValmeDor.Units;
-using ValmeDor.ViewModelCommon;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels

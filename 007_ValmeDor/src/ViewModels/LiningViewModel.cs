@@ -1,19 +1,7 @@
-using ValmeDor.Calc.CalcEngine.Impl.Asme.HeatExchangers;
-using ValmeDor.Calc.CalcInterfaces;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.Errors;
-using ValmeDor.Calc.ShellModel;
-using ValmeDor.Calc.ShellModelCalcInterfaces;
-using ValmeDor.Calc.StructuralModel;
-using ValmeDor.Calc.StructuralModel.MaterialStuff;
-using ValmeDor.Commands;
-using ValmeDor.Messaging;
 using ValmeDor.Units;
 using System;
 using System.ComponentModel.DataAnnotations;
-using ValmeDor.Helpers;
-using ValmeDor.Calc.Drawings.Hairpin;
-using ValmeDor.Data.Models;
 
 namespace ValmeDor.ViewModels
 {

@@ -1,5 +1,4 @@
 using ValmeDor.Data;
-using ValmeDor.Messaging;
 
 namespace ValmeDor.ViewModels
 {

@@ -1,12 +1,8 @@
 using System.ComponentModel.DataAnnotations;
 using ValmeDor.Drawings;
-using ValmeDor.InputForms.TubularExchanger;
-using ValmeDor.Sections;
-using ValmeDor.Sections.ShellAndTube;
 using ValmeDor.Units;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
-using ValmeDor.Signatures;
 using System.Windows.Forms;
 
 

@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Data.Attributes;
 using ValmeDor.Units;
 using ValmeDor.Data;
 using Newtonsoft.Json;
-using ValmeDor.Data.TubeEnums;
 
 namespace ValmeDor.ViewModels
 {

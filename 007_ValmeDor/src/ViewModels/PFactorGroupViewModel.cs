@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.Utils;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels

@@ -2,7 +2,6 @@ using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Controls;
 using ValmeDor.Data;
-using ValmeDor.Interfaces;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System;

@@ -2,7 +2,6 @@ using AutoMapper;
 using DevExpress.XtraRichEdit.API.Native;
 using ValmeDor.Calc;
 using ValmeDor.DataMapping;
-using ValmeDor.ViewModelCommon;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using AutoMapper;
 using ValmeDor.Calc;
 using ValmeDor.DataMapping;
-using ValmeDor.ViewModelCommon;
 using System.ComponentModel.DataAnnotations;
 
 namespace ValmeDor.ViewModels

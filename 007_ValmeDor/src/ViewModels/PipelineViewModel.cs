@@ -1,13 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Calc.CommonCalc.Pipelines;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.ExchangerCalculation;
-using ValmeDor.ExceptionMaster;
-using ValmeDor.ExchangerSchematic.Drawings;
 using ValmeDor.Properties;
 using ValmeDor.Units;
-using ValmeDor.ViewModelCommon;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels
@@ -60,7 +55,7 @@ namespace ValmeDor.ViewModels
         [Display(ResourceType = typeof(UnitMapping))]
         [MapFrom(ClientProperty = nameof(Calc.ForeSighting.Pipelines.Pipeline.LineClass))]
         [MapFrom(ClientProperty = nameof(Calc.CommonCalc.Pipelines.Pipeline.LineClass))]
-        [UnitNamed(FromEnum = nameof(LineClass))]
+        [UnitNamed(FromEnum = nameof(FlangeDesign))]
         [NoBlHistory]
         public string LineClassInput
         {
@@ -77,7 +72,7 @@ namespace ValmeDor.ViewModels
         [Display(ResourceType = typeof(UnitMapping))]
         [MapFrom(ClientProperty = nameof(Calc.ForeSighting.Pipelines.Pipeline.LineClass))]
         [MapFrom(ClientProperty = nameof(Calc.CommonCalc.Pipelines.Pipeline.LineClass))]
-        [UnitNamed(FromEnum = nameof(LineClass))]
+        [UnitNamed(FromEnum = nameof(FlangeDesign))]
         [NoBlHistory]
         public string LineClassOutput
         {

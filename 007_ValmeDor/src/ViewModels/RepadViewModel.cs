@@ -1,11 +1,6 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.ShellModel;
-using ValmeDor.Calc.ShellModelCalcInterfaces;
 using System;
 using System.ComponentModel.DataAnnotations;
-using ValmeDor.Data.Models;
-using ValmeDor.Calc.Drawings.Hairpin;
-using ValmeDor.Exceptions;
 using ValmeDor.Units;
 
 namespace ValmeDor.ViewModels

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using DevExpress.Snap;
 using DevExpress.Snap.Core.API;
 using ValmeDor.Calc;
-using ValmeDor.Calc.Result;
 
 namespace ValmeDor.ViewModels
 {

@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.ShellAndTube.ViewModels;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,6 @@
 using ValmeDor.Data;
 using System;
-using ValmeDor.Drawings.VanesAndRods;
-using ValmeDor.Exceptions;
 using ValmeDor.Units;
-using ValmeDor.Units.UomUtility;
 
 namespace ValmeDor.ViewModels
 {

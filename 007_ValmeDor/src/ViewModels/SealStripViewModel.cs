@@ -1,5 +1,4 @@
 using ValmeDor.Data;
-using ValmeDor.Messaging;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 

@@ -1,8 +1,5 @@
 using ValmeDor.Units;
 using Newtonsoft.Json;
-using ValmeDor.Exceptions;
-using ValmeDor.Messaging;
-using IIdentifiable = ValmeDor.Data.IIdentifiable;
 
 namespace ValmeDor.ViewModels
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
-using ValmeDor.Complete;
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Units;
 using ValmeDor.ViewModels;
-using ValmeDor.IocContainer;
-using ValmeDor.Data.DbEntities.Exchanger;
 
 namespace ValmeDor.ViewModels
 {

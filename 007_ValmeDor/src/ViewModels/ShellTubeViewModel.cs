@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using ValmeDor.Drawings;
-using ValmeDor.ViewModelCommon.Equipment.Common;
 using Newtonsoft.Json;
 using ValmeDor.Units;
 using ValmeDor.Calc.Enums;
 using System.Collections.Generic;
-using ValmeDor.ViewModelCommon.Podo;
 using System.ComponentModel;
 using ValmeDor.Calc;
 using System.Runtime.Serialization;

@@ -1,8 +1,6 @@
 using ValmeDor.Calc.Entities;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Fabrication;
-using ValmeDor.Calc.Integration.OperationParameters;
-using ValmeDor.Calc.Integration.OperationFunctions;
 using ValmeDor.Repository;
 using ValmeDor.Units;
 using Newtonsoft.Json;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using ValmeDor.AirCooled;
 using ValmeDor.MiddleTier;
 using ValmeDor.Serialization;
-using ValmeDor.ShellAndTube.ViewModels;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels

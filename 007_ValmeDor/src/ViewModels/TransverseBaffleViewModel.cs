@@ -1,12 +1,7 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.ShellModel;
-using ValmeDor.Calc.ShellModelCalcInterfaces;
 using ValmeDor.Units;
 using System;
 using System.ComponentModel.DataAnnotations;
-using ValmeDor.Data.Models;
-using ValmeDor.Calc.Drawings.Hairpin;
-using ValmeDor.Exceptions;
 
 namespace ValmeDor.ViewModels
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ValmeDor.Calc.Drawings.Hairpin;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 
@@ -86,14 +85,14 @@ namespace ValmeDor.ViewModels
         /// UomController.
         /// </summary>
         [Display(Name = "Insert thickness", Description = "The thickness of the twisted tape or insert.")]
-        [Units.Length]
+        [Length]
         public double? ThicknessInput
         {
             get => _thicknessInput;
             set => SetInput(ref _thicknessInput, value);
         }
 
-        [Units.Length]
+        [Length]
         public double? ThicknessCalc
         {
             get => _thicknessCalc;
@@ -101,14 +100,14 @@ namespace ValmeDor.ViewModels
         }
 
         [Display(Name = "Insert width", Description = "The width or outside diameter of the twisted tape or insert.")]
-        [Units.Length]
+        [Length]
         public double? WidthInput
         {
             get => _widthInput;
             set => SetInput(ref _widthInput, value);
         }
 
-        [Units.Length]
+        [Length]
         public double? WidthCalc
         {
             get => _widthCalc;

@@ -3,13 +3,10 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
-using ValmeDor.Calc.CalcObjects.Simulation;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
 using ValmeDor.Data;
-using ValmeDor.Infrastructure;
 using ValmeDor.Units;
-using ValmeDor.Units.Attributes;
 
 #endregion
 

@@ -3,11 +3,9 @@ using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using ValmeDor.Units;
 using ValmeDor.Calc.Enums;
-using static ValmeDor.GlobalVariables;
 using System.Linq;
 
 
-using static ValmeDor.FileIO.DataValidatorForJSON;
 
 namespace ValmeDor.ViewModels
 {

@@ -1,5 +1,4 @@
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.ShellModelCalcInterfaces;
 using ValmeDor.Units;
 
 namespace ValmeDor.ViewModels
@@ -20,7 +19,7 @@ namespace ValmeDor.ViewModels
         /// <summary>
         /// Gets or sets the tubeside pressure
         /// </summary>
-        [Units.Press]
+        [Press]
         public double? TubeSidePressure {
             get; set;
         }
@@ -28,7 +27,7 @@ namespace ValmeDor.ViewModels
         /// <summary>
         /// Gets or sets the shellside pressure
         /// </summary>
-        [Units.Press]
+        [Press]
         public double? ShellSidePressure
         {
             get; set;

@@ -1,7 +1,6 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
-using ValmeDor.ExtensionMethods;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System;

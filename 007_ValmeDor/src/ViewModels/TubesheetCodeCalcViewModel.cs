@@ -1,8 +1,6 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.TubesheetCalc;
 using ValmeDor.Data;
-using ValmeDor.Sections;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using ValmeDor.ViewModelCommon;
 using ValmeDor.Units;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -3,8 +3,6 @@ using System;
 using System.Linq;
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.MechMath;
-using ValmeDor.Calc.Options;
 using ValmeDor.Drawings;
 
 

@@ -5,9 +5,7 @@ namespace ValmeDor.ViewModels
     using System.ComponentModel;
     using System.Linq;
     using Calc.Enums;
-    using Data.Fabrication.Vessel;
     using DevExpress.DataProcessing;
-    using ValmeDor.Data.Fabrication.Shared;
     using ValmeDor.Units;
     using global::AutoMapper;
     using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using DevExpress.XtraRichEdit.API.Native;
 using ValmeDor.Calc;
-using ValmeDor.Features.Nozzles_Sizes.Calc_NOZZLEDESIGN;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System;

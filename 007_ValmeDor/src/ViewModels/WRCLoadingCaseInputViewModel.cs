@@ -1,5 +1,4 @@
 using ValmeDor.Calc;
-using ValmeDor.Features.Nozzles_Sizes.Calc_NOZZLEDESIGN;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,4 @@
 using DevExpress.XtraRichEdit.API.Native;
-using ValmeDor.Features.Nozzles_Sizes.Calc_NOZZLEDESIGN;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 

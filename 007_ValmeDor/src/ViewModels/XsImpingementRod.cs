@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using ValmeDor.AutoMapperCommon;
 using Newtonsoft.Json;
 using ValmeDor.Units;
 namespace ValmeDor.ViewModels

@@ -1,6 +1,5 @@
 using ValmeDor.Calc.Enums;
 using ValmeDor.Drawings;
-using ValmeDor.Signatures;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System;

@@ -1,5 +1,4 @@
 using ValmeDor.Data;
-using ValmeDor.Data.TubeEnums;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels

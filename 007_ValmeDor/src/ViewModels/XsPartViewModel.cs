@@ -1,5 +1,4 @@
 using ValmeDor.Drawings;
-using ValmeDor.Signatures;
 using ValmeDor.Units;
 using Newtonsoft.Json;
 using System;

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
 using ValmeDor.Calc;
-using ValmeDor.Calc.Enums; using ValmeDor.Calc.InputObjects; using ValmeDor.Calc.ShellTube;
+using ValmeDor.Calc.Enums;
 using ValmeDor.Data;
 using ValmeDor.Units;
-using ValmeDor.ViewModels.SaveLoad;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels

@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Calc.CommonCalc.Tubes;
 using ValmeDor.Calc.Enums;
-using ValmeDor.Calc.ExchangerCalculation;
-using ValmeDor.ExceptionMaster;
 using ValmeDor.Properties;
-using ValmeDor.ViewModelCommon;
 using Newtonsoft.Json;
 
 namespace ValmeDor.ViewModels
@@ -194,7 +190,7 @@ namespace ValmeDor.ViewModels
         /// Json.NET writes it under InsertType, so renaming the property changes the saved key.
         /// </summary>
         private string _internalType;
-        [UnitNamed(FromEnum = nameof(TubeInternalType))]
+        [UnitNamed(FromEnum = nameof(TubeInsertType))]
         [MapFrom(ClientProperty = nameof(Calc.ForeSighting.Tubes.XsTubes.InternalType))]
         [MapFrom(ClientProperty = nameof(Calc.CommonCalc.Tubes.XsTubes.InternalType))]
         [NoBlHistory]
@@ -274,7 +270,7 @@ namespace ValmeDor.ViewModels
         }
 
         private string _highFinType;
-        [UnitNamed(FromEnum = nameof(FinType))]
+        [UnitNamed(FromEnum = nameof(HighFinType))]
         [MapFrom(ClientProperty = nameof(Calc.ForeSighting.Tubes.XsTubes.FinType))]
         [MapFrom(ClientProperty = nameof(Calc.CommonCalc.Tubes.XsTubes.FinType))]
         [NoBlHistory]

@@ -8,7 +8,6 @@ using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using System.Windows;
 using QuabeRa.Activities.Properties;
-using QuabeRa.Core.Utils;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Extensions;
 

@@ -2,8 +2,6 @@ using System.Activities;
 using System.Activities.Presentation;
 using DevExpress.Xpo;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Activities.Common.Managers;
-using QuabeRa.Core.Assemblies;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects {

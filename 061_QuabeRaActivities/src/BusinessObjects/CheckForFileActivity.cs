@@ -4,15 +4,13 @@ using System.Activities.Presentation;
 using System.Windows;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Properties;
-using QuabeRa.Core.Managers;
-using QuabeRa.Core.Utils;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
 using QuabeRa.Automation.Core;
 using System.Reflection;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Core.Interfaces;
 

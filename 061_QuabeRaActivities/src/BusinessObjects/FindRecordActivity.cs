@@ -9,7 +9,6 @@ using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Properties;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Core.Utils;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Extensions;
 

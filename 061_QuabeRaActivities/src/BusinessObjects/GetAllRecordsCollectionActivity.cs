@@ -12,7 +12,7 @@ using DevExpress.Xpo;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Xpo;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects

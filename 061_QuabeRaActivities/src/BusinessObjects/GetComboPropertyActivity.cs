@@ -6,8 +6,6 @@ using System.Windows;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Core.Managers;
-using QuabeRa.Core.Repository;
 using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Activities.BusinessObjects

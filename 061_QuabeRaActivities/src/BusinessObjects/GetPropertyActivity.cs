@@ -6,9 +6,7 @@ using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Properties;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Core.Managers;
-using QuabeRa.Core.Repository;
-using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects

@@ -7,7 +7,6 @@ using DevExpress.Data.Filtering;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Properties;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Core.Utils;
 using System.Xml.Serialization;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Extensions;

@@ -3,9 +3,8 @@ using System.Activities.Presentation;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Properties;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Core.Utils;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects

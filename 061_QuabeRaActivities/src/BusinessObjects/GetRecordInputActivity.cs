@@ -6,10 +6,8 @@ using DevExpress.Data.Filtering;
 
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Activities.Common.Event;
 using QuabeRa.Activities.Properties;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Core.Utils;
 using System.Xml.Serialization;
 using System.Windows;
 using QuabeRa.Automation.Core;

@@ -4,13 +4,11 @@ using System.IO;
 using System.Windows;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Properties;
-using QuabeRa.Core.Managers;
-using QuabeRa.Core.Utils;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
 using QuabeRa.Automation.Core;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects

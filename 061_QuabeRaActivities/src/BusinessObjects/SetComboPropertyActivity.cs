@@ -3,8 +3,6 @@ using System.Activities.Presentation;
 using System.Windows;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Core.Managers;
-using QuabeRa.Core.Utils;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects

@@ -4,9 +4,7 @@ using System.Windows;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Properties;
-using QuabeRa.Core.Managers;
-using QuabeRa.Core.Utils;
-using QuabeRa.Utils;
+using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.BusinessObjects

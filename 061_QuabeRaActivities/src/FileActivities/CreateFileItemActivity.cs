@@ -3,7 +3,7 @@ using System.Activities.Presentation;
 using System.IO;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Proxies;
-using QuabeRa.Utils.Extensions.AttributeExtension;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.FileActivities
 {

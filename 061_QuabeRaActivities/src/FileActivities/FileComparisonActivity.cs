@@ -2,7 +2,7 @@ using System.Activities;
 using System.Activities.Presentation;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Proxies;
-using QuabeRa.Utils.Extensions.AttributeExtension;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.FileActivities
 {

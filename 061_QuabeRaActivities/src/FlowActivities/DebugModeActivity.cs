@@ -4,7 +4,7 @@ using System.Windows.Markup;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Common.Extensions;
-using QuabeRa.Utils.Extensions.AttributeExtension;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.FlowActivities
 {

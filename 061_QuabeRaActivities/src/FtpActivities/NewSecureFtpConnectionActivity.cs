@@ -1,7 +1,7 @@
 using System.Activities;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Proxies;
-using QuabeRa.Utils.Extensions.AttributeExtension;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.FtpActivities
 {

@@ -10,7 +10,6 @@ using QuabeRa.Activities.Common.Variables;
 using QuabeRa.Api.Services;
 using QuabeRa.Api.Sessions;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Core.Exceptions;
 using QuabeRa.Core.Helper;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;

@@ -1,6 +1,5 @@
 using QuabeRa.Activities.Common.Attributes;
 using System.Activities;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using QuabeRa.Utils.Extensions;

@@ -1,7 +1,6 @@
 using System;
 using QuabeRa.Activities.Common.Attributes;
 using System.Activities;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using QuabeRa.Activities.Common.Variables;

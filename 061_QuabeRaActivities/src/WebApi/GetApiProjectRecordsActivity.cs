@@ -10,7 +10,6 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Core.Attributes;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using System.Runtime.CompilerServices;

@@ -8,7 +8,6 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Core.Attributes;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using System.Collections.Generic;

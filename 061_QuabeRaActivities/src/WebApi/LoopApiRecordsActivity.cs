@@ -8,12 +8,10 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Core.Attributes;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using System.Runtime.CompilerServices;
 using QuabeRa.Activities.Common;
-using QuabeRa.Activities.Common.Collections;
 
 namespace QuabeRa.Activities.WebApi
 {

@@ -11,7 +11,6 @@ using QuabeRa.Core.Interfaces;
 using System.Linq;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Core.Attributes;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using System.Runtime.CompilerServices;

@@ -1,7 +1,6 @@
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.BusinessObjects;
 using System.Activities;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Activities.Presentation;
 using QuabeRa.Data.Interfaces;

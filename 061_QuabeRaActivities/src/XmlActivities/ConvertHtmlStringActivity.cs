@@ -3,7 +3,6 @@ using QuabeRa.Proxies;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Activities.Common.Attributes;
 using System.Activities;
-using QuabeRa.Core.Profiles;
 
 namespace QuabeRa.Activities.XmlActivities
 {

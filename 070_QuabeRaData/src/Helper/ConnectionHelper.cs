@@ -10,12 +10,12 @@ namespace QuabeRa.Data.Helper
     public static class ConnectionHelper
     {
         /// <summary>
-        /// A data layer on the file; a new database may be created with its tables, an existing one
-        /// is expected to have them.
+        /// A data layer on the file: a new database is created with its tables; an existing one
+        /// gets the tables and columns it lacks.
         /// </summary>
         public static IDataLayer GetDataLayer(string dataPath, bool isNewDatabase = false, string profile = "")
         {
-            return XpoDefault.GetDataLayer(VistaConnection.GetVistaDBConnection(dataPath, profile), isNewDatabase ? AutoCreateOption.DatabaseAndSchema : AutoCreateOption.SchemaAlreadyExists);
+            return XpoDefault.GetDataLayer(VistaConnection.GetVistaDBConnection(dataPath, profile), isNewDatabase ? AutoCreateOption.DatabaseAndSchema : AutoCreateOption.SchemaOnly);
         }
 
         public static UnitOfWork GetSession(string dataPath, bool isNewDatabase = false, string profile = "")

@@ -66,7 +66,7 @@ public abstract class SetupBuilderBase:ISetupBuilder
     {
         // Each builder instance gets its own output folder, so the license and theme files written
         // below do not collide between builds.
-        BuildPath = BuildHelper.GetUniqueBuilderPath();
+        BuildPath = BuildHelper.GetUniqueBuilderPath;
         // The running application's folder is the first place enum-based files are looked up.
         DllPath = Application.StartupPath;
     }

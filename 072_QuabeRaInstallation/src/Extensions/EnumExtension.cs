@@ -1,5 +1,4 @@
 using System;
-using DevExpress.Xpo;
 using System.Reflection;
 using System.ComponentModel;
 

@@ -59,6 +59,12 @@ namespace QuabeRa.Installation.Helper
             }
         }
 
+        /// <summary>
+        /// Install-time folder of the setup's temporary files: the system temp folder's QuabeRa
+        /// folder (one directory below the temp root, as WixExeBuilder expects).
+        /// </summary>
+        public static string InstallTempFolder => @"%TempFolder%\QuabeRa";
+
         public static bool CheckAdminRole()
         {
             return (new WindowsPrincipal(WindowsIdentity.GetCurrent())).IsInRole(

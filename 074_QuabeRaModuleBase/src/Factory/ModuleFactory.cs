@@ -6,8 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SoftwareComponent = QuabeRa.Core.Enums.SoftwareComponent;
-using static QuabeRa.Installation.Enums;
-using QuabeRa.Installation.Common;
+using QuabeRa.Installation.Enums;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.ModuleBase.Factory
@@ -34,37 +33,37 @@ namespace QuabeRa.ModuleBase.Factory
 
         public virtual List<Assembly> GetSnapModule()
         {
-            var snap = GetAssembly(ReleaseFilesEnum.QuabeRaModulesSnap);
+            var snap = GetAssembly(ReleaseFilesEnum.Snap);
             return new List<Assembly>() { snap };
         }
         public virtual List<Assembly> GetReportsModule()
         {
-            var reports = GetAssembly(ReleaseFilesEnum.QuabeRaModulesReports);
+            var reports = GetAssembly(ReleaseFilesEnum.Reports);
             return new List<Assembly>() { reports };
         }
         public virtual List<Assembly> GetAuditModule()
         {
-            var audit = GetAssembly(ReleaseFilesEnum.QuabeRaModulesAudit);
+            var audit = GetAssembly(ReleaseFilesEnum.Audit);
             return new List<Assembly>() { audit };
         }
         public virtual List<Assembly> GetStateMachineModule()
         {
-            var audit = GetAssembly(ReleaseFilesEnum.QuabeRaModulesStateMachine);
+            var audit = GetAssembly(ReleaseFilesEnum.StateMachine);
             return new List<Assembly>() { audit };
         }
         public virtual List<Assembly> GetDashboardsModule()
         {
-            var dashboards = GetAssembly(ReleaseFilesEnum.QuabeRaModulesDashboards);
+            var dashboards = GetAssembly(ReleaseFilesEnum.Dashboards);
             return new List<Assembly>() { dashboards };
         }
         public virtual List<Assembly> GetKanbanModule()
         {
-            var kanban = GetAssembly(ReleaseFilesEnum.QuabeRaModulesKanban);
+            var kanban = GetAssembly(ReleaseFilesEnum.Kanban);
             return new List<Assembly>() { kanban };
         }
         public virtual List<Assembly> GetGanttModule()
         {
-            var gantt = GetAssembly(ReleaseFilesEnum.QuabeRaModulesGantt);
+            var gantt = GetAssembly(ReleaseFilesEnum.Gantt);
             return new List<Assembly>() { gantt };
         }
 
@@ -75,7 +74,7 @@ namespace QuabeRa.ModuleBase.Factory
         public virtual List<Assembly> GetAutomationModule()
         {
             var list = new List<Assembly>();
-            string automationCommonModule = Path.Combine(Application.StartupPath, ReleaseFilesEnum.QuabeRaAutomationCommon.GetDescription());
+            string automationCommonModule = Path.Combine(Application.StartupPath, ReleaseFilesEnum.AutomationModule.GetDescription());
             if (File.Exists(automationCommonModule))
             {
                 list.Add(Assembly.LoadFile(automationCommonModule));

@@ -1,6 +1,5 @@
 using DevExpress.Utils.Svg;
-using QuabeRa.Modules.Images;
-using QuabeRa.Modules.Images.Helper;
+using QuabeRa.Images.Svg.Helper;
 using QuabeRa.Office.Attributes;
 using QuabeRa.Office.Enums;
 using QuabeRa.Utils.Extensions;

@@ -1,3 +1,4 @@
+using QuabeRa.Core.Interfaces;
 using DevExpress.Mvvm;
 using System;
 using QuabeRa.ModuleBase.Interfaces;

@@ -1,6 +1,5 @@
 using System;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Core.Interfaces.Designer;
 using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.Utils.Extensions;
 

@@ -1,3 +1,4 @@
+using QuabeRa.Core.Interfaces;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Win;
 using System;

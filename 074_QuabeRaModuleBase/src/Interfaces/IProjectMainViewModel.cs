@@ -1,3 +1,4 @@
+using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.ModuleBase.Interfaces

@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraEditors;
 using System.IO.Pipes;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Modules.Images.Icons;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Repository;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.Events;
-using QuabeRa.Data.Generics;
 
 namespace QuabeRa.ModuleBase.Modules
 {       

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using QuabeRa.ModuleBase.Interfaces;
-using QuabeRa.Data.Generics;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Drawing;

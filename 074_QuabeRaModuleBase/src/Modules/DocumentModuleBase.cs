@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using QuabeRa.Utils.Events;
-using QuabeRa.Data.Generics;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Data.Events;
 

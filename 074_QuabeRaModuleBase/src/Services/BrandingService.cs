@@ -7,8 +7,6 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.BusinessObjects;
 using System.Windows.Forms;
-using QuabeRa.Utils.AppConfiguration;
-using QuabeRa.Utils.Configuration;
 using QuabeRa.ModuleBase.Forms;
 using QuabeRa.ModuleBase.Helper;
 using QuabeRa.Utils.Repository;

@@ -1,3 +1,4 @@
+using QuabeRa.Core.Interfaces;
 using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using System.Windows.Forms;

@@ -3,7 +3,7 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using QuabeRa.Core.Events;
-using QuabeRa.Modules.Images.Helper;
+using QuabeRa.Images.Svg.Helper;
 using QuabeRa.Utils.Events;
 using QuabeRa.ModuleBase.Interfaces;
 using DevExpress.ExpressApp;
@@ -15,7 +15,7 @@ namespace QuabeRa.ModuleBase.Services
     /// Turns ShowMessageEvent into alert pop-ups on a form that implements IAlertForm; the message
     /// Url travels in the alert Tag.
     /// </summary>
-    public class MessageService : Utils.Interfaces.IEventListener<ShowMessageEvent>, IDisposable
+    public class MessageService : QuabeRa.Utils.Events.IEventListener<ShowMessageEvent>, IDisposable
     {
         ApplicationContext context;
         IAlertForm alertForm;

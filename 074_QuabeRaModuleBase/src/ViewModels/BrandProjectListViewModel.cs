@@ -6,7 +6,6 @@ using QuabeRa.Data.Interfaces;
 using System.Windows.Forms;
 using QuabeRa.Installation.Interfaces;
 using QuabeRa.CodeParser;
-using QuabeRa.ModuleBase.Extensions;
 using DevExpress.XtraEditors;
 using QuabeRa.Installation;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
-using DevExpress.XtraBars.ToolbarForm;
 using DevExpress.XtraEditors;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;

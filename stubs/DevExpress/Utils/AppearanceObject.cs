@@ -18,6 +18,7 @@ namespace DevExpress.Utils
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         /// <summary>Styles added to the font the element would have.</summary>
         public FontStyle FontStyleDelta { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();

@@ -13,6 +13,9 @@ namespace DevExpress.Xpo
 
         public DeferredDeletionAttribute(bool enabled)
         {
+            Enabled = enabled;
         }
+
+        public bool Enabled { get; }
     }
 }

@@ -15,6 +15,6 @@ namespace DevExpress.Xpo
             AutoGenerate = autoGenerate;
         }
 
-        public bool AutoGenerate { get; }
+        public bool AutoGenerate { get; set; }
     }
 }

@@ -8,6 +8,9 @@ namespace DevExpress.Xpo
     {
         public MapInheritanceAttribute(MapInheritanceType mapType)
         {
+            MapType = mapType;
         }
+
+        public MapInheritanceType MapType { get; }
     }
 }

@@ -1,6 +1,7 @@
-// Stand-in for DevExpress, which no registry serves: a session over a data layer that keeps saved objects in memory.
-// New objects join the layer when saved (at once, or at CommitTransaction / CommitChanges); queries evaluate criteria
-// over the saved objects; SQL commands go to the layer's connection.
+// Stand-in for DevExpress, which no registry serves: a session over a data layer. Objects go to the layer's store when
+// saved (at once, or at CommitChanges in a unit of work): the tables of the layer's database, or memory for a layer
+// without one. Queries take the stored objects of a class and evaluate the criteria on them; the session holds each
+// stored object once (by its key); SQL commands go to the layer's connection.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,6 +9,7 @@ using System.Data;
 using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
@@ -16,8 +18,10 @@ namespace DevExpress.Xpo
     {
         private readonly List<object> toSave = new List<object>();
         private readonly List<object> toDelete = new List<object>();
+        private readonly List<object> saving = new List<object>();
         internal readonly List<object> identityMap = new List<object>();
         private SimpleDataLayer layer;
+        private int loading;
 
         public Session()
             : this((IDataLayer)null)
@@ -42,22 +46,59 @@ namespace DevExpress.Xpo
             get { return DataLayer.Dictionary; }
         }
 
-        /// <summary>Setting a connection puts the session on a new layer over it.</summary>
+        /// <summary>Setting a connection puts the session on a new layer over it, which creates the database's tables as needed.</summary>
         public IDbConnection Connection
         {
             get { return layer.Connection; }
             set
             {
-                layer = new SimpleDataLayer(Dictionary, value, AutoCreateOption.SchemaAlreadyExists);
+                layer = new SimpleDataLayer(Dictionary, value, AutoCreateOption.DatabaseAndSchema);
                 DataLayer = layer;
             }
+        }
+
+        /// <summary>True while the session builds objects from stored values.</summary>
+        public bool IsObjectsLoading
+        {
+            get { return loading > 0; }
+        }
+
+        /// <summary>The stored objects this session holds, by hierarchy and key, and the identity of each.</summary>
+        internal Dictionary<string, object> StoredObjects { get; } = new Dictionary<string, object>();
+
+        internal ObjectDictionary<string> StoredKeys { get; } = new ObjectDictionary<string>();
+
+        internal void Register(string identity, object theObject)
+        {
+            StoredObjects[identity] = theObject;
+            StoredKeys[theObject] = identity;
+        }
+
+        internal void Unregister(object theObject)
+        {
+            string identity;
+            if (StoredKeys.TryGetValue(theObject, out identity))
+            {
+                StoredKeys.Remove(theObject);
+                StoredObjects.Remove(identity);
+            }
+        }
+
+        internal void BeginLoading()
+        {
+            loading++;
+        }
+
+        internal void EndLoading()
+        {
+            loading--;
         }
 
         public bool IsDisposed { get; private set; }
 
         public bool InTransaction { get; private set; }
 
-        /// <summary>Objects are not written to tables, so there are no concurrent row changes to check.</summary>
+        /// <summary>Rows carry no lock field, so there are no concurrent row changes to check.</summary>
         public LockingOption LockingOption { get; set; } = LockingOption.Optimistic;
 
         public event EventHandler Disposed;
@@ -95,7 +136,7 @@ namespace DevExpress.Xpo
 
         public bool IsNewObject(object theObject)
         {
-            return !layer.Objects.Contains(theObject);
+            return !layer.Store.IsStored(this, theObject);
         }
 
         public bool IsObjectToSave(object theObject)
@@ -148,7 +189,7 @@ namespace DevExpress.Xpo
         /// <summary>Called by an object when one of its members changes; a unit of work saves it on commit.</summary>
         internal void ObjectChanged(object theObject)
         {
-            if (KeepsChanges && !toSave.Contains(theObject) && !toDelete.Contains(theObject))
+            if (KeepsChanges && !IsObjectsLoading && !toSave.Contains(theObject) && !toDelete.Contains(theObject))
                 toSave.Add(theObject);
         }
 
@@ -201,26 +242,45 @@ namespace DevExpress.Xpo
 
         protected void Flush()
         {
-            foreach (object item in toDelete.ToList())
-                DeleteNow(item);
-            foreach (object item in toSave.ToList())
-                SaveNow(item);
+            layer.Store.Batch(() =>
+            {
+                // Deleting an object lists its aggregated objects for deletion too.
+                while (toDelete.Count > 0)
+                    DeleteNow(toDelete[0]);
+                foreach (object item in toSave.ToList())
+                    SaveNow(item);
+            });
             toDelete.Clear();
             toSave.Clear();
         }
 
+        /// <summary>Saves the object, and first the new objects it refers to.</summary>
         private void SaveNow(object theObject)
         {
-            var xpObject = theObject as IXPObject;
-            xpObject?.OnSaving();
-            XPClassInfo info = Dictionary.QueryClassInfo(theObject);
-            XPMemberInfo key = info?.KeyProperty;
-            if (key != null && key.MemberType == typeof(int) && Equals(key.GetValue(theObject), 0) && ((KeyAttribute)key.FindAttributeInfo(typeof(KeyAttribute))).AutoGenerate)
-                key.SetValue(theObject, layer.Objects.Where(o => o.GetType() == theObject.GetType()).Select(o => (int)key.GetValue(o)).DefaultIfEmpty(0).Max() + 1);
-            if (!layer.Objects.Contains(theObject))
-                layer.Objects.Add(theObject);
-            toSave.Remove(theObject);
-            xpObject?.OnSaved();
+            if (saving.Contains(theObject))
+                return;
+            saving.Add(theObject);
+            try
+            {
+                var xpObject = theObject as IXPObject;
+                xpObject?.OnSaving();
+                XPClassInfo info = Dictionary.QueryClassInfo(theObject);
+                if (info != null)
+                {
+                    foreach (XPMemberInfo member in info.PersistentProperties.Where(m => m.ReferenceType != null))
+                    {
+                        if (member.GetValue(theObject) is IXPSimpleObject referenced && referenced.Session == this && IsNewObject(referenced) && !toDelete.Contains(referenced))
+                            SaveNow(referenced);
+                    }
+                }
+                layer.Store.Save(this, theObject);
+                toSave.Remove(theObject);
+                xpObject?.OnSaved();
+            }
+            finally
+            {
+                saving.Remove(theObject);
+            }
         }
 
         private void DeleteNow(object theObject)
@@ -228,7 +288,7 @@ namespace DevExpress.Xpo
             var xpObject = theObject as IXPObject;
             xpObject?.OnDeleting();
             MarkDeleted(theObject);
-            layer.Objects.Remove(theObject);
+            layer.Store.Delete(this, theObject);
             toSave.Remove(theObject);
             toDelete.Remove(theObject);
             // Aggregated objects go with their owner.
@@ -256,7 +316,7 @@ namespace DevExpress.Xpo
         /// <summary>The saved objects of a class (and its descendants) that meet the criteria.</summary>
         public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria, SortingCollection sorting, int topSelectedRecords, bool selectDeleted, bool force)
         {
-            IEnumerable<object> found = Select(classInfo.ClassType, criteria);
+            IEnumerable<object> found = Select(classInfo.ClassType, criteria, selectDeleted);
             if (sorting != null)
                 found = sorting.Apply(found);
             if (topSelectedRecords > 0)
@@ -264,9 +324,21 @@ namespace DevExpress.Xpo
             return found.ToList();
         }
 
-        internal IEnumerable<object> Select(Type classType, CriteriaOperator criteria)
+        internal IEnumerable<object> Select(Type classType, CriteriaOperator criteria, bool selectDeleted = false)
         {
-            return layer.Objects.Where(o => classType.IsInstanceOfType(o) && !(o is XPBaseObject b && b.IsDeleted) && CriteriaOperator.Fit(criteria, o)).ToList();
+            return layer.Store.Select(this, GetClassInfo(classType), selectDeleted)
+                .Where(o => (selectDeleted || !(o is XPBaseObject b && b.IsDeleted)) && CriteriaOperator.Fit(criteria, o)).ToList();
+        }
+
+        internal IEnumerable<object> LoadAssociation(object owner, XPMemberInfo member)
+        {
+            return layer.Store.LoadAssociation(this, owner, member);
+        }
+
+        /// <summary>The stored objects that refer to the object.</summary>
+        public object[] CollectReferencingObjects(object target)
+        {
+            return layer.Store.CollectReferencing(this, target).ToArray();
         }
 
         public T FindObject<T>(CriteriaOperator criteria)
@@ -286,7 +358,7 @@ namespace DevExpress.Xpo
 
         public object GetObjectByKey(Type classType, object id)
         {
-            return layer.Objects.FirstOrDefault(o => classType.IsInstanceOfType(o) && CriteriaOperator.Compare(GetKeyValue(o), id) == 0);
+            return layer.Store.GetByKey(this, GetClassInfo(classType), id);
         }
 
         /// <summary>The object with the key among those the session already holds, without loading.</summary>
@@ -301,23 +373,27 @@ namespace DevExpress.Xpo
             return GetObjectByKey(classInfo.ClassType, id);
         }
 
-        /// <summary>The in-memory layer holds the objects themselves, so they have nothing to re-read.</summary>
+        /// <summary>Reads the object's stored values again.</summary>
         public void Reload(object theObject)
         {
+            layer.Store.Reload(this, theObject);
         }
 
-        /// <summary>Deleted objects leave the layer at once in memory, so nothing is left to purge.</summary>
+        /// <summary>Removes for good the objects that deferred deletion only marked, in the classes of the loaded assemblies.</summary>
         public void PurgeDeletedObjects()
         {
+            layer.Store.Purge(this);
         }
 
-        /// <summary>Objects are kept in memory, so there are no tables to create.</summary>
+        /// <summary>Creates the missing tables and columns of the persistent classes of the loaded assemblies, where the layer may.</summary>
         public void UpdateSchema()
         {
+            layer.Store.UpdateSchema(this, Dictionary.CollectPersistentClasses());
         }
 
         public void UpdateSchema(params Type[] types)
         {
+            layer.Store.UpdateSchema(this, types.Select(t => GetClassInfo(t)));
         }
 
         private IDbCommand CreateCommand(string sql)
@@ -366,10 +442,26 @@ namespace DevExpress.Xpo
             return new SelectedData(results.ToArray());
         }
 
-        /// <summary>The stand-in keeps objects in memory and does not build them from SQL rows.</summary>
+        /// <summary>
+        /// The objects of a class whose keys a query returns: its result's column named as the key column, else its first
+        /// column. The list is typed by the class.
+        /// </summary>
         public ICollection GetObjectsFromQuery(XPClassInfo classInfo, string sql)
         {
-            throw new NotSupportedException("The XPO stand-in keeps objects in memory; it does not load " + classInfo.FullName + " objects from SQL results.");
+            var objects = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(classInfo.ClassType));
+            XPMemberInfo key = classInfo.KeyProperty;
+            string keyColumn = (key.FindAttributeInfo(typeof(PersistentAttribute)) as PersistentAttribute)?.MapTo ?? key.Name;
+            var keys = new List<object>();
+            using (IDbCommand command = CreateCommand(sql))
+            using (IDataReader reader = command.ExecuteReader())
+            {
+                int column = Enumerable.Range(0, reader.FieldCount).Where(i => string.Equals(reader.GetName(i), keyColumn, StringComparison.OrdinalIgnoreCase)).DefaultIfEmpty(0).First();
+                while (reader.Read())
+                    keys.Add(reader.GetValue(column));
+            }
+            foreach (object found in keys.Select(k => GetObjectByKey(classInfo, k)).Where(o => o != null))
+                objects.Add(found);
+            return objects;
         }
 
         public void Disconnect()

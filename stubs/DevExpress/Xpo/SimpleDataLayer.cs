@@ -1,8 +1,9 @@
-// Stand-in for DevExpress, which no registry serves: a data layer that keeps saved objects in memory; the connection it was given
-// is where the sessions' SQL commands go. Mapping objects to database tables is not part of the stand-in.
-using System.Collections.Generic;
+// Stand-in for DevExpress, which no registry serves: a data layer: over a database connection it keeps the sessions'
+// objects in that database's tables (and creates or updates them as its AutoCreateOption allows); without one it keeps
+// them in memory, as a store of its own.
 using System.Data;
 using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
@@ -13,6 +14,8 @@ namespace DevExpress.Xpo
         {
             Dictionary = dictionary ?? new ReflectionDictionary();
             Connection = connection;
+            AutoCreateOption = autoCreateOption;
+            Store = connection == null ? (ObjectStore)new MemoryObjectStore() : new SqlObjectStore(connection, autoCreateOption);
         }
 
         public SimpleDataLayer()
@@ -30,8 +33,10 @@ namespace DevExpress.Xpo
 
         public IDbConnection Connection { get; }
 
-        /// <summary>The saved objects of every session on this layer.</summary>
-        internal List<object> Objects { get; } = new List<object>();
+        public AutoCreateOption AutoCreateOption { get; }
+
+        /// <summary>Where the sessions on this layer read and write their objects.</summary>
+        internal ObjectStore Store { get; }
 
         public void Dispose()
         {

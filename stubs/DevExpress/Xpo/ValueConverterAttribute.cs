@@ -9,6 +9,9 @@ namespace DevExpress.Xpo
     {
         public ValueConverterAttribute(Type converterType)
         {
+            ConverterType = converterType;
         }
+
+        public Type ConverterType { get; }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: a list of persistent objects, either the objects of an association
-// (kept in step with the reference at the other end) or the saved objects of a class that meet a criteria.
+// (read from the store on first use, then kept in step with the reference at the other end) or the saved objects of a
+// class that meet a criteria.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,8 +23,6 @@ namespace DevExpress.Xpo
             this.objectType = objectType;
             Owner = owner;
             OwnerMember = ownerMember;
-            // An association collection starts empty and is filled as references are set; a query collection loads on first use.
-            loaded = owner != null;
         }
 
         public Session Session { get; }
@@ -42,6 +41,14 @@ namespace DevExpress.Xpo
 
         public bool LoadingEnabled { get; set; } = true;
 
+        /// <summary>Whether a query collection also takes the objects that deferred deletion only marked.</summary>
+        internal bool SelectDeleted { get; set; }
+
+        internal bool IsLoaded
+        {
+            get { return loaded; }
+        }
+
         public XPClassInfo GetObjectClassInfo()
         {
             return Session.Dictionary.GetClassInfo(objectType);
@@ -53,10 +60,16 @@ namespace DevExpress.Xpo
         {
             get
             {
-                if (!loaded && LoadingEnabled)
+                if (!loaded && Owner != null)
+                {
+                    // The objects of an association that the store holds; a new owner has none there yet.
+                    loaded = true;
+                    items.AddRange(Session.LoadAssociation(Owner, OwnerMember));
+                }
+                else if (!loaded && LoadingEnabled)
                 {
                     loaded = true;
-                    IEnumerable<object> found = Session.Select(objectType, Criteria);
+                    IEnumerable<object> found = Session.Select(objectType, Criteria, SelectDeleted);
                     if (Sorting != null) found = Sorting.Apply(found);
                     if (TopReturnedObjects > 0) found = found.Take(TopReturnedObjects);
                     items.AddRange(found);

@@ -9,6 +9,7 @@ using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
 {
+    [NonPersistent]
     public class XPBaseObject : PersistentBase, IXPObject, INotifyPropertyChanged
     {
         private readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
@@ -17,6 +18,9 @@ namespace DevExpress.Xpo
         public XPBaseObject(Session session)
         {
             Session = session ?? XpoDefault.Session ?? new Session();
+            // An object the session builds from stored values is not new: it is neither listed to save nor constructed anew.
+            if (Session.IsObjectsLoading)
+                return;
             Session.ObjectCreated(this);
             AfterConstruction();
         }
@@ -37,6 +41,16 @@ namespace DevExpress.Xpo
 
         [Browsable(false)]
         public bool IsDeleted { get; internal set; }
+
+        /// <summary>The mark a deferred deletion leaves in the object's GCRecord column; null while it is not deleted.</summary>
+        internal int? GCRecord { get; set; }
+
+        /// <summary>The collection of a member, when it has been read from the store or changed.</summary>
+        internal XPBaseCollection LoadedCollection(string propertyName)
+        {
+            XPBaseCollection collection;
+            return collections.TryGetValue(propertyName, out collection) && collection.IsLoaded ? collection : null;
+        }
 
         [Browsable(false)]
         protected bool IsLoading { get; set; }

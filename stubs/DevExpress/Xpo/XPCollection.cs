@@ -25,6 +25,14 @@ namespace DevExpress.Xpo
             Sorting = new SortingCollection(sortProperties);
         }
 
+        /// <summary>The objects of a class that meet the criteria in the store (the stand-in evaluates criteria on the store's objects either way).</summary>
+        public XPCollection(PersistentCriteriaEvaluationBehavior criteriaEvaluationBehavior, Session session, XPClassInfo classInfo, CriteriaOperator criteria, bool selectDeleted)
+            : base(session, classInfo.ClassType, null, null)
+        {
+            Criteria = criteria;
+            SelectDeleted = selectDeleted;
+        }
+
         public XPCollection(Session session, XPClassInfo classInfo, bool loadingEnabled)
             : base(session, classInfo.ClassType, null, null)
         {

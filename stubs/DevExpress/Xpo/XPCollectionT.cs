@@ -24,6 +24,25 @@ namespace DevExpress.Xpo
             LoadingEnabled = loadingEnabled;
         }
 
+        public XPCollection(Session session, CriteriaOperator theCriteria)
+            : base(session, typeof(T), null, null)
+        {
+            Criteria = theCriteria;
+        }
+
+        /// <summary>A collection holding the given objects; it loads nothing from the store.</summary>
+        public XPCollection(Session session, System.Collections.IEnumerable originalCollection)
+            : base(session, typeof(T), null, null)
+        {
+            LoadingEnabled = false;
+            Items.AddRange(originalCollection.Cast<object>());
+        }
+
+        public XPCollection(XPBaseCollection originalCollection)
+            : this(originalCollection.Session, originalCollection)
+        {
+        }
+
         internal XPCollection(Session session, object owner, XPMemberInfo ownerMember)
             : base(session, typeof(T), owner, ownerMember)
         {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 
 namespace DevExpress.Xpo
 {
+    [NonPersistent]
     public class XPObject : XPCustomObject
     {
         private int oid;

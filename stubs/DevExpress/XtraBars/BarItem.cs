@@ -5,11 +5,27 @@ namespace DevExpress.XtraBars
 {
     public class BarItem : Component
     {
-        public string Caption { get; set; }
+        string caption;
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; CaptionChanged?.Invoke(this, System.EventArgs.Empty); }
+        }
+
+        /// <summary>Lets the control that shows the item follow its caption.</summary>
+        internal event System.EventHandler CaptionChanged;
+
         public int Id { get; set; }
         public string Name { get; set; }
         public BarItemVisibility Visibility { get; set; }
         public bool Enabled { get; set; } = true;
+        public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+        public System.Guid CategoryGuid { get; set; }
+        public BarShortcut ItemShortcut { get; set; }
+        public bool AllowRightClickInMenu { get; set; } = true;
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
 
         public event ItemClickEventHandler ItemClick;
 

@@ -91,6 +91,15 @@ namespace DevExpress.XtraEditors
         }
 
         public string ErrorText { get; set; }
+        /// <summary>Enter moves the focus to the next control.</summary>
+        public bool EnterMoveNextControl { get; set; }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (EnterMoveNextControl && keyData == Keys.Enter && !Multiline)
+                return Parent?.SelectNextControl(this, true, true, true, true) ?? false;
+            return base.ProcessDialogKey(keyData);
+        }
         public string ToolTip { get; set; }
         public bool IsEditorActive => Focused;
         /// <summary>The control the editor sits in (a grid for an in-place editor).</summary>

@@ -16,5 +16,9 @@ namespace CydeRex.Lib
 	    UpcE0 = 8,
 	    UpcE1 = 9,
 	    Interleaved2of5 = 10,
+        Code93 = 11,
+        Upc13 = 12,
+        EanUpc8 = 13,
+        EanUpc9 = 14,
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Activities;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Activities.Common.Widgets;
 using QuabeRa.Proxies;
 
 namespace QuabeRa.Activities.EmailActivities.Message {

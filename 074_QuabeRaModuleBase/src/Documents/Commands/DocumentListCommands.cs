@@ -2,12 +2,8 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using QuabeRa.Commands;
 using QuabeRa.Installation;
-using QuabeRa.Localization;
 using QuabeRa.ModuleBase.BusinessObjects;
-using QuabeRa.ModuleBase.Documents.BusinessObjects;
 using QuabeRa.ModuleBase.Documents.Interfaces;
-using QuabeRa.ModuleBase.Documents.Models;
-using QuabeRa.Office.Models;
 using QuabeRa.Utils;
 
 

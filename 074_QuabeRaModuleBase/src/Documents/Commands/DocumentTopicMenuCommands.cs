@@ -1,7 +1,6 @@
 using DevExpress.Xpo.DB;
 using DevExpress.XtraBars.Ribbon;
 using QuabeRa.Commands;
-using QuabeRa.Localization;
 using QuabeRa.ModuleBase.Documents.Interfaces;
 using QuabeRa.Office.Enums;
 using QuabeRa.Utils;
@@ -12,7 +11,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// Adds an empty diagram to the current topic. The add is always allowed here; any limit on
     /// adding lives in the view model's AddContent.
     /// </summary>
-    public class AddDiagramDocument : DocumentContentCommandBase
+    public class AddDiagramDocument : DocumentViewModelCommandBase
     {
         public AddDiagramDocument(IDocumentModuleViewModel topic) : base(topic)
         {
@@ -31,7 +30,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
             Control.AddContent(ContentTypeEnum.Diagram, false);
         }
     }
-    public class AddKanbanDocument : DocumentContentCommandBase
+    public class AddKanbanDocument : DocumentViewModelCommandBase
     {
         public AddKanbanDocument(IDocumentModuleViewModel topic) : base(topic)
         {
@@ -51,7 +50,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// <summary>
     /// Adds a schedule document to the current topic.
     /// </summary>
-    public class AddScheduleDocument : DocumentContentCommandBase
+    public class AddScheduleDocument : DocumentViewModelCommandBase
     {
         public AddScheduleDocument(IDocumentModuleViewModel topic) : base(topic)
         {
@@ -71,7 +70,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// <summary>
     /// Adds a browser document to the current topic.
     /// </summary>
-    public class AddBrowserDocument : DocumentContentCommandBase
+    public class AddBrowserDocument : DocumentViewModelCommandBase
     {
         public AddBrowserDocument(IDocumentModuleViewModel topic) : base(topic)
         {
@@ -91,7 +90,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// <summary>
     /// Adds a Gantt timeline to the current topic.
     /// </summary>
-    public class AddGanttDocument : DocumentContentCommandBase
+    public class AddGanttDocument : DocumentViewModelCommandBase
     {
         public AddGanttDocument(IDocumentModuleViewModel gantt) : base(gantt)
         {
@@ -113,7 +112,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// Has an empty caption and does nothing when run. Only its enabled state matters, and that
     /// follows whether the topic has any documents.
     /// </summary>
-    public class ShowAvailableDocumentGroupCommand : DocumentContentCommandBase
+    public class ShowAvailableDocumentGroupCommand : DocumentViewModelCommandBase
     {
         public ShowAvailableDocumentGroupCommand(IDocumentModuleViewModel topic) : base(topic)
         {
@@ -133,7 +132,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// Has an empty caption and does nothing when run. It is enabled only while the topic can take
     /// more documents.
     /// </summary>
-    public class ShowShapeDocumentPageCommand : DocumentContentCommandBase
+    public class ShowShapeDocumentPageCommand : DocumentViewModelCommandBase
     {
         public ShowShapeDocumentPageCommand(IDocumentModuleViewModel topic) : base(topic)
         {
@@ -153,7 +152,7 @@ namespace QuabeRa.ModuleBase.Documents.Commands
     /// Removes documents from the topic and is enabled only while there are documents to remove.
     /// Which documents go is decided by RemoveDocuments.
     /// </summary>
-    public class RemoveDocumentCommand : DocumentContentCommandBase
+    public class RemoveDocumentCommand : DocumentViewModelCommandBase
     {
         public RemoveDocumentCommand(IDocumentModuleViewModel topic) : base(topic)
         {

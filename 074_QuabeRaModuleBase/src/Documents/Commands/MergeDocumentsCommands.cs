@@ -1,5 +1,4 @@
 using QuabeRa.Commands;
-using QuabeRa.Localization;
 using QuabeRa.ModuleBase.Documents.Interfaces;
 using QuabeRa.Office.Enums;
 using QuabeRa.Utils;

@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

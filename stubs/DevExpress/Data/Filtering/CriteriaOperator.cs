@@ -57,6 +57,12 @@ namespace DevExpress.Data.Filtering
             {
                 if (current == null) return null;
                 if (part == "This") continue;
+                // XPO's service column: the mark of a deferred deletion, null while the object is not deleted.
+                if (part == Xpo.Metadata.Helpers.GCRecordField.StaticName && current is Xpo.XPBaseObject persistent)
+                {
+                    current = persistent.GCRecord;
+                    continue;
+                }
                 var property = current.GetType().GetProperty(part);
                 if (property != null)
                 {

@@ -33,6 +33,9 @@ namespace DevExpress.ExpressApp.Xpo
             }
         }
 
+        /// <summary>Kept as set: the stand-in's sessions make no optimistic locking check.</summary>
+        public bool LockingCheckEnabled { get; set; } = true;
+
         public override bool IsModified
         {
             get { return base.IsModified || Session.GetObjectsToSave().Count > 0 || Session.GetObjectsToDelete().Count > 0; }

@@ -5,6 +5,7 @@ using DevExpress.Xpo;
 
 namespace DevExpress.Persistent.BaseImpl
 {
+    [NonPersistent]
     public class BaseObject : XPCustomObject
     {
         [Persistent("Oid"), Key(true), Browsable(false)]

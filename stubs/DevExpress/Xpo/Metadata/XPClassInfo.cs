@@ -40,6 +40,12 @@ namespace DevExpress.Xpo.Metadata
             }
         }
 
+        /// <summary>A class is stored unless it carries [NonPersistent] itself, as XPO's own base classes do.</summary>
+        internal bool IsPersistent
+        {
+            get { return ClassType.IsClass && !ClassType.ContainsGenericParameters && !ClassType.IsDefined(typeof(NonPersistentAttribute), false) && typeof(IXPSimpleObject).IsAssignableFrom(ClassType); }
+        }
+
         public ICollection<XPMemberInfo> Members
         {
             get
@@ -117,7 +123,8 @@ namespace DevExpress.Xpo.Metadata
                     if (property.GetIndexParameters().Length > 0 || result.Any(m => m.Name == property.Name))
                         continue;
                     bool isPublic = property.GetGetMethod() != null;
-                    if (type.Assembly == stubAssembly && !property.IsDefined(typeof(KeyAttribute), true))
+                    // The members of XPO's own base classes are the session's bookkeeping, not stored values.
+                    if (type.Assembly == stubAssembly && type.IsDefined(typeof(NonPersistentAttribute), false) && !property.IsDefined(typeof(KeyAttribute), true))
                         continue;
                     if (!isPublic && !property.IsDefined(typeof(PersistentAttribute), true))
                         continue;

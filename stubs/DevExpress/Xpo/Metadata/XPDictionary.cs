@@ -56,5 +56,44 @@ namespace DevExpress.Xpo.Metadata
         {
             return theObject == null ? null : QueryClassInfo(theObject.GetType());
         }
+
+        /// <summary>The classes the dictionary has read so far.</summary>
+        public ICollection<XPClassInfo> Classes
+        {
+            get { return classes.Values.ToList(); }
+        }
+
+        /// <summary>
+        /// The persistent classes of the assemblies loaded in the application domain, which a schema update or a purge
+        /// without a list of classes covers; each joins the dictionary.
+        /// </summary>
+        internal IList<XPClassInfo> CollectPersistentClasses()
+        {
+            var result = new List<XPClassInfo>();
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (assembly.IsDynamic)
+                    continue;
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (System.Reflection.ReflectionTypeLoadException ex)
+                {
+                    types = ex.Types.Where(t => t != null).ToArray();
+                }
+                foreach (Type type in types)
+                {
+                    if (type.IsClass && !type.ContainsGenericParameters && typeof(IXPSimpleObject).IsAssignableFrom(type))
+                    {
+                        XPClassInfo info = QueryClassInfo(type);
+                        if (info.IsPersistent)
+                            result.Add(info);
+                    }
+                }
+            }
+            return result;
+        }
     }
 }

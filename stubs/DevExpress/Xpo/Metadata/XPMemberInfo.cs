@@ -38,6 +38,12 @@ namespace DevExpress.Xpo.Metadata
             get { return property != null ? property.PropertyType : memberField.FieldType; }
         }
 
+        /// <summary>The class that first declares the member (for an overridden property, the class of its base definition).</summary>
+        internal Type DeclaringType
+        {
+            get { return property != null ? (property.GetGetMethod(true)?.GetBaseDefinition().DeclaringType ?? property.DeclaringType) : memberField.DeclaringType; }
+        }
+
         public bool IsKey
         {
             get { return HasAttribute(typeof(KeyAttribute)); }

@@ -1,10 +1,15 @@
-// Stand-in for DevExpress, which no registry serves: the ribbon at the top of a ribbon form: its application button icon.
+// Stand-in for DevExpress, which no registry serves: the ribbon at the top of a ribbon form: its application button icon; the groups of its first page shown as one tool strip whose entries click their items.
+using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class RibbonControl : Control
+    public class RibbonControl : Control, ISupportInitialize
     {
         public RibbonControl()
         {
@@ -12,5 +17,75 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public Image ApplicationIcon { get; set; }
+        public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public BarItems Items { get; } = new BarItems();
+        public int MaxItemId { get; set; }
+        public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public RibbonControlStyle RibbonStyle { get; set; }
+        public DefaultBoolean ShowApplicationButton { get; set; } = DefaultBoolean.Default;
+        public bool ShowCategoryInCaption { get; set; } = true;
+        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowExpandCollapseButton { get; set; } = DefaultBoolean.Default;
+        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
+        public bool ShowToolbarCustomizeItem { get; set; } = true;
+        public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+
+        ToolStrip strip;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        /// <summary>Shows the first page once the ribbon is on screen: a group after another behind a separator, an
+        /// edit item as a text box that sets its EditValue, a static item as its caption (tags removed when it allows
+        /// HTML), a sub item as a drop-down of its items, any other item as a button; hidden items are left out.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (Pages.Count == 0 || strip != null) return;
+            strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
+            foreach (var group in Pages[0].Groups)
+            {
+                if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                foreach (var item in group.ItemLinks)
+                    if (item.Visibility != BarItemVisibility.Never) strip.Items.Add(CreateStripItem(item));
+            }
+            Controls.Add(strip);
+        }
+
+        static ToolStripItem CreateStripItem(BarItem item)
+        {
+            if (item is BarEditItem edit)
+            {
+                var box = new ToolStripTextBox { Width = edit.EditWidth > 0 ? edit.EditWidth : 100 };
+                box.TextChanged += (s, e) => edit.EditValue = box.Text;
+                return box;
+            }
+            if (item is BarStaticItem label)
+            {
+                Func<string> text = () => label.AllowHtmlText == DefaultBoolean.True ? Regex.Replace(label.Caption ?? "", "<[^>]*>", "") : label.Caption;
+                var stripLabel = new ToolStripLabel(text());
+                label.CaptionChanged += (s, e) => stripLabel.Text = text();
+                return stripLabel;
+            }
+            if (item is BarSubItem sub)
+            {
+                var menu = new ToolStripDropDownButton(sub.Caption);
+                foreach (var link in sub.LinksPersistInfo)
+                {
+                    if (link.BeginGroup && menu.DropDownItems.Count > 0) menu.DropDownItems.Add(new ToolStripSeparator());
+                    var linked = link.Item;
+                    menu.DropDownItems.Add(linked.Caption, linked.ImageOptions.Image, (s, e) => linked.PerformClick());
+                }
+                return menu;
+            }
+            return new ToolStripButton(item.Caption, item.ImageOptions.Image, (s, e) => item.PerformClick()) { TextImageRelation = TextImageRelation.ImageAboveText };
+        }
     }
 }

@@ -12,6 +12,27 @@ namespace DevExpress.XtraEditors.Controls
             Kind = kind;
         }
 
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            EditorButtonImageOptions imageOptions, DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.AppearanceObject appearance,
+            DevExpress.Utils.AppearanceObject appearanceHovered, DevExpress.Utils.AppearanceObject appearancePressed,
+            DevExpress.Utils.AppearanceObject appearanceDisabled, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip,
+            DevExpress.Utils.ToolTipAnchor toolTipAnchor)
+        {
+            Kind = kind;
+            Caption = caption;
+            Enabled = enabled;
+            Visible = visible;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions();
+            ToolTip = toolTip;
+            Tag = tag;
+        }
+
         public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "ComboBoxEdit";
 
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public BorderStyles ButtonsStyle { get; set; }
     }
 }

@@ -25,6 +25,28 @@ namespace CydeRex.Store.Biz.WebServices.Schema {
 
         public int FreeCase { get; set; }
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FreeCaseSpecified { get; set; }
+
+        public int FreeUnit { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FreeUnitSpecified { get; set; }
+
+        public decimal Weight { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool WeightSpecified { get; set; }
+
+        public decimal FreeWeight { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FreeWeightSpecified { get; set; }
+
+        public string DealType { get; set; }
+
+        public string ChargeType { get; set; }
+
         public decimal ChargeAmount { get; set; }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]

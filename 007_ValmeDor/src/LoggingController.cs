@@ -1,0 +1,12 @@
+using NLog;
+
+namespace ValmeDor
+{
+    /// <summary>
+    /// The program's log (NLog); where it writes is set by NLog's own configuration.
+    /// </summary>
+    public static class LoggingController
+    {
+        public static Logger Logger { get; } = LogManager.GetLogger("ValmeDor");
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace CydeRex.Store.Biz.WebServices.Schema {
+
+    /// <remarks>Shape read off its callers; the service description is not in the repository.</remarks>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/Schema.xsd")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/Schema.xsd", IsNullable=false)]
+    public partial class GetSupplierListRequest {
+
+        public string Upc { get; set; }
+
+        public bool IncludeDsd { get; set; }
+
+        public bool IncludeReceivable { get; set; }
+    }
+}

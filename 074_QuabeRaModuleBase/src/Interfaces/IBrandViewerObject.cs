@@ -1,0 +1,9 @@
+namespace QuabeRa.ModuleBase.Interfaces
+{
+    /// <summary>
+    /// The brand of the viewer.
+    /// </summary>
+    public interface IBrandViewerObject : IBrandObject
+    {
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraBars;
+using QuabeRa.Commands.Binders;
+using QuabeRa.Commands.Interfaces;
+
+namespace QuabeRa.Commands
+{
+    /// <summary>
+    /// Binds a module's commands to its ribbon items through the binder for each item's type, and
+    /// refreshes the items' state whenever the view model raises UpdateUI.
+    /// </summary>
+    public class CommandManager : IDisposable
+    {
+        private static readonly List<ICommandBinder> Binders = new List<ICommandBinder> { new ColorPopupBinder(), new BarItemBinder() };
+
+        private readonly IUpdateUI updateUI;
+        private readonly List<KeyValuePair<ICommand, object>> bindings = new List<KeyValuePair<ICommand, object>>();
+
+        public CommandManager(IUpdateUI updateUI)
+        {
+            this.updateUI = updateUI;
+            if (updateUI != null)
+                updateUI.UpdateUI += OnUpdateUI;
+        }
+
+        public void Bind(ICommand command, object source)
+        {
+            ICommandBinder binder = Binders.FirstOrDefault(b => b.SourceType.IsInstanceOfType(source));
+            if (binder == null)
+                throw new ArgumentException("No command binder for " + source?.GetType().Name, nameof(source));
+            binder.Bind(command, source);
+            bindings.Add(new KeyValuePair<ICommand, object>(command, source));
+        }
+
+        private void OnUpdateUI(object sender, EventArgs e)
+        {
+            foreach (var binding in bindings)
+                if (binding.Value is BarItem item)
+                    BarItemBinder.Update(binding.Key, item);
+        }
+
+        public void Dispose()
+        {
+            if (updateUI != null)
+                updateUI.UpdateUI -= OnUpdateUI;
+            bindings.Clear();
+        }
+    }
+}

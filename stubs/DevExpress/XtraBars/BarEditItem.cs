@@ -1,0 +1,29 @@
+// Stand-in for DevExpress, which no registry serves: an editor placed in a bar; EditValue is what is typed into it.
+using System;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public class BarEditItem : BarItem
+    {
+        object editValue;
+
+        public RepositoryItem Edit { get; set; }
+        public int EditWidth { get; set; }
+        public HorzAlignment CaptionAlignment { get; set; }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress, which no registry serves: the small and large image of a bar item.
+using System.Drawing;
+
+namespace DevExpress.XtraBars
+{
+    public class BarItemImageOptions
+    {
+        public Image Image { get; set; }
+        public Image LargeImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+}

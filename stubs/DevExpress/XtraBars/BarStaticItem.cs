@@ -1,0 +1,10 @@
+// Stand-in for DevExpress, which no registry serves: a text shown in a bar; with AllowHtmlText its tags format the caption.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraBars
+{
+    public class BarStaticItem : BarItem
+    {
+        public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default;
+    }
+}

@@ -1,0 +1,62 @@
+// Stand-in for DevExpress, which no registry serves: shows the MDI children of its form as the documents of its view: a child that opens is added as a document, an activated one becomes the active document and a closed one is removed.
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Views;
+
+namespace DevExpress.XtraBars.Docking2010
+{
+    public class DocumentManager : Component, ISupportInitialize
+    {
+        Form mdiParent;
+
+        public DocumentManager()
+        {
+        }
+
+        public DocumentManager(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public object Images { get; set; }
+        public object MenuManager { get; set; }
+        public BaseView View { get; set; }
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+
+        public Form MdiParent
+        {
+            get { return mdiParent; }
+            set
+            {
+                if (mdiParent != null) mdiParent.MdiChildActivate -= OnMdiChildActivate;
+                mdiParent = value;
+                if (mdiParent != null) mdiParent.MdiChildActivate += OnMdiChildActivate;
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        void OnMdiChildActivate(object sender, System.EventArgs e)
+        {
+            var child = mdiParent.ActiveMdiChild;
+            if (child == null || View == null) return;
+            var document = View.FindDocument(child);
+            if (document == null)
+            {
+                document = View.AddDocument(child);
+                child.FormClosed += (s, a) => View.RemoveDocument(child);
+            }
+            View.ActivateDocument(document);
+        }
+    }
+
+    public class ViewCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views)
+        {
+            foreach (var view in views) Add(view);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: a page of a ribbon, holding groups of items.
+using System.ComponentModel;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPage : Component
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress, which no registry serves: the pages of a ribbon.
+using System.Collections.ObjectModel;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageCollection : Collection<RibbonPage>
+    {
+        public void AddRange(RibbonPage[] pages)
+        {
+            foreach (var page in pages) Add(page);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: a group of items on a ribbon page.
+using System.ComponentModel;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageGroup : Component
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress, which no registry serves: the labels of side-by-side bars.
+namespace DevExpress.XtraCharts
+{
+    public class SideBySideBarSeriesLabel : SeriesLabelBase
+    {
+    }
+}

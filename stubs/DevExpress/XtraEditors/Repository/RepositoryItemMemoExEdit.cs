@@ -1,0 +1,8 @@
+// Stand-in for DevExpress, which no registry serves: the settings of a text editor whose text is edited in a drop-down memo.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
+    {
+        public override string EditorTypeName => "MemoExEdit";
+    }
+}

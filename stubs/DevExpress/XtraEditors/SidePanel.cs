@@ -1,0 +1,9 @@
+// Stand-in for DevExpress, which no registry serves: a panel docked at a side of its container.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class SidePanel : Panel
+    {
+    }
+}

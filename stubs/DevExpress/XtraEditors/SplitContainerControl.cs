@@ -1,0 +1,49 @@
+// Stand-in for DevExpress, which no registry serves: two panels with a splitter between them, on the WinForms SplitContainer; SplitterPosition is the splitter distance, PanelVisibility collapses a panel.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class SplitContainerControl : SplitContainer, System.ComponentModel.ISupportInitialize
+    {
+        SplitPanelVisibility panelVisibility = SplitPanelVisibility.Both;
+        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { if (value > 0) SplitterDistance = value; }
+        }
+
+        /// <summary>True puts the panels side by side (a vertical splitter).</summary>
+        public bool Horizontal
+        {
+            get { return Orientation == Orientation.Vertical; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+        }
+
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return panelVisibility; }
+            set
+            {
+                panelVisibility = value;
+                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
+                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
+            }
+        }
+
+        public new SplitFixedPanel FixedPanel
+        {
+            get { return fixedPanel; }
+            set
+            {
+                fixedPanel = value;
+                base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1
+                    : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None;
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

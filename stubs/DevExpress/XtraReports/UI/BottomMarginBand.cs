@@ -1,0 +1,7 @@
+// Stand-in for DevExpress, which no registry serves: the band of a report in its bottom margin.
+namespace DevExpress.XtraReports.UI
+{
+    public class BottomMarginBand : Band
+    {
+    }
+}

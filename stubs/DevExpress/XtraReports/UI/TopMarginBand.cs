@@ -1,0 +1,7 @@
+// Stand-in for DevExpress, which no registry serves: the band of a report in its top margin.
+namespace DevExpress.XtraReports.UI
+{
+    public class TopMarginBand : Band
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for DevExpress, which no registry serves: the report band edges a control is anchored to.
+namespace DevExpress.XtraReports.UI
+{
+    public enum VerticalAnchorStyles
+    {
+        None,
+        Top,
+        Bottom,
+        Both
+    }
+}

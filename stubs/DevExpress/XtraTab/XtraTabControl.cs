@@ -1,0 +1,64 @@
+// Stand-in for DevExpress, which no registry serves: a tab control on the WinForms TabControl; SelectedTabPage is its selected page, ShowTabHeader hides the headers, HeaderLocation is the alignment of the tabs.
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraTab
+{
+    public class XtraTabControl : TabControl, IXtraTab, System.ComponentModel.ISupportInitialize
+    {
+        DefaultBoolean showTabHeader = DefaultBoolean.Default;
+        TabHeaderLocation headerLocation;
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return SelectedTab as XtraTabPage; }
+            set { SelectedTab = value; }
+        }
+
+        public string PaintStyleName { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
+        public BorderStyles BorderStyle { get; set; }
+        public BorderStyles BorderStylePage { get; set; }
+
+        /// <summary>False hides the headers (the pages are then chosen by code).</summary>
+        public DefaultBoolean ShowTabHeader
+        {
+            get { return showTabHeader; }
+            set
+            {
+                showTabHeader = value;
+                if (value == DefaultBoolean.False)
+                {
+                    Appearance = TabAppearance.FlatButtons;
+                    ItemSize = new Size(0, 1);
+                    SizeMode = TabSizeMode.Fixed;
+                }
+            }
+        }
+
+        public TabHeaderLocation HeaderLocation
+        {
+            get { return headerLocation; }
+            set
+            {
+                headerLocation = value;
+                Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left
+                    : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top;
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+}

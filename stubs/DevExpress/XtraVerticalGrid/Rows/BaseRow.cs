@@ -1,0 +1,34 @@
+// Stand-in for DevExpress, which no registry serves: a row of a vertical grid: its caption and field (Properties), children, appearance and visibility; they keep what is set.
+using System.ComponentModel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public abstract class BaseRow : Component
+    {
+        protected BaseRow()
+        {
+            ChildRows = new VGridRows(null, this);
+        }
+
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public int Height { get; set; } = -1;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public VGridRows ChildRows { get; }
+        public abstract RowProperties Properties { get; }
+
+        internal VGridRows ParentRows { get; set; }
+
+        public BaseRow ParentRow => ParentRows == null ? null : ParentRowOf(ParentRows);
+
+        public int Index => ParentRows?.IndexOf(this) ?? -1;
+
+        static BaseRow ParentRowOf(VGridRows rows)
+        {
+            var field = typeof(VGridRows).GetField("parent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return (BaseRow)field.GetValue(rows);
+        }
+    }
+}

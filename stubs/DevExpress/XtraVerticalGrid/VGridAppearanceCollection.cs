@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: the appearances of a vertical grid's parts.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraVerticalGrid
+{
+    public class VGridAppearanceCollection
+    {
+        public AppearanceObject RowHeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject RecordValue { get; } = new AppearanceObject();
+        public AppearanceObject Category { get; } = new AppearanceObject();
+    }
+}

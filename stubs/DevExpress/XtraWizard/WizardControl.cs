@@ -1,0 +1,114 @@
+// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraWizard
+{
+    public class WizardControl : Control, ISupportInitialize
+    {
+        readonly Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+        readonly Button back = new Button { Text = "< Back", Width = 80 };
+        readonly Button next = new Button { Text = "Next >", Width = 80 };
+        BaseWizardPage selectedPage;
+
+        public WizardControl()
+        {
+            Pages = new WizardPageCollection(this);
+            back.Click += (s, e) => MoveBy(-1);
+            next.Click += (s, e) => MoveBy(1);
+            buttons.Controls.Add(back);
+            buttons.Controls.Add(next);
+            buttons.Resize += (s, e) => { next.Left = buttons.Width - next.Width - 8; back.Left = next.Left - back.Width - 8; next.Top = back.Top = 6; };
+            Controls.Add(buttons);
+        }
+
+        public WizardPageCollection Pages { get; }
+        public WizardAppearanceCollection Appearance { get; } = new WizardAppearanceCollection();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public string NextText { get => next.Text; set => next.Text = value; }
+        public string PreviousText { get => back.Text; set => back.Text = value; }
+        public string FinishText { get; set; } = "Finish";
+
+        public BaseWizardPage SelectedPage
+        {
+            get { return selectedPage; }
+            set
+            {
+                if (selectedPage == value) return;
+                var previous = selectedPage;
+                var changing = new WizardPageChangingEventArgs(previous, value);
+                SelectedPageChanging?.Invoke(this, changing);
+                if (changing.Cancel) return;
+                selectedPage = value;
+                foreach (var page in Pages) page.Visible = page == value;
+                int index = Pages.IndexOf(value);
+                back.Enabled = index > 0;
+                next.Text = index == Pages.Count - 1 ? FinishText : "Next >";
+                SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(previous, value));
+            }
+        }
+
+        public event WizardPageChangingEventHandler SelectedPageChanging;
+        public event WizardPageChangedEventHandler SelectedPageChanged;
+        public event CancelEventHandler FinishClick;
+        public event CancelEventHandler CancelClick;
+        public event WizardCommandButtonClickEventHandler NextClick;
+        public event WizardCommandButtonClickEventHandler PrevClick;
+
+        void MoveBy(int step)
+        {
+            int index = Pages.IndexOf(selectedPage);
+            var args = new WizardCommandButtonClickEventArgs(selectedPage);
+            if (step > 0 && index == Pages.Count - 1)
+            {
+                var finish = new CancelEventArgs();
+                FinishClick?.Invoke(this, finish);
+                return;
+            }
+            (step > 0 ? NextClick : PrevClick)?.Invoke(this, args);
+            if (args.Handled) return;
+            int target = index + step;
+            if (target >= 0 && target < Pages.Count) SelectedPage = Pages[target];
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit()
+        {
+            if (selectedPage == null && Pages.Count > 0) SelectedPage = Pages[0];
+        }
+    }
+
+    public class WizardPageCollection : Collection<BaseWizardPage>
+    {
+        readonly WizardControl owner;
+
+        internal WizardPageCollection(WizardControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public void AddRange(BaseWizardPage[] pages)
+        {
+            foreach (var page in pages) Add(page);
+        }
+
+        protected override void InsertItem(int index, BaseWizardPage item)
+        {
+            base.InsertItem(index, item);
+            item.Dock = DockStyle.Fill;
+            if (!owner.Controls.Contains(item)) owner.Controls.Add(item);
+            item.BringToFront();
+        }
+    }
+
+    public class WizardAppearanceCollection
+    {
+        public AppearanceObject Page { get; } = new AppearanceObject();
+        public AppearanceObject PageTitle { get; } = new AppearanceObject();
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress, which no registry serves: the page a wizard is about to leave and the one it goes to; the handler may cancel.
+using System.ComponentModel;
+
+namespace DevExpress.XtraWizard
+{
+    public class WizardPageChangingEventArgs : CancelEventArgs
+    {
+        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page)
+        {
+            PrevPage = prevPage;
+            Page = page;
+        }
+
+        public BaseWizardPage PrevPage { get; }
+        public BaseWizardPage Page { get; set; }
+    }
+
+    public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
+}
