@@ -29,7 +29,7 @@ namespace ValmeDor
 
         public static MainWindow MainWindow { get; set; }
 
-        public static LicenseManager LicenseManager { get; set; }
+        public static LicenseMonitor.LicenseManager LicenseManager { get; set; }
 
         public static ProjectController ProjectController => _projectController ?? (_projectController = new ProjectController());
 

@@ -9,6 +9,7 @@ namespace ValmeDor.Drawings
         Right,
         Bottom,
         Left,
+        VERTICAL
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Math;
 

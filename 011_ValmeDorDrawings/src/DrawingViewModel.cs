@@ -2,7 +2,6 @@ using ValmeDor.ViewModels;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using WW.Cad.Base;
 using WW.Cad.Drawing;
 using WW.Cad.IO;
 using WW.Cad.Model;
@@ -225,13 +224,5 @@ namespace ValmeDor.Drawings
         {
 
         }
-    }
-
-    /// <summary>
-    /// Anything that can add its CAD entities to a shared list when the drawing is built.
-    /// </summary>
-    public interface IDEntity
-    {
-        void DrawEntity(List<WW.Cad.Model.Entities.DxfEntity> entities);
     }
 }

@@ -1,4 +1,3 @@
-using ViewModelCommon;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Cad.Model.Tables;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using WW.Math;
-using WW.Cad.Drawing.GDI;
 using System.Windows.Forms;
 
 namespace ValmeDor.Drawings

@@ -9,6 +9,9 @@ namespace ValmeDor.Drawings
     {
         Solid,
         Dashed,
-        Dotted
+        Dotted,
+        SOLID = Solid,
+        DOT_DASHED,
+        PercentCustomDash
     }
 }

@@ -8,7 +8,16 @@ namespace  ValmeDor.Drawings
     {
         None = 0,
         In = 1,
-        Out = 2
+        Out = 2,
+        Inlet = In,
+        Outlet = Out,
+        Bidirectional,
+        Single,
+        ArrowEnd,
+        Closed,
+        ClosedTriangle,
+        ClosedFilledArrow,
+        SmallArrow
     }
 
     public class VerticalLabel : DimensionBase, IDEntity

@@ -1,6 +1,7 @@
-// Stand-in for Chilkat, which no registry serves: file reading and writing. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: file reading and writing. The uses through a FileItem sit behind
+// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to those members; the
+// properties keep what is set and the methods report that the library is not there. FileItem.WriteFile is static and
+// calls no unlock: the two whole-file writes it uses are done here with System.IO.
 using System;
 
 namespace Chilkat
@@ -99,14 +100,37 @@ namespace Chilkat
             throw Unavailable.Member("FileAccess.TreeDelete");
         }
 
-        public dynamic WriteEntireFile(params object[] args)
+        /// <summary>Writes the bytes to the path (created or replaced); false when the file cannot be written.</summary>
+        public bool WriteEntireFile(string path, byte[] fileData)
         {
-            throw Unavailable.Member("FileAccess.WriteEntireFile");
+            try
+            {
+                System.IO.File.WriteAllBytes(path, fileData);
+                return true;
+            }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            {
+                return false;
+            }
         }
 
-        public dynamic WriteEntireTextFile(params object[] args)
+        /// <summary>Writes the text in the named charset, with its byte-order mark when includedPreamble is true.</summary>
+        public bool WriteEntireTextFile(string path, string textData, string charset, bool includedPreamble)
         {
-            throw Unavailable.Member("FileAccess.WriteEntireTextFile");
+            try
+            {
+                System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(charset);
+                if (!includedPreamble && encoding is System.Text.UTF8Encoding)
+                {
+                    encoding = new System.Text.UTF8Encoding(false);
+                }
+                System.IO.File.WriteAllText(path, textData, encoding);
+                return true;
+            }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            {
+                return false;
+            }
         }
     }
 }

@@ -34,12 +34,15 @@ namespace GKReportViewer.Tests
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
                 WorkingDirectory = Path.GetDirectoryName(program)
             };
             using (var process = Process.Start(start))
             {
+                var errors = process.StandardError.ReadToEndAsync();
                 string output = process.StandardOutput.ReadToEnd();
                 Assert.True(process.WaitForExit(120000), "the job's process did not end");
+                output += errors.Result;
                 Assert.True(process.ExitCode == 0, output);
                 return output;
             }

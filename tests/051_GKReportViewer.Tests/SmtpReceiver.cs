@@ -10,18 +10,28 @@ namespace GKReportViewer.Tests
 {
     /// <summary>
     /// A small SMTP server on this machine's loopback address that keeps each message it receives
-    /// (the DATA text, headers and MIME parts). It offers no TLS and no AUTH. BeforeAccept runs
-    /// after a message's data arrived and before the server answers that it took it.
+    /// (the DATA text, headers and MIME parts). It offers no TLS and no AUTH.
     /// </summary>
     public sealed class SmtpReceiver : IDisposable
     {
-        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpListener listener;
         public readonly BlockingCollection<string> Messages = new BlockingCollection<string>();
-        public Action<string> BeforeAccept = message => { };
 
+        /// <summary>The host hands the SMTP port over as a 16-bit number, so a free port below 32768 is taken.</summary>
         public SmtpReceiver()
         {
-            listener.Start();
+            for (int port = 20000 + new Random().Next(10000); ; port++)
+            {
+                try
+                {
+                    listener = new TcpListener(IPAddress.Loopback, port);
+                    listener.Start();
+                    break;
+                }
+                catch (SocketException) when (port < 32767)
+                {
+                }
+            }
             new Thread(AcceptLoop) { IsBackground = true }.Start();
         }
 
@@ -62,7 +72,6 @@ namespace GKReportViewer.Tests
                             var data = new StringBuilder();
                             while ((line = reader.ReadLine()) != null && line != ".")
                                 data.Append(line.StartsWith("..") ? line.Substring(1) : line).Append("\r\n");
-                            BeforeAccept(data.ToString());
                             Messages.Add(data.ToString());
                             writer.WriteLine("250 queued");
                         }

@@ -81,10 +81,11 @@ namespace GKReportViewer.Tests
             HostThread.Run(() => viewer.PrintPreview("Fentadex PDF", "missing.pdf", "Body", "Subject", 2), form =>
             {
                 if (form.GetType().Name == "frmGenericDialog")
-                {
-                    warning = form.Find<Label>("lblMessage").Text;
-                    form.Later(form.Close);
-                }
+                    form.Later(() =>
+                    {
+                        warning = form.Find<Label>("lblMessage").Text;
+                        form.Close();
+                    });
             });
 
             Assert.Equal("The document could not be found or opened, so there is nothing to preview.", warning);
@@ -130,10 +131,12 @@ namespace GKReportViewer.Tests
                         form.Find<Button>("cmdSave").PerformClick();
                     });
                 else if (form.GetType().Name == "frmGenericDialog")
-                {
-                    Console.WriteLine(form.Text.Trim() + ": " + form.Find<Label>("lblMessage").Text);
-                    form.Later(() => { form.Close(); Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmConfiguration").Close(); });
-                }
+                    form.Later(() =>
+                    {
+                        Console.WriteLine(form.Text.Trim() + ": " + form.Find<Label>("lblMessage").Text);
+                        form.Close();
+                        Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmConfiguration").Close();
+                    });
             });
         }
 
@@ -165,17 +168,20 @@ namespace GKReportViewer.Tests
             HostThread.Run(() => viewer.EmailReport(Path.Combine(folder, "Reports", "invoice.pdf"), "Please find the invoice attached.", "Your invoice", "ann.smith@acme-plumbing.test"), form =>
             {
                 if (form.GetType().Name == "frmSendEmail")
-                {
-                    Console.WriteLine("recipient: " + form.Find<ComboBox>("cboRecipient").Text);
-                    Console.WriteLine("subject: " + form.Find<TextBox>("txtSubject").Text);
-                    Console.WriteLine("message: " + form.Find<SpiceLogic.WinHTMLEditor.WinForm.WinFormHtmlEditor>("hEdit").BodyHtml);
-                    form.Later(form.Find<Button>("cmdSendEmail").PerformClick);
-                }
+                    form.Later(() =>
+                    {
+                        Console.WriteLine("recipient: " + form.Find<ComboBox>("cboRecipient").Text);
+                        Console.WriteLine("subject: " + form.Find<TextBox>("txtSubject").Text);
+                        Console.WriteLine("message: " + form.Find<SpiceLogic.WinHTMLEditor.WinForm.WinFormHtmlEditor>("hEdit").BodyHtml);
+                        form.Find<Button>("cmdSendEmail").PerformClick();
+                    });
                 else if (form.GetType().Name == "frmMailSettingDialog")
-                {
-                    Console.WriteLine("account choice OK enabled: " + form.Find<Button>("cmdOK").Enabled);
-                    form.Later(() => { form.Find<Button>("cmdCancel").PerformClick(); Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmSendEmail").Close(); });
-                }
+                    form.Later(() =>
+                    {
+                        Console.WriteLine("account choice OK enabled: " + form.Find<Button>("cmdOK").Enabled);
+                        form.Find<Button>("cmdCancel").PerformClick();
+                        Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmSendEmail").Close();
+                    });
             });
         }
 
@@ -207,11 +213,12 @@ namespace GKReportViewer.Tests
             HostThread.Run(() => viewer.BulkEmail("ann@acme-plumbing.test|bob@acme-plumbing.test", "invoice.pdf|statement.pdf", "[COMPANYNAME] invoice", "Dear customer"), form =>
             {
                 if (form.GetType().Name == "frmGenericDialog")
-                {
-                    Console.WriteLine("status: " + Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmBulkEmail").Find<Label>("lblStatus").Text);
-                    Console.WriteLine(form.Text.Trim() + ": " + form.Find<Label>("lblMessage").Text);
-                    form.Later(form.Close);
-                }
+                    form.Later(() =>
+                    {
+                        Console.WriteLine("status: " + Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmBulkEmail").Find<Label>("lblStatus").Text);
+                        Console.WriteLine(form.Text.Trim() + ": " + form.Find<Label>("lblMessage").Text);
+                        form.Close();
+                    });
             });
             Console.WriteLine("cancelled: " + viewer.IsBulkCancelled() + ", failure: " + viewer.IsEmailFailure());
         }

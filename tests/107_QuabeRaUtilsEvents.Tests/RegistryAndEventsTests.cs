@@ -51,6 +51,8 @@ namespace QuabeRa.Utils.Tests
             }
             finally
             {
+                // SetConnection made the file the process's default data layer, which new sessions would use.
+                XpoDefault.DataLayer = null;
                 VistaDBConnection.ClearAllPools();
                 Directory.Delete(directory, true);
             }

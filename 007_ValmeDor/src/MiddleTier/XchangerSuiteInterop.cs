@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraSpreadsheet.Model;
 using ValmeDor.Calc;
 using ValmeDor.ViewModels;
 using HTRICalc;

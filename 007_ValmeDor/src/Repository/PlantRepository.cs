@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.DataProcessing;
 using DevExpress.XtraEditors;
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;

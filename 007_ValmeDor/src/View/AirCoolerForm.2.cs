@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ValmeDor.Controls;
-using DevExpress.Utils.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 

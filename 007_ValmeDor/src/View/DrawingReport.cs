@@ -2,7 +2,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UserDesigner;
 
 namespace ValmeDor.View
 {

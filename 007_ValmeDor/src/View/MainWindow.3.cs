@@ -22,7 +22,6 @@ using ValmeDor.Repository;
 using ValmeDor.MiddleTier;
 using ValmeDor.Units;
 using ValmeDor.ViewModels;
-using DevExpress.Snap.Properties;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using DevExpress.DataProcessing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

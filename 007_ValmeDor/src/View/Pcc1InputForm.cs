@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout;
 using ValmeDor.Calc;
 using ValmeDor.Data;
 using ValmeDor.Units;

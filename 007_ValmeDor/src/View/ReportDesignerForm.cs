@@ -1,6 +1,5 @@
 using DevExpress.Snap.Core.API;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
-using DevExpress.XtraRichEdit.Model;
 using ValmeDor.MiddleTier;
 using ValmeDor.ViewModels;
 using System;

@@ -1,7 +1,7 @@
 namespace ValmeDor.View {
     using global::DevExpress.XtraEditors;
 
-    internal partial class ShellTubeForm : ViewModelCommon.ExchForm {
+    internal partial class ShellTubeForm : ExchForm {
         private void InitializeComponentPart3() {
             this.myLabelControl8.AppearanceDisabled.Options.UseFont = true;
             this.myLabelControl8.AppearanceHovered.FontStyleDelta = global::System.Drawing.FontStyle.Bold;

@@ -1,4 +1,3 @@
-using DevExpress.DataProcessing;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;

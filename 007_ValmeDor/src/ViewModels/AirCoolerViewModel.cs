@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using DevExpress.DataProcessing;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Units;
 using Newtonsoft.Json;

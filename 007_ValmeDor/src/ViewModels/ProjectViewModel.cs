@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Runtime.Serialization;
-using DevExpress.Data.Linq.Helpers;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.Entities;
 using ValmeDor.Repository;

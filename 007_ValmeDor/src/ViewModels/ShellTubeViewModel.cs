@@ -9,7 +9,6 @@ using System.ComponentModel;
 using ValmeDor.Calc;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using DevExpress.DataProcessing;
 using IocContainer = ValmeDor.IocContainer;
 
 namespace ValmeDor.ViewModels

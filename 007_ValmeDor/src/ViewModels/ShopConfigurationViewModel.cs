@@ -11,7 +11,7 @@ using System.Runtime.Serialization;
 
 namespace ValmeDor.ViewModels
 {
-    public partial class ShopConfigurationViewModel : MeasurableViewModel
+    public partial class ShopConfigurationViewModel : ShopConfigurationViewModelBase
     {
         /// <summary>
         /// Each new instance gets a fresh short GUID. GetNewClone replaces it so copies never share

@@ -5,7 +5,6 @@ namespace ValmeDor.ViewModels
     using System.ComponentModel;
     using System.Linq;
     using Calc.Enums;
-    using DevExpress.DataProcessing;
     using ValmeDor.Units;
     using global::AutoMapper;
     using Newtonsoft.Json;

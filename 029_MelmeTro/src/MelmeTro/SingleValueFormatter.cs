@@ -9,6 +9,11 @@ namespace MelmeTro
     {
         public abstract string Format(string aval, string[] param);
 
+        public string MyName()
+        {
+            return Helpers.Nl(this);
+        }
+
         public string Format(string[] values, string[] param)
         {
             string aval = (values != null && values.Length > 0) ? values[0] : null;

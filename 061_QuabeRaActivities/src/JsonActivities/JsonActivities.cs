@@ -1,4 +1,5 @@
 using System.Activities;
+using System.Activities.Presentation;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Common.Variables;

@@ -628,7 +628,7 @@ namespace CydeRex
             string propset_name = "AppUserState";
             using (var appdb = new AppDb(App.Instance.Connection.NewConnection(), Name, null, false, false))
             {
-                var ups = appdb.UserPropertySet.Get(App.Instance.User, propset_name, transaction: null);
+                var ups = appdb.UserPropertySet.Get(App.Instance.User, propset_name, tx: null);
                 if (ups == null) return new AppUserState();
                 var userState = ServiceStack.Text.JsonSerializer.DeserializeFromString<AppUserState>(ups.prop_set_value);
                 return userState;
@@ -650,11 +650,11 @@ namespace CydeRex
             var propset = ServiceStack.Text.JsonSerializer.SerializeToString<AppUserState>(state);
             using (var appdb = new AppDb(new SqlConnection(App.Instance.Connection.AppConnectString), "App", null, false, true))
             {
-                var ups = appdb.UserPropertySet.Get(App.Instance.User, propset_name, transaction: null);
+                var ups = appdb.UserPropertySet.Get(App.Instance.User, propset_name, tx: null);
                 if (ups != null)
                 {
                     ups.prop_set_value = propset;
-                    appdb.UserPropertySet.Update(ups, transaction: null);
+                    appdb.UserPropertySet.Update(ups, tx: null);
                 }
                 else
                 {
@@ -663,7 +663,7 @@ namespace CydeRex
                         login_name = App.Instance.User,
                         prop_set_name = propset_name,
                         prop_set_value = propset
-                    }, transaction: null);
+                    }, tx: null);
                 }
             }
         }
@@ -740,7 +740,7 @@ namespace CydeRex
             {
                 using (var cgSrc = new AppDb(App.Instance.Connection.NewConnection(), Name, null, false, false))
                 {
-                    var configs = cgSrc.StoreConfig.All(transaction: null);
+                    var configs = cgSrc.StoreConfig.All(tx: null);
                     short store_id = 0;
                     // If there is only 1 store config in the appDb, use its store_id to set Settings.Shared.StoreNumber
                     if (configs.Count == 1)
@@ -758,7 +758,7 @@ namespace CydeRex
                         Settings.Shared.StoreNumber = store_id;
                         Settings.Save(Settings.Shared, "Login");
                         cgSrc.Audit.InsertAction(AuditType.Change, "Change", "StoreNumber", "ShellForm", $"StoreNumber set to {store_id}", App.Instance.User, App.Instance.EntryAssemblyName, 0,
-                            transaction: null);
+                            tx: null);
 
                         Messenger.Show($"Settings.Shared.StoreNumber was not set, so it was configured to {Settings.Shared.StoreNumber:g0}.", "Configuration Change", this);
                     }
@@ -986,7 +986,7 @@ namespace CydeRex
             {
                 using (var db = new AppDb(App.Instance.Connection.NewConnection(), this.Name, null, false, false))
                 {
-                    db.Audit.InsertAction(AuditType.Logout, "Logout", App.Instance.User, "LoginForm", "User logout", "", App.Instance.EntryAssemblyName, 0, transaction: null);
+                    db.Audit.InsertAction(AuditType.Logout, "Logout", App.Instance.User, "LoginForm", "User logout", "", App.Instance.EntryAssemblyName, 0, tx: null);
                 }
             }
             catch (Exception ex) { }
@@ -1063,7 +1063,7 @@ namespace CydeRex
                     {
                         using (var db = new AppDb(App.Instance.Connection.NewConnection(), this.Name, null, false, false))
                         {
-                            db.Audit.InsertAction(AuditType.Logout, "Inactivity Lock", "", SelectedTab, $"after {inputIdle.ToString("g")}", App.Instance.User, App.Instance.EntryAssemblyName, (int)Settings.Shared.StoreNumber, transaction: null);
+                            db.Audit.InsertAction(AuditType.Logout, "Inactivity Lock", "", SelectedTab, $"after {inputIdle.ToString("g")}", App.Instance.User, App.Instance.EntryAssemblyName, (int)Settings.Shared.StoreNumber, tx: null);
                         }
                     }
                     catch (Exception ex) { }

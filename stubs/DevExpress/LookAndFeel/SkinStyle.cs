@@ -4,6 +4,7 @@ namespace DevExpress.LookAndFeel
     public enum SkinStyle
     {
         DevExpress,
-        Office2016Colorful
+        Office2016Colorful,
+        Office2019Colorful
     }
 }

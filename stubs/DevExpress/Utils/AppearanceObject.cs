@@ -24,6 +24,11 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
 
+        /// <summary>The colour painted: the one set, else the system's.</summary>
+        public Color GetBackColor() => BackColor.IsEmpty ? SystemColors.Control : BackColor;
+
+        public Color GetForeColor() => ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor;
+
         public StringFormat GetStringFormat()
         {
             var format = new StringFormat();

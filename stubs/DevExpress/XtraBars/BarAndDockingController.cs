@@ -14,6 +14,9 @@ namespace DevExpress.XtraBars
             container?.Add(this);
         }
 
+        /// <summary>The controller of the bars that name none.</summary>
+        public static BarAndDockingController Default { get; } = new BarAndDockingController();
+
         public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();
 
         public void BeginInit()

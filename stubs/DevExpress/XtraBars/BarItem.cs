@@ -18,6 +18,8 @@ namespace DevExpress.XtraBars
 
         public int Id { get; set; }
         public string Name { get; set; }
+        public string Hint { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public BarItemVisibility Visibility { get; set; }
         public bool Enabled { get; set; } = true;
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;

@@ -6,5 +6,8 @@ namespace DevExpress.XtraBars
     public class BarManagerProperties
     {
         public Size DefaultGlyphSize { get; set; } = new Size(16, 16);
+        public AnimationType MenuAnimationType { get; set; }
+        public bool SubmenuHasShadow { get; set; } = true;
+        public bool AllowLinkLighting { get; set; } = true;
     }
 }

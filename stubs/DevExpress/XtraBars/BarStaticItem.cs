@@ -6,5 +6,7 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default;
+        public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
+        public System.Drawing.StringAlignment TextAlignment { get; set; }
     }
 }

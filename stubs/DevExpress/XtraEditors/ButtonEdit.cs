@@ -1,5 +1,7 @@
-// Stand-in for DevExpress, which no registry serves: a text editor with buttons.
+// Stand-in for DevExpress, which no registry serves: a text editor with buttons, shown at its right end; pressing one raises ButtonClick.
 using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
@@ -18,5 +20,31 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        protected virtual void OnClickButton(EditorButton button)
+        {
+            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
+        }
+
+        public void PerformClick(EditorButton button) => OnClickButton(button);
+
+        bool buttonsShown;
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (buttonsShown) return;
+            buttonsShown = true;
+            foreach (var button in Properties.Buttons)
+            {
+                if (!button.Visible) continue;
+                var b = new Button { Dock = DockStyle.Right, Width = 18, Text = button.Caption ?? (button.Kind == ButtonPredefines.Combo ? "v" : "..."), Enabled = button.Enabled, TabStop = false, Cursor = Cursors.Default };
+                var pressed = button;
+                b.Click += (s, a) => OnClickButton(pressed);
+                Controls.Add(b);
+            }
+        }
     }
 }

@@ -1,5 +1,8 @@
-// Stand-in for DevExpress, which no registry serves: a combo box; its value is one of its items.
+// Stand-in for DevExpress, which no registry serves: a combo box; its value is one of its items, picked from a menu under it (ShowPopup, or its Combo button); SelectedIndexChanged follows the value.
+using System;
 using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
@@ -18,5 +21,30 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
+
+        public event EventHandler SelectedIndexChanged;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnClickButton(EditorButton button)
+        {
+            if (button.Kind == ButtonPredefines.Combo) ShowPopup();
+            base.OnClickButton(button);
+        }
+
+        public void ShowPopup()
+        {
+            var menu = new ContextMenuStrip();
+            foreach (var item in Properties.Items)
+            {
+                var value = item;
+                menu.Items.Add(Properties.GetDisplayText(value), null, (s, e) => EditValue = value);
+            }
+            menu.Show(this, 0, Height);
+        }
     }
 }

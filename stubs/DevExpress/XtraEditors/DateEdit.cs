@@ -18,5 +18,12 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+
+        /// <summary>The value as a date; DateTime.MinValue while it holds none.</summary>
+        public System.DateTime DateTime
+        {
+            get { return EditValue is System.DateTime d ? d : System.DateTime.TryParse(EditValue as string, out d) ? d : System.DateTime.MinValue; }
+            set { EditValue = value; }
+        }
     }
 }

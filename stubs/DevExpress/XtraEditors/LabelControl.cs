@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a WinForms Label; with AllowHtmlString its bold and other tags are kept in Text and left out of what is shown.
+// Stand-in for DevExpress, which no registry serves: a WinForms Label; with AllowHtmlString its bold and other tags are kept in Text and left out of what is shown; LineVisible draws a rule after the text.
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -15,6 +15,15 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public string ToolTip { get; set; }
+
+        private bool _lineVisible;
+
+        /// <summary>Draws a line from the end of the text to the right edge, as a section heading.</summary>
+        public bool LineVisible
+        {
+            get { return _lineVisible; }
+            set { _lineVisible = value; Invalidate(); }
+        }
 
         private DevExpress.XtraEditors.Controls.BorderStyles _borderStyle;
 
@@ -67,6 +76,11 @@ namespace DevExpress.XtraEditors
         /// <summary>The Label paints Text, which keeps the tags; an HTML label paints the text without them.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            if (_lineVisible)
+            {
+                int x = TextRenderer.MeasureText(base.Text, Font).Width + 4;
+                e.Graphics.DrawLine(System.Drawing.SystemPens.ControlDark, x, Height / 2, Width, Height / 2);
+            }
             if (!_allowHtmlString)
             {
                 base.OnPaint(e);

@@ -10,6 +10,13 @@ namespace DevExpress.XtraEditors
     {
         private bool _allowFocus = true;
 
+        public SimpleButton()
+        {
+            ImageOptions = new SimpleButtonImageOptions(this);
+        }
+
+        public SimpleButtonImageOptions ImageOptions { get; }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();

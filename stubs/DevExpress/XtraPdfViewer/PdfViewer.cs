@@ -218,10 +218,17 @@ namespace DevExpress.XtraPdfViewer
                 var box = word.BoundingBox;
                 if (found.Contains(word))
                     g.FillRectangle(Brushes.Yellow, sheet.Left + (float)box.Left * scale, sheet.Top + (size.Height - (float)box.Top) * scale, (float)box.Width * scale, (float)box.Height * scale);
-                // The word's letters stand on its baseline, in the size its font was set in.
+                // The word's letters stand on its baseline, in the size its font was set in, narrowed to its width.
                 float em = Math.Max(1f, (float)word.Letters.Max(l => l.PointSize) * scale);
-                using (var font = new Font(FontFamily.GenericSansSerif, em, GraphicsUnit.Pixel))
-                    g.DrawString(word.Text, font, Brushes.Black, sheet.Left + (float)box.Left * scale, sheet.Top + (size.Height - (float)box.Bottom) * scale - em);
+                var font = new Font(FontFamily.GenericSansSerif, em, GraphicsUnit.Pixel);
+                float width = g.MeasureString(word.Text, font, PointF.Empty, StringFormat.GenericTypographic).Width;
+                if (width > box.Width * scale)
+                {
+                    font.Dispose();
+                    font = new Font(FontFamily.GenericSansSerif, Math.Max(1f, em * (float)box.Width * scale / width), GraphicsUnit.Pixel);
+                }
+                using (font)
+                    g.DrawString(word.Text, font, Brushes.Black, sheet.Left + (float)box.Left * scale, sheet.Top + (size.Height - (float)box.Bottom) * scale - em, StringFormat.GenericTypographic);
             }
         }
 

@@ -71,10 +71,12 @@ namespace VistaDB.Provider
                 return;
             }
             var readOnly = builder.OpenMode == VistaDBDatabaseOpenMode.NonexclusiveReadOnly;
+            // Mono.Data.Sqlite's pool can hand out a handle that the finalizer of a connection nobody closed has released
+            // ("library used incorrectly"), so each connection keeps a handle of its own until it is closed.
             var sqliteBuilder = new SqliteConnectionStringBuilder
             {
                 DataSource = builder.DataSource,
-                Pooling = builder.Pooling,
+                Pooling = false,
                 FailIfMissing = readOnly,
                 ReadOnly = readOnly
             };

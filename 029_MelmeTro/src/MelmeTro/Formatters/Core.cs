@@ -6,7 +6,7 @@ namespace MelmeTro.Formatters
     /// Shared text pieces. The namespace strings are appended into each formatter's Info XML. TRUE,
     /// FALSE and EMPTY serve as default return values.
     /// </summary>
-    public class Core
+    public partial class Core
     {
 
         public static String FPATHNS = "<ns prefix='Path'           name=http://www.rssbus.com/formatters/path />";

@@ -24,7 +24,7 @@ namespace MelmeTro.Formatters {
 			if (param.Length != 1) { throw new RSBException("ABS", "You must set one parameter."); }
 
 			double[] value = new double[1];
-			if (!TE.x((param[0]), value)) { TE.i("ABS", (param[0])); }
+			if (!Math12.GetDouble((param[0]), value)) { Math12.CannotCast("ABS", (param[0])); }
 
 			return Math.Abs(value[0]) + "";
 		}
@@ -54,7 +54,7 @@ namespace MelmeTro.Formatters {
 
 			// Parsed as a float, so precision is lower than in the double-based functions.
 			float[] value = new float[1];
-			if (!TE.U((param[0]), value)) { TE.E("ACOS", (param[0])); }
+			if (!Math12.GetFloat((param[0]), value)) { Math12.CannotCastToFloat("ACOS", (param[0])); }
 			// Outside [-1, 1] it returns null rather than NaN.
 			if (-1 > value[0] || value[0] > 1) { return null; }
 
@@ -116,7 +116,7 @@ namespace MelmeTro.Formatters {
 			if (param.Length != 1) { throw new RSBException("ASIN", "You must set one parameter."); }
 
 			double[] value = new double[1];
-			if (!TE.x((param[0]), value)) { TE.i("ASIN", (param[0])); }
+			if (!Math12.GetDouble((param[0]), value)) { Math12.CannotCast("ASIN", (param[0])); }
 
 			return Math.Asin(value[0]) + "";
 		}
@@ -146,7 +146,7 @@ namespace MelmeTro.Formatters {
 			if (param.Length != 1) { throw new RSBException("ATAN", "You must set one parameter."); }
 
 			double[] value = new double[1];
-			if (!TE.x((param[0]), value)) { TE.i("ATAN", (param[0])); }
+			if (!Math12.GetDouble((param[0]), value)) { Math12.CannotCast("ATAN", (param[0])); }
 
 			return Math.Atan(value[0]) + "";
 		}
@@ -181,13 +181,13 @@ namespace MelmeTro.Formatters {
 			if (param.Length != 2) { throw new RSBException("ATN2", "You must set two parameters."); }
 
 			double[] value = new double[1];
-			if (!TE.x(param[0], value)) { TE.i("ATN2", param[0]); }
-			// Negative coordinates are passed to TE.J even though Atan2 accepts them.
-			if (value[0] < 0) { TE.J("ATN2", param[0]); }
+			if (!Math12.GetDouble(param[0], value)) { Math12.CannotCast("ATN2", param[0]); }
+			// Negative coordinates are passed to Math12.NotPositive even though Atan2 accepts them.
+			if (value[0] < 0) { Math12.NotPositive("ATN2", param[0]); }
 			double y = value[0];
 
-			if (!TE.x(param[1], value)) { TE.i("ATN2", param[1]); }
-			if (value[0] < 0) { TE.J("ATN2", param[1]); }
+			if (!Math12.GetDouble(param[1], value)) { Math12.CannotCast("ATN2", param[1]); }
+			if (value[0] < 0) { Math12.NotPositive("ATN2", param[1]); }
 			double x = value[0];
 
 			return Math.Atan2(y, x) + "";
@@ -214,9 +214,9 @@ namespace MelmeTro.Formatters {
 			if (param.Length < 1) { throw new RSBException("CEILING", "You must set at least one parameter."); }
 
 			double[] value = new double[1];
-			if (!TE.x((param[0]), value)) { TE.i("CEILING", (param[0])); }
+			if (!Math12.GetDouble((param[0]), value)) { Math12.CannotCast("CEILING", (param[0])); }
 
-			return TE.U(value[0]) + "";
+			return Math12.Ceil(value[0]) + "";
 		}
 		#endregion
 	}
@@ -340,7 +340,7 @@ namespace MelmeTro.Formatters {
 			if (param.Length < 1) { throw new RSBException("COS", "You must set at least one parameter."); }
 
 			double[] value = new double[1];
-			if (!TE.x((param[0]), value)) { TE.i("COS", (param[0])); }
+			if (!Math12.GetDouble((param[0]), value)) { Math12.CannotCast("COS", (param[0])); }
 
 			return Math.Cos(value[0]) + "";
 		}
@@ -362,7 +362,7 @@ namespace MelmeTro.Formatters {
 			if (param.Length < 1) { throw new RSBException("COT", "You must set one parameter."); }
 
 			double[] value = new double[1];
-			if (!TE.x((param[0]), value)) { TE.i("COT", (param[0])); }
+			if (!Math12.GetDouble((param[0]), value)) { Math12.CannotCast("COT", (param[0])); }
 
 			// Computed as cos/sin. At 0 the division gives infinity or NaN rather than an error.
 			return Math.Cos(value[0]) / Math.Sin(value[0]) + "";

@@ -4,7 +4,7 @@ namespace MelmeTro.Formatters
 	{
 		public string Info() 
 		{
-			return "<rsb:info title='[rss:attr | " + MyName() + "([separator])]' desc='Implodes multiple values to a string separated by a separator.'>" + Core.FSTRINGNS + "<input name='separator' desc='The separator.' default=' ' /><output desc='All the values of the attribute concatenated using the separator.'/>.'</rsb:info>"; 
+			return "<rsb:info title='[rss:attr | " + this.MyName() + "([separator])]' desc='Implodes multiple values to a string separated by a separator.'>" + Core.FSTRINGNS + "<input name='separator' desc='The separator.' default=' ' /><output desc='All the values of the attribute concatenated using the separator.'/>.'</rsb:info>"; 
 		}
 	 
 		public string Format(string[] value, string[] param) 
@@ -14,7 +14,7 @@ namespace MelmeTro.Formatters
 
 			// A missing attribute throws, but an empty array gives an empty string.
 			if(value == null)
-				throw new RSBException(MyName(), "The attribute must exist for it to be exploded.");
+				throw new RSBException(this.MyName(), "The attribute must exist for it to be exploded.");
 
 			if(param != null && param.Length > 0)
 				separator = param[0];

@@ -25,11 +25,11 @@ namespace MelmeTro.Formatters
                 throw new RSBException("SQRT", "You must set one parameter.");
             }
             double[] x = new double[1];
-            // When parsing fails, TE.i is called with the function name and the raw text. If that
+            // When parsing fails, Math12.CannotCast is called with the function name and the raw text. If that
             // call returns, x[0] is still 0.
-            if (!TE.x(param[0], x))
+            if (!Math12.GetDouble(param[0], x))
             {
-                TE.i("SQRT", param[0]);
+                Math12.CannotCast("SQRT", param[0]);
             }
             // A negative input gives NaN from Math.Sqrt.
             return string.Concat(Math.Sqrt(x[0]));

@@ -21,11 +21,11 @@ namespace MelmeTro.Formatters
                 throw new RSBException("SQUARE", "You must set one parameter.");
             }
             double[] x = new double[1];
-            // When parsing fails, TE.i is called with the raw text. If that call returns, x[0]
+            // When parsing fails, Math12.CannotCast is called with the raw text. If that call returns, x[0]
             // stays 0 and the result is "0".
-            if (!TE.x(param[0], x))
+            if (!Math12.GetDouble(param[0], x))
             {
-                TE.i("SQUARE", param[0]);
+                Math12.CannotCast("SQUARE", param[0]);
             }
             // A large input can overflow to Infinity instead of failing.
             return string.Concat(x[0] * x[0]);

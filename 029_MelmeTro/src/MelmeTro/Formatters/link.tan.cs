@@ -24,11 +24,11 @@ namespace MelmeTro.Formatters
                 throw new RSBException("TAN", "You must set one parameter.");
             }
             double[] x = new double[1];
-            // When parsing fails, TE.i is called with the raw text. If that call returns, x[0]
+            // When parsing fails, Math12.CannotCast is called with the raw text. If that call returns, x[0]
             // stays 0, giving tan(0).
-            if (!TE.x(param[0], x))
+            if (!Math12.GetDouble(param[0], x))
             {
-                TE.i("TAN", param[0]);
+                Math12.CannotCast("TAN", param[0]);
             }
             // The input is read in radians.
             return string.Concat(Math.Tan(x[0]));

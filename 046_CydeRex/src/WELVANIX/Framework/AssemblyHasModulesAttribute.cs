@@ -9,5 +9,9 @@ namespace WELVANIX.Framework
 	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false)]
 	public class AssemblyHasModulesAttribute : Attribute
 	{
+		/// <summary>
+		/// UIController passes over an assembly marked with HasModules = false.
+		/// </summary>
+		public bool HasModules { get; set; } = true;
 	}
 }

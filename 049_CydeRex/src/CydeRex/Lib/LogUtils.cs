@@ -23,7 +23,7 @@ namespace CydeRex.Lib
                 FileTarget file = new FileTarget("file")
                 {
                     FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, logger.Name + ".log"),
-                    Layout = "${longdate} ${level:uppercase=true} ${logger} ${message}"
+                    Layout = "${longdate} ${level:uppercase=true} ${logger} ${message} ${exception:format=tostring}"
                 };
                 config.AddRule(LogLevel.Trace, LogLevel.Fatal, file);
                 LogManager.Configuration = config;

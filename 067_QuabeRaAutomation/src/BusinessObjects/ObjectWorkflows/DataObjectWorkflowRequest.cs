@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Workflow;
-using DevExpress.ExpressApp.Workflow.DC;
 using DevExpress.Xpo;
 using QuabeRa.Automation.Core.Interfaces;
 using QuabeRa.Core.BusinessObjects;

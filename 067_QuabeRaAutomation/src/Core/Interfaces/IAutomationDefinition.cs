@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using QuabeRa.Automation.BusinessObjects.Activities;
 using QuabeRa.Automation.BusinessObjects.ObjectWorkflows;
 using QuabeRa.Automation.Browser.Interfaces;
 using QuabeRa.Data.Interfaces;

@@ -4,10 +4,8 @@ namespace QuabeRa.Automation.Core.Servers {
 	using System.ServiceModel.Activities;
 	using System.Activities;
 	using System.Activities.Statements;
-	using System.Activities.DurableInstancing;
 	using QuabeRa.Utils.Repository;
 	using QuabeRa.Data.Interfaces;
-	using DevExpress.Workflow.Store;
 	using System.ServiceModel.Description;
 	using DevExpress.ExpressApp.Workflow.Server;
 	using System.ServiceModel.Activities.Description;

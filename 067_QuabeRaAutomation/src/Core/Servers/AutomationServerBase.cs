@@ -2,10 +2,8 @@ namespace QuabeRa.Automation.Core.Servers {
 	using System;
 	using System.ServiceModel;
 	using System.ServiceModel.Activities;
-	using System.Activities.DurableInstancing;
 	using QuabeRa.Utils.Repository;
 	using QuabeRa.Data.Interfaces;
-	using DevExpress.Workflow.Store;
 	using System.ServiceModel.Description;
 	using DevExpress.ExpressApp.Workflow.Server;
 	using System.ServiceModel.Activities.Description;

@@ -4,7 +4,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.MiddleTier;
 using DevExpress.ExpressApp.Workflow;
 using DevExpress.ExpressApp.Workflow.CommonServices;
-using DevExpress.ExpressApp.Workflow.IntegrationService;
 using DevExpress.Workflow.Utils;
 using QuabeRa.Automation.Core.Hosts;
 

@@ -3,7 +3,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.MiddleTier;
 using DevExpress.ExpressApp.Workflow;
 using DevExpress.ExpressApp.Workflow.CommonServices;
-using DevExpress.ExpressApp.Workflow.IntegrationService;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Helpers;
 using QuabeRa.Automation.BusinessObjects;

@@ -1,6 +1,5 @@
 using DevExpress.ExpressApp.MiddleTier;
 using DevExpress.ExpressApp.Workflow;
-using DevExpress.ExpressApp.Workflow.IntegrationService;
 using DevExpress.Workflow.Utils;
 using DevExpress.Xpo;
 using System.Activities.Tracking;

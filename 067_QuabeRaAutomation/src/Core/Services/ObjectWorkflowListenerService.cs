@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
-using DevExpress.ExpressApp.Workflow.DC;
 using DevExpress.ExpressApp.MiddleTier;
 using QuabeRa.Automation.Core.Interfaces;
-using DevExpress.ExpressApp.Workflow.IntegrationService;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Workflow;
 using DevExpress.Persistent.Base;
 using System.ServiceModel;
 using QuabeRa.Data.Interfaces;
 using DevExpress.ExpressApp.Workflow.CommonServices;
-using QuabeRa.Data.DatabaseSessions;
 using QuabeRa.Automation.BusinessObjects.ObjectWorkflows;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Automation.Core.Hosts;

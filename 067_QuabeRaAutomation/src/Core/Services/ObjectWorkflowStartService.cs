@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DevExpress.ExpressApp.Workflow.DC;
 using DevExpress.ExpressApp.MiddleTier;
 using QuabeRa.Automation.Core.Interfaces;
-using DevExpress.ExpressApp.Workflow.IntegrationService;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Workflow;
 using DevExpress.Persistent.Base;

@@ -1,4 +1,4 @@
-using DevExpress.Persistent.Base.Tracing;
+using DevExpress.Persistent.Base;
 using DevExpress.Workflow;
 using DevExpress.Workflow.Utils;
 using DevExpress.Xpo;

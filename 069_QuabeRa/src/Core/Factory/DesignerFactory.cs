@@ -63,7 +63,7 @@ namespace QuabeRa.Core.Factory
             var type = project.GetType();
             var session = ((CalneMex)project).Session;
             if (type == typeof(DataProjectObject)) return new FormRelationObject(session);
-            if (type == typeof(RestProjectObject)) return new RestFormRelationshipObject(session);
+            if (type == typeof(RestProjectObject)) return (IRelationship)new RestFormRelationshipObject(session);
             if (type == typeof(WebDataProjectObject)) return new WebDataRelationshipObject(session);
             return null;
         }
@@ -115,7 +115,7 @@ namespace QuabeRa.Core.Factory
             if (type == typeof(WebDataFormObject)) return new StaticHyperlinkObject(session);
             return null;
         }
-        public static IStaticText GetText(IStaticContent form)
+        public static IStaticTextObject GetText(IStaticContent form)
         {
             var type = form.GetType();
             var session = ((CalneMex)form).Session;

@@ -10,6 +10,11 @@ using CydeRex.Hq.Args;
 using CydeRex.Shared.Args;
 using CydeRex.Store.Args;
 using PosRefreshStartArgs = CydeRex.Store.Args.PosRefreshStartArgs;
+// Names that two Args namespaces declare: the hub's buttons open the shared modules, which every instance type
+// registers, and the head-office real-time sales, which it opens only on HQ.
+using InventoryBatchListStartArgs = CydeRex.Shared.Args.InventoryBatchListStartArgs;
+using DefaultMarkupsStartArgs = CydeRex.Shared.Args.DefaultMarkupsStartArgs;
+using RealtimeSalesStartArgs = CydeRex.Hq.Args.RealtimeSalesStartArgs;
 using WELVANIX.UI;
 
 using WELVANIX.UI.Args;

@@ -1,5 +1,6 @@
 using System;
 using WELVANIX.Framework;
+using CydeRex;
 
 namespace WELVANIX.UI
 {

@@ -510,10 +510,9 @@ namespace DevExpress.Xpo.Helpers
             object theObject;
             if (session.StoredObjects.TryGetValue(identity, out theObject))
                 return theObject;
-            XPClassInfo concrete = TypeOf(map.Class.Dictionary, typeId);
-            if (concrete == null || !map.Class.ClassType.IsAssignableFrom(concrete.ClassType))
-                concrete = map.Class;
-            if (concrete.ClassType.IsAbstract)
+            // A row of another class that shares the table (a class of the same name elsewhere) is not one of these.
+            XPClassInfo concrete = TypeOf(map.Class.Dictionary, typeId) ?? map.Class;
+            if (!map.Class.ClassType.IsAssignableFrom(concrete.ClassType) || concrete.ClassType.IsAbstract)
                 return null;
             ClassMap concreteMap = Map(concrete);
             session.BeginLoading();

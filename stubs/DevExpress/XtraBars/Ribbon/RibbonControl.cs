@@ -63,7 +63,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (item is BarEditItem edit)
             {
-                var box = new ToolStripTextBox { Width = edit.EditWidth > 0 ? edit.EditWidth : 100 };
+                var box = new ToolStripTextBox { AutoSize = false, Width = edit.EditWidth > 0 ? edit.EditWidth : 100 };
                 box.TextChanged += (s, e) => edit.EditValue = box.Text;
                 return box;
             }

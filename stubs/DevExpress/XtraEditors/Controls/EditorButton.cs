@@ -34,5 +34,10 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public string ToolTip { get; set; }
         public object Tag { get; set; }
+
+        internal EditorButtonCollection Collection { get; set; }
+
+        /// <summary>The button's place among its editor's buttons.</summary>
+        public int Index => Collection?.IndexOf(this) ?? -1;
     }
 }

@@ -9,5 +9,11 @@ namespace DevExpress.XtraEditors.Controls
         {
             foreach (var button in buttons) Add(button);
         }
+
+        protected override void InsertItem(int index, EditorButton item)
+        {
+            item.Collection = this;
+            base.InsertItem(index, item);
+        }
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "DateEdit";
 
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public System.DateTime MinValue { get; set; }
     }
 }

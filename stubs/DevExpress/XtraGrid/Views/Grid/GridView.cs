@@ -123,6 +123,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+
+        /// <summary>The open column chooser window; the stand-in opens none, so it stays null.</summary>
+        public System.Windows.Forms.Form CustomizationForm { get; private set; }
+
+        public void DestroyCustomization()
+        {
+            CustomizationForm?.Close();
+            CustomizationForm = null;
+        }
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
         public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();

@@ -75,7 +75,7 @@ namespace CydeRex.Data.AppDb.Repos
         /// Records an action keyed by one value. Unused key and value columns get empty strings,
         /// not NULL. Time, host name and correlation id are filled here, not by the caller.
         /// </summary>
-        public void InsertAction(AuditType auditType, string auditAction, string? key1, string auditContext, string rowDescr, string? appUser, string appName, int storeNumber, SqlTransaction? tx = null)
+        public void InsertAction(AuditType auditType, string auditAction, string? key1, string auditContext, string rowDescr, string? appUser, string appName, int storeNumber = 0, SqlTransaction? tx = null)
         {
             // RowDescr keeps at most its first 1024 characters: a 1500-character text stores 1024
             // characters, and a shorter one is stored whole. rowDescr must not be null.

@@ -1,0 +1,15 @@
+using System;
+
+namespace Cdt
+{
+	/// <summary>The date value of the file-time formatters (see rqo40A.JC).</summary>
+	public class CustomDateTime : rqo40A.JC
+	{
+		public CustomDateTime(DateTime value) : base(value) { }
+
+		public static CustomDateTime Now
+		{
+			get { return new CustomDateTime(DateTime.Now); }
+		}
+	}
+}

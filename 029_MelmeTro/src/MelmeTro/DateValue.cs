@@ -1,0 +1,20 @@
+using System;
+
+namespace MelmeTro
+{
+	/// <summary>The date value of the date formatters (see rqo40A.JC).</summary>
+	public class DateValue : rqo40A.JC
+	{
+		public DateValue(DateTime value) : base(value) { }
+
+		public static new DateValue x()
+		{
+			return new DateValue(DateTime.Now);
+		}
+
+		public static new DateValue N(string text, string format)
+		{
+			return new DateValue(Parse(text, format));
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace MelmeTro.Formatters
+{
+	public partial class Core
+	{
+		/// <summary>The format dates are read in when no other is given: the XML schema dateTime.</summary>
+		public static String XSDFORMAT = "yyyy-MM-ddTHH:mm:ss";
+
+		/// <summary>The date value of the formatters that read it through Core.</summary>
+		public class i : rqo40A.JC
+		{
+			public i(DateTime value) : base(value) { }
+
+			public static new i N(string text, string format)
+			{
+				return new i(Parse(text, format));
+			}
+		}
+	}
+}

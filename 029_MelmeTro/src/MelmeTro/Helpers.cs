@@ -1,0 +1,40 @@
+using System;
+
+namespace MelmeTro
+{
+	/// <summary>
+	/// The runtime's conversion and string helpers as the formatters call them; dates come back
+	/// as DateValue.
+	/// </summary>
+	public class Helpers : rqo40A.Jr
+	{
+		public static new DateValue U(string value, rqo40A.JC defaultValue, string format)
+		{
+			return NU(value) ? new DateValue(defaultValue.Value) : DateValue.N(value, format);
+		}
+	}
+
+	/// <summary>The same helpers under the short name some formatters use.</summary>
+	public class U : Helpers
+	{
+		/// <summary>Reads a Windows file time, else the default.</summary>
+		public static Cdt.CustomDateTime o(string value, Cdt.CustomDateTime defaultValue)
+		{
+			long fileTime;
+			if (NU(value) || !long.TryParse(value.Trim(), out fileTime)) return defaultValue;
+			return new Cdt.CustomDateTime(DateTime.FromFileTime(fileTime));
+		}
+	}
+
+	/// <summary>The same helpers under the short name other formatters use.</summary>
+	public class i : Helpers
+	{
+		/// <summary>Parses a date in the format given, else in the default format.</summary>
+		public static Formatters.Core.i U(string value, string defaultFormat, string format)
+		{
+			if (!string.IsNullOrEmpty(format)) return Formatters.Core.i.N(value, format);
+			try { return Formatters.Core.i.N(value, defaultFormat); }
+			catch (FormatException) { return Formatters.Core.i.N(value, null); }
+		}
+	}
+}

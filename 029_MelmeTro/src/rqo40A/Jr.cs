@@ -1,0 +1,195 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+
+namespace rqo40A
+{
+	/// <summary>
+	/// Conversions and string helpers the operations and formatters share: absent or blank values
+	/// fall back to the default given, numbers are read and written in the invariant culture.
+	/// </summary>
+	public class Jr
+	{
+		public static bool NU(string value)
+		{
+			return value == null || value.Length == 0;
+		}
+
+		/// <summary>The name a formatter or operation is called by: its class name.</summary>
+		public static string Nl(object function)
+		{
+			return function is string ? (string)function : function.GetType().Name;
+		}
+
+		public static string NS(Exception e)
+		{
+			return e == null ? "" : e.Message;
+		}
+
+		public static int S(string value, int defaultValue)
+		{
+			int result;
+			return !NU(value) && int.TryParse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
+		}
+
+		public static int p(string value)
+		{
+			return int.Parse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
+		}
+
+		public static double a(string value, double defaultValue)
+		{
+			double result;
+			return !NU(value) && double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
+		}
+
+		public static bool v(string value, bool defaultValue)
+		{
+			if (NU(value)) return defaultValue;
+			string v = value.Trim().ToLowerInvariant();
+			if (v == "true" || v == "1" || v == "yes" || v == "t" || v == "on") return true;
+			if (v == "false" || v == "0" || v == "no" || v == "f" || v == "off") return false;
+			return defaultValue;
+		}
+
+		public static string NN(double value)
+		{
+			return value.ToString("R", CultureInfo.InvariantCulture);
+		}
+
+		public static string l(long value)
+		{
+			return value.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string l(string value, string defaultValue)
+		{
+			return NU(value) ? defaultValue : value;
+		}
+
+		public static string Nx(long value)
+		{
+			return l(value);
+		}
+
+		/// <summary>Splits a value into its tokens; empty tokens are kept only when asked.</summary>
+		public static string[] C(string value, bool keepEmpty, string delimiter)
+		{
+			if (value == null) return new string[0];
+			string[] parts = value.Split(new string[] { NU(delimiter) ? "," : delimiter }, keepEmpty ? StringSplitOptions.None : StringSplitOptions.RemoveEmptyEntries);
+			return parts;
+		}
+
+		public static string[] NN(string value, string delimiter)
+		{
+			return C(value, true, delimiter);
+		}
+
+		public static string NH(string separator, string[] values)
+		{
+			return values == null ? "" : string.Join(separator, values);
+		}
+
+		/// <summary>Replaces every occurrence of find; an empty find leaves the value as it is.</summary>
+		public static string E(string value, string find, string replacement)
+		{
+			if (value == null || NU(find)) return value;
+			return value.Replace(find, replacement ?? "");
+		}
+
+		public static string NM(string value, bool encodeAll)
+		{
+			if (value == null) return null;
+			string encoded = HttpUtility.HtmlEncode(value);
+			if (!encodeAll) return encoded;
+			StringBuilder sb = new StringBuilder();
+			foreach (char ch in encoded)
+				sb.Append(ch > 127 ? "&#" + (int)ch + ";" : ch.ToString());
+			return sb.ToString();
+		}
+
+		public static string Ni(string value)
+		{
+			return HttpUtility.HtmlDecode(value);
+		}
+
+		public static string Ng(string value)
+		{
+			return Regex.Escape(value ?? "");
+		}
+
+		/// <summary>Escapes a value for XML text or an attribute.</summary>
+		public static string NE(string value)
+		{
+			return value == null ? "" : System.Security.SecurityElement.Escape(value);
+		}
+
+		/// <summary>URL-encodes a value in the given character set.</summary>
+		public static string NE(string value, string charset)
+		{
+			return HttpUtility.UrlEncode(value ?? "", Encoding.GetEncoding(charset));
+		}
+
+		public static string i(string left, string right)
+		{
+			return Path.Combine(left ?? "", right ?? "");
+		}
+
+		public static bool i(string path)
+		{
+			return File.Exists(path) || Directory.Exists(path);
+		}
+
+		public static bool T(string path)
+		{
+			return Directory.Exists(path);
+		}
+
+		public static string E(string path)
+		{
+			return Path.GetDirectoryName(path);
+		}
+
+		public static string J(string path)
+		{
+			return Path.GetFullPath(path);
+		}
+
+		public static string f(string path)
+		{
+			return Path.GetPathRoot(path);
+		}
+
+		/// <summary>Parses a date in the given format (or any format when none), else the default.</summary>
+		public static JC U(string value, JC defaultValue, string format)
+		{
+			if (NU(value)) return defaultValue;
+			return JC.N(value, format);
+		}
+
+		/// <summary>Joins the values of nested lists with the delimiter.</summary>
+		public static string f(IList values, string delimiter, bool keepEmpty)
+		{
+			StringBuilder sb = new StringBuilder();
+			Append(sb, values, delimiter, keepEmpty);
+			return sb.ToString();
+		}
+
+		private static void Append(StringBuilder sb, IList values, string delimiter, bool keepEmpty)
+		{
+			foreach (object value in values)
+			{
+				IList inner = value as IList;
+				if (inner != null) { Append(sb, inner, delimiter, keepEmpty); continue; }
+				string text = value == null ? "" : value.ToString();
+				if (text.Length == 0 && !keepEmpty) continue;
+				if (sb.Length > 0) sb.Append(delimiter);
+				sb.Append(text);
+			}
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace rqo40A
+{
+	/// <summary>
+	/// String pieces by start and end index, case-blind comparison and splitting.
+	/// </summary>
+	public class wl
+	{
+		/// <summary>The characters from start up to, not including, end.</summary>
+		public static string U(string value, int start, int end)
+		{
+			return value.Substring(start, end - start);
+		}
+
+		public static string N(string value, int start)
+		{
+			return value.Substring(start);
+		}
+
+		public static bool U(string left, string right)
+		{
+			return string.Equals(left, right, StringComparison.OrdinalIgnoreCase);
+		}
+
+		public static string[] x(string value, string delimiter)
+		{
+			return value == null ? new string[0] : value.Split(new string[] { delimiter }, StringSplitOptions.None);
+		}
+	}
+}

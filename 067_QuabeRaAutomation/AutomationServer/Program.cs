@@ -1,0 +1,45 @@
+using System;
+using System.Threading;
+using QuabeRa.Automation.Core.Servers;
+using QuabeRa.Core.Collections;
+using QuabeRa.Data.ConnectionManagers;
+using QuabeRa.Data.Connections;
+using QuabeRa.Data.Interfaces;
+using QuabeRa.Data.Sessions;
+using QuabeRa.Utils.Repository;
+
+namespace QuabeRa.Automation.AutomationServer
+{
+    /// <summary>
+    /// Opens the project database (folder and file name), starts the automation server at the base
+    /// address (a host for each active script, the scheduler and the object-request listener) and
+    /// runs until stopped (Enter, or the end of standard input).
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 3)
+            {
+                Console.Error.WriteLine("usage: AutomationServer BASEURI DATAFOLDER DATABASE");
+                return 2;
+            }
+            TypeRepository.Register<IConnectionManager>(typeof(VistaConnectionManager));
+            TypeRepository.Register<IConnection>(typeof(VistaConnection));
+            TypeRepository.Register<IDbSession>(typeof(XpoSession));
+            TypeRepository.Register<ISyncList>(typeof(XpoList<>));
+            TypeRepository.GetItem<IConnectionManager>().SetConnection(args[1], args[2], "", "", true);
+
+            var server = Core.Servers.AutomationServer.Instance(args[0]);
+            server.CustomHandleException += (sender, e) => Console.Error.WriteLine(e.Exception.Message);
+            server.Start();
+            Console.WriteLine("Automation server started at " + args[0]);
+            var stop = new ManualResetEvent(false);
+            Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
+            new Thread(() => { Console.In.ReadLine(); stop.Set(); }) { IsBackground = true }.Start();
+            stop.WaitOne();
+            server.Dispose();
+            return 0;
+        }
+    }
+}

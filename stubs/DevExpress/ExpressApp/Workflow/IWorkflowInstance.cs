@@ -1,0 +1,7 @@
+// Stand-in for DevExpress, which no registry serves: the XAF workflow data type IWorkflowInstance; the server looks for a class implementing it among XAF's business classes.
+namespace DevExpress.ExpressApp.Workflow
+{
+    public interface IWorkflowInstance
+    {
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for DevExpress, which no registry serves: a skin's palettes: the custom ones are those SkinSvgPalette names for the skin; the stand-in paints with WinForms and holds no palette colours, so SvgPalettes is empty.
+using System.Linq;
+using System.Reflection;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils.Svg;
+
+namespace DevExpress.Skins
+{
+    public class Skin
+    {
+        public Skin(string skinName)
+        {
+            var palettes = typeof(SkinSvgPalette).GetNestedType(skinName ?? "");
+            if (palettes != null)
+                foreach (var p in palettes.GetProperties(BindingFlags.Public | BindingFlags.Static).Select(x => (SkinSvgPalette)x.GetValue(null)))
+                    CustomSvgPalettes.Add(p.PaletteName, new SvgPalette());
+        }
+
+        public SvgPaletteDictionary CustomSvgPalettes { get; } = new SvgPaletteDictionary();
+        public SvgPaletteDictionary SvgPalettes { get; } = new SvgPaletteDictionary();
+    }
+}

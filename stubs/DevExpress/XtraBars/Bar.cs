@@ -1,0 +1,15 @@
+// Stand-in for DevExpress, which no registry serves: a tool bar of a bar manager: its name, dock style and item links.
+namespace DevExpress.XtraBars
+{
+    public class Bar
+    {
+        public string BarName { get; set; }
+        public string Text { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public BarDockStyle DockStyle { get; set; }
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public bool Visible { get; set; } = true;
+    }
+}
