@@ -62,6 +62,8 @@ namespace ValmeDor
 
         public static DrawingTemplateRepository DrawingTemplateRepository => _drawingTemplateRepository ?? (_drawingTemplateRepository = new DrawingTemplateRepository());
 
-        public static BindingList<ContactPersonViewModel> ContactPersonViewModels => (_contactPersonRepository ?? (_contactPersonRepository = new ContactPersonRepository())).Entity;
+        public static ContactPersonRepository ContactPersonRepository => _contactPersonRepository ?? (_contactPersonRepository = new ContactPersonRepository());
+
+        public static BindingList<ContactPersonViewModel> ContactPersonViewModels => ContactPersonRepository.Entity;
     }
 }

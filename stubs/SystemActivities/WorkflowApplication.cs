@@ -159,7 +159,22 @@ namespace System.Activities
                 executor.Aborted += reason => Aborted?.Invoke(new WorkflowApplicationAbortedEventArgs(Id, reason));
                 executor.Idle += () => Idle?.Invoke(new WorkflowApplicationIdleEventArgs(Id));
                 executor.UnhandledException += (exception, source) => OnUnhandledException?.Invoke(new WorkflowApplicationUnhandledExceptionEventArgs(Id, exception, source.Activity));
-                executor.Start();
+                WorkflowExecutor starting = executor;
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    try
+                    {
+                        starting.Start();
+                    }
+                    catch (Exception ex)
+                    {
+                        // A tracking participant or extension that fails on the first record aborts the instance.
+                        starting.Abort(ex);
+                        return;
+                    }
+                    starting.Run();
+                });
+                return;
             }
             ThreadPool.QueueUserWorkItem(_ => executor.Run());
         }

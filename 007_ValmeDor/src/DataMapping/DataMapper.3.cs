@@ -1,5 +1,6 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
+using Enums = ValmeDor.Calc.Enums;
 using ValmeDor.Data;
 using ValmeDor.MiddleTier;
 using ValmeDor.ViewModels;

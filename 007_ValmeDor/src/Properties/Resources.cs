@@ -26,6 +26,24 @@ namespace ValmeDor.Properties
         internal static SvgImage settings_svg => BlankSvg();
         internal static SvgImage shop_svg3 => BlankSvg();
         internal static SvgImage warning_svg => BlankSvg();
+        internal static SvgImage bar_chart_svg => BlankSvg();
+        internal static SvgImage Chan_type_1 => BlankSvg();
+        internal static SvgImage Chan_type_2 => BlankSvg();
+        internal static SvgImage Chan_type_3 => BlankSvg();
+        internal static SvgImage Chan_type_4 => BlankSvg();
+        internal static SvgImage designer_svg => BlankSvg();
+        internal static SvgImage invalid_summary3 => BlankSvg();
+        internal static SvgImage invalid_view_svg => BlankSvg();
+        internal static SvgImage Kettle_type_1 => BlankSvg();
+        internal static SvgImage Kettle_type_2 => BlankSvg();
+        internal static SvgImage Kettle_type_3 => BlankSvg();
+        internal static SvgImage setting_plan_icon => BlankSvg();
+        internal static SvgImage Summary_4 => BlankSvg();
+        internal static SvgImage tubesheet_type_connected => BlankSvg();
+        internal static SvgImage tubesheet_type_integral => BlankSvg();
+        internal static SvgImage tubesheet_type_normal => BlankSvg();
+        internal static SvgImage tubesheet_type_separated => BlankSvg();
+        internal static SvgImage valid_view_svg => BlankSvg();
 
         private static Bitmap Blank(int size) => new Bitmap(size, size);
 

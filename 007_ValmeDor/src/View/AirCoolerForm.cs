@@ -137,25 +137,25 @@ namespace ValmeDor.View
             // HTRI-aware binding, unlike the plain Bind calls nearby.
             BindWithHtriValue(tubepassComboEdit, ExchViewModel, nameof(AirCoolerViewModel.Tubepasses));
 
-            BindWithHtriValue(tubeInsertCB, exchViewModel.Tubes, nameof(TubeViewModel.InsertType));
-            Bind(tubeHoleGroveCountEdit, exchViewModel.Tubes, nameof(TubeViewModel.JointGrooveCount));
+            BindWithHtriValue(tubeInsertCB, exchViewModel.Tubes, nameof(TubesViewModel.InsertType));
+            Bind(tubeHoleGroveCountEdit, exchViewModel.Tubes, nameof(TubesViewModel.JointGrooveCount));
 
             insertPriceEdit.BindData(nameof(TubeInsertViewModel.PricePerLengthInput)
                 , nameof(TubeInsertViewModel.PricePerLengthUom), exchViewModel.Tubes.TubeInsertViewModel);
-            tubeOutsideDiameterEdit.BindData(nameof(TubeViewModel.OutsideDiameter),
-                                            nameof(TubeViewModel.OutsideDiameterUom),
+            tubeOutsideDiameterEdit.BindData(nameof(TubesViewModel.OutsideDiameter),
+                                            nameof(TubesViewModel.OutsideDiameterUom),
                                             exchViewModel.Tubes, binders: true);
-            tubeLengthEdit.BindData(nameof(TubeViewModel.Length), nameof(TubeViewModel.LengthUom), exchViewModel.Tubes, true);
-            BindWithHtriValue(tubeTypeCB, exchViewModel.Tubes, nameof(TubeViewModel.Type));
+            tubeLengthEdit.BindData(nameof(TubesViewModel.Length), nameof(TubesViewModel.LengthUom), exchViewModel.Tubes, true);
+            BindWithHtriValue(tubeTypeCB, exchViewModel.Tubes, nameof(TubesViewModel.Type));
 
 
-            tubeThicknessEdit.BindData(nameof(TubeViewModel.Thickness), nameof(TubeViewModel.ThicknessUom), exchViewModel.Tubes, true);
-            BindWithHtriValue(tubeCountEdit, exchViewModel.Tubes, nameof(TubeViewModel.CountPerBundle));
-            tubePitchEdit.BindData(nameof(TubeViewModel.Pitch), nameof(TubeViewModel.PitchUom), exchViewModel.Tubes, true);
-            Bind(tubeFormCB, exchViewModel.Tubes, nameof(TubeViewModel.ProductFormInput));
+            tubeThicknessEdit.BindData(nameof(TubesViewModel.Thickness), nameof(TubesViewModel.ThicknessUom), exchViewModel.Tubes, true);
+            BindWithHtriValue(tubeCountEdit, exchViewModel.Tubes, nameof(TubesViewModel.CountPerBundle));
+            tubePitchEdit.BindData(nameof(TubesViewModel.Pitch), nameof(TubesViewModel.PitchUom), exchViewModel.Tubes, true);
+            Bind(tubeFormCB, exchViewModel.Tubes, nameof(TubesViewModel.ProductFormInput));
 
             // Fin data
-            BindWithHtriValue(finTypeCB, exchViewModel.Tubes, nameof(TubeViewModel.HighFinType));
+            BindWithHtriValue(finTypeCB, exchViewModel.Tubes, nameof(TubesViewModel.HighFinType));
             // Fin types are listed as description strings in this fixed order; the bound
             // HighFinType value must match one of these texts.
             finTypeCB.Properties.Items.AddRange(new object[]{HighFinType.Extruded.Description(),
@@ -163,17 +163,17 @@ namespace ValmeDor.View
                                                             HighFinType.None.Description(),
                                                             HighFinType.Serrated.Description()});
 
-            finDensityEdit.BindData(nameof(TubeViewModel.HighFinDensity),
-                                    nameof(TubeViewModel.HighFinDensityUom),
+            finDensityEdit.BindData(nameof(TubesViewModel.HighFinDensity),
+                                    nameof(TubesViewModel.HighFinDensityUom),
                                     exchViewModel.Tubes, true);
-            finNominalHeightEdit.BindData(nameof(TubeViewModel.HighFinHeight),
-                                            nameof(TubeViewModel.HighFinHeightUom),
+            finNominalHeightEdit.BindData(nameof(TubesViewModel.HighFinHeight),
+                                            nameof(TubesViewModel.HighFinHeightUom),
                                             exchViewModel.Tubes, true);
            
 
 
-            Bind(tubeTubeshtJointCB, exchViewModel.Tubes, nameof(TubeViewModel.JointType));
-            BindWithHtriValue(matTubeCB, exchViewModel.Tubes, nameof(TubeViewModel.MaterialName));
+            Bind(tubeTubeshtJointCB, exchViewModel.Tubes, nameof(TubesViewModel.JointType));
+            BindWithHtriValue(matTubeCB, exchViewModel.Tubes, nameof(TubesViewModel.MaterialName));
             // The checkbox writes straight into XsOptions.IgnoreXsMaterials rather than through
             // the view model's own properties.
             useXchangerSuiteMaterialsEdit.DataBindings.Add("EditValue", ExchViewModel.XsOptions, nameof(XsOptions.IgnoreXsMaterials));
@@ -278,7 +278,7 @@ namespace ValmeDor.View
                                                             HeaderWalkwayType.ThroughBundle.Description()});
             Bind(numLaddersCB, exchViewModel, nameof(AirCoolerViewModel.NumLadders));
 
-            Bind(tubeWallEdit, ExchViewModel.Tubes, nameof(TubeViewModel.WallSpec));
+            Bind(tubeWallEdit, ExchViewModel.Tubes, nameof(TubesViewModel.WallSpec));
 
             // Input Panel 1
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using ValmeDor.Drawings;
+using ValmeDor.MiddleTier;
 using ValmeDor.ViewModels;
 
 namespace ValmeDor.View

@@ -1,6 +1,7 @@
 using ValmeDor.Calc;
 using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
+using ShellTubeParts = ValmeDor.Calc.ShellTubeParts;
 using ValmeDor.Drawings;
 using System.Collections.Generic;
 using System.Linq;

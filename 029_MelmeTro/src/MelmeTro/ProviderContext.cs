@@ -8,7 +8,7 @@ namespace MelmeTro
 	/// of the run (_connection holds the connection's properties, _query the query's). Pushed
 	/// items go to the callback the caller gave, else to the caller's own output.
 	/// </summary>
-	public class ProviderContext : MIRORELContext, RSBLanguageService
+	public class ProviderContext : RSBContext, RSBLanguageService
 	{
 		private readonly Dictionary<string, RSBItem> items;
 		private readonly RSBItem input;

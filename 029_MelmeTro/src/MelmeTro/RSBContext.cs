@@ -7,7 +7,7 @@ namespace MelmeTro
 	/// the items the provider shares (_connection, _query), and the other operations it calls by
 	/// name.
 	/// </summary>
-	public interface RSBContext
+	public interface MIRORELContext
 	{
 		string GetInput(string name);
 		string GetInput(string name, int index);
@@ -26,7 +26,7 @@ namespace MelmeTro
 	}
 
 	/// <summary>The context under the script runtime's other name.</summary>
-	public interface MIRORELContext : RSBContext
+	public interface RSBContext : MIRORELContext
 	{
 	}
 

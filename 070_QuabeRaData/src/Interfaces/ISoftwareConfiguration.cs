@@ -22,6 +22,10 @@ namespace QuabeRa.Data.Interfaces
         /// The folder that holds the database; the path properties above are built from it.
         /// </summary>
         string StorageDirectory();
+        /// <summary>
+        /// The storage folder of the database with this id (a brand's own database).
+        /// </summary>
+        string StorageDirectory(string id);
         string TestingPath(string id);
     }
 }

@@ -8,6 +8,10 @@ namespace QuabeRa.Data.Interfaces
         string VersionNumber { get; set; }
         string VersionInterval { get; set; }
         string GetVersion();
+        /// <summary>
+        /// True when the running program's version differs from the one stored.
+        /// </summary>
+        bool HasVersionChanged();
         IVersionConfiguration GetFile(ISoftwareConfiguration config);
         void Save(ISoftwareConfiguration config);
 

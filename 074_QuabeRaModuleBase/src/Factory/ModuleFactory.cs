@@ -97,25 +97,25 @@ namespace QuabeRa.ModuleBase.Factory
         {
             switch (component)
             {
-                case SoftwareComponent.REPORTS_SERVER:
+                case SoftwareComponent.Reports:
                     return GetReportsModule();
 
-                case SoftwareComponent.REPORTS_CLIENT:
+                case SoftwareComponent.ReportsV2:
                     return GetReportsModule();
 
-                case SoftwareComponent.TIGER_SNAP:
+                case SoftwareComponent.SnapReports:
                     return GetSnapModule();
 
-                case SoftwareComponent.AUTOMATION_COMMON:
+                case SoftwareComponent.Automation:
                     return GetAutomationModule();
 
-                case SoftwareComponent.DASHBOARDS:
+                case SoftwareComponent.Dashboards:
                     return GetDashboardsModule();
 
-                case SoftwareComponent.KANBAN:
+                case SoftwareComponent.Kanban:
                     return GetKanbanModule();
 
-                case SoftwareComponent.GANTT:
+                case SoftwareComponent.Gantt:
                     return GetGanttModule();
 
                 default:

@@ -4,6 +4,7 @@ using System;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
+using IApplication = QuabeRa.ModuleBase.Interfaces.IApplication;
 
 namespace QuabeRa.ModuleBase.Helper
 {

@@ -91,7 +91,7 @@ namespace QuabeRa.ModuleBase.Licensing
 
         protected virtual ILicenseObject GetLicense()
         {
-            return session.GetObject<SoftwareObject>("");
+            return session.GetObject<BrandSoftwareObject>("");
         }
 
         protected virtual ISystemObject GetSystem()

@@ -73,7 +73,7 @@ namespace QuabeRa.ModuleBase.Services
         public void Startup(string dataPath, string databaseName, string profile = "")
         {
             IConnectionManager connManager = TypeRepository.GetItem<IConnectionManager>();
-            IDbSession session = connManager.GetSession(dataPath, databaseName, profile: profile);
+            IDbSession session = connManager.GetSession(dataPath, databaseName, string.Empty, profile);
 
             IBrandObject session_brand = session.GetObject<BrandSoftwareObject>("");
             Startup(session_brand);
@@ -86,7 +86,7 @@ namespace QuabeRa.ModuleBase.Services
         {
             IConnectionManager connManager = TypeRepository.GetItem<IConnectionManager>();
 
-            IDbSession session = connManager.GetSession(config.BrandDatabasePath, config.BrandDatabaseName, profile: config.Profile);
+            IDbSession session = connManager.GetSession(config.BrandDatabasePath, config.BrandDatabaseName, config.UserName, config.Profile);
 
             IBrandObject session_brand = session.GetObject<BrandSoftwareObject>("");
             UseViewer = config.IsViewer;
@@ -140,7 +140,7 @@ namespace QuabeRa.ModuleBase.Services
             }
 
             // Sharing is allowed for every SharingType except None.
-            form.AllowShare = SoftwareBranding.SharingType != SharingType.None;
+            form.AllowShare = SoftwareBranding.SharingType != QuabeRa.Core.Enums.SharingTypeEnum.None;
         }
 
         #region Software Branding Properties

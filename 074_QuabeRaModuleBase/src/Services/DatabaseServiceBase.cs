@@ -123,7 +123,7 @@ namespace QuabeRa.ModuleBase.Services
                 if (SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible)
                     SplashScreenManager.Default.SendCommand(SplashScreenForm.SplashScreenCommand.Caption, "Please wait while software is being repaired.");
 
-                TypeRepository.GetItem<IDatabaseTools>(config).RepairDatabase(true);
+                TypeRepository.GetItem<QuabeRa.Data.Interfaces.IDatabaseTools>(config).RepairDatabase(true);
 
                 // The marker is removed on success and on failure alike, so a failing repair is
                 // not retried on every start.

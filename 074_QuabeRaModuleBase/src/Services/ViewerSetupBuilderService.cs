@@ -74,7 +74,7 @@ namespace QuabeRa.ModuleBase.Services
                     clonedBrand.SoftwareTitle = brand.SoftwareTitle.IsNullOrEmpty() ? mainObject.Name : brand.SoftwareTitle;
                     clonedBrand.SoftwareVersion = brand.SoftwareVersion.IsNullOrEmpty() ? versionNumber : brand.SoftwareVersion;
 
-                    allowUpload = clonedBrand.SharingType != SharingType.Local;
+                    allowUpload = clonedBrand.SharingType != QuabeRa.Core.Enums.SharingTypeEnum.None;
                     setupBuilder.Title = clonedBrand.SoftwareTitle;
                     // Example: with version "4.0" and an interval of 12, the setup version is
                     // "4.0.12".

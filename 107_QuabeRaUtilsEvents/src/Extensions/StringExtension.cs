@@ -20,5 +20,13 @@ namespace QuabeRa.Utils.Extensions
             decimal number;
             return decimal.TryParse(value, out number);
         }
+
+        /// <summary>
+        /// The text with its first character in upper case (an image or class name from a lower-case key).
+        /// </summary>
+        public static string FirstCharToUpper(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? value : char.ToUpper(value[0]) + value.Substring(1);
+        }
     }
 }

@@ -162,5 +162,13 @@ namespace QuabeRa.Utils.Extensions
         {
             return typeof(BindingList<>).MakeGenericType(type);
         }
+
+        /// <summary>
+        /// A new empty BindingList&lt;type&gt;.
+        /// </summary>
+        public static IList CreateGenericBindingListExt(this Type type)
+        {
+            return (IList)Activator.CreateInstance(type.CreateGenericBindingListTypeExt());
+        }
     }
 }

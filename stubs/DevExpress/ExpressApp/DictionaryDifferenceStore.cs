@@ -5,6 +5,12 @@ namespace DevExpress.ExpressApp
     {
         public abstract string Name { get; }
 
+        /// <summary>The stored model differences, which the application merges into its model.</summary>
+        public Dictionary LoadDifference(Schema schema)
+        {
+            return LoadDifferenceCore(schema);
+        }
+
         protected abstract Dictionary LoadDifferenceCore(Schema schema);
 
         public abstract void SaveDifference(Dictionary diffDictionary);

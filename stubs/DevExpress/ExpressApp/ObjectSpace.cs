@@ -1,5 +1,6 @@
-// Stand-in for DevExpress, which no registry serves: the object space of the old API: an XPO object space over a unit of work it is given.
+// Stand-in for DevExpress, which no registry serves: the object space of the old API: an XPO object space over a unit of work it is given or gets from a handler.
 using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.DC.Xpo;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 
@@ -9,6 +10,11 @@ namespace DevExpress.ExpressApp
     {
         public ObjectSpace(UnitOfWork session, ITypesInfo typesInfo)
             : base(typesInfo, null, () => session)
+        {
+        }
+
+        public ObjectSpace(ITypesInfo typesInfo, XpoTypeInfoSource xpoTypeInfoSource, CreateUnitOfWorkHandler createUnitOfWorkDelegate)
+            : base(typesInfo, xpoTypeInfoSource, createUnitOfWorkDelegate)
         {
         }
     }

@@ -3,6 +3,11 @@ namespace DevExpress.ExpressApp
 {
     public class Schema
     {
+        public Schema(DictionaryNode rootNode)
+        {
+            RootNode = rootNode;
+        }
+
         public DictionaryNode RootNode { get; }
     }
 }

@@ -19,6 +19,8 @@ namespace DevExpress.ExpressApp
 
         public bool IsRoot { get; set; } = true;
 
+        public string Caption { get; set; }
+
         public abstract object CurrentObject { get; set; }
 
         public event EventHandler ControlsCreated;

@@ -43,6 +43,18 @@ namespace DevExpress.ExpressApp
             return view;
         }
 
+        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj, bool isRoot)
+        {
+            return CreateDetailView(objectSpace, null, isRoot, obj);
+        }
+
+        public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot)
+        {
+            var view = new ListView(null, new CollectionSource(objectSpace, objectType), objectType) { IsRoot = isRoot };
+            ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
+            return view;
+        }
+
         public virtual void Exit()
         {
             Dispose();

@@ -55,5 +55,6 @@ namespace DevExpress.Utils
                 cache.DrawString(text ?? "", Font, brush, bounds, format);
             }
         }
+        public int FontSizeDelta { get; set; }
     }
 }

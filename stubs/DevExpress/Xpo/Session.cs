@@ -240,6 +240,13 @@ namespace DevExpress.Xpo
             InTransaction = false;
         }
 
+        /// <summary>Stores the changes the session keeps and ends its transaction.</summary>
+        public void CommitTransaction()
+        {
+            Flush();
+            InTransaction = false;
+        }
+
         protected void Flush()
         {
             layer.Store.Batch(() =>

@@ -10,7 +10,7 @@ using DevExpress.Xpo.Metadata;
 namespace DevExpress.Xpo
 {
     [NonPersistent]
-    public class XPBaseObject : PersistentBase, IXPObject, INotifyPropertyChanged
+    public class XPBaseObject : PersistentBase, IXPObject, INotifyPropertyChanged, IXPInvalidateableObject
     {
         private readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -155,6 +155,12 @@ namespace DevExpress.Xpo
             OnChanged(propertyName, null, null);
         }
 
+        /// <summary>Tells the object's listeners that a property changed, without marking the object changed.</summary>
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
         public virtual void Save()
         {
             Session.Save(this);
@@ -192,6 +198,11 @@ namespace DevExpress.Xpo
 
         protected virtual void OnLoaded()
         {
+        }
+
+        bool IXPInvalidateableObject.IsInvalidated
+        {
+            get { return IsDeleted || Session.IsDisposed; }
         }
 
         void IXPObject.OnSaving() { OnSaving(); }

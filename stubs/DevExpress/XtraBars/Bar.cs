@@ -11,5 +11,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool Visible { get; set; } = true;
+        public DevExpress.XtraBars.BarCanDockStyle CanDockStyle { get; set; }
     }
 }

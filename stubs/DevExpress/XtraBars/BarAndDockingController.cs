@@ -18,6 +18,7 @@ namespace DevExpress.XtraBars
         public static BarAndDockingController Default { get; } = new BarAndDockingController();
 
         public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();
+        public DockingProperties PropertiesDocking { get; } = new DockingProperties();
 
         public void BeginInit()
         {

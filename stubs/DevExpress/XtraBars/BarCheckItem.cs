@@ -9,5 +9,7 @@ namespace DevExpress.XtraBars
         }
 
         public bool Checked { get; set; }
+        public bool BindableChecked { get; set; }
+        public DevExpress.XtraBars.CheckBoxVisibility CheckBoxVisibility { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.XtraBars
 {
     public class BarDockControl : Control
     {
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.XtraBars.BarManager Manager { get; set; }
     }
 }

@@ -25,5 +25,9 @@ namespace DevExpress.XtraBars
         }
 
         public event EventHandler EditValueChanged;
+        public DevExpress.XtraBars.BarItemEventFireMode ItemClickFireMode { get; set; }
+        public bool UseEditorPadding { get; set; }
+        public DevExpress.Utils.DefaultBoolean AutoFillWidthInMenu { get; set; }
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
     }
 }

@@ -5,5 +5,18 @@ namespace DevExpress.XtraBars
 {
     public class BarItemLinkCollection : Collection<BarItem>
     {
+        /// <summary>Adds the item; its key tip (the key that picks it from the keyboard) is kept on the item.</summary>
+        public void Add(BarItem item, string keyTip)
+        {
+            item.KeyTip = keyTip;
+            Add(item);
+        }
+
+        /// <summary>Adds the item, starting a new group before it when beginGroup is true.</summary>
+        public void Add(BarItem item, bool beginGroup)
+        {
+            if (beginGroup) item.BeginsGroup = true;
+            Add(item);
+        }
     }
 }

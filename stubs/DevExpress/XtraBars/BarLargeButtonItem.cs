@@ -3,5 +3,10 @@ namespace DevExpress.XtraBars
 {
     public class BarLargeButtonItem : BarButtonItem
     {
+        public DevExpress.XtraBars.BarItemCaptionAlignment CaptionAlignment { get; set; }
+        public bool CausesValidation { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public DevExpress.XtraBars.BarButtonStyle ButtonStyle { get; set; }
+        public DevExpress.XtraBars.PopupMenu DropDownControl { get; set; }
     }
 }

@@ -28,5 +28,8 @@ namespace DevExpress.XtraBars
         public void EndInit()
         {
         }
+        public bool AllowCustomization { get; set; }
+        public bool AllowShowToolbarsPopup { get; set; }
+        public DevExpress.XtraBars.Bar MainMenu { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace DevExpress.XtraBars
     {
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemPaintStyle PaintStyle { get; set; }
+        public DevExpress.XtraBars.BarItemEventFireMode ItemClickFireMode { get; set; }
+        public DevExpress.XtraBars.MenuDrawMode MenuDrawMode { get; set; }
+        public DevExpress.Utils.DefaultBoolean MultiColumn { get; set; }
     }
 }

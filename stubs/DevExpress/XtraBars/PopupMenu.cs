@@ -40,5 +40,8 @@ namespace DevExpress.XtraBars
         public void EndInit()
         {
         }
+        public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
+        public DevExpress.Utils.DefaultBoolean DrawMenuSideStrip { get; set; }
+        public DevExpress.XtraBars.MenuDrawMode MenuDrawMode { get; set; }
     }
 }

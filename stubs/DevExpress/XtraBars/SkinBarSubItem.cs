@@ -3,5 +3,6 @@ namespace DevExpress.XtraBars
 {
     public class SkinBarSubItem : BarSubItem
     {
+        public DevExpress.Utils.DefaultBoolean AllowSerializeChildren { get; set; }
     }
 }

@@ -54,5 +54,6 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
             if (!Properties.ReadOnly && Enabled) Checked = !Checked;
         }
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
     }
 }

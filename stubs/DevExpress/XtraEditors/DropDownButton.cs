@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors
     public class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
+        public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
     }
 }

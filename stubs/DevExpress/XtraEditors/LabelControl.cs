@@ -90,5 +90,6 @@ namespace DevExpress.XtraEditors
             TextRenderer.DrawText(e.Graphics, Regex.Replace(_text, "<[^>]+>", ""), Font, ClientRectangle, ForeColor,
                 TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.WordBreak);
         }
+        public DevExpress.Utils.AppearanceObject AppearancePressed { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

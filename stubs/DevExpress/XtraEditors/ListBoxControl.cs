@@ -41,5 +41,6 @@ namespace DevExpress.XtraEditors
             using (var brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(GetItemText(e.Index), e.Font, brush, e.Bounds);
             if (ShowFocusRect) e.DrawFocusRectangle();
         }
+        public string ToolTip { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraEditors
     public class PictureEdit : PictureBox
     {
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+        public DevExpress.Utils.Svg.SvgImage EditValue { get; set; }
     }
 }

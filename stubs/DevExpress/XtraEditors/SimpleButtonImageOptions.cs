@@ -30,5 +30,7 @@ namespace DevExpress.XtraEditors
                     owner.ImageAlign = (ContentAlignment)Enum.Parse(typeof(ContentAlignment), value.ToString());
             }
         }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public System.Drawing.Size SvgImageSize { get; set; }
     }
 }

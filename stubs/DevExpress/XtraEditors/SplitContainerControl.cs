@@ -45,5 +45,7 @@ namespace DevExpress.XtraEditors
 
         public void BeginInit() { }
         public void EndInit() { }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public bool Collapsed { get; set; }
     }
 }

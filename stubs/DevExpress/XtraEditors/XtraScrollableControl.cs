@@ -9,5 +9,6 @@ namespace DevExpress.XtraEditors
         {
             AutoScroll = true;
         }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

@@ -320,5 +320,8 @@ namespace DevExpress.XtraGrid
             merged.TextOptions.Trimming = text.Trimming;
             return merged;
         }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public DevExpress.XtraEditors.Repository.PersistentRepository ExternalRepository { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonControl MenuManager { get; set; }
     }
 }

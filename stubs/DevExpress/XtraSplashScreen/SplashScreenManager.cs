@@ -1,15 +1,58 @@
-// Stand-in for DevExpress, which no registry serves: shows a splash form and passes commands to it; Default is the manager of the form shown.
+// Stand-in for DevExpress, which no registry serves: shows a splash form and passes commands to it; Default is the manager of the form shown. A manager made for a splash screen type shows it at once; one made for a wait form shows it on ShowWaitForm. Forms are shown on the calling thread.
 using System;
 
 namespace DevExpress.XtraSplashScreen
 {
     public class SplashScreenManager
     {
-        private readonly SplashScreen form;
+        private SplashScreen form;
+        private readonly Type splashFormType;
+        private readonly System.Windows.Forms.Form parentForm;
 
         private SplashScreenManager(SplashScreen form)
         {
             this.form = form;
+        }
+
+        public SplashScreenManager(System.Windows.Forms.Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut)
+        {
+            this.parentForm = parentForm;
+            this.splashFormType = splashFormType;
+        }
+
+        public SplashScreenManager(System.Windows.Forms.Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, int closingDelay)
+            : this(parentForm, splashFormType, useFadeIn, useFadeOut)
+        {
+            ClosingDelay = closingDelay;
+            if (!typeof(DevExpress.XtraWaitForm.WaitForm).IsAssignableFrom(splashFormType)) ShowWaitForm();
+        }
+
+        /// <summary>Shows the manager's form, over its parent form when it has one.</summary>
+        public void ShowWaitForm()
+        {
+            if (IsSplashFormVisible) return;
+            form = (SplashScreen)Activator.CreateInstance(splashFormType);
+            if (parentForm != null && parentForm.Visible) form.Show(parentForm);
+            else form.Show();
+            form.Refresh();
+        }
+
+        public void CloseWaitForm()
+        {
+            form?.Close();
+            form = null;
+        }
+
+        public void SetWaitFormCaption(string caption)
+        {
+            (form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption);
+            form?.Refresh();
+        }
+
+        public void SetWaitFormDescription(string description)
+        {
+            (form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description);
+            form?.Refresh();
         }
 
         /// <summary>Shows a splash form of the given type (a SplashScreen) until CloseForm.</summary>
@@ -85,12 +128,15 @@ namespace DevExpress.XtraSplashScreen
 
         public bool IsSplashFormVisible
         {
-            get { return form.Visible; }
+            get { return form != null && !form.IsDisposed && form.Visible; }
         }
 
+        /// <summary>Hands the command to the form shown; with none shown it throws, as the code expects.</summary>
         public void SendCommand(Enum cmd, object arg)
         {
+            if (!IsSplashFormVisible) throw new InvalidOperationException("Splash Form is not shown");
             form.ProcessCommand(cmd, arg);
         }
+        public int ClosingDelay { get; set; }
     }
 }

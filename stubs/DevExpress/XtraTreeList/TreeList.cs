@@ -19,5 +19,14 @@ namespace DevExpress.XtraTreeList
         }
 
         public void RefreshNode(TreeListNode node) => Invalidate();
+        public System.Windows.Forms.BindingSource DataSource { get; set; }
+        public string KeyFieldName { get; set; }
+        public string ParentFieldName { get; set; }
+        public string TreeViewFieldName { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public int RowHeight { get; set; }
+        public int TreeLevelWidth { get; set; }
+        public DevExpress.XtraTreeList.TreeListViewStyle ViewStyle { get; set; }
+        public string Caption { get; set; }
     }
 }

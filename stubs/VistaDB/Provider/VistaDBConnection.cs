@@ -247,15 +247,15 @@ namespace VistaDB.Provider
         }
 
         /// <summary>
-        /// Rewrites the file without its free pages.
+        /// Rewrites the file without its free pages; the database keeps its password.
         /// </summary>
         public static void PackDatabase(string path, string password, bool backup, OperationCallback callback)
         {
-            PackDatabase(path, password, password, callback);
+            PackDatabase(path, password, null, callback);
         }
 
         /// <summary>
-        /// Packs the file, which must open with the old password, and protects it with the new one.
+        /// Packs the file, which must open with the old password, and protects it with the new one (when one is given).
         /// </summary>
         internal static void PackDatabase(string path, string oldPassword, string newPassword, OperationCallback callback)
         {
@@ -264,7 +264,10 @@ namespace VistaDB.Provider
             {
                 CheckPassword(connection, oldPassword, false);
                 Run(() => command.ExecuteNonQuery());
-                Scalar(connection, "PRAGMA user_version = " + PasswordHash(newPassword));
+                if (newPassword != null)
+                {
+                    Scalar(connection, "PRAGMA user_version = " + PasswordHash(newPassword));
+                }
             }
         }
 

@@ -40,6 +40,13 @@ namespace QuabeRa.Core.Enums
         /// None has no Description or ComponentAccess; code reading those attributes must allow for
         /// it.
         /// </summary>
-        None
+        None,
+        /// <summary>
+        /// The Kanban and Gantt document modules that 074's ModuleFactory loads; no ComponentAccess, so HasAccess refuses them.
+        /// </summary>
+        [Description("Kanban")]
+        Kanban,
+        [Description("Gantt")]
+        Gantt
     }
 }

@@ -3,7 +3,7 @@ namespace QuabeRa.ModuleBase.Interfaces
     /// <summary>
     /// Exposes the list view model of a module.
     /// </summary>
-    public interface IModuleList
+    public interface IModuleList : IModule
     {
         IModuleListViewModel ListViewModel { get; }
     }

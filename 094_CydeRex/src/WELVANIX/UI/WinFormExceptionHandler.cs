@@ -7,9 +7,8 @@ using WELVANIX.Common;
 namespace WELVANIX.UI
 {
     /// <summary>
-    /// Handles an exception that a screen did not: logs it, writes its report to the error reports
-    /// folder and, once a user has logged in (ConnectString set), to the ErrorLog table, and shows
-    /// its message.
+    /// Handles an exception that a screen did not: logs it, writes its report to the ErrorLog table
+    /// once a user has logged in (ConnectString set), and shows its message.
     /// </summary>
     public static class WinFormExceptionHandler
     {
@@ -18,10 +17,8 @@ namespace WELVANIX.UI
         public static void HandleException(Exception ex)
         {
             Log.Error(ex, "{extype}: {exmsg}", ex.GetType().Name, ex.Message);
-            var report = new ExceptionReport(ex);
-            report.SaveToDisk(Settings.ErrorHandling.ErrorReportsPath);
             if (!string.IsNullOrEmpty(ConnectString))
-                report.SaveToDb(ConnectString);
+                new ExceptionReport(ex).SaveToDb(ConnectString);
             MessageBox.Show(App.Instance.ShellForm as Form, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }

@@ -50,6 +50,14 @@ namespace DevExpress.Data.Filtering
                     tokens.Add(sb.ToString());
                     continue;
                 }
+                if (c == '{')
+                {
+                    // A Guid, written {xxxxxxxx-...}: read as its text, which compares equal to the Guid.
+                    int close = text.IndexOf('}', i);
+                    tokens.Add("'" + text.Substring(i + 1, close - i - 1));
+                    i = close + 1;
+                    continue;
+                }
                 if (c == '[')
                 {
                     int end = text.IndexOf(']', i);

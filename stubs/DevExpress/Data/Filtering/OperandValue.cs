@@ -25,6 +25,7 @@ namespace DevExpress.Data.Filtering
         {
             if (Value == null) return "null";
             if (Value is string s) return "'" + s.Replace("'", "''") + "'";
+            if (Value is System.Guid g) return "{" + g + "}";
             return System.Convert.ToString(Value, CultureInfo.InvariantCulture);
         }
     }

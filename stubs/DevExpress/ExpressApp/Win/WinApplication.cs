@@ -10,6 +10,14 @@ namespace DevExpress.ExpressApp.Win
 
         public Form MainForm { get; private set; }
 
+        private WinShowViewStrategyBase showViewStrategy;
+
+        public WinShowViewStrategyBase ShowViewStrategy
+        {
+            get { return showViewStrategy ?? (showViewStrategy = new WinShowViewStrategyBase(this)); }
+            set { showViewStrategy = value; }
+        }
+
         /// <summary>Shows the splash screen, then runs the main window's message loop.</summary>
         public virtual void Start()
         {

@@ -108,9 +108,10 @@ namespace DevExpress.ExpressApp.Xpo
             return new UnitOfWork(dataLayer);
         }
 
+        /// <summary>An ObjectSpace, the XPO object space under the name the old API's callers cast to.</summary>
         protected virtual IObjectSpace CreateObjectSpaceCore()
         {
-            return new XPObjectSpace(TypesInfo, XpoTypeInfoSource, () => CreateUnitOfWork(DataLayer));
+            return new ObjectSpace(TypesInfo, XpoTypeInfoSource, () => CreateUnitOfWork(DataLayer));
         }
 
         public IObjectSpace CreateObjectSpace()

@@ -703,7 +703,7 @@ namespace DevExpress.Xpo.Helpers
                     ClassMap root = hierarchy.First();
                     if (ExistingColumns(root.Root.Table) == null)
                         continue;
-                    List<object> keys = Rows("SELECT " + Quote(root.KeyColumn) + " FROM " + Quote(root.Root.Table) + " WHERE " + Quote(GCRecordField.StaticName) + " IS NOT NULL").Select(r => r[0]).ToList();
+                    List<object> keys = Rows("SELECT " + Quote(root.KeyColumn) + " FROM " + Quote(root.Root.Table) + " WHERE " + Quote(GCRecordField.StaticName) + " IS NOT NULL").Select(r => DbValue(r[0])).ToList();
                     if (keys.Count == 0)
                         continue;
                     var tables = hierarchy.SelectMany(m => m.Parts.Select(p => p.Table)).Distinct(StringComparer.OrdinalIgnoreCase).Reverse().Where(t => ExistingColumns(t) != null).ToList();

@@ -95,10 +95,10 @@ namespace DevExpress.Xpo.Metadata
             return key == null ? null : key.GetValue(theObject);
         }
 
-        /// <summary>Creates an object of the class in the session, as its Session constructor does.</summary>
+        /// <summary>Creates an object of the class in the session through its Session constructor, public or not.</summary>
         public object CreateObject(Session session)
         {
-            return Activator.CreateInstance(ClassType, session);
+            return Activator.CreateInstance(ClassType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { session }, null);
         }
 
         public object CreateNewObject(Session session)

@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -48,9 +49,16 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            if (Pages.Count == 0 || strip != null) return;
+            ShowPage();
+        }
+
+        /// <summary>Shows the selected page, else the first page.</summary>
+        void ShowPage()
+        {
+            var page = SelectedPage ?? (Pages.Count > 0 ? Pages[0] : null);
+            if (page == null || strip != null) return;
             strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
-            foreach (var group in Pages[0].Groups)
+            foreach (var group in page.Groups)
             {
                 if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                 foreach (var item in group.ItemLinks)
@@ -87,5 +95,58 @@ namespace DevExpress.XtraBars.Ribbon
             }
             return new ToolStripButton(item.Caption, item.ImageOptions.Image, (s, e) => item.PerformClick()) { TextImageRelation = TextImageRelation.ImageAboveText };
         }
+        /// <summary>After a merge, this ribbon's pages and the merged ribbon's, by merge order; empty when nothing is merged.</summary>
+        public RibbonPageCollection MergedPages { get; } = new RibbonPageCollection();
+
+        /// <summary>The categories of the merged pages.</summary>
+        public RibbonPageCategoryCollection MergedCategories { get; } = new RibbonPageCategoryCollection();
+
+        public RibbonControl MergedRibbon { get; private set; }
+
+        public event RibbonMergeEventHandler Merge;
+
+        /// <summary>Merges the pages of a child ribbon (a module's) into this one, then shows the selected page again.</summary>
+        public void MergeRibbon(RibbonControl ribbon)
+        {
+            UnMergeRibbon();
+            MergedRibbon = ribbon;
+            foreach (var page in Pages.Concat(ribbon.Pages).OrderBy(p => p.MergeOrder))
+            {
+                MergedPages.Add(page);
+                if (page.Category != null && !MergedCategories.Contains(page.Category)) MergedCategories.Add(page.Category);
+            }
+            Merge?.Invoke(this, new RibbonMergeEventArgs(this, ribbon));
+            RefreshPage();
+        }
+
+        public void UnMergeRibbon()
+        {
+            if (MergedRibbon == null) return;
+            if (SelectedPage != null && MergedRibbon.Pages.Contains(SelectedPage)) SelectedPage = null;
+            MergedRibbon = null;
+            MergedPages.Clear();
+            MergedCategories.Clear();
+            RefreshPage();
+        }
+
+        void RefreshPage()
+        {
+            if (strip == null) return;
+            Controls.Remove(strip);
+            strip.Dispose();
+            strip = null;
+            ShowPage();
+        }
+
+        public bool AllowMinimizeRibbon { get; set; }
+        public bool AllowTrimPageText { get; set; }
+        public bool ShowQatLocationSelector { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonPage SelectedPage { get; set; }
+        public DevExpress.Utils.ImageCollection LargeImages { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle MdiMergeStyle { get; set; }
+        public DevExpress.XtraBars.Ribbon.ApplicationMenu ApplicationButtonDropDownControl { get; set; }
+        public string ApplicationButtonKeyTip { get; set; }
+        public string ApplicationButtonText { get; set; }
+        public DevExpress.Utils.ImageCollection Images { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
+        public bool Visible { get; set; }
+        public string KeyTip { get; set; }
+        /// <summary>Where the page goes among the pages of a merged ribbon.</summary>
+        public int MergeOrder { get; set; }
+        public RibbonPageCategory Category { get; set; }
     }
 }

@@ -9,5 +9,12 @@ namespace DevExpress.XtraBars.Ribbon
         {
             foreach (var page in pages) Add(page);
         }
+
+        public RibbonPage GetPageByName(string name)
+        {
+            foreach (var page in this)
+                if (page.Name == name) return page;
+            return null;
+        }
     }
 }

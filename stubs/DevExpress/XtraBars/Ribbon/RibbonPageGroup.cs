@@ -8,5 +8,10 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public bool AllowTextClipping { get; set; }
+        public bool ShowCaptionButton { get; set; }
+        public bool Visible { get; set; }
+        public string KeyTip { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonPageGroupState State { get; set; }
     }
 }

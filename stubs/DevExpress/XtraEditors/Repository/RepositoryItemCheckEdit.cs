@@ -11,5 +11,9 @@ namespace DevExpress.XtraEditors.Repository
             var mark = editValue is bool value && value ? "[x]" : "[ ]";
             return string.IsNullOrEmpty(Caption) ? mark : mark + " " + Caption;
         }
+        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
+        public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public DevExpress.XtraEditors.Controls.StyleIndeterminate NullStyle { get; set; }
+        public bool ValueGrayed { get; set; }
     }
 }

@@ -19,5 +19,14 @@ namespace DevExpress.XtraEditors.Repository
                 .Select(v => Items.FirstOrDefault(i => Convert.ToString(i.Value) == v)?.Description ?? v);
             return string.Join(SeparatorChar + " ", descriptions);
         }
+        public int DropDownRows { get; set; }
+        public bool ItemAutoHeight { get; set; }
+        public bool PopupSizeable { get; set; }
+        public DevExpress.Utils.DefaultBoolean ForceUpdateEditValue { get; set; }
+        public bool IncrementalSearch { get; set; }
+        public System.Drawing.Size PopupFormMinSize { get; set; }
+        public bool SelectAllItemVisible { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorPickEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "ColorPickEdit";
+        public System.Drawing.Color AutomaticColor { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public BorderStyles ButtonsStyle { get; set; }
+        public int DropDownRows { get; set; }
+        public bool UseReadOnlyAppearance { get; set; }
     }
 }

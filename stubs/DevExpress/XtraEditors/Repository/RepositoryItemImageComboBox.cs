@@ -18,5 +18,6 @@ namespace DevExpress.XtraEditors.Repository
             var item = Items.GetItem(editValue);
             return item != null ? item.Description : base.GetDisplayText(editValue);
         }
+        public int DropDownRows { get; set; }
     }
 }

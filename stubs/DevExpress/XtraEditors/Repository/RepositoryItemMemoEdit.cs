@@ -6,5 +6,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "MemoEdit";
 
         public bool WordWrap { get; set; } = true;
+        public int LinesCount { get; set; }
     }
 }

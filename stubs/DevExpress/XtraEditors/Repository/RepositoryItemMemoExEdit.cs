@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "MemoExEdit";
+        public bool ShowIcon { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
         public PictureSizeMode SizeMode { get; set; }
         public System.Drawing.Image InitialImage { get; set; }
+        public DevExpress.XtraEditors.Controls.CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
     }
 }

@@ -32,5 +32,6 @@ namespace DevExpress.XtraEditors.Repository
             get { return useSystemPasswordChar; }
             set { useSystemPasswordChar = value; if (OwnerEdit != null) OwnerEdit.UseSystemPasswordChar = value; }
         }
+        public bool UseReadOnlyAppearance { get; set; }
     }
 }

@@ -58,5 +58,11 @@ namespace DevExpress.XtraGrid.Columns
                     View.Columns.SetVisibleIndex(this, value);
             }
         }
+        public string FieldNameSortGroup { get; set; }
+        public ColumnFilterInfo FilterInfo { get; set; }
+        public int MaxWidth { get; set; }
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
+        public string UnboundExpression { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraReports.UI
 {
     public class BottomMarginBand : Band
     {
+        public string Name { get; set; }
     }
 }

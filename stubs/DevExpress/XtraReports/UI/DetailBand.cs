@@ -3,5 +3,8 @@ namespace DevExpress.XtraReports.UI
 {
     public class DetailBand : Band
     {
+        public bool KeepTogether { get; set; }
+        public bool KeepTogetherWithDetailReports { get; set; }
+        public string Name { get; set; }
     }
 }

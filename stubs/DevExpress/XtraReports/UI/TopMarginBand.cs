@@ -3,5 +3,6 @@ namespace DevExpress.XtraReports.UI
 {
     public class TopMarginBand : Band
     {
+        public string Name { get; set; }
     }
 }

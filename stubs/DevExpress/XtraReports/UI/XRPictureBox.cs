@@ -6,5 +6,11 @@ namespace DevExpress.XtraReports.UI
     public class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
+        public DevExpress.XtraReports.UI.HorizontalAnchorStyles AnchorHorizontal { get; set; }
+        public DevExpress.XtraReports.UI.VerticalAnchorStyles AnchorVertical { get; set; }
+        public DevExpress.Utils.PointFloat LocationFloat { get; set; }
+        public string Name { get; set; }
+        public System.Drawing.SizeF SizeF { get; set; }
+        public DevExpress.XtraPrinting.ImageSizeMode Sizing { get; set; }
     }
 }

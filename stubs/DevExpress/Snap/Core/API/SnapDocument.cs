@@ -4,9 +4,10 @@ using DevExpress.XtraRichEdit.API.Native;
 
 namespace DevExpress.Snap.Core.API
 {
-    public class SnapDocument : Document
+    public class SnapDocument : Document, DevExpress.XtraRichEdit.API.Native.SubDocument
     {
         public DataSourceInfoCollection DataSources { get; } = new DataSourceInfoCollection();
+        public DevExpress.XtraRichEdit.API.Native.FieldCollection Fields { get; } = new DevExpress.XtraRichEdit.API.Native.FieldCollection();
 
         public void BeginUpdateDataSource() { }
         public void EndUpdateDataSource() { }

@@ -10,5 +10,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             get { return caption; }
             set { caption = value; }
         }
+        public string Name { get; set; }
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
+        public int MinWidth { get; set; }
+        public bool Visible { get; set; }
+        public string ToolTip { get; set; }
     }
 }

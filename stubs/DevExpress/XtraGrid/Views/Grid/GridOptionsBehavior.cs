@@ -5,5 +5,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowAddRows { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowPixelScrolling { get; set; }
+        public bool AutoUpdateTotalSummary { get; set; }
     }
 }

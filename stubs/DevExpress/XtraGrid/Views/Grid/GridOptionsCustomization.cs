@@ -7,5 +7,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowQuickHideColumns { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowGroup { get; set; }
+        public bool AllowBandMoving { get; set; }
     }
 }

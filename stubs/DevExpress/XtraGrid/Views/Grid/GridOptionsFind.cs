@@ -4,5 +4,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsFind
     {
         public bool ShowSearchNavButtons { get; set; } = true;
+        public bool AllowFindPanel { get; set; }
+        public bool AlwaysVisible { get; set; }
+        public DevExpress.XtraEditors.FindMode FindMode { get; set; }
     }
 }

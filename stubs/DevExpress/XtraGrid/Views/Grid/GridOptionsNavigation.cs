@@ -4,5 +4,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsNavigation
     {
         public bool AutoMoveRowFocus { get; set; } = true;
+        public bool AutoFocusNewRow { get; set; }
+        public bool UseOfficePageNavigation { get; set; }
+        public bool UseTabKey { get; set; }
     }
 }

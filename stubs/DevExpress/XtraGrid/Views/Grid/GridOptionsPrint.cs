@@ -8,5 +8,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool PrintHorzLines { get; set; } = true;
         public bool PrintVertLines { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
+        public bool AllowCancelPrintExport { get; set; }
+        public bool AllowMultilineHeaders { get; set; }
+        public bool PrintFooter { get; set; }
+        public bool ExpandAllGroups { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; } = DefaultBoolean.Default;
         public bool UseIndicatorForSelection { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 }

@@ -14,5 +14,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool RowAutoHeight { get; set; }
+        public DevExpress.Utils.DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+        public bool ShowDetailButtons { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowViewCaption { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public int BestFitMaxRowCount { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
     }
 }

@@ -169,5 +169,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             CustomDrawColumnHeader?.Invoke(this, e);
         }
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
+        public int LevelIndent { get; set; }
+        public string ViewCaption { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
+        public System.Windows.Forms.Padding UserCellPadding { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
+        public int BandPanelRowHeight { get; set; }
+        public int MinBandPanelRowCount { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using DevExpress.XtraSplashScreen;
 
-namespace ValmeDor
+namespace ValmeDor.MiddleTier
 {
     /// <summary>
     /// Shows the main window's wait form during long work and closes it with a last caption and

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace ValmeDor
+namespace ValmeDor.MiddleTier
 {
     /// <summary>
     /// The program's message boxes, owned by the given window or else by the main window.

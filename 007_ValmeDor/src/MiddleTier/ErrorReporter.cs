@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using ValmeDor.WebClient;
 
-namespace ValmeDor
+namespace ValmeDor.MiddleTier
 {
     /// <summary>
     /// Logs an exception and, where asked, sends it to the product's web API (which sends it only

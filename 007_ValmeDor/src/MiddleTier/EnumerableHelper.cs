@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ValmeDor
+namespace ValmeDor.MiddleTier
 {
     public static class EnumerableHelper
     {

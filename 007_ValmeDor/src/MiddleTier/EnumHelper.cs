@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ValmeDor.Calc.Enums;
 
-namespace ValmeDor
+namespace ValmeDor.MiddleTier
 {
     public static class EnumHelper
     {

@@ -1,6 +1,6 @@
 using NLog;
 
-namespace ValmeDor
+namespace ValmeDor.MiddleTier
 {
     /// <summary>
     /// The program's log (NLog); where it writes is set by NLog's own configuration.

@@ -1,0 +1,36 @@
+// Stand-in for DevExpress, which no registry serves: a summary of a field shown in each group row, formatted with DisplayFormat.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Data;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridGroupSummaryItem
+    {
+        public string FieldName { get; set; }
+        public SummaryItemType SummaryType { get; set; }
+        public string DisplayFormat { get; set; }
+
+        /// <summary>The summary of the values, as its type combines them, formatted.</summary>
+        public string GetDisplayText(IEnumerable<object> values)
+        {
+            var numbers = values.Where(v => v != null).Select(Convert.ToDouble).ToList();
+            double result;
+            switch (SummaryType)
+            {
+                case SummaryItemType.Sum: result = numbers.Sum(); break;
+                case SummaryItemType.Min: result = numbers.Count > 0 ? numbers.Min() : 0; break;
+                case SummaryItemType.Max: result = numbers.Count > 0 ? numbers.Max() : 0; break;
+                case SummaryItemType.Average: result = numbers.Count > 0 ? numbers.Average() : 0; break;
+                case SummaryItemType.Count: result = numbers.Count; break;
+                default: return "";
+            }
+            return string.Format(DisplayFormat ?? "{0}", result);
+        }
+    }
+
+    public class GridGroupSummaryItemCollection : System.Collections.ObjectModel.Collection<GridGroupSummaryItem>
+    {
+    }
+}
