@@ -55,6 +55,12 @@ namespace ValmeDor
             set => SetProperty(ref _exchSplitterPosition, value);
         }
 
+        /// <summary>The part last selected in the parts form, reselected when it opens again.</summary>
+        public string SelectedPartId { get; set; }
+
+        /// <summary>The splitter position of the parts form; null until the user moves it.</summary>
+        public int? PartFormSplitterPosition { get; set; }
+
         public int ExchExplorerItemColWidth { get; set; } = 120;
         public int ServiceColumnWidth { get; set; } = 120;
         public int OptionColumnWidth { get; set; } = 60;

@@ -17,7 +17,7 @@ namespace ValmeDor
     using ValmeDor.LicenseMonitor;
     using ValmeDor.MiddleTier;
 
-    public static class Program
+    public static partial class Program
     {
         private static readonly string DllDirectory;
         private static ProgramVersion _version;

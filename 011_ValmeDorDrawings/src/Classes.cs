@@ -489,7 +489,7 @@ namespace ValmeDor.Drawings
         /// <summary>
         /// Coordinates are nullable: null passes through arithmetic as null and is drawn as 0.
         /// </summary>
-        public List<(double?, double?)> Points { get; set; } = new List<(double?, double?)>();
+        public List<(double? x, double? y)> Points { get; set; } = new List<(double? x, double? y)>();
         public bool UseHighlightColor { get; set; } = false;
         public LineTypes LineType { get; set; } = LineTypes.Solid;
 

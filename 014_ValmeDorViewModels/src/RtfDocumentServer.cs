@@ -96,7 +96,7 @@ namespace ValmeDor.ViewModels
         /// Emits an empty line whose font size sets its height, giving vertical spacing of roughly
         /// that many points.
         /// </summary>
-        public void AddWhiteSpace(int size)
+        public void AddWhiteSpace(int size = 8)
         {
             var r = document.AppendText("\n");
             CharacterProperties cp = document.BeginUpdateCharacters(r);
@@ -278,6 +278,9 @@ namespace ValmeDor.ViewModels
         /// row must have at least as many items as the first row. A -1 or null argument means an
         /// automatic choice based on the shape.
         /// </summary>
+        /// <summary>A table of the given rows, each row its cells.</summary>
+        public Table AddTable(params string[][] rows) => AddTable((IEnumerable<IEnumerable<string>>)rows);
+
         public Table AddTable(IEnumerable<IEnumerable<string>> values, int rowColorCount = -1, int columnColorCount = -1, bool? hideSecondLine = null)
         {
             var valuesList = values.Select(x => x.ToList()).ToList();

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace BackRoom
 {
@@ -133,12 +134,12 @@ namespace BackRoom
         
         public void OnDecode(DecodeEventArgs args) {
             // Code 128 is read as a sku. Every other symbology is expanded to a UPC.
-            if (args.Symbology == Symbology.CODE128) {
+            if (args.Symbology == Symbology.Code128) {
                 // A Code 128 barcode holds a sku, so look up the item by sku
-                Item.GetItemRequest req = new Item.GetItemRequest();
+                GetItemRequest req = new GetItemRequest();
                 req.Sku = args.Data;
 
-                Item.GetItemResponse resp = WebRefHelper.ItemService.GetItem(req);
+                GetItemResponse resp = WebRefHelper.ItemService.GetItem(req);
 
                 // A failed lookup that has duplicate skus is not reported here and falls through
                 // to GetItem with the box unchanged.
@@ -751,10 +752,10 @@ namespace BackRoom
         private void GetItem() {
             this.SetWait("Loading Item");
 
-            Item.GetItemRequest req = new Item.GetItemRequest();
+            GetItemRequest req = new GetItemRequest();
             req.Upc = this.itemTextBox.Text;
 
-            Item.GetItemResponse resp = WebRefHelper.ItemService.GetItem(req);
+            GetItemResponse resp = WebRefHelper.ItemService.GetItem(req);
 
             // A successful response with a null UPC is also treated as not on file.
             if (!resp.Status.Successful || resp.Item.Upc == null) {
@@ -974,7 +975,7 @@ namespace BackRoom
             
             SetWait("Saving data...");
 
-            Item.UpdateQtyOnHandRequest req = new Item.UpdateQtyOnHandRequest();
+            UpdateQtyOnHandRequest req = new UpdateQtyOnHandRequest();
             // The UPC is taken from the entry box, not the label. If the box was edited after
             // loading, the update goes to whatever the box now holds.
             req.Upc = this.itemTextBox.Text;
@@ -1022,7 +1023,7 @@ namespace BackRoom
             // receives no unit count.
             req.UnitsSpecified = true;
 
-            Item.ResponseStatus resp = WebRefHelper.ItemService.UpdateQtyOnHand(req);
+            ResponseStatus resp = WebRefHelper.ItemService.UpdateQtyOnHand(req);
             this.SetReady(resp.Message);
 
             // The display and cache take the requested units whatever the response says, so a
@@ -1042,10 +1043,10 @@ namespace BackRoom
                 // This is handling both the scanning of a 6 digit sku as well as someone typing one in.
                 // A scanned Code 128 barcode is decoded in OnDecode().
                 if (this.itemTextBox.Text.Length == 6) {
-                    Item.GetItemRequest req = new Item.GetItemRequest();
+                    GetItemRequest req = new GetItemRequest();
                     req.Sku = this.itemTextBox.Text;
 
-                    Item.GetItemResponse resp = WebRefHelper.ItemService.GetItem(req);
+                    GetItemResponse resp = WebRefHelper.ItemService.GetItem(req);
 
                     if (resp.Status.Successful && resp.DuplicateSkuCount > 1) {
                         string title = string.Format("Choose item for sku {0}", req.Sku);
@@ -1106,12 +1107,12 @@ namespace BackRoom
             if (this.upcLabel.Text == "")
                 return;
 
-            Item.LabelRequestRequest request = new Item.LabelRequestRequest();
+            LabelRequestRequest request = new LabelRequestRequest();
             // Dashes added by FormatUpc are removed to get the raw UPC for the service.
             request.Upc = this.upcLabel.Text.Replace("-", "");
             request.UserId = WebRefHelper.CurrentUserId;
 
-            Item.LabelRequestResponse response = WebRefHelper.ItemService.RequestLabel(request);
+            LabelRequestResponse response = WebRefHelper.ItemService.RequestLabel(request);
             if (response.Successful)
                 Utils.PlaySound("Default.wav");
         }
@@ -1233,11 +1234,11 @@ namespace BackRoom
             if (this.upcLabel.Text == "")
                 return;
 
-            Item.LabelRequestRequest request = new Item.LabelRequestRequest();
+            LabelRequestRequest request = new LabelRequestRequest();
             request.Upc = this.upcLabel.Text.Replace("-", "");
             request.UserId = WebRefHelper.CurrentUserId;
 
-            Item.LabelRequestResponse response = WebRefHelper.ItemService.RequestSign(request);
+            LabelRequestResponse response = WebRefHelper.ItemService.RequestSign(request);
             if (response.Successful)
                 Utils.PlaySound("Default.wav");
         }

@@ -7,7 +7,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
-using DevExpress.Xpo.DB.Exceptions;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using QuabeRa.Activities.Common;

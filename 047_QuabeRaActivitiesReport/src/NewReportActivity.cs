@@ -5,7 +5,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.ReportsV2;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.BaseImpl;
-using DevExpress.Xpo.DB.Exceptions;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using QuabeRa.Activities.Common;

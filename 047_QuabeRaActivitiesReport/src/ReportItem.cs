@@ -3,7 +3,6 @@ using System.Runtime.Remoting.Contexts;
 using DevExpress.ExpressApp.ReportsV2;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
-using DevExpress.Xpo.DB.Exceptions;
 using DevExpress.XtraReports.UI;
 using QuabeRa.Utils.Extensions;
 

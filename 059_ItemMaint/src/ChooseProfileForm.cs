@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CydeRex.Biz;
 using CydeRex.Biz.List;
 using CydeRex.Lib;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ItemMaint
 {

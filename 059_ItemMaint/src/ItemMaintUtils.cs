@@ -1,5 +1,6 @@
 using System;
 using CydeRex.Biz.Item;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ItemMaint
 {

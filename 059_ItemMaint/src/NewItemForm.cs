@@ -4,10 +4,11 @@ using System.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using ItemMaint;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ItemMaint
 {
-	public class NewItemForm : System.Windows.Forms.Form, IEscKey, IDecoding
+	public class NewItemForm : System.Windows.Forms.Form, IEscKey, IDecoding, IItemSearch
 	{
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
@@ -240,6 +241,15 @@ namespace ItemMaint
 			Close();
 		}
 
+		/// <summary>
+		/// ChooseItemForm hands the item chosen for a shared SKU here; it goes into the box that
+		/// had focus, which OnDecode then looks up.
+		/// </summary>
+		public void SetUpc(string upc)
+		{
+			_currentTextBox.Text = upc;
+		}
+
 		private void cancelButton_Click(object sender, System.EventArgs e)
 		{
 			HandleEscKey();
@@ -253,13 +263,13 @@ namespace ItemMaint
 
 			Cursor.Current = Cursors.WaitCursor;
 
-			Item.CloneItemReqeust request = new Item.CloneItemReqeust();
+			CloneItemReqeust request = new CloneItemReqeust();
 			request.CloneFromUpc = cloneFromUpcTextbox.Text;
 			request.CloneToUpc = cloneToUpcTextbox.Text;
 			// Marks the request as coming from the handheld item maintenance screen.
 			request.Source = "HH ItemMaint";
-			request.UserId = WebRefHelper.GetLastLoginUser();
-			Item.ResponseStatus status = WebRefHelper.ItemService.CloneItem(request);
+			request.UserId = WebRefHelper.CurrentUserId;
+			ResponseStatus status = WebRefHelper.ItemService.CloneItem(request);
 
 			DialogResult = DialogResult.OK;
 			NewUpc = _cloneToUpc;
@@ -297,9 +307,9 @@ namespace ItemMaint
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				Item.GetItemRequest request = new Item.GetItemRequest();
+				GetItemRequest request = new GetItemRequest();
 				request.Upc = cloneToUpcTextbox.Text;
-				Item.GetItemResponse response = WebRefHelper.ItemService.GetItem(request);
+				GetItemResponse response = WebRefHelper.ItemService.GetItem(request);
 
 				// A failed lookup counts the same as a code not on file. OK is enabled only here,
 				// so copying is allowed only when the new code is not already on file.
@@ -338,9 +348,9 @@ namespace ItemMaint
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				Item.GetItemRequest request = new Item.GetItemRequest();
+				GetItemRequest request = new GetItemRequest();
 				request.Upc = cloneFromUpcTextbox.Text;
-				Item.GetItemResponse response = WebRefHelper.ItemService.GetItem(request);
+				GetItemResponse response = WebRefHelper.ItemService.GetItem(request);
 
 				if (!response.Status.Successful || response.Item.Upc == null)
 				{
@@ -402,8 +412,8 @@ namespace ItemMaint
 		{
 			if (args.Symbology == Symbology.Code128)
 			{
-				Item.GetItemRequest request = new Item.GetItemRequest();
-				Item.GetItemResponse response;
+				GetItemRequest request = new GetItemRequest();
+				GetItemResponse response;
 
 				try
 				{

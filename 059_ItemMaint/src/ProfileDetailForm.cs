@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Item;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ItemMaint
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Item;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ItemMaint
 {
@@ -63,7 +64,7 @@ namespace ItemMaint
 		private Font _boldFont = new Font("Tahoma", 9, FontStyle.Bold);
 		private Font _normalFont = new Font("Tahoma", 9, FontStyle.Regular);
 
-		private Item.HHProfileField[] _fields;
+		private HHProfileField[] _fields;
 		ItemSearchForm _searchForm;
 		bool _notOnFile = false;
 		/// <summary>
@@ -280,7 +281,7 @@ namespace ItemMaint
 			}				
 		}
 
-		private void RefreshGroupsList(int groupCount, Item.MinimalTag[] tag)
+		private void RefreshGroupsList(int groupCount, MinimalTag[] tag)
 		{
 			productGroupsListView.Items.Clear();
 			// The reported count gates the loop, but the rows come from the tag array's own
@@ -333,7 +334,7 @@ namespace ItemMaint
 				if(fieldIndex>=_fields.Length)
 					break;
 
-				Item.HHProfileField field = _fields[fieldIndex];	
+				HHProfileField field = _fields[fieldIndex];	
 				string prompt = ItemMaintUtils.GetPromptFromField(field);
 				string val = ItemMaintUtils.GetValueFromField(field);
 

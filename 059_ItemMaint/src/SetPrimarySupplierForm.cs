@@ -6,6 +6,7 @@ using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Item;
 using OpenNETCF.Windows.Forms;
+using CydeRex.Store.Biz.WebServices.Schema;
 namespace ItemMaint
 {
 	/// <summary>

@@ -8,6 +8,7 @@ using NLog;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Item;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ItemMove 
 {
@@ -739,7 +740,7 @@ namespace ItemMove
         {
             // EAN-128 scans carry a supplier SKU that must be turned into a UPC by the server.
             // Every other symbology is expanded to a UPC locally.
-            if (args.Symbology == Symbology.EAN128)
+            if (args.Symbology == Symbology.Ean128)
             {
                 GetItemRequest request = new GetItemRequest();
                 GetItemResponse response;

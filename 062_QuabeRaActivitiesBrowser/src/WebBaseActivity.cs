@@ -10,6 +10,7 @@ using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
 using QuabeRa.Automation.Browser.Base;
 using QuabeRa.Automation.Browser.Constants;
+using QuabeRa.Automation.Browser.Elements;
 using QuabeRa.Automation.Browser.Interfaces;
 using QuabeRa.Automation.Core.Browser;
 using QuabeRa.Automation.Core.Browser.Elements;
@@ -78,7 +79,7 @@ namespace QuabeRa.Activities.Browser
             browser = new AutomationBrowser(browserType, proxy);
             browser.Resize(1920, 1080);
             browser.ToggleWindow(WindowType.Default);
-            browser.NavigateUrl(session.Url);
+            browser.GoToPage(session.Url);
             return browser;
         }
 

@@ -43,7 +43,7 @@ namespace QuabeRa.Activities.Dialogs
                 // flag.
                 foreach (IWebsiteDatabase item in session.GetObjects<IWebsiteDatabase>("", true))
                 {
-                    names.Add(item.Name);
+                    names.Add(item.DatabaseName);
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using QuabeRa.Automation.Browser;
 using QuabeRa.Automation.Core.Servers;
 using QuabeRa.Core.Collections;
 using QuabeRa.Data.ConnectionManagers;
@@ -13,7 +14,8 @@ namespace QuabeRa.Automation.AutomationServer
     /// <summary>
     /// Opens the project database (folder and file name), starts the automation server at the base
     /// address (a host for each active script, the scheduler and the object-request listener) and
-    /// runs until stopped (Enter, or the end of standard input).
+    /// runs until stopped (Enter, or the end of standard input). The scripts' sequences get their
+    /// object spaces from that database and a headless browser.
     /// </summary>
     public static class Program
     {
@@ -29,6 +31,9 @@ namespace QuabeRa.Automation.AutomationServer
             TypeRepository.Register<IDbSession>(typeof(XpoSession));
             TypeRepository.Register<ISyncList>(typeof(XpoList<>));
             TypeRepository.GetItem<IConnectionManager>().SetConnection(args[1], args[2], "", "", true);
+            // What the scripts' sequences open: the object space for record actions and the browser (headless here).
+            TypeRepository.Register<QuabeRa.Core.Interfaces.IApplicationObjectSpace>(typeof(ServerObjectSpaces));
+            TypeRepository.Register<QuabeRa.Core.Interfaces.IAutomationBrowser>(typeof(HeadlessBrowser));
 
             var server = Core.Servers.AutomationServer.Instance(args[0]);
             server.CustomHandleException += (sender, e) => Console.Error.WriteLine(e.Exception.Message);

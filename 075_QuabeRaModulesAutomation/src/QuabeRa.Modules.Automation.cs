@@ -18,7 +18,7 @@ namespace QuabeRa.Modules.Automation
     /// Registers the automation business classes, the workflow run service and the module updater
     /// with the application, and requires the XAF system module.
     /// </summary>
-    public sealed class AutomationModule : ModuleBase
+    public sealed class AutomationModule : DevExpress.ExpressApp.ModuleBase
     {
 
         public AutomationModule()

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Item;
+using CydeRex.Store.Biz.WebServices.Schema;
+using CydeRex.Store.Biz.WebServices.Schema.Tables;
 
 namespace ProductGroup
 {
@@ -339,7 +341,7 @@ namespace ProductGroup
         {
             // A GS1 DataBar symbol carries a SKU rather than a UPC, so it is first looked up to
             // find the UPC. Other symbologies are expanded straight to a UPC.
-            if (args.Symbology == Symbology.GS1DATABAR)
+            if (args.Symbology == Symbology.Gs1DataBar)
             {
                 var req = new GetItemRequest();
                 req.Sku = args.Data;

@@ -20,8 +20,8 @@ namespace ProductGroup
             CydeRex.Lib.Utils.InstallUpdates(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName);
             // The handler is attached before the first form is created so that exceptions from the
             // whole UI thread reach the global handler.
-            AppDomain.CurrentDomain.UnhandledException += CydeRex.Biz.GlobalExceptionHandler.CurrentDomain_UnhandledException;
-            CydeRex.Biz.GlobalExceptionHandler.EntryAssembly =
+            AppDomain.CurrentDomain.UnhandledException += CydeRex.Lib.GlobalExceptionHandler.CurrentDomain_UnhandledException;
+            CydeRex.Lib.GlobalExceptionHandler.EntryAssembly =
                 System.Reflection.Assembly.GetExecutingAssembly();
             Logger logger = LogManager.GetLogger("ProductGroup");
             // The log records the running assembly version, which ties each entry to the installed

@@ -1,5 +1,6 @@
 using CydeRex.Biz;
 using CydeRex.Biz.Admin;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 
 namespace ProductGroup

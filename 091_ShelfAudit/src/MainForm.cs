@@ -6,6 +6,7 @@ using CydeRex.Lib;
 using CydeRex.Biz;
 using CydeRex.Biz.Item;
 using OpenNETCF.Windows.Forms;
+using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace ShelfAudit {
 	public class MainForm : System.Windows.Forms.Form, IItemSearch, IEscKey, IDecoding {
@@ -158,7 +159,7 @@ namespace ShelfAudit {
 				SaveItem();
 			}
 
-			if (args.Symbology == Symbology.UPCA) {
+			if (args.Symbology == Symbology.UpcA) {
 				var request = new GetItemRequest {
 					Sku = args.Data
 				};

@@ -5,6 +5,91 @@ namespace Chilkat
 {
     public class Email
     {
+        public string Body { get; set; }
+
+        public string BounceAddress { get; set; }
+
+        public string FromAddress { get; set; }
+
+        public string FromName { get; set; }
+
+        public string Subject { get; set; }
+
+        public int NumBcc
+        {
+            get { throw Unavailable.Member("Email.NumBcc"); }
+        }
+
+        public int NumCC
+        {
+            get { throw Unavailable.Member("Email.NumCC"); }
+        }
+
+        public int NumTo
+        {
+            get { throw Unavailable.Member("Email.NumTo"); }
+        }
+
+        public dynamic AddBcc(params object[] args)
+        {
+            throw Unavailable.Member("Email.AddBcc");
+        }
+
+        public dynamic AddCC(params object[] args)
+        {
+            throw Unavailable.Member("Email.AddCC");
+        }
+
+        public dynamic AddTo(params object[] args)
+        {
+            throw Unavailable.Member("Email.AddTo");
+        }
+
+        public dynamic ClearBcc(params object[] args)
+        {
+            throw Unavailable.Member("Email.ClearBcc");
+        }
+
+        public dynamic ClearCC(params object[] args)
+        {
+            throw Unavailable.Member("Email.ClearCC");
+        }
+
+        public dynamic ClearTo(params object[] args)
+        {
+            throw Unavailable.Member("Email.ClearTo");
+        }
+
+        public dynamic GetBccAddr(params object[] args)
+        {
+            throw Unavailable.Member("Email.GetBccAddr");
+        }
+
+        public dynamic GetCcAddr(params object[] args)
+        {
+            throw Unavailable.Member("Email.GetCcAddr");
+        }
+
+        public dynamic GetPlainTextBody(params object[] args)
+        {
+            throw Unavailable.Member("Email.GetPlainTextBody");
+        }
+
+        public dynamic GetToAddr(params object[] args)
+        {
+            throw Unavailable.Member("Email.GetToAddr");
+        }
+
+        public dynamic HasPlainTextBody(params object[] args)
+        {
+            throw Unavailable.Member("Email.HasPlainTextBody");
+        }
+
+        public dynamic SetReplacePattern(params object[] args)
+        {
+            throw Unavailable.Member("Email.SetReplacePattern");
+        }
+
         public dynamic GetDt(params object[] args)
         {
             throw Unavailable.Member("Email.GetDt");

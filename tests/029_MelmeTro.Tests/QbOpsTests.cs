@@ -17,7 +17,7 @@ public class QbOpsTests
         input.SetAttr("amount", "125");
         input.SetAttr("qbxmlversion", "13.0");
         input.SetAttr("writetofile", file);
-        var context = new ProviderContext(new Dictionary<string, RSBItem>(), input, null);
+        var context = new ProviderContext(input);
 
         context.Run("qbAddStatementCharge");
 

@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using DataBridge;
 using Xunit;
 
+// The tests open WinForms dialogs, which Mono's WinForms runs on one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class DataBridgeTests
 {
     private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -62,10 +65,12 @@ public class DataBridgeTests
             var dismiss = new Timer { Interval = 200 };
             dismiss.Tick += (sender, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                if (box == null) return;
-                shown = box.Text;
-                box.Close();
+                // Message boxes only: any frmDataFlow stays.
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name != "frmDataFlow").ToArray())
+                {
+                    shown = box.Text;
+                    box.Close();
+                }
             };
             dismiss.Start();
             checkBoxUpdate.Invoke(form, new object[] { customers, sixth });

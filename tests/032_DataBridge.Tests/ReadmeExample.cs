@@ -26,10 +26,11 @@ public class ReadmeExampleTests
         dismiss.Tick += (sender, e) =>
         {
             Form[] open = Application.OpenForms.Cast<Form>().ToArray();
-            Form box = open.FirstOrDefault(f => f.GetType().Name != "frmDataFlow");
-            if (box == null) return;
-            seen = string.Join(",", open.Select(f => f.GetType().Name)) + ":" + box.Text;
-            box.Close();
+            foreach (Form box in open.Where(f => f.GetType().Name != "frmDataFlow"))
+            {
+                seen = string.Join(",", open.Select(f => f.GetType().Name)) + ":" + box.Text;
+                box.Close();
+            }
         };
         dismiss.Start();
 

@@ -3,6 +3,10 @@ using System.Activities;
 using System.Activities.XamlIntegration;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using QuabeRa.Activities.Common.Variables;
 using Xunit;
 
@@ -33,6 +37,41 @@ namespace QuabeRa.Activities.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ACalculationPutsItsParametersIntoTheFormulaAndEvaluatesIt()
+        {
+            var outputs = Run("CalculateWithParameter.xaml", 4);
+
+            Assert.Equal(13, outputs["ScriptOutput"]);
+        }
+
+        [Fact]
+        public void ARestCallSendsTheScriptsHeaderAndTextBodyAndReturnsTheReply()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            using (var server = new HttpListener())
+            {
+                server.Prefixes.Add("http://localhost:" + port + "/api/");
+                server.Start();
+                var answered = Task.Run(() =>
+                {
+                    HttpListenerContext call = server.GetContext();
+                    string body = new StreamReader(call.Request.InputStream).ReadToEnd();
+                    byte[] reply = Encoding.UTF8.GetBytes(call.Request.HttpMethod + " " + call.Request.Url.AbsolutePath + " " + call.Request.Headers["X-Script"] + " " + body);
+                    call.Response.OutputStream.Write(reply, 0, reply.Length);
+                    call.Response.Close();
+                });
+
+                var outputs = Run("RestCall.xaml", "http://localhost:" + port + "/api");
+                answered.Wait();
+
+                Assert.Equal("POST /api/orders made-up hello rest", outputs["ScriptOutput"]);
             }
         }
 

@@ -24,7 +24,7 @@ using Xunit;
 namespace QuabeRa.Automation.Tests
 {
     /// <summary>
-    /// The automation runtime: the scheduler starting a script through the server's host, tracking
+    /// The automation runtime: the scheduler starting a script through the AutomationServer start, tracking
     /// rows for a failing action, and the ScriptServer start.
     /// </summary>
     public class AutomationTests : IDisposable
@@ -71,7 +71,7 @@ namespace QuabeRa.Automation.Tests
             {
                 var script = session.GetNewObject<ScheduledWorkflow>();
                 script.Name = "Nightly export";
-                script.Xaml = Script("WriteFile.xaml").Replace("FILE", output);
+                script.Xaml = Script("ScheduledWriteFile.xaml").Replace("FILE", output);
                 script.IsActive = true;
                 script.StartMode = StartMode.Daily;
                 script.StartTime = DateTime.Now.TimeOfDay - TimeSpan.FromMinutes(1);
@@ -79,8 +79,12 @@ namespace QuabeRa.Automation.Tests
                 session.Save();
             }
 
-            var server = new AutomationServer("http://localhost:" + FreePort() + "/automation/");
-            server.Start();
+            // The AutomationServer start on the same database; a line on its standard input stops it.
+            var stopLine = new StopLine();
+            TextReader input = Console.In;
+            Console.SetIn(stopLine);
+            var start = new Thread(() => AutomationServer.Program.Main(new[] { "http://localhost:" + FreePort() + "/automation/", directory, "automation.cysalin" }));
+            start.Start();
             try
             {
                 for (int i = 0; i < 150 && !File.Exists(output); i++)
@@ -91,7 +95,9 @@ namespace QuabeRa.Automation.Tests
             }
             finally
             {
-                server.Dispose();
+                stopLine.Given.Set();
+                start.Join();
+                Console.SetIn(input);
             }
 
             Assert.Equal("scheduled run", File.ReadAllText(output));
@@ -99,6 +105,18 @@ namespace QuabeRa.Automation.Tests
             {
                 Assert.Equal(DateTime.Now.Date, session.GetObject<ScheduledWorkflow>().LastRun.Date);
                 Assert.Equal("Nightly export", session.GetObject<AutomationScriptRunObject>().ScriptName);
+            }
+        }
+
+        /// <summary>Standard input whose line comes only when the test gives it.</summary>
+        private sealed class StopLine : TextReader
+        {
+            public readonly ManualResetEvent Given = new ManualResetEvent(false);
+
+            public override string ReadLine()
+            {
+                Given.WaitOne();
+                return string.Empty;
             }
         }
 

@@ -48,7 +48,8 @@ namespace QuabeRa.Core.Tests
 
             Assert.Equal("Shop", SoftwareSingleton.Software.SoftwareTitle);
             Assert.Equal("Shop by Brander", SoftwareSingleton.Brander.SoftwareTitle);
-            Assert.Equal(1, OpenSession().GetObjects(OpenSession().GetClassInfo(typeof(QuabeRa.Builder.Core.BusinessObjects.Software)), null, null, 0, false, false).Count);
+            Session session = OpenSession();
+            Assert.Equal(1, session.GetObjects(session.GetClassInfo(typeof(QuabeRa.Builder.Core.BusinessObjects.Software)), null, null, 0, false, false).Count);
         }
     }
 }

@@ -19,19 +19,25 @@ namespace QuabeRa.Installation.Tests
             File.WriteAllBytes(builder.IconPath, new byte[] { 0, 0, 1, 0 });
             string installId = Guid.NewGuid().ToString();
 
-            // Started outside the test framework's synchronization context, as from the designer's
-            // command: the build resumes on the thread pool.
-            System.Threading.Tasks.Task.Run(() => builder.CreateSetup(installId, "brand-config", false, true)).Wait();
-
-            // The MSI compile needs the WiX tool set; the code shows the reason in a message box,
-            // which is answered here.
-            var deadline = DateTime.Now.AddSeconds(30);
-            while (!builder.Build.IsCompleted && DateTime.Now < deadline)
+            // Started on a window thread, as from the designer's command: the build's steps come back to
+            // that thread's message loop.
+            var thread = new Thread(() =>
             {
-                // The box is shown on the build's worker thread, outside this program's open forms: it is
-                // answered with the Return key.
-                using (var key = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "key Return") { UseShellExecute = false }))
-                    key.WaitForExit();
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                builder.CreateSetup(installId, "brand-config", false, true);
+                builder.Build.ContinueWith(_ => Application.ExitThread(), System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+
+            // The MSI compile needs the WiX tool set; the code shows the reason in a message box on the
+            // build's worker thread, which is closed here.
+            var deadline = DateTime.Now.AddSeconds(60);
+            while (thread.IsAlive && DateTime.Now < deadline)
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => f.IsHandleCreated && f.Visible))
+                    box.BeginInvoke(new Action(box.Close));
                 Thread.Sleep(200);
             }
             Assert.True(builder.Build.IsCompleted, "the setup build did not end");

@@ -379,7 +379,7 @@ namespace ValmeDor.DataMapping
             // floating. The cast to TubesheetCodeCalcBase gives the ?? chain a common type. When
             // none is set the method returns and both report view models keep their earlier
             // values.
-            var shellTubeCodeCalc = (TubesheetCodeCalcBase)shellTube.Bundle.FixedTubesheetCodeCalc ?? shellTube.Bundle.UTubeTubesheetCodeCalc ?? shellTube.Bundle.FloatingTubesheetCodeCalcForFrontTubesheet;
+            var shellTubeCodeCalc = (TubesheetCodeCalcBase)shellTube.Bundle.FixedTubesheetCodeCalc ?? (TubesheetCodeCalcBase)shellTube.Bundle.UTubeTubesheetCodeCalc ?? shellTube.Bundle.FloatingTubesheetCodeCalcForFrontTubesheet;
             if (shellTubeCodeCalc == null)
             {
                 return;
@@ -417,7 +417,7 @@ namespace ValmeDor.DataMapping
             // Same fixed, U-tube, front floating order as the report mapping. The case list has
             // already been cleared above, so a bundle with no tubesheet calc leaves an empty list
             // while the cylinder, cone and spring-rate values stay as they were.
-            var shellTubeCodeCalc = (TubesheetCodeCalcBase)shellTube.Bundle.FixedTubesheetCodeCalc ?? shellTube.Bundle.UTubeTubesheetCodeCalc ?? shellTube.Bundle.FloatingTubesheetCodeCalcForFrontTubesheet;
+            var shellTubeCodeCalc = (TubesheetCodeCalcBase)shellTube.Bundle.FixedTubesheetCodeCalc ?? (TubesheetCodeCalcBase)shellTube.Bundle.UTubeTubesheetCodeCalc ?? shellTube.Bundle.FloatingTubesheetCodeCalcForFrontTubesheet;
             if (shellTubeCodeCalc == null)
             {
                 return;

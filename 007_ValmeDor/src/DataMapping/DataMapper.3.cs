@@ -398,9 +398,11 @@ namespace ValmeDor.DataMapping
                         {
                             // If the request or parsing throws, the local repository copy is used
                             // instead. If that has no match, shop2 becomes null.
-                            var ShopConfigs = IocContainer.ShopConfigRepository.Entity.FirstOrDefault(x =>
+                            // The local copy is a view model; when it is there, the fresh
+                            // configuration object is filled from the view model by Map below.
+                            var ShopConfigs = IocContainer.ShopConfigurationRepository.Entity.FirstOrDefault(x =>
                                 x.Id == shopConfigurationViewModelBase.Id);
-                             shop2 = ShopConfigs;
+                             shop2 = ShopConfigs == null ? null : configuration;
                         }
 
 

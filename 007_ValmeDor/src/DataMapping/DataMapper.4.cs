@@ -26,7 +26,7 @@ namespace ValmeDor.DataMapping
             liningViewModel.NominalThicknessCalc = lining?.NominalThicknessCalc;
             // Only an explicit false maps to Plate; any other value, including null if the flag is
             // nullable, shows WeldOverlay.
-            liningViewModel.LiningTypeCalc = lining?.IsTypeWeldOverlayCalc == false ? LiningType.Plate : LiningType.WeldOverlay;
+            liningViewModel.LiningTypeCalc = lining?.IsTypeWeldOverlayCalc == false ? LiningType.Clad : LiningType.WeldOverlay;
         }
 
         internal void CalcToProjectMessages(HeatExchanger heatExch, ExchViewModel heatExchViewModel)

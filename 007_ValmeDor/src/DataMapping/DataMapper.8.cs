@@ -269,7 +269,7 @@ namespace ValmeDor.DataMapping
                 plvm.MainLineStraightLengthOutput = pipeline.MainLineStraightLength / 12;
                 plvm.FinishedWeight = pipeline.TotalFinishedWeight;
                 plvm.MaterialOutput = pipeline.Material?.Name;
-                plvm.Cost = pipeline.TotalLaborAndMaterialCost;
+                plvm.Cost = pipeline.TotalLaborCost + pipeline.TotalMaterialCost;
                 // The line class is filled only when installation cost is included; a desired
                 // class of zero falls back to the calculated class.
                 if (heatExch.IncludeInstallationCost)

@@ -85,7 +85,7 @@ namespace ValmeDor.DataMapping
 
             heatExch.IncludeInstallationCost = IocContainer.Project.IncludeInstallationCost;
 
-            heatExch.Installation.Freight.FreightType = this.GetEnumValue<FreightType>(exchViewModel.Installation.FreightMethodInput, heatExch.Messages.Design);
+            heatExch.Installation.Freight.FreightType = GetEnumValue<FreightType>(exchViewModel.Installation.FreightMethodInput, heatExch.Messages.Design);
             heatExch.Installation.Freight.LandSpanInput = exchViewModel.Installation.LandFreightSpanInput;
             heatExch.Installation.Freight.WaterSpanInput = exchViewModel.Installation.WaterFreightSpanInput;
 
@@ -237,10 +237,10 @@ namespace ValmeDor.DataMapping
 
             void MapNozzleInput(NozzleViewModel nozzleViewModel)
             {
-                NozzleOrientation nozzleOrientation = this.GetEnumValue<NozzleOrientation>(nozzleViewModel.Orientation, heatExch.Messages.Design);
+                NozzleOrientation nozzleOrientation = GetEnumValue<NozzleOrientation>(nozzleViewModel.Orientation, heatExch.Messages.Design);
                 // A missing nominal size is passed on as -1 rather than 0.
                 double nozzleSize = nozzleViewModel.NominalSize ?? -1;
-                FlangeDesign flangeClass = this.GetEnumValue<FlangeDesign>(nozzleViewModel.InputFlangeClass, heatExch.Messages.Design);
+                FlangeDesign flangeClass = GetEnumValue<FlangeDesign>(nozzleViewModel.InputFlangeClass, heatExch.Messages.Design);
 
                 var nozzle = new Nozzle()
                 {
@@ -281,9 +281,9 @@ namespace ValmeDor.DataMapping
                 nozzle.OffsetInput = nozzleViewModel.OffsetInput;
                 nozzle.Outward_Nozzle_Weld.LegHold = nozzleViewModel.OutwardFilletWeldLegInput;
                 nozzle.Pad_to_Vessel_Weld.LegHold = nozzleViewModel.PadFilletWeldLegInput;
-                nozzle.NozzleType = this.GetEnumValue<NozzleType>(nozzleViewModel.NozzleTypeInput, heatExch.Messages.Design);
+                nozzle.NozzleType = GetEnumValue<NozzleType>(nozzleViewModel.NozzleTypeInput, heatExch.Messages.Design);
 
-                nozzle.RadialPosition = this.GetEnumValue<NozzleRadialPosition>(nozzleViewModel.RadialPositionInput, heatExch.Messages.Design);
+                nozzle.RadialPosition = GetEnumValue<NozzleRadialPosition>(nozzleViewModel.RadialPositionInput, heatExch.Messages.Design);
                 nozzle.IsBoot = nozzleViewModel.IsBoot;
                 nozzle.IsDome = nozzleViewModel.IsDome;
                 nozzle.BootOrDomeHeightInput = nozzleViewModel.BootOrDomeHeightInput;
@@ -303,7 +303,7 @@ namespace ValmeDor.DataMapping
                 // tubesheets. Plain Channel and Shell become General.
                 if (heatExch is ShellTube shellTube)
                 {
-                    ShellTubeNozzleService shellTubeNozzleService = this.GetEnumValue<ShellTubeNozzleService>(nozzleViewModel.Service, heatExch.Messages.Design);
+                    ShellTubeNozzleService shellTubeNozzleService = GetEnumValue<ShellTubeNozzleService>(nozzleViewModel.Service, heatExch.Messages.Design);
                     if (shellTubeNozzleService == ShellTubeNozzleService.Channel)
                     {
                         nozzle.Service = NozzleService.General;
@@ -386,7 +386,7 @@ namespace ValmeDor.DataMapping
                 {
                     // Air cooler services are parsed straight into NozzleService, and every air
                     // cooler nozzle sits on the bundle.
-                    nozzle.Service = this.GetEnumValue<NozzleService>(nozzleViewModel.Service, heatExch.Messages.Design);
+                    nozzle.Service = GetEnumValue<NozzleService>(nozzleViewModel.Service, heatExch.Messages.Design);
                     airCooler.Bundle.Nozzles.Add(nozzle);
                 }
 

@@ -431,10 +431,10 @@ namespace ValmeDor.DataMapping
             // Only the two known descriptions set the flag. Any other value, including null,
             // leaves IncludeInEstimateHold at its default, so the engine decides.
             if (partViewModel.IncludeInEstimateInput ==
-                ValmeDor.Calc.Enums.IncludePartInEstimate.Base.Description())
+                ValmeDor.Calc.Enums.IncludePartInEstimate.Yes.Description())
                 part.IncludeInEstimateHold = true;
             if (partViewModel.IncludeInEstimateInput ==
-                ValmeDor.Calc.Enums.IncludePartInEstimate.FabOnly.Description())
+                ValmeDor.Calc.Enums.IncludePartInEstimate.No.Description())
                 part.IncludeInEstimateHold = false;
             part.MaterialSpecNotes = partViewModel.MaterialSpecNotes;
             part.DeliveryWeeksInput = partViewModel.DeliveryWeeksInput;

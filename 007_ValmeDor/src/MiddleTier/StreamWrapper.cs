@@ -25,7 +25,7 @@ namespace ValmeDor.MiddleTier
         {
             get
             {
-                _stream.Stat(out STATSTG stat, 1);
+                _stream.Stat(out System.Runtime.InteropServices.ComTypes.STATSTG stat, 1);
                 return stat.cbSize;
             }
         }

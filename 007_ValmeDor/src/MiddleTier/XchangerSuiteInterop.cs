@@ -137,7 +137,9 @@ namespace ValmeDor.MiddleTier
             {
                 if (HeatExchangerNetwork == null)
                 {
-                    HeatExchangerNetwork = (HeatExchangerNetwork)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("4F8B0C24-C560-11D1-B08E-444553540000")));
+                    // The suite's server (CLSID 4F8B0C24-C560-11D1-B08E-444553540000) is created through
+                    // the interop's class; without the suite it fails with COMException.
+                    HeatExchangerNetwork = (HeatExchangerNetwork)(object)new HeatExchangerNetworkClass();
                 }
             }
             catch (Exception ex)
@@ -1011,7 +1013,7 @@ namespace ValmeDor.MiddleTier
 
             // The load cases are rebuilt with force because the size and position may have
             // changed.
-            oldNozzle.CodeCalcViewModel.InitializeWRCLoadCases(force: true);
+            oldNozzle.CodeCalcViewModel.InitializeWRCLoadCases(true);
 
             return oldNozzle;
         }
@@ -2604,7 +2606,9 @@ namespace ValmeDor.MiddleTier
             // Will occur only in headless mode
             if (HeatExchangerNetwork == null)
             {
-                HeatExchangerNetwork = (HeatExchangerNetwork)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("4F8B0C24-C560-11D1-B08E-444553540000")));
+                // The suite's server (CLSID 4F8B0C24-C560-11D1-B08E-444553540000) is created through
+                // the interop's class; without the suite it fails with COMException.
+                HeatExchangerNetwork = (HeatExchangerNetwork)(object)new HeatExchangerNetworkClass();
             }
 
             _hxUnitSummary = HeatExchangerNetwork.GetHeatTransferUnit(0);

@@ -37,6 +37,8 @@ namespace ValmeDor.MiddleTier
         public string AsmeSpecification { get; }
         public string AstmSpecification { get; }
         public string UnsNumber { get; }
+        /// <summary>A note shown with the material, for example that the alloy is discontinued.</summary>
+        public string Remarks { get; set; }
 
         /// <summary>The catalog's group of like materials (1000 carbon steel, 3000 austenitic stainless ...).</summary>
         public int GroupCode { get; }

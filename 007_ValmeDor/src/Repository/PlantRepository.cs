@@ -474,97 +474,97 @@ namespace ValmeDor.Repository
             foreach (PlantSiteViewModel plantSiteViewModel in toReturn)
             {
                 plantSiteViewModel.RebarCost = 
-                    OptimizerMath.Rnd(plantSiteViewModel.RebarCost, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.RebarCost, 2) ?? 0;
                 
                 plantSiteViewModel.StructuralSteelMaterialCost = 
-                    OptimizerMath.Rnd(plantSiteViewModel.StructuralSteelMaterialCost, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.StructuralSteelMaterialCost, 2) ?? 0;
                 
                 plantSiteViewModel.ConcreteCost = 
-                    OptimizerMath.Rnd(plantSiteViewModel.ConcreteCost, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.ConcreteCost, 2) ?? 0;
                 
                 plantSiteViewModel.FormworkCost = 
-                    OptimizerMath.Rnd(plantSiteViewModel.FormworkCost, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.FormworkCost, 2) ?? 0;
                 
                 plantSiteViewModel.LaborerRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.LaborerRate, 0);
+                    OptimizerMath.Rnd(plantSiteViewModel.LaborerRate, 0) ?? 0;
                 
                 plantSiteViewModel.WelderRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.WelderRate, 0);
+                    OptimizerMath.Rnd(plantSiteViewModel.WelderRate, 0) ?? 0;
                 
                 plantSiteViewModel.ElectricianRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.ElectricianRate, 0);
+                    OptimizerMath.Rnd(plantSiteViewModel.ElectricianRate, 0) ?? 0;
                 
                 plantSiteViewModel.SteelWorkerRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.SteelWorkerRate, 0);
+                    OptimizerMath.Rnd(plantSiteViewModel.SteelWorkerRate, 0) ?? 0;
                 
                 plantSiteViewModel.BulkMaterialFactor = 
-                    OptimizerMath.Rnd(plantSiteViewModel.BulkMaterialFactor, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.BulkMaterialFactor, 2) ?? 0;
                 
                 plantSiteViewModel.CarbonSteelPipeMaterialFactor = 
-                    OptimizerMath.Rnd(plantSiteViewModel.CarbonSteelPipeMaterialFactor, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.CarbonSteelPipeMaterialFactor, 2) ?? 0;
                 
                 plantSiteViewModel.LowAlloyPipeMaterialFactor = 
-                    OptimizerMath.Rnd(plantSiteViewModel.LowAlloyPipeMaterialFactor, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.LowAlloyPipeMaterialFactor, 2) ?? 0;
                 
                 plantSiteViewModel.HighAlloyPipeMaterialFactor = 
-                    OptimizerMath.Rnd(plantSiteViewModel.HighAlloyPipeMaterialFactor, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.HighAlloyPipeMaterialFactor, 2) ?? 0;
                 
                 plantSiteViewModel.ProductivityFactor = 
-                    OptimizerMath.Rnd(plantSiteViewModel.ProductivityFactor, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.ProductivityFactor, 2) ?? 0;
                 
                 plantSiteViewModel.RecoveredHeatValuePerEnergy = 
-                    OptimizerMath.Rnd(plantSiteViewModel.RecoveredHeatValuePerEnergy, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.RecoveredHeatValuePerEnergy, 2) ?? 0;
                 
                 plantSiteViewModel.RecoveredHeatEmissionsFactor = 
                     OptimizerMath.Rnd(plantSiteViewModel.RecoveredHeatEmissionsFactor, 1);
                 
                 plantSiteViewModel.ElectricityRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.ElectricityRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.ElectricityRate, 2) ?? 0;
                 
                 plantSiteViewModel.ElectricityEmissionsFactor = 
                     OptimizerMath.Rnd(plantSiteViewModel.ElectricityEmissionsFactor, 3);
                 
                 plantSiteViewModel.CoolingWaterRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.CoolingWaterRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.CoolingWaterRate, 2) ?? 0;
                 
                 plantSiteViewModel.RefrigeratedWaterRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.RefrigeratedWaterRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.RefrigeratedWaterRate, 2) ?? 0;
                 
                 plantSiteViewModel.LowPressureSteamRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.LowPressureSteamRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.LowPressureSteamRate, 2) ?? 0;
                 
                 plantSiteViewModel.MediumPressureSteamRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.MediumPressureSteamRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.MediumPressureSteamRate, 2) ?? 0;
                 
                 plantSiteViewModel.HighPressureSteamRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.HighPressureSteamRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.HighPressureSteamRate, 2) ?? 0;
                 
                 plantSiteViewModel.OrganicThermalFluidRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.OrganicThermalFluidRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.OrganicThermalFluidRate, 2) ?? 0;
                 
                 plantSiteViewModel.RefrigerantModerateTempRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.RefrigerantModerateTempRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.RefrigerantModerateTempRate, 2) ?? 0;
                 
                 plantSiteViewModel.RefrigerantLowTempRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.RefrigerantLowTempRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.RefrigerantLowTempRate, 2) ?? 0;
                 
                 plantSiteViewModel.RefrigerantVeryLowTempRate = 
-                    OptimizerMath.Rnd(plantSiteViewModel.RefrigerantVeryLowTempRate, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.RefrigerantVeryLowTempRate, 2) ?? 0;
                 
                 plantSiteViewModel.SoilBearingCapacity = 
-                    OptimizerMath.Rnd(plantSiteViewModel.SoilBearingCapacity, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.SoilBearingCapacity, 2) ?? 0;
                 
                 plantSiteViewModel.SoilDensity = 
-                    OptimizerMath.Rnd(plantSiteViewModel.SoilDensity, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.SoilDensity, 2) ?? 0;
                 
                 plantSiteViewModel.FootingDepth = 
-                    OptimizerMath.Rnd(plantSiteViewModel.FootingDepth, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.FootingDepth, 2) ?? 0;
                 
                 plantSiteViewModel.SeismicHorizAcceleration = 
-                    OptimizerMath.Rnd(plantSiteViewModel.SeismicHorizAcceleration, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.SeismicHorizAcceleration, 2) ?? 0;
                 
                 plantSiteViewModel.WindPressure = 
-                    OptimizerMath.Rnd(plantSiteViewModel.WindPressure, 2);
+                    OptimizerMath.Rnd(plantSiteViewModel.WindPressure, 2) ?? 0;
                 
                 foreach (UtilityStreamViewModel utilityStreamViewModel in plantSiteViewModel.UtilityStreamViewModels)
                 {

@@ -296,7 +296,7 @@ namespace ValmeDor.Repository
                         LowAlloyMaterialFactor = ShopDoubleData[i, 2],
                         HighAlloyMaterialFactor = ShopDoubleData[i, 3],
                         MaterialCostMarkupPercentage = ShopDoubleData[i, 4],
-                        LaborRate = OptimizerMath.Rnd(EscalationFactors.ShellTubeLaborRate * ShopDoubleData[i, 5])
+                        LaborRate = OptimizerMath.Rnd(EscalationFactors.ShellTubeLaborRate * ShopDoubleData[i, 5], 0)
                     },
                     ShellTubeRates =
                     {
@@ -305,7 +305,7 @@ namespace ValmeDor.Repository
                         LowAlloyMaterialFactor = ShopDoubleData[i, 7],
                         HighAlloyMaterialFactor = ShopDoubleData[i, 8],
                         MaterialCostMarkupPercentage = ShopDoubleData[i, 9],
-                        LaborRate = OptimizerMath.Rnd(EscalationFactors.AirCoolerLaborRate * ShopDoubleData[i, 10])
+                        LaborRate = OptimizerMath.Rnd(EscalationFactors.AirCoolerLaborRate * ShopDoubleData[i, 10], 0)
                     },
                     VesselDrumRates =
                     {
@@ -314,7 +314,7 @@ namespace ValmeDor.Repository
                         LowAlloyMaterialFactor = ShopDoubleData[i, 7],
                         HighAlloyMaterialFactor = ShopDoubleData[i, 8],
                         MaterialCostMarkupPercentage = ShopDoubleData[i, 9],
-                        LaborRate = OptimizerMath.Rnd(EscalationFactors.AirCoolerLaborRate * ShopDoubleData[i, 10])
+                        LaborRate = OptimizerMath.Rnd(EscalationFactors.AirCoolerLaborRate * ShopDoubleData[i, 10], 0)
                     },
                     VesselColumnRates =
                     {
@@ -323,7 +323,7 @@ namespace ValmeDor.Repository
                         LowAlloyMaterialFactor = ShopDoubleData[i, 7],
                         HighAlloyMaterialFactor = ShopDoubleData[i, 8],
                         MaterialCostMarkupPercentage = ShopDoubleData[i, 9],
-                        LaborRate = OptimizerMath.Rnd(EscalationFactors.AirCoolerLaborRate * ShopDoubleData[i, 10])
+                        LaborRate = OptimizerMath.Rnd(EscalationFactors.AirCoolerLaborRate * ShopDoubleData[i, 10], 0)
                     }
                 }); ;
             }

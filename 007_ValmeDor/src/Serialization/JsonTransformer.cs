@@ -43,12 +43,12 @@ namespace ValmeDor.Serialization
             jsonSerializer = new JsonSerializer
             {
                 ContractResolver = new ContractResolver(),
-                Error = OnError,
                 TraceWriter = new NLogTraceWriter(),
                 TypeNameHandling = TypeNameHandling.Auto,
                 SerializationBinder = new TypeNameSerializationBinder(),  //Removes the version number, public key, etc
                 Formatting = Formatting.Indented
             };
+            jsonSerializer.Error += OnError;
         }
 
         private static readonly JsonSerializerSettings settings;
@@ -87,7 +87,7 @@ namespace ValmeDor.Serialization
         }
     }
 
-    public class TypeNameSerializationBinder : SerializationBinder
+    public class TypeNameSerializationBinder : SerializationBinder, Newtonsoft.Json.Serialization.ISerializationBinder
     {
         public override void BindToName(Type serializedType, out string assemblyName, out string typeName)
         {

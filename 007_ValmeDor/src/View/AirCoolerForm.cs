@@ -135,27 +135,27 @@ namespace ValmeDor.View
 
             // Tube passes, tube type, count, rows, fans, bays, material and insert type use the
             // HTRI-aware binding, unlike the plain Bind calls nearby.
-            BindWithHtriValue(tubepassComboEdit, ExchViewModel, nameof(AirCoolerViewModel.Tubepasses));
+            BindWithEvvotixValue(tubepassComboEdit, ExchViewModel, nameof(AirCoolerViewModel.Tubepasses));
 
-            BindWithHtriValue(tubeInsertCB, exchViewModel.Tubes, nameof(TubesViewModel.InsertType));
+            BindWithEvvotixValue(tubeInsertCB, exchViewModel.Tubes, nameof(TubesViewModel.InsertType));
             Bind(tubeHoleGroveCountEdit, exchViewModel.Tubes, nameof(TubesViewModel.JointGrooveCount));
 
             insertPriceEdit.BindData(nameof(TubeInsertViewModel.PricePerLengthInput)
                 , nameof(TubeInsertViewModel.PricePerLengthUom), exchViewModel.Tubes.TubeInsertViewModel);
             tubeOutsideDiameterEdit.BindData(nameof(TubesViewModel.OutsideDiameter),
                                             nameof(TubesViewModel.OutsideDiameterUom),
-                                            exchViewModel.Tubes, binders: true);
+                                            exchViewModel.Tubes, includeXchangerSuiteValue: true);
             tubeLengthEdit.BindData(nameof(TubesViewModel.Length), nameof(TubesViewModel.LengthUom), exchViewModel.Tubes, true);
-            BindWithHtriValue(tubeTypeCB, exchViewModel.Tubes, nameof(TubesViewModel.Type));
+            BindWithEvvotixValue(tubeTypeCB, exchViewModel.Tubes, nameof(TubesViewModel.Type));
 
 
             tubeThicknessEdit.BindData(nameof(TubesViewModel.Thickness), nameof(TubesViewModel.ThicknessUom), exchViewModel.Tubes, true);
-            BindWithHtriValue(tubeCountEdit, exchViewModel.Tubes, nameof(TubesViewModel.CountPerBundle));
+            BindWithEvvotixValue(tubeCountEdit, exchViewModel.Tubes, nameof(TubesViewModel.CountPerBundle));
             tubePitchEdit.BindData(nameof(TubesViewModel.Pitch), nameof(TubesViewModel.PitchUom), exchViewModel.Tubes, true);
             Bind(tubeFormCB, exchViewModel.Tubes, nameof(TubesViewModel.ProductFormInput));
 
             // Fin data
-            BindWithHtriValue(finTypeCB, exchViewModel.Tubes, nameof(TubesViewModel.HighFinType));
+            BindWithEvvotixValue(finTypeCB, exchViewModel.Tubes, nameof(TubesViewModel.HighFinType));
             // Fin types are listed as description strings in this fixed order; the bound
             // HighFinType value must match one of these texts.
             finTypeCB.Properties.Items.AddRange(new object[]{HighFinType.Extruded.Description(),
@@ -173,14 +173,14 @@ namespace ValmeDor.View
 
 
             Bind(tubeTubeshtJointCB, exchViewModel.Tubes, nameof(TubesViewModel.JointType));
-            BindWithHtriValue(matTubeCB, exchViewModel.Tubes, nameof(TubesViewModel.MaterialName));
+            BindWithEvvotixValue(matTubeCB, exchViewModel.Tubes, nameof(TubesViewModel.MaterialName));
             // The checkbox writes straight into XsOptions.IgnoreXsMaterials rather than through
             // the view model's own properties.
             useXchangerSuiteMaterialsEdit.DataBindings.Add("EditValue", ExchViewModel.XsOptions, nameof(XsOptions.IgnoreXsMaterials));
 
             //Footer
-            piperackCentersEdit.BindData(nameof(ExchAlphaViewModel.PipeRackCenters), nameof(ExchAlphaViewModel.PipeRackCentersUom), ExchViewModel);
-            mountingTypeEdit.BindData(nameof(ExchAlphaViewModel.MountingType), ExchViewModel);
+            piperackCentersEdit.BindData(nameof(AirCoolerViewModel.PipeRackCenters), nameof(AirCoolerViewModel.PipeRackCentersUom), ExchViewModel);
+            mountingTypeEdit.BindData(nameof(AirCoolerViewModel.MountingType), ExchViewModel);
             mountingTypeEdit.Editor.Properties.Items.AddRange(new[] { new DevExpress.XtraEditors.Controls.ImageComboBoxItem(MountingType.Horizontal.Description(), MountingType.Horizontal.Description()), new DevExpress.XtraEditors.Controls.ImageComboBoxItem(MountingType.Vertical.Description(), MountingType.Vertical.Description()) });
 
             bundleSlopeConfig.BindData(nameof(AirCoolerViewModel.BundleSlopeConfigInput), exchViewModel);
@@ -198,16 +198,17 @@ namespace ValmeDor.View
             {
                 waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.MarineVessel.Description();
             };
-            Bind(freightMethodCB, ExchViewModel.Installation, nameof(InstallationViewModel.FreightMethodInput));
+            Bind(freightMethodCB, ExchViewModel.Installation, nameof(InstallationScopeViewModel.FreightMethodInput));
             // Items are added after binding; the freight method value is compared as a description
             // string.
             freightMethodCB.Properties.Items.Add(FreightType.Truck.Description());
-            freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
+            // The third item (land and sea) joined MarineVessel in 008's enum, whose marine
+            // freight already adds the truck leg, so it is listed once.
             freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
 
-            landSpanEdit.BindData(nameof(InstallationViewModel.LandFreightSpanInput), nameof(InstallationViewModel.FreightSpanUom), ExchViewModel.Installation);
-            waterSpanEdit.BindData(nameof(InstallationViewModel.WaterFreightSpanInput), nameof(InstallationViewModel.FreightSpanUom), ExchViewModel.Installation);
+            landSpanEdit.BindData(nameof(InstallationScopeViewModel.LandFreightSpanInput), nameof(InstallationScopeViewModel.FreightSpanUom), ExchViewModel.Installation);
+            waterSpanEdit.BindData(nameof(InstallationScopeViewModel.WaterFreightSpanInput), nameof(InstallationScopeViewModel.FreightSpanUom), ExchViewModel.Installation);
 
             // A new options dialog is created for each click and shown modally over this form.
             installationOptionsBtn2.Click += (sender, args) =>
@@ -225,7 +226,7 @@ namespace ValmeDor.View
             priceCurrencyEdit.DataBindings.Add("EditValue", exchViewModel, nameof(AirCoolerViewModel.CurrencyUom) + "." + nameof(exchViewModel.CurrencyUom.UnitOfMeasure) , false, System.Windows.Forms.DataSourceUpdateMode.Never);
 
             bareAreaEdit.BindData(nameof(exchViewModel.BareAreaPerExchanger), nameof(exchViewModel.BareAreaPerExchangerUom), exchViewModel, true);
-            BindWithHtriValue(numBaysCB, exchViewModel, nameof(AirCoolerViewModel.InParallelCount));
+            BindWithEvvotixValue(numBaysCB, exchViewModel, nameof(AirCoolerViewModel.InParallelCount));
 
             bayWidthEdit.BindData(nameof(AirCoolerViewModel.BayWidth), nameof(AirCoolerViewModel.BayWidthUom), exchViewModel, true);
             // Bundle width shares the bay width unit, so changing that unit affects both fields.
@@ -234,9 +235,9 @@ namespace ValmeDor.View
 
             // Plenum height binds to the plenum view model but uses the air cooler's long-length
             // unit.
-            plenumHeightEdit.BindData(nameof(PlenumViewModel.HeightInput), nameof(AirCoolerViewModel.LongLengthUom), exchViewModel.PlenumViewModel);
+            plenumHeightEdit.BindData(nameof(PlenumViewModel.HeightInput), nameof(PlenumViewModel.LongLengthUom), exchViewModel.PlenumViewModel);
             // Panel 3
-            BindWithHtriValue(bundlesPerBayCB, exchViewModel, nameof(AirCoolerViewModel.BundlesPerBay));
+            BindWithEvvotixValue(bundlesPerBayCB, exchViewModel, nameof(AirCoolerViewModel.BundlesPerBay));
 
             // Minimum tubesheet thickness and corrosion allowance both use the general length unit
             // LengthU.
@@ -245,8 +246,8 @@ namespace ValmeDor.View
             designPressureEdit.BindData(nameof(AirCoolerViewModel.DesPress), nameof(AirCoolerViewModel.DesPressUom), exchViewModel, true);
             designTempEdit.BindData(nameof(AirCoolerViewModel.DesTemp), nameof(AirCoolerViewModel.DesTempUom), exchViewModel, true);
 
-            BindWithHtriValue(tubeRowsCB, exchViewModel, nameof(AirCoolerViewModel.TubeRows));
-            BindWithHtriValue(fansPerBayCB, exchViewModel, nameof(AirCoolerViewModel.FansPerBay));
+            BindWithEvvotixValue(tubeRowsCB, exchViewModel, nameof(AirCoolerViewModel.TubeRows));
+            BindWithEvvotixValue(fansPerBayCB, exchViewModel, nameof(AirCoolerViewModel.FansPerBay));
 
             fanDiameterEdit.BindData(nameof(AirCoolerViewModel.FanDiameter), nameof(AirCoolerViewModel.FanDiameterUom), exchViewModel, true);
             motorPowerEdit.BindData(nameof(AirCoolerViewModel.MotorDesignPower), nameof(AirCoolerViewModel.MotorDesignPowerUom), exchViewModel, true);
@@ -256,7 +257,7 @@ namespace ValmeDor.View
             // The header combo draws its choices from base materials, tube from seamless tubes and
             // inserts from insert materials; the lookup source is set before the value binding.
             BindMaterialLookupEdit(matHeaderCB, IocContainer.MaterialSetRepository.BaseMaterials);
-            BindWithHtriValue(matHeaderCB, exchViewModel, nameof(AirCoolerViewModel.HeaderMaterialName));
+            BindWithEvvotixValue(matHeaderCB, exchViewModel, nameof(AirCoolerViewModel.HeaderMaterialName));
             BindMaterialLookupEdit(tubeInsertMaterialEdit, IocContainer.MaterialSetRepository.InsertMaterials);
             Bind(tubeInsertMaterialEdit, ExchViewModel.Tubes.TubeInsertViewModel, nameof(TubeInsertViewModel.MaterialName));
 
@@ -282,8 +283,8 @@ namespace ValmeDor.View
 
             // Input Panel 1
 
+            // "Welded" and "Strength welded" both joined StrengthWeldOnly in 008's enum; listed once.
             tubeTubeshtJointCB.Properties.Items.AddRange(new object[]{TubeJointType.StrengthWeldOnly.Description(),
-                                                                    TubeJointType.StrengthWeldOnly.Description(),
                                                                     TubeJointType.Expand.Description(),
                                                                     TubeJointType.StrengthWeldAndExpand.Description()});
 

@@ -18,6 +18,9 @@ namespace ValmeDor.View
     public class CodeCalcControl : XtraUserControl, IPrintableOutputControl
     {
         protected BarEditItem barEditItem1;
+        /// <summary>A second command of the bar, hidden unless a screen shows it (Nozzle Loading).</summary>
+        protected BarButtonItem button1 = new BarButtonItem { Visibility = BarItemVisibility.Never };
+        private readonly ToolStripButton _button1 = new ToolStripButton { Visible = false };
         protected SplitContainerControl splitContainer1;
         private readonly RepositoryItemLookUpEdit _partLookUpEdit = new RepositoryItemLookUpEdit();
         private readonly ToolStrip _toolStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
@@ -42,8 +45,18 @@ namespace ValmeDor.View
             };
             _toolStrip.Items.Add(_partComboBox);
             _toolStrip.Items.Add(_editButton);
+            _toolStrip.Items.Add(_button1);
+            _button1.Click += (s, e) => button1.PerformClick();
+            VisibleChanged += (s, e) => SyncButton1();
+            Load += (s, e) => SyncButton1();
             Controls.Add(splitContainer1);
             Controls.Add(_toolStrip);
+        }
+
+        private void SyncButton1()
+        {
+            _button1.Text = button1.Caption;
+            _button1.Visible = button1.Visibility == BarItemVisibility.Always;
         }
 
         /// <summary>The caption of the button that shows the part's editor.</summary>

@@ -22,7 +22,7 @@ namespace ValmeDor.View
         {
             this.ExecuteOnOutputUpdated(exchViewModel, () =>
                 _materialsGrid.DataSource = exchViewModel.PartsIncludedInEstimate
-                    .Select(x => new { Part = x.Name, Material = x.MaterialNameCalc, ProductForm = x.ProductFormCalc }).ToList());
+                    .Select(x => new { Part = x.Name, Material = x.MaterialNameCalc, ProductForm = x.ProductForm }).ToList());
         }
     }
 }

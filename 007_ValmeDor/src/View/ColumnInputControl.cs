@@ -98,7 +98,7 @@ namespace ValmeDor.View
                                                                   });
             // Unlike the neighbouring editors, this one binds to exchVM. Its items are false for
             // Uniform and true for Variable, so the bound property must be a bool.
-            shellThicknessEditor.BindData(nameof(exchVM.IsShellThicknessVaribleInput), exchVM, false);
+            shellThicknessEditor.BindData(nameof(VesselViewModel.IsShellThicknessVaribleInput), exchVM, false);
 
 
             // The vessel count choices run from 1 to 8. The editor uses a standard text style, so
@@ -192,7 +192,7 @@ namespace ValmeDor.View
             repositoryItemTextEdit1.EditValueChanged += (s, a) => sectionsGridView.PostEditor();
             isDiamInsideEdit.EditValueChanged += (s, a) => sectionsGridView.PostEditor();
             // Binding calc logic to sections - since only column has literal sections
-            sectionsGridControl.DataSource = exchVM.VesselSectionViewModels;
+            sectionsGridControl.DataSource = _vesselViewModel.VesselSectionViewModels;
 
             sectionsGridView.SetupAutoSizeGridEvents(false);
             // Set up dynamic behaviors

@@ -1,5 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using ValmeDor.ViewModels;
 using System.Collections.Generic;
 using System.ComponentModel;

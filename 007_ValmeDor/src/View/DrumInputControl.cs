@@ -24,7 +24,7 @@ namespace ValmeDor.View
             helpPanel1.LinkGridControl<NozzleViewModel>(bootDomeInputControl1.nozzlesGridView);
             helpPanel1.LinkControls(xtraScrollableControl1);
 
-            ExchViewModel vesselViewModel = _vesselViewModel;
+            VesselViewModel vesselViewModel = _vesselViewModel;
 
             liningDetailsBtn.Click += (sender, args) =>
             {

@@ -25,7 +25,7 @@ namespace ValmeDor.View
             {
                 _chart.Series[0].Points.Clear();
                 foreach (var item in exchViewModel.EmissionsItemViewModels)
-                    _chart.Series[0].Points.Add(new SeriesPoint(item.Name, item.Emissions));
+                    _chart.Series[0].Points.Add(new SeriesPoint(item.Description, item.TotalEmissions ?? 0));
                 _chart.Invalidate();
             });
         }

@@ -132,7 +132,7 @@ namespace ValmeDor.View
 			this.DrawingOutputControl.BindControl(ExchViewModel);
 
 			this.OutputTabPages = new List<XtraTabPage>();
-			this.OutputTabPages.AddRange(this.outputTabControl.TabPages);
+			this.OutputTabPages.AddRange(this.outputTabControl.TabPages.Cast<XtraTabPage>());
 			this.OutputTabPages.Remove(noOutputPage);
 
 			foreach (XtraTabPage c in this.inputTabControl.TabPages)
@@ -1381,7 +1381,7 @@ namespace ValmeDor.View
 			// 
 			// costEvalPeriodTB
 			// 
-			this.costEvalPeriodTB.EvvotixValue = null;
+			this.costEvalPeriodTB.HtriValue = null;
 			this.costEvalPeriodTB.Location = new System.Drawing.Point(103, 38);
 			this.costEvalPeriodTB.Name = "costEvalPeriodTB";
 			this.costEvalPeriodTB.Size = new System.Drawing.Size(71, 20);

@@ -147,7 +147,7 @@ namespace ValmeDor.View {
             Load += (s,a) => {
                 // 242 is a logical width scaled for the current DPI. It replaces the designer
                 // value of 250 once the form loads.
-                splitContainerControl1.SplitterPosition = MyDpiHelper.DpiScaled(242);
+                splitContainerControl1.SplitterPosition = MyDpiHelper.ScaledLength(242);
             };
         }
 

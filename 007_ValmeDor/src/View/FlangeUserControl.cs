@@ -139,15 +139,15 @@ namespace ValmeDor.View
             // property name. The calculated value is presumably shown when there is no input.
             base.BindData(partViewModel, exchViewModel);
 
-            this.ThicknessEdit.BindData(nameof(FlangeData.ThicknessInput), "LengthU", nameof(FlangeCodeCalcData.ThicknessCalculated), partViewModel);
-            this.hubLengthEdit.BindData(nameof(FlangeData.HubLengthInput), "LengthU", nameof(FlangeCodeCalcData.HubLengthCalc), partViewModel);
-            this.outsideDiameterEdit.BindData(nameof(FlangeData.OutsideDiameterInput), "LengthU", nameof(FlangeCodeCalcData.OutsideDiameterCalc), partViewModel);
-            this.weldSizeEdit.BindData(nameof(FlangeData.WeldSizeInput), "LengthU", nameof(FlangeCodeCalcData.WeldSizeCalc), partViewModel);
-            this.typeEdit.BindData(nameof(FlangeData.TypeInput), "TypeDefault", partViewModel);
-            this.hubThicknessEdit.BindData(nameof(FlangeData.HubThicknessAtLargeEndInput), "LengthU", nameof(FlangeCodeCalcData.HubThicknessAtLargeEndCalc), partViewModel);
-            this.ringFlangeIDEdit.BindData(nameof(FlangeData.RingFlangeClearanceInput), "LengthU", nameof(FlangeCodeCalcData.RingFlangeClearanceCalc), partViewModel);
-            this.roughThicknessEdit.BindData(nameof(FlangeData.RoughThicknessInput), "LengthU", nameof(FlangeCodeCalcData.RoughThicknessCalc), partViewModel);
-            this.designEditor.BindData(nameof(FlangeData.FlangeDesignInput), $"{nameof(FlangeCodeCalcData.FlangeDesignCalc)}", partViewModel);
+            this.ThicknessEdit.BindData(nameof(FlangeViewModel.ThicknessInput), "LengthU", nameof(FlangeViewModel.ThicknessCalculated), partViewModel);
+            this.hubLengthEdit.BindData(nameof(FlangeViewModel.HubLengthInput), "LengthU", nameof(FlangeViewModel.HubLengthCalc), partViewModel);
+            this.outsideDiameterEdit.BindData(nameof(FlangeViewModel.OutsideDiameterInput), "LengthU", nameof(FlangeViewModel.OutsideDiameterCalc), partViewModel);
+            this.weldSizeEdit.BindData(nameof(FlangeViewModel.WeldSizeInput), "LengthU", nameof(FlangeViewModel.WeldSizeCalc), partViewModel);
+            this.typeEdit.BindData(nameof(FlangeViewModel.TypeInput), "TypeDefault", partViewModel);
+            this.hubThicknessEdit.BindData(nameof(FlangeViewModel.HubThicknessAtLargeEndInput), "LengthU", nameof(FlangeViewModel.HubThicknessAtLargeEndCalc), partViewModel);
+            this.ringFlangeIDEdit.BindData(nameof(FlangeViewModel.RingFlangeClearanceInput), "LengthU", nameof(FlangeViewModel.RingFlangeClearanceCalc), partViewModel);
+            this.roughThicknessEdit.BindData(nameof(FlangeViewModel.RoughThicknessInput), "LengthU", nameof(FlangeViewModel.RoughThicknessCalc), partViewModel);
+            this.designEditor.BindData(nameof(FlangeViewModel.FlangeDesignInput), $"{nameof(FlangeViewModel.FlangeDesignCalc)}", partViewModel);
 
             // The fields are set once here for the current state, then kept in step by the handler
             // below. A ring-type flange shows weld size and hides both hub fields. Any other
@@ -296,7 +296,7 @@ namespace ValmeDor.View
             this.typeEdit.DisplayName = null;
             this.typeEdit.EditorOffset = 106;
             this.typeEdit.EditorWidth = 100;
-            this.typeEdit.EvvotixValue = null;
+            this.typeEdit.HtriValue = null;
             this.typeEdit.IsDataRequired = false;
             this.typeEdit.IsReadOnly = false;
             this.typeEdit.Location = new System.Drawing.Point(3, 3);
@@ -318,7 +318,7 @@ namespace ValmeDor.View
             this.designEditor.DisplayName = null;
             this.designEditor.EditorOffset = 106;
             this.designEditor.EditorWidth = 100;
-            this.designEditor.EvvotixValue = null;
+            this.designEditor.HtriValue = null;
             this.designEditor.IsDataRequired = false;
             this.designEditor.IsReadOnly = false;
             this.designEditor.Location = new System.Drawing.Point(3, 29);

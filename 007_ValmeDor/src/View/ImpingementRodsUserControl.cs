@@ -16,9 +16,9 @@ namespace ValmeDor.View
             base.BindData(partViewModel, exchViewModel);
             // Quantity gets no unit property, so it has no switchable unit; diameter and length
             // both use LengthUom, so switching either one's unit switches both.
-            QuantityEdit.BindData(nameof(partViewModel.QuantityInput), null, nameof(partViewModel.QuantityCalc), partViewModel, false);
-            DiameterEdit.BindData(nameof(partViewModel.DiameterInput), nameof(partViewModel.LengthUom), nameof(partViewModel.DiameterCalc), partViewModel, false);
-            LengthEdit.BindData(nameof(partViewModel.LengthInput), nameof(partViewModel.LengthUom), nameof(partViewModel.LengthCalc), partViewModel, false);
+            QuantityEdit.BindData(nameof(ImpingementRodViewModel.QuantityInput), null, nameof(ImpingementRodViewModel.QuantityCalc), partViewModel, false);
+            DiameterEdit.BindData(nameof(ImpingementRodViewModel.DiameterInput), nameof(ImpingementRodViewModel.LengthUom), nameof(ImpingementRodViewModel.DiameterCalc), partViewModel, false);
+            LengthEdit.BindData(nameof(ImpingementRodViewModel.LengthInput), nameof(ImpingementRodViewModel.LengthUom), nameof(ImpingementRodViewModel.LengthCalc), partViewModel, false);
         }
     }
 }

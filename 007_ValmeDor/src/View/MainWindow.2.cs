@@ -194,7 +194,7 @@ namespace ValmeDor.View
 
             DataBindings.Add("CalcStatus", heatExchangerBindingSource, "CalcStatus", false, DataSourceUpdateMode.Never);
 
-            htriFilePathStatusLabel.DataBindings.Add("Text", heatExchangerBindingSource, "XsFile.NameNoPath", false, DataSourceUpdateMode.Never);
+            evvotixFilePathStatusLabel.DataBindings.Add("Text", heatExchangerBindingSource, "XsFile.NameNoPath", false, DataSourceUpdateMode.Never);
 
             purchaseCheckItem.DataBindings.Add("BindableChecked", projectBindingSource, "IncludePurchasePrice", true, DataSourceUpdateMode.OnPropertyChanged);
             installCheckItem.DataBindings.Add("BindableChecked", projectBindingSource, "IncludeInstallationCost", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -354,7 +354,7 @@ namespace ValmeDor.View
             if (Program.IsHeadlessModeEnabled)
             {
                 dockPanel1.Visible = false;
-                htriRibbonPageGroup.Visible = false;
+                evvotixRibbonPageGroup.Visible = false;
                 itemsRibbonPageGroup.Visible = false;
                 ribbonControl1.ShowApplicationButton = DefaultBoolean.False;
                 ribbonControl1.ToolbarLocation = RibbonQuickAccessToolbarLocation.Hidden;
@@ -545,7 +545,7 @@ namespace ValmeDor.View
             // changed after the first save.
             IocContainer.AppSettingsRepository.SaveToDisk();
         }
-        internal void ResetViewToDefault(Form formToClose)
+        internal void ResetViewToDefault(Form formToClose = null)
         {
             // The selected Id is read first because closing the forms below can change the
             // selection; the ExchForm is reopened for that Id afterwards.

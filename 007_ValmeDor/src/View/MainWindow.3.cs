@@ -242,11 +242,11 @@ namespace ValmeDor.View
                 // The HTRI entries show only when an HTRI file name exists, on top of the row
                 // check.
                 if (!string.IsNullOrEmpty(HtriFileNameNoPath)) {
-                    toolStripSeparatorHtri.Visible = showMenus;
-                    htriFileNameMenuItem.Visible = showMenus;
+                    toolStripSeparatorEvvotix.Visible = showMenus;
+                    evvotixFileNameMenuItem.Visible = showMenus;
                 } else {
-                    toolStripSeparatorHtri.Visible = false;
-                    htriFileNameMenuItem.Visible = false;
+                    toolStripSeparatorEvvotix.Visible = false;
+                    evvotixFileNameMenuItem.Visible = false;
                 }
 
                 contextMenuStrip1.Show(exchExpGridControl, gridHitInfo.HitPoint);
@@ -539,7 +539,7 @@ namespace ValmeDor.View
 
             printComparisonReport.ItemClick += (s, a) =>
             {
-                ShowDesignComparisonReport();
+                ShowDesignComparison();
             };
 
             printEstimateResults.ItemClick += (s, a) =>
@@ -587,7 +587,7 @@ namespace ValmeDor.View
 
             designComparisonReportBtn.ItemClick += (sender, args) =>
             {
-                ShowDesignComparisonReport();
+                ShowDesignComparison();
             };
 
             editShellTubeQuotationPriceBtn.ItemClick += (a, b) =>

@@ -66,7 +66,7 @@ namespace ValmeDor.View
             form.ShowAutoSizedDialog(this);
         }
 
-        private void removeHtriLinkBtn_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void removeEvvotixLinkBtn_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             _projectController.RemoveLinkWithHtri(SelectedExch);
         }
@@ -142,7 +142,7 @@ namespace ValmeDor.View
             _projectController.DeleteItem(SelectedExchId);
         }
 
-        private void importHTRI_Click(object sender, EventArgs e)
+        private void importEVVOTIX_Click(object sender, EventArgs e)
         {
             // Cell editors are closed before the sync, so it does not run while a grid cell is
             // still being edited.
@@ -167,7 +167,7 @@ namespace ValmeDor.View
             _projectController.RunCalcs(new List<string>() { SelectedExchId });
         }
 
-        private void linkHtriBtn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void linkEvvotixBtn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (exchExpGridView.RowCount == 0)
             {
@@ -179,18 +179,18 @@ namespace ValmeDor.View
             _projectController.LinkExchWithHtri(SelectedExchId);
         }
 
-        private void launchHtriBtn_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void launchEvvotixBtn_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // This needs at least one selected row; with none, indexing the empty selection
             // throws, and a null cell value makes ToString throw.
-            _projectController.LaunchHtriFile(exchExpGridView.GetRowCellValue(exchExpGridView.GetSelectedRows()[0], colHtriFileName).ToString());
+            _projectController.LaunchHtriFile(exchExpGridView.GetRowCellValue(exchExpGridView.GetSelectedRows()[0], colEvvotixFileName).ToString());
         }
 
         private void launchXchangerSuiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This has the same precondition as the ribbon button: a selected row with a non-null
             // HTRI file name.
-            _projectController.LaunchHtriFile(exchExpGridView.GetRowCellValue(exchExpGridView.GetSelectedRows()[0], colHtriFileName).ToString());
+            _projectController.LaunchHtriFile(exchExpGridView.GetRowCellValue(exchExpGridView.GetSelectedRows()[0], colEvvotixFileName).ToString());
         }
         private void calcItemBtn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -298,7 +298,7 @@ namespace ValmeDor.View
             exchExpGridView.ShowEditor();
             exchExpGridView.MakeRowVisible(exchExpGridView.FocusedRowHandle);
         }
-        private void newExchUsingHtriFile_ItemClick(object sender, ItemClickEventArgs e)
+        private void newExchUsingEvvotixFile_ItemClick(object sender, ItemClickEventArgs e)
         {
             var openFileDialog = new OpenFileDialog()
             {

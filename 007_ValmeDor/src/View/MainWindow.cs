@@ -40,8 +40,8 @@ namespace ValmeDor.View
         private System.Windows.Forms.ToolStripMenuItem pasteMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
         private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorHtri;
-        private System.Windows.Forms.ToolStripMenuItem htriFileNameMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorEvvotix;
+        private System.Windows.Forms.ToolStripMenuItem evvotixFileNameMenuItem;
         private System.Windows.Forms.ToolStripMenuItem import;
         private System.Windows.Forms.ToolStripMenuItem importAndRun;
         private System.Windows.Forms.ToolStripMenuItem importAsNewItem;
@@ -52,9 +52,9 @@ namespace ValmeDor.View
         private DevExpress.XtraBars.Ribbon.ApplicationMenu applicationMenu1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
         private DevExpress.XtraBars.BarButtonItem deleteItemBtn;
-        private DevExpress.XtraBars.BarButtonItem linkHtriBtn;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup htriRibbonPageGroup;
-        private DevExpress.XtraBars.BarButtonItem launchHtriBtn;
+        private DevExpress.XtraBars.BarButtonItem linkEvvotixBtn;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup evvotixRibbonPageGroup;
+        private DevExpress.XtraBars.BarButtonItem launchEvvotixBtn;
         private DevExpress.XtraBars.BarButtonItem copyItemBtn;
         private DevExpress.XtraBars.BarButtonItem pasteItemBtn;
         private DevExpress.XtraBars.BarButtonItem newProjectBtn;
@@ -80,9 +80,9 @@ namespace ValmeDor.View
         private DevExpress.XtraBars.BarButtonItem sendFeedbackBtn;
         private DevExpress.XtraBars.BarButtonItem aboutExchOptBtn;
         private DevExpress.XtraBars.BarButtonItem designComparisonReportBtn;
-        private DevExpress.XtraBars.BarEditItem htriFileNameTB;
+        private DevExpress.XtraBars.BarEditItem evvotixFileNameTB;
         private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit1;
-        private DevExpress.XtraBars.BarButtonItem htriImportBtn;
+        private DevExpress.XtraBars.BarButtonItem evvotixImportBtn;
         private DevExpress.XtraBars.BarButtonGroup barButtonGroup2;
         private DevExpress.XtraBars.BarButtonGroup barButtonGroup3;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
@@ -90,7 +90,7 @@ namespace ValmeDor.View
         private DevExpress.XtraBars.BarSubItem barSubItem4;
         private DevExpress.XtraBars.BarSubItem barSubItem5;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit repositoryItemCheckedComboBoxEdit1;
-        private ValmeDor.Controls.BindableToolStripStatusLabel htriFilePathStatusLabel;
+        private ValmeDor.Controls.BindableToolStripStatusLabel evvotixFilePathStatusLabel;
         private DevExpress.XtraGrid.Columns.GridColumn colOperatingCost;
         private DevExpress.XtraGrid.Columns.GridColumn colFabricationPrice;
         private DevExpress.XtraGrid.Columns.GridColumn colInstallationCost;
@@ -113,7 +113,7 @@ namespace ValmeDor.View
         private DevExpress.XtraGrid.Columns.GridColumn colHeatExchangerId;
         private DevExpress.XtraBars.BarButtonItem moveExchDownBtn;
         internal DevExpress.XtraGrid.Views.Grid.GridView exchExpGridView;
-        private DevExpress.XtraBars.BarButtonItem newExchUsingHtriFile;
+        private DevExpress.XtraBars.BarButtonItem newExchUsingEvvotixFile;
         private DevExpress.Utils.ImageCollection exchImageLargeCollection;
         private DevExpress.Utils.ImageCollection exchImageSmallCollection;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup2;
@@ -121,9 +121,9 @@ namespace ValmeDor.View
         private DevExpress.XtraBars.Ribbon.RibbonPage programPage;
         private DevExpress.XtraBars.BarButtonItem helpBtn;
         private DevExpress.XtraBars.BarButtonItem siteCondBtn;
-        private DevExpress.XtraBars.BarSubItem linkHtriMenu;
-        private DevExpress.XtraBars.BarButtonItem linkHtriBtnItem;
-        private DevExpress.XtraBars.BarButtonItem removeHtriLinkBtn;
+        private DevExpress.XtraBars.BarSubItem linkEvvotixMenu;
+        private DevExpress.XtraBars.BarButtonItem linkEvvotixBtnItem;
+        private DevExpress.XtraBars.BarButtonItem removeEvvotixLinkBtn;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup4;
         private DevExpress.XtraBars.BarButtonItem requestButton;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit QuotedPriceTextEdit;
@@ -172,7 +172,7 @@ namespace ValmeDor.View
         private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit2;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
         internal DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager2;
-        private DevExpress.XtraGrid.Columns.GridColumn colHtriFileName;
+        private DevExpress.XtraGrid.Columns.GridColumn colEvvotixFileName;
         public DevExpress.Utils.DefaultToolTipController defaultToolTipController1;
         private DevExpress.XtraBars.BarButtonItem closePartsViewBtn;
         private DevExpress.XtraBars.BarButtonItem runSelectedItemBtn;
@@ -373,13 +373,13 @@ namespace ValmeDor.View
                 duplicateMenuItem.Enabled = value;
                 deleteItemBtn.Enabled = value;
                 copyItemBtn.Enabled = value;
-                linkHtriBtn.Enabled = value;
-                linkHtriMenu.Enabled = value;
+                linkEvvotixBtn.Enabled = value;
+                linkEvvotixMenu.Enabled = value;
                 // The thermal design file buttons also need a linked file name, so they stay
                 // disabled when no file is linked even while an item is selected.
-                htriImportBtn.Enabled = value && !String.IsNullOrEmpty(HtriFileNameNoPath);
-                launchHtriBtn.Enabled = value && !String.IsNullOrEmpty(HtriFileNameNoPath);
-                removeHtriLinkBtn.Enabled = value && !String.IsNullOrEmpty(HtriFileNameNoPath);
+                evvotixImportBtn.Enabled = value && !String.IsNullOrEmpty(HtriFileNameNoPath);
+                launchEvvotixBtn.Enabled = value && !String.IsNullOrEmpty(HtriFileNameNoPath);
+                removeEvvotixLinkBtn.Enabled = value && !String.IsNullOrEmpty(HtriFileNameNoPath);
                 calcItemBtn.Enabled = value;
                 moveExchDownBtn.Enabled = value;
                 moveExchUpBtn.Enabled = value;
@@ -565,33 +565,33 @@ namespace ValmeDor.View
 
         public string HtriFileNameNoPath
         {
-            get => (string)htriFileNameTB.EditValue;
+            get => (string)evvotixFileNameTB.EditValue;
             set
             {
-                htriFileNameTB.EditValue = value;
-                htriFileNameMenuItem.Text = value;
+                evvotixFileNameTB.EditValue = value;
+                evvotixFileNameMenuItem.Text = value;
 
                 // An empty or null file name disables every action on the linked thermal design
                 // file and hides its context menu entry and separator.
                 if (String.IsNullOrEmpty(value))
                 {
-                    htriFileNameTB.Enabled = false;
-                    htriImportBtn.Enabled = false;
-                    launchHtriBtn.Enabled = false;
-                    htriImportBtn.Enabled = false;
-                    removeHtriLinkBtn.Enabled = false;
-                    htriFileNameMenuItem.Visible = false;
-                    toolStripSeparatorHtri.Visible = false;
+                    evvotixFileNameTB.Enabled = false;
+                    evvotixImportBtn.Enabled = false;
+                    launchEvvotixBtn.Enabled = false;
+                    evvotixImportBtn.Enabled = false;
+                    removeEvvotixLinkBtn.Enabled = false;
+                    evvotixFileNameMenuItem.Visible = false;
+                    toolStripSeparatorEvvotix.Visible = false;
                 }
                 else
                 {
-                    htriFileNameTB.Enabled = true;
-                    htriImportBtn.Enabled = true;
-                    launchHtriBtn.Enabled = true;
-                    htriImportBtn.Enabled = true;
-                    removeHtriLinkBtn.Enabled = true;
-                    htriFileNameMenuItem.Visible = true;
-                    toolStripSeparatorHtri.Visible = true;
+                    evvotixFileNameTB.Enabled = true;
+                    evvotixImportBtn.Enabled = true;
+                    launchEvvotixBtn.Enabled = true;
+                    evvotixImportBtn.Enabled = true;
+                    removeEvvotixLinkBtn.Enabled = true;
+                    evvotixFileNameMenuItem.Visible = true;
+                    toolStripSeparatorEvvotix.Visible = true;
                 }
             }
         }

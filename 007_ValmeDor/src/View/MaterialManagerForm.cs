@@ -155,7 +155,7 @@ namespace ValmeDor.View {
             repositoryItemTextEdit1.NullText = "";
             repositoryItemTextEdit2.NullText = "";
             SetGridFont();
-            Controls.MouseWheelRedirector.Attach(materialsGridControl);
+            ValmeDor.Controls.MouseWheelRedirector.Attach(materialsGridControl);
             // Modulus of Elasticity lookup edit 
             modulusEdit.DataSource = RefData.ModulusOfElasticityList;
 
@@ -391,7 +391,7 @@ namespace ValmeDor.View {
         private void SetGridFont() {
             // Smaller fonts are applied only above 100 % DPI scaling, so the wide banded grid
             // fits. At normal scale the designer fonts stay.
-            if (Controls.MyDpiHelper.DpiScale <= 1.0) { return; }
+            if (ValmeDor.Controls.MyDpiHelper.DpiScale <= 1.0) { return; }
             var f1 = new Font("Tahoma", 6.75f, FontStyle.Regular);
             var f2 = new Font("Tahoma", 6f, FontStyle.Regular);
             foreach (DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn col in matGridView.Columns) {

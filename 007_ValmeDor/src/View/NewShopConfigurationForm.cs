@@ -244,7 +244,7 @@ namespace ValmeDor.View
             // 
             // unitsEdit
             // 
-            this.unitsEdit.HtriValue = null;
+            this.unitsEdit.EvvotixValue = null;
             this.unitsEdit.Location = new System.Drawing.Point(12, 139);
             this.unitsEdit.Name = "unitsEdit";
             this.unitsEdit.Properties.Buttons.AddRange(new EditorButton[] {

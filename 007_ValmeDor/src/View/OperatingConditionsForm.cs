@@ -11,7 +11,7 @@ namespace ValmeDor.View
         public OperatingConditionsForm(ShellTubeViewModel shellTubeViewModel)
         {
             Text = "Operating Conditions";
-            Grid.DataSource = shellTubeViewModel.TubesheetCodeCalcViewModel?.OperatingCases;
+            Grid.DataSource = shellTubeViewModel.TubesheetCodeCalcViewModel?.OperatingConditions;
         }
 
         public DialogResult ShowDialogInParent(IWin32Window owner) => ShowDialog(owner);

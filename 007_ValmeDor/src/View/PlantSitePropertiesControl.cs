@@ -26,7 +26,7 @@ namespace ValmeDor.View
             colRecurringCost.FieldName = nameof(UtilityStreamViewModel.RecurringCostPerEnergy);
             colInitialEmissions.FieldName = nameof(UtilityStreamViewModel.InitialEmissionsPerDuty);
             colRecurringEmissions.FieldName = nameof(UtilityStreamViewModel.RecurringEmissionsPerEnergy);
-            GridViewHelper.SetupAutoSizeGridEvents(gridView1, allowSortingToolTip: false);
+            GridViewHelper.SetupAutoSizeGridEvents(gridView1, autoHide: false);
         }
 
         public void BindControls(BindingSource _activePlantSiteBindingSource, BindingSource _utilityStreamBindingSource)

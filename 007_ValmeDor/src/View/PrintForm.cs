@@ -10,7 +10,7 @@ namespace ValmeDor.View
     /// </summary>
     public class PrintForm : ViewModelGridForm
     {
-        public PrintForm(List<ExchViewModel> exchViewModels, Size size, bool isCodeCalcPrint)
+        public PrintForm(IList<ExchViewModel> exchViewModels, Size size, bool isCodeCalcPrint)
         {
             Text = isCodeCalcPrint ? "Print Code Calculations" : "Print";
             Size = size;

@@ -224,7 +224,7 @@ namespace ValmeDor.View
             // change.
             this.doubleTubesheetGapEdit.BindData("DoubleTubesheetGapInput", "LengthU", ExchViewModel, false);
 
-            impingementTypeEdit.AddEnumItem(ImpingementType.None);
+            // "N/A" and "None" both joined ImpingementType.None in 008's enum; listed once.
             impingementTypeEdit.AddEnumItem(ImpingementType.None);
             impingementTypeEdit.AddEnumItem(ImpingementType.Plate);
             impingementTypeEdit.AddEnumItem(ImpingementType.Rods);
@@ -275,7 +275,7 @@ namespace ValmeDor.View
 
             this.longBaffleLengthEdit.BindData("LengthInput", "LengthUom", _shellTubeViewModel.LongBaffleViewModel, true);
 
-            BindWithHtriValue(this.tubeInsertCB, ExchViewModel.Tubes, "InsertType");
+            BindWithEvvotixValue(this.tubeInsertCB, ExchViewModel.Tubes, "InsertType");
             this.tubeInsertCostPerLengthEdit.BindData("PricePerLengthInput", "PricePerLengthUom", ExchViewModel.Tubes.TubeInsertViewModel, false);
             this.tubePriceEdit.BindData("PricePerLengthInput", "PricePerLengthUom", ExchViewModel.Tubes, false);
 
@@ -285,9 +285,9 @@ namespace ValmeDor.View
             // set to "Tube OD" further down.
             this.vesselCountEdit.BindData("OutsideDiameter", "OutsideDiameterUom", ExchViewModel.Tubes, true);
             this.tubeLengthEdit.BindData("Length", "LengthUom", ExchViewModel.Tubes, true);
-            this.BindWithHtriValue(this.tubeTypeCB, ExchViewModel.Tubes, "Type");
+            this.BindWithEvvotixValue(this.tubeTypeCB, ExchViewModel.Tubes, "Type");
             this.tubeThicknessEdit.BindData("Thickness", "ThicknessUom", ExchViewModel.Tubes, true);
-            this.BindWithHtriValue(this.tubeCountEdit, ExchViewModel.Tubes, "CountPerBundle");
+            this.BindWithEvvotixValue(this.tubeCountEdit, ExchViewModel.Tubes, "CountPerBundle");
             this.tubePitchEdit.BindData("Pitch", "PitchUom", ExchViewModel.Tubes, true);
 
             this.vesselCountEdit.CaptionText = "Tube OD";
@@ -296,7 +296,7 @@ namespace ValmeDor.View
             Bind(locateBaffleAtNozzleEdit, ExchViewModel, "LocateBaffleAtNozzleCeterlineAsVibrationSupport");
 
             Bind(tubeFormCB, ExchViewModel.Tubes, "ProductFormInput");
-            this.BindWithHtriValue(this.matTubeCB, ExchViewModel.Tubes, "MaterialName");
+            this.BindWithEvvotixValue(this.matTubeCB, ExchViewModel.Tubes, "MaterialName");
 
             // The checkbox is bound to IgnoreXsMaterials, so its checked state is this flag,
             // whatever the control's name suggests.
@@ -304,9 +304,9 @@ namespace ValmeDor.View
 
             mockupTubeJointEdit.DataBindings.Add("EditValue", ExchViewModel.Tubes, "MockupJoint");
 
-            this.BindWithHtriValue(this.tubeTubeshtJointCB, ExchViewModel.Tubes, "JointType");
+            this.BindWithEvvotixValue(this.tubeTubeshtJointCB, ExchViewModel.Tubes, "JointType");
 
-            this.BindWithHtriValue(this.tubeHoleGrooveCountEdit, ExchViewModel.Tubes, "JointGrooveCount");
+            this.BindWithEvvotixValue(this.tubeHoleGrooveCountEdit, ExchViewModel.Tubes, "JointGrooveCount");
 
             // The tube type items are added after the binding was made above.
             this.tubeTypeCB.Properties.Items.AddRange(new string[] { TubeType.SeamlessWelded.Description(), TubeType.Welded.Description(), TubeType.Extruded.Description(), TubeType.UGrooved.Description(), TubeType.Solid.Description(), TubeType.SeamlessExtruded.Description() });
@@ -384,8 +384,8 @@ namespace ValmeDor.View
             this.api660Edit.DataBindings.Add("EditValue", ExchViewModel, "Api660Requirement", true, DataSourceUpdateMode.OnPropertyChanged);
 
             this.temaClassEdit.Properties.Items.AddRange(new[] { TemaClass.None.Description(), TemaClass.R.Description(), TemaClass.B.Description() });
-            this.BindWithHtriValue(this.temaClassEdit, ExchViewModel, "TemaClass");
-            this.BindWithHtriValue(this.includeWeirComboboxEdit, ExchViewModel, "IncludeKettleWier");
+            this.BindWithEvvotixValue(this.temaClassEdit, ExchViewModel, "TemaClass");
+            this.BindWithEvvotixValue(this.includeWeirComboboxEdit, ExchViewModel, "IncludeKettleWier");
             this.weirLengthEdit.BindData("KettleDistanceAfterWeirOrBundle", "KettleDistanceAfterWeirUom", ExchViewModel, false);
 
             this.tubesheetDiffPressureEdit.BindData("TubesheetDifferentialDesignPressure", "TubesheetDiffPressureUom", ExchViewModel, false);
@@ -435,14 +435,14 @@ namespace ValmeDor.View
             temaShellCB.Editor.Properties.DropDownRows = 10;
             bareAreaEdit.BindData("BareAreaPerExchanger", "BareAreaPerExchangerUom", ExchViewModel, true);
 
-            BindWithHtriValue(this.exchInParallelEdit, ExchViewModel, "InParallelCount");
-            BindWithHtriValue(this.exchInSeriesEdit, ExchViewModel, "InSeriesCount");
+            BindWithEvvotixValue(this.exchInParallelEdit, ExchViewModel, "InParallelCount");
+            BindWithEvvotixValue(this.exchInSeriesEdit, ExchViewModel, "InSeriesCount");
 
             // The seal rod and strip edits bind through dotted paths into child view models of
             // ExchViewModel.
-            BindWithHtriValue(this.sealRodCountEdit, ExchViewModel, "SealRodViewModel.QuantityPerExch");
+            BindWithEvvotixValue(this.sealRodCountEdit, ExchViewModel, "SealRodViewModel.QuantityPerExch");
             sealRodDiameterEdit.BindData("SealRodViewModel.DiameterInput", "SealRodViewModel.LengthUom", ExchViewModel, true);
-            BindWithHtriValue(this.sealStripCountEdit, ExchViewModel, "SealStripViewModel.QuantityPerExch");
+            BindWithEvvotixValue(this.sealStripCountEdit, ExchViewModel, "SealStripViewModel.QuantityPerExch");
 
             this.shellInsideDiamEdit.BindData("ShellDiam", "ShellDiamUom", ExchViewModel, true);
             this.kettleInsideDiameterEdit.BindData("KettleDiam", "KettleDiamUom", ExchViewModel, true);
@@ -452,10 +452,10 @@ namespace ValmeDor.View
             this.shellOutletTempEdit.BindData("ShellOutletOperatingTemp", "TempU", ExchViewModel, true);
             this.chanInletTempEdit.BindData("ChanInletOperatingTemp", "TempU", ExchViewModel, true);
             this.chanOutletTempEdit.BindData("ChanOutletOperatingTemp", "TempU", ExchViewModel, true);
-            BindWithHtriValue(this.baffleTypeCB, ExchViewModel, "BaffleType");
-            BindWithHtriValue(this.crosspassesTB, ExchViewModel, "CrosspassesPerShellpassInput");
-            BindWithHtriValue(this.supporsPerBaffleSpaceEdit, ExchViewModel, "SupportPlatesPerBaffleSpace");
-            BindWithHtriValue(this.tubepassComboEdit, ExchViewModel, "Tubepasses");
+            BindWithEvvotixValue(this.baffleTypeCB, ExchViewModel, "BaffleType");
+            BindWithEvvotixValue(this.crosspassesTB, ExchViewModel, "CrosspassesPerShellpassInput");
+            BindWithEvvotixValue(this.supporsPerBaffleSpaceEdit, ExchViewModel, "SupportPlatesPerBaffleSpace");
+            BindWithEvvotixValue(this.tubepassComboEdit, ExchViewModel, "Tubepasses");
             this.chanDesignPressEdit.BindData("ChanDesignPressure", "DesignPressureUom", ExchViewModel, true);
             this.chanDesignTempEdit.BindData("ChanDesignTemp", "DesignTemperatureUom", ExchViewModel, true);
             this.chanVacPressureEdit.BindData("ChannelVacuumPressure", "VacuumPressureUom", ExchViewModel, true);
@@ -463,36 +463,36 @@ namespace ValmeDor.View
             chanVacPressureEdit.DisplayVacuumText();
             shellVacPressureEdit.DisplayVacuumText();
 
-            BindWithHtriValue(this.shellDesignPressTB, ExchViewModel, "ShellDesignPressure");
-            BindWithHtriValue(this.shellDesignTempTB, ExchViewModel, "ShellDesignTemp");
-            BindWithHtriValue(this.shellCorAllowEdit, ExchViewModel, "ShellCorAllowInput");
+            BindWithEvvotixValue(this.shellDesignPressTB, ExchViewModel, "ShellDesignPressure");
+            BindWithEvvotixValue(this.shellDesignTempTB, ExchViewModel, "ShellDesignTemp");
+            BindWithEvvotixValue(this.shellCorAllowEdit, ExchViewModel, "ShellCorAllowInput");
             this.chanCorAllowEdit.BindData("ChanCorAllowInput", "CorrosionAllowanceUom", ExchViewModel, true);
 
             // Each material lookup gets its own list from the repository before it is bound. Tube,
             // shell, channel, tubesheet and floating head cover materials draw from different
             // sets.
-            BindMaterialLookupEdit(tubeInsertMaterialEdit, this.IocContainer.MaterialSetRepository.InsertMaterials);
+            BindMaterialLookupEdit(tubeInsertMaterialEdit, IocContainer.MaterialSetRepository.InsertMaterials);
             Bind(this.tubeInsertMaterialEdit, ExchViewModel.Tubes.TubeInsertViewModel, "MaterialName");
 
-            BindMaterialLookupEdit(matBafflesCB, this.IocContainer.MaterialSetRepository.BaffleMaterials);
-            BindWithHtriValue(this.matBafflesCB, ExchViewModel, "MatBaffles");
+            BindMaterialLookupEdit(matBafflesCB, IocContainer.MaterialSetRepository.BaffleMaterials);
+            BindWithEvvotixValue(this.matBafflesCB, ExchViewModel, "MatBaffles");
             BindMaterialLookupEdit(matTubeCB, IocContainer.MaterialSetRepository.SeamlessTubes);
             BindMaterialLookupEdit(matShellCB, IocContainer.MaterialSetRepository.BaseMaterials);
-            BindWithHtriValue(this.matShellCB, ExchViewModel, "MatShellBase");
+            BindWithEvvotixValue(this.matShellCB, ExchViewModel, "MatShellBase");
             BindMaterialLookupEdit(matShellCladCB, IocContainer.MaterialSetRepository.CladMaterials);
-            BindWithHtriValue(this.matShellCladCB, ExchViewModel, "MatShellClad");
+            BindWithEvvotixValue(this.matShellCladCB, ExchViewModel, "MatShellClad");
             BindMaterialLookupEdit(matChanCB, IocContainer.MaterialSetRepository.BaseMaterials);
-            BindWithHtriValue(this.matChanCB, ExchViewModel, "MatChanBase");
+            BindWithEvvotixValue(this.matChanCB, ExchViewModel, "MatChanBase");
             BindMaterialLookupEdit(matChanCladCB, IocContainer.MaterialSetRepository.CladMaterials);
-            BindWithHtriValue(this.matChanCladCB, ExchViewModel, "MatChanClad");
+            BindWithEvvotixValue(this.matChanCladCB, ExchViewModel, "MatChanClad");
             BindMaterialLookupEdit(matTubeshtCB, IocContainer.MaterialSetRepository.BaseMaterials);
-            BindWithHtriValue(matTubeshtCB, ExchViewModel, "MatTubeshtBase");
+            BindWithEvvotixValue(matTubeshtCB, ExchViewModel, "MatTubeshtBase");
             BindMaterialLookupEdit(matFloatHeadCoverEdit, IocContainer.MaterialSetRepository.BaseMaterials);
-            BindWithHtriValue(matFloatHeadCoverEdit, ExchViewModel, "MatFloatingHeadCoverBase");
+            BindWithEvvotixValue(matFloatHeadCoverEdit, ExchViewModel, "MatFloatingHeadCoverBase");
             BindMaterialLookupEdit(matFloatHeadCoverCladEdit, IocContainer.MaterialSetRepository.CladMaterials);
-            BindWithHtriValue(matFloatHeadCoverCladEdit, ExchViewModel, "MatFloatingHeadCoverClad");
+            BindWithEvvotixValue(matFloatHeadCoverCladEdit, ExchViewModel, "MatFloatingHeadCoverClad");
             BindMaterialLookupEdit(matTubeshtClad1CB, IocContainer.MaterialSetRepository.CladMaterials);
-            BindWithHtriValue(matTubeshtClad1CB, ExchViewModel, "MatTubeshtCladTubeside");
+            BindWithEvvotixValue(matTubeshtClad1CB, ExchViewModel, "MatTubeshtCladTubeside");
             // Tube joint type items are added long after the binding above.
             this.tubeTubeshtJointCB.Properties.Items.AddRange(EnumHelper.TubeJointTypeStrings);
 
@@ -500,7 +500,7 @@ namespace ValmeDor.View
 
             Bind(designRemarkTB, ExchViewModel, "DesignRemarks");
 
-            BindWithHtriValue(this.unitFlowConfigCB, ExchViewModel, "UnitFlowConfiguration");
+            BindWithEvvotixValue(this.unitFlowConfigCB, ExchViewModel, "UnitFlowConfiguration");
             Bind(stackedShellsEdit, ExchViewModel, "StackingHeightMaximum");
 
             this.pierHeightAboveGradeEdit.BindData("PierHeightAboveGrade", "PierHeightAboveGradeUom", ExchViewModel, false);

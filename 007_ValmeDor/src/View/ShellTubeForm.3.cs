@@ -609,7 +609,7 @@ namespace ValmeDor.View
             // 
             // heatTreatUBendEdit
             // 
-            this.heatTreatUBendEdit.HtriValue = null;
+            this.heatTreatUBendEdit.EvvotixValue = null;
             this.heatTreatUBendEdit.Location = new System.Drawing.Point(115, 354);
             this.heatTreatUBendEdit.Name = "heatTreatUBendEdit";
             this.heatTreatUBendEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {

@@ -27,10 +27,10 @@ namespace ValmeDor.View
                     return;
                 }
                 projectController.SaveStartPageItemsToCache(items);
-                foreach (var news in items.NewsItems ?? Enumerable.Empty<NewsItem>())
-                    _itemsList.Items.Add(news.Title);
-                foreach (var video in items.VideoItems ?? Enumerable.Empty<VideoItem>())
-                    _itemsList.Items.Add(video.Title);
+                foreach (var news in items.News ?? Enumerable.Empty<NewsItem>())
+                    _itemsList.Items.Add(news.LinkText ?? news.Description);
+                foreach (var video in items.Videos ?? Enumerable.Empty<VideoItem>())
+                    _itemsList.Items.Add(video.VideoText);
             };
         }
     }

@@ -80,7 +80,7 @@ namespace ValmeDor.View {
 
 			// Scales the designer splitter position to the current DPI. It runs once, so running
 			// it again would scale it twice.
-			splitContainer1.SplitterPosition = MyDpiHelper.DpiScaled(splitContainer1.SplitterPosition);
+			splitContainer1.SplitterPosition = MyDpiHelper.ScaledLength(splitContainer1.SplitterPosition);
 
 			ValmeDor.ViewModels.TubesViewModel tubes = exchViewModel.Tubes;
 
@@ -243,7 +243,7 @@ namespace ValmeDor.View {
 			this.codeMaterialEdit.DisplayName = null;
 			this.codeMaterialEdit.EditorOffset = 140;
 			this.codeMaterialEdit.EditorWidth = 100;
-			this.codeMaterialEdit.EvvotixValue = null;
+			this.codeMaterialEdit.HtriValue = null;
 			this.codeMaterialEdit.IsDataRequired = false;
 			this.codeMaterialEdit.IsReadOnly = false;
 			this.codeMaterialEdit.Location = new System.Drawing.Point(13, 10);
@@ -307,7 +307,7 @@ namespace ValmeDor.View {
 			this.tubeWallSpecEdit.DisplayName = null;
 			this.tubeWallSpecEdit.EditorOffset = 140;
 			this.tubeWallSpecEdit.EditorWidth = 100;
-			this.tubeWallSpecEdit.EvvotixValue = null;
+			this.tubeWallSpecEdit.HtriValue = null;
 			this.tubeWallSpecEdit.IsDataRequired = false;
 			this.tubeWallSpecEdit.IsReadOnly = false;
 			this.tubeWallSpecEdit.Location = new System.Drawing.Point(13, 85);
@@ -329,7 +329,7 @@ namespace ValmeDor.View {
 			this.tubeThicknessTolerance.DisplayName = null;
 			this.tubeThicknessTolerance.EditorOffset = 140;
 			this.tubeThicknessTolerance.EditorWidth = 100;
-			this.tubeThicknessTolerance.EvvotixValue = null;
+			this.tubeThicknessTolerance.HtriValue = null;
 			this.tubeThicknessTolerance.IsDataRequired = false;
 			this.tubeThicknessTolerance.IsReadOnly = false;
 			this.tubeThicknessTolerance.Location = new System.Drawing.Point(13, 110);
@@ -401,7 +401,7 @@ namespace ValmeDor.View {
 			this.tubeJointEffEdit.DisplayName = null;
 			this.tubeJointEffEdit.EditorOffset = 140;
 			this.tubeJointEffEdit.EditorWidth = 100;
-			this.tubeJointEffEdit.EvvotixValue = null;
+			this.tubeJointEffEdit.HtriValue = null;
 			this.tubeJointEffEdit.IsDataRequired = false;
 			this.tubeJointEffEdit.IsReadOnly = false;
 			this.tubeJointEffEdit.Location = new System.Drawing.Point(13, 185);

@@ -24,9 +24,9 @@ namespace ValmeDor.View
             // Each edit binds three view-model properties: the entered value, its unit of measure
             // and the calculated value. Renaming any of these properties breaks the binding, since
             // they are passed by name.
-            costPerLengthEdit.BindData(nameof(PartViewModel.PricePerLengthInput), nameof(PartViewModel.PricePerLengthUom), nameof(PartViewModel.PricePerLengthCalculated), partViewModel);
-            weightPerLength.BindData(nameof(PartViewModel.WeightPerLengthInput), nameof(PartViewModel.WeightPerLengthUom), nameof(PartViewModel.WeightPerLengthCalculated), partViewModel);
-            totalLengthEdit.BindData(nameof(PartViewModel.TotalPurchasedLengthInput), nameof(PartViewModel.TotalLengthPerExchUom), nameof(PartViewModel.TotalPurchasedLengthCalculated), partViewModel);
+            costPerLengthEdit.BindData(nameof(TubesViewModel.PricePerLengthInput), nameof(TubesViewModel.PricePerLengthUom), nameof(TubesViewModel.PricePerLengthCalculated), partViewModel);
+            weightPerLength.BindData(nameof(TubesViewModel.WeightPerLengthInput), nameof(TubesViewModel.WeightPerLengthUom), nameof(TubesViewModel.WeightPerLengthCalculated), partViewModel);
+            totalLengthEdit.BindData(nameof(TubesViewModel.TotalPurchasedLengthInput), nameof(TubesViewModel.TotalLengthPerExchUom), nameof(TubesViewModel.TotalPurchasedLengthCalculated), partViewModel);
         }
     }
 }

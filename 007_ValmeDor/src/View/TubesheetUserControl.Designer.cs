@@ -1,3 +1,4 @@
+using ValmeDor.Calc.Enums;
 namespace ValmeDor.View
 {
     public class TubesheetUserControl : PartUserControl

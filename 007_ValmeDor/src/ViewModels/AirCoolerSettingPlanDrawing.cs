@@ -42,7 +42,7 @@ namespace ValmeDor.ViewModels
 
 			// Scale is capped at 0.009 and otherwise fits length plus width into 5.5 drawing
 			// units; e.g. 240 + 96 = 336 gives 5.5 / 336 ≈ 0.0164, so 0.009 is used.
-			double viewScale = NullMath.Min(0.009, 5.5 / (length + width));
+			double viewScale = Math.Min(0.009, 5.5 / (length + width));
 
 			DimensionScaleFactor = viewScale;
 

@@ -84,13 +84,13 @@ namespace ValmeDor.ViewModels
             // Tube count, tube model validity and tube material all feed IsBundleModelValid.
             Tubes.PropertyChanged += (sender, args) =>
             {
-                if (args.PropertyName == nameof(InputTubesViewModel.CountPerBundle) ||
-                    args.PropertyName == nameof(InputTubesViewModel.IsModelValid))
+                if (args.PropertyName == nameof(TubesViewModel.CountPerBundle) ||
+                    args.PropertyName == nameof(TubesViewModel.IsModelValid))
                 {
                     RaisePropertyChanged(nameof(IsBundleModelValid));
                 }
 
-                if (args.PropertyName == nameof(InputTubesViewModel.MaterialName))
+                if (args.PropertyName == nameof(TubesViewModel.MaterialName))
                 {
                     RaisePropertyChanged(nameof(IsBundleModelValid));
                 }
@@ -128,8 +128,8 @@ namespace ValmeDor.ViewModels
             };
             Tubes.PropertyChanged += (sender, args) =>
             {
-                if (args.PropertyName == nameof(InputTubesViewModel.CountPerBundle) ||
-                    args.PropertyName == nameof(InputTubesViewModel.IsModelValid))
+                if (args.PropertyName == nameof(TubesViewModel.CountPerBundle) ||
+                    args.PropertyName == nameof(TubesViewModel.IsModelValid))
                 {
                     RaisePropertyChanged(nameof(IsBundleModelValid));
                 }
@@ -321,8 +321,8 @@ namespace ValmeDor.ViewModels
 
         #region StructureInput
 
-        private string _maintenancePlatformType = ValmeDor.Calc.Enums.MaintenancePlatformType.NoPlatform.Description();
-        private string _horizontalMountingBeamRequirement = ValmeDor.Calc.Enums.HorizontalMountingBeamRequirement.NotRequired.Description();
+        private string _maintenancePlatformType = ValmeDor.Calc.Enums.MaintenancePlatformType.None.Description();
+        private string _horizontalMountingBeamRequirement = ValmeDor.Calc.Enums.HorizontalMountingBeamRequirement.None.Description();
         private string _walkwayPosition = "Headers";
 
         /// <summary>
@@ -1036,7 +1036,7 @@ namespace ValmeDor.ViewModels
 
         private HeatTreatmentRequirement _headerBoxHeatTreatmentRequirement;
 
-        private AirCoolerUnitType? _airCoolerUnitType = ValmeDor.Calc.Enums.AirCoolerUnitType.MechanicalDraft;
+        private AirCoolerUnitType? _airCoolerUnitType = ValmeDor.Calc.Enums.AirCoolerUnitType.AirCooledHeatExchanger;
         private double? _legHeight;
         private double? _pipeRackCenters = null;
         private double? _bareAreaPerExchanger;

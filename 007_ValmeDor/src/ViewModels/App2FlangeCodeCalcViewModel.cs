@@ -1140,7 +1140,7 @@ namespace ValmeDor.ViewModels
             this.FlangeType = flange.FlangeType.Description();
             // Ring-type is decided from the flange type alone, while IsDesignedAsIntegral comes
             // separately from the flange; the two flags are independent.
-            this.IsRingTypeFlange = flange.FlangeType != ValmeDor.Calc.Enums.FlangeType.Integral;
+            this.IsRingTypeFlange = flange.FlangeType != ValmeDor.Calc.Enums.FlangeType.WeldNeck;
             this.BoltLoadConcentrationMethod = app2.BoltLoadConcentrationMethod;
 
             this.FlangeMaterial = flange.MaterialSpec;
@@ -1157,7 +1157,7 @@ namespace ValmeDor.ViewModels
             this.g1 = flange.g1Cor;
             // For non-integral types h holds the corner weld size, though the report labels it hub
             // length.
-            this.h = flange.FlangeType == ValmeDor.Calc.Enums.FlangeType.Integral ? flange.HubLength : flange.CornerWeldSize;
+            this.h = flange.FlangeType == ValmeDor.Calc.Enums.FlangeType.WeldNeck ? flange.HubLength : flange.CornerWeldSize;
             this.Sfo = app2.Sfo;
             this.Sfa = app2.Sfa;
             this.R = app2.R;

@@ -116,7 +116,7 @@ namespace ValmeDor.ViewModels
                 new [] {LiningCutBackThickness == null ? "Corrosion allowance" : "Weld overlay thickness", null, StringFormatExtensions.S(LiningCutBackThickness ?? InsideCorrosionAllowance, LengthU)}, 
                 GetRow(nameof(JointEfficiency), "E"),
                 GetRow(nameof(DesignStress), "S"),
-                GetRow(nameof(TemaMinimumThickness), "", tema: "TEMA minimum thickness")
+                GetRow(nameof(TemaMinimumThickness), "", displayName: "TEMA minimum thickness")
             });
 
             s.AddWhiteSpace(10);

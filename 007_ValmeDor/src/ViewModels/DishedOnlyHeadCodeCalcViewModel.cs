@@ -60,14 +60,14 @@ namespace ValmeDor.ViewModels
             doc.AddTable(new[] {
            GetRow("Material"),
            GetRow("ProductForm"),
-           GetSymbolRow("Pchan", Description: "Tubeside pressure (design + external)"),
-           GetSymbolRow("Pshell", Description: "Shellside pressure (design + external)"),
+           GetSymbolRow("Pchan", displayName: "Tubeside pressure (design + external)"),
+           GetSymbolRow("Pshell", displayName: "Shellside pressure (design + external)"),
            GetRow("DesignTemperature"),
            GetRow("Thickness"),
            new string[]{ CladThickness == null ? "Tubeside corrosion allowance" : "Tubeside clad thickness", null, (CladThickness ?? TubesideCorrosionAllowance).S(LengthU) },
            GetRow("ShellsideCorrosionAllowance"),
            GetRow("DesignStress"),
-           GetSymbolRow("L", Description: "Inside spherical radius"),
+           GetSymbolRow("L", displayName: "Inside spherical radius"),
            });
 
             doc.AddWhiteSpace(10);

@@ -119,7 +119,7 @@ namespace ValmeDor.ViewModels
         /// The display text depends on the editor's items being in the same order as TubeThickness,
         /// because the gauge is looked up by index.
         /// </summary>
-        public static void DisplayTubeBWG(MeasurableComboBoxEdit edit)
+        public static void DisplayTubeBWG(this MeasurableComboBoxEdit edit)
         {
             // Trimming is turned off so the longer "thickness    BWG n" text is not cut off.
             edit.Appearance.TextOptions.Trimming = Trimming.None;
@@ -138,7 +138,7 @@ namespace ValmeDor.ViewModels
             };
         }
 
-        public static void DisplayVacuumText(MeasurableComboBoxEdit edit)
+        public static void DisplayVacuumText(this MeasurableComboBoxEdit edit)
         {
             edit.Editor.Properties.CustomItemDisplayText += (s, a) =>
             {

@@ -8,6 +8,8 @@ using ValmeDor.Calc.Enums;
 
 #endregion
 
+using static ValmeDor.ViewModels.CodeCalcRows;
+
 namespace ValmeDor.ViewModels
 {
     /// <summary>

@@ -140,8 +140,7 @@ namespace ValmeDor.ViewModels {
                 server.AddTable(new[] { new[] {
                     "Ro".Uom(LengthU), "t".Uom(LengthU), "Factor A",
                         "Factor B".Uom(PressureU), "Chart" },
-                    new[] { Ro.S(), t.S(), A.S(), B.S(), ExternalPressureChartName } },
-                    horizontalAlignment: Data.HorizontalAlignment.Center);
+                    new[] { Ro.S(), t.S(), A.S(), B.S(), ExternalPressureChartName } });
                 server.AddWhiteSpace(8);
                 server.AddLine(GetFormula());
                 server.AddPressureCheck(P, Pa, "external pressure");
@@ -152,8 +151,7 @@ namespace ValmeDor.ViewModels {
                 server.AddTable(new[] { new[] {
                     "Do".Uom(LengthU), "t".Uom(LengthU),
                         "L".Uom(LengthU), "Do/t", "L/Do", "Factor A", "Factor B".Uom(PressureU), "Chart" },
-                    new[] { Do.S(), t.S(), L.S(), Dot.S(), LDo.S(), A.S(), B.S(), ExternalPressureChartName } },
-                    horizontalAlignment: Data.HorizontalAlignment.Center);
+                    new[] { Do.S(), t.S(), L.S(), Dot.S(), LDo.S(), A.S(), B.S(), ExternalPressureChartName } });
                 server.AddWhiteSpace(8);
                 server.AddLine(GetFormula());
                 server.AddPressureCheck(P, Pa, "external pressure");

@@ -64,16 +64,16 @@ namespace ValmeDor.ViewModels
 
             doc.AddBoldLine(Part?.Name + " for " + ExchViewModelItemNo + " - ASME Section VIII Division 1");
             doc.AddTable(new[] { 
-                GetRow("RingType", Symbol: "", Description: "Ring type"),
+                GetRow("RingType", symbol: "", displayName: "Ring type"),
                 GetRow("RingMaterial"),
-                GetRow("RingMinThickness", Symbol: "", Description: "Ring minimum thickness"),
-                GetRow("RingMaxThickness", Symbol: "", Description: "Ring maximum thickness"),
-                GetRow("A", Symbol: "A", Description: "Ring outside diameter"),
-                GetRow("B", Symbol: "B", Description: "Ring inside diameter"),
-                GetRow("Z", Symbol: "Z", Description: "Tubesheet outside diameter"),
+                GetRow("RingMinThickness", symbol: "", displayName: "Ring minimum thickness"),
+                GetRow("RingMaxThickness", symbol: "", displayName: "Ring maximum thickness"),
+                GetRow("A", symbol: "A", displayName: "Ring outside diameter"),
+                GetRow("B", symbol: "B", displayName: "Ring inside diameter"),
+                GetRow("Z", symbol: "Z", displayName: "Tubesheet outside diameter"),
                 GetRow("DesignTemperature"),
-                GetSymbolRow("S", Description: "Ring allowable stress at design temperature"),
-                GetSymbolRow("Ss", Description: "Ring allowable shear stress at design temperature")
+                GetSymbolRow("S", displayName: "Ring allowable stress at design temperature"),
+                GetSymbolRow("Ss", displayName: "Ring allowable shear stress at design temperature")
             });
 
             doc.AddWhiteSpace(10);

@@ -422,7 +422,7 @@ namespace ValmeDor.ViewModels
 
             docServer.AddTable
             (
-                children: table as IEnumerable<IEnumerable<string>>
+                values: table as IEnumerable<IEnumerable<string>>
             );
 
             docServer.AddWhiteSpace(10);

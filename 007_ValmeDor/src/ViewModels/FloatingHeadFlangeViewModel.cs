@@ -26,7 +26,7 @@ namespace ValmeDor.ViewModels
 				_thicknessInput = value;
 				// Input changes also flag the overall result as changed, while the calculated
 				// setters below notify only this property.
-				OnPropertyChanged(includeOverall: true);
+				OnPropertyChanged(isInput: true);
 			}
 		}
 		private double? _thicknessCalc;
@@ -53,7 +53,7 @@ namespace ValmeDor.ViewModels
 				if (value.Equals(_outsideDiameterInput))
 					return;
 				_outsideDiameterInput = value;
-				OnPropertyChanged(includeOverall: true);
+				OnPropertyChanged(isInput: true);
 			}
 		}
 		private double? _outsideDiameterCalc;
@@ -80,7 +80,7 @@ namespace ValmeDor.ViewModels
 				if (value.Equals(_insideDiameterInput))
 					return;
 				_insideDiameterInput = value;
-				OnPropertyChanged(includeOverall: true);
+				OnPropertyChanged(isInput: true);
 			}
 		}
 		private double? _insideDiameterCalc;

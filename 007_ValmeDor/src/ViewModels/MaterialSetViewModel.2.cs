@@ -131,7 +131,7 @@ namespace ValmeDor.ViewModels
         /// General purpose UOM controller for material pricing sheet
         /// </summary>
         [JsonIgnore]
-        public UomController PriceSheetUom { get; } = new UomController(UomGroup.Density, "BasePricePerLb");
+        public UomController PriceSheetUom { get; } = new UomController(UomGroup.PricePerMass, "BasePricePerLb");
 
         /// <summary>
         /// UOM controller for tube material cost.
@@ -149,7 +149,7 @@ namespace ValmeDor.ViewModels
         /// UOM controller for pricing features by weight
         /// </summary>
         [JsonIgnore]
-        public UomController CostPerWeightUom { get; } = new UomController(UomGroup.Density, "PlateCost", "ForgingCost", "LargePipeCost", "SmallPipeCost", "LargeElbowCost", "SmallElbowCost", "WeldMaterialCost");
+        public UomController CostPerWeightUom { get; } = new UomController(UomGroup.PricePerMass, "PlateCost", "ForgingCost", "LargePipeCost", "SmallPipeCost", "LargeElbowCost", "SmallElbowCost", "WeldMaterialCost");
 
         /// <summary>
         /// UOM controller for tube thickness settings
@@ -166,7 +166,7 @@ namespace ValmeDor.ViewModels
 
             // No value conversion here: values are taken to already be in the default US system
             // and currency.
-            SetUomSystem(new UnitConversionArgs(UomSystem, Currency, AllowValueConversions: false));
+            SetUomSystem(new UnitConversionArgs(UomSystem, Currency, convertValues: false));
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace ValmeDor.ViewModels
         {
             // Values read from file are taken to be in the saved unit system and currency, so they
             // are relabelled only and not converted.
-            var args = new UnitConversionArgs(UomSystem, Currency, AllowValueConversions: false);
+            var args = new UnitConversionArgs(UomSystem, Currency, convertValues: false);
             SetUomSystem(args);
 
             // Runs after the unit setup, so values copied into the plate price sheet are not

@@ -196,7 +196,7 @@ namespace ValmeDor.ViewModels
                 // Like FinishedDimensions, typed text is kept only for user-defined parts.
                 if (!IsUserDefined) return;
                 _quantityPerExchText = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -219,7 +219,7 @@ namespace ValmeDor.ViewModels
                 if (value == _materialSpecText) return;
                 if (!IsUserDefined) return;
                 _materialSpecText = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -231,7 +231,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value == _materialSpecNotes) return;
                 _materialSpecNotes = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -243,7 +243,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value == _materialSpec) return;
                 _materialSpec = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
                 OnPropertyChanged("MaterialSpecText");
             }
         }
@@ -324,7 +324,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value == _supplierName) return;
                 _supplierName = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -335,7 +335,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_deliveryWeeksCalc)) return;
                 _deliveryWeeksCalc = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -346,7 +346,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_deliveryWeeksInput)) return;
                 _deliveryWeeksInput = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -359,7 +359,7 @@ namespace ValmeDor.ViewModels
             {
                 // Must set to null;
                 _includeInEstimateInput = value == "Per Scope" || string.IsNullOrEmpty(value) ? null : value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -487,7 +487,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_quotedMaterialCost)) return;
                 _quotedMaterialCost = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -498,7 +498,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_quotedMaterialCostPerUnit)) return;
                 _quotedMaterialCostPerUnit = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -517,7 +517,7 @@ namespace ValmeDor.ViewModels
                 // inputs; calculated parts use the plain notification.
                 if (IsUserDefined)
                 {
-                    OnPropertyChanged(isContructor: true);
+                    OnPropertyChanged(isInput: true);
                 }
                 else
                 {
@@ -535,7 +535,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_costMarkupPercentageHold)) return;
                 _costMarkupPercentageHold = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -567,7 +567,7 @@ namespace ValmeDor.ViewModels
                 // "Unspecified" and the empty string are stored as null so ProductForm falls back
                 // to ProductFormCalculated.
                 _productFormInput = value == "Unspecified" || value == string.Empty ? null : value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
 
                 // Everything below recalculates the code material from the product form, so it is
                 // skipped while events are suppressed, for example during loading.
@@ -622,7 +622,7 @@ namespace ValmeDor.ViewModels
                 }
 
                 _codeMaterialIdInput = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
 
                 if (!PropertyChangedSettings.AllowEvents) return;
 
@@ -663,7 +663,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value == _codeMaterialSpecInput) return;
                 _codeMaterialSpecInput = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 
@@ -676,7 +676,7 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_allowableStressInput)) return;
                 _allowableStressInput = value;
-                OnPropertyChanged(isContructor: true);
+                OnPropertyChanged(isInput: true);
             }
         }
 

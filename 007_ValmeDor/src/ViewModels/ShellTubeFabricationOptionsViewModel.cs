@@ -72,9 +72,9 @@ namespace ValmeDor.ViewModels
         {
             var currentUomSystem = _uomSystem;
             var currentCurrency = _currency;
-            SetUomSystem(new UnitConversionArgs(new UomSystem("US"), CurrencyRepository.UnitedStatesCurrency, allowValueConversions: true));
+            SetUomSystem(new UnitConversionArgs(new UomSystem("US"), CurrencyRepository.UnitedStatesCurrency, convertValues: true));
             SetDefaultvalues();
-            SetUomSystem(new UnitConversionArgs(currentUomSystem, currentCurrency, allowValueConversions: true));
+            SetUomSystem(new UnitConversionArgs(currentUomSystem, currentCurrency, convertValues: true));
         }
 
         /// <summary>

@@ -183,6 +183,7 @@ namespace ValmeDor.ViewModels
 
 
             // Extra Tiny Zoomed Section View
+            detailLugs = lugs;
             detailedViewScale = 0.12 / Scale;
             // Places the section a fixed 2.3 page units below the drawing origin, whatever the
             // model scale.

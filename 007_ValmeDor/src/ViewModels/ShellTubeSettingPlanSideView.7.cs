@@ -71,8 +71,8 @@ namespace ValmeDor.ViewModels
 
             // Only the lines on the nozzle's own side are split, so the shell outline on the far
             // side stays whole.
-            DrawingHelpers.SplitHorizontalLine(Entities, nozzle.RadialPosition == NozzleRadialPosition.Top ? topLines : bottomLines, polyline: nozzleDrawing.RepadPoly);
-            DrawingHelpers.SplitHorizontalLine(Entities, nozzle.RadialPosition == NozzleRadialPosition.Top ? topLines : bottomLines, polyline: nozzleDrawing.NeckPoly);
+            DrawingHelpers.SplitHorizontalLine(Entities, nozzle.RadialPosition == NozzleRadialPosition.Top ? topLines : bottomLines, poly: nozzleDrawing.RepadPoly);
+            DrawingHelpers.SplitHorizontalLine(Entities, nozzle.RadialPosition == NozzleRadialPosition.Top ? topLines : bottomLines, poly: nozzleDrawing.NeckPoly);
 
             // Radial nozzles get a vertical label and return here; every other orientation falls
             // through to the horizontal label.

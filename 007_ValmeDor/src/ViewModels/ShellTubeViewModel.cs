@@ -27,7 +27,7 @@ namespace ValmeDor.ViewModels
         /// this flag as well.
         /// </summary>
         [JsonIgnore]
-        public bool IsExchInputValid => TemaFront != null && TemaShell != null && TemaRear != null && (ShellDiam != null) && (TemaShell != TemaTypes.K.ToString() || KettleDiam != null) && IsMaterialsValid;
+        public bool IsExchInputValid => TemaFront != null && TemaShell != null && TemaRear != null && (ShellDiam != null) && (TemaShell != TemaShellType.K.ToString() || KettleDiam != null) && IsMaterialsValid;
         /// <summary>
         /// Every listed material name must be non-null. Floating-head cover materials count only
         /// when the rear head is a floating type, and the tube material is read through Tubes, so a
@@ -126,17 +126,17 @@ namespace ValmeDor.ViewModels
         /// </summary>
         internal void MakeBaffleTypeConsistent()
         {
-            if (_temaShell == TemaTypes.K.ToString() || _temaShell == TemaTypes.X.ToString())
+            if (_temaShell == TemaShellType.K.ToString() || _temaShell == TemaShellType.X.ToString())
             {
-                if (BaffleType != ValmeDor.Calc.Enums.BaffleType.Cross.Description())
+                if (BaffleType != ValmeDor.Calc.Enums.BaffleType.FullSupports.Description())
                 {
-                    BaffleType = ValmeDor.Calc.Enums.BaffleType.Cross.Description();
+                    BaffleType = ValmeDor.Calc.Enums.BaffleType.FullSupports.Description();
                 }
             }
 
             // This runs after the first branch, so for K or X the second condition is false and
             // the two branches never both fire.
-            if (!(_temaShell == TemaTypes.K.ToString() || _temaShell == TemaTypes.X.ToString()) && BaffleType == ValmeDor.Calc.Enums.BaffleType.Cross.Description())
+            if (!(_temaShell == TemaShellType.K.ToString() || _temaShell == TemaShellType.X.ToString()) && BaffleType == ValmeDor.Calc.Enums.BaffleType.FullSupports.Description())
             {
                 BaffleType = ValmeDor.Calc.Enums.BaffleType.SingleSegmental.Description();
             }
@@ -1047,8 +1047,8 @@ namespace ValmeDor.ViewModels
         /// G, H and F shells have a longitudinal baffle. This is not marked JsonIgnore, so it is
         /// serialized although it is computed.
         /// </summary>
-        public bool HasLongitudinalBaffle => TemaShell == TemaTypes.G.ToString() || TemaShell == TemaTypes.H.ToString()
-                                                                                  || TemaShell == TemaTypes.F.ToString();
+        public bool HasLongitudinalBaffle => TemaShell == TemaShellType.G.ToString() || TemaShell == TemaShellType.H.ToString()
+                                                                                  || TemaShell == TemaShellType.F.ToString();
 
         /// <summary>
         /// Each U tube has two ends in the tubesheet, so the hint shows half the count; for
@@ -1911,7 +1911,7 @@ namespace ValmeDor.ViewModels
             }
         }
 
-        private string _unitFlowConfiguration = ValmeDor.Calc.Enums.UnitFlowConfiguration.Parallel.Description();
+        private string _unitFlowConfiguration = ValmeDor.Calc.Enums.UnitFlowConfiguration.Parallelflow.Description();
 
         public string UnitFlowConfiguration
         {
@@ -1998,7 +1998,7 @@ namespace ValmeDor.ViewModels
             set => SetInput(ref _parallelTrainPipingTypeInput, value);
         }
         
-        private ShellTubeServiceType? _shellTubeServiceType = ValmeDor.Calc.Enums.ShellTubeServiceType.Process;
+        private ShellTubeServiceType? _shellTubeServiceType = ValmeDor.Calc.Enums.ShellTubeServiceType.GenericShellAndTube;
 
         [Display(Name = "Exchanger service", Description = "Specifies the service for which the exchanger is being designed.")]
         public ShellTubeServiceType? ShellTubeServiceType
@@ -2222,7 +2222,7 @@ namespace ValmeDor.ViewModels
         /// </summary>
         [JsonIgnore]
         public string TemaSize => $"{ValmeDor.Calc.OptimizerMath.Rnd(ShellDiamUom.ConvertValue(ShellDiam.GetValueOrDefault(), OverallSizeUom.UnitOfMeasure), 0)}"
-                                  + (TemaShell == TemaTypes.K.ToString()
+                                  + (TemaShell == TemaShellType.K.ToString()
                                       ? $" / {ValmeDor.Calc.OptimizerMath.Rnd(KettleDiamUom.ConvertValue(KettleDiam.GetValueOrDefault(), OverallSizeUom.UnitOfMeasure), 0)}"
                                       : null)
                                   + @" x " + $"{ValmeDor.Calc.OptimizerMath.Rnd(Tubes.LengthUom.ConvertValue(Tubes.Length.GetValueOrDefault(), ShellDiamUom.UnitOfMeasure), 0)}";

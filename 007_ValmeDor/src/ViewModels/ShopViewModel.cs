@@ -91,6 +91,18 @@ namespace ValmeDor.ViewModels
             }
         }
 
+        /// <summary>What lists of shops show for the shop: its location.</summary>
+        [JsonIgnore]
+        public string Description => Location;
+
+        /// <summary>The configuration ID this shop names for the kind of the exchanger (air coolers have their own; everything else uses the shell-and-tube one).</summary>
+        public string GetShopConfigurationID(ExchViewModel exchViewModel) =>
+            exchViewModel is AirCoolerViewModel ? AirCoolerShopConfigurationID : ShellTubeShopConfigurationID;
+
+        /// <summary>The stored configuration for the kind of the exchanger; null when it is not installed here.</summary>
+        public ShopConfigurationViewModel GetShopConfigurationViewModel(ExchViewModel exchViewModel) =>
+            exchViewModel is AirCoolerViewModel ? AirCoolerShopConfigurationViewModel : ShellTubeShopConfigurationViewModel;
+
         public override string ToString() => Location;
     }
 }

@@ -387,7 +387,7 @@ namespace ValmeDor.ViewModels
 
             if (Nozzle.BootOrDomeEllipticalHead != null)
             {
-                var poly = ShellTubeSettingPlanSideView.GetEllipticalHeadPoly(Nozzle.BootOrDomeEllipticalHead, confLineB:  1);
+                var poly = ShellTubeSettingPlanSideView.GetEllipticalHeadPoly(Nozzle.BootOrDomeEllipticalHead, scale: 1);
 
                 foreach (var nozzle in Nozzle.BootOrDomeEllipticalHead.Nozzles)
                 {

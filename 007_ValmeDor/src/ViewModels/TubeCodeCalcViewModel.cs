@@ -131,7 +131,7 @@ namespace ValmeDor.ViewModels
             rows.Add(GetRow(nameof(InternalCorrosionAllowance), "cai"));
             rows.Add(GetRow(nameof(ExternalCorrosionAllowance), "cae"));
             rows.Add(GetRow(nameof(JointEfficiency), "E"));
-            rows.Add(GetRow(nameof(S), "S", tema: "Design stress"));
+            rows.Add(GetRow(nameof(S), "S", displayName: "Design stress"));
             if (IsUTube)
             {
                 rows.Add(new[] { $@"Minimum mean bend radius", "", StringFormatExtensions.S(UtubeMeanBendRadius, LengthU) });

@@ -111,7 +111,7 @@ namespace ValmeDor.ViewModels
 		private string _heliumLeakTestTubeJoint = "No";
 		private string _internalType = TubeInsertType.None.Description();
 		private string _wallSpec = "Average";
-		private TubeLayoutAngle? _tubeLayoutAngle = TubeLayoutAngle.Triangular;
+		private TubeLayoutAngle? _tubeLayoutAngle = ValmeDor.Calc.Enums.TubeLayoutAngle.Triangular;
 		private int _jointWeldProcessNumber = 1;
 		private int? _jointGrooveCount = 2;
 		#endregion
@@ -737,7 +737,7 @@ namespace ValmeDor.ViewModels
 			LinkUomConverersToThis();
 			// The product form starts as ERW, set through ProductFormInput, separately from the
 			// Form property, which starts as "Seamless".
-			ProductFormInput = ProductForm.ERW.Description();
+			ProductFormInput = Calc.Enums.ProductForm.ERW.Description();
 
 			// IsModelValid reads the insert's PricePerLengthInput, so a change there must refresh
 			// the flag. Only the TubeInsertViewModel created by this constructor is subscribed. An

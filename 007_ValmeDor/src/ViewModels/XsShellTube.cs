@@ -498,7 +498,7 @@ namespace ValmeDor.ViewModels
 				_baffleCutPercentage = value;
 				// Raised as a result property, unlike most inputs here, so the change is reported
 				// as a calculated value as well as an edit.
-				OnPropertyChanged(isResultProp: true, name: nameof(BaffleCutPercentage));
+				OnPropertyChanged(isInput: true, propertyName: nameof(BaffleCutPercentage));
 			}
 		}
 
@@ -510,7 +510,7 @@ namespace ValmeDor.ViewModels
 				if (value == _impingementType) return;
 				_impingementType = value;
 				// Raised as a result property like the baffle cut.
-				OnPropertyChanged(isResultProp: true, name: nameof(ImpingementType));
+				OnPropertyChanged(isInput: true, propertyName: nameof(ImpingementType));
 			}
 		}
 
@@ -522,7 +522,7 @@ namespace ValmeDor.ViewModels
 				if (value.Equals(_doubleSegmentalBaffleOverlapTubeRows)) return;
 				_doubleSegmentalBaffleOverlapTubeRows = value;
 				// Raised as a result property like the baffle cut.
-				OnPropertyChanged(isResultProp: true, name: nameof(DoubleSegmentalBaffleOverlapTubeRows));
+				OnPropertyChanged(isInput: true, propertyName: nameof(DoubleSegmentalBaffleOverlapTubeRows));
 			}
 		}
 
@@ -573,7 +573,7 @@ namespace ValmeDor.ViewModels
 				if (value.Equals(_heightUnderInletNozzle)) return;
 				_heightUnderInletNozzle = value;
 				// Raised as a result property like the baffle cut.
-				OnPropertyChanged(isResultProp: true, name: nameof(HeightUnderInletNozzle));
+				OnPropertyChanged(isInput: true, propertyName: nameof(HeightUnderInletNozzle));
 			}
 		}
 
@@ -601,7 +601,7 @@ namespace ValmeDor.ViewModels
 				if (value.Equals(_heightUnderOutletNozzle)) return;
 				_heightUnderOutletNozzle = value;
 				// Raised as a result property like the baffle cut.
-				OnPropertyChanged(isResultProp: true, name: nameof(HeightUnderOutletNozzle));
+				OnPropertyChanged(isInput: true, propertyName: nameof(HeightUnderOutletNozzle));
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace ValmeDor.WebClient
 
             HttpClient = new HttpClient(handler)
             {
-                BaseAddress = new Uri("https://api.product.example")
+                BaseAddress = WebApiAddress.BaseAddress
             };
 
             HttpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
@@ -90,7 +90,7 @@ namespace ValmeDor.WebClient
         /// Returns null when sending is disabled and not forced, or when the post throws. A
         /// non-success response is still returned, and no message box is shown either way.
         /// </summary>
-        public static async Task<HttpResponseMessage> PostError(Exception ex, string breadCrumbLog, string jsonDumpFile, bool forcePost = false)
+        public static async Task<HttpResponseMessage> PostError(Exception ex, string breadCrumbLog = null, string jsonDumpFile = null, bool forcePost = false)
         {
             if (!forcePost && !IocContainer.AppSettings.SendErrors)
                 return null;

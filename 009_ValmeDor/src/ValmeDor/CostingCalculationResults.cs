@@ -68,12 +68,12 @@ namespace ValmeDor
                 return;
             }
 
-            FatalWarningMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.FatalWarning).Select(x => x.Message).ToArray();
+            FatalWarningMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.Warning).Select(x => x.Message).ToArray();
             DesignMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.Design).Select(x => x.Message).ToArray();
-            FatalInvalidInputMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.FatalInvalidInput).Select(x => x.Message).ToArray();
-            InformativeMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.Information).Select(x => x.Message).ToArray();
+            FatalInvalidInputMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.Input).Select(x => x.Message).ToArray();
+            InformativeMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.Info).Select(x => x.Message).ToArray();
             CodeMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.Code).Select(x => x.Message).ToArray();
-            HeatExchangerNetworkMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.HeatExchangerNetwork).Select(x => x.Message).ToArray();
+            HeatExchangerNetworkMessages = input.MessageList.Where(x => x.MessageType == MessageTypes.XchangerSuiteFile).Select(x => x.Message).ToArray();
 
             CurrencyDesignation = projectViewModel.Currency.ShortName;
             ShopLocation = projectViewModel.BackupShopViewModelOutput.Location;

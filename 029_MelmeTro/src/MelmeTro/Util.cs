@@ -18,35 +18,11 @@ namespace MelmeTro
 			return value == null || value.Trim().Length == 0;
 		}
 
-		public static bool IsNullOrEmpty(string value)
-		{
-			return string.IsNullOrEmpty(value);
-		}
 
-		public static bool NotNullOrEmpty(string value)
-		{
-			return !string.IsNullOrEmpty(value);
-		}
 
-		public static void copyItem(RSBItem source, RSBItem destination)
-		{
-			destination.CopyFrom(source);
-		}
 
-		public static string[] split(string value, string separator)
-		{
-			return value.Split(new string[] { separator }, StringSplitOptions.None);
-		}
 
-		public static bool convertBool(string value, bool defaultValue)
-		{
-			return rqo40A.Jr.v(value, defaultValue);
-		}
 
-		public static int GetTypeValue(string value, int defaultValue)
-		{
-			return rqo40A.Jr.S(value, defaultValue);
-		}
 
 		public static string PadRight(string value, int width)
 		{

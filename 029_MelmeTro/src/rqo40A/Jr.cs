@@ -36,10 +36,6 @@ namespace rqo40A
 			return !NU(value) && int.TryParse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
 		}
 
-		public static int p(string value)
-		{
-			return int.Parse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-		}
 
 		public static double a(string value, double defaultValue)
 		{
@@ -84,11 +80,6 @@ namespace rqo40A
 			return parts;
 		}
 
-		public static string[] NN(string value, string delimiter)
-		{
-			return C(value, true, delimiter);
-		}
-
 		public static string NH(string separator, string[] values)
 		{
 			return values == null ? "" : string.Join(separator, values);
@@ -122,17 +113,7 @@ namespace rqo40A
 			return Regex.Escape(value ?? "");
 		}
 
-		/// <summary>Escapes a value for XML text or an attribute.</summary>
-		public static string NE(string value)
-		{
-			return value == null ? "" : System.Security.SecurityElement.Escape(value);
-		}
 
-		/// <summary>URL-encodes a value in the given character set.</summary>
-		public static string NE(string value, string charset)
-		{
-			return HttpUtility.UrlEncode(value ?? "", Encoding.GetEncoding(charset));
-		}
 
 		public static string i(string left, string right)
 		{

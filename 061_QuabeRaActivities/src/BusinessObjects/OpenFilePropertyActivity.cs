@@ -14,7 +14,6 @@ using DevExpress.ExpressApp.Utils;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Data.Interfaces;
-using DevExpress.Persistent.Base.Tracing;
 
 namespace QuabeRa.Activities.BusinessObjects
 {

@@ -9,6 +9,7 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Factory;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Core.Interfaces;
+using IApiObject = QuabeRa.Data.Interfaces.IApiObject;
 using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Activities.WebApi

@@ -38,7 +38,7 @@ namespace QuabeRa.Activities.WebApi
             {
                 BindingList<T> bindingList = new BindingList<T>();
                 var Form = objectSpace.GetObjectByKey<WebDataFormObject>(Guid.Parse(attr.FormId));
-                var Databases = ((IWebDataProject)Form.Project).GetWebDatabases();
+                var Databases = DesignerFactory.GetWebDatabases((IWebDataProject)Form.Project);
                 foreach (var database in Databases)
                 {
                     // Argument order here is database then form.

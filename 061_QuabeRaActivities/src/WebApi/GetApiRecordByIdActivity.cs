@@ -46,7 +46,7 @@ namespace QuabeRa.Activities.WebApi
             {
                 // FormId must be a GUID string, otherwise Guid.Parse throws here.
                 var Form = objectSpace.GetObjectByKey<WebDataFormObject>(Guid.Parse(attr.FormId));
-                var database = ((IWebDataProject)Form.Project).GetWebDatabases().FirstOrDefault(c => c.DatabaseName == databaseName);
+                var database = DesignerFactory.GetWebDatabases((IWebDataProject)Form.Project).FirstOrDefault(c => c.DatabaseName == databaseName);
 
                 // Argument order here is form then database.
                 var webApiSession = TypeRepository.GetItem<IWebDataSession>(Form, database);

@@ -43,7 +43,7 @@ namespace QuabeRa.Activities.WebApi
             if (attr != null)
             {
                 var Form = objectSpace.GetObjectByKey<WebDataFormObject>(Guid.Parse(attr.FormId));
-                var database = ((IWebDataProject)Form.Project).GetWebDatabases().FirstOrDefault(c => c.DatabaseName == databaseName);
+                var database = DesignerFactory.GetWebDatabases((IWebDataProject)Form.Project).FirstOrDefault(c => c.DatabaseName == databaseName);
 
                 var webApiSession = TypeRepository.GetItem<IWebDataSession>(Form, database);
                 // The session's list is handed straight to Result, not copied into a new list.

@@ -8,6 +8,7 @@ using QuabeRa.Utils.Extensions;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
+using IApiObject = QuabeRa.Data.Interfaces.IApiObject;
 using System.Linq;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Core.Attributes;
@@ -40,11 +41,11 @@ namespace QuabeRa.Activities.WebApi
             if (attr != null)
             {
                 var Form = objectSpace.GetObjectByKey<WebDataFormObject>(Guid.Parse(attr.FormId));
-                var database = ((IWebDataProject)Form.Project).GetWebDatabases().FirstOrDefault(c=>c.DatabaseName == databaseName);
+                var database = DesignerFactory.GetWebDatabases((IWebDataProject)Form.Project).FirstOrDefault(c=>c.DatabaseName == databaseName);
                 var webApiSession = TypeRepository.GetItem<IWebDataSession>(Form, database);
 
                 // T has to implement IApiObject, or the cast on the next line throws.
-                var newApiObject = typeof(T).CreateType(null);
+                var newApiObject = typeof(T).CreateType();
                 ((IApiObject)newApiObject).ApiSession = webApiSession;                
                 Result.Set(context, newApiObject);
             }

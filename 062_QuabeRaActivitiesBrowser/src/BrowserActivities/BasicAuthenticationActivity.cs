@@ -31,7 +31,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             // Always uses http, even when the input was https; the credentials go into the URL
             // unescaped.
             url = string.Format(url, username, password, address);
-            this.Browser.NavigateTo(url);
+            this.Browser.GoToPage(url);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System.IO;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
-using QuabeRa.Utils.Util;
 using System.Activities;
 using System.Net;
 

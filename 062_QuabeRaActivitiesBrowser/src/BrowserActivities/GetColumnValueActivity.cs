@@ -2,7 +2,6 @@ using System;
 using System.Activities;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Core.Browser.Elements;
-using QuabeRa.Utils.Exceptions;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {

@@ -10,7 +10,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             base.Execute(context);
             // Dismisses the open dialog through the cancel path, after base.Execute has prepared
             // Browser.
-            Browser.AlertHandleCancel();
+            Browser.AlertCancel();
         }
     }
 }

@@ -10,7 +10,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             base.Execute(context);
             // base.Execute runs before the Browser call, so Browser is expected to be set up by
             // it; a confirm-type dialog is accepted.
-            Browser.AlertHandleConfirm();
+            Browser.AlertConfirm();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             // Prompt is a required argument, so the designer rejects the activity when it is
             // unbound; the value is sent unchanged as the dialog's input.
             string promptValue = Prompt.Get(context);
-            Browser.AlertHandlePrompt(promptValue);
+            Browser.AlertConfirmPromptText(promptValue);
         }
     }
 }

@@ -1,9 +1,7 @@
 using System.Activities;
-using System.Activities.Presentation.Model;
 using System.Activities.Statements;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
-using QuabeRa.Automation.Browser.Objects;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {

@@ -1,9 +1,7 @@
 using System.Activities;
-using System.Activities.Presentation.Model;
 using System.Activities.Statements;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
-using QuabeRa.Automation.Browser.Objects;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {
@@ -22,7 +20,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
 
             var url = Url.Get(context);
             // The URL is passed on exactly as given, with no check or change.
-            this.Browser.NavigateTo(url);
+            this.Browser.GoToPage(url);
         }
     }
 }

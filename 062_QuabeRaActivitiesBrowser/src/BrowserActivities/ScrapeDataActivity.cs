@@ -39,15 +39,10 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             IsCancelledVariable = new Variable<bool>("IsCancelled");
             HtmlElementVariable = new Variable<HtmlElementItem>("HtmlElement");
 
-            // Body's sequence declares IsCancelled and HtmlElement for its children. Its Condition
-            // tests whether IsCancelled equals true.
+            // The activity declares IsCancelled and HtmlElement (CacheMetadata), so it and Body's
+            // children can read and set them. The sequence's Condition tests whether IsCancelled is true.
             WebPageNextSequenceActivity sequence = new WebPageNextSequenceActivity
             {
-                Variables =
-                {
-                    IsCancelledVariable,
-                    HtmlElementVariable
-                },
                 Condition = new Equal<bool, bool, bool>
                 {
                     Left = IsCancelledVariable,
@@ -66,6 +61,8 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             // Body must be registered as a delegate, or scheduling it at run time fails.
             metadata.AddDelegate(Body);
             base.CacheMetadata(metadata);
+            metadata.AddVariable(IsCancelledVariable);
+            metadata.AddVariable(HtmlElementVariable);
         }
 
         /// <summary>
@@ -130,7 +127,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             if (html != null)
                 nextButton = GetElement(html.NextButton.Id);
 
-            if (context.GetValue(IsCancelledVariable) || nextButton == null || !nextButton.IsEnabled())
+            if (IsCancelledVariable.Get(context) || nextButton == null || !nextButton.IsEnabled())
             {
                 context.CancelChildren();
                 context.SetValue(WebDataCollection, DataCollection);

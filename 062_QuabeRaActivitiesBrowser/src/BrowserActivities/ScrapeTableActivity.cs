@@ -36,15 +36,10 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             IsCancelledVariable = new Variable<bool>("IsCancelled");
             HtmlElementVariable = new Variable<HtmlElementItem>("HtmlElement");
 
-            // Body's sequence declares IsCancelled and HtmlElement so its children can read and
-            // set them. Its Condition tests whether IsCancelled equals true.
+            // The activity declares IsCancelled and HtmlElement (CacheMetadata), so it and Body's
+            // children can read and set them. The sequence's Condition tests whether IsCancelled is true.
             WebPageNextSequenceActivity sequence = new WebPageNextSequenceActivity
             {
-                Variables =
-                {
-                    IsCancelledVariable,
-                    HtmlElementVariable
-                },
                 Condition = new Equal<bool, bool, bool>
                 {
                     Left = IsCancelledVariable,
@@ -63,12 +58,14 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             // Body must be registered as a delegate, or scheduling it at run time fails.
             metadata.AddDelegate(Body);
             base.CacheMetadata(metadata);
+            metadata.AddVariable(IsCancelledVariable);
+            metadata.AddVariable(HtmlElementVariable);
         }
 
         protected override void RunActivity(NativeActivityContext context)
         {
             // Resets IsCancelled at the start of each run.
-            context.SetValue(IsCancelledVariable, false);
+            IsCancelledVariable.Set(context, false);
             InternalExecute(context, null);
         }
 
@@ -123,7 +120,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             if (html != null)
                 nextButton = GetElement(html.NextButton.Id);
 
-            if (context.GetValue(IsCancelledVariable) || nextButton == null || !nextButton.IsEnabled())
+            if (IsCancelledVariable.Get(context) || nextButton == null || !nextButton.IsEnabled())
             {
                 context.CancelChildren();
                 context.SetValue(WebDataCollection, DataCollection);

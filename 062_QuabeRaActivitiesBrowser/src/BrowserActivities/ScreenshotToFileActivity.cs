@@ -1,7 +1,6 @@
 using System.Activities;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
-using QuabeRa.Utils.Util;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {
@@ -18,7 +17,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             base.Execute(context);
 
             var file = File.Get(context);
-            Browser.TakeScreenShot(file);
+            Browser.SaveScreenShot(file);
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Activities;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
 using QuabeRa.Automation.Browser.Interfaces;
-using QuabeRa.Utils.Util;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {

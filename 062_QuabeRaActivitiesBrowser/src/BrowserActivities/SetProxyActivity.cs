@@ -3,7 +3,6 @@ using System.Activities;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
 using QuabeRa.Automation.Browser.BusinessObjects;
-using QuabeRa.Utils.Util;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {

@@ -1,7 +1,6 @@
 using System.Activities;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Automation.Browser;
-using QuabeRa.Utils.Util;
 
 namespace QuabeRa.Activities.Browser.BrowserActivities
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Activities;
-using System.Activities.Presentation.Model;
 using System.Activities.Statements;
 using System.Activities.Validation;
 

@@ -1,5 +1,4 @@
 using System.Activities;
-using System.Activities.Presentation.Metadata;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Office.Kanban;

@@ -2,7 +2,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using System;
 using System.Activities;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Linq;
 using QuabeRa.Activities.BusinessObjects;

@@ -1,13 +1,11 @@
 using System;
 using System.Activities;
 using System.Activities.Presentation;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Linq;
 using QuabeRa.Activities.BusinessObjects;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Activities.Database;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Utils.Extensions;

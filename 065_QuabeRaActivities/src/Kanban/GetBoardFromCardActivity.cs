@@ -4,7 +4,6 @@ using System.Linq;
 using QuabeRa.Activities.BusinessObjects;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Activities.Database;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Utils.Extensions;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Activities;
-using System.Activities.Presentation.Model;
-using System.Activities.Presentation.Metadata;
 using System.ComponentModel;
 using System.Diagnostics;
 using QuabeRa.Activities.Common;

@@ -7,6 +7,7 @@ using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Office.Spreadsheet.Interfaces;
+using ISpreadsheetObject = QuabeRa.Office.Spreadsheet.Interfaces.ISpreadsheetObject;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.Spreadsheet

@@ -1,7 +1,6 @@
 using System.Activities;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
-using QuabeRa.Activities.Common.Helper;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.Spreadsheet {

@@ -1,6 +1,5 @@
 using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraRichEdit.Internal;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Activities.Presentation;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Activities.Common.BusinessObjects;
-using QuabeRa.Activities.Common.Helper;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.Spreadsheet {

@@ -114,6 +114,27 @@ namespace QuabeRa.Automation.Browser
 
         public string CurrentUrl => page.Url;
 
+        public void Resize(int width, int height)
+        {
+            page.SetViewportSizeAsync(width, height).Wait();
+        }
+
+        /// <summary>
+        /// Sets the window state through the Chromium DevTools protocol ("normal", "maximized" or "minimized").
+        /// </summary>
+        public void ToggleWindow(QuabeRa.Automation.Browser.Base.WindowType windowType)
+        {
+            var session = page.Context.NewCDPSessionAsync(page).Result;
+            var window = session.SendAsync("Browser.getWindowForTarget").Result;
+            string state = windowType == QuabeRa.Automation.Browser.Base.WindowType.Maximized ? "maximized"
+                : windowType == QuabeRa.Automation.Browser.Base.WindowType.Minimized ? "minimized" : "normal";
+            session.SendAsync("Browser.setWindowBounds", new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "windowId", window.Value.GetProperty("windowId").GetInt32() },
+                { "bounds", new System.Collections.Generic.Dictionary<string, object> { { "windowState", state } } }
+            }).Wait();
+        }
+
         public void GoToPage(string url)
         {
             var result = page.GotoAsync(url).Result;

@@ -1,11 +1,9 @@
-using System.Collections.ObjectModel;
-
 namespace QuabeRa.Proxies
 {
     /// <summary>
-    /// A list of proxy items that scripts pass between actions.
+    /// A list of proxy items that scripts pass between actions: the core's collection base.
     /// </summary>
-    public class CollectionBase<T> : Collection<T>
+    public class CollectionBase<T> : QuabeRa.Core.BusinessObjects.CollectionBase<T>
     {
     }
 }

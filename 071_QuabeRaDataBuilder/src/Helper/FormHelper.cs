@@ -51,10 +51,10 @@ namespace QuabeRa.DataBuilder.Helper {
                 in
                 ( (CalneMex)software.Software ).DbSession.GetObjects<RestFormRelationshipObject>("", true)) {
                 var newRelation = rel.Clone(targetSession, true, false) as RestFormRelationshipObject;
-                var parentForm = restForms.FirstOrDefault(c => c.ObjectId == rel.ParentForm.ObjectId);
+                var parentForm = restForms.FirstOrDefault(c => c.ObjectId == rel.Form.ObjectId);
                 var childForm  = restForms.FirstOrDefault(c => c.ObjectId == rel.ChildForm.ObjectId);
 
-                newRelation.ParentForm = parentForm;
+                newRelation.Form = parentForm;
                 newRelation.ChildForm  = childForm;
 
                 newRelation.Save();

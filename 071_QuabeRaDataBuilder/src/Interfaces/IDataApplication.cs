@@ -1,6 +1,7 @@
 using System;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
+using IShowDialog = QuabeRa.Core.Interfaces.IShowDialog;
 
 namespace QuabeRa.DataBuilder.Interfaces
 {

@@ -17,6 +17,7 @@ using QuabeRa.Data.Attributes;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Data.Services;
 using QuabeRa.Utils.Extensions;
+using IApiObject = QuabeRa.Data.Interfaces.IApiObject;
 
 namespace QuabeRa.DataBuilder.Providers
 {
@@ -37,6 +38,11 @@ namespace QuabeRa.DataBuilder.Providers
         {
             this.testingObjectSpace = testingObjectSpace;
         }
+
+        /// <summary>
+        /// This space holds the persistent objects itself.
+        /// </summary>
+        public IObjectSpace PersistentObjectSpace => this;
 
         /// <summary>
         /// Hides rather than overrides the base method, so callers holding this as XPObjectSpace or

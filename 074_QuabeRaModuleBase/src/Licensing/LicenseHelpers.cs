@@ -258,7 +258,7 @@ namespace QuabeRa.ModuleBase.Licensing
 
         public static bool CheckWebAccess()
         {
-            System.Net.WebRequest req = System.Net.WebRequest.Create(new Uri("http://google.com"));
+            System.Net.WebRequest req = System.Net.WebRequest.Create(new Uri(System.Configuration.ConfigurationManager.AppSettings["WebAccessUrl"] ?? "http://google.com"));
             try
             {
                 req.GetResponse().Close();

@@ -179,7 +179,7 @@ namespace QuabeRa.ModuleBase.Licensing
 
         public static bool CheckWebAccess()
         {
-            WebRequest req = WebRequest.Create(new Uri("http://vendor.example"));
+            WebRequest req = WebRequest.Create(new Uri(System.Configuration.ConfigurationManager.AppSettings["LicenseServerUrl"] ?? "http://vendor.example"));
             try
             {
                 req.GetResponse().Close();

@@ -12,7 +12,7 @@ namespace QuabeRa.ModuleBase.ViewModels {
     /// Opens a project straight from a data file when Initialize gets an existing file path instead
     /// of an id.
     /// </summary>
-    public class MainProjectFileModuleViewModel : MainProjectViewModel {
+    public class MainProjectFileModuleViewModel : MainProjectViewModel, IProjectMainViewModel {
 
         public MainProjectFileModuleViewModel(IMainProjectForm mainForm) : base(mainForm) { }
 

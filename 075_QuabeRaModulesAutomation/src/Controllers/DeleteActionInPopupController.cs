@@ -15,7 +15,7 @@ namespace QuabeRa.Modules.Automation.Controllers
     /// Adds a confirmed Delete action to the run history list view, for deleting the selected run
     /// records.
     /// </summary>
-    public class DeleteActionInPopupController : ViewController<ListView>
+    public class DeleteActionInPopupController : ViewController<DevExpress.ExpressApp.ListView>
     {
         public DeleteActionInPopupController()
         {

@@ -8,32 +8,25 @@ using static CydeRex.Settings;
 using CydeRex.Args;
 using CydeRex.Data;
 using CydeRex.Shared.Args;
-using CydeRex.Report;
 using WELVANIX.Framework;
 using WELVANIX.UI;
-using WELVANIX.Core.Exceptions;
 
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Shared.Forms;
-using CydeRex.Shared.UI;
-using CydeRex.Shared.UI.Classes;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using System.Runtime.Caching;
 using WELVANIX.Common;
 using CydeRex.Hq.Args;
 using CydeRex.Store.Args;
-using CydeRex.Store.Forms;
 using CydeRex.Data.AppDb;
 using Dapper;
 using Dapper.Contrib.Extensions;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Skins;
-using DevExpress.Utils.Commands;
 
 namespace CydeRex.Shared
 {

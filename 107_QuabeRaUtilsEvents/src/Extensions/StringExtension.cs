@@ -1,3 +1,9 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
+
 namespace QuabeRa.Utils.Extensions
 {
     public static class StringExtension
@@ -19,6 +25,51 @@ namespace QuabeRa.Utils.Extensions
         {
             decimal number;
             return decimal.TryParse(value, out number);
+        }
+
+        /// <summary>
+        /// True when the text is an absolute http or https address.
+        /// </summary>
+        public static bool IsValidUrl(this string value)
+        {
+            Uri uri;
+            return Uri.TryCreate(value, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
+        }
+
+        /// <summary>
+        /// True when the text is one e-mail address (name@domain.tld) and nothing else.
+        /// </summary>
+        public static bool IsValidEmailAddress(this string value)
+        {
+            return value != null && Regex.IsMatch(value, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+        }
+
+        /// <summary>
+        /// Spun text: each {a|b|c} group, innermost first, is replaced by one of its choices picked at random.
+        /// </summary>
+        public static string Spin(this string value)
+        {
+            var group = new Regex(@"\{([^{}]*)\}");
+            while (group.IsMatch(value))
+            {
+                value = group.Replace(value, m =>
+                {
+                    string[] choices = m.Groups[1].Value.Split('|');
+                    return choices[Random.Next(choices.Length)];
+                }, 1);
+            }
+            return value;
+        }
+
+        private static readonly Random Random = new Random();
+
+        /// <summary>
+        /// The image at the address, read over HTTP (its stream stays open for the image's life).
+        /// </summary>
+        public static Image ImageFromUrl(this string value)
+        {
+            using (var client = new WebClient())
+                return Image.FromStream(new MemoryStream(client.DownloadData(value)));
         }
 
         /// <summary>

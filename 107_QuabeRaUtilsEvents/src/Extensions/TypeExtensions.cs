@@ -42,6 +42,24 @@ namespace QuabeRa.Utils.Extensions
             return type.InheritsOrImplements(typeof(T));
         }
 
+        /// <summary>
+        /// True when the type implements the interface T.
+        /// </summary>
+        public static bool ImplementsInterface<T>(this Type type)
+        {
+            return typeof(T).IsInterface && typeof(T).IsAssignableFrom(type);
+        }
+
+        /// <summary>
+        /// The names of the type's public instance properties; with declaredOnly, only those the type itself
+        /// declares (not its base classes').
+        /// </summary>
+        public static List<string> GetPropertyNames(this Type type, bool declaredOnly)
+        {
+            var flags = BindingFlags.Public | BindingFlags.Instance | (declaredOnly ? BindingFlags.DeclaredOnly : 0);
+            return type.GetProperties(flags).Select(p => p.Name).ToList();
+        }
+
         public static bool HasTypeAttribute<T>(this Type type) where T : Attribute
         {
             return type.IsDefined(typeof(T), true);

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Xpo;
 
@@ -66,6 +67,17 @@ namespace DevExpress.ExpressApp
         }
 
         public abstract object FindObject(Type objectType, CriteriaOperator criteria, bool inTransaction);
+
+        public object FindObject(Type objectType, CriteriaOperator criteria)
+        {
+            return FindObject(objectType, criteria, false);
+        }
+
+        /// <summary>Tests objects of the type against the criteria in memory.</summary>
+        public ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria)
+        {
+            return new ExpressionEvaluator(null, criteria);
+        }
 
         public T FindObject<T>(CriteriaOperator criteria)
         {

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Xpo;
 
@@ -38,6 +39,10 @@ namespace DevExpress.ExpressApp
         IList<T> GetObjects<T>(CriteriaOperator criteria);
 
         object FindObject(Type objectType, CriteriaOperator criteria, bool inTransaction);
+
+        object FindObject(Type objectType, CriteriaOperator criteria);
+
+        ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria);
 
         T FindObject<T>(CriteriaOperator criteria);
 

@@ -31,6 +31,11 @@ namespace DevExpress.LookAndFeel
 
         public string SkinName { get; set; } = "";
 
+        /// <summary>The look and feel in effect: the default one while this one uses it.</summary>
+        public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default ? Default : this;
+
+        public string ActiveSkinName => SkinName;
+
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
     }
 }

@@ -13,7 +13,7 @@ namespace DevExpress.Snap
         public SnapControlOptions Options { get; } = new SnapControlOptions();
 
         public event EventHandler DocumentLoaded;
-        public event CancelEventHandler DocumentClosing;
+        public event DocumentClosingEventHandler DocumentClosing;
 
         public void LoadDocument(Stream stream, SnapDocumentFormat format = SnapDocumentFormat.Snap)
         {
@@ -31,6 +31,22 @@ namespace DevExpress.Snap
             Options.DocumentSaveOptions.CurrentFileName = fileName;
         }
 
+        /// <summary>
+        /// Writes the document to the stream: the template it was read from, field codes kept,
+        /// or its text as RTF when it was not read from one.
+        /// </summary>
+        public void ExportDocument(Stream stream, SnapDocumentFormat format)
+        {
+            if (Document.SourceRtf != null)
+            {
+                var bytes = System.Text.Encoding.Default.GetBytes(Document.SourceRtf);
+                stream.Write(bytes, 0, bytes.Length);
+                return;
+            }
+
+            Document.SaveDocument(stream, DevExpress.XtraRichEdit.DocumentFormat.Rtf);
+        }
+
         /// <summary>Asks for a file and writes the document there as RTF.</summary>
         public void SaveDocumentAs()
         {
@@ -45,7 +61,7 @@ namespace DevExpress.Snap
 
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            DocumentClosing?.Invoke(this, new CancelEventArgs());
+            DocumentClosing?.Invoke(this, new DocumentClosingEventArgs());
             base.OnHandleDestroyed(e);
         }
     }

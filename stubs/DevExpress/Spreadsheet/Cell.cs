@@ -1,25 +1,17 @@
-// Stand-in for DevExpress, which no registry serves: one cell over a ClosedXML cell: its value, its formula in invariant (English, A1) form, number format and bold font.
+// Stand-in for DevExpress, which no registry serves: one cell over a ClosedXML cell, a range of one: its value, its formula in invariant (English, A1) form, number format and bold font.
 using ClosedXML.Excel;
 
 namespace DevExpress.Spreadsheet
 {
-    public class Cell
+    public class Cell : CellRange
     {
         internal Cell(IXLCell cell)
+            : base(cell.AsRange())
         {
             Xl = cell;
         }
 
         internal IXLCell Xl { get; }
-
-        /// <summary>
-        /// A formula cell gives its calculated value.
-        /// </summary>
-        public CellValue Value
-        {
-            get => new CellValue(Xl.Value);
-            set => Xl.Value = value?.Xl ?? Blank.Value;
-        }
 
         public string FormulaInvariant
         {

@@ -1,5 +1,9 @@
-// Stand-in for DevExpress, which no registry serves: a workbook backed by a ClosedXML workbook (a served package), which keeps its sheets, cells and names and calculates its formulas. Like the real one it starts with one sheet, "Sheet1".
+// Stand-in for DevExpress, which no registry serves: a workbook backed by a ClosedXML workbook (a served package), which keeps its sheets, cells and names, calculates its formulas and reads and writes the Open XML formats. Like the real one it starts with one sheet, "Sheet1".
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using ClosedXML.Excel;
 
 namespace DevExpress.Spreadsheet
@@ -33,27 +37,97 @@ namespace DevExpress.Spreadsheet
             Worksheets = new WorksheetCollection(this);
         }
 
-        /// <summary>
-        /// Only the xlsx format is written.
-        /// </summary>
+        /// <summary>The data a mail merge takes its records from.</summary>
+        public object MailMergeDataSource { get; set; }
+
         public byte[] SaveDocument(DocumentFormat format)
         {
             using (var stream = new MemoryStream())
             {
-                if (Xl.Worksheets.Count == 0)
-                    Xl.AddWorksheet("Sheet1");
-                Xl.SaveAs(stream);
+                SaveDocument(stream, format);
                 return stream.ToArray();
             }
         }
 
         /// <summary>
-        /// Replaces the whole content with the xlsx document in the buffer.
+        /// The Open XML formats are written by ClosedXML, Csv and Text as the active sheet's used cells
+        /// (comma- or tab-separated); the binary Xls and Xlt are not held.
+        /// </summary>
+        public void SaveDocument(Stream stream, DocumentFormat format)
+        {
+            if (Xl.Worksheets.Count == 0)
+                Xl.AddWorksheet("Sheet1");
+            switch (format)
+            {
+                case DocumentFormat.Csv:
+                case DocumentFormat.Text:
+                    var writer = new StreamWriter(stream);
+                    string separator = format == DocumentFormat.Csv ? "," : "\t";
+                    var used = Worksheets.ActiveWorksheet.Xl.RangeUsed();
+                    if (used != null)
+                        foreach (var row in used.Rows())
+                            writer.WriteLine(string.Join(separator, row.Cells().Select(c => Quote(c.GetFormattedString(), format == DocumentFormat.Csv))));
+                    writer.Flush();
+                    break;
+                case DocumentFormat.Xls:
+                case DocumentFormat.Xlt:
+                    throw new NotSupportedException("The DevExpress stand-in writes no binary Excel (" + format + ") files.");
+                default:
+                    Xl.SaveAs(stream);
+                    break;
+            }
+        }
+
+        private static string Quote(string text, bool csv)
+        {
+            return csv && text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + text.Replace("\"", "\"\"") + "\"" : text;
+        }
+
+        public void SaveDocument(string fileName, DocumentFormat format)
+        {
+            using (var stream = File.Create(fileName))
+                SaveDocument(stream, format);
+        }
+
+        /// <summary>
+        /// Replaces the whole content with the Open XML workbook in the buffer (the stand-in reads no other format).
         /// </summary>
         public void LoadDocument(byte[] buffer, DocumentFormat format)
         {
-            Xl = new XLWorkbook(new MemoryStream(buffer));
+            LoadDocument(new MemoryStream(buffer), format);
+        }
+
+        public void LoadDocument(byte[] buffer)
+        {
+            LoadDocument(new MemoryStream(buffer), DocumentFormat.Xlsx);
+        }
+
+        public void LoadDocument(Stream stream, DocumentFormat format)
+        {
+            Xl = new XLWorkbook(stream);
             Attach();
+        }
+
+        public void LoadDocument(string fileName)
+        {
+            using (var stream = File.OpenRead(fileName))
+                LoadDocument(stream, DocumentFormat.Xlsx);
+        }
+
+        /// <summary>Prints the active sheet's used cells on the default printer, a row to a line.</summary>
+        public void Print()
+        {
+            var used = Worksheets.ActiveWorksheet.Xl.RangeUsed();
+            var lines = used == null ? new string[0] : used.Rows().Select(r => string.Join("\t", r.Cells().Select(c => c.GetFormattedString()))).ToArray();
+            using (var document = new PrintDocument())
+            {
+                document.PrintPage += (sender, e) =>
+                {
+                    using (var font = new Font("Arial", 10))
+                        e.Graphics.DrawString(string.Join(Environment.NewLine, lines), font, Brushes.Black, e.MarginBounds);
+                };
+                document.Print();
+            }
         }
     }
 }

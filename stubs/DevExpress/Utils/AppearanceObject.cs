@@ -56,5 +56,11 @@ namespace DevExpress.Utils
             }
         }
         public int FontSizeDelta { get; set; }
+        public System.Drawing.Color BackColor2 { get; set; }
+        public System.Drawing.Color ForeColor2 { get; set; }
+        public ProgressAppearanceOptions ProgressOptions { get; } = new ProgressAppearanceOptions();
+
+        /// <summary>Fills the bounds with the back colour.</summary>
+        public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, System.Drawing.Rectangle bounds) => DrawBackground(cache, bounds);
     }
 }

@@ -19,5 +19,6 @@ namespace DevExpress.Utils
         }
 
         public void SetAllowHtmlText(Control control, DefaultBoolean value) => allowHtmlText[control] = value;
+        public ToolTipController DefaultController { get; } = new ToolTipController();
     }
 }

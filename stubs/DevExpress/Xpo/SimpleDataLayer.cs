@@ -14,7 +14,6 @@ namespace DevExpress.Xpo
         {
             Dictionary = dictionary ?? new ReflectionDictionary();
             Connection = connection;
-            AutoCreateOption = autoCreateOption;
             Store = connection == null ? (ObjectStore)new MemoryObjectStore() : new SqlObjectStore(connection, autoCreateOption);
         }
 
@@ -32,8 +31,6 @@ namespace DevExpress.Xpo
         public XPDictionary Dictionary { get; }
 
         public IDbConnection Connection { get; }
-
-        public AutoCreateOption AutoCreateOption { get; }
 
         /// <summary>Where the sessions on this layer read and write their objects.</summary>
         internal ObjectStore Store { get; }

@@ -97,7 +97,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>Delayed members load on first read in XPO; in memory they are plain values.</summary>
-        protected T GetDelayedPropertyValue<T>(string propertyName)
+        protected T GetDelayedPropertyValue<T>([CallerMemberName] string propertyName = null)
         {
             return GetPropertyValue<T>(propertyName);
         }

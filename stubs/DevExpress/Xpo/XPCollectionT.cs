@@ -43,7 +43,7 @@ namespace DevExpress.Xpo
         {
         }
 
-        internal XPCollection(Session session, object owner, XPMemberInfo ownerMember)
+        public XPCollection(Session session, object owner, XPMemberInfo ownerMember)
             : base(session, typeof(T), owner, ownerMember)
         {
         }

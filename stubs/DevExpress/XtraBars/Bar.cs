@@ -12,5 +12,7 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool Visible { get; set; } = true;
         public DevExpress.XtraBars.BarCanDockStyle CanDockStyle { get; set; }
+        public BarOptions OptionsBar { get; } = new BarOptions();
+        public BarAppearances BarAppearance { get; } = new BarAppearances();
     }
 }

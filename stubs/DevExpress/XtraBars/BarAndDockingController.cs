@@ -27,5 +27,8 @@ namespace DevExpress.XtraBars
         public void EndInit()
         {
         }
+        public BarAppearancesSet AppearancesBar { get; } = new BarAppearancesSet();
+        public DockingAppearancesSet AppearancesDocking { get; } = new DockingAppearancesSet();
+        public DocumentManagerAppearancesSet AppearancesDocumentManager { get; } = new DocumentManagerAppearancesSet();
     }
 }

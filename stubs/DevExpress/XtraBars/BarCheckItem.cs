@@ -8,8 +8,24 @@ namespace DevExpress.XtraBars
             ItemClick += (sender, e) => Checked = !Checked;
         }
 
-        public bool Checked { get; set; }
+        bool isChecked;
+
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+            }
+        }
         public bool BindableChecked { get; set; }
         public DevExpress.XtraBars.CheckBoxVisibility CheckBoxVisibility { get; set; }
+        /// <summary>Raised when Checked changes.</summary>
+        public event ItemClickEventHandler CheckedChanged;
+
+        public System.Windows.Forms.ControlBindingsCollection DataBindings => bindable.DataBindings;
+        readonly BindableItem bindable = new BindableItem();
     }
 }

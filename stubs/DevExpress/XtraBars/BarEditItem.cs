@@ -11,6 +11,7 @@ namespace DevExpress.XtraBars
 
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; }
+        public int EditHeight { get; set; }
         public HorzAlignment CaptionAlignment { get; set; }
 
         public object EditValue
@@ -29,5 +30,7 @@ namespace DevExpress.XtraBars
         public bool UseEditorPadding { get; set; }
         public DevExpress.Utils.DefaultBoolean AutoFillWidthInMenu { get; set; }
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+        public System.Windows.Forms.ControlBindingsCollection DataBindings => bindable.DataBindings;
+        readonly BindableItem bindable = new BindableItem();
     }
 }

@@ -17,6 +17,10 @@ namespace DevExpress.XtraBars
         internal event System.EventHandler CaptionChanged;
 
         public int Id { get; set; }
+        /// <summary>The key that picks the item from the keyboard, as its link sets it.</summary>
+        public string KeyTip { get; set; }
+        /// <summary>Whether the item's link starts a new group of its menu or ribbon group.</summary>
+        public bool BeginsGroup { get; set; }
         public string Name { get; set; }
         public string Hint { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }

@@ -12,6 +12,13 @@ namespace DevExpress.XtraBars
             Add(item);
         }
 
+        /// <summary>Adds the item with its key tip, starting a new group before it when beginGroup is true.</summary>
+        public void Add(BarItem item, bool beginGroup, string keyTip)
+        {
+            item.KeyTip = keyTip;
+            Add(item, beginGroup);
+        }
+
         /// <summary>Adds the item, starting a new group before it when beginGroup is true.</summary>
         public void Add(BarItem item, bool beginGroup)
         {

@@ -31,5 +31,6 @@ namespace DevExpress.XtraBars
         public bool AllowCustomization { get; set; }
         public bool AllowShowToolbarsPopup { get; set; }
         public DevExpress.XtraBars.Bar MainMenu { get; set; }
+        public BarCollection Bars { get; } = new BarCollection();
     }
 }

@@ -12,6 +12,12 @@ namespace DevExpress.XtraBars
         {
         }
 
+        /// <summary>The user-defined value is the item's key tip here.</summary>
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip) : this(item, false)
+        {
+            if (item != null) item.KeyTip = keyTip;
+        }
+
         public LinkPersistInfo(BarItem item, bool beginGroup)
         {
             Item = item;

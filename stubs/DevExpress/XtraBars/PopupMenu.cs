@@ -43,5 +43,7 @@ namespace DevExpress.XtraBars
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public DevExpress.Utils.DefaultBoolean DrawMenuSideStrip { get; set; }
         public DevExpress.XtraBars.MenuDrawMode MenuDrawMode { get; set; }
+        /// <summary>The items of the menu, as LinksPersistInfo holds them.</summary>
+        public MenuItemLinks ItemLinks => new MenuItemLinks(LinksPersistInfo);
     }
 }

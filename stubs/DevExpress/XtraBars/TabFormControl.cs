@@ -107,9 +107,12 @@ namespace DevExpress.XtraBars
         {
             if (content == null || TabForm == null) return;
             content.Dock = DockStyle.Fill;
+            // In front of the strip, and laid out, before it shows, so that it fills the space below the strip.
+            TabForm.SuspendLayout();
             if (content.Parent != TabForm) TabForm.Controls.Add(content);
-            content.Visible = true;
             content.BringToFront();
+            TabForm.ResumeLayout(true);
+            content.Visible = true;
         }
 
         void HideContent(Control content)

@@ -29,7 +29,7 @@ namespace DevExpress.XtraCharts
         public Font Font { get; set; }
         public int MaxLineCount { get; set; }
         public string TextPattern { get; set; }
-        public bool EnableAntialiasing { get; set; }
+        public DevExpress.Utils.DefaultBoolean EnableAntialiasing { get; set; }
         public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions();
         public FillStyle FillStyle { get; } = new FillStyle();
         public ChartBorder Border { get; } = new ChartBorder();

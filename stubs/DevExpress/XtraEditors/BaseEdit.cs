@@ -117,6 +117,17 @@ namespace DevExpress.XtraEditors
 
         protected virtual bool OnInvalidValue(Exception sourceException) => true;
 
+        private bool validationCanceled;
+
+        /// <summary>True when the last validation of the editor was cancelled by a handler.</summary>
+        protected bool GetValidationCanceled() => validationCanceled;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            validationCanceled = e.Cancel;
+        }
+
         protected virtual void OnSpin(SpinEventArgs e)
         {
         }

@@ -28,8 +28,6 @@ namespace DevExpress.XtraEditors
             ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
         }
 
-        public void PerformClick(EditorButton button) => OnClickButton(button);
-
         bool buttonsShown;
 
         protected override void OnHandleCreated(System.EventArgs e)

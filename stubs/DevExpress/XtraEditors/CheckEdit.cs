@@ -34,10 +34,17 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>Indeterminate is a null value, which only an editor that allows grayed shows as such.</summary>
         public CheckState CheckState
         {
-            get { return Checked ? CheckState.Checked : CheckState.Unchecked; }
-            set { Checked = value == CheckState.Checked; }
+            get { return Checked ? CheckState.Checked : EditValue == null && Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked; }
+            set { if (value == CheckState.Indeterminate) EditValue = null; else Checked = value == CheckState.Checked; }
+        }
+
+        /// <summary>Turns the check over; a click calls it.</summary>
+        public virtual void Toggle()
+        {
+            Checked = !Checked;
         }
 
         public event EventHandler CheckedChanged;
@@ -52,8 +59,9 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (!Properties.ReadOnly && Enabled) Checked = !Checked;
+            if (!Properties.ReadOnly && Enabled) Toggle();
         }
-        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        /// <summary>The bar manager or ribbon whose menus the editor uses; kept as set.</summary>
+        public object MenuManager { get; set; }
     }
 }

@@ -46,5 +46,25 @@ namespace DevExpress.XtraEditors
             }
             menu.Show(this, 0, Height);
         }
+        public event EventHandler SelectedValueChanged;
+
+        public object SelectedItem
+        {
+            get { return EditValue; }
+            set { EditValue = value; }
+        }
+
+        /// <summary>The position of the value among the items; -1 when it is none of them.</summary>
+        public int SelectedIndex
+        {
+            get { return Properties.Items.IndexOf(EditValue); }
+            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
+        }
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

@@ -49,5 +49,6 @@ namespace DevExpress.XtraEditors
 
         public void BeginInit() { }
         public void EndInit() { }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 }

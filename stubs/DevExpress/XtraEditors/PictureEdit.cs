@@ -8,6 +8,17 @@ namespace DevExpress.XtraEditors
     public class PictureEdit : PictureBox
     {
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
-        public DevExpress.Utils.Svg.SvgImage EditValue { get; set; }
+        private object editValue;
+
+        /// <summary>The image shown: an SvgImage is kept as it is, a raster image is shown by the picture box.</summary>
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                if (value is Image image) Image = image;
+            }
+        }
     }
 }

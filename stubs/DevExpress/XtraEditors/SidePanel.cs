@@ -5,5 +5,7 @@ namespace DevExpress.XtraEditors
 {
     public class SidePanel : Panel
     {
+        /// <summary>Raised when the user starts resizing the panel over its neighbours.</summary>
+        public event System.EventHandler OverlayResizeEnter;
     }
 }

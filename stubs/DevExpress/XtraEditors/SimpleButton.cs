@@ -36,5 +36,6 @@ namespace DevExpress.XtraEditors
                 SetStyle(ControlStyles.Selectable, value);
             }
         }
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
     }
 }

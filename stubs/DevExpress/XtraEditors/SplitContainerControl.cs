@@ -43,9 +43,31 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        private SplitGroupPanel panel1, panel2;
+
+        /// <summary>The panels' content area: a SplitGroupPanel filling each WinForms split panel.</summary>
+        public new SplitGroupPanel Panel1
+        {
+            get
+            {
+                if (panel1 == null) { panel1 = new SplitGroupPanel(this, true); base.Panel1.Controls.Add(panel1); }
+                return panel1;
+            }
+        }
+
+        public new SplitGroupPanel Panel2
+        {
+            get
+            {
+                if (panel2 == null) { panel2 = new SplitGroupPanel(this, false); base.Panel2.Controls.Add(panel2); }
+                return panel2;
+            }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
-        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public bool Collapsed { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

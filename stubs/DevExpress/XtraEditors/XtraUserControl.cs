@@ -25,5 +25,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnFirstLoad()
         {
         }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 }

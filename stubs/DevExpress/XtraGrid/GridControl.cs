@@ -322,6 +322,39 @@ namespace DevExpress.XtraGrid
         }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public DevExpress.XtraEditors.Repository.PersistentRepository ExternalRepository { get; set; }
-        public DevExpress.XtraBars.Ribbon.RibbonControl MenuManager { get; set; }
+        /// <summary>The bar manager or ribbon whose menus the grid's editors use; kept as set.</summary>
+        public object MenuManager { get; set; }
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+        /// <summary>The handle of the new-item row, distinct from every data row and the other special handles.</summary>
+        public const int NewItemRowHandle = int.MinValue + 3;
+
+        /// <summary>The detail levels of the grid.</summary>
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
+
+        /// <summary>How much the grid is scaled from the size it was laid out at (the screen's DPI against 96).</summary>
+        public System.Drawing.SizeF ScaleFactor => new System.Drawing.SizeF(DevExpressScale, DevExpressScale);
+
+        static float DevExpressScale
+        {
+            get
+            {
+                using (var graphics = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+                    return graphics.DpiX / 96f;
+            }
+        }
+
+        /// <summary>Raised for the keys the grid handles, before it handles them.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            ProcessGridKey?.Invoke(this, e);
+            if (!e.Handled) base.OnKeyDown(e);
+        }
+
+        /// <summary>Writes the main view's rows as an Excel-readable tab-separated file.</summary>
+        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) => (MainView as DevExpress.XtraGrid.Views.Grid.GridView)?.ExportToXls(filePath);
     }
 }

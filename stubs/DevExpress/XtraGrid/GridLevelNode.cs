@@ -7,6 +7,6 @@ namespace DevExpress.XtraGrid
     {
         public string RelationName { get; set; }
         public DevExpress.XtraGrid.Views.Base.BaseView LevelTemplate { get; set; }
-        public Collection<GridLevelNode> Nodes { get; } = new Collection<GridLevelNode>();
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 }

@@ -21,6 +21,9 @@ namespace DevExpress.XtraPrinting
             areaTop = areaBottom;
         }
 
+        /// <summary>Draws the brick at its own rectangle.</summary>
+        public Brick DrawBrick(Brick brick) => DrawBrick(brick, brick.Rect);
+
         public Brick DrawBrick(Brick brick, RectangleF rect)
         {
             rect.Offset(0, areaTop);
@@ -29,5 +32,10 @@ namespace DevExpress.XtraPrinting
             areaBottom = Math.Max(areaBottom, rect.Bottom);
             return brick;
         }
+        /// <summary>The printing system whose document this draws on.</summary>
+        public PrintingSystemBase PrintingSystem { get; internal set; }
+
+        /// <summary>Draws the text in the rectangle as a text brick.</summary>
+        public Brick DrawString(string text, RectangleF rect) => DrawBrick(new TextBrick { Text = text }, rect);
     }
 }

@@ -22,10 +22,25 @@ namespace DevExpress.XtraPrinting
 
         public void CreateDocument()
         {
-            var graph = new BrickGraphics(PrintingSystemBase.NewDocument());
+            var graph = new BrickGraphics(PrintingSystemBase.NewDocument()) { PrintingSystem = PrintingSystemBase };
             CreateDocumentCore(graph);
         }
 
         protected abstract void CreateDocumentCore(BrickGraphics graph);
+        public VerticalContentSplitting VerticalContentSplitting { get; set; }
+
+        public bool Landscape { get; set; }
+        public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(100, 100, 100, 100);
+        /// <summary>The page header and footer (a PageHeaderFooter); kept as set.</summary>
+        public object PageHeaderFooter { get; set; }
+
+        /// <summary>The stand-in has no preview window: the document stays created in the printing system.</summary>
+        public void ShowRibbonPreview()
+        {
+        }
+
+        public void ShowPreview()
+        {
+        }
     }
 }

@@ -12,6 +12,11 @@ namespace DevExpress.XtraPrinting
         {
         }
 
+        public PrintableComponentLink(PrintingSystemBase printingSystem)
+        {
+            PrintingSystemBase = printingSystem;
+        }
+
         public IComponent Component { get; set; }
 
         protected override void CreateDocumentCore(BrickGraphics graph)

@@ -9,6 +9,8 @@ namespace DevExpress.XtraPrinting
     {
         public List<Page> Pages { get; } = new List<Page>();
 
+        public PrintingDocument Document { get; } = new PrintingDocument();
+
         /// <summary>Clears the document and returns its first page.</summary>
         internal Page NewDocument()
         {
@@ -16,6 +18,12 @@ namespace DevExpress.XtraPrinting
             var page = new Page();
             Pages.Add(page);
             return page;
+        }
+
+        /// <summary>Starts a new page at the given position; the stand-in's documents are one page, so it adds an empty page after it.</summary>
+        public void InsertPageBreak(float position)
+        {
+            Pages.Add(new Page());
         }
     }
 }

@@ -3,6 +3,17 @@ namespace DevExpress.XtraPrinting
 {
     public class XlsExportOptions
     {
+        public XlsExportOptions()
+        {
+        }
+
+        public XlsExportOptions(TextExportMode textExportMode)
+        {
+            TextExportMode = textExportMode;
+        }
+
+        public TextExportMode TextExportMode { get; set; }
+        public bool ExportHyperlinks { get; set; } = true;
         public bool Suppress256ColumnsWarning { get; set; }
         public bool Suppress65536RowsWarning { get; set; }
     }

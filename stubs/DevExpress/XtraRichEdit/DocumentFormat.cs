@@ -8,6 +8,10 @@ namespace DevExpress.XtraRichEdit
         Rtf,
         Html,
         OpenXml,
-        Doc
+        Doc,
+        Mht,
+        OpenDocument,
+        WordML,
+        ePub
     }
 }

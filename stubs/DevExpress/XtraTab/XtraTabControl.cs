@@ -9,6 +9,9 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabControl : TabControl, IXtraTab, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>Space around the pages, kept as set (the WinForms tab control's Padding is a point).</summary>
+        public new System.Windows.Forms.Padding Padding { get; set; }
+
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
         TabHeaderLocation headerLocation;
 

@@ -8,6 +8,7 @@ namespace DevExpress.XtraTreeList
         Row,
         Button,
         Column,
-        Empty
+        Empty,
+        StateImage
     }
 }

@@ -137,14 +137,32 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
-        public void ProcessDragRow(BaseRow row, RowDragEffect effect, BaseRow dest)
+        /// <summary>Moves the row as a drop with the given effect would (MoveChild: into the destination).</summary>
+        public void MoveRow(BaseRow source, BaseRow dest, RowDragEffect effect) => ApplyDragEffect(source, effect, dest);
+
+        /// <summary>Raised while a row is dragged; the handler may change the effect.</summary>
+        public event DevExpress.XtraVerticalGrid.Events.DragRowEventHandler ProcessDragRow;
+
+        /// <summary>Raised when a dragged row is dropped; the effect the handler leaves is applied to the row under the drop point.</summary>
+        public event DevExpress.XtraVerticalGrid.Events.EndDragRowEventHandler EndDragRow;
+
+        /// <summary>Drags the row to the screen point and drops it there, raising ProcessDragRow and EndDragRow as a mouse drag would.</summary>
+        public void DragRow(BaseRow row, System.Drawing.Point screenLocation)
         {
-            if (effect == RowDragEffect.MoveChild) MoveRow(row, dest, false);
+            var drag = new DevExpress.XtraVerticalGrid.Events.DragRowEventArgs(row, screenLocation, RowDragEffect.MoveToEnd);
+            ProcessDragRow?.Invoke(this, drag);
+            var end = new DevExpress.XtraVerticalGrid.Events.EndDragRowEventArgs(row, screenLocation, drag.Effect);
+            EndDragRow?.Invoke(this, end);
+            var dest = CalcHitInfo(PointToClient(screenLocation)).Row;
+            if (!end.Canceled && dest != null) ApplyDragEffect(row, end.Effect, dest);
+        }
+
+        private void ApplyDragEffect(BaseRow row, RowDragEffect effect, BaseRow dest)
+        {
+            if (effect == RowDragEffect.MoveChild || effect == RowDragEffect.MoveToEnd) MoveRow(row, dest, false);
             else if (effect == RowDragEffect.InsertBefore) MoveRow(row, dest, true);
             else if (effect == RowDragEffect.InsertAfter) MoveRow(row, dest, false);
         }
-
-        public void EndDragRow() { }
 
         public VGridHitInfo CalcHitInfo(System.Drawing.Point point) => new VGridHitInfo();
 

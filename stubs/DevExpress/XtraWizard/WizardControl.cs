@@ -43,8 +43,10 @@ namespace DevExpress.XtraWizard
                 var changing = new WizardPageChangingEventArgs(previous, value);
                 SelectedPageChanging?.Invoke(this, changing);
                 if (changing.Cancel) return;
+                if (previous is WizardPage left && Pages.IndexOf(value) > Pages.IndexOf(previous)) left.RaisePageCommit();
                 selectedPage = value;
                 foreach (var page in Pages) page.Visible = page == value;
+                (value as WizardPage)?.RaisePageInit();
                 int index = Pages.IndexOf(value);
                 back.Enabled = index > 0;
                 next.Text = index == Pages.Count - 1 ? FinishText : "Next >";

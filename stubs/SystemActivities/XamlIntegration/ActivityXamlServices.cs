@@ -226,7 +226,16 @@ namespace System.Activities.XamlIntegration
             XamlType created = CreateConvertibleType(type);
             if (created == null)
             {
-                return base.GetXamlType(type);
+                try
+                {
+                    return base.GetXamlType(type);
+                }
+                catch (ArgumentException)
+                {
+                    // Mono's context cannot list the XAML namespaces once WindowsBase is loaded (it maps one CLR
+                    // namespace to several XAML namespaces); the type then stands for itself.
+                    created = new XamlType(type, this);
+                }
             }
             lock (convertibleTypes)
             {

@@ -8,5 +8,6 @@ namespace HTRICalc
         string GetStringEx(short io, short key, object args = null);
         HtriObjData GetHtriObjData();
         UnitCostData GetUnitCostData();
+        string GetUnitTypeName();
     }
 }

@@ -20,5 +20,7 @@ namespace CydeRex.Lib
         Upc13 = 12,
         EanUpc8 = 13,
         EanUpc9 = 14,
+        Ean128 = 15,
+        Gs1DataBar = 16,
     }
 }

@@ -209,5 +209,26 @@ namespace CydeRex.Lib
 				return;
 			e.Handled = true;
 		}
+
+		/// <summary>
+		/// Lets through only Y and N (either case) and editing keys; every other key is dropped.
+		/// </summary>
+		public static void HandleKeypressForYesNoTextbox(ref KeyPressEventArgs e)
+		{
+			if (char.IsControl(e.KeyChar) || "YyNn".IndexOf(e.KeyChar) >= 0)
+				return;
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Lets through only digits, the date separator '/' and editing keys, as in MM/dd/yyyy;
+		/// every other key is dropped.
+		/// </summary>
+		public static void HandleKeypressForDateTextbox(ref KeyPressEventArgs e)
+		{
+			if (char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar) || e.KeyChar == '/')
+				return;
+			e.Handled = true;
+		}
 	}
 }

@@ -14,6 +14,8 @@ using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Office.Document.Interfaces;
 using QuabeRa.Office.Word;
+using DocumentObject = QuabeRa.Office.Word.DocumentObject;
+using IDocumentObject = QuabeRa.Office.Document.Interfaces.IDocumentObject;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.Document.DocumentActivities;

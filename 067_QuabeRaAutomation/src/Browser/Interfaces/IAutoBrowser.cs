@@ -38,6 +38,12 @@ namespace QuabeRa.Automation.Browser.Interfaces
 
         void ScrollToBottom();
 
+        /// <summary>Sets the size of the page's view.</summary>
+        void Resize(int width, int height);
+
+        /// <summary>Puts the browser window in the given state.</summary>
+        void ToggleWindow(QuabeRa.Automation.Browser.Base.WindowType windowType);
+
         #endregion Page Navigation Methods
 
         #region Page and Frame Element Methods

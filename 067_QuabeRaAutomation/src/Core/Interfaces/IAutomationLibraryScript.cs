@@ -1,4 +1,4 @@
-using QuabeRa.Core.Interfaces.Designer;
+using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Automation.Core.Interfaces

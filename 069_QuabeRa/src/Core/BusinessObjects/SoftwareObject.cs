@@ -19,7 +19,7 @@ namespace QuabeRa.Core.BusinessObjects
     [MemberDesignTimeVisibility(true)]
     [OptimisticLocking(false)]
     [Browsable(true)]
-    public class SoftwareObject : CalneMex, IProject, IProjectInstallation, IProjectRelationships, ModuleBase.Interfaces.IModuleViewModelObject, ModuleBase.Interfaces.IModuleCloneable
+    public class SoftwareObject : CalneMex, IProject, IProjectInstallation, IProjectRelationships, ModuleBase.Interfaces.IModuleViewModelObject, ModuleBase.Interfaces.IModuleCloneable, IMainObject
     {
         private string _ProjectName;
         private string _ProjectDescription;

@@ -24,8 +24,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using CydeRex.Biz.Reports;
-using CydeRex.Biz.Security;
 using CydeRex.Data.AppDb;
 using CydeRex.UI.Controls;
 
@@ -1086,14 +1084,14 @@ FROM
                         if (argRequiresSuperUser != null)
                             continue;
 
-                        var argRole = (SecurityRoleAttribute)Attribute.GetCustomAttribute(type, typeof(SecurityRoleAttribute), false);
+                        var argRole = (SecurityRoleAttribute)type.GetCustomAttributes(typeof(SecurityRoleAttribute), false).FirstOrDefault();
                         string argSec = "(No Role)";
                         // Types without a SecurityRole are skipped, so the "(No Role)" default
                         // never reaches the list.
                         if (argRole == null) continue;
                         argSec = argRole.SecurityRole;
 
-                        var argCron = (CaptionAttribute)Attribute.GetCustomAttribute(type, typeof(CaptionAttribute), false);
+                        var argCron = (CaptionAttribute)type.GetCustomAttributes(typeof(CaptionAttribute), false).FirstOrDefault();
                         if (argCron == null)
                             continue;
 
@@ -1112,7 +1110,7 @@ FROM
                         if (argCron.ParentCaption != string.Empty) argOptions = string.Format("{0}->{1}", argCron.ParentCaption, argCron.Caption);
 
                         var prohibitAutoStart = false;
-                        var argStart = (ProhibitAutoStartAttribute)Attribute.GetCustomAttribute(type, typeof(ProhibitAutoStartAttribute), false);
+                        var argStart = (ProhibitAutoStartAttribute)type.GetCustomAttributes(typeof(ProhibitAutoStartAttribute), false).FirstOrDefault();
                         if (argStart != null) prohibitAutoStart = true;
 
                         // Add caption:custom type name:Execution string

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using WELVANIX.Data;
 using System.Data;
 using System.Data.SqlClient;
@@ -118,7 +119,7 @@ namespace WELVANIX.UI
         {
           // inherit is false, so only an attribute declared on the runtime type counts. A subclass
           // without its own attribute falls back to Name, even if a base class has one.
-          CaptionAttribute c = (CaptionAttribute)Attribute.GetCustomAttribute(this.GetType(), typeof(CaptionAttribute), false);
+          CaptionAttribute c = (CaptionAttribute)this.GetType().GetCustomAttributes(typeof(CaptionAttribute), false).FirstOrDefault();
           if (c != null)
             _caption = c.Caption;
           else
@@ -149,7 +150,7 @@ namespace WELVANIX.UI
         // This is cached separately from Caption, so assigning Caption never changes this value.
         if (_defaultCaption == null)
         {
-          CaptionAttribute c = (CaptionAttribute)Attribute.GetCustomAttribute(this.GetType(), typeof(CaptionAttribute), false);
+          CaptionAttribute c = (CaptionAttribute)this.GetType().GetCustomAttributes(typeof(CaptionAttribute), false).FirstOrDefault();
           if (c != null)
             _defaultCaption = c.Caption;
           else

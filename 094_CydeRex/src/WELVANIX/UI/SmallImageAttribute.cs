@@ -4,21 +4,17 @@ namespace WELVANIX.UI
 {
     /// <summary>
     /// The name of a module's small image in its assembly's Properties.Resources.
+    /// A module split over partial pieces repeats it on each piece, so it may stand more than once;
+    /// the readers take the first.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class SmallImageAttribute : Attribute
     {
         public string ResName { get; private set; }
-        public string ResFile { get; private set; } = string.Empty;
 
         public SmallImageAttribute(string resName)
         {
             ResName = resName;
-        }
-
-        public SmallImageAttribute(string resName, string resFile) : this(resName)
-        {
-            ResFile = resFile;
         }
     }
 }

@@ -211,7 +211,7 @@ namespace WELVANIX.UI
             List<Type> actions = new List<Type>();
             foreach (Type t in RegisteredPluginActions)
             {
-                StartArgsTypeAttribute attr = (StartArgsTypeAttribute)Attribute.GetCustomAttribute(t, typeof(StartArgsTypeAttribute), false);
+                StartArgsTypeAttribute attr = (StartArgsTypeAttribute)t.GetCustomAttributes(typeof(StartArgsTypeAttribute), false).FirstOrDefault();
                 if (attr == null)
                     continue;
                 if (attr.StartArgsType.Equals(argsType))
@@ -274,7 +274,7 @@ namespace WELVANIX.UI
 
             RegisteredModule regModule = RegisteredPluginModules[startArgsType];
 
-            SecurityRoleAttribute attr = (SecurityRoleAttribute)Attribute.GetCustomAttribute(regModule.ModuleType, typeof(SecurityRoleAttribute), false);
+            SecurityRoleAttribute attr = (SecurityRoleAttribute)regModule.ModuleType.GetCustomAttributes(typeof(SecurityRoleAttribute), false).FirstOrDefault();
 
             if (attr != null)
             {
@@ -757,25 +757,25 @@ namespace WELVANIX.UI
                         return;
                 }
 
-                StartArgsTypeAttribute attr = (StartArgsTypeAttribute)Attribute.GetCustomAttribute(t, typeof(StartArgsTypeAttribute), false);
+                StartArgsTypeAttribute attr = (StartArgsTypeAttribute)t.GetCustomAttributes(typeof(StartArgsTypeAttribute), false).FirstOrDefault();
                 if (attr == null)
                     return;
 
                 if (!RegisteredPluginModules.ContainsKey(attr.StartArgsType))
                 {
-                    CaptionAttribute captionAttr = (CaptionAttribute)Attribute.GetCustomAttribute(t, typeof(CaptionAttribute), false);
+                    CaptionAttribute captionAttr = (CaptionAttribute)t.GetCustomAttributes(typeof(CaptionAttribute), false).FirstOrDefault();
 
                     if (captionAttr == null)
                         return;
 
                     RegisteredModule rm = new RegisteredModule(attr.StartArgsType, t, captionAttr.Caption);
 
-                    SecurityRoleAttribute securityRoleAttr = (SecurityRoleAttribute)Attribute.GetCustomAttribute(t, typeof(SecurityRoleAttribute), false);
+                    SecurityRoleAttribute securityRoleAttr = (SecurityRoleAttribute)t.GetCustomAttributes(typeof(SecurityRoleAttribute), false).FirstOrDefault();
 
                     if (securityRoleAttr != null)
                         rm.SecurityRole = securityRoleAttr.SecurityRole;
 
-                    SmallImageAttribute smallImageAttr = (SmallImageAttribute)Attribute.GetCustomAttribute(t, typeof(SmallImageAttribute), false);
+                    SmallImageAttribute smallImageAttr = (SmallImageAttribute)t.GetCustomAttributes(typeof(SmallImageAttribute), false).FirstOrDefault();
 
                     if (smallImageAttr != null)
                     {
@@ -787,7 +787,7 @@ namespace WELVANIX.UI
                         }
                     }
 
-                    LargeImageAttribute largeImageAttr = (LargeImageAttribute)Attribute.GetCustomAttribute(t, typeof(LargeImageAttribute), false);
+                    LargeImageAttribute largeImageAttr = (LargeImageAttribute)t.GetCustomAttributes(typeof(LargeImageAttribute), false).FirstOrDefault();
 
                     if (largeImageAttr != null)
                     {
@@ -799,7 +799,7 @@ namespace WELVANIX.UI
                         }
                     }
 
-                    var prohibitAutoStartAttr = (ProhibitAutoStartAttribute)Attribute.GetCustomAttribute(t, typeof(ProhibitAutoStartAttribute), false);
+                    var prohibitAutoStartAttr = (ProhibitAutoStartAttribute)t.GetCustomAttributes(typeof(ProhibitAutoStartAttribute), false).FirstOrDefault();
                     if (prohibitAutoStartAttr != null)
                         rm.ProhibitAutoStart = true;
 

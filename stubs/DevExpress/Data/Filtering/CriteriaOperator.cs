@@ -7,10 +7,19 @@ namespace DevExpress.Data.Filtering
 {
     public abstract class CriteriaOperator
     {
+        /// <summary>Criteria text is parsed.</summary>
+        public static explicit operator CriteriaOperator(string criteria) => Parse(criteria);
+
         /// <summary>Parses the criteria language (comparisons, And/Or/Not, Is Null, ? parameters).</summary>
         public static CriteriaOperator Parse(string criteria, params object[] parameters)
         {
             return CriteriaParser.Parse(criteria, parameters);
+        }
+
+        /// <summary>The criterion in the criteria language; empty for none.</summary>
+        public static string ToString(CriteriaOperator criteria)
+        {
+            return ReferenceEquals(criteria, null) ? string.Empty : criteria.ToString();
         }
 
         public static bool ReferenceEquals(CriteriaOperator a, CriteriaOperator b)

@@ -10,6 +10,12 @@ namespace DevExpress.Data.Filtering
         {
         }
 
+        /// <summary>The operands joined by And.</summary>
+        public GroupOperator(params CriteriaOperator[] operands)
+            : this(GroupOperatorType.And, operands)
+        {
+        }
+
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands)
         {
             OperatorType = type;

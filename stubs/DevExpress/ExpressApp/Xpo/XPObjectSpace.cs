@@ -33,6 +33,9 @@ namespace DevExpress.ExpressApp.Xpo
             }
         }
 
+        /// <summary>The database connection of the space's session.</summary>
+        public System.Data.IDbConnection Connection => Session.Connection;
+
         /// <summary>Kept as set: the stand-in's sessions make no optimistic locking check.</summary>
         public bool LockingCheckEnabled { get; set; } = true;
 

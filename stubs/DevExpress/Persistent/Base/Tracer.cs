@@ -10,6 +10,11 @@ namespace DevExpress.Persistent.Base
             Console.Error.WriteLine(Tracing.Prefix() + exception);
         }
 
+        public static void LogValue(string name, object value)
+        {
+            Console.Error.WriteLine(Tracing.Prefix() + name + " = " + value);
+        }
+
         public static void LogText(string text)
         {
             Console.Error.WriteLine(Tracing.Prefix() + text);

@@ -5,7 +5,7 @@ namespace DevExpress.Utils.Behaviors
 {
     public abstract class Behavior
     {
-        public Control Target { get; private set; }
+        protected Control Target { get; private set; }
 
         internal void Attach(Control target)
         {

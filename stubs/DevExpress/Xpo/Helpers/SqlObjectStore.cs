@@ -3,13 +3,14 @@
 // non-persistent base classes go to the first persistent class below them), the key repeated in each table of the
 // hierarchy (FK_<table>_<key> to the parent table), ObjectType (the class's row in XPObjectType) and, where the class
 // defers deletion, GCRecord in the root table, and many-to-many links in a table of their own. Tables and columns are
-// created when the layer's AutoCreateOption allows it; every value goes to the database as a parameter.
+// created when the layer's AutoCreateOption allows it; every value goes to the database as a parameter. The sessions of
+// several threads share the one connection, so the store serves one call at a time.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
 using DevExpress.Xpo.Metadata.Helpers;
@@ -307,6 +308,7 @@ namespace DevExpress.Xpo.Helpers
             return member.GetAssociatedMember()?.Name ?? member.Owner.TableName;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override void UpdateSchema(Session session, IEnumerable<XPClassInfo> classes)
         {
             if (!MayCreateSchema)
@@ -438,6 +440,7 @@ namespace DevExpress.Xpo.Helpers
             return session.StoredKeys.ContainsKey(theObject);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override IEnumerable<object> Select(Session session, XPClassInfo classInfo, bool selectDeleted)
         {
             ClassMap map = Map(classInfo);
@@ -445,6 +448,7 @@ namespace DevExpress.Xpo.Helpers
             return Load(session, map, null, null, null, selectDeleted);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override object GetByKey(Session session, XPClassInfo classInfo, object key)
         {
             return GetByKey(session, classInfo, key, false);
@@ -556,6 +560,7 @@ namespace DevExpress.Xpo.Helpers
             xpObject?.OnLoaded();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override void Reload(Session session, object theObject)
         {
             if (!IsStored(session, theObject))
@@ -572,6 +577,7 @@ namespace DevExpress.Xpo.Helpers
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override IEnumerable<object> LoadAssociation(Session session, object owner, XPMemberInfo member)
         {
             XPClassInfo element = member?.CollectionElementType;
@@ -593,6 +599,7 @@ namespace DevExpress.Xpo.Helpers
                 .Select(row => GetByKey(session, element, row[0], false)).Where(o => o != null).ToList();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override IEnumerable<object> CollectReferencing(Session session, object theObject)
         {
             var result = new List<object>();
@@ -617,6 +624,7 @@ namespace DevExpress.Xpo.Helpers
 
         #region Writing
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override void Save(Session session, object theObject)
         {
             ClassMap map = Map(session.GetClassInfo(theObject));
@@ -668,6 +676,7 @@ namespace DevExpress.Xpo.Helpers
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override void Delete(Session session, object theObject)
         {
             if (!IsStored(session, theObject))
@@ -693,6 +702,7 @@ namespace DevExpress.Xpo.Helpers
         /// Removes for good the objects that deferred deletion marked, in every class of the loaded assemblies: their rows in
         /// each table of their hierarchy and their links, and the references to them in other tables.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override void Purge(Session session)
         {
             List<ClassMap> classes = session.Dictionary.CollectPersistentClasses().Where(c => c.KeyProperty != null).Select(Map).ToList();
@@ -750,6 +760,7 @@ namespace DevExpress.Xpo.Helpers
             });
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         internal override void Batch(Action changes)
         {
             if (transaction != null)

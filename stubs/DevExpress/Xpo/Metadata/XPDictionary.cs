@@ -25,7 +25,9 @@ namespace DevExpress.Xpo.Metadata
         /// <summary>Finds a class by assembly and full name among the loaded assemblies.</summary>
         public XPClassInfo GetClassInfo(string assemblyName, string className)
         {
-            XPClassInfo known = classes.Values.FirstOrDefault(c => c.FullName == className);
+            XPClassInfo known;
+            lock (classes)
+                known = classes.Values.FirstOrDefault(c => c.FullName == className);
             if (known != null)
                 return known;
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -44,10 +46,14 @@ namespace DevExpress.Xpo.Metadata
             if (classType == null)
                 return null;
             XPClassInfo info;
-            if (!classes.TryGetValue(classType, out info))
+            // The dictionary is shared by the sessions of every thread (a server's timer services read classes at once).
+            lock (classes)
             {
-                info = new XPClassInfo(this, classType);
-                classes[classType] = info;
+                if (!classes.TryGetValue(classType, out info))
+                {
+                    info = new XPClassInfo(this, classType);
+                    classes[classType] = info;
+                }
             }
             return info;
         }
@@ -60,7 +66,7 @@ namespace DevExpress.Xpo.Metadata
         /// <summary>The classes the dictionary has read so far.</summary>
         public ICollection<XPClassInfo> Classes
         {
-            get { return classes.Values.ToList(); }
+            get { lock (classes) return classes.Values.ToList(); }
         }
 
         /// <summary>

@@ -16,5 +16,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public DevExpress.XtraBars.MenuDrawMode MenuDrawMode { get; set; }
+        public ApplicationMenuAppearances MenuAppearance { get; } = new ApplicationMenuAppearances();
     }
 }

@@ -19,6 +19,10 @@ namespace DevExpress.XtraBars.Ribbon
 
         public Image ApplicationIcon { get; set; }
         public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public BarItem SearchEditItem { get; } = new BarButtonItem();
+        public bool AutoSizeItems { get; set; }
+        public int OptionsMenuMinWidth { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
         public BarItems Items { get; } = new BarItems();
         public int MaxItemId { get; set; }
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
@@ -148,5 +152,10 @@ namespace DevExpress.XtraBars.Ribbon
         public string ApplicationButtonKeyTip { get; set; }
         public string ApplicationButtonText { get; set; }
         public DevExpress.Utils.ImageCollection Images { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonControlColorScheme ColorScheme { get; set; }
+        public BarItemLinkCollection QuickToolbarItemLinks { get; } = new BarItemLinkCollection();
+
+        /// <summary>Raised before the ribbon's right-click customization menu shows; the handler may change it.</summary>
+        public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
     }
 }

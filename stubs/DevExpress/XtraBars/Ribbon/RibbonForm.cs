@@ -6,5 +6,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonForm : XtraForm
     {
         public RibbonControl Ribbon { get; set; }
+        /// <summary>Kept as set; the MDI children's bar is WinForms' own here.</summary>
+        public bool AllowMdiBar { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Where the page goes among the pages of a merged ribbon.</summary>
         public int MergeOrder { get; set; }
         public RibbonPageCategory Category { get; set; }
+        public System.Collections.ObjectModel.Collection<ReduceOperation> ReduceOperations { get; } = new System.Collections.ObjectModel.Collection<ReduceOperation>();
     }
 }

@@ -5,6 +5,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         Default,
         Show,
-        Hide
+        Hide,
+        ShowOnMultiplePages
     }
 }

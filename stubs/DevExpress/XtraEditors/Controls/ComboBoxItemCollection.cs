@@ -6,7 +6,12 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ComboBoxItemCollection : Collection<object>
     {
-        public void AddRange(object[] items)
+        public void AddRange(params object[] items)
+        {
+            foreach (var item in items) Add(item);
+        }
+
+        public void AddRange(ICollection items)
         {
             foreach (var item in items) Add(item);
         }

@@ -9,6 +9,11 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
+        /// <summary>An item for the value, described by the value's text.</summary>
+        public ImageComboBoxItem(object value) : this(Convert.ToString(value), value, -1)
+        {
+        }
+
         public ImageComboBoxItem(string description, object value) : this(description, value, -1)
         {
         }

@@ -32,6 +32,14 @@ namespace DevExpress.XtraEditors.Controls
             SortOrder = sortOrder;
         }
 
+        /// <summary>The last argument says whether the column may be sorted; it is kept.</summary>
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder, DefaultBoolean allowSort)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment, sortOrder)
+        {
+            AllowSort = allowSort;
+        }
+
+        public DefaultBoolean AllowSort { get; set; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }

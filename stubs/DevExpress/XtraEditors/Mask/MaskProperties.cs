@@ -6,6 +6,7 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool BeepOnError { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
     }
 }

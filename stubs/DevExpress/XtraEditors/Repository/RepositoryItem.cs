@@ -66,5 +66,11 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit()
         {
         }
+        /// <summary>Raised when the value of an editor made from this item changes.</summary>
+        public event System.EventHandler EditValueChanged;
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
+        public event System.EventHandler Click;
+
+        internal void RaiseEditValueChanged(object editor) => EditValueChanged?.Invoke(editor, System.EventArgs.Empty);
     }
 }

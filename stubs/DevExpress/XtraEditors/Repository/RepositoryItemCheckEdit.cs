@@ -15,5 +15,10 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public DevExpress.XtraEditors.Controls.StyleIndeterminate NullStyle { get; set; }
         public bool ValueGrayed { get; set; }
+        public bool AllowGrayed { get; set; }
+        /// <summary>The radio group the check belongs to; -1 for none.</summary>
+        public int RadioGroupIndex { get; set; } = -1;
+        public bool IsRadioButton => RadioGroupIndex >= 0;
+        public event System.EventHandler CheckedChanged;
     }
 }

@@ -28,5 +28,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool SelectAllItemVisible { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
+        public object DataSource { get; set; }
+
+        /// <summary>Lists the members of a flags enum as the items.</summary>
+        public void SetFlags(System.Type enumType)
+        {
+            Items.Clear();
+            foreach (var value in System.Enum.GetValues(enumType)) Items.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value, false));
+        }
     }
 }

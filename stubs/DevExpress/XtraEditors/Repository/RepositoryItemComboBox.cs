@@ -11,5 +11,15 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles ButtonsStyle { get; set; }
         public int DropDownRows { get; set; }
         public bool UseReadOnlyAppearance { get; set; }
+        /// <summary>Lets a handler give an item its own text in the drop-down.</summary>
+        public event DevExpress.XtraEditors.Controls.CustomItemDisplayTextEventHandler CustomItemDisplayText;
+
+        /// <summary>The text an item shows: its own display, as CustomItemDisplayText handlers leave it.</summary>
+        public string GetItemDisplayText(object item)
+        {
+            var e = new DevExpress.XtraEditors.Controls.CustomItemDisplayTextEventArgs(item, GetDisplayText(item));
+            CustomItemDisplayText?.Invoke(this, e);
+            return e.DisplayText;
+        }
     }
 }

@@ -7,5 +7,18 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "GridLookUpEdit";
         public GridView View { get; set; }
+
+        /// <summary>One visible column in View for each property of the data source's rows.</summary>
+        public void PopulateViewColumns()
+        {
+            if (View == null) View = new GridView();
+            var columns = new System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn>();
+            foreach (System.ComponentModel.PropertyDescriptor property in System.Windows.Forms.ListBindingHelper.GetListItemProperties(DataSource))
+            {
+                if (View.Columns.ColumnByFieldName(property.Name) == null)
+                    columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = property.Name, Visible = true });
+            }
+            View.Columns.AddRange(columns.ToArray());
+        }
     }
 }

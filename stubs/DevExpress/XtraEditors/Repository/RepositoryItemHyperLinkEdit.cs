@@ -4,5 +4,15 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
         public override string EditorTypeName => "HyperLinkEdit";
+
+        public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
+
+        /// <summary>Raises OpenLink; unless a handler marks it handled, the link (the edit value) is started.</summary>
+        protected internal virtual void RaiseOpenLink(DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
+        {
+            OpenLink?.Invoke(OwnerEdit ?? (object)this, e);
+            if (!e.Handled && e.EditValue is string link && link.Length > 0)
+                System.Diagnostics.Process.Start(link);
+        }
     }
 }

@@ -19,5 +19,6 @@ namespace DevExpress.XtraEditors.Repository
             return item != null ? item.Description : base.GetDisplayText(editValue);
         }
         public int DropDownRows { get; set; }
+        public System.Drawing.Size PopupFormSize { get; set; }
     }
 }

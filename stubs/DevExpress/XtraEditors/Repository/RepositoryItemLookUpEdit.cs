@@ -18,5 +18,6 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraEditors.Controls.BestFitMode BestFitMode { get; set; }
         public DevExpress.Utils.DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public DevExpress.XtraEditors.Controls.ResizeMode PopupResizeMode { get; set; }
+        public DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get; } = new DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection();
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool WordWrap { get; set; } = true;
         public int LinesCount { get; set; }
+        public System.Windows.Forms.ScrollBars ScrollBars { get; set; }
     }
 }

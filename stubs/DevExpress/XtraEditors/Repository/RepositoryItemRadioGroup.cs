@@ -6,8 +6,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemRadioGroup : RepositoryItem
     {
-        public override string EditorTypeName => "RadioGroup";
-
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
 
         public event EventHandler Click;

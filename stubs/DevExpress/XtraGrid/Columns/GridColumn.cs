@@ -15,7 +15,65 @@ namespace DevExpress.XtraGrid.Columns
         public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public string FieldName { get; set; }
-        public int Width { get; set; } = 75;
+
+        /// <summary>Fitting the width to the content is left to the grid's own layout; the width is kept.</summary>
+        public void BestFit() { }
+        private int _width = 75;
+
+        /// <summary>A change of width is a change of the view's layout.</summary>
+        public int Width
+        {
+            get { return _width; }
+            set
+            {
+                if (_width == value) return;
+                _width = value;
+                View?.OnColumnLayoutChanged();
+            }
+        }
+
+        private int _sortIndex = -1;
+        private DevExpress.Data.ColumnSortOrder _sortOrder;
+
+        /// <summary>The column's place among the sorted columns; -1 when the view is not sorted by it. Setting it sorts ascending unless an order is set.</summary>
+        public int SortIndex
+        {
+            get { return _sortOrder == DevExpress.Data.ColumnSortOrder.None ? -1 : _sortIndex; }
+            set
+            {
+                _sortIndex = value;
+                if (value < 0) _sortOrder = DevExpress.Data.ColumnSortOrder.None;
+                else if (_sortOrder == DevExpress.Data.ColumnSortOrder.None) _sortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                View?.OnColumnLayoutChanged();
+            }
+        }
+
+        public DevExpress.Data.ColumnSortOrder SortOrder
+        {
+            get { return _sortOrder; }
+            set
+            {
+                if (_sortOrder == value) return;
+                _sortOrder = value;
+                if (value == DevExpress.Data.ColumnSortOrder.None) _sortIndex = -1;
+                else if (_sortIndex < 0) _sortIndex = 0;
+                View?.OnColumnLayoutChanged();
+            }
+        }
+
+        private int _groupIndex = -1;
+
+        /// <summary>The column's place among the grouped columns; -1 when the view is not grouped by it.</summary>
+        public int GroupIndex
+        {
+            get { return _groupIndex; }
+            set
+            {
+                if (_groupIndex == value) return;
+                _groupIndex = value;
+                View?.OnColumnLayoutChanged();
+            }
+        }
         public int MinWidth { get; set; } = 20;
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -55,7 +113,10 @@ namespace DevExpress.XtraGrid.Columns
                 _visibleIndex = value;
                 _visible = value >= 0;
                 if (View != null)
+                {
                     View.Columns.SetVisibleIndex(this, value);
+                    View.OnColumnLayoutChanged();
+                }
             }
         }
         public string FieldNameSortGroup { get; set; }
@@ -64,5 +125,7 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
         public string UnboundExpression { get; set; }
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
     }
 }

@@ -19,6 +19,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public int Count => _columns.Count;
 
+        /// <summary>The column of the field; null when none shows it.</summary>
+        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
+
+        public GridColumn this[int index] => _columns[index];
+
         /// <summary>
         /// Columns already marked visible join the visible order at their VisibleIndex.
         /// </summary>
@@ -33,6 +38,13 @@ namespace DevExpress.XtraGrid.Columns
                 if (visible)
                     SetVisibleIndex(column, visibleIndex < 0 ? _visible.Count : visibleIndex);
             }
+        }
+
+        public void Clear()
+        {
+            foreach (var column in _columns) column.View = null;
+            _columns.Clear();
+            _visible.Clear();
         }
 
         public GridColumn ColumnByFieldName(string fieldName)

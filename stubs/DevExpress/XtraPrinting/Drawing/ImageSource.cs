@@ -11,7 +11,14 @@ namespace DevExpress.XtraPrinting.Drawing
             Image = image;
         }
 
+        /// <summary>An SVG image; it is kept as it is, with no raster image.</summary>
+        public ImageSource(DevExpress.Utils.Svg.SvgImage svgImage)
+        {
+            SvgImage = svgImage;
+        }
+
         public Image Image { get; private set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; private set; }
 
         public void Dispose()
         {

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: base of report controls. Its properties keep what is set;
-// when the report creates its document each control gets BeforePrint and, unless cancelled, prints its text as a brick.
+// when the report creates its document each control takes its bound values, gets BeforePrint and, unless cancelled, prints its text as a brick.
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Drawing;
@@ -23,6 +23,7 @@ namespace DevExpress.XtraReports.UI
         public PaddingInfo Padding { get; set; }
         public XRControl Parent { get; internal set; }
         public XRControlCollection Controls { get; }
+        public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
 
         public XtraReport RootReport
         {
@@ -49,6 +50,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Prints this control and its children onto the page, below the given offset.</summary>
         internal virtual void Print(Page page, float top)
         {
+            foreach (var binding in DataBindings) binding.Apply(this, RootReport?.CurrentRecord);
             var e = new CancelEventArgs();
             OnBeforePrint(e);
             if (e.Cancel) return;

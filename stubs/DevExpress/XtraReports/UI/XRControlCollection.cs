@@ -17,5 +17,9 @@ namespace DevExpress.XtraReports.UI
             item.Parent = owner;
             base.InsertItem(index, item);
         }
+        public void AddRange(XRControl[] controls)
+        {
+            foreach (var control in controls) Add(control);
+        }
     }
 }

@@ -12,5 +12,6 @@ namespace DevExpress.XtraReports.UI
         public string Name { get; set; }
         public System.Drawing.SizeF SizeF { get; set; }
         public DevExpress.XtraPrinting.ImageSizeMode Sizing { get; set; }
+        public DevExpress.XtraPrinting.Drawing.ImageSource ImageSource { get; set; }
     }
 }

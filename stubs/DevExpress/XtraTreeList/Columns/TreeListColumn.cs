@@ -15,5 +15,7 @@ namespace DevExpress.XtraTreeList.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+        public FormatInfo Format { get; } = new FormatInfo();
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
     }
 }

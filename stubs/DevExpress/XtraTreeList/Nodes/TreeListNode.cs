@@ -3,5 +3,39 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
     {
+        public TreeListNode()
+        {
+        }
+
+        internal TreeListNode(object data, object key, object parentKey)
+        {
+            Data = data;
+            Key = key;
+            ParentKey = parentKey;
+        }
+
+        /// <summary>The data source row the node shows.</summary>
+        public object Data { get; }
+        internal object Key { get; }
+        internal object ParentKey { get; }
+        public TreeListNode ParentNode { get; internal set; }
+        public bool Visible { get; set; } = true;
+        public bool Expanded { get; set; }
+
+        /// <summary>The node's place among the data source's rows.</summary>
+        public int Id { get; internal set; } = -1;
+        public object Tag { get; set; }
+        public TreeList TreeList { get; internal set; }
+        /// <summary>The nodes whose parent is this one, in the data source's order.</summary>
+        public TreeListNodes Nodes { get; } = new TreeListNodes();
+        public bool HasChildren => Nodes.Count > 0;
+        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
+
+        /// <summary>The node's value in the column (a TreeListColumn, or a field name).</summary>
+        public object GetValue(object column)
+        {
+            string field = column is DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column as string;
+            return Data == null || string.IsNullOrEmpty(field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Data).Find(field, false)?.GetValue(Data);
+        }
     }
 }

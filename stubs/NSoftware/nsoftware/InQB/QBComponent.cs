@@ -114,7 +114,7 @@ namespace nsoftware.InQB
 			foreach (string path in order)
 			{
 				string value = Value(path);
-				if (path == idElement || value == null) continue;
+				if (path == idElement || value == null || (value.Length == 0 && blocks.Contains(path))) continue;
 				int slash = path.IndexOf('/');
 				string outer = slash < 0 ? null : path.Substring(0, slash);
 				if (open != null && open != outer) { rq.Append("</" + open + ">"); open = null; }

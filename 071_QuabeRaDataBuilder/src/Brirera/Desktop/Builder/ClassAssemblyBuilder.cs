@@ -18,9 +18,8 @@ namespace Brirera.Desktop.Builder
 
 		public static Assembly GenerateAssembly()
 		{
-			// Casts the registered software to SoftwareObject, so the registered instance must be
-			// of that type.
-			var abuilder = new DesktopAssemblyBuilder((SoftwareObject)TypeRepository.GetItem<ISoftware>());
+			// The software object that the registered software holds.
+			var abuilder = new DesktopAssemblyBuilder(TypeRepository.GetItem<ISoftware>().Software);
 			return abuilder.BuildAssembly();
 		}
 

@@ -6,11 +6,9 @@ namespace DevExpress.Utils.Behaviors.Common
 {
     public class SnapWindowBehavior : Behavior
     {
-        public SnapOptions Options { get; private set; }
-
         public static SnapWindowBehavior Create(Type behaviorSourceType, SnapOptions options)
         {
-            return new SnapWindowBehavior { Options = options };
+            return new SnapWindowBehavior();
         }
 
         protected override void OnAttach()

@@ -18,5 +18,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int MinWidth { get; set; }
         public bool Visible { get; set; }
         public string ToolTip { get; set; }
+        public GridBandColumnCollection Columns { get; } = new GridBandColumnCollection();
+        public OptionsBand OptionsBand { get; } = new OptionsBand();
+        public GridBandCollection Children { get; } = new GridBandCollection();
+        public int RowCount { get; set; } = 1;
     }
 }

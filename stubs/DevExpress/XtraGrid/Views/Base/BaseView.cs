@@ -9,6 +9,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridControl GridControl { get; set; }
 
+        /// <summary>True while the view's grid is shown on screen.</summary>
+        public bool IsVisible => GridControl != null && GridControl.Visible;
+
         public event System.Windows.Forms.MouseEventHandler MouseDown;
         public event System.Windows.Forms.MouseEventHandler MouseUp;
         public event System.Windows.Forms.MouseEventHandler MouseMove;
@@ -17,6 +20,19 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouseDown(System.Windows.Forms.MouseEventArgs e) => MouseDown?.Invoke(this, e);
         internal void RaiseMouseUp(System.Windows.Forms.MouseEventArgs e) => MouseUp?.Invoke(this, e);
         internal void RaiseMouseMove(System.Windows.Forms.MouseEventArgs e) => MouseMove?.Invoke(this, e);
+
+        /// <summary>Writes the view's rows to a file; a view without rows of its own writes nothing.</summary>
+        public virtual void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options)
+        {
+        }
+
+        public virtual void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options)
+        {
+        }
+
+        public virtual void ExportToCsv(string filePath, DevExpress.XtraPrinting.CsvExportOptionsEx options)
+        {
+        }
 
         public void BeginInit()
         {

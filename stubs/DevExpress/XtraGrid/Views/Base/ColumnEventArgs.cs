@@ -6,5 +6,11 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class ColumnEventArgs : EventArgs
     {
+        public ColumnEventArgs(GridColumn column)
+        {
+            Column = column;
+        }
+
+        public GridColumn Column { get; }
     }
 }

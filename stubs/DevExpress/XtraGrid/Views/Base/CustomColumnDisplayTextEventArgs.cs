@@ -10,8 +10,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             Column = column;
             ListSourceRowIndex = listSourceRowIndex;
+            Value = value;
             DisplayText = displayText;
         }
+
+        /// <summary>The cell's value.</summary>
+        public object Value { get; }
 
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }

@@ -6,5 +6,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowFilterIncrementalSearch { get; set; } = true;
+        public DevExpress.XtraGrid.Columns.ColumnFilterPopupMode ColumnFilterPopupMode { get; set; }
     }
 }

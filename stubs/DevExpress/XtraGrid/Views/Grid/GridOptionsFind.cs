@@ -7,5 +7,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFindPanel { get; set; }
         public bool AlwaysVisible { get; set; }
         public DevExpress.XtraEditors.FindMode FindMode { get; set; }
+        public int FindDelay { get; set; } = 1000;
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowFindButton { get; set; } = true;
     }
 }

@@ -22,5 +22,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int BestFitMaxRowCount { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         // Read by the product's own code through reflection (GridViewHelper.AutoSizeGrid).
         private readonly DevExpress.XtraGrid.Scrolling.ScrollInfo scrollInfo = new DevExpress.XtraGrid.Scrolling.ScrollInfo();
@@ -13,7 +13,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView()
         {
             Columns = new GridColumnCollection(this);
+            fViewInfo = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this);
         }
+
+        // Read by the product's own code through reflection (XtraGridHelper.DoShowMenu).
+        private readonly DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo fViewInfo;
 
         public GridView(GridControl grid) : this()
         {
@@ -160,6 +164,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GridControl == null || column == null ? null : GridControl.GetRowValue(rowHandle, column.FieldName);
         }
 
+        /// <summary>The value of the named field in the data source row; null when there is no such row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            return GridControl == null || fieldName == null ? null : GridControl.GetRowValue(rowHandle, fieldName);
+        }
+
         internal void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e)
         {
             CustomDrawCell?.Invoke(this, e);
@@ -178,5 +188,379 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public int BandPanelRowHeight { get; set; }
         public int MinBandPanelRowCount { get; set; }
+
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+        public GridViewPrintAppearances AppearancePrint { get; } = new GridViewPrintAppearances();
+
+        public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event System.EventHandler ShownEditor;
+        public event System.EventHandler HiddenEditor;
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event System.EventHandler EndSorting;
+        public event System.EventHandler LostFocus;
+        public event RowFilterEventHandler CustomRowFilter;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
+        public event RowCellClickEventHandler RowCellClick;
+
+        /// <summary>The editor of the focused cell; the stand-in edits in the grid's own cells, so there is none.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+
+        public int DataRowCount => RowCount;
+        public int SelectedRowsCount => selectedRows.Count;
+
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+
+        public object GetFocusedRowCellValue(string fieldName) => GridControl?.GetRowValue(FocusedRowHandle, fieldName);
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+
+        /// <summary>Sets the focused row's value of the focused column.</summary>
+        public void SetFocusedValue(object value)
+        {
+            var row = GetFocusedRow();
+            var property = row == null || FocusedColumn == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(FocusedColumn.FieldName, false);
+            property?.SetValue(row, value);
+            RefreshRow(FocusedRowHandle);
+        }
+
+        /// <summary>The handle of the first row whose field has the value; InvalidRowHandle when none has.</summary>
+        public int LocateByValue(string fieldName, object value)
+        {
+            for (int i = 0; i < RowCount; i++)
+                if (Equals(GridControl.GetRowValue(i, fieldName), value)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+
+        public System.Collections.Generic.List<T> GetVisibleRows<T>()
+        {
+            var rows = new System.Collections.Generic.List<T>();
+            for (int i = 0; i < RowCount; i++)
+                if (GetRow(i) is T row) rows.Add(row);
+            return rows;
+        }
+
+        /// <summary>Removes the row's object from the data source when it is a list.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row != null && GridControl?.DataSource is System.Collections.IList list && !list.IsReadOnly) list.Remove(row);
+            GridControl?.RefreshDataSource();
+        }
+
+        public void CloseEditor() => GridControl?.EndEdit();
+        public void UpdateCurrentRow() => GridControl?.EndEdit();
+        public void RefreshEditor(bool updateEditorValue) => GridControl?.Invalidate();
+        public void RefreshData() => GridControl?.RefreshDataSource();
+        public void BestFitColumns() => GridControl?.AutoResizeColumns();
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+
+        public void SelectAll()
+        {
+            for (int i = 0; i < RowCount; i++) SelectRow(i);
+        }
+
+        public void MakeRowVisible(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count) GridControl.FirstDisplayedScrollingRowIndex = rowHandle;
+        }
+
+        /// <summary>Writes the visible columns and rows as tab-separated text.</summary>
+        public void ExportToXls(string filePath) => ExportToText(filePath);
+        public void ExportToXlsx(string filePath) => ExportToText(filePath);
+
+        void ExportToText(string filePath)
+        {
+            var columns = new System.Collections.Generic.List<GridColumn>();
+            foreach (GridColumn column in Columns) if (column.Visible) columns.Add(column);
+            using (var writer = new System.IO.StreamWriter(filePath))
+            {
+                writer.WriteLine(string.Join("\t", columns.ConvertAll(c => c.Caption ?? c.FieldName)));
+                for (int i = 0; i < RowCount; i++)
+                    writer.WriteLine(string.Join("\t", columns.ConvertAll(c => GetRowCellDisplayText(i, c))));
+            }
+        }
+
+        internal void RaiseFocusedRowChanged(int previous, int current)
+        {
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, current));
+            FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(current, GetRow(current)));
+        }
+        /// <summary>The row's position among the shown rows; the stand-in shows rows in data order.</summary>
+        public int GetVisibleIndex(int rowHandle) => rowHandle;
+
+        #region Layout: columns' places, widths, sorting and grouping, and the filter; saved and restored as XML
+
+        public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
+
+        /// <summary>Raised when the layout changes (a column's width, place, sort or group, the filter), once an update ends.</summary>
+        public event System.EventHandler Layout;
+
+        private int _updateCount;
+        private bool _layoutChanged;
+
+        public void BeginUpdate() => _updateCount++;
+
+        public void EndUpdate()
+        {
+            if (_updateCount > 0) _updateCount--;
+            if (_updateCount > 0) return;
+            GridControl?.RefreshDataSource();
+            if (_layoutChanged)
+            {
+                _layoutChanged = false;
+                Layout?.Invoke(this, System.EventArgs.Empty);
+            }
+        }
+
+        internal void OnColumnLayoutChanged()
+        {
+            if (_updateCount > 0)
+            {
+                _layoutChanged = true;
+                return;
+            }
+            Layout?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        public void SaveLayoutToStream(System.IO.Stream stream) => SaveLayoutToStream(stream, OptionsLayout);
+
+        public void SaveLayoutToStream(System.IO.Stream stream, DevExpress.Utils.OptionsLayoutBase options) => LayoutDocument(options).Save(stream);
+
+        public void SaveLayoutToXml(string xmlFile) => SaveLayoutToXml(xmlFile, OptionsLayout);
+
+        public void SaveLayoutToXml(string xmlFile, DevExpress.Utils.OptionsLayoutBase options) => LayoutDocument(options).Save(xmlFile);
+
+        public void RestoreLayoutFromStream(System.IO.Stream stream) => RestoreLayoutFromStream(stream, OptionsLayout);
+
+        public void RestoreLayoutFromStream(System.IO.Stream stream, DevExpress.Utils.OptionsLayoutBase options) => RestoreLayout(System.Xml.Linq.XDocument.Load(stream), options);
+
+        public void RestoreLayoutFromXml(string xmlFile) => RestoreLayoutFromXml(xmlFile, OptionsLayout);
+
+        public void RestoreLayoutFromXml(string xmlFile, DevExpress.Utils.OptionsLayoutBase options) => RestoreLayout(System.Xml.Linq.XDocument.Load(xmlFile), options);
+
+        private System.Xml.Linq.XDocument LayoutDocument(DevExpress.Utils.OptionsLayoutBase options)
+        {
+            var grid = options as DevExpress.Utils.OptionsLayoutGrid;
+            var root = new System.Xml.Linq.XElement("XtraSerializer", new System.Xml.Linq.XAttribute("version", "1.0"), new System.Xml.Linq.XAttribute("application", "View"),
+                new System.Xml.Linq.XAttribute("LayoutVersion", options?.LayoutVersion ?? ""));
+            foreach (GridColumn column in Columns)
+                root.Add(new System.Xml.Linq.XElement("Column",
+                    new System.Xml.Linq.XAttribute("Name", column.Name ?? column.FieldName ?? ""),
+                    new System.Xml.Linq.XAttribute("FieldName", column.FieldName ?? ""),
+                    new System.Xml.Linq.XAttribute("VisibleIndex", column.VisibleIndex),
+                    new System.Xml.Linq.XAttribute("Width", column.Width),
+                    new System.Xml.Linq.XAttribute("SortIndex", column.SortIndex),
+                    new System.Xml.Linq.XAttribute("SortOrder", column.SortOrder),
+                    new System.Xml.Linq.XAttribute("GroupIndex", column.GroupIndex)));
+            if (grid == null || grid.StoreDataSettings)
+                root.Add(new System.Xml.Linq.XElement("ActiveFilterString", ActiveFilterString ?? ""));
+            if (grid == null || grid.StoreVisualOptions)
+                root.Add(new System.Xml.Linq.XElement("OptionsView",
+                    new System.Xml.Linq.XAttribute("ShowGroupPanel", OptionsView.ShowGroupPanel),
+                    new System.Xml.Linq.XAttribute("ShowAutoFilterRow", OptionsView.ShowAutoFilterRow),
+                    new System.Xml.Linq.XAttribute("ColumnAutoWidth", OptionsView.ColumnAutoWidth)));
+            return new System.Xml.Linq.XDocument(root);
+        }
+
+        /// <summary>
+        /// Columns named in the layout take its place, width, sort and group; with AddNewColumns off, a column the
+        /// layout does not name is hidden. Columns the layout names and the view lacks are left out.
+        /// </summary>
+        private void RestoreLayout(System.Xml.Linq.XDocument document, DevExpress.Utils.OptionsLayoutBase options)
+        {
+            var root = document.Root;
+            if (root == null || root.Name != "XtraSerializer") throw new System.FormatException("Not a grid layout.");
+            var grid = options as DevExpress.Utils.OptionsLayoutGrid;
+            BeginUpdate();
+            try
+            {
+                var named = new System.Collections.Generic.HashSet<GridColumn>();
+                var order = new System.Collections.Generic.List<System.Tuple<int, GridColumn>>();
+                foreach (var element in root.Elements("Column"))
+                {
+                    string name = (string)element.Attribute("Name");
+                    GridColumn column = null;
+                    foreach (GridColumn c in Columns)
+                        if ((c.Name ?? c.FieldName) == name) { column = c; break; }
+                    if (column == null) continue;
+                    named.Add(column);
+                    column.Width = (int)element.Attribute("Width");
+                    column.SortOrder = (DevExpress.Data.ColumnSortOrder)System.Enum.Parse(typeof(DevExpress.Data.ColumnSortOrder), (string)element.Attribute("SortOrder"));
+                    if (column.SortOrder != DevExpress.Data.ColumnSortOrder.None) column.SortIndex = (int)element.Attribute("SortIndex");
+                    column.GroupIndex = (int)element.Attribute("GroupIndex");
+                    order.Add(System.Tuple.Create((int)element.Attribute("VisibleIndex"), column));
+                }
+                foreach (var entry in order) if (entry.Item1 < 0) entry.Item2.VisibleIndex = -1;
+                order.Sort((a, b) => a.Item1.CompareTo(b.Item1));
+                foreach (var entry in order) if (entry.Item1 >= 0) entry.Item2.VisibleIndex = entry.Item1;
+                if (grid != null && !grid.Columns.AddNewColumns)
+                    foreach (GridColumn c in Columns) if (!named.Contains(c)) c.VisibleIndex = -1;
+                var filter = root.Element("ActiveFilterString");
+                if (filter != null && (grid == null || grid.StoreDataSettings)) ActiveFilterString = filter.Value;
+                var view = root.Element("OptionsView");
+                if (view != null && (grid == null || grid.StoreVisualOptions))
+                {
+                    OptionsView.ShowGroupPanel = (bool)view.Attribute("ShowGroupPanel");
+                    OptionsView.ShowAutoFilterRow = (bool)view.Attribute("ShowAutoFilterRow");
+                    OptionsView.ColumnAutoWidth = (bool)view.Attribute("ColumnAutoWidth");
+                }
+                _layoutChanged = true;
+            }
+            finally
+            {
+                EndUpdate();
+            }
+        }
+
+        #endregion
+
+        #region Filter, rows and groups
+
+        private string _activeFilterString = string.Empty;
+
+        /// <summary>The view's filter in the criteria language; empty for none.</summary>
+        public string ActiveFilterString
+        {
+            get { return _activeFilterString; }
+            set
+            {
+                value = value ?? string.Empty;
+                if (_activeFilterString == value) return;
+                _activeFilterString = value;
+                ColumnFilterChanged?.Invoke(this, System.EventArgs.Empty);
+                OnColumnLayoutChanged();
+            }
+        }
+
+        public event System.EventHandler ColumnFilterChanged;
+
+        public void ClearColumnsFilter()
+        {
+            foreach (GridColumn column in Columns) column.FilterInfo = null;
+            ActiveFilterString = string.Empty;
+        }
+
+        /// <summary>Every column's auto-filter condition back to its default.</summary>
+        public void ResetAutoFilterConditions()
+        {
+            foreach (GridColumn column in Columns) column.OptionsFilter.AutoFilterCondition = DevExpress.XtraGrid.Columns.AutoFilterCondition.Default;
+        }
+
+        public System.Collections.Generic.IReadOnlyList<GridColumn> VisibleColumns => Columns.VisibleColumns;
+
+        /// <summary>The grouped columns in their group order.</summary>
+        public System.Collections.Generic.IReadOnlyList<GridColumn> GroupedColumns
+        {
+            get
+            {
+                var grouped = new System.Collections.Generic.List<GridColumn>();
+                foreach (GridColumn column in Columns) if (column.GroupIndex >= 0) grouped.Add(column);
+                grouped.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex));
+                return grouped;
+            }
+        }
+
+        /// <summary>The stand-in shows data rows only: their handles run from 0 to RowCount - 1.</summary>
+        public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
+
+        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
+
+        public bool GetRowExpanded(int rowHandle) => false;
+
+        public int GetChildRowCount(int rowHandle) => 0;
+
+        public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
+
+        /// <summary>The DataRow a row shows, when the data source is a table or view; null otherwise.</summary>
+        public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row ?? GetRow(rowHandle) as System.Data.DataRow;
+
+        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
+
+        /// <summary>The text a value shows in the column: its editor's or format's text.</summary>
+        public string GetDisplayTextByColumnValue(GridColumn column, object value) =>
+            column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column.DisplayFormat.GetDisplayText(value);
+
+        /// <summary>Makes a column for each field of the data source (a table's columns, or a row object's properties), replacing the columns there were.</summary>
+        public void PopulateColumns()
+        {
+            var source = GridControl?.DataSource;
+            System.ComponentModel.PropertyDescriptorCollection properties = null;
+            if (source is System.ComponentModel.IListSource listSource) source = listSource.GetList();
+            if (source is System.ComponentModel.ITypedList typed) properties = typed.GetItemProperties(null);
+            else if (source is System.Collections.IEnumerable items)
+                foreach (var item in items) { properties = System.ComponentModel.TypeDescriptor.GetProperties(item); break; }
+            if (properties == null) return;
+            BeginUpdate();
+            Columns.Clear();
+            var columns = new System.Collections.Generic.List<GridColumn>();
+            foreach (System.ComponentModel.PropertyDescriptor property in properties)
+                columns.Add(new GridColumn { Name = "col" + property.Name, FieldName = property.Name, Caption = property.DisplayName, Visible = true, VisibleIndex = columns.Count });
+            Columns.AddRange(columns.ToArray());
+            _layoutChanged = true;
+            EndUpdate();
+        }
+
+        public void Invalidate() => GridControl?.Invalidate();
+
+        /// <summary>The stand-in has no column chooser window.</summary>
+        public void ColumnsCustomization()
+        {
+        }
+
+        /// <summary>The stand-in has no filter editor window.</summary>
+        public void ShowFilterEditor(GridColumn defaultColumn)
+        {
+        }
+
+        #endregion
+
+        #region Events the grid raises for the view
+
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+        public event CustomDrawEventHandler CustomDrawGroupPanel;
+        public event System.EventHandler DoubleClick;
+        public event FilterPopupExcelPrepareTemplateEventHandler FilterPopupExcelPrepareTemplate;
+        public event RowAllowEventHandler BeforeLeaveRow;
+
+        internal void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e) => CustomDrawRowIndicator?.Invoke(this, e);
+        internal void RaiseCustomDrawEmptyForeground(CustomDrawEventArgs e) => CustomDrawEmptyForeground?.Invoke(this, e);
+        internal void RaiseDoubleClick() => DoubleClick?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>False when a BeforeLeaveRow handler keeps the focus on the row.</summary>
+        internal bool RaiseBeforeLeaveRow(int rowHandle)
+        {
+            var e = new RowAllowEventArgs(rowHandle, true);
+            BeforeLeaveRow?.Invoke(this, e);
+            return e.Allow;
+        }
+
+        #endregion
+
+        public override void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) => ExportToText(filePath);
+        public override void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) => ExportToText(filePath);
+
+        /// <summary>Writes the visible columns and rows, each cell's display text, with the options' separator.</summary>
+        public override void ExportToCsv(string filePath, DevExpress.XtraPrinting.CsvExportOptionsEx options)
+        {
+            var columns = new System.Collections.Generic.List<GridColumn>(VisibleColumns);
+            string separator = options?.Separator ?? ",";
+            string Quote(string text) => text != null && (text.Contains(separator) || text.Contains("\"")) ? "\"" + text.Replace("\"", "\"\"") + "\"" : text;
+            using (var writer = new System.IO.StreamWriter(filePath, false, options?.Encoding ?? System.Text.Encoding.UTF8))
+            {
+                writer.WriteLine(string.Join(separator, columns.ConvertAll(c => Quote(c.Caption ?? c.FieldName))));
+                for (int i = 0; i < RowCount; i++)
+                    writer.WriteLine(string.Join(separator, columns.ConvertAll(c => Quote(GetRowCellDisplayText(i, c)))));
+            }
+        }
     }
 }

@@ -31,9 +31,11 @@ namespace DevExpress.XtraRichEdit.API.Native
             get { return new string(Glyphs.Select(g => g.C).ToArray()); }
         }
 
+        /// <summary>The document as RTF; setting it replaces the content.</summary>
         public string RtfText
         {
             get { return RtfFormat.Write(this); }
+            set { Glyphs.Clear(); AppendRtfText(value ?? ""); }
         }
 
         public DocumentRange AppendText(string text) => InsertText(Range.End, text);
@@ -54,6 +56,12 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
 
         public DocumentRange AppendRtfText(string rtfText) => AppendText(RtfFormat.ReadText(rtfText));
+
+        public DocumentRange AppendHtmlText(string htmlText) => AppendText(HtmlFormat.ReadText(htmlText));
+
+        public DocumentImageCollection Images { get; } = new DocumentImageCollection();
+
+        public FieldCollection Fields { get; } = new FieldCollection();
 
         public DocumentRange AppendDocumentContent(Stream stream, DocumentFormat format)
         {

@@ -33,5 +33,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public void EndUpdate()
         {
         }
+        /// <summary>From the start of the first cell to the end of the last.</summary>
+        public DocumentRange Range => new DocumentRange(cells[0, 0].Range.Start.Value, cells[cells.GetLength(0) - 1, cells.GetLength(1) - 1].Range.End.Value);
     }
 }

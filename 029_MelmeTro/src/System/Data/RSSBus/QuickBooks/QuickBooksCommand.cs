@@ -67,7 +67,7 @@ namespace System.Data.RSSBus.QuickBooks {
             input.SetAttr("entityname", table.Entity);
             input.SetAttr("objecttype", table.ObjectType);
             DataTable result = table.CreateTable(select.Groups["columns"].Value);
-            List<RSBItem> rows = connection.Run(connection.IsOnline ? "quickbooksadoOnlineSearch" : "quickbooksadoDesktopSearch", input, new RSBItem());
+            List<RSBItem> rows = connection.Run(connection.IsOnline ? "quickbooksadoOnlineSearch" : "quickbooksadoDesktopSearch", input);
             foreach (RSBItem item in rows) {
                 DataRow row = result.NewRow();
                 foreach (DataColumn column in result.Columns) {

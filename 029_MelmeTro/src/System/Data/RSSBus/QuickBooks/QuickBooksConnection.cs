@@ -10,8 +10,7 @@ namespace System.Data.RSSBus.QuickBooks {
     /// <summary>
     /// A connection to QuickBooks Desktop (through qbXML, locally or through the Remote Connector
     /// at URL) or QuickBooks Online, as the Schema property says. Open checks the runtime key; the
-    /// test and the commands run the provider's operations with the connection's properties as
-    /// their _connection item.
+    /// test, the commands and Close run the provider's operations for that schema.
     /// </summary>
     public class QuickBooksConnection : DbConnection {
         /// <summary>The licensed product the runtime key is checked for (the QuickBooks provider).</summary>
@@ -73,7 +72,7 @@ namespace System.Data.RSSBus.QuickBooks {
         public override void Close() {
             if (state != ConnectionState.Open) return;
             try {
-                if (!IsOnline) Run("quickbooksadoDesktopCloseConnection", new RSBItem(), null);
+                if (!IsOnline) Run("quickbooksadoDesktopCloseConnection", new RSBItem());
             } finally {
                 state = ConnectionState.Closed;
             }
@@ -85,7 +84,7 @@ namespace System.Data.RSSBus.QuickBooks {
         /// </summary>
         public void TestConnection() {
             EnsureOpen();
-            Run(IsOnline ? "quickbooksadoOnlineTestConnection" : "quickbooksadoDesktopTestConnection", new RSBItem(), null);
+            Run(IsOnline ? "quickbooksadoOnlineTestConnection" : "quickbooksadoDesktopTestConnection", new RSBItem());
         }
 
         internal void EnsureOpen() {
@@ -93,28 +92,11 @@ namespace System.Data.RSSBus.QuickBooks {
                 throw new InvalidOperationException("The connection is not open.");
         }
 
-        /// <summary>
-        /// Runs an operation with this connection's properties as _connection and the query's as
-        /// _query; returns the items it pushed.
-        /// </summary>
-        internal List<RSBItem> Run(string operation, RSBItem input, RSBItem query) {
-            Dictionary<string, RSBItem> items = new Dictionary<string, RSBItem>(StringComparer.OrdinalIgnoreCase);
-            items["_connection"] = ConnectionItem();
-            items["_query"] = query ?? new RSBItem();
-            ProviderContext context = new ProviderContext(items, input, null);
+        /// <summary>Runs an operation of the provider; returns the items it pushed.</summary>
+        internal List<RSBItem> Run(string operation, RSBItem input) {
+            ProviderContext context = new ProviderContext(input);
             context.Run(operation);
             return context.Pushed;
-        }
-
-        /// <summary>The connection's properties by their names without spaces, e.g. companyfile.</summary>
-        private RSBItem ConnectionItem() {
-            RSBItem item = new RSBItem();
-            foreach (string key in builder.Keys) {
-                object value;
-                if (builder.TryGetValue(key, out value) && value != null)
-                    item.SetAttr(key.Replace(" ", "").ToLowerInvariant(), Convert.ToString(value, Globalization.CultureInfo.InvariantCulture));
-            }
-            return item;
         }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) {

@@ -11,7 +11,7 @@ namespace CydeRex.Store.Biz.WebServices.Schema {
 
         public Item Item { get; set; }
 
-        public AuditInfo AuditInfo { get; set; }
+        public ProductAuditInfo AuditInfo { get; set; }
 
         public ResponseStatus ResponseInfo { get; set; }
     }

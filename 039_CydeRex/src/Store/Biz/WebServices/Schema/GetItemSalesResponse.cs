@@ -2,11 +2,15 @@ using System;
 
 namespace CydeRex.Store.Biz.WebServices.Schema {
 
-    /// <remarks>No caller sets or reads a field of it; the service description is not in the repository.</remarks>
+    /// <remarks>Shape read off its callers; the service description is not in the repository.</remarks>
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/Schema.xsd")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/Schema.xsd", IsNullable=false)]
     public partial class GetItemSalesResponse {
+
+        public WeeklySales[] Sales { get; set; }
+
+        public ResponseStatus Status { get; set; }
     }
 }

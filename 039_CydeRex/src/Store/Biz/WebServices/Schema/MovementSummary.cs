@@ -11,13 +11,23 @@ namespace CydeRex.Store.Biz.WebServices.Schema {
 
         public decimal TodayQty { get; set; }
 
+        public decimal TodayQty2 { get; set; }
+
         public decimal YesterdayQty { get; set; }
+
+        public decimal YesterdayQty2 { get; set; }
 
         public decimal WeekToDateQty { get; set; }
 
+        public decimal WeekToDateQty2 { get; set; }
+
         public decimal PeriodToDateQty { get; set; }
 
+        public decimal PeriodToDateQty2 { get; set; }
+
         public decimal YearToDateQty { get; set; }
+
+        public decimal YearToDateQty2 { get; set; }
 
         public decimal CustomQty { get; set; }
 

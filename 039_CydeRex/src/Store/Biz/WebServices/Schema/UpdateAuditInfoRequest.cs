@@ -13,6 +13,6 @@ namespace CydeRex.Store.Biz.WebServices.Schema {
 
         public string UserId { get; set; }
 
-        public AuditInfo AuditInfo { get; set; }
+        public ProductAuditInfo ProductAuditInfo { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; set; }
         public bool InRowCell => Column != null && RowHandle >= 0;
+        public System.Drawing.Point HitPoint { get; set; }
+        public bool InRow => RowHandle >= 0;
+        public bool InColumn { get; set; }
+        public GridHitTest HitTest { get; set; }
     }
 }

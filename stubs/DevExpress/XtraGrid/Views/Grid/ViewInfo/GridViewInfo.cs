@@ -1,6 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: the layout of a table view: header, rows and their heights.
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
+using System.Linq;
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
@@ -12,6 +13,14 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         public new GridView View => (GridView)base.View;
 
+        /// <summary>The height of the column header row.</summary>
+        public int ColumnRowHeight => View.GridControl != null && View.OptionsView.ShowColumnHeaders ? View.GridControl.ColumnHeadersHeight : 0;
+
+        public GridViewRects ViewRects => new GridViewRects(View);
+
+        /// <summary>The shown data rows, by handle.</summary>
+        public GridRowInfoCollection RowsInfo => new GridRowInfoCollection(View);
+
         /// <summary>The height the view needs to show all its rows in these bounds, header and borders included.</summary>
         public int CalcRealViewHeight(Rectangle viewRect, bool calcFullHeight)
         {
@@ -21,5 +30,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
             int height = header + rowHeight * View.RowCount + 2;
             return calcFullHeight ? height : System.Math.Min(height, viewRect.Height);
         }
+        /// <summary>Whether the grid shows its vertical scroll bar.</summary>
+        public ScrollBarPresence VScrollBarPresence =>
+            View.GridControl != null && View.GridControl.Controls.OfType<System.Windows.Forms.VScrollBar>().Any(b => b.Visible) ? ScrollBarPresence.Visible : ScrollBarPresence.Hidden;
     }
 }

@@ -7,7 +7,9 @@ namespace CydeRex.Store.Biz.WebServices.Schema {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/Schema.xsd")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/Schema.xsd", IsNullable=false)]
-    public partial class AuditInfo {
+    public partial class ProductAuditInfo {
+
+        public string Upc { get; set; }
 
         public bool NotOnFileFlag { get; set; }
 
@@ -22,5 +24,7 @@ namespace CydeRex.Store.Biz.WebServices.Schema {
         public decimal MarkedPrice { get; set; }
 
         public string Notes { get; set; }
+
+        public decimal SystemPrice { get; set; }
     }
 }

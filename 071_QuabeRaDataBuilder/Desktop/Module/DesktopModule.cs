@@ -1,0 +1,25 @@
+using System.Linq;
+using Brirera.Desktop.Builder;
+using DevExpress.ExpressApp;
+using DevExpress.Xpo;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Utils.Repository;
+
+namespace Brirera.Desktop.Module
+{
+	/// <summary>
+	/// The module of a designed application: on setup it builds the client assembly from the
+	/// designed forms (or takes the one beside the program) and brings its persistent classes into
+	/// the application.
+	/// </summary>
+	public sealed class DesktopModule : ModuleBase
+	{
+		public override void Setup(XafApplication application)
+		{
+			var assembly = ClassAssemblyBuilder.GenerateAssembly();
+			TypeRepository.GetItem<ISoftware>().ClassAssembly = assembly;
+			AdditionalBusinessClasses.AddRange(assembly.GetExportedTypes().Where(t => typeof(IXPSimpleObject).IsAssignableFrom(t)));
+			base.Setup(application);
+		}
+	}
+}

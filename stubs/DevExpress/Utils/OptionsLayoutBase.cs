@@ -1,0 +1,8 @@
+// Stand-in for DevExpress, which no registry serves: what a saved layout holds, and its version.
+namespace DevExpress.Utils
+{
+    public class OptionsLayoutBase
+    {
+        public string LayoutVersion { get; set; } = "";
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress, which no registry serves: the kinds of row indicator cells.
+namespace DevExpress.XtraGrid.Views.Grid.Drawing
+{
+    public enum IndicatorKind
+    {
+        Header,
+        Row,
+        Group,
+        Footer,
+        RowFooter,
+        Band,
+        Filter
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress, which no registry serves: master-detail options of a grid view; kept as set.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress, which no registry serves: behaviour options of a tree list, kept as set.
+namespace DevExpress.XtraTreeList
+{
+    public class TreeListOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool ResizeNodes { get; set; } = true;
+    }
+}

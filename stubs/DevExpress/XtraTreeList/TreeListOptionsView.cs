@@ -1,0 +1,17 @@
+// Stand-in for DevExpress, which no registry serves: display options of a tree list, kept as set.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTreeList
+{
+    public class TreeListOptionsView
+    {
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public bool ShowCaption { get; set; }
+        public DefaultBoolean ShowHierarchyIndentationLines { get; set; }
+        public bool ShowIndentAsRowStyle { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public DefaultBoolean ShowTreeLines { get; set; } = DefaultBoolean.Default;
+        public bool ShowColumns { get; set; } = true;
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading.Tasks;
+using Fizzler.Systems.HtmlAgilityPack;
+using HtmlAgilityPack;
+using Microsoft.Playwright;
+using QuabeRa.Automation.Browser.Base;
+using QuabeRa.Automation.Browser.Elements;
+using QuabeRa.Automation.Browser.Interfaces;
+using QuabeRa.Core.Interfaces;
+
+namespace QuabeRa.Activities.Browser.Tests
+{
+    /// <summary>
+    /// The browser the automation host hands to scripts, in place of Chromium (which these machines lack): its page is
+    /// the HTML the test gives, and its elements answer with that page's HTML.
+    /// </summary>
+    public class PageBrowser : IAutoBrowser, IAutomationBrowser
+    {
+        public static string Html { get; set; }
+
+        private readonly HtmlDocument page = new HtmlDocument();
+
+        public PageBrowser()
+        {
+            page.LoadHtml(Html);
+        }
+
+        public HtmlElementItem GetPageElement(IHtmlElement criteria)
+        {
+            string selector = !string.IsNullOrEmpty(criteria.Id) ? "#" + criteria.Id.TrimStart('#') : criteria.Css;
+            return new HtmlElementItem((ILocator)new PageLocator(page.DocumentNode.QuerySelectorAll(selector).FirstOrDefault()).GetTransparentProxy());
+        }
+
+        public bool IsInitialized => true;
+        public string UserAgent { get; set; }
+        public BrowserProxy Proxy { get; set; }
+        public string CurrentUrl => "about:blank";
+        public void Initialize() { }
+        public void Close() { }
+        public void Dispose() { }
+        public string GetSource() => page.DocumentNode.OuterHtml;
+        public void GoToPage(string url) => throw new NotSupportedException();
+        public void NavigateBackward() => throw new NotSupportedException();
+        public void NavigateForward() => throw new NotSupportedException();
+        public void PageRefresh() => throw new NotSupportedException();
+        public void ScrollToBottom() => throw new NotSupportedException();
+        public void Resize(int width, int height) => throw new NotSupportedException();
+        public void ToggleWindow(WindowType windowType) => throw new NotSupportedException();
+        public FrameItem GetFrame(IHtmlFrame criteria) => throw new NotSupportedException();
+        public HtmlElementItem GetFrameElement(FrameItem frame, IHtmlElement criteria) => throw new NotSupportedException();
+        public void SaveScreenShot(string filePath) => throw new NotSupportedException();
+        public byte[] GetScreenShot() => throw new NotSupportedException();
+        public void AlertConfirm() => throw new NotSupportedException();
+        public void AlertCancel() => throw new NotSupportedException();
+        public void AlertConfirmPromptText(string keys) => throw new NotSupportedException();
+        public void RunJavascript(string script) => throw new NotSupportedException();
+
+        /// <summary>An element of the page as Playwright's locator: its inner HTML, and enabled while it exists without "disabled".</summary>
+        private class PageLocator : RealProxy
+        {
+            private readonly HtmlNode node;
+
+            public PageLocator(HtmlNode node)
+                : base(typeof(ILocator))
+            {
+                this.node = node;
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                object result;
+                switch (call.MethodName)
+                {
+                    case "InnerHTMLAsync": result = Task.FromResult(node?.InnerHtml ?? ""); break;
+                    case "IsEnabledAsync": result = Task.FromResult(node != null && node.Attributes["disabled"] == null); break;
+                    default: throw new NotSupportedException(call.MethodName);
+                }
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Activities;
+using System.Activities.XamlIntegration;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using DevExpress.ExpressApp;
+using QuabeRa.Automation.Browser.BusinessObjects;
+using QuabeRa.Automation.BusinessObjects.ScheduledWorkflows;
+using QuabeRa.Automation.Core.Browser.BusinessObjects;
+using QuabeRa.Automation.Core.Browser.Elements;
+using QuabeRa.Automation.Core.Browser.Enums;
+using QuabeRa.Core.Interfaces;
+using QuabeRa.Data.Providers;
+using QuabeRa.Utils.Repository;
+using Xunit;
+
+namespace QuabeRa.Activities.Browser.Tests
+{
+    /// <summary>The object spaces the automation host hands to scripts, here over an in-memory data layer.</summary>
+    public class ScriptObjectSpaces : IApplicationObjectSpace
+    {
+        public static readonly IObjectSpaceProvider Provider = new MainPersistentObjectSpaceProvider((IDbConnection)null);
+
+        public IObjectSpace CreateObjectSpace() => Provider.CreateObjectSpace();
+        public IObjectSpace CreateObjectSpace(Type type) => Provider.CreateObjectSpace();
+        public IObjectSpaceProvider ObjectSpaceProvider => Provider;
+        public IList<IObjectSpaceProvider> ObjectSpaceProviders => new[] { Provider };
+    }
+
+    public class ScrapeScriptTests
+    {
+        [Fact]
+        public void AScriptScrapesTheRowsOfATableOnThePage()
+        {
+            PageBrowser.Html = @"<html><body><table id=""prices""><thead><tr><td>Fruit</td><td>Price</td><td>Note</td></tr></thead><tbody>
+<tr><td>Apples</td><td>1.20</td><td>-</td></tr><tr><td>Pears</td><td>0.95</td><td>-</td></tr><tr><td>Total</td><td>2.15</td><td>-</td></tr>
+</tbody></table><button id=""next"" disabled>Next</button></body></html>";
+            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
+            TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
+            string key;
+            using (var objectSpace = ScriptObjectSpaces.Provider.CreateObjectSpace())
+            {
+                var script = objectSpace.CreateObject<ScheduledWorkflow>();
+                script.Name = "Prices";
+                var next = objectSpace.CreateObject<HtmlElementObject>();
+                next.Id = "next";
+                next.Script = script;
+                var data = objectSpace.CreateObject<HtmlDataObject>();
+                data.DataType = WebDataTypeEnum.Table;
+                data.NextButton = next;
+                for (int i = 0; i < 3; i++)
+                {
+                    var column = objectSpace.CreateObject<HtmlDataColumnObject>();
+                    column.ColumnIndex = i;
+                    column.SheetColumnIndex = i;
+                    data.DataColumns.Add(column);
+                }
+                var table = objectSpace.CreateObject<HtmlElementObject>();
+                table.Id = "prices";
+                table.DataObject = data;
+                table.Script = script;
+                objectSpace.CommitChanges();
+                key = table.ObjectId;
+            }
+
+            // The designer writes the key of the element definition into the script.
+            string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScrapePrices.xaml")).Replace("{ElementKey}", key);
+            Activity activity = ActivityXamlServices.Load(new StringReader(xaml));
+            var rows = (WebDataCollection)WorkflowInvoker.Invoke(activity)["ScriptOutput"];
+
+            Assert.Equal(new[] { "Apples|1.20", "Pears|0.95" }, rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value))));
+        }
+    }
+}
