@@ -26,7 +26,7 @@ namespace ValmeDor.Controls
         public static Color RegularTextColor { get; } = Color.FromArgb(60, 60, 60);
         internal static Pen FocusRectangePen = Pens.CornflowerBlue;
 
-        public static void AddEnumWithStringValues(this RepositoryItemImageComboBox editor, string[] values)
+        public static void AddEnumWithStringValues(this RepositoryItemImageComboBox editor, params string[] values)
         {
             foreach (string value in values)
             {

@@ -26,7 +26,7 @@ namespace ValmeDor.Controls
         /// </summary>
         static RepositoryItemMyImageComboBoxEdit() { RegisterMyImageComboBoxEdit(); }
 
-        public void AddEnumWithStringValues(string[] values)
+        public void AddEnumWithStringValues(params string[] values)
         {
             foreach (string s in values)
             {
@@ -167,7 +167,7 @@ namespace ValmeDor.Controls
         }
         public MyImageComboBoxEdit() : base() { }
 
-        public void AddStringItems(string[] values)
+        public void AddStringItems(params string[] values)
         {
             foreach (string s in values)
             {

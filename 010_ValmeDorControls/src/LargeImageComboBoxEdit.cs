@@ -33,7 +33,7 @@ namespace ValmeDor.Controls
 			set => this.myComboBoxEdit1.ToolTip = value;
 		}
 
-		public void AddEnumWithStringValues(string[] values)
+		public void AddEnumWithStringValues(params string[] values)
 		{
 			foreach (var enumMember in values)
 			{

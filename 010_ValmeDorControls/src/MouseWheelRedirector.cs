@@ -43,5 +43,13 @@ namespace ValmeDor.Controls
             }
             return null;
         }
+
+        /// <summary>Attaches the control and every control inside it.</summary>
+        public static void AttachWithChildren(Control control)
+        {
+            Attach(control);
+            foreach (Control child in control.Controls)
+                AttachWithChildren(child);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace ValmeDor.Controls
 {
@@ -22,6 +23,19 @@ namespace ValmeDor.Controls
         public static int ScaledLength(int length)
         {
             return (int)Math.Round(length * DpiScale);
+        }
+
+        /// <summary>The width in pixels of the screen the program shows on.</summary>
+        public static int MonitorX => Screen.PrimaryScreen.Bounds.Width;
+
+        /// <summary>
+        /// Shows the form as a dialog of the owner, its size (laid out at 96 DPI) scaled to the
+        /// screen's DPI.
+        /// </summary>
+        public static DialogResult ShowAutoSizedDialog(this Form form, IWin32Window owner = null)
+        {
+            form.Size = new Size(ScaledLength(form.Width), ScaledLength(form.Height));
+            return form.ShowDialog(owner);
         }
     }
 }

@@ -133,6 +133,9 @@ namespace ValmeDor.Controls {
 		}
 
 		protected override string ViewName => "OutputGridView";
+
+		/// <summary>Sizes the grid to its rows, as GridViewHelper.AutoSizeGrid does.</summary>
+		public void AutoSizeGrid() => GridViewHelper.AutoSizeGrid(this);
 	}
 
 	public class OutputGridViewInfo : GridViewInfo {

@@ -22,7 +22,7 @@ namespace ValmeDor.Controls
 			set => this.myCheckedComboBoxEdit1.ToolTip = value;
 		}
 
-		public void SetItems(object[] items)
+		public void SetItems(params object[] items)
 		{
 			this.myCheckedComboBoxEdit1.Properties.Items.AddRange(items);
 		}

@@ -37,7 +37,7 @@ namespace ValmeDor.Controls
 			}
 		}
 
-		public void SetItems(object[] items)
+		public void SetItems(params object[] items)
 		{
 			this.myComboBoxEdit1.Properties.Items.AddRange(items);
 		}

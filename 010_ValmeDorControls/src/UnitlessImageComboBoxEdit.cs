@@ -27,7 +27,7 @@ namespace ValmeDor.Controls
         #endregion string ToolTipText
 
         #region void AddEnumWithStringValues
-        public void AddEnumWithStringValues(string[] values)
+        public void AddEnumWithStringValues(params string[] values)
         {
             foreach (string s in values)
             {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using QuabeRa.Utils.Extensions;
 using CefSharp.WinForms;
 using CefSharp;
+using QuabeRa.Browser.Handlers;
 using System.Threading.Tasks;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
@@ -413,6 +414,10 @@ namespace QuabeRa.Browser
         private void txtAddress_EditValueChanged(object sender, EventArgs e)
         {
           
+        }
+
+        private void txtAddress_MouseDown(object sender, MouseEventArgs e)
+        {
         }
     }
 }

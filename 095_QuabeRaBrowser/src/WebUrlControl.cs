@@ -346,6 +346,10 @@ namespace QuabeRa.Browser
             flyoutPanel.HidePopup();
         }
 
+        private void txtAddress_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
         private void txtAddress_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)

@@ -34,6 +34,9 @@ namespace QuabeRa.Commands
 
         public virtual string ImageName => null;
 
+        // The resource folder that the older modules' commands name for their images.
+        protected virtual string ImageResourcePrefix => null;
+
         public virtual RibbonItemStyles RibbonStyle => RibbonItemStyles.All;
 
         public bool Enabled => CanExecute();

@@ -13,7 +13,7 @@ using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.DC.Xpo;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
-using QuabeRa.Data.Interfaces;
+using IMainObjectSpace = QuabeRa.Data.Interfaces.IMainObjectSpace;
 using QuabeRa.Data.Providers;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Office.SnapReport;

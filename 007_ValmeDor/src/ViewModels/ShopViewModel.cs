@@ -10,7 +10,7 @@ namespace ValmeDor.ViewModels
     /// </summary>
     public class ShopViewModel : MeasurableViewModel
     {
-        private UomSystem _uomSystem;
+        private UomSystem _uomSystem = UomRepository.US;
         private Currency _currency = Repository.CurrencyRepository.UnitedStatesCurrency;
 
         public string Id { get; set; } = ShortGuid.NewGuid();

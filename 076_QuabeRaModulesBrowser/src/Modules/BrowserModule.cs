@@ -87,6 +87,10 @@ namespace QuabeRa.Modules.Browser.Modules
             AddressChangedEvent?.Invoke(this, e);
         }
 
+        private void TxtAddress_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
         private void TxtAddress_KeyDown(object sender, KeyEventArgs e)
         {
             // Only Return navigates; typing alone only raises AddressChangedEvent.
@@ -103,8 +107,8 @@ namespace QuabeRa.Modules.Browser.Modules
             // The view model is cast to IUpdateUI, so it must implement it or this throws.
             commands = new CommandManager((IUpdateUI)BrowserViewModel);
 
-            commands.Bind(new BrowserPageSaveCommand(BrowserViewModel), iSave);
-            commands.Bind(new BrowserPageEditCommand(BrowserViewModel), iEdit);
+            commands.Bind(new SaveBrowserPageCommand(BrowserViewModel), iSave);
+            commands.Bind(new EditBrowserPageCommand(BrowserViewModel), iEdit);
             commands.Bind(new BrowserPageBackCommand(BrowserViewModel), iBack);
             commands.Bind(new BrowserPageForwardCommand(BrowserViewModel), iForward);
             commands.Bind(new BrowserPageRefreshCommand(BrowserViewModel), iRefresh);

@@ -19,7 +19,6 @@ using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Interfaces;
 using QuabeRa.Data.Attributes;
-using QuabeRa.ModuleBase.Objects;
 using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Dashboard.ViewModels

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using DevExpress.DashboardCommon;
 using DevExpress.DataAccess;
-using QuabeRa.ModuleBase.Objects;
 using QuabeRa.Dashboard.Services;
 using QuabeRa.ModuleBase.ViewModels;
 using QuabeRa.Office.Dashboard;

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Modules.Gantt.Services;
 using QuabeRa.Modules.Browser.Controls;
-using QuabeRa.Modules.Gantt.Resources;
 using QuabeRa.Gantt.Interfaces;
 using System.Windows.Forms;
 

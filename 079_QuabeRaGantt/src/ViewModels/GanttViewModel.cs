@@ -24,12 +24,10 @@ using QuabeRa.Gantt.BusinessObjects;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.Office.Gantt;
-using QuabeRa.Gantt.Events;
 using DevExpress.XtraEditors;
 using QuabeRa.ModuleBase.Helper;
 using QuabeRa.Utils.Events;
 using QuabeRa.Word.Controls;
-using QuabeRa.Gantt.Controls;
 
 namespace QuabeRa.Gantt.ViewModels
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using QuabeRa.ModuleBase.Module;
-using QuabeRa.Office.Capture;
 using QuabeRa.Office.Kanban;
 
 namespace QuabeRa.Kanban.Interfaces

@@ -2,10 +2,8 @@
 using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout.Utils;
-using QuabeRa.Modules.Browser.Modules.SearchUrl;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Commands;
-using QuabeRa.Office.Words.Interfaces;
 using QuabeRa.Capture.FormCCTVCapture;
 using DevExpress.Mvvm;
 using DevExpress.XtraBars.Ribbon;

@@ -18,7 +18,6 @@ using QuabeRa.Utils.Repository;
 using System.Linq;
 using QuabeRa.Kanban.Interfaces;
 using DevExpress.Data.Filtering;
-using QuabeRa.Modules.Word;
 using QuabeRa.ModuleBase.Helper;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Office.Interfaces;

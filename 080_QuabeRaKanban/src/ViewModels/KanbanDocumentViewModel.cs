@@ -10,7 +10,6 @@ using QuabeRa.Office.Enums;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Utils.Extensions;
 using DialogResult = System.Windows.Forms.DialogResult;
-using QuabeRa.Office.Api;
 
 namespace QuabeRa.Kanban.ViewModels
 {

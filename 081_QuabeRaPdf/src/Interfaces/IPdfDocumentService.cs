@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Data.Repository;
 
 namespace QuabeRa.Pdf.Interfaces
 {

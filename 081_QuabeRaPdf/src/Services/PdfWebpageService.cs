@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using QuabeRa.Modules.Browser.Controls;
 using QuabeRa.Office.Pdf;
 using QuabeRa.Pdf.Interfaces;
-using QuabeRa.ViewModels;
 
 namespace QuabeRa.Pdf.Services
 {

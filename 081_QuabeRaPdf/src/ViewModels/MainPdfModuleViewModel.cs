@@ -9,11 +9,8 @@ using QuabeRa.Pdf.Interfaces;
 using QuabeRa.Pdf.Services;
 using QuabeRa.Utils.Extensions;
 using System.Windows.Forms;
-using QuabeRa.Pdf.Events;
-using QuabeRa.Word.Views;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.ModuleBase.Documents.Exceptions;
 using QuabeRa.Utils;
 using QuabeRa.Core.BusinessObjects;
 

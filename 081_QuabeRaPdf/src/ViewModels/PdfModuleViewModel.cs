@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevExpress.Pdf;
 using DevExpress.Xpo;
 using QuabeRa.ModuleBase.Controls;
-using QuabeRa.ModuleBase.Documents.Exceptions;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Pdf;
 using QuabeRa.Pdf.Services;

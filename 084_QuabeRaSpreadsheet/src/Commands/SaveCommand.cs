@@ -1,4 +1,3 @@
-using QuabeRa.Data.Enums;
 using QuabeRa.ModuleBase;
 using QuabeRa.Spreadsheet.Interfaces;
 

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using QuabeRa.Commands.Services;
 using QuabeRa.Core.Helpers;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Events;

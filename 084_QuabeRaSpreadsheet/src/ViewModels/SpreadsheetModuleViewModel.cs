@@ -1,5 +1,4 @@
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Office.ItemControls;
 using QuabeRa.Office.Spreadsheet.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Utils.Extensions;

@@ -5,8 +5,6 @@ using DevExpress.XtraSpreadsheet;
 using QuabeRa.Office.Spreadsheet;
 using QuabeRa.Office.Spreadsheet.Interfaces;
 using QuabeRa.ModuleBase.ViewModels;
-using QuabeRa.Utils.Services.Interface;
-using QuabeRa.Utils.Services.XtraGrid;
 using QuabeRa.Spreadsheet.Interfaces;
 using QuabeRa.Spreadsheet.Services;
 using QuabeRa.Utils.Extensions;

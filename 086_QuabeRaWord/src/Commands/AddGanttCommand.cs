@@ -1,5 +1,4 @@
 using QuabeRa.ModuleBase.Documents.Interfaces;
-using QuabeRa.Office.Documents.Interfaces;
 using QuabeRa.Office.Enums;
 using QuabeRa.Word.Interfaces;
 

@@ -1,6 +1,5 @@
 using QuabeRa.Capture;
 using QuabeRa.ModuleBase.Documents.Interfaces;
-using QuabeRa.Office.Documents.Interfaces;
 using QuabeRa.Office.Enums;
 using QuabeRa.Word.Interfaces;
 using QuabeRa.Word.Variables;

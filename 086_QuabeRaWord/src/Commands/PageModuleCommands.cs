@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using QuabeRa.Commands;
-using QuabeRa.ModuleBase.Commands;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Word;
 using QuabeRa.Word.Interfaces;

@@ -1,6 +1,5 @@
 using DevExpress.XtraRichEdit.Commands;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.ModuleBase.Commands;
 using QuabeRa.ModuleBase.Documents.Interfaces;
 using QuabeRa.Word.Interfaces;
 

@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using QuabeRa.ModuleBase.Commands;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Word;
 using QuabeRa.Word.Interfaces;

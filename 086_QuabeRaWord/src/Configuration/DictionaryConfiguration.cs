@@ -13,7 +13,6 @@ using QuabeRa.Utils.Repository;
 using QuabeRa.Office.Spelling;
 using QuabeRa.ModuleBase.Services;
 using System.IO.IsolatedStorage;
-using QuabeRa.Office.Settings;
 
 namespace QuabeRa.Word.Configuration
 {

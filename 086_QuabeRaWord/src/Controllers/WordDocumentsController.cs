@@ -12,7 +12,6 @@ using QuabeRa.Office.Word;
 using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Interfaces;
 using QuabeRa.Utils.Repository;
-using QuabeRa.Word.Active;
 using QuabeRa.Word.Helper;
 using QuabeRa.Utils.Extensions;
 

@@ -13,7 +13,6 @@ using QuabeRa.Word.Interfaces;
 using QuabeRa.Word.Services;
 using QuabeRa.ModuleBase.Interfaces;
 using DevExpress.Utils.MVVM;
-using QuabeRa.Word.Settings;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 using DevExpress.Xpo;

@@ -504,6 +504,8 @@ namespace QuabeRa.Office.Gantt
         XpoList<IUrlLink> links;
 
         GanttDocumentCollection documents;
+
+        string cloneId;
         #endregion
 
         #region PROPS
@@ -573,6 +575,21 @@ namespace QuabeRa.Office.Gantt
             set
             {
                 SetProperty(ref index, value, "Index");
+            }
+        }
+
+        /// <summary>
+        /// The key of the task this one was copied from.
+        /// </summary>
+        public string CloneId
+        {
+            get
+            {
+                return cloneId;
+            }
+            set
+            {
+                SetProperty(ref cloneId, value, "CloneId");
             }
         }
 
@@ -744,7 +761,7 @@ namespace QuabeRa.Office.Gantt
         {
             get
             {
-                return Children;
+                return (System.ComponentModel.IBindingList)Children;
             }
         }
 

@@ -1,17 +1,9 @@
 using DevExpress.Persistent.BaseImpl;
-using DevExpress.Persistent.BaseImpl.Xpo;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Data.Abstraction;
 using QuabeRa.Data.Attributes;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Office.Enums;
-using QuabeRa.Office.Gantt.Interfaces;
-using QuabeRa.Office.Kanban.Interfaces;
-using QuabeRa.Office.Schedule.Interfaces;
-using QuabeRa.Office.SnapReport.Interfaces;
 using QuabeRa.Office.Spreadsheet.Interfaces;
-using QuabeRa.Office.Steps.Interfaces;
-using QuabeRa.Office.Steps.Interfaces.Manual;
 
 namespace QuabeRa.Office.Interfaces
 {

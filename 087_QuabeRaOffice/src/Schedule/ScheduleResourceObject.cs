@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Xpo;
 
-using DomainComponents.Common;
 
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Base.General;

@@ -12,6 +12,7 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Office.SnapReport.Interfaces;
+using ISnapReportDatasource = QuabeRa.Office.SnapReport.Interfaces.ISnapReportDatasource;
 
 namespace QuabeRa.Office.SnapReport
 {
@@ -57,7 +58,7 @@ namespace QuabeRa.Office.SnapReport
         {
             get
             { return GetDelayedPropertyValue<byte[]>(); }
-            set { SetDelayedPropertyValue<byte[]>(value); }
+            set { SetDelayedPropertyValue<byte[]>(nameof(Content), value); }
         }
 
         [Association("DocumentData-DataSources"), Aggregated]

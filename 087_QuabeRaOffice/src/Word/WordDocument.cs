@@ -15,6 +15,7 @@ using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Helper;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Office.Document.Interfaces;
+using IDocumentObject = QuabeRa.Office.Document.Interfaces.IDocumentObject;
 using QuabeRa.Office.Enums;
 using QuabeRa.Office.Interfaces;
 using DevExpress.ExpressApp.Model;

@@ -3,6 +3,8 @@ using DevExpress.ExpressApp.Win;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Spreadsheet.BusinessObjects;
+using SpreadsheetObject = QuabeRa.Spreadsheet.BusinessObjects.SpreadsheetObject;
+using SpreadsheetTemplateObject = QuabeRa.Spreadsheet.BusinessObjects.SpreadsheetTemplateObject;
 using QuabeRa.Spreadsheet.Forms;
 using QuabeRa.Spreadsheet.ViewModels;
 using QuabeRa.Utils;

@@ -37,6 +37,24 @@ namespace QuabeRa.Utils.Extensions
         }
 
         /// <summary>
+        /// True when the text is an absolute path of a file (or a file: address).
+        /// </summary>
+        public static bool IsFilePath(this string value)
+        {
+            Uri uri;
+            return Uri.TryCreate(value, UriKind.Absolute, out uri) && uri.IsFile;
+        }
+
+        /// <summary>
+        /// True when the text is an IPv4 or IPv6 address.
+        /// </summary>
+        public static bool IsValidIP(this string value)
+        {
+            IPAddress address;
+            return value != null && IPAddress.TryParse(value, out address) && (value.Contains(":") || value.Split('.').Length == 4);
+        }
+
+        /// <summary>
         /// True when the text is one e-mail address (name@domain.tld) and nothing else.
         /// </summary>
         public static bool IsValidEmailAddress(this string value)

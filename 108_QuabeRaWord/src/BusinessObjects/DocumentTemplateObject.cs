@@ -5,7 +5,6 @@ using DevExpress.Xpo;
 using System;
 using System.ComponentModel;
 using QuabeRa.Core.BusinessObjects;
-using QuabeRa.Core.Editors;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 

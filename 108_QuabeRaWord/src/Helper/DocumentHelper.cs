@@ -1,17 +1,16 @@
 using DevExpress.ExpressApp;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Export;
 using System.Windows.Forms;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Utils;
 using QuabeRa.Word.BusinessObjects;
+using DocumentObject = QuabeRa.Word.BusinessObjects.DocumentObject;
+using DocumentTemplateObject = QuabeRa.Word.BusinessObjects.DocumentTemplateObject;
 using QuabeRa.Word.Forms;
 using QuabeRa.Word.ViewModels;
 using DevExpress.ExpressApp.Win;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid.Columns;
 
 namespace QuabeRa.Word.Helper

@@ -18,5 +18,8 @@ namespace DevExpress.Skins
 
         public SvgPaletteDictionary CustomSvgPalettes { get; } = new SvgPaletteDictionary();
         public SvgPaletteDictionary SvgPalettes { get; } = new SvgPaletteDictionary();
+
+        /// <summary>The skin element's properties (ShowTreeLine ...); they keep what is set.</summary>
+        public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
     }
 }

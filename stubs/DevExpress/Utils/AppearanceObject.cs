@@ -24,6 +24,21 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
 
+        /// <summary>Takes over the other appearance's settings.</summary>
+        public virtual void Assign(AppearanceObject source)
+        {
+            if (source == null) return;
+            Font = source.Font;
+            ForeColor = source.ForeColor;
+            BackColor = source.BackColor;
+            BorderColor = source.BorderColor;
+            FontStyleDelta = source.FontStyleDelta;
+            TextOptions.HAlignment = source.TextOptions.HAlignment;
+            TextOptions.VAlignment = source.TextOptions.VAlignment;
+            TextOptions.Trimming = source.TextOptions.Trimming;
+            TextOptions.WordWrap = source.TextOptions.WordWrap;
+        }
+
         /// <summary>The colour painted: the one set, else the system's.</summary>
         public Color GetBackColor() => BackColor.IsEmpty ? SystemColors.Control : BackColor;
 

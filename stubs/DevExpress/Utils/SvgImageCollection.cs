@@ -10,8 +10,11 @@ using DevExpress.Utils.Svg;
 
 namespace DevExpress.Utils
 {
-    public class SvgImageCollection : Collection<SvgImage>
+    public class SvgImageCollection : Collection<SvgImage>, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         readonly List<string> names = new List<string>();
 
         public SvgImageCollection()

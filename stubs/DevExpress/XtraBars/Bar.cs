@@ -13,6 +13,10 @@ namespace DevExpress.XtraBars
         public bool Visible { get; set; } = true;
         public DevExpress.XtraBars.BarCanDockStyle CanDockStyle { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
+        public System.Drawing.Point FloatLocation { get; set; }
+        public System.Drawing.Size FloatSize { get; set; }
+        /// <summary>The standalone dock site the bar stands in, when DockStyle is Standalone.</summary>
+        public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public BarAppearances BarAppearance { get; } = new BarAppearances();
     }
 }

@@ -26,6 +26,7 @@ namespace DevExpress.XtraBars
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public BarItemVisibility Visibility { get; set; }
         public bool Enabled { get; set; } = true;
+        public BarItemLinkAlignment Alignment { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
         public System.Guid CategoryGuid { get; set; }
         public BarShortcut ItemShortcut { get; set; }

@@ -20,6 +20,8 @@ namespace DevExpress.XtraBars
         public BarItems Items { get; } = new BarItems();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public int MaxItemId { get; set; }
+        /// <summary>The images the items' ImageIndex refers to (an ImageList or image collection).</summary>
+        public object Images { get; set; }
 
         public void BeginInit()
         {

@@ -4,6 +4,7 @@ namespace DevExpress.XtraBars
     public class BarOptions
     {
         public bool AllowQuickCustomization { get; set; } = true;
+        public bool RotateWhenVertical { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool DrawBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }

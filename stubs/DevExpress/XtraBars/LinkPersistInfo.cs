@@ -18,6 +18,12 @@ namespace DevExpress.XtraBars
             if (item != null) item.KeyTip = keyTip;
         }
 
+        /// <summary>The link as the designer writes it with every setting; the stand-in keeps the item and its group start.</summary>
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, bool beginGroup, bool visible, bool enabled, int width, object image, BarItemPaintStyle paintStyle)
+            : this(item, beginGroup)
+        {
+        }
+
         public LinkPersistInfo(BarItem item, bool beginGroup)
         {
             Item = item;

@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
         public HighlightStyle HighlightedItemStyle { get; set; }
         public bool ItemAutoHeight { get; set; }
         public bool ShowFocusRect { get; set; } = true;
+        public HotTrackSelectMode HotTrackSelectMode { get; set; }
 
         public void BeginInit()
         {

@@ -67,6 +67,7 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
         public bool Collapsed { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowSplitGlyph { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }

@@ -217,7 +217,8 @@ namespace DevExpress.XtraGrid
                 });
             }
 
-            if (_dataSource is IEnumerable items && !(_dataSource is string))
+            var source = _dataSource is IListSource listSource ? listSource.GetList() : _dataSource;
+            if (source is IEnumerable items && !(source is string))
             {
                 foreach (var item in items)
                 {
@@ -271,6 +272,19 @@ namespace DevExpress.XtraGrid
             var view = MainView as GridView;
             var column = view != null && e.ColumnIndex >= 0 ? Columns[e.ColumnIndex].Tag as GridColumn : null;
 
+            if (view != null && e.ColumnIndex == -1)
+            {
+                var kind = e.RowIndex == -1 ? DevExpress.Utils.Drawing.IndicatorKind.Header : DevExpress.Utils.Drawing.IndicatorKind.Row;
+                var indicator = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.RowIndex == -1 ? InvalidRowHandle : e.RowIndex,
+                    new DevExpress.Utils.Drawing.IndicatorObjectInfoArgs(kind, e.CellBounds));
+                view.RaiseCustomDrawRowIndicator(indicator);
+                if (indicator.Handled)
+                {
+                    e.Handled = true;
+                    return;
+                }
+            }
+
             if (column != null && e.RowIndex == -1)
             {
                 e.PaintBackground(e.ClipBounds, false);
@@ -297,6 +311,36 @@ namespace DevExpress.XtraGrid
             }
 
             base.OnCellPainting(e);
+        }
+
+        /// <summary>A column the user widens or narrows takes the new width, which is a change of the view's layout.</summary>
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            if (e.Column.Tag is GridColumn column && e.Column.AutoSizeMode == DataGridViewAutoSizeColumnMode.None)
+                column.Width = e.Column.Width;
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            (MainView as GridView)?.RaiseDoubleClick();
+        }
+
+        /// <summary>
+        /// The row headers are the view's indicator: each cell goes to CustomDrawRowIndicator (the top-left one, the
+        /// column button, with the invalid row handle), and an empty view to CustomDrawEmptyForeground.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var view = MainView as GridView;
+            if (view != null && _rows.Count == 0)
+            {
+                int top = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+                view.RaiseCustomDrawEmptyForeground(new CustomDrawEventArgs(new GraphicsCache(e.Graphics),
+                    new System.Drawing.Rectangle(0, top, ClientSize.Width, Math.Max(0, ClientSize.Height - top)), view.Appearance.Empty));
+            }
         }
 
         /// <summary>
@@ -332,6 +376,16 @@ namespace DevExpress.XtraGrid
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
+        /// <summary>Whether the grid shows its record navigator; the stand-in shows none and keeps the setting.</summary>
+        public bool UseEmbeddedNavigator { get; set; }
+
+        /// <summary>Prints the grid into a printing system's document; the stand-in has no preview window.</summary>
+        public void ShowPrintPreview()
+        {
+            var link = new DevExpress.XtraPrinting.PrintableComponentLink(new DevExpress.XtraPrinting.PrintingSystem()) { Component = this };
+            link.CreateDocument();
+            link.ShowPreview();
+        }
 
         /// <summary>How much the grid is scaled from the size it was laid out at (the screen's DPI against 96).</summary>
         public System.Drawing.SizeF ScaleFactor => new System.Drawing.SizeF(DevExpressScale, DevExpressScale);

@@ -4,5 +4,6 @@ namespace DevExpress.XtraGrid
     public class GridEmbeddedNavigator
     {
         public System.Windows.Forms.Padding Margin { get; set; }
+        public GridEmbeddedNavigatorButtons Buttons { get; } = new GridEmbeddedNavigatorButtons();
     }
 }

@@ -32,5 +32,11 @@ namespace DevExpress.XtraGrid
 
     public class GridGroupSummaryItemCollection : System.Collections.ObjectModel.Collection<GridGroupSummaryItem>
     {
+        public GridGroupSummaryItem Add(SummaryItemType summaryType, string fieldName)
+        {
+            var item = new GridGroupSummaryItem { SummaryType = summaryType, FieldName = fieldName };
+            Add(item);
+            return item;
+        }
     }
 }

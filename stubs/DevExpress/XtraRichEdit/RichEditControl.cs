@@ -5,7 +5,7 @@ using DevExpress.LookAndFeel;
 
 namespace DevExpress.XtraRichEdit
 {
-    public class RichEditControl : RichTextBox
+    public class RichEditControl : RichTextBox, IRichEditControl
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 

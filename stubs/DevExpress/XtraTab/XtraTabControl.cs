@@ -56,6 +56,19 @@ namespace DevExpress.XtraTab
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        private XtraTabPage previousPage;
+
+        /// <summary>Raised after another page is selected, with it and the page before.</summary>
+        public event TabPageChangedEventHandler SelectedPageChanged;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            var page = SelectedTabPage;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previousPage, page));
+            previousPage = page;
+        }
     }
 
     public class PageAppearance

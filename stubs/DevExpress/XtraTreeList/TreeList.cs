@@ -9,8 +9,11 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public class TreeList : Control
+    public class TreeList : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         TreeListNode focusedNode;
         object dataSource;
         readonly List<TreeListNode> nodes = new List<TreeListNode>();
@@ -147,8 +150,9 @@ namespace DevExpress.XtraTreeList
             }
         }
 
+        /// <summary>A row's field, found by name whatever its case.</summary>
         static object Value(object row, string field) =>
-            row == null || string.IsNullOrEmpty(field) ? null : TypeDescriptor.GetProperties(row).Find(field, false)?.GetValue(row);
+            row == null || string.IsNullOrEmpty(field) ? null : TypeDescriptor.GetProperties(row).Find(field, true)?.GetValue(row);
         public Control ActiveEditor { get; private set; }
 
         public event CustomDrawRowEventHandler CustomDrawRow;
@@ -160,8 +164,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public void RefreshNode(TreeListNode node) => Invalidate();
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
+        public string KeyFieldName { get; set; } = "ID";
+        public string ParentFieldName { get; set; } = "ParentID";
         public string TreeViewFieldName { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public int RowHeight { get; set; }

@@ -12,5 +12,25 @@ namespace WELVANIX.Common
 		{
 			return value ? "Yes" : "No";
 		}
+
+		/// <summary>
+		/// The value as a boolean (a bool, a number, or text such as "true", "1", "Y"); null or
+		/// DBNull give the default.
+		/// </summary>
+		public static bool IfNull(object value, bool defaultValue)
+		{
+			if (value == null || value == System.DBNull.Value)
+				return defaultValue;
+			if (value is bool b)
+				return b;
+			string s = value.ToString().Trim();
+			if (s.Length == 0)
+				return defaultValue;
+			if (s == "1" || s.Equals("Y", System.StringComparison.OrdinalIgnoreCase) || s.Equals("Yes", System.StringComparison.OrdinalIgnoreCase))
+				return true;
+			if (s == "0" || s.Equals("N", System.StringComparison.OrdinalIgnoreCase) || s.Equals("No", System.StringComparison.OrdinalIgnoreCase))
+				return false;
+			return System.Convert.ToBoolean(value);
+		}
 	}
 }

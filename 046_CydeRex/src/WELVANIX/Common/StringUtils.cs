@@ -88,6 +88,66 @@ namespace WELVANIX.Common
 		}
 
 		/// <summary>
+		/// The value's text; null or DBNull give the default.
+		/// </summary>
+		public static string IfNull(object value, string defaultValue)
+		{
+			return value == null || value == System.DBNull.Value ? defaultValue : value.ToString();
+		}
+
+		/// <summary>
+		/// The value read as a whole number; null, DBNull or text that is not one give 0.
+		/// </summary>
+		public static int SafeParseInt(object value)
+		{
+			int result;
+			return value != null && int.TryParse(value.ToString().Trim(), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, null, out result) ? result : 0;
+		}
+
+		/// <summary>
+		/// The value read as a decimal number; null, DBNull or text that is not one give 0.
+		/// </summary>
+		public static decimal SafeParseDecimal(object value)
+		{
+			decimal result;
+			return value != null && decimal.TryParse(value.ToString().Trim(), System.Globalization.NumberStyles.Number | System.Globalization.NumberStyles.AllowCurrencySymbol, null, out result) ? result : 0m;
+		}
+
+		/// <summary>
+		/// True when the text is one or more digits and nothing else (a UPC or an id as typed).
+		/// </summary>
+		public static bool IsNumeric(string s)
+		{
+			return !string.IsNullOrEmpty(s) && s.All(char.IsDigit);
+		}
+
+		/// <summary>
+		/// True when the text is digits with at most one decimal point among or before them ("12", "12.5", ".5").
+		/// </summary>
+		public static bool IsNumericWithDecimal(string s)
+		{
+			if (string.IsNullOrEmpty(s) || s.Count(c => c == '.') > 1)
+				return false;
+			return s.Any(char.IsDigit) && s.All(c => char.IsDigit(c) || c == '.');
+		}
+
+		/// <summary>
+		/// The digits of the text, in order; null gives an empty string.
+		/// </summary>
+		public static string StripNonDigits(string s)
+		{
+			return new string((s ?? string.Empty).Where(char.IsDigit).ToArray());
+		}
+
+		/// <summary>
+		/// The parts of a separated list, each trimmed, empty ones left out; null gives none.
+		/// </summary>
+		public static string[] Split(string s, char separator)
+		{
+			return (s ?? string.Empty).Split(separator).Select(p => p.Trim()).Where(p => p.Length > 0).ToArray();
+		}
+
+		/// <summary>
 		/// The last length characters, or the whole string when it is shorter; null stays null.
 		/// </summary>
 		public static string Right(string s, int length)

@@ -205,7 +205,7 @@ namespace WELVANIX.UI {
             if (_runState == RunState.Running) {
                 // The state is set to Canceling before the cancel call, so DoExecute sees it and
                 // skips both Idle and CommandDone.
-                _runState = RunState.Canceling;
+                _runState = RunState.Cancelling;
 
                 // Cancel is issued from a separate thread because the worker is blocked inside
                 // Fill. The caller waits for the cancel request to be sent, not for the query to
@@ -272,7 +272,7 @@ namespace WELVANIX.UI {
 
             // After a cancel, neither CommandDone nor the Idle state is set here. The cancel path
             // makes the state Idle itself.
-            if (this._runState == RunState.Canceling)
+            if (this._runState == RunState.Cancelling)
                 return;
 
             this._runState = RunState.Idle;

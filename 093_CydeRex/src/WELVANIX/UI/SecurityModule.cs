@@ -24,6 +24,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
+using CydeRex;
 using CydeRex.Data.AppDb;
 using CydeRex.UI.Controls;
 

@@ -8,6 +8,9 @@ namespace DevExpress.ExpressApp.DC
     {
         public XafDisplayNameAttribute(string displayName)
         {
+            DisplayName = displayName;
         }
+
+        public string DisplayName { get; }
     }
 }

@@ -17,6 +17,12 @@ namespace DevExpress.Persistent.BaseImpl
         {
         }
 
+        public ReportDataV2(Session session, Type dataType)
+            : base(session)
+        {
+            DataTypeName = dataType?.FullName;
+        }
+
         public string DisplayName
         {
             get { return displayName; }

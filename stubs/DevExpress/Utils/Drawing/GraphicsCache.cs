@@ -22,5 +22,7 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => Graphics.DrawString(text, font, brush, bounds, format);
 
         public void DrawRectangle(Pen pen, Rectangle rect) => Graphics.DrawRectangle(pen, rect);
+
+        public void DrawImage(Image image, Rectangle rect) => Graphics.DrawImage(image, rect);
     }
 }

@@ -5,6 +5,7 @@ using System.Xml.Linq;
 
 namespace DevExpress.Utils.Svg
 {
+    [System.ComponentModel.TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
         SvgImage(XDocument document)

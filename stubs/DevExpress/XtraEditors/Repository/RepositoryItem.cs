@@ -30,6 +30,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
 
@@ -69,6 +71,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Raised when the value of an editor made from this item changes.</summary>
         public event System.EventHandler EditValueChanged;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
+        public event System.Windows.Forms.MouseEventHandler MouseDown;
         public event System.EventHandler Click;
 
         internal void RaiseEditValueChanged(object editor) => EditValueChanged?.Invoke(editor, System.EventArgs.Empty);

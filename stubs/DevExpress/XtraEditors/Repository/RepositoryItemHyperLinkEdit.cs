@@ -5,6 +5,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "HyperLinkEdit";
 
+        /// <summary>True opens the link on a single click rather than a double click.</summary>
+        public bool SingleClick { get; set; }
+
         public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
 
         /// <summary>Raises OpenLink; unless a handler marks it handled, the link (the edit value) is started.</summary>

@@ -126,6 +126,24 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
         public string UnboundExpression { get; set; }
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+
+        private GridColumnSummaryItemCollection _summary;
+
+        /// <summary>The summaries shown under the column.</summary>
+        public GridColumnSummaryItemCollection Summary => _summary ?? (_summary = new GridColumnSummaryItemCollection(this));
+
+        /// <summary>The column's first summary (one with no summary type until one is set).</summary>
+        public GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                foreach (var item in Summary)
+                    if (item is GridColumnSummaryItem columnItem) return columnItem;
+                var added = new GridColumnSummaryItem();
+                Summary.Add(added);
+                return added;
+            }
+        }
         public FormatInfo GroupFormat { get; } = new FormatInfo();
     }
 }

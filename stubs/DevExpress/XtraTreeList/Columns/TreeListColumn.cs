@@ -11,6 +11,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible { get; set; }
         public int VisibleIndex { get; set; } = -1;
         public int Width { get; set; } = 75;
+        public System.Windows.Forms.SortOrder SortOrder { get; set; }
         public int MinWidth { get; set; } = 20;
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();

@@ -35,7 +35,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public object GetValue(object column)
         {
             string field = column is DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column as string;
-            return Data == null || string.IsNullOrEmpty(field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Data).Find(field, false)?.GetValue(Data);
+            return Data == null || string.IsNullOrEmpty(field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Data).Find(field, true)?.GetValue(Data);
         }
     }
 }

@@ -22,7 +22,6 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using DevExpress.Drawing.Printing;
 using CydeRex;
 using WELVANIX.Common.Serialization;
 using DevExpress.XtraLayout.Filtering.Templates.DateTimeRange;
@@ -1014,7 +1013,7 @@ namespace WELVANIX.UI.Controls
             // The warning is shown only after EndUpdate, so a modal message never appears while
             // the view is still suspended.
             if (!string.IsNullOrEmpty(restoploadfailmessage))
-                WELVANIX.UI.Controls.Messenger.Warn(restoploadfailmessage, _parentModule != null ? _parentModule.ParentForm : FindParentForm(_gridControl));
+                WELVANIX.UI.Messenger.Warn(restoploadfailmessage, _parentModule != null ? _parentModule.ParentForm : FindParentForm(_gridControl));
         }
 
 

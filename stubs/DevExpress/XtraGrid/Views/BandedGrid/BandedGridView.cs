@@ -15,6 +15,21 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
 
         public GridBandCollection Bands { get; } = new GridBandCollection();
+
+        /// <summary>What is under a point: as a table view's hit, in the banded view's terms.</summary>
+        public new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(System.Drawing.Point point)
+        {
+            var hit = base.CalcHitInfo(point);
+            var banded = new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo
+            {
+                RowHandle = hit.RowHandle,
+                Column = hit.Column,
+                HitPoint = hit.HitPoint,
+                InColumn = hit.InColumn
+            };
+            ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo)banded).HitTest = hit.HitTest;
+            return banded;
+        }
     }
 
     public class GridBandCollection : Collection<GridBand>

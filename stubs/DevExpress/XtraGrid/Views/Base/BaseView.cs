@@ -21,6 +21,20 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouseUp(System.Windows.Forms.MouseEventArgs e) => MouseUp?.Invoke(this, e);
         internal void RaiseMouseMove(System.Windows.Forms.MouseEventArgs e) => MouseMove?.Invoke(this, e);
 
+        /// <summary>The view's appearances.</summary>
+        public DevExpress.Utils.BaseAppearanceCollection Appearance => AppearanceCore;
+
+        protected virtual DevExpress.Utils.BaseAppearanceCollection AppearanceCore => null;
+
+        /// <summary>Holds back layout changes until the matching EndUpdate.</summary>
+        public virtual void BeginUpdate()
+        {
+        }
+
+        public virtual void EndUpdate()
+        {
+        }
+
         /// <summary>Writes the view's rows to a file; a view without rows of its own writes nothing.</summary>
         public virtual void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options)
         {

@@ -23,6 +23,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool ShowAutoFilterRow { get; set; }
+        public bool ShowFooter { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
     }
 }

@@ -103,6 +103,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.RowHandle = hit.RowIndex;
                 info.Column = GridControl.Columns[hit.ColumnIndex].Tag as GridColumn;
             }
+            info.HitPoint = point;
+            if (hit != null)
+                switch (hit.Type)
+                {
+                    case System.Windows.Forms.DataGridViewHitTestType.TopLeftHeader: info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.ColumnButton; break;
+                    case System.Windows.Forms.DataGridViewHitTestType.ColumnHeader: info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Column; break;
+                    case System.Windows.Forms.DataGridViewHitTestType.RowHeader: info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowIndicator; break;
+                    case System.Windows.Forms.DataGridViewHitTestType.Cell: info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell; break;
+                }
             return info;
         }
 
@@ -307,9 +316,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int _updateCount;
         private bool _layoutChanged;
 
-        public void BeginUpdate() => _updateCount++;
+        protected override DevExpress.Utils.BaseAppearanceCollection AppearanceCore => Appearance;
 
-        public void EndUpdate()
+        public override void BeginUpdate() => _updateCount++;
+
+        public override void EndUpdate()
         {
             if (_updateCount > 0) _updateCount--;
             if (_updateCount > 0) return;

@@ -3,22 +3,13 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridViewAppearances : System.Collections.Generic.IEnumerable<AppearanceObject>
+    public class GridViewAppearances : BaseAppearanceCollection
     {
-        /// <summary>The appearance of that name (Row, HeaderPanel ...); null for an unknown name.</summary>
-        public AppearanceObject GetAppearance(string name) => GetType().GetProperty(name)?.GetValue(this) as AppearanceObject;
-
-        public System.Collections.Generic.IEnumerator<AppearanceObject> GetEnumerator()
-        {
-            foreach (var property in GetType().GetProperties())
-                if (property.PropertyType == typeof(AppearanceObject) && property.GetIndexParameters().Length == 0)
-                    yield return (AppearanceObject)property.GetValue(this);
-        }
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
-
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public DevExpress.Utils.AppearanceObject GroupPanel { get; } = new DevExpress.Utils.AppearanceObject();

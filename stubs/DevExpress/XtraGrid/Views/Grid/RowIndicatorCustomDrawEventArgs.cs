@@ -2,7 +2,6 @@
 using System.Drawing;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.Drawing;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
@@ -13,12 +12,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             RowHandle = rowHandle;
             Info = info;
-            Painter = new IndicatorObjectPainter(cache);
+            Painter = new IndicatorObjectPainter();
+            info.Cache = cache;
         }
 
         public int RowHandle { get; }
         public IndicatorObjectInfoArgs Info { get; }
-        public IndicatorObjectPainter Painter { get; }
+        public ObjectPainter Painter { get; }
     }
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);

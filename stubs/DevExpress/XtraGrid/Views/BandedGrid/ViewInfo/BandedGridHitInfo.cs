@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
         {
             get
             {
-                switch (base.HitTest)
+                switch (((GridHitInfo)this).HitTest)
                 {
                     case GridHitTest.ColumnButton: return BandedGridHitTest.ColumnButton;
                     case GridHitTest.RowCell: return BandedGridHitTest.RowCell;

@@ -73,7 +73,18 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
         }
 
-        public bool IsDirty => _fields != null && _fields.IsDirty;
+        /// <summary>True when a field changed; setting it marks the entity (its fields) changed or unchanged.</summary>
+        public bool IsDirty
+        {
+            get => _fields != null && _fields.IsDirty;
+            set
+            {
+                if(_fields != null)
+                {
+                    _fields.IsDirty = value;
+                }
+            }
+        }
 
         public bool MarkedForDeletion { get => _markedForDeletion; set => _markedForDeletion = value; }
         public IValidator Validator { get => _validator; set => _validator = value; }

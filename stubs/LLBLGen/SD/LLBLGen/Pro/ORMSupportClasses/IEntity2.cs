@@ -9,7 +9,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         IEntityFields2 Fields { get; set; }
         bool IsNew { get; set; }
-        bool IsDirty { get; }
+        bool IsDirty { get; set; }
         bool MarkedForDeletion { get; set; }
         string LLBLGenProEntityName { get; }
         int LLBLGenProEntityTypeValue { get; }

@@ -1,9 +1,9 @@
 // Stand-in for DevExpress, which no registry serves: what an indicator cell shows: its kind (header or row) and bounds.
 using System.Drawing;
 
-namespace DevExpress.XtraGrid.Views.Grid.Drawing
+namespace DevExpress.Utils.Drawing
 {
-    public class IndicatorObjectInfoArgs
+    public class IndicatorObjectInfoArgs : ObjectInfoArgs
     {
         public IndicatorObjectInfoArgs(IndicatorKind kind, Rectangle bounds)
         {
@@ -12,7 +12,6 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
         }
 
         public IndicatorKind Kind { get; }
-        public Rectangle Bounds { get; }
         public string DisplayText { get; set; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: the kinds of row indicator cells.
-namespace DevExpress.XtraGrid.Views.Grid.Drawing
+namespace DevExpress.Utils.Drawing
 {
     public enum IndicatorKind
     {

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress, which no registry serves: a page of a navigation pane or frame: a panel with a caption and an image.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public class NavigationPageBase : Panel
+    {
+        public string Caption { get; set; }
+
+        public NavigationPageImageOptions ImageOptions { get; } = new NavigationPageImageOptions();
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress, which no registry serves: the image a navigation page shows on its button.
+using DevExpress.Utils.Svg;
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public class NavigationPageImageOptions
+    {
+        public SvgImage SvgImage { get; set; }
+    }
+}
