@@ -171,7 +171,7 @@ namespace ValmeDor.Controls
             }
             _comboBoxEdit.DataBindings.Add("EditValue", datasource, fieldName, true, DataSourceUpdateMode.OnPropertyChanged, string.Empty);
             if (includeXchangerSuiteValue)
-                _comboBoxEdit.DataBindings.Add("HtriValue", datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
+                _comboBoxEdit.DataBindings.Add("EvvotixValue", datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
         }
 
         public void BindUom(string fieldUomName, object datasource)

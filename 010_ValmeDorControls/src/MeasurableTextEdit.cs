@@ -195,11 +195,11 @@ namespace ValmeDor.Controls
                 var s = fieldName.Split('.');
                 fieldName =  s[0]  + ".XsProperties." + s[1];
                 // The reference value is read-only from the source.
-                textEdit1.DataBindings.Add("HtriValue", datasource, fieldName, true, DataSourceUpdateMode.Never);
+                textEdit1.DataBindings.Add("EvvotixValue", datasource, fieldName, true, DataSourceUpdateMode.Never);
             }
             else
             {
-                textEdit1.DataBindings.Add("HtriValue", datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
+                textEdit1.DataBindings.Add("EvvotixValue", datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
             }
         }
 
@@ -276,16 +276,16 @@ namespace ValmeDor.Controls
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Bindable(true)]
-        public object HtriValue
+        public object EvvotixValue
         {
             get
             {
-                return textEdit1.HtriValue;
+                return textEdit1.EvvotixValue;
             }
 
             set
             {
-                textEdit1.HtriValue = value;
+                textEdit1.EvvotixValue = value;
             }
         }
 
@@ -394,7 +394,7 @@ namespace ValmeDor.Controls
             // 
             // textEdit1
             // 
-            this.textEdit1.HtriValue = null;
+            this.textEdit1.EvvotixValue = null;
             this.textEdit1.Location = new System.Drawing.Point(93, 0);
             this.textEdit1.Name = "textEdit1";
             this.textEdit1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;

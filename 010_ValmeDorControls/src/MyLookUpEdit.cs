@@ -71,7 +71,7 @@ namespace ValmeDor.Controls
 	    private object _htriValue = null;
 
 	    [Bindable(true)]
-	    public object HtriValue
+	    public object EvvotixValue
 	    {
 	        get { return _htriValue; }
 	        set

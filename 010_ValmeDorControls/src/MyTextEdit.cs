@@ -76,7 +76,7 @@ namespace ValmeDor.Controls
         private object _htriValue = null;
         private object _validEditValue;
         [Bindable(true)]
-        public object HtriValue
+        public object EvvotixValue
         {
             get { return _htriValue; }
             set

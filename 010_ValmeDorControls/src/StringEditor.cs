@@ -152,7 +152,7 @@ namespace ValmeDor.Controls
             // 
             // textEdit1
             // 
-            textEdit1.HtriValue = null;
+            textEdit1.EvvotixValue = null;
             textEdit1.Location = new System.Drawing.Point(75, 0);
             textEdit1.Name = "textEdit1";
             textEdit1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;

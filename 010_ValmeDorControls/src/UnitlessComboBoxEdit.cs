@@ -133,10 +133,10 @@ namespace ValmeDor.Controls
 				fieldName = strArray[0] + ".XsProperties." + strArray[1];
 				// The suite value binding is read-only (Never), so it cannot write back into the
 				// data source.
-				this.myComboBoxEdit1.DataBindings.Add("HtriValue", datasource, fieldName, true, DataSourceUpdateMode.Never);
+				this.myComboBoxEdit1.DataBindings.Add("EvvotixValue", datasource, fieldName, true, DataSourceUpdateMode.Never);
 			}
 			else
-				this.myComboBoxEdit1.DataBindings.Add("HtriValue", datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
+				this.myComboBoxEdit1.DataBindings.Add("EvvotixValue", datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
 		}
 
 		public void BindData(
@@ -206,15 +206,15 @@ namespace ValmeDor.Controls
 		}
 
 		[Bindable(true)]
-		public object HtriValue
+		public object EvvotixValue
 		{
 			get
 			{
-				return this.myComboBoxEdit1.HtriValue;
+				return this.myComboBoxEdit1.EvvotixValue;
 			}
 			set
 			{
-				this.myComboBoxEdit1.HtriValue = value;
+				this.myComboBoxEdit1.EvvotixValue = value;
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace ValmeDor.Controls
 			this.uomLabel.Name = "uomLabel";
 			this.uomLabel.Size = new Size(0, 13);
 			this.uomLabel.TabIndex = 4;
-			this.myComboBoxEdit1.HtriValue = null;
+			this.myComboBoxEdit1.EvvotixValue = null;
 			this.myComboBoxEdit1.Location = new Point(93, 0);
 			this.myComboBoxEdit1.MaxValue = new double?();
 			this.myComboBoxEdit1.MinValue = new double?();

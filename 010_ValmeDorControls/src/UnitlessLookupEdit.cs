@@ -99,10 +99,10 @@ namespace ValmeDor.Controls
                 fieldName = fields[0] + ".XsProperties." + fields[1];
                 // The binding is one-way with Never, so the reference value is only read and is
                 // never written back.
-                this.myLookupEdit.DataBindings.Add(nameof(Editor.HtriValue), datasource, fieldName, true, DataSourceUpdateMode.Never);
+                this.myLookupEdit.DataBindings.Add(nameof(Editor.EvvotixValue), datasource, fieldName, true, DataSourceUpdateMode.Never);
             }
             else
-                this.myLookupEdit.DataBindings.Add(nameof(Editor.HtriValue), datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
+                this.myLookupEdit.DataBindings.Add(nameof(Editor.EvvotixValue), datasource, "XsProperties." + fieldName, true, DataSourceUpdateMode.Never);
         }
         #endregion void BindEvvotixValue
 

@@ -10,5 +10,8 @@ public enum SupportedFormatType
     FixedWidth,
     UnSupported,
     PrivaNoSil,
-    PrivaNoNonSil
+    PrivaNoNonSil,
+    // The names the file import screen gives the same two formats.
+    JalbeRaSilverpop = PrivaNoSil,
+    JalbeRaNonSilverpop = PrivaNoNonSil
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -6,6 +7,7 @@ using System.Threading.Tasks;
 using Fizzler.Systems.HtmlAgilityPack;
 using HtmlAgilityPack;
 using Microsoft.Playwright;
+using QuabeRa.Automation.Browser;
 using QuabeRa.Automation.Browser.Base;
 using QuabeRa.Automation.Browser.Elements;
 using QuabeRa.Automation.Browser.Interfaces;
@@ -17,7 +19,7 @@ namespace QuabeRa.Activities.Browser.Tests
     /// The browser the automation host hands to scripts, in place of Chromium (which these machines lack): its page is
     /// the HTML the test gives, and its elements answer with that page's HTML.
     /// </summary>
-    public class PageBrowser : IAutoBrowser, IAutomationBrowser
+    public class PageBrowser : QuabeRa.Automation.Browser.Interfaces.IBrowser, IAutomationBrowser
     {
         public static string Html { get; set; }
 
@@ -57,6 +59,31 @@ namespace QuabeRa.Activities.Browser.Tests
         public void AlertCancel() => throw new NotSupportedException();
         public void AlertConfirmPromptText(string keys) => throw new NotSupportedException();
         public void RunJavascript(string script) => throw new NotSupportedException();
+        public bool LoadImages { get; set; }
+        public double WaitTime { get; set; }
+        public string CookiePath { get; set; }
+        public void SwitchToFrame(string nameOrId) => throw new NotSupportedException();
+        public void SwitchToFrame(int index) => throw new NotSupportedException();
+        public void SwitchToFrame(PageSearchCriteria criteria) => throw new NotSupportedException();
+        public void SwitchToMainFrame() => throw new NotSupportedException();
+        public void Click() => throw new NotSupportedException();
+        public void DoubleClick() => throw new NotSupportedException();
+        public void ContextClick() => throw new NotSupportedException();
+        public void ClickAndHold() => throw new NotSupportedException();
+        public void MoveByOffset(int offsetX, int offsetY) => throw new NotSupportedException();
+        public void MoveToElement(PageElement element) => throw new NotSupportedException();
+        public void MoveToElement(PageElement element, int offsetX, int offsetY) => throw new NotSupportedException();
+        public void DragAndDrop(PageElement source, PageElement target) => throw new NotSupportedException();
+        public void DragAndDropToOffset(PageElement source, int offsetX, int offsetY) => throw new NotSupportedException();
+        public void KeyDown(string key) => throw new NotSupportedException();
+        public void KeyUp(string key) => throw new NotSupportedException();
+        public void PerformActions() => throw new NotSupportedException();
+        public Image TakeScreenShot() => throw new NotSupportedException();
+        public void AlertHandleAuthentication(string username, string password) => throw new NotSupportedException();
+        public PageElement GetPageElement(PageSearchCriteria criteria) => throw new NotSupportedException();
+        public PageSelectElement GetPageSelectElement(PageSearchCriteria criteria) => throw new NotSupportedException();
+        public PageTableElement GetTableElement(PageSearchCriteria criteria) => throw new NotSupportedException();
+        public bool DoesElementExist(PageSearchCriteria criteria) => throw new NotSupportedException();
 
         /// <summary>An element of the page as Playwright's locator: its inner HTML, and enabled while it exists without "disabled".</summary>
         private class PageLocator : RealProxy

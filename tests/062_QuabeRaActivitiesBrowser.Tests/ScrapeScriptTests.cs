@@ -72,5 +72,21 @@ namespace QuabeRa.Activities.Browser.Tests
 
             Assert.Equal(new[] { "Apples|1.20", "Pears|0.95" }, rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value))));
         }
+
+        [Fact]
+        public void AScriptReadsATypedValueOfContentScrapedFromThePage()
+        {
+            PageBrowser.Html = @"<html><body><table>
+<tr><td class=""fruit"">Apples</td><td><span class=""price"" data-value=""1.20"">$1.20</span></td></tr>
+<tr><td class=""fruit"">Pears</td><td><span class=""price"" data-value=""0.95"">$0.95</span></td></tr>
+</table></body></html>";
+            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
+            TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
+
+            // The designer sets the scraped columns up in the script: a CSS selector, the attribute read, the value's kind.
+            Activity activity = ActivityXamlServices.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScrapedPrice.xaml"));
+
+            Assert.Equal(0.95m, WorkflowInvoker.Invoke(activity)["ScriptOutput"]);
+        }
     }
 }

@@ -299,12 +299,13 @@ namespace ValmeDor.DataMapping
 
                 // For shell and tube, the service picks both the generic NozzleService and the
                 // assembly that owns the nozzle. Tubeside services go to the channel, shellside
-                // services go to the shell, and the two tubesheet services go to the bundle
-                // tubesheets. Plain Channel and Shell become General.
+                // services go to the shell, and the tubesheet services go to the bundle
+                // tubesheets. Channel and Shell Auxiliary become General; liquid outlets are
+                // outlets.
                 if (heatExch is ShellTube shellTube)
                 {
                     ShellTubeNozzleService shellTubeNozzleService = GetEnumValue<ShellTubeNozzleService>(nozzleViewModel.Service, heatExch.Messages.Design);
-                    if (shellTubeNozzleService == ShellTubeNozzleService.Channel)
+                    if (shellTubeNozzleService == ShellTubeNozzleService.ChannelAuxiliary)
                     {
                         nozzle.Service = NozzleService.General;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
@@ -314,7 +315,7 @@ namespace ValmeDor.DataMapping
                         nozzle.Service = NozzleService.Inlet;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.ChannelOutlet)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ChannelOutlet || shellTubeNozzleService == ShellTubeNozzleService.ChannelLiquidOutlet)
                     {
                         nozzle.Service = NozzleService.Outlet;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
@@ -334,7 +335,7 @@ namespace ValmeDor.DataMapping
                         nozzle.Service = NozzleService.Expansion_Joint;
                         shellTube.ChannelAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.Shell)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellAuxiliary)
                     {
                         nozzle.Service = NozzleService.General;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
@@ -344,7 +345,7 @@ namespace ValmeDor.DataMapping
                         nozzle.Service = NozzleService.Inlet;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
                     }
-                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellOutlet)
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.ShellOutlet || shellTubeNozzleService == ShellTubeNozzleService.ShellLiquidOutlet)
                     {
                         nozzle.Service = NozzleService.Outlet;
                         shellTube.ShellAssembly.Nozzles.Add(nozzle);
@@ -367,6 +368,11 @@ namespace ValmeDor.DataMapping
                     else if (shellTubeNozzleService == ShellTubeNozzleService.TubesheetDrain)
                     {
                         nozzle.Service = NozzleService.Drain;
+                        shellTube.Bundle.FrontTubesheet.Nozzles.Add(nozzle);
+                    }
+                    else if (shellTubeNozzleService == ShellTubeNozzleService.TubesheetVent)
+                    {
+                        nozzle.Service = NozzleService.Vent;
                         shellTube.Bundle.FrontTubesheet.Nozzles.Add(nozzle);
                     }
                     else if (shellTubeNozzleService == ShellTubeNozzleService.Rear_Tube_Expansion_Joint)

@@ -73,7 +73,7 @@ namespace ValmeDor.View
             this.heatersPerBayEdit.DisplayName = null;
             this.heatersPerBayEdit.EditorOffset = 108;
             this.heatersPerBayEdit.EditorWidth = 100;
-            this.heatersPerBayEdit.HtriValue = null;
+            this.heatersPerBayEdit.EvvotixValue = null;
             this.heatersPerBayEdit.IsDataRequired = false;
             this.heatersPerBayEdit.IsReadOnly = false;
             this.heatersPerBayEdit.Location = new System.Drawing.Point(14, 315);

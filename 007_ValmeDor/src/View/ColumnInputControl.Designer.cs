@@ -350,7 +350,7 @@ namespace ValmeDor.View
             this.matShellCladCB.DisplayName = null;
             this.matShellCladCB.EditorOffset = 0;
             this.matShellCladCB.EditorWidth = 0;
-            this.matShellCladCB.HtriValue = null;
+            this.matShellCladCB.EvvotixValue = null;
             this.matShellCladCB.IsRequired = false;
             this.matShellCladCB.Location = new System.Drawing.Point(219, 293);
             this.matShellCladCB.MaxValue = null;
@@ -379,7 +379,7 @@ namespace ValmeDor.View
             this.matShellCB.DisplayName = null;
             this.matShellCB.EditorOffset = 0;
             this.matShellCB.EditorWidth = 0;
-            this.matShellCB.HtriValue = null;
+            this.matShellCB.EvvotixValue = null;
             this.matShellCB.IsRequired = false;
             this.matShellCB.Location = new System.Drawing.Point(93, 293);
             this.matShellCB.MaxValue = null;
@@ -522,7 +522,7 @@ namespace ValmeDor.View
             this.vesselCountEditor.DisplayName = null;
             this.vesselCountEditor.EditorOffset = 80;
             this.vesselCountEditor.EditorWidth = 100;
-            this.vesselCountEditor.HtriValue = null;
+            this.vesselCountEditor.EvvotixValue = null;
             this.vesselCountEditor.IsDataRequired = false;
             this.vesselCountEditor.IsReadOnly = false;
             this.vesselCountEditor.Location = new System.Drawing.Point(14, 39);

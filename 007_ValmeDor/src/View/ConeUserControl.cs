@@ -100,7 +100,7 @@ namespace ValmeDor.View
       this.JointEfficiencyEdit.DisplayName = null;
       this.JointEfficiencyEdit.EditorOffset = 122;
       this.JointEfficiencyEdit.EditorWidth = 100;
-      this.JointEfficiencyEdit.HtriValue = null;
+      this.JointEfficiencyEdit.EvvotixValue = null;
       this.JointEfficiencyEdit.IsDataRequired = false;
       this.JointEfficiencyEdit.IsReadOnly = false;
       this.JointEfficiencyEdit.Location = new Point(3, 3);
@@ -163,7 +163,7 @@ namespace ValmeDor.View
       this.longSeamCountEdit.DisplayName = null;
       this.longSeamCountEdit.EditorOffset = 122;
       this.longSeamCountEdit.EditorWidth = 100;
-      this.longSeamCountEdit.HtriValue = null;
+      this.longSeamCountEdit.EvvotixValue = null;
       this.longSeamCountEdit.IsDataRequired = false;
       this.longSeamCountEdit.IsReadOnly = false;
       this.longSeamCountEdit.Location = new Point(3, 55);
@@ -185,7 +185,7 @@ namespace ValmeDor.View
       this.coneTypeEditor.DisplayName = null;
       this.coneTypeEditor.EditorOffset = 122;
       this.coneTypeEditor.EditorWidth = 100;
-      this.coneTypeEditor.HtriValue = null;
+      this.coneTypeEditor.EvvotixValue = null;
       this.coneTypeEditor.IsDataRequired = false;
       this.coneTypeEditor.IsReadOnly = false;
       this.coneTypeEditor.Location = new Point(3, 81);

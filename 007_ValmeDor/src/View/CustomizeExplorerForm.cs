@@ -90,7 +90,7 @@ namespace ValmeDor.View
             // 
             // headerFontEdit
             // 
-            this.headerFontEdit.HtriValue = null;
+            this.headerFontEdit.EvvotixValue = null;
             this.headerFontEdit.Location = new System.Drawing.Point(121, 136);
             this.headerFontEdit.MaxValue = null;
             this.headerFontEdit.MinValue = null;
@@ -114,7 +114,7 @@ namespace ValmeDor.View
             // 
             // cellFontEdit
             // 
-            this.cellFontEdit.HtriValue = null;
+            this.cellFontEdit.EvvotixValue = null;
             this.cellFontEdit.Location = new System.Drawing.Point(121, 110);
             this.cellFontEdit.MaxValue = null;
             this.cellFontEdit.MinValue = null;
@@ -167,7 +167,7 @@ namespace ValmeDor.View
             // 
             // itemColumnWidthEdit
             // 
-            this.itemColumnWidthEdit.HtriValue = null;
+            this.itemColumnWidthEdit.EvvotixValue = null;
             this.itemColumnWidthEdit.Location = new System.Drawing.Point(121, 162);
             this.itemColumnWidthEdit.Name = "itemColumnWidthEdit";
             this.itemColumnWidthEdit.Size = new System.Drawing.Size(100, 20);

@@ -167,7 +167,7 @@ namespace ValmeDor.View
             this.JointEfficiencyEdit.DisplayName = null;
             this.JointEfficiencyEdit.EditorOffset = 122;
             this.JointEfficiencyEdit.EditorWidth = 100;
-            this.JointEfficiencyEdit.HtriValue = null;
+            this.JointEfficiencyEdit.EvvotixValue = null;
             this.JointEfficiencyEdit.IsDataRequired = false;
             this.JointEfficiencyEdit.IsReadOnly = false;
             this.JointEfficiencyEdit.Location = new System.Drawing.Point(3, 3);
@@ -353,7 +353,7 @@ namespace ValmeDor.View
             this.longSeamCountEdit.DisplayName = null;
             this.longSeamCountEdit.EditorOffset = 122;
             this.longSeamCountEdit.EditorWidth = 100;
-            this.longSeamCountEdit.HtriValue = null;
+            this.longSeamCountEdit.EvvotixValue = null;
             this.longSeamCountEdit.IsDataRequired = false;
             this.longSeamCountEdit.IsReadOnly = false;
             this.longSeamCountEdit.Location = new System.Drawing.Point(3, 211);

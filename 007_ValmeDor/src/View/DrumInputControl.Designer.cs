@@ -307,7 +307,7 @@ namespace ValmeDor.View
             this.matShellCladCB.DisplayName = null;
             this.matShellCladCB.EditorOffset = 0;
             this.matShellCladCB.EditorWidth = 0;
-            this.matShellCladCB.HtriValue = null;
+            this.matShellCladCB.EvvotixValue = null;
             this.matShellCladCB.IsRequired = false;
             this.matShellCladCB.Location = new System.Drawing.Point(216, 374);
             this.matShellCladCB.MaxValue = null;
@@ -336,7 +336,7 @@ namespace ValmeDor.View
             this.matShellCB.DisplayName = null;
             this.matShellCB.EditorOffset = 0;
             this.matShellCB.EditorWidth = 0;
-            this.matShellCB.HtriValue = null;
+            this.matShellCB.EvvotixValue = null;
             this.matShellCB.IsRequired = false;
             this.matShellCB.Location = new System.Drawing.Point(90, 374);
             this.matShellCB.MaxValue = null;
@@ -482,7 +482,7 @@ namespace ValmeDor.View
             this.vesselCountEditor.DisplayName = "Vessel count";
             this.vesselCountEditor.EditorOffset = 80;
             this.vesselCountEditor.EditorWidth = 100;
-            this.vesselCountEditor.HtriValue = null;
+            this.vesselCountEditor.EvvotixValue = null;
             this.vesselCountEditor.IsDataRequired = false;
             this.vesselCountEditor.IsReadOnly = false;
             this.vesselCountEditor.Location = new System.Drawing.Point(14, 117);

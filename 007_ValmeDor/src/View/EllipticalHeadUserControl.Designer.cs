@@ -46,7 +46,7 @@ namespace ValmeDor.View
             this.OutsideDiameterEdit.EditorOffset = 104;
             this.OutsideDiameterEdit.FormatString = "###0.####";
             this.OutsideDiameterEdit.HideControlWithEmptyNullValue = false;
-            this.OutsideDiameterEdit.HtriValue = null;
+            this.OutsideDiameterEdit.EvvotixValue = null;
             this.OutsideDiameterEdit.IsDataRequired = false;
             this.OutsideDiameterEdit.IsReadOnly = false;
             this.OutsideDiameterEdit.Location = new System.Drawing.Point(3, 55);
@@ -66,7 +66,7 @@ namespace ValmeDor.View
             this.JointEfficiencyEdit.CaptionText = "";
             this.JointEfficiencyEdit.CausesValidation = false;
             this.JointEfficiencyEdit.EditorOffset = 104;
-            this.JointEfficiencyEdit.HtriValue = null;
+            this.JointEfficiencyEdit.EvvotixValue = null;
             this.JointEfficiencyEdit.IsDataRequired = false;
             this.JointEfficiencyEdit.IsReadOnly = false;
             this.JointEfficiencyEdit.Location = new System.Drawing.Point(3, 133);
@@ -88,7 +88,7 @@ namespace ValmeDor.View
             this.InsideDiameterEdit.EditorOffset = 104;
             this.InsideDiameterEdit.FormatString = "###0.####";
             this.InsideDiameterEdit.HideControlWithEmptyNullValue = false;
-            this.InsideDiameterEdit.HtriValue = null;
+            this.InsideDiameterEdit.EvvotixValue = null;
             this.InsideDiameterEdit.IsDataRequired = false;
             this.InsideDiameterEdit.IsReadOnly = false;
             this.InsideDiameterEdit.Location = new System.Drawing.Point(3, 81);
@@ -111,7 +111,7 @@ namespace ValmeDor.View
             this.RequiredThicknessEdit.EditorOffset = 104;
             this.RequiredThicknessEdit.FormatString = "###0.#####";
             this.RequiredThicknessEdit.HideControlWithEmptyNullValue = false;
-            this.RequiredThicknessEdit.HtriValue = null;
+            this.RequiredThicknessEdit.EvvotixValue = null;
             this.RequiredThicknessEdit.IsDataRequired = false;
             this.RequiredThicknessEdit.IsReadOnly = true;
             this.RequiredThicknessEdit.Location = new System.Drawing.Point(3, 3);
@@ -134,7 +134,7 @@ namespace ValmeDor.View
             this.StraightFlangeEdit.EditorOffset = 104;
             this.StraightFlangeEdit.FormatString = "###0.####";
             this.StraightFlangeEdit.HideControlWithEmptyNullValue = false;
-            this.StraightFlangeEdit.HtriValue = null;
+            this.StraightFlangeEdit.EvvotixValue = null;
             this.StraightFlangeEdit.IsDataRequired = false;
             this.StraightFlangeEdit.IsReadOnly = false;
             this.StraightFlangeEdit.Location = new System.Drawing.Point(3, 107);
@@ -174,7 +174,7 @@ namespace ValmeDor.View
             this.ThicknessEdit.EditorOffset = 104;
             this.ThicknessEdit.FormatString = "###0.####";
             this.ThicknessEdit.HideControlWithEmptyNullValue = false;
-            this.ThicknessEdit.HtriValue = null;
+            this.ThicknessEdit.EvvotixValue = null;
             this.ThicknessEdit.IsDataRequired = false;
             this.ThicknessEdit.IsReadOnly = false;
             this.ThicknessEdit.Location = new System.Drawing.Point(3, 29);

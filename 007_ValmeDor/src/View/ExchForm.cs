@@ -1381,7 +1381,7 @@ namespace ValmeDor.View
 			// 
 			// costEvalPeriodTB
 			// 
-			this.costEvalPeriodTB.HtriValue = null;
+			this.costEvalPeriodTB.EvvotixValue = null;
 			this.costEvalPeriodTB.Location = new System.Drawing.Point(103, 38);
 			this.costEvalPeriodTB.Name = "costEvalPeriodTB";
 			this.costEvalPeriodTB.Size = new System.Drawing.Size(71, 20);

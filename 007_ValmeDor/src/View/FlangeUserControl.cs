@@ -296,7 +296,7 @@ namespace ValmeDor.View
             this.typeEdit.DisplayName = null;
             this.typeEdit.EditorOffset = 106;
             this.typeEdit.EditorWidth = 100;
-            this.typeEdit.HtriValue = null;
+            this.typeEdit.EvvotixValue = null;
             this.typeEdit.IsDataRequired = false;
             this.typeEdit.IsReadOnly = false;
             this.typeEdit.Location = new System.Drawing.Point(3, 3);
@@ -318,7 +318,7 @@ namespace ValmeDor.View
             this.designEditor.DisplayName = null;
             this.designEditor.EditorOffset = 106;
             this.designEditor.EditorWidth = 100;
-            this.designEditor.HtriValue = null;
+            this.designEditor.EvvotixValue = null;
             this.designEditor.IsDataRequired = false;
             this.designEditor.IsReadOnly = false;
             this.designEditor.Location = new System.Drawing.Point(3, 29);

@@ -266,7 +266,7 @@ namespace ValmeDor.View
       this.outerCylinderEdit.CausesValidation = false;
       this.outerCylinderEdit.EditorOffset = 144;
       this.outerCylinderEdit.EditorWidth = 100;
-      this.outerCylinderEdit.HtriValue = null;
+      this.outerCylinderEdit.EvvotixValue = null;
       this.outerCylinderEdit.IsDataRequired = false;
       this.outerCylinderEdit.IsReadOnly = false;
       this.outerCylinderEdit.Location = new Point(3, 185);

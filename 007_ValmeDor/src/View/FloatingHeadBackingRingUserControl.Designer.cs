@@ -103,7 +103,7 @@ namespace ValmeDor.View
             this.typeEdit.DisplayName = null;
             this.typeEdit.EditorOffset = 106;
             this.typeEdit.EditorWidth = 100;
-            this.typeEdit.HtriValue = null;
+            this.typeEdit.EvvotixValue = null;
             this.typeEdit.IsDataRequired = false;
             this.typeEdit.IsReadOnly = false;
             this.typeEdit.Location = new System.Drawing.Point(3, 3);

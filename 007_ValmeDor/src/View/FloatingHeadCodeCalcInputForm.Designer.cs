@@ -460,7 +460,7 @@ namespace ValmeDor.View
             this.expansionJointTypeEdit.DisplayName = null;
             this.expansionJointTypeEdit.EditorOffset = 170;
             this.expansionJointTypeEdit.EditorWidth = 140;
-            this.expansionJointTypeEdit.HtriValue = null;
+            this.expansionJointTypeEdit.EvvotixValue = null;
             this.expansionJointTypeEdit.IsDataRequired = false;
             this.expansionJointTypeEdit.IsReadOnly = false;
             this.expansionJointTypeEdit.Location = new System.Drawing.Point(13, 39);
@@ -693,7 +693,7 @@ namespace ValmeDor.View
             this.tubeJointEdit.DisplayName = null;
             this.tubeJointEdit.EditorOffset = 170;
             this.tubeJointEdit.EditorWidth = 180;
-            this.tubeJointEdit.HtriValue = null;
+            this.tubeJointEdit.EvvotixValue = null;
             this.tubeJointEdit.IsDataRequired = false;
             this.tubeJointEdit.IsReadOnly = false;
             this.tubeJointEdit.Location = new System.Drawing.Point(13, 299);
@@ -748,7 +748,7 @@ namespace ValmeDor.View
             this.tubeHoleGrooveCountEdit.DisplayName = null;
             this.tubeHoleGrooveCountEdit.EditorOffset = 170;
             this.tubeHoleGrooveCountEdit.EditorWidth = 100;
-            this.tubeHoleGrooveCountEdit.HtriValue = null;
+            this.tubeHoleGrooveCountEdit.EvvotixValue = null;
             this.tubeHoleGrooveCountEdit.IsDataRequired = false;
             this.tubeHoleGrooveCountEdit.IsReadOnly = false;
             this.tubeHoleGrooveCountEdit.Location = new System.Drawing.Point(13, 377);

@@ -148,7 +148,7 @@ namespace ValmeDor.View
 			this.facingEdit.DisplayName = null;
 			this.facingEdit.EditorOffset = 104;
 			this.facingEdit.EditorWidth = 100;
-			this.facingEdit.HtriValue = null;
+			this.facingEdit.EvvotixValue = null;
 			this.facingEdit.IsDataRequired = false;
 			this.facingEdit.IsReadOnly = false;
 			this.facingEdit.Location = new System.Drawing.Point(3, 81);
@@ -169,7 +169,7 @@ namespace ValmeDor.View
 			this.columnEdit.DisplayName = null;
 			this.columnEdit.EditorOffset = 104;
 			this.columnEdit.EditorWidth = 100;
-			this.columnEdit.HtriValue = null;
+			this.columnEdit.EvvotixValue = null;
 			this.columnEdit.IsDataRequired = false;
 			this.columnEdit.IsReadOnly = false;
 			this.columnEdit.Location = new System.Drawing.Point(3, 107);

@@ -55,7 +55,7 @@ namespace ValmeDor.View
             this.DiameterEdit.EditorOffset = 104;
             this.DiameterEdit.FormatString = "###0.####";
             this.DiameterEdit.HideControlWithEmptyNullValue = false;
-            this.DiameterEdit.HtriValue = null;
+            this.DiameterEdit.EvvotixValue = null;
             this.DiameterEdit.IsDataRequired = false;
             this.DiameterEdit.IsReadOnly = false;
             this.DiameterEdit.Location = new System.Drawing.Point(3, 29);
@@ -92,7 +92,7 @@ namespace ValmeDor.View
             this.QuantityEdit.EditorOffset = 104;
             this.QuantityEdit.FormatString = "###0.####";
             this.QuantityEdit.HideControlWithEmptyNullValue = false;
-            this.QuantityEdit.HtriValue = null;
+            this.QuantityEdit.EvvotixValue = null;
             this.QuantityEdit.IsDataRequired = false;
             this.QuantityEdit.IsReadOnly = false;
             this.QuantityEdit.Location = new System.Drawing.Point(3, 3);
@@ -115,7 +115,7 @@ namespace ValmeDor.View
             this.LengthEdit.EditorOffset = 104;
             this.LengthEdit.FormatString = "###0.####";
             this.LengthEdit.HideControlWithEmptyNullValue = false;
-            this.LengthEdit.HtriValue = null;
+            this.LengthEdit.EvvotixValue = null;
             this.LengthEdit.IsDataRequired = false;
             this.LengthEdit.IsReadOnly = false;
             this.LengthEdit.Location = new System.Drawing.Point(3, 55);

@@ -72,7 +72,7 @@ namespace ValmeDor.View
             this.WidthEdit.EditorOffset = 104;
             this.WidthEdit.FormatString = "###0.####";
             this.WidthEdit.HideControlWithEmptyNullValue = false;
-            this.WidthEdit.HtriValue = null;
+            this.WidthEdit.EvvotixValue = null;
             this.WidthEdit.IsDataRequired = false;
             this.WidthEdit.IsReadOnly = false;
             this.WidthEdit.Location = new System.Drawing.Point(3, 29);
@@ -109,7 +109,7 @@ namespace ValmeDor.View
             this.ThicknessEdit.EditorOffset = 104;
             this.ThicknessEdit.FormatString = "###0.####";
             this.ThicknessEdit.HideControlWithEmptyNullValue = false;
-            this.ThicknessEdit.HtriValue = null;
+            this.ThicknessEdit.EvvotixValue = null;
             this.ThicknessEdit.IsDataRequired = false;
             this.ThicknessEdit.IsReadOnly = false;
             this.ThicknessEdit.Location = new System.Drawing.Point(3, 3);
@@ -132,7 +132,7 @@ namespace ValmeDor.View
             this.LengthEdit.EditorOffset = 104;
             this.LengthEdit.FormatString = "###0.####";
             this.LengthEdit.HideControlWithEmptyNullValue = false;
-            this.LengthEdit.HtriValue = null;
+            this.LengthEdit.EvvotixValue = null;
             this.LengthEdit.IsDataRequired = false;
             this.LengthEdit.IsReadOnly = false;
             this.LengthEdit.Location = new System.Drawing.Point(3, 55);

@@ -100,7 +100,7 @@ namespace ValmeDor.View
 			this.lossEventPeriodEdit.EditorOffset = 122;
 			this.lossEventPeriodEdit.FormatString = "###0.##";
 			this.lossEventPeriodEdit.HideControlWithEmptyNullValue = false;
-			this.lossEventPeriodEdit.HtriValue = null;
+			this.lossEventPeriodEdit.EvvotixValue = null;
 			this.lossEventPeriodEdit.IsDataRequired = true;
 			this.lossEventPeriodEdit.IsReadOnly = false;
 			this.lossEventPeriodEdit.Location = new System.Drawing.Point(5, 134);
@@ -140,7 +140,7 @@ namespace ValmeDor.View
 			this.lossEventCostPerTimeEdit.EditorOffset = 122;
 			this.lossEventCostPerTimeEdit.FormatString = "###0.####";
 			this.lossEventCostPerTimeEdit.HideControlWithEmptyNullValue = false;
-			this.lossEventCostPerTimeEdit.HtriValue = null;
+			this.lossEventCostPerTimeEdit.EvvotixValue = null;
 			this.lossEventCostPerTimeEdit.IsDataRequired = true;
 			this.lossEventCostPerTimeEdit.IsReadOnly = false;
 			this.lossEventCostPerTimeEdit.Location = new System.Drawing.Point(5, 83);
@@ -163,7 +163,7 @@ namespace ValmeDor.View
 			this.lossEventOfflineTimeEdit.EditorOffset = 122;
 			this.lossEventOfflineTimeEdit.FormatString = "###0.#";
 			this.lossEventOfflineTimeEdit.HideControlWithEmptyNullValue = false;
-			this.lossEventOfflineTimeEdit.HtriValue = null;
+			this.lossEventOfflineTimeEdit.EvvotixValue = null;
 			this.lossEventOfflineTimeEdit.IsDataRequired = true;
 			this.lossEventOfflineTimeEdit.IsReadOnly = false;
 			this.lossEventOfflineTimeEdit.Location = new System.Drawing.Point(5, 57);

@@ -142,7 +142,7 @@ namespace ValmeDor.View
 			// 
 			// motorTurndownFactCB
 			// 
-			this.motorTurndownFactCB.HtriValue = null;
+			this.motorTurndownFactCB.EvvotixValue = null;
 			this.motorTurndownFactCB.Location = new System.Drawing.Point(127, 83);
 			this.motorTurndownFactCB.MaxValue = null;
 			this.motorTurndownFactCB.MinValue = null;

@@ -173,7 +173,7 @@ namespace ValmeDor.View
             // 
             // locationEdit
             // 
-            this.locationEdit.HtriValue = null;
+            this.locationEdit.EvvotixValue = null;
             this.locationEdit.Location = new System.Drawing.Point(12, 31);
             this.locationEdit.Name = "locationEdit";
             this.locationEdit.Properties.NullValuePrompt = "Enter a name";
@@ -185,7 +185,7 @@ namespace ValmeDor.View
             // 
             // refLookupEdit
             // 
-            this.refLookupEdit.HtriValue = null;
+            this.refLookupEdit.EvvotixValue = null;
             this.refLookupEdit.IsRequired = false;
             this.refLookupEdit.Location = new System.Drawing.Point(12, 85);
             this.refLookupEdit.MaxValue = null;
@@ -231,7 +231,7 @@ namespace ValmeDor.View
             // 
             // currencyEdit
             // 
-            this.currencyEdit.HtriValue = null;
+            this.currencyEdit.EvvotixValue = null;
             this.currencyEdit.Location = new System.Drawing.Point(12, 193);
             this.currencyEdit.MaxValue = null;
             this.currencyEdit.MinValue = null;

@@ -77,7 +77,7 @@ namespace ValmeDor.View
             // 
             // eventDescriptionEdit
             // 
-            this.eventDescriptionEdit.HtriValue = null;
+            this.eventDescriptionEdit.EvvotixValue = null;
             this.eventDescriptionEdit.Location = new System.Drawing.Point(127, 5);
             this.eventDescriptionEdit.Name = "eventDescriptionEdit";
             this.eventDescriptionEdit.Size = new System.Drawing.Size(159, 20);

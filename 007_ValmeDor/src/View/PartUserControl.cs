@@ -282,7 +282,7 @@ namespace ValmeDor.View
             this.ProductFormEdit.DisplayName = null;
             this.ProductFormEdit.EditorOffset = 104;
             this.ProductFormEdit.EditorWidth = 100;
-            this.ProductFormEdit.HtriValue = null;
+            this.ProductFormEdit.EvvotixValue = null;
             this.ProductFormEdit.IsDataRequired = false;
             this.ProductFormEdit.IsReadOnly = false;
             this.ProductFormEdit.Location = new System.Drawing.Point(3, 3);
@@ -304,7 +304,7 @@ namespace ValmeDor.View
             this.codeMaterialEdit.DisplayName = null;
             this.codeMaterialEdit.EditorOffset = 104;
             this.codeMaterialEdit.EditorWidth = 100;
-            this.codeMaterialEdit.HtriValue = null;
+            this.codeMaterialEdit.EvvotixValue = null;
             this.codeMaterialEdit.IsDataRequired = false;
             this.codeMaterialEdit.IsReadOnly = false;
             this.codeMaterialEdit.Location = new System.Drawing.Point(3, 29);

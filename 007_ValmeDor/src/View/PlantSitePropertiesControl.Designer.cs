@@ -862,7 +862,7 @@ namespace ValmeDor.View
             // 
             // seismicAccelEdit
             // 
-            this.seismicAccelEdit.HtriValue = null;
+            this.seismicAccelEdit.EvvotixValue = null;
             this.seismicAccelEdit.Location = new System.Drawing.Point(134, 612);
             this.seismicAccelEdit.Name = "seismicAccelEdit";
             this.seismicAccelEdit.Properties.DisplayFormat.FormatString = "0.####";
@@ -875,7 +875,7 @@ namespace ValmeDor.View
             // 
             // carbonSteelMaterialFactor
             // 
-            this.carbonSteelMaterialFactor.HtriValue = null;
+            this.carbonSteelMaterialFactor.EvvotixValue = null;
             this.carbonSteelMaterialFactor.Location = new System.Drawing.Point(151, 114);
             this.carbonSteelMaterialFactor.Name = "carbonSteelMaterialFactor";
             this.carbonSteelMaterialFactor.Size = new System.Drawing.Size(102, 20);
@@ -916,7 +916,7 @@ namespace ValmeDor.View
             // 
             // asceComboEdit
             // 
-            this.asceComboEdit.HtriValue = null;
+            this.asceComboEdit.EvvotixValue = null;
             this.asceComboEdit.Location = new System.Drawing.Point(134, 638);
             this.asceComboEdit.MaxValue = null;
             this.asceComboEdit.MinValue = null;
@@ -934,7 +934,7 @@ namespace ValmeDor.View
             // 
             // highAlloyMaterialFactor
             // 
-            this.highAlloyMaterialFactor.HtriValue = null;
+            this.highAlloyMaterialFactor.EvvotixValue = null;
             this.highAlloyMaterialFactor.Location = new System.Drawing.Point(151, 166);
             this.highAlloyMaterialFactor.Name = "highAlloyMaterialFactor";
             this.highAlloyMaterialFactor.Size = new System.Drawing.Size(102, 20);
@@ -984,7 +984,7 @@ namespace ValmeDor.View
             // 
             // lowAlloyMaterialFactor
             // 
-            this.lowAlloyMaterialFactor.HtriValue = null;
+            this.lowAlloyMaterialFactor.EvvotixValue = null;
             this.lowAlloyMaterialFactor.Location = new System.Drawing.Point(151, 140);
             this.lowAlloyMaterialFactor.Name = "lowAlloyMaterialFactor";
             this.lowAlloyMaterialFactor.Size = new System.Drawing.Size(102, 20);
@@ -1029,7 +1029,7 @@ namespace ValmeDor.View
             // 
             // bulkMaterialFactorEdit
             // 
-            this.bulkMaterialFactorEdit.HtriValue = null;
+            this.bulkMaterialFactorEdit.EvvotixValue = null;
             this.bulkMaterialFactorEdit.Location = new System.Drawing.Point(151, 88);
             this.bulkMaterialFactorEdit.Name = "bulkMaterialFactorEdit";
             this.bulkMaterialFactorEdit.Size = new System.Drawing.Size(102, 20);
@@ -1037,7 +1037,7 @@ namespace ValmeDor.View
             // 
             // unitsComboBoxEdit
             // 
-            this.unitsComboBoxEdit.HtriValue = null;
+            this.unitsComboBoxEdit.EvvotixValue = null;
             this.unitsComboBoxEdit.Location = new System.Drawing.Point(151, 10);
             this.unitsComboBoxEdit.MaxValue = null;
             this.unitsComboBoxEdit.MinValue = null;
@@ -1059,7 +1059,7 @@ namespace ValmeDor.View
             // 
             // currencyEdit
             // 
-            this.currencyEdit.HtriValue = null;
+            this.currencyEdit.EvvotixValue = null;
             this.currencyEdit.Location = new System.Drawing.Point(151, 36);
             this.currencyEdit.MaxValue = null;
             this.currencyEdit.MinValue = null;
@@ -1071,7 +1071,7 @@ namespace ValmeDor.View
             // 
             // laborProducivityEdit
             // 
-            this.laborProducivityEdit.HtriValue = null;
+            this.laborProducivityEdit.EvvotixValue = null;
             this.laborProducivityEdit.Location = new System.Drawing.Point(151, 62);
             this.laborProducivityEdit.Name = "laborProducivityEdit";
             this.laborProducivityEdit.Size = new System.Drawing.Size(102, 20);

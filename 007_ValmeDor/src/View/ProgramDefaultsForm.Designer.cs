@@ -264,7 +264,7 @@ namespace ValmeDor.View
             // 
             // configDirectoryEdit
             // 
-            this.configDirectoryEdit.HtriValue = null;
+            this.configDirectoryEdit.EvvotixValue = null;
             this.configDirectoryEdit.Location = new System.Drawing.Point( 12, 236 );
             this.configDirectoryEdit.Margin = new System.Windows.Forms.Padding( 3, 3, 0, 3 );
             this.configDirectoryEdit.Name = "configDirectoryEdit";
@@ -297,7 +297,7 @@ namespace ValmeDor.View
             // 
             // currencyEdit
             // 
-            this.currencyEdit.HtriValue = null;
+            this.currencyEdit.EvvotixValue = null;
             this.currencyEdit.Location = new System.Drawing.Point( 129, 64 );
             this.currencyEdit.MaxValue = null;
             this.currencyEdit.MinValue = null;
@@ -312,7 +312,7 @@ namespace ValmeDor.View
             // 
             // plantEdit
             // 
-            this.plantEdit.HtriValue = null;
+            this.plantEdit.EvvotixValue = null;
             this.plantEdit.Location = new System.Drawing.Point( 129, 38 );
             this.plantEdit.MaxValue = null;
             this.plantEdit.MinValue = null;
@@ -327,7 +327,7 @@ namespace ValmeDor.View
             // 
             // shopEdit
             // 
-            this.shopEdit.HtriValue = null;
+            this.shopEdit.EvvotixValue = null;
             this.shopEdit.Location = new System.Drawing.Point( 129, 12 );
             this.shopEdit.MaxValue = null;
             this.shopEdit.MinValue = null;
@@ -380,7 +380,7 @@ namespace ValmeDor.View
             // 
             // motorTurndownEdit
             // 
-            this.motorTurndownEdit.HtriValue = null;
+            this.motorTurndownEdit.EvvotixValue = null;
             this.motorTurndownEdit.Location = new System.Drawing.Point( 129, 116 );
             this.motorTurndownEdit.Name = "motorTurndownEdit";
             this.motorTurndownEdit.Size = new System.Drawing.Size( 100, 20 );
@@ -396,7 +396,7 @@ namespace ValmeDor.View
             // 
             // evalPeriodEdit
             // 
-            this.evalPeriodEdit.HtriValue = null;
+            this.evalPeriodEdit.EvvotixValue = null;
             this.evalPeriodEdit.Location = new System.Drawing.Point( 129, 90 );
             this.evalPeriodEdit.Name = "evalPeriodEdit";
             this.evalPeriodEdit.Size = new System.Drawing.Size( 100, 20 );
@@ -481,7 +481,7 @@ namespace ValmeDor.View
             // 
             // bundleWtFactorEdit
             // 
-            this.bundleWtFactorEdit.HtriValue = null;
+            this.bundleWtFactorEdit.EvvotixValue = null;
             this.bundleWtFactorEdit.Location = new System.Drawing.Point( 136, 64 );
             this.bundleWtFactorEdit.Name = "bundleWtFactorEdit";
             this.bundleWtFactorEdit.Size = new System.Drawing.Size( 100, 20 );
@@ -497,7 +497,7 @@ namespace ValmeDor.View
             // 
             // hydroWtFactorEdit
             // 
-            this.hydroWtFactorEdit.HtriValue = null;
+            this.hydroWtFactorEdit.EvvotixValue = null;
             this.hydroWtFactorEdit.Location = new System.Drawing.Point( 136, 38 );
             this.hydroWtFactorEdit.Name = "hydroWtFactorEdit";
             this.hydroWtFactorEdit.Size = new System.Drawing.Size( 100, 20 );
@@ -513,7 +513,7 @@ namespace ValmeDor.View
             // 
             // emtyWtFactorEdit
             // 
-            this.emtyWtFactorEdit.HtriValue = null;
+            this.emtyWtFactorEdit.EvvotixValue = null;
             this.emtyWtFactorEdit.Location = new System.Drawing.Point( 136, 12 );
             this.emtyWtFactorEdit.Name = "emtyWtFactorEdit";
             this.emtyWtFactorEdit.Size = new System.Drawing.Size( 100, 20 );

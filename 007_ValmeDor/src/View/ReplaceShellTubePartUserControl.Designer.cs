@@ -175,7 +175,7 @@ namespace ValmeDor.View {
             // 
             // replacePartNameEdit
             // 
-            this.replacePartNameEdit.HtriValue = null;
+            this.replacePartNameEdit.EvvotixValue = null;
             this.replacePartNameEdit.Location = new System.Drawing.Point(127, 57);
             this.replacePartNameEdit.MaxValue = null;
             this.replacePartNameEdit.MinValue = null;
@@ -192,7 +192,7 @@ namespace ValmeDor.View {
             // 
             // replacePartInstallationCostEdit
             // 
-            this.replacePartInstallationCostEdit.HtriValue = null;
+            this.replacePartInstallationCostEdit.EvvotixValue = null;
             this.replacePartInstallationCostEdit.Location = new System.Drawing.Point(127, 83);
             this.replacePartInstallationCostEdit.Name = "replacePartInstallationCostEdit";
             this.replacePartInstallationCostEdit.Size = new System.Drawing.Size(100, 20);
@@ -200,7 +200,7 @@ namespace ValmeDor.View {
             // 
             // replacePartPurchasePriceInputEdit
             // 
-            this.replacePartPurchasePriceInputEdit.HtriValue = null;
+            this.replacePartPurchasePriceInputEdit.EvvotixValue = null;
             this.replacePartPurchasePriceInputEdit.Location = new System.Drawing.Point(127, 109);
             this.replacePartPurchasePriceInputEdit.Name = "replacePartPurchasePriceInputEdit";
             this.replacePartPurchasePriceInputEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
@@ -222,7 +222,7 @@ namespace ValmeDor.View {
             // 
             // replacePartEventPeriodEdit
             // 
-            this.replacePartEventPeriodEdit.HtriValue = null;
+            this.replacePartEventPeriodEdit.EvvotixValue = null;
             this.replacePartEventPeriodEdit.Location = new System.Drawing.Point(127, 160);
             this.replacePartEventPeriodEdit.Name = "replacePartEventPeriodEdit";
             this.replacePartEventPeriodEdit.Size = new System.Drawing.Size(101, 20);

@@ -44,7 +44,7 @@ namespace ValmeDor.View
             // emailSubjectEdit
             // 
             emailSubjectEdit.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            emailSubjectEdit.HtriValue = null;
+            emailSubjectEdit.EvvotixValue = null;
             emailSubjectEdit.Location = new System.Drawing.Point(12, 33);
             emailSubjectEdit.Name = "emailSubjectEdit";
             emailSubjectEdit.Size = new System.Drawing.Size(857, 20);

@@ -149,7 +149,7 @@ namespace ValmeDor.View {
             // 
             // emailTextEdit
             // 
-            emailTextEdit.HtriValue = null;
+            emailTextEdit.EvvotixValue = null;
             emailTextEdit.Location = new Point(97, 174);
             emailTextEdit.Name = "emailTextEdit";
             emailTextEdit.Size = new Size(224, 20);

@@ -104,7 +104,7 @@ namespace ValmeDor.View {
             // 
             // currencyEdit
             // 
-            this.currencyEdit.HtriValue = null;
+            this.currencyEdit.EvvotixValue = null;
             this.currencyEdit.Location = new System.Drawing.Point(12, 202);
             this.currencyEdit.MaxValue = ((double?)(null));
             this.currencyEdit.MinValue = ((double?)(null));
@@ -119,7 +119,7 @@ namespace ValmeDor.View {
             // 
             // plantEdit
             // 
-            this.plantEdit.HtriValue = null;
+            this.plantEdit.EvvotixValue = null;
             this.plantEdit.Location = new System.Drawing.Point(12, 141);
             this.plantEdit.MaxValue = ((double?)(null));
             this.plantEdit.MinValue = ((double?)(null));
@@ -134,7 +134,7 @@ namespace ValmeDor.View {
             // 
             // shopEdit
             // 
-            this.shopEdit.HtriValue = null;
+            this.shopEdit.EvvotixValue = null;
             this.shopEdit.Location = new System.Drawing.Point(12, 80);
             this.shopEdit.MaxValue = ((double?)(null));
             this.shopEdit.MinValue = ((double?)(null));

@@ -36,7 +36,7 @@ namespace ValmeDor.View {
 			this.tubeshtLbl.UseMnemonic = false;
 
 			this.tubeFormCB.EditValue = "";
-			this.tubeFormCB.HtriValue = null;
+			this.tubeFormCB.EvvotixValue = null;
 			this.tubeFormCB.Location = new System.Drawing.Point(240, 307);
 			this.tubeFormCB.MaxValue = null;
 			this.tubeFormCB.MinValue = null;
@@ -56,7 +56,7 @@ namespace ValmeDor.View {
 			this.matTubeCB.DisplayName = null;
 			this.matTubeCB.EditorOffset = 0;
 			this.matTubeCB.EditorWidth = 0;
-			this.matTubeCB.HtriValue = null;
+			this.matTubeCB.EvvotixValue = null;
 			this.matTubeCB.IsRequired = false;
 			this.matTubeCB.Location = new System.Drawing.Point(114, 307);
 			this.matTubeCB.MaxValue = null;
@@ -82,7 +82,7 @@ namespace ValmeDor.View {
 			this.matShellCB.DisplayName = null;
 			this.matShellCB.EditorOffset = 0;
 			this.matShellCB.EditorWidth = 0;
-			this.matShellCB.HtriValue = null;
+			this.matShellCB.EvvotixValue = null;
 			this.matShellCB.IsRequired = false;
 			this.matShellCB.Location = new System.Drawing.Point(114, 368);
 			this.matShellCB.MaxValue = null;
@@ -108,7 +108,7 @@ namespace ValmeDor.View {
 			this.matChanCB.DisplayName = null;
 			this.matChanCB.EditorOffset = 0;
 			this.matChanCB.EditorWidth = 0;
-			this.matChanCB.HtriValue = null;
+			this.matChanCB.EvvotixValue = null;
 			this.matChanCB.IsRequired = false;
 			this.matChanCB.Location = new System.Drawing.Point(114, 395);
 			this.matChanCB.MaxValue = null;
@@ -134,7 +134,7 @@ namespace ValmeDor.View {
 			this.matTubeshtCB.DisplayName = null;
 			this.matTubeshtCB.EditorOffset = 0;
 			this.matTubeshtCB.EditorWidth = 0;
-			this.matTubeshtCB.HtriValue = null;
+			this.matTubeshtCB.EvvotixValue = null;
 			this.matTubeshtCB.IsRequired = false;
 			this.matTubeshtCB.Location = new System.Drawing.Point(114, 422);
 			this.matTubeshtCB.MaxValue = null;
@@ -160,7 +160,7 @@ namespace ValmeDor.View {
 			this.matShellCladCB.DisplayName = null;
 			this.matShellCladCB.EditorOffset = 0;
 			this.matShellCladCB.EditorWidth = 0;
-			this.matShellCladCB.HtriValue = null;
+			this.matShellCladCB.EvvotixValue = null;
 			this.matShellCladCB.IsRequired = false;
 			this.matShellCladCB.Location = new System.Drawing.Point(240, 368);
 			this.matShellCladCB.MaxValue = null;
@@ -186,7 +186,7 @@ namespace ValmeDor.View {
 			this.matChanCladCB.DisplayName = null;
 			this.matChanCladCB.EditorOffset = 0;
 			this.matChanCladCB.EditorWidth = 0;
-			this.matChanCladCB.HtriValue = null;
+			this.matChanCladCB.EvvotixValue = null;
 			this.matChanCladCB.IsRequired = false;
 			this.matChanCladCB.Location = new System.Drawing.Point(240, 395);
 			this.matChanCladCB.MaxValue = null;
@@ -212,7 +212,7 @@ namespace ValmeDor.View {
 			this.matTubeshtClad1CB.DisplayName = null;
 			this.matTubeshtClad1CB.EditorOffset = 0;
 			this.matTubeshtClad1CB.EditorWidth = 0;
-			this.matTubeshtClad1CB.HtriValue = null;
+			this.matTubeshtClad1CB.EvvotixValue = null;
 			this.matTubeshtClad1CB.IsRequired = false;
 			this.matTubeshtClad1CB.Location = new System.Drawing.Point(240, 422);
 			this.matTubeshtClad1CB.MaxValue = null;
@@ -244,7 +244,7 @@ namespace ValmeDor.View {
 			this.matBafflesCB.DisplayName = null;
 			this.matBafflesCB.EditorOffset = 0;
 			this.matBafflesCB.EditorWidth = 0;
-			this.matBafflesCB.HtriValue = null;
+			this.matBafflesCB.EvvotixValue = null;
 			this.matBafflesCB.IsRequired = false;
 			this.matBafflesCB.Location = new System.Drawing.Point(114, 474);
 			this.matBafflesCB.MaxValue = null;
@@ -282,7 +282,7 @@ namespace ValmeDor.View {
 			this.matFloatHeadCoverCladEdit.DisplayName = null;
 			this.matFloatHeadCoverCladEdit.EditorOffset = 0;
 			this.matFloatHeadCoverCladEdit.EditorWidth = 0;
-			this.matFloatHeadCoverCladEdit.HtriValue = null;
+			this.matFloatHeadCoverCladEdit.EvvotixValue = null;
 			this.matFloatHeadCoverCladEdit.IsRequired = false;
 			this.matFloatHeadCoverCladEdit.Location = new System.Drawing.Point(240, 448);
 			this.matFloatHeadCoverCladEdit.MaxValue = null;
@@ -308,7 +308,7 @@ namespace ValmeDor.View {
 			this.matFloatHeadCoverEdit.DisplayName = null;
 			this.matFloatHeadCoverEdit.EditorOffset = 0;
 			this.matFloatHeadCoverEdit.EditorWidth = 0;
-			this.matFloatHeadCoverEdit.HtriValue = null;
+			this.matFloatHeadCoverEdit.EvvotixValue = null;
 			this.matFloatHeadCoverEdit.IsRequired = false;
 			this.matFloatHeadCoverEdit.Location = new System.Drawing.Point(114, 448);
 			this.matFloatHeadCoverEdit.MaxValue = null;
@@ -357,7 +357,7 @@ namespace ValmeDor.View {
 			this.label17.TabIndex = 6;
 			this.label17.Text = "TEMA type";
 			this.label17.UseMnemonic = false;
-			this.exchInParallelEdit.HtriValue = null;
+			this.exchInParallelEdit.EvvotixValue = null;
 			this.exchInParallelEdit.Location = new System.Drawing.Point(73, 65);
 			this.exchInParallelEdit.MaxValue = null;
 			this.exchInParallelEdit.MinValue = null;
@@ -394,7 +394,7 @@ namespace ValmeDor.View {
 			this.orientationEdit.TextEditorStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.orientationEdit.ToolTipText = "";
 			this.scopeEdit.EditValue = "";
-			this.scopeEdit.HtriValue = null;
+			this.scopeEdit.EvvotixValue = null;
 			this.scopeEdit.Location = new System.Drawing.Point(73, 91);
 			this.scopeEdit.MaxValue = null;
 			this.scopeEdit.MinValue = null;
@@ -470,7 +470,7 @@ namespace ValmeDor.View {
 			this.shellsParallelLbl.TabIndex = 4;
 			this.shellsParallelLbl.Text = "parallel";
 			this.shellsParallelLbl.UseMnemonic = false;
-			this.exchInSeriesEdit.HtriValue = null;
+			this.exchInSeriesEdit.EvvotixValue = null;
 			this.exchInSeriesEdit.Location = new System.Drawing.Point(190, 65);
 			this.exchInSeriesEdit.MaxValue = null;
 			this.exchInSeriesEdit.MinValue = null;
@@ -491,7 +491,7 @@ namespace ValmeDor.View {
 				"9"});
 			this.exchInSeriesEdit.Size = new System.Drawing.Size(52, 20);
 			this.exchInSeriesEdit.TabIndex = 5;
-			this.tubepassComboEdit.HtriValue = null;
+			this.tubepassComboEdit.EvvotixValue = null;
 			this.tubepassComboEdit.Location = new System.Drawing.Point(73, 117);
 			this.tubepassComboEdit.MaxValue = null;
 			this.tubepassComboEdit.MinValue = null;
@@ -530,7 +530,7 @@ namespace ValmeDor.View {
 			this.stackedShellsLbl.TabIndex = 44;
 			this.stackedShellsLbl.Text = "Stacked shells (max)";
 			this.stackedShellsLbl.UseMnemonic = false;
-			this.stackedShellsEdit.HtriValue = null;
+			this.stackedShellsEdit.EvvotixValue = null;
 			this.stackedShellsEdit.Location = new System.Drawing.Point(132, 38);
 			this.stackedShellsEdit.MaxValue = null;
 			this.stackedShellsEdit.MinValue = null;
@@ -567,7 +567,7 @@ namespace ValmeDor.View {
 			this.pierHeightAboveGradeEdit.ToolTipText = "";
 			this.pierHeightAboveGradeEdit.UomText = "";
 			this.pierHeightAboveGradeEdit.UseDataAnnotations = true;
-			this.unitFlowConfigCB.HtriValue = null;
+			this.unitFlowConfigCB.EvvotixValue = null;
 			this.unitFlowConfigCB.Location = new System.Drawing.Point(132, 90);
 			this.unitFlowConfigCB.MaxValue = null;
 			this.unitFlowConfigCB.MinValue = null;
@@ -605,7 +605,7 @@ namespace ValmeDor.View {
 			this.tubesideInletPositionEdit.DisplayName = null;
 			this.tubesideInletPositionEdit.EditorOffset = 112;
 			this.tubesideInletPositionEdit.EditorWidth = 100;
-			this.tubesideInletPositionEdit.HtriValue = null;
+			this.tubesideInletPositionEdit.EvvotixValue = null;
 			this.tubesideInletPositionEdit.IsDataRequired = false;
 			this.tubesideInletPositionEdit.IsReadOnly = false;
 			this.tubesideInletPositionEdit.Location = new System.Drawing.Point(13, 41);
@@ -639,7 +639,7 @@ namespace ValmeDor.View {
 			this.sealRodDiameterEdit.ToolTipText = "";
 			this.sealRodDiameterEdit.UomText = "";
 			this.sealRodDiameterEdit.UseDataAnnotations = true;
-			this.sealRodCountEdit.HtriValue = null;
+			this.sealRodCountEdit.EvvotixValue = null;
 			this.sealRodCountEdit.Location = new System.Drawing.Point(114, 193);
 			this.sealRodCountEdit.Name = "sealRodCountEdit";
 			this.sealRodCountEdit.Size = new System.Drawing.Size(100, 20);
@@ -650,7 +650,7 @@ namespace ValmeDor.View {
 			this.sealRodCountLbl.TabIndex = 77;
 			this.sealRodCountLbl.Text = "Seal rod count";
 			this.sealRodCountLbl.UseMnemonic = false;
-			this.sealStripCountEdit.HtriValue = null;
+			this.sealStripCountEdit.EvvotixValue = null;
 			this.sealStripCountEdit.Location = new System.Drawing.Point(114, 219);
 			this.sealStripCountEdit.Name = "sealStripCountEdit";
 			this.sealStripCountEdit.Size = new System.Drawing.Size(100, 20);

@@ -84,7 +84,7 @@ namespace ValmeDor.View {
             this.heatTreatLbl.Text = "Heat treatment";
             this.heatTreatLbl.UseMnemonic = false;
 
-            this.tubesideHeatTreatmentEdit.HtriValue = null;
+            this.tubesideHeatTreatmentEdit.EvvotixValue = null;
             this.tubesideHeatTreatmentEdit.Location = new global::System.Drawing.Point(221, 158);
             this.tubesideHeatTreatmentEdit.MaxValue = null;
             this.tubesideHeatTreatmentEdit.MinValue = null;
@@ -98,7 +98,7 @@ namespace ValmeDor.View {
             this.tubesideHeatTreatmentEdit.Size = new global::System.Drawing.Size(100, 20);
             this.tubesideHeatTreatmentEdit.TabIndex = 9;
 
-            this.channelRadiographyEdit.HtriValue = null;
+            this.channelRadiographyEdit.EvvotixValue = null;
             this.channelRadiographyEdit.Location = new global::System.Drawing.Point(221, 184);
             this.channelRadiographyEdit.MaxValue = null;
             this.channelRadiographyEdit.MinValue = null;
@@ -112,7 +112,7 @@ namespace ValmeDor.View {
             this.channelRadiographyEdit.Size = new global::System.Drawing.Size(100, 20);
             this.channelRadiographyEdit.TabIndex = 12;
 
-            this.shellsideRadiographyEdit.HtriValue = null;
+            this.shellsideRadiographyEdit.EvvotixValue = null;
             this.shellsideRadiographyEdit.Location = new global::System.Drawing.Point(115, 184);
             this.shellsideRadiographyEdit.MaxValue = null;
             this.shellsideRadiographyEdit.MinValue = null;
@@ -126,7 +126,7 @@ namespace ValmeDor.View {
             this.shellsideRadiographyEdit.Size = new global::System.Drawing.Size(100, 20);
             this.shellsideRadiographyEdit.TabIndex = 11;
 
-            this.shellsideHeatTreatmentEdit.HtriValue = null;
+            this.shellsideHeatTreatmentEdit.EvvotixValue = null;
             this.shellsideHeatTreatmentEdit.Location = new global::System.Drawing.Point(115, 158);
             this.shellsideHeatTreatmentEdit.MaxValue = null;
             this.shellsideHeatTreatmentEdit.MinValue = null;
@@ -193,7 +193,7 @@ namespace ValmeDor.View {
             this.corrAllowLbl.Text = "Corrosion allowance";
             this.corrAllowLbl.UseMnemonic = false;
 
-            this.shellCorAllowEdit.HtriValue = null;
+            this.shellCorAllowEdit.EvvotixValue = null;
             this.shellCorAllowEdit.Location = new global::System.Drawing.Point(115, 132);
             this.shellCorAllowEdit.Name = "shellCorAllowEdit";
             this.shellCorAllowEdit.Properties.AllowNullInput = global::DevExpress.Utils.DefaultBoolean.True;
@@ -219,7 +219,7 @@ namespace ValmeDor.View {
             this.pressLbl.Text = "Design pressure";
             this.pressLbl.UseMnemonic = false;
 
-            this.shellDesignTempTB.HtriValue = null;
+            this.shellDesignTempTB.EvvotixValue = null;
             this.shellDesignTempTB.Location = new global::System.Drawing.Point(115, 80);
             this.shellDesignTempTB.Name = "shellDesignTempTB";
             this.shellDesignTempTB.Properties.AllowNullInput = global::DevExpress.Utils.DefaultBoolean.True;
@@ -230,7 +230,7 @@ namespace ValmeDor.View {
             this.shellDesignTempTB.Size = new global::System.Drawing.Size(100, 20);
             this.shellDesignTempTB.TabIndex = 2;
 
-            this.shellDesignPressTB.HtriValue = null;
+            this.shellDesignPressTB.EvvotixValue = null;
             this.shellDesignPressTB.Location = new global::System.Drawing.Point(115, 54);
             this.shellDesignPressTB.Name = "shellDesignPressTB";
             this.shellDesignPressTB.Properties.AllowNullInput = global::DevExpress.Utils.DefaultBoolean.True;
@@ -316,7 +316,7 @@ namespace ValmeDor.View {
             this.baffleCentralSpaceEdit.UomText = "";
             this.baffleCentralSpaceEdit.UseDataAnnotations = true;
 
-            this.crosspassesTB.HtriValue = null;
+            this.crosspassesTB.EvvotixValue = null;
             this.crosspassesTB.Location = new global::System.Drawing.Point(395, 38);
             this.crosspassesTB.Name = "crosspassesTB";
             this.crosspassesTB.Properties.AllowNullInput = global::DevExpress.Utils.DefaultBoolean.True;
@@ -334,7 +334,7 @@ namespace ValmeDor.View {
             this.crosspassesLabel.Text = "Crosspasses";
             this.crosspassesLabel.UseMnemonic = false;
 
-            this.baffleTypeCB.HtriValue = null;
+            this.baffleTypeCB.EvvotixValue = null;
             this.baffleTypeCB.Location = new global::System.Drawing.Point(114, 37);
             this.baffleTypeCB.MaxValue = null;
             this.baffleTypeCB.MinValue = null;
@@ -387,7 +387,7 @@ namespace ValmeDor.View {
             this.bodyFlangeTypeEdit.DisplayName = null;
             this.bodyFlangeTypeEdit.EditorOffset = 116;
             this.bodyFlangeTypeEdit.EditorWidth = 140;
-            this.bodyFlangeTypeEdit.HtriValue = null;
+            this.bodyFlangeTypeEdit.EvvotixValue = null;
             this.bodyFlangeTypeEdit.IsDataRequired = false;
             this.bodyFlangeTypeEdit.IsReadOnly = false;
             this.bodyFlangeTypeEdit.Location = new global::System.Drawing.Point(13, 246);
@@ -400,7 +400,7 @@ namespace ValmeDor.View {
             this.bodyFlangeTypeEdit.ToolTipText = "";
             this.bodyFlangeTypeEdit.UomText = "";
 
-            this.designRemarkTB.HtriValue = null;
+            this.designRemarkTB.EvvotixValue = null;
             this.designRemarkTB.Location = new global::System.Drawing.Point(129, 376);
             this.designRemarkTB.Name = "designRemarkTB";
             this.designRemarkTB.Size = new global::System.Drawing.Size(356, 20);
@@ -420,7 +420,7 @@ namespace ValmeDor.View {
             this.label38.Text = "%";
             this.label38.UseMnemonic = false;
 
-            this.costEscTB.HtriValue = null;
+            this.costEscTB.EvvotixValue = null;
             this.costEscTB.Location = new global::System.Drawing.Point(129, 350);
             this.costEscTB.Name = "costEscTB";
             this.costEscTB.Properties.DisplayFormat.FormatString = "0.###";
@@ -640,7 +640,7 @@ namespace ValmeDor.View {
             this.expansionJointTypeEdit.DisplayName = null;
             this.expansionJointTypeEdit.EditorOffset = 116;
             this.expansionJointTypeEdit.EditorWidth = 140;
-            this.expansionJointTypeEdit.HtriValue = null;
+            this.expansionJointTypeEdit.EvvotixValue = null;
             this.expansionJointTypeEdit.IsDataRequired = false;
             this.expansionJointTypeEdit.IsReadOnly = false;
             this.expansionJointTypeEdit.Location = new global::System.Drawing.Point(13, 220);

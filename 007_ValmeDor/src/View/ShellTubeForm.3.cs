@@ -33,7 +33,7 @@ namespace ValmeDor.View
             // tubeWallEdit
             // 
             this.tubeWallEdit.EditValue = "";
-            this.tubeWallEdit.HtriValue = null;
+            this.tubeWallEdit.EvvotixValue = null;
             this.tubeWallEdit.Location = new System.Drawing.Point(395, 116);
             this.tubeWallEdit.MaxValue = null;
             this.tubeWallEdit.MinValue = null;
@@ -86,7 +86,7 @@ namespace ValmeDor.View
             // tubeInsertCB
             // 
             this.tubeInsertCB.EditValue = "";
-            this.tubeInsertCB.HtriValue = null;
+            this.tubeInsertCB.EvvotixValue = null;
             this.tubeInsertCB.Location = new System.Drawing.Point(115, 224);
             this.tubeInsertCB.MaxValue = null;
             this.tubeInsertCB.MinValue = null;
@@ -101,7 +101,7 @@ namespace ValmeDor.View
             // 
             // tubeCountEdit
             // 
-            this.tubeCountEdit.HtriValue = null;
+            this.tubeCountEdit.EvvotixValue = null;
             this.tubeCountEdit.Location = new System.Drawing.Point(114, 90);
             this.tubeCountEdit.Name = "tubeCountEdit";
             this.tubeCountEdit.Properties.NullValuePrompt = "Required";
@@ -196,7 +196,7 @@ namespace ValmeDor.View
             // tubeTypeCB
             // 
             this.tubeTypeCB.EditValue = "";
-            this.tubeTypeCB.HtriValue = null;
+            this.tubeTypeCB.EvvotixValue = null;
             this.tubeTypeCB.Location = new System.Drawing.Point(114, 38);
             this.tubeTypeCB.MaxValue = null;
             this.tubeTypeCB.MinValue = null;
@@ -229,7 +229,7 @@ namespace ValmeDor.View
             // 
             // tubeHoleGrooveCountEdit
             // 
-            this.tubeHoleGrooveCountEdit.HtriValue = null;
+            this.tubeHoleGrooveCountEdit.EvvotixValue = null;
             this.tubeHoleGrooveCountEdit.Location = new System.Drawing.Point(116, 354);
             this.tubeHoleGrooveCountEdit.MaxValue = null;
             this.tubeHoleGrooveCountEdit.MinValue = null;
@@ -269,7 +269,7 @@ namespace ValmeDor.View
             // 
             // tubeTubeshtJointCB
             // 
-            this.tubeTubeshtJointCB.HtriValue = null;
+            this.tubeTubeshtJointCB.EvvotixValue = null;
             this.tubeTubeshtJointCB.Location = new System.Drawing.Point(116, 328);
             this.tubeTubeshtJointCB.MaxValue = null;
             this.tubeTubeshtJointCB.MinValue = null;
@@ -505,7 +505,7 @@ namespace ValmeDor.View
             // 
             // nitrogenBlanketEdit
             // 
-            this.nitrogenBlanketEdit.HtriValue = null;
+            this.nitrogenBlanketEdit.EvvotixValue = null;
             this.nitrogenBlanketEdit.Location = new System.Drawing.Point(129, 194);
             this.nitrogenBlanketEdit.MaxValue = null;
             this.nitrogenBlanketEdit.MinValue = null;
@@ -532,7 +532,7 @@ namespace ValmeDor.View
             // 
             // heliumLeakTestEdit
             // 
-            this.heliumLeakTestEdit.HtriValue = null;
+            this.heliumLeakTestEdit.EvvotixValue = null;
             this.heliumLeakTestEdit.Location = new System.Drawing.Point(129, 168);
             this.heliumLeakTestEdit.MaxValue = null;
             this.heliumLeakTestEdit.MinValue = null;
@@ -663,7 +663,7 @@ namespace ValmeDor.View
             // 
             // api660Edit
             // 
-            this.api660Edit.HtriValue = null;
+            this.api660Edit.EvvotixValue = null;
             this.api660Edit.Location = new System.Drawing.Point(129, 116);
             this.api660Edit.MaxValue = null;
             this.api660Edit.MinValue = null;
@@ -688,7 +688,7 @@ namespace ValmeDor.View
             // 
             // temaClassEdit
             // 
-            this.temaClassEdit.HtriValue = null;
+            this.temaClassEdit.EvvotixValue = null;
             this.temaClassEdit.Location = new System.Drawing.Point(129, 142);
             this.temaClassEdit.MaxValue = null;
             this.temaClassEdit.MinValue = null;

@@ -41,7 +41,7 @@ namespace ValmeDor.View
             this.myLabelControl14.TabIndex = 105;
             this.myLabelControl14.Text = "Inlet temperature";
             this.myLabelControl14.UseMnemonic = false;
-            this.includeWeirComboboxEdit.HtriValue = null;
+            this.includeWeirComboboxEdit.EvvotixValue = null;
             this.includeWeirComboboxEdit.Location = new System.Drawing.Point(73, 195);
             this.includeWeirComboboxEdit.MaxValue = new System.Nullable<double>();
             this.includeWeirComboboxEdit.MinValue = new System.Nullable<double>();
@@ -185,7 +185,7 @@ namespace ValmeDor.View
             this.myLabelControl15.TabIndex = 72;
             this.myLabelControl15.Text = "Shell and tube freight";
             this.myLabelControl15.UseMnemonic = false;
-            this.freightMethodCB.HtriValue = null;
+            this.freightMethodCB.EvvotixValue = null;
             this.freightMethodCB.Location = new System.Drawing.Point(132, 168);
             this.freightMethodCB.MaxValue = new System.Nullable<double>();
             this.freightMethodCB.MinValue = new System.Nullable<double>();
@@ -356,7 +356,7 @@ namespace ValmeDor.View
             this.shellSideInletPositionEdit.DisplayName = null;
             this.shellSideInletPositionEdit.EditorOffset = 112;
             this.shellSideInletPositionEdit.EditorWidth = 100;
-            this.shellSideInletPositionEdit.HtriValue = null;
+            this.shellSideInletPositionEdit.EvvotixValue = null;
             this.shellSideInletPositionEdit.IsDataRequired = false;
             this.shellSideInletPositionEdit.IsReadOnly = false;
             this.shellSideInletPositionEdit.Location = new System.Drawing.Point(304, 41);
@@ -375,7 +375,7 @@ namespace ValmeDor.View
             this.ubendNozzlePositionEdit.DisplayName = null;
             this.ubendNozzlePositionEdit.EditorOffset = 112;
             this.ubendNozzlePositionEdit.EditorWidth = 100;
-            this.ubendNozzlePositionEdit.HtriValue = null;
+            this.ubendNozzlePositionEdit.EvvotixValue = null;
             this.ubendNozzlePositionEdit.IsDataRequired = false;
             this.ubendNozzlePositionEdit.IsReadOnly = false;
             this.ubendNozzlePositionEdit.Location = new System.Drawing.Point(13, 67);
@@ -394,7 +394,7 @@ namespace ValmeDor.View
             this.ubendStiffenerCountEdit.DisplayName = null;
             this.ubendStiffenerCountEdit.EditorOffset = 116;
             this.ubendStiffenerCountEdit.EditorWidth = 100;
-            this.ubendStiffenerCountEdit.HtriValue = null;
+            this.ubendStiffenerCountEdit.EvvotixValue = null;
             this.ubendStiffenerCountEdit.IsDataRequired = false;
             this.ubendStiffenerCountEdit.IsReadOnly = false;
             this.ubendStiffenerCountEdit.Location = new System.Drawing.Point(13, 434);
@@ -457,7 +457,7 @@ namespace ValmeDor.View
             this.outletVibrationSupportEdit.DisplayName = null;
             this.outletVibrationSupportEdit.EditorOffset = 116;
             this.outletVibrationSupportEdit.EditorWidth = 100;
-            this.outletVibrationSupportEdit.HtriValue = null;
+            this.outletVibrationSupportEdit.EvvotixValue = null;
             this.outletVibrationSupportEdit.IsDataRequired = false;
             this.outletVibrationSupportEdit.IsReadOnly = false;
             this.outletVibrationSupportEdit.Location = new System.Drawing.Point(13, 486);
@@ -498,7 +498,7 @@ namespace ValmeDor.View
             this.inletVibrationSupportEdit.DisplayName = null;
             this.inletVibrationSupportEdit.EditorOffset = 116;
             this.inletVibrationSupportEdit.EditorWidth = 100;
-            this.inletVibrationSupportEdit.HtriValue = null;
+            this.inletVibrationSupportEdit.EvvotixValue = null;
             this.inletVibrationSupportEdit.IsDataRequired = false;
             this.inletVibrationSupportEdit.IsReadOnly = false;
             this.inletVibrationSupportEdit.Location = new System.Drawing.Point(13, 460);
@@ -539,7 +539,7 @@ namespace ValmeDor.View
             this.floatingHeadSupportTypeEdit.DisplayName = null;
             this.floatingHeadSupportTypeEdit.EditorOffset = 116;
             this.floatingHeadSupportTypeEdit.EditorWidth = 100;
-            this.floatingHeadSupportTypeEdit.HtriValue = null;
+            this.floatingHeadSupportTypeEdit.EvvotixValue = null;
             this.floatingHeadSupportTypeEdit.IsDataRequired = false;
             this.floatingHeadSupportTypeEdit.IsReadOnly = false;
             this.floatingHeadSupportTypeEdit.Location = new System.Drawing.Point(13, 382);
@@ -558,7 +558,7 @@ namespace ValmeDor.View
             this.fullUBendSupportEdit.DisplayName = null;
             this.fullUBendSupportEdit.EditorOffset = 116;
             this.fullUBendSupportEdit.EditorWidth = 100;
-            this.fullUBendSupportEdit.HtriValue = null;
+            this.fullUBendSupportEdit.EvvotixValue = null;
             this.fullUBendSupportEdit.IsDataRequired = false;
             this.fullUBendSupportEdit.IsReadOnly = false;
             this.fullUBendSupportEdit.Location = new System.Drawing.Point(13, 408);
@@ -585,7 +585,7 @@ namespace ValmeDor.View
             this.myLabelControl16.TabIndex = 115;
             this.myLabelControl16.Text = "Supports";
             this.myLabelControl16.UseMnemonic = false;
-            this.supporsPerBaffleSpaceEdit.HtriValue = null;
+            this.supporsPerBaffleSpaceEdit.EvvotixValue = null;
             this.supporsPerBaffleSpaceEdit.Location = new System.Drawing.Point(395, 64);
             this.supporsPerBaffleSpaceEdit.Name = "supporsPerBaffleSpaceEdit";
             this.supporsPerBaffleSpaceEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
@@ -640,7 +640,7 @@ namespace ValmeDor.View
             this.tubeInsertMaterialEdit.DisplayName = null;
             this.tubeInsertMaterialEdit.EditorOffset = 0;
             this.tubeInsertMaterialEdit.EditorWidth = 0;
-            this.tubeInsertMaterialEdit.HtriValue = null;
+            this.tubeInsertMaterialEdit.EvvotixValue = null;
             this.tubeInsertMaterialEdit.IsRequired = false;
             this.tubeInsertMaterialEdit.Location = new System.Drawing.Point(115, 250);
             this.tubeInsertMaterialEdit.MaxValue = new System.Nullable<double>();

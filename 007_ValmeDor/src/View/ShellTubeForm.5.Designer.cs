@@ -41,7 +41,7 @@ namespace ValmeDor.View
             this.deresonatingBafflesCountEdit.DisplayName = null;
             this.deresonatingBafflesCountEdit.EditorOffset = 116;
             this.deresonatingBafflesCountEdit.EditorWidth = 100;
-            this.deresonatingBafflesCountEdit.HtriValue = null;
+            this.deresonatingBafflesCountEdit.EvvotixValue = null;
             this.deresonatingBafflesCountEdit.IsDataRequired = false;
             this.deresonatingBafflesCountEdit.IsReadOnly = false;
             this.deresonatingBafflesCountEdit.Location = new System.Drawing.Point(13, 650);
@@ -81,7 +81,7 @@ namespace ValmeDor.View
             this.boltedJointAnalysisEdit.DisplayName = null;
             this.boltedJointAnalysisEdit.EditorOffset = 116;
             this.boltedJointAnalysisEdit.EditorWidth = 140;
-            this.boltedJointAnalysisEdit.HtriValue = null;
+            this.boltedJointAnalysisEdit.EvvotixValue = null;
             this.boltedJointAnalysisEdit.IsDataRequired = false;
             this.boltedJointAnalysisEdit.IsReadOnly = false;
             this.boltedJointAnalysisEdit.Location = new System.Drawing.Point(13, 298);
@@ -103,7 +103,7 @@ namespace ValmeDor.View
             this.flangeDesignMethodEdit.DisplayName = null;
             this.flangeDesignMethodEdit.EditorOffset = 116;
             this.flangeDesignMethodEdit.EditorWidth = 140;
-            this.flangeDesignMethodEdit.HtriValue = null;
+            this.flangeDesignMethodEdit.EvvotixValue = null;
             this.flangeDesignMethodEdit.IsDataRequired = false;
             this.flangeDesignMethodEdit.IsReadOnly = false;
             this.flangeDesignMethodEdit.Location = new System.Drawing.Point(13, 324);

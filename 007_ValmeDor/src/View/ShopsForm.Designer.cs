@@ -182,7 +182,7 @@ namespace ValmeDor.View
             this.airCoolerConfigEdit.DisplayName = null;
             this.airCoolerConfigEdit.EditorOffset = 0;
             this.airCoolerConfigEdit.EditorWidth = 0;
-            this.airCoolerConfigEdit.HtriValue = null;
+            this.airCoolerConfigEdit.EvvotixValue = null;
             this.airCoolerConfigEdit.IsRequired = false;
             this.airCoolerConfigEdit.Location = new System.Drawing.Point(173, 523);
             this.airCoolerConfigEdit.MaxValue = null;
@@ -228,7 +228,7 @@ namespace ValmeDor.View
             // locationEdit
             // 
             this.locationEdit.Enabled = false;
-            this.locationEdit.HtriValue = null;
+            this.locationEdit.EvvotixValue = null;
             this.locationEdit.Location = new System.Drawing.Point(85, 7);
             this.locationEdit.Name = "locationEdit";
             this.locationEdit.Size = new System.Drawing.Size(155, 20);
@@ -240,7 +240,7 @@ namespace ValmeDor.View
             this.shellTubeConfigEdit.DisplayName = null;
             this.shellTubeConfigEdit.EditorOffset = 0;
             this.shellTubeConfigEdit.EditorWidth = 0;
-            this.shellTubeConfigEdit.HtriValue = null;
+            this.shellTubeConfigEdit.EvvotixValue = null;
             this.shellTubeConfigEdit.IsRequired = false;
             this.shellTubeConfigEdit.Location = new System.Drawing.Point(173, 497);
             this.shellTubeConfigEdit.MaxValue = null;
@@ -262,7 +262,7 @@ namespace ValmeDor.View
             // 
             // currencyEdit
             // 
-            this.currencyEdit.HtriValue = null;
+            this.currencyEdit.EvvotixValue = null;
             this.currencyEdit.Location = new System.Drawing.Point(85, 33);
             this.currencyEdit.MaxValue = null;
             this.currencyEdit.MinValue = null;

@@ -243,7 +243,7 @@ namespace ValmeDor.View {
 			this.codeMaterialEdit.DisplayName = null;
 			this.codeMaterialEdit.EditorOffset = 140;
 			this.codeMaterialEdit.EditorWidth = 100;
-			this.codeMaterialEdit.HtriValue = null;
+			this.codeMaterialEdit.EvvotixValue = null;
 			this.codeMaterialEdit.IsDataRequired = false;
 			this.codeMaterialEdit.IsReadOnly = false;
 			this.codeMaterialEdit.Location = new System.Drawing.Point(13, 10);
@@ -307,7 +307,7 @@ namespace ValmeDor.View {
 			this.tubeWallSpecEdit.DisplayName = null;
 			this.tubeWallSpecEdit.EditorOffset = 140;
 			this.tubeWallSpecEdit.EditorWidth = 100;
-			this.tubeWallSpecEdit.HtriValue = null;
+			this.tubeWallSpecEdit.EvvotixValue = null;
 			this.tubeWallSpecEdit.IsDataRequired = false;
 			this.tubeWallSpecEdit.IsReadOnly = false;
 			this.tubeWallSpecEdit.Location = new System.Drawing.Point(13, 85);
@@ -329,7 +329,7 @@ namespace ValmeDor.View {
 			this.tubeThicknessTolerance.DisplayName = null;
 			this.tubeThicknessTolerance.EditorOffset = 140;
 			this.tubeThicknessTolerance.EditorWidth = 100;
-			this.tubeThicknessTolerance.HtriValue = null;
+			this.tubeThicknessTolerance.EvvotixValue = null;
 			this.tubeThicknessTolerance.IsDataRequired = false;
 			this.tubeThicknessTolerance.IsReadOnly = false;
 			this.tubeThicknessTolerance.Location = new System.Drawing.Point(13, 110);
@@ -401,7 +401,7 @@ namespace ValmeDor.View {
 			this.tubeJointEffEdit.DisplayName = null;
 			this.tubeJointEffEdit.EditorOffset = 140;
 			this.tubeJointEffEdit.EditorWidth = 100;
-			this.tubeJointEffEdit.HtriValue = null;
+			this.tubeJointEffEdit.EvvotixValue = null;
 			this.tubeJointEffEdit.IsDataRequired = false;
 			this.tubeJointEffEdit.IsReadOnly = false;
 			this.tubeJointEffEdit.Location = new System.Drawing.Point(13, 185);

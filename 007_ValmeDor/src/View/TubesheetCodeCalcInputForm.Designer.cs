@@ -523,7 +523,7 @@ namespace ValmeDor.View
             expansionJointTypeEdit.DisplayName = null;
             expansionJointTypeEdit.EditorOffset = 170;
             expansionJointTypeEdit.EditorWidth = 140;
-            expansionJointTypeEdit.HtriValue = null;
+            expansionJointTypeEdit.EvvotixValue = null;
             expansionJointTypeEdit.IsDataRequired = false;
             expansionJointTypeEdit.IsReadOnly = false;
             expansionJointTypeEdit.Location = new System.Drawing.Point( 13, 39 );
@@ -767,7 +767,7 @@ namespace ValmeDor.View
             tubeJointEdit.DisplayName = null;
             tubeJointEdit.EditorOffset = 170;
             tubeJointEdit.EditorWidth = 180;
-            tubeJointEdit.HtriValue = null;
+            tubeJointEdit.EvvotixValue = null;
             tubeJointEdit.IsDataRequired = false;
             tubeJointEdit.IsReadOnly = false;
             tubeJointEdit.Location = new System.Drawing.Point( 12, 351 );
@@ -825,7 +825,7 @@ namespace ValmeDor.View
             tubeHoleGrooveCountEdit.DisplayName = null;
             tubeHoleGrooveCountEdit.EditorOffset = 170;
             tubeHoleGrooveCountEdit.EditorWidth = 100;
-            tubeHoleGrooveCountEdit.HtriValue = null;
+            tubeHoleGrooveCountEdit.EvvotixValue = null;
             tubeHoleGrooveCountEdit.IsDataRequired = false;
             tubeHoleGrooveCountEdit.IsReadOnly = false;
             tubeHoleGrooveCountEdit.Location = new System.Drawing.Point( 12, 429 );

@@ -77,7 +77,7 @@ namespace ValmeDor.View
             this.userEventPeriodEdit.EditorOffset = 122;
             this.userEventPeriodEdit.FormatString = "###0.##";
             this.userEventPeriodEdit.HideControlWithEmptyNullValue = false;
-            this.userEventPeriodEdit.HtriValue = null;
+            this.userEventPeriodEdit.EvvotixValue = null;
             this.userEventPeriodEdit.IsDataRequired = true;
             this.userEventPeriodEdit.IsReadOnly = false;
             this.userEventPeriodEdit.Location = new System.Drawing.Point(5, 108);
@@ -127,7 +127,7 @@ namespace ValmeDor.View
             // 
             // userDefEventCostTB
             // 
-            this.userDefEventCostTB.HtriValue = null;
+            this.userDefEventCostTB.EvvotixValue = null;
             this.userDefEventCostTB.Location = new System.Drawing.Point(127, 57);
             this.userDefEventCostTB.Name = "userDefEventCostTB";
             this.userDefEventCostTB.Size = new System.Drawing.Size(100, 20);

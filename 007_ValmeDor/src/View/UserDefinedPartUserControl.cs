@@ -89,7 +89,7 @@ namespace ValmeDor.View
             this.roughWeightEdit.EditorOffset = 104;
             this.roughWeightEdit.FormatString = "###0.####";
             this.roughWeightEdit.HideControlWithEmptyNullValue = false;
-            this.roughWeightEdit.HtriValue = null;
+            this.roughWeightEdit.EvvotixValue = null;
             this.roughWeightEdit.IsDataRequired = false;
             this.roughWeightEdit.IsReadOnly = false;
             this.roughWeightEdit.Location = new System.Drawing.Point(3, 3);
@@ -112,7 +112,7 @@ namespace ValmeDor.View
             this.finishedWeightEdit.EditorOffset = 104;
             this.finishedWeightEdit.FormatString = "###0.####";
             this.finishedWeightEdit.HideControlWithEmptyNullValue = false;
-            this.finishedWeightEdit.HtriValue = null;
+            this.finishedWeightEdit.EvvotixValue = null;
             this.finishedWeightEdit.IsDataRequired = false;
             this.finishedWeightEdit.IsReadOnly = false;
             this.finishedWeightEdit.Location = new System.Drawing.Point(3, 30);

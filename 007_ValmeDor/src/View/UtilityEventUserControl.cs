@@ -153,7 +153,7 @@ utilityStreamUnitCostEditor.BindData("RecurringCostPerEnergyInput", "RecurringCo
             // 
             // utilityStreamNameCB
             // 
-            this.utilityStreamNameCB.HtriValue = null;
+            this.utilityStreamNameCB.EvvotixValue = null;
             this.utilityStreamNameCB.Location = new System.Drawing.Point(127, 57);
             this.utilityStreamNameCB.MaxValue = null;
             this.utilityStreamNameCB.MinValue = null;

@@ -269,7 +269,7 @@ namespace ValmeDor.View
             this.radiographyEditor.DisplayName = null;
             this.radiographyEditor.EditorOffset = 108;
             this.radiographyEditor.EditorWidth = 100;
-            this.radiographyEditor.HtriValue = null;
+            this.radiographyEditor.EvvotixValue = null;
             this.radiographyEditor.IsDataRequired = false;
             this.radiographyEditor.IsReadOnly = false;
             this.radiographyEditor.Location = new System.Drawing.Point(14, 221);
@@ -291,7 +291,7 @@ namespace ValmeDor.View
             this.heatTreatmentEditor.DisplayName = null;
             this.heatTreatmentEditor.EditorOffset = 108;
             this.heatTreatmentEditor.EditorWidth = 100;
-            this.heatTreatmentEditor.HtriValue = null;
+            this.heatTreatmentEditor.EvvotixValue = null;
             this.heatTreatmentEditor.IsDataRequired = false;
             this.heatTreatmentEditor.IsReadOnly = false;
             this.heatTreatmentEditor.Location = new System.Drawing.Point(14, 169);

@@ -625,7 +625,7 @@ namespace ValmeDor.View
             this.bodyFlangeCodeEdit.DisplayName = null;
             this.bodyFlangeCodeEdit.EditorOffset = 116;
             this.bodyFlangeCodeEdit.EditorWidth = 120;
-            this.bodyFlangeCodeEdit.HtriValue = null;
+            this.bodyFlangeCodeEdit.EvvotixValue = null;
             this.bodyFlangeCodeEdit.IsDataRequired = false;
             this.bodyFlangeCodeEdit.IsReadOnly = false;
             this.bodyFlangeCodeEdit.Location = new System.Drawing.Point(13, 90);
@@ -646,7 +646,7 @@ namespace ValmeDor.View
             this.bodyFlangeTypeEdit.DisplayName = null;
             this.bodyFlangeTypeEdit.EditorOffset = 116;
             this.bodyFlangeTypeEdit.EditorWidth = 120;
-            this.bodyFlangeTypeEdit.HtriValue = null;
+            this.bodyFlangeTypeEdit.EvvotixValue = null;
             this.bodyFlangeTypeEdit.IsDataRequired = false;
             this.bodyFlangeTypeEdit.IsReadOnly = false;
             this.bodyFlangeTypeEdit.Location = new System.Drawing.Point(13, 64);
@@ -660,7 +660,7 @@ namespace ValmeDor.View
             // 
             // designRemarkTB
             // 
-            this.designRemarkTB.HtriValue = null;
+            this.designRemarkTB.EvvotixValue = null;
             this.designRemarkTB.Location = new System.Drawing.Point(129, 142);
             this.designRemarkTB.Name = "designRemarkTB";
             this.designRemarkTB.Size = new System.Drawing.Size(356, 20);
@@ -686,7 +686,7 @@ namespace ValmeDor.View
             // 
             // costEscTB
             // 
-            this.costEscTB.HtriValue = null;
+            this.costEscTB.EvvotixValue = null;
             this.costEscTB.Location = new System.Drawing.Point(129, 116);
             this.costEscTB.Name = "costEscTB";
             this.costEscTB.Properties.DisplayFormat.FormatString = "0.###";
@@ -850,7 +850,7 @@ namespace ValmeDor.View
             // 
             // nitrogenBlanketEdit
             // 
-            this.nitrogenBlanketEdit.HtriValue = null;
+            this.nitrogenBlanketEdit.EvvotixValue = null;
             this.nitrogenBlanketEdit.Location = new System.Drawing.Point(129, 38);
             this.nitrogenBlanketEdit.MaxValue = null;
             this.nitrogenBlanketEdit.MinValue = null;
@@ -903,7 +903,7 @@ namespace ValmeDor.View
             // 
             // freightMethodCB
             // 
-            this.freightMethodCB.HtriValue = null;
+            this.freightMethodCB.EvvotixValue = null;
             this.freightMethodCB.Location = new System.Drawing.Point(132, 93);
             this.freightMethodCB.MaxValue = null;
             this.freightMethodCB.MinValue = null;

@@ -20,7 +20,7 @@ namespace QuabeRa.Activities.Browser.ElementActivities
         {
             base.Execute(context);
 
-            var elem = Element.Get(context);
+            var elem = GetElement();
             var key = Key.Get(context);
 
             // The key name must match a KeysEnum member exactly, including case; Enum.Parse throws

@@ -20,7 +20,7 @@ namespace QuabeRa.Activities.Browser.ElementActivities
         {
             /* base code */
             base.Execute(context);
-            var current = Element.Get(context);
+            var current = GetElement();
 
             // A new wrapper is made on each run; nothing is checked here about whether the element
             // is really a select list.

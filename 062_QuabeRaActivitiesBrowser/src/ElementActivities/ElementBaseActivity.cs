@@ -49,12 +49,12 @@ namespace QuabeRa.Activities.Browser.ElementActivities
         }
 
         /// <summary>The element on the browser's page (or in its frame) that the definition describes.</summary>
-        protected HtmlElementItem GetElement()
+        protected PageElement GetElement()
         {
             HtmlElementItem found = Locate(Element);
             if (found == null)
                 throw new Exception("No Html Element Matching Criteria Was Found.");
-            return found;
+            return new PageElement(found, Browser);
         }
 
         /// <summary>The element on the page of the script's element definition with that html id; null when there is none.</summary>

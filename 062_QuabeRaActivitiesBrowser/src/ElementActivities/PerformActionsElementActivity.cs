@@ -14,7 +14,7 @@ namespace QuabeRa.Activities.Browser.ElementActivities
             base.Execute(context);
 
             // The element comes from the inherited Element argument after base.Execute has run.
-            Element.Get(context).PerformActions();
+            GetElement().PerformActions();
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Activities;
-using System.Activities.Presentation.Model;
 using System.Activities.Statements;
 using System.ComponentModel;
 using QuabeRa.Activities.Common.Attributes;

@@ -8,7 +8,6 @@ using QuabeRa.Automation.Browser;
 using QuabeRa.Automation.Browser.Elements;
 using System.ComponentModel;
 using QuabeRa.Automation.Browser.Interfaces;
-using System.Activities.Presentation.Metadata;
 using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Activities.Browser.ScraperActivities

@@ -1,14 +1,17 @@
 using DevExpress.XtraEditors;
 using Microsoft.Playwright;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using QuabeRa.Automation.Browser.Elements;
 using QuabeRa.Automation.Browser.Interfaces;
 using QuabeRa.Automation.Browser.Services;
+using QuabeRa.ModuleBase.Extensions;
 
 namespace QuabeRa.Automation.Browser
 {
@@ -40,11 +43,16 @@ namespace QuabeRa.Automation.Browser
     /// Wraps a single Playwright Chromium page. Call Initialize before any other member, because
     /// every call goes through the page it creates.
     /// </summary>
-    public class Browser : IDisposable
+    public class Browser : IDisposable, Interfaces.IBrowser
     {
         IPlaywright playwright;
-        IBrowser browser;
+        Microsoft.Playwright.IBrowser browser;
         IPage page;
+        /// <summary>The frame the older lookups search; null for the page's main frame.</summary>
+        IFrame frame;
+        /// <summary>The queued pointer and keyboard actions, and where the pointer is.</summary>
+        readonly List<Func<Task>> actions = new List<Func<Task>>();
+        float mouseX, mouseY;
         string playWrightFolder = ".playwright";
         /// <summary>
         /// Relative path of the Chromium executable within the Playwright install folder.
@@ -54,6 +62,11 @@ namespace QuabeRa.Automation.Browser
         public BrowserProxy Proxy { get; set; }
         public string UserAgent { get; set; }
         public bool RunHeadless { get; set; }
+        public bool LoadImages { get; set; } = true;
+        public double WaitTime { get; set; }
+        public string CookiePath { get; set; }
+
+        private string CookieFile => Directory.Exists(CookiePath) ? Path.Combine(CookiePath, "cookies.json") : CookiePath;
 
         public bool IsInitialized { get; protected set; }
 
@@ -93,7 +106,22 @@ namespace QuabeRa.Automation.Browser
                     browserContextOptions.UserAgent = UserAgent;
                 }
 
+                if (!string.IsNullOrEmpty(CookiePath) && File.Exists(CookieFile))
+                {
+                    browserContextOptions.StorageStatePath = CookieFile;
+                }
+
                 page = browser.NewPageAsync(browserContextOptions).Result;
+
+                if (!LoadImages)
+                {
+                    page.RouteAsync("**/*", route => route.Request.ResourceType == "image" ? route.AbortAsync() : route.ContinueAsync()).Wait();
+                }
+
+                if (WaitTime > 0)
+                {
+                    page.SetDefaultTimeout((float)(WaitTime * 1000));
+                }
 
                 page.FrameNavigated += Page_FrameNavigated;
 
@@ -227,6 +255,11 @@ namespace QuabeRa.Automation.Browser
             return page.ScreenshotAsync().Result;
         }
 
+        public Image TakeScreenShot()
+        {
+            return GetScreenShot().ToImage();
+        }
+
         /// <summary>
         /// The path argument is not used; only the bytes are returned.
         /// </summary>
@@ -248,6 +281,149 @@ namespace QuabeRa.Automation.Browser
         public HtmlElementItem GetFrameElement(FrameItem frame, IHtmlElement criteria)
         {
             return frame.GetElement(criteria);
+        }
+
+        private IFrame CurrentFrame => frame ?? page.MainFrame;
+
+        public PageElement GetPageElement(PageSearchCriteria criteria)
+        {
+            ILocator locator = LocatorService.GetLocator(CurrentFrame, criteria).First;
+            return locator.CountAsync().Result > 0 ? new PageElement(locator, this) : null;
+        }
+
+        public PageSelectElement GetPageSelectElement(PageSearchCriteria criteria)
+        {
+            PageElement element = GetPageElement(criteria);
+            return element == null ? null : new PageSelectElement(element);
+        }
+
+        public PageTableElement GetTableElement(PageSearchCriteria criteria)
+        {
+            ILocator locator = LocatorService.GetLocator(CurrentFrame, criteria).First;
+            return locator.CountAsync().Result > 0 ? new PageTableElement(locator, this) : null;
+        }
+
+        public bool DoesElementExist(PageSearchCriteria criteria)
+        {
+            return LocatorService.GetLocator(CurrentFrame, criteria).CountAsync().Result > 0;
+        }
+
+        public void SwitchToFrame(string nameOrId)
+        {
+            frame = CurrentFrame.ChildFrames.FirstOrDefault(f => f.Name == nameOrId) ?? throw new Exception("Frame Was Not Found");
+        }
+
+        public void SwitchToFrame(int index)
+        {
+            frame = CurrentFrame.ChildFrames.ElementAt(index);
+        }
+
+        public void SwitchToFrame(PageSearchCriteria criteria)
+        {
+            IElementHandle element = LocatorService.GetLocator(CurrentFrame, criteria).First.ElementHandleAsync().Result;
+            frame = element.ContentFrameAsync().Result ?? throw new Exception("Frame Was Not Found");
+        }
+
+        public void SwitchToMainFrame()
+        {
+            frame = null;
+        }
+
+        public void Click()
+        {
+            actions.Add(() => page.Mouse.ClickAsync(mouseX, mouseY));
+        }
+
+        public void DoubleClick()
+        {
+            actions.Add(() => page.Mouse.DblClickAsync(mouseX, mouseY));
+        }
+
+        public void ContextClick()
+        {
+            actions.Add(() => page.Mouse.ClickAsync(mouseX, mouseY, new MouseClickOptions { Button = MouseButton.Right }));
+        }
+
+        public void ClickAndHold()
+        {
+            actions.Add(() => page.Mouse.DownAsync());
+        }
+
+        public void MoveByOffset(int offsetX, int offsetY)
+        {
+            actions.Add(() => MoveTo(mouseX + offsetX, mouseY + offsetY));
+        }
+
+        public void MoveToElement(PageElement element)
+        {
+            actions.Add(async () =>
+            {
+                var box = await element.Locator.BoundingBoxAsync();
+                await MoveTo(box.X + box.Width / 2, box.Y + box.Height / 2);
+            });
+        }
+
+        public void MoveToElement(PageElement element, int offsetX, int offsetY)
+        {
+            actions.Add(async () =>
+            {
+                var box = await element.Locator.BoundingBoxAsync();
+                await MoveTo(box.X + offsetX, box.Y + offsetY);
+            });
+        }
+
+        public void DragAndDrop(PageElement source, PageElement target)
+        {
+            MoveToElement(source);
+            ClickAndHold();
+            MoveToElement(target);
+            actions.Add(() => page.Mouse.UpAsync());
+        }
+
+        public void DragAndDropToOffset(PageElement source, int offsetX, int offsetY)
+        {
+            MoveToElement(source);
+            ClickAndHold();
+            MoveByOffset(offsetX, offsetY);
+            actions.Add(() => page.Mouse.UpAsync());
+        }
+
+        public void KeyDown(string key)
+        {
+            actions.Add(() => page.Keyboard.DownAsync(KeyName(key)));
+        }
+
+        public void KeyUp(string key)
+        {
+            actions.Add(() => page.Keyboard.UpAsync(KeyName(key)));
+        }
+
+        public void PerformActions()
+        {
+            var queued = actions.ToList();
+            actions.Clear();
+            foreach (var action in queued)
+            {
+                action().Wait();
+            }
+        }
+
+        private Task MoveTo(float x, float y)
+        {
+            mouseX = x;
+            mouseY = y;
+            return page.Mouse.MoveAsync(x, y);
+        }
+
+        /// <summary>Playwright's names of the WebDriver key codes \uE000 to \uE03D (empty where no key has the code).</summary>
+        static readonly string[] webDriverKeys = (",Cancel,Help,Backspace,Tab,Clear,Enter,Enter,Shift,Control,Alt,Pause,Escape,Space,PageUp,PageDown,End,Home,"
+            + "ArrowLeft,ArrowUp,ArrowRight,ArrowDown,Insert,Delete,Semicolon,Equal,Numpad0,Numpad1,Numpad2,Numpad3,Numpad4,Numpad5,Numpad6,Numpad7,"
+            + "Numpad8,Numpad9,NumpadMultiply,NumpadAdd,Comma,NumpadSubtract,NumpadDecimal,NumpadDivide,,,,,,,,F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,Meta").Split(',');
+
+        private static string KeyName(string key)
+        {
+            int code = key.Length == 1 ? key[0] - '\uE000' : -1;
+            return code >= 0 && code < webDriverKeys.Length ? webDriverKeys[code] : key;
         }
 
         public async Task<IElementHandle> WaitForElement(string selector)
@@ -280,6 +456,13 @@ namespace QuabeRa.Automation.Browser
         public void AlertConfirmPromptTextAsync(string value)
         {
             page.Dialog += (_, dialog) => dialog.AcceptAsync(value);
+        }
+
+        public void AlertHandleAuthentication(string username, string password)
+        {
+            string credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(username + ":" + password));
+            page.SetExtraHTTPHeadersAsync(new Dictionary<string, string> { { "Authorization", "Basic " + credentials } }).Wait();
+            PageRefresh();
         }
 
         public void AlertCancel()
@@ -327,6 +510,11 @@ namespace QuabeRa.Automation.Browser
         /// </summary>
         private async void Cleanup()
         {
+            if (page != null && !string.IsNullOrEmpty(CookiePath))
+            {
+                await page.Context.StorageStateAsync(new BrowserContextStorageStateOptions { Path = CookieFile });
+            }
+
             if (browser != null)
             {
                 await browser.DisposeAsync();

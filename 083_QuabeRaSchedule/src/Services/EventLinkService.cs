@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using DevExpress.Utils.Editors;
 using System.Windows.Forms;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.Office.Interfaces;

@@ -57,6 +57,20 @@ namespace QuabeRa.Schedule.Services {
             }
         }
 
+        DocumentLinksControl documentsControl;
+        /// <summary>
+        /// The documents of the selected appointment; a double click opens the selected one.
+        /// </summary>
+        public System.Windows.Forms.Control DocumentControl {
+            get {
+                if (documentsControl == null) {
+                    documentsControl = new DocumentLinksControl();
+                    documentsControl.OpenSelectedDocument += (s, e) => ShowDocument((documentsControl.SelectedDocument as ScheduleAppDocumentItem)?.DocumentId, viewModel.ReadOnly);
+                }
+                return documentsControl;
+            }
+        }
+
         public bool HasDocuments {
             get {
                 if (SelectedEvent == null) {
@@ -224,6 +238,9 @@ namespace QuabeRa.Schedule.Services {
             }
             // The list is always replaced, never merged, so entries from a previous selection are
             // dropped.
+            if (documentsControl != null) {
+                documentsControl.Documents = SelectedEvent?.Documents.ToList<IDocumentModuleObject>();
+            }
             viewModel.SelectedDocuments = list;
         }
         /// <summary>

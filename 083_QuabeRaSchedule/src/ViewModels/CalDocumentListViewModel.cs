@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using QuabeRa.Core.Interfaces;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.DataAnnotations;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.ModuleBase.Helper;
 using QuabeRa.ModuleBase.Interfaces;

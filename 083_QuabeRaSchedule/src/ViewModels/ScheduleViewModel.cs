@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
 using System;
@@ -19,6 +18,8 @@ using QuabeRa.ModuleBase.ViewModels;
 using QuabeRa.Office.Interfaces;
 using QuabeRa.Office.Schedule;
 using QuabeRa.Office.Schedule.Interfaces;
+using QuabeRa.Schedule.Controls;
+using QuabeRa.Schedule.Helper;
 using QuabeRa.Schedule.Interfaces;
 using QuabeRa.Schedule.Services;
 using QuabeRa.Utils.Events;

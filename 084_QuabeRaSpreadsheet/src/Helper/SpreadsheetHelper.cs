@@ -2,7 +2,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Win;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using System.IO;
 using System.Windows.Forms;
 using QuabeRa.Office.Spreadsheet;

@@ -9,7 +9,7 @@ namespace QuabeRa.Spreadsheet.Module
     /// XAF module entry point for spreadsheet storage; it depends only on the XAF system module,
     /// which InitializeComponent registers.
     /// </summary>
-    public sealed class SpreadsheetModule : ModuleBase
+    public sealed class SpreadsheetModule : DevExpress.ExpressApp.ModuleBase
     {
         public SpreadsheetModule()
         {

@@ -11,6 +11,8 @@ using QuabeRa.Office.Spreadsheet;
 using QuabeRa.Spreadsheet.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 
+using SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.Services
 {
     /// <summary>

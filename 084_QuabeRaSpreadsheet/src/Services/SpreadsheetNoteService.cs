@@ -10,6 +10,8 @@ using QuabeRa.Spreadsheet.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Core.BusinessObjects;
 
+using SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.Services
 {
     /// <summary>

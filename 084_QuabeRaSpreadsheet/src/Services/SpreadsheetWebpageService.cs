@@ -12,6 +12,8 @@ using QuabeRa.Spreadsheet.Interfaces;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Core.BusinessObjects;
 
+using SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.Services
 {
     /// <summary>

@@ -14,6 +14,8 @@ using QuabeRa.ModuleBase.Interfaces;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 
+using ISpreadsheetObject = QuabeRa.Office.Spreadsheet.Interfaces.ISpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.ViewModels
 {
     /// <summary>

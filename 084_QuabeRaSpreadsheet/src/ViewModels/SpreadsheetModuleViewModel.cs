@@ -7,6 +7,8 @@ using QuabeRa.Spreadsheet.Services;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.ModuleBase.Controls;
 
+using ISpreadsheetObject = QuabeRa.Office.Spreadsheet.Interfaces.ISpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.ViewModels
 {
     /// <summary>

@@ -17,6 +17,8 @@ using QuabeRa.Core.Interfaces;
 using DevExpress.XtraPrinting;
 using System.IO;
 
+using ISpreadsheetObject = QuabeRa.Office.Spreadsheet.Interfaces.ISpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.ViewModels
 {
     /// <summary>

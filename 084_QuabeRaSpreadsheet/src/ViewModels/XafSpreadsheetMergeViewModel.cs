@@ -7,6 +7,8 @@ using QuabeRa.Spreadsheet.Interfaces;
 using QuabeRa.Utils.Extensions;
 using System.Windows.Forms;
 
+using ISpreadsheetObject = QuabeRa.Office.Spreadsheet.Interfaces.ISpreadsheetObject;
+
 namespace QuabeRa.Spreadsheet.ViewModels
 {
     /// <summary>

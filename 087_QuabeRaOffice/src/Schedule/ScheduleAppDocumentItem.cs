@@ -18,7 +18,7 @@ namespace QuabeRa.Office.Schedule
         private string documentId;
         private string documentType;
         private ContentTypeEnum contentType;
-        private ScheduleAppObject appointment;
+        private ScheduleAppObject scheduleEvent;
 
         public ScheduleAppDocumentItem() : base() { }
         public ScheduleAppDocumentItem(Session session) : base(session) { }
@@ -55,10 +55,10 @@ namespace QuabeRa.Office.Schedule
         }
 
         [Association("Event-Documents")]
-        public ScheduleAppObject Appointment
+        public ScheduleAppObject ScheduleEvent
         {
-            get { return appointment; }
-            set { base.SetProperty(ref appointment, value, "Appointment"); }
+            get { return scheduleEvent; }
+            set { base.SetProperty(ref scheduleEvent, value, "ScheduleEvent"); }
         }
     }
 }

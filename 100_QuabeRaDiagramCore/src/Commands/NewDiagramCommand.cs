@@ -1,4 +1,3 @@
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraPrinting;
 using QuabeRa.Commands;
 using QuabeRa.Diagram.Core.Commands;

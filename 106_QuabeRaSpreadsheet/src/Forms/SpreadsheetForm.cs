@@ -103,7 +103,7 @@ namespace QuabeRa.Spreadsheet.Forms
                 // ahead, including one with no pending changes.
                 if (!e.Cancel && viewModel.ObjectSpace.IsNewObject(viewModel.SpreadsheetData))
                 {
-                    EventPublisher.SendEvent(new DeleteObjectEvent(viewModel.SpreadsheetData));
+                    EventPublisher.SendEvent(new DeleteObjectEvent((QuabeRa.Data.Interfaces.IDatabaseObject)viewModel.SpreadsheetData));
                 }
             }
         }

@@ -32,7 +32,7 @@ namespace QuabeRa.Spreadsheet.Helper
             if (!TypeRepository.GetItem<IApplication>().IsFormOpen(spreadsheetData.Name))
             {
                 SpreadsheetForm form = new SpreadsheetForm(new SpreadsheetViewModel(spreadsheetData, objectSpace, application));
-                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.Mdi)
+                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.TabbedMDI)
                 {
                     // Assumes the XAF application is a WinApplication; another application type
                     // makes this cast throw.
@@ -57,7 +57,7 @@ namespace QuabeRa.Spreadsheet.Helper
                 viewModel.Edit();
 
             viewModel.SynchronizeDataSource(form);
-            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.Mdi)
+            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.TabbedMDI)
             {
                 WinApplication winapp = (WinApplication)application;
                 Window win = winapp.MainWindow;
@@ -84,7 +84,7 @@ namespace QuabeRa.Spreadsheet.Helper
                         // workbook and printing system are still undisposed.
                         link.CreateDocument();
 
-                        if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.Mdi)
+                        if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.TabbedMDI)
                         {
                             Window win = winApp.MainWindow;
                             // Passing the main form as owner keeps the modal preview in front of

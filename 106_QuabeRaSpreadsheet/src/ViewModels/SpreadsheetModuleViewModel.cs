@@ -85,8 +85,8 @@ namespace QuabeRa.Spreadsheet.ViewModels
                 spreadsheetControl.Modified = false;
             }
 
-            ViewModelObject.Session.Save(ViewModelObject);
-            ViewModelObject.Session.CommitTransaction();
+            ViewModelDocument.Session.Save(ViewModelObject);
+            ViewModelDocument.Session.CommitTransaction();
         }
 
         public override void Delete()

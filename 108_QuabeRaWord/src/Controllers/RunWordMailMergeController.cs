@@ -1,4 +1,5 @@
 using DevExpress.ExpressApp;
+using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.SystemModule;

@@ -1,5 +1,6 @@
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
+using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.SystemModule;
 using System;
@@ -82,7 +83,7 @@ namespace QuabeRa.Word.Controllers
                 processCurrentObjectController.CustomProcessSelectedItem += processCurrentObjectController_CustomProcessSelectedItem;
             }
 
-            ((ListView)View).CollectionSource.Criteria["DocumentTypeFilter"] = CriteriaOperator.Parse("IsExactType(This,?)", View.ObjectTypeInfo.Type.FullName);
+            ((DevExpress.ExpressApp.ListView)View).CollectionSource.Criteria["DocumentTypeFilter"] = CriteriaOperator.Parse("IsExactType(This,?)", View.ObjectTypeInfo.Type.FullName);
 
             // Registers for save and delete events so that changes made in other object spaces
             // refresh this list.

@@ -60,7 +60,7 @@ namespace QuabeRa.Word.Helper
                 WordForm designer = new WordForm(viewModel);
 
                 // Если запуск в режимме MDI включить дочернее окно 
-                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.Mdi)
+                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.TabbedMDI)
                 {
                     // The cast assumes a Windows Forms application; another XafApplication type
                     // throws here.
@@ -95,7 +95,7 @@ namespace QuabeRa.Word.Helper
             // with its data loaded.
             viewModel.SynchronizeDataSource(designer);
             // Если запуск в режимме MDI включить дочернее окно 
-            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.Mdi)
+            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.TabbedMDI)
             {
                 var window = ((WinApplication)application).MainWindow;
                 designer.MdiParent = (Form)window.Template;
@@ -133,7 +133,7 @@ namespace QuabeRa.Word.Helper
                     pcl.CreateDocument();
 
                     // Запуск MDI
-                    if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.Mdi)
+                    if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == SoftwareObject.DocumentInterface.TabbedMDI)
                     {
                         // Получить главное окно
                         Window window = ((DevExpress.ExpressApp.Win.WinApplication)app).MainWindow;

@@ -18,5 +18,8 @@ namespace DevExpress.ExpressApp
         {
             items[key] = value;
         }
+
+        /// <summary>True while every switch is true.</summary>
+        public bool ResultValue => items.Values.All(v => v);
     }
 }

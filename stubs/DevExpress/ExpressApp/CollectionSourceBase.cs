@@ -10,6 +10,14 @@ namespace DevExpress.ExpressApp
         /// <summary>The objects the list view shows.</summary>
         public IList List { get; } = new ArrayList();
 
+        /// <summary>The named conditions set on the source.</summary>
+        public System.Collections.Generic.Dictionary<string, DevExpress.Data.Filtering.CriteriaOperator> Criteria { get; } = new System.Collections.Generic.Dictionary<string, DevExpress.Data.Filtering.CriteriaOperator>();
+
+        /// <summary>At most this many objects are handed out (0: all).</summary>
+        public int TopReturnedObjects { get; set; }
+
+        public object Collection => TopReturnedObjects > 0 ? new ArrayList(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Cast<object>(List), TopReturnedObjects))) : List;
+
         public void Add(object obj)
         {
             List.Add(obj);

@@ -16,6 +16,8 @@ namespace DevExpress.ExpressApp
 
         public IFrameTemplate Template { get; private set; }
 
+        public TemplateContext Context { get; set; }
+
         public event EventHandler TemplateChanged;
 
         public T GetController<T>() where T : Controller

@@ -3,6 +3,19 @@ namespace DevExpress.ExpressApp
 {
     public class ShowViewParameters
     {
+        public ShowViewParameters()
+        {
+        }
+
+        public ShowViewParameters(View view)
+        {
+            CreatedView = view;
+        }
+
+        public TemplateContext Context { get; set; }
+
+        public System.Collections.Generic.List<Controller> Controllers { get; } = new System.Collections.Generic.List<Controller>();
+
         public View CreatedView { get; set; }
 
         public TargetWindow TargetWindow { get; set; }

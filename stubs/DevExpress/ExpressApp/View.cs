@@ -23,6 +23,8 @@ namespace DevExpress.ExpressApp
 
         public abstract object CurrentObject { get; set; }
 
+        public virtual System.Collections.IList SelectedObjects => CurrentObject == null ? new object[0] : new[] { CurrentObject };
+
         public event EventHandler ControlsCreated;
 
         public virtual void Dispose()

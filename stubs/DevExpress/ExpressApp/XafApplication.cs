@@ -55,6 +55,37 @@ namespace DevExpress.ExpressApp
             return view;
         }
 
+        public T CreateController<T>() where T : Controller, new()
+        {
+            return new T();
+        }
+
+        private ShowViewStrategyBase showViewStrategy;
+
+        /// <summary>Shows views in windows; each kind of application makes its own.</summary>
+        public ShowViewStrategyBase ShowViewStrategy
+        {
+            get { return showViewStrategy ?? (showViewStrategy = CreateShowViewStrategy()); }
+            set { showViewStrategy = value; }
+        }
+
+        protected virtual ShowViewStrategyBase CreateShowViewStrategy()
+        {
+            return null;
+        }
+
+        /// <summary>Asks the user (Yes, No or Cancel) whether to save the changes.</summary>
+        public ConfirmationResult AskConfirmation(ConfirmationType confirmationType)
+        {
+            string text = confirmationType == ConfirmationType.NeedSaveChanges ? "Do you want to save changes?" : "Do you want to cancel your changes?";
+            switch (System.Windows.Forms.MessageBox.Show(text, Title ?? ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNoCancel))
+            {
+                case System.Windows.Forms.DialogResult.Yes: return ConfirmationResult.Yes;
+                case System.Windows.Forms.DialogResult.No: return ConfirmationResult.No;
+                default: return ConfirmationResult.Cancel;
+            }
+        }
+
         public virtual void Exit()
         {
             Dispose();

@@ -6,5 +6,7 @@ namespace DevExpress.Mvvm
         void RegisterService(object service, bool yieldToParent = false);
 
         T GetService<T>() where T : class;
+
+        void Clear();
     }
 }

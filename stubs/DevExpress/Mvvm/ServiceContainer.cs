@@ -20,6 +20,11 @@ namespace DevExpress.Mvvm
             services.Insert(0, service);
         }
 
+        public void Clear()
+        {
+            services.Clear();
+        }
+
         public T GetService<T>() where T : class
         {
             T service = services.OfType<T>().FirstOrDefault();

@@ -8,7 +8,7 @@ using ClosedXML.Excel;
 
 namespace DevExpress.Spreadsheet
 {
-    public class Workbook : IWorkbook
+    public class Workbook : System.ComponentModel.Component, IWorkbook
     {
         public Workbook()
         {
@@ -35,6 +35,15 @@ namespace DevExpress.Spreadsheet
             DefinedNames = new DefinedNameCollection(Xl.DefinedNames);
             DocumentSettings = new DocumentSettings(this);
             Worksheets = new WorksheetCollection(this);
+        }
+
+        public bool Modified { get; set; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Xl.Dispose();
+            base.Dispose(disposing);
         }
 
         /// <summary>The data a mail merge takes its records from.</summary>
@@ -106,6 +115,7 @@ namespace DevExpress.Spreadsheet
         {
             Xl = new XLWorkbook(stream);
             Attach();
+            Modified = false;
         }
 
         public void LoadDocument(string fileName)

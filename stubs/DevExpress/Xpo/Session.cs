@@ -343,6 +343,19 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>The stored objects that refer to the object.</summary>
+        public object Evaluate<T>(CriteriaOperator expression, CriteriaOperator criteria)
+        {
+            return Evaluate(typeof(T), expression, criteria);
+        }
+
+        /// <summary>An aggregate over the saved objects of the class that meet the criteria; the stand-in knows Count.</summary>
+        public object Evaluate(Type objectType, CriteriaOperator expression, CriteriaOperator criteria)
+        {
+            if (!string.Equals(CriteriaOperator.ToString(expression), "Count", StringComparison.OrdinalIgnoreCase))
+                throw new NotSupportedException("The XPO stand-in evaluates Count, not " + expression + ".");
+            return Select(objectType, criteria).Count();
+        }
+
         public object[] CollectReferencingObjects(object target)
         {
             return layer.Store.CollectReferencing(this, target).ToArray();

@@ -12,6 +12,12 @@ namespace DevExpress.Xpo
         {
         }
 
+        /// <summary>The objects of a class in the default session.</summary>
+        public XPCollection(Type objectType)
+            : this(XpoDefault.Session, objectType)
+        {
+        }
+
         public XPCollection(Session session, Type objectType, bool loadingEnabled)
             : this(session, objectType)
         {

@@ -18,14 +18,20 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+                BindableCheckedChanged?.Invoke(this, System.EventArgs.Empty);
             }
         }
-        public bool BindableChecked { get; set; }
+        /// <summary>Checked, for data binding: a change raises BindableCheckedChanged.</summary>
+        public bool BindableChecked
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        public event System.EventHandler BindableCheckedChanged;
         public DevExpress.XtraBars.CheckBoxVisibility CheckBoxVisibility { get; set; }
         /// <summary>Raised when Checked changes.</summary>
         public event ItemClickEventHandler CheckedChanged;
 
-        public System.Windows.Forms.ControlBindingsCollection DataBindings => bindable.DataBindings;
-        readonly BindableItem bindable = new BindableItem();
     }
 }

@@ -30,7 +30,5 @@ namespace DevExpress.XtraBars
         public bool UseEditorPadding { get; set; }
         public DevExpress.Utils.DefaultBoolean AutoFillWidthInMenu { get; set; }
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
-        public System.Windows.Forms.ControlBindingsCollection DataBindings => bindable.DataBindings;
-        readonly BindableItem bindable = new BindableItem();
     }
 }

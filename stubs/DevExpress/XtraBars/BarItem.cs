@@ -1,10 +1,23 @@
-// Stand-in for DevExpress, which no registry serves: a command of a bar or menu; PerformClick raises ItemClick.
+// Stand-in for DevExpress, which no registry serves: a command of a bar or menu; PerformClick raises ItemClick; its properties can be data-bound as a control's are.
 using System.ComponentModel;
 
 namespace DevExpress.XtraBars
 {
-    public class BarItem : Component
+    public class BarItem : Component, System.Windows.Forms.IBindableComponent
     {
+        System.Windows.Forms.ControlBindingsCollection dataBindings;
+        System.Windows.Forms.BindingContext bindingContext;
+
+        /// <summary>Bindings of this item's properties, as a control's DataBindings.</summary>
+        public System.Windows.Forms.ControlBindingsCollection DataBindings =>
+            dataBindings ?? (dataBindings = new System.Windows.Forms.ControlBindingsCollection(this));
+
+        public System.Windows.Forms.BindingContext BindingContext
+        {
+            get { return bindingContext ?? (bindingContext = new System.Windows.Forms.BindingContext()); }
+            set { bindingContext = value; }
+        }
+
         string caption;
 
         public string Caption

@@ -5,10 +5,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.XtraEditors
 {
-    public class BaseEdit : TextBox
+    public class BaseEdit : TextBoxMaskBox
     {
         RepositoryItem properties;
         object editValue;
@@ -34,6 +35,8 @@ namespace DevExpress.XtraEditors
         }
 
         public virtual string EditorTypeName => "BaseEdit";
+
+        public IStyleController StyleController { get; set; }
 
         public object OldEditValue { get; private set; }
 
@@ -87,6 +90,20 @@ namespace DevExpress.XtraEditors
                 base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None
                     : value == BorderStyles.Simple ? System.Windows.Forms.BorderStyle.FixedSingle
                     : System.Windows.Forms.BorderStyle.Fixed3D;
+            }
+        }
+
+        /// <summary>The text box the value is typed into: the editor itself here.</summary>
+        public TextBoxMaskBox MaskBox => this;
+
+        /// <summary>What the editor shows, from its settings and value.</summary>
+        public BaseEditViewInfo ViewInfo
+        {
+            get
+            {
+                BaseEditViewInfo info = Properties.CreateViewInfo();
+                info.EditValue = EditValue;
+                return info;
             }
         }
 

@@ -174,9 +174,25 @@ namespace DevExpress.XtraGrid
             get { return _dataSource; }
             set
             {
+                if (_dataSource is IBindingList oldList) oldList.ListChanged -= OnDataSourceListChanged;
                 _dataSource = value;
+                if (_dataSource is IBindingList newList) newList.ListChanged += OnDataSourceListChanged;
                 RefreshDataSource();
             }
+        }
+
+        /// <summary>
+        /// A binding list (a BindingSource among them) tells the grid of its changes: rows added,
+        /// removed, moved or a new list fill the grid again; a changed row is painted again.
+        /// </summary>
+        private void OnDataSourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged)
+                Invalidate();
+            else if (e.ListChangedType != ListChangedType.PropertyDescriptorAdded
+                     && e.ListChangedType != ListChangedType.PropertyDescriptorDeleted
+                     && e.ListChangedType != ListChangedType.PropertyDescriptorChanged)
+                RefreshDataSource();
         }
 
         /// <summary>

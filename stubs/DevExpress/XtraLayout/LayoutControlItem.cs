@@ -3,11 +3,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlItem
+    public class LayoutControlItem : BaseLayoutItem
     {
         public Control Control { get; set; }
-        public string Name { get; set; }
-        public string Text { get; set; }
-        public bool TextVisible { get; set; } = true;
     }
 }

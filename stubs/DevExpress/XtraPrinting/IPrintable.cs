@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraPrinting
 {
-    public interface IPrintable
+    public interface IPrintable : System.ComponentModel.IComponent
     {
         void Initialize(IPrintingSystem ps, ILink link);
         void Finalize(IPrintingSystem ps, ILink link);

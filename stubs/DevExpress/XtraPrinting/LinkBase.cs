@@ -42,5 +42,13 @@ namespace DevExpress.XtraPrinting
         public void ShowPreview()
         {
         }
+
+        public void ShowPreviewDialog()
+        {
+        }
+
+        public void ShowPreviewDialog(System.Windows.Forms.IWin32Window owner)
+        {
+        }
     }
 }

@@ -1,5 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: a rich-text editor on the WinForms RichTextBox; it reads a document (RTF or plain text) from a stream or file from its start, and saves it as RTF where the user chooses.
+using System;
 using System.IO;
+using DevExpress.XtraRichEdit.API.Native;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 
@@ -8,6 +10,78 @@ namespace DevExpress.XtraRichEdit
     public class RichEditControl : RichTextBox, IRichEditControl
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        private readonly Document document = new Document();
+        private bool documentStale = true;
+
+        public RichEditControl()
+        {
+            ActiveView = new PageBasedRichEditView(this);
+            document.CaretMoved += position => SelectionStart = position;
+            document.Updated += () => { Rtf = document.RtfText; documentStale = false; };
+            document.CaretSource = () => SelectionStart;
+        }
+
+        /// <summary>The editor's text as a document; changes made between BeginUpdate and EndUpdate show in the editor.</summary>
+        public Document Document
+        {
+            get
+            {
+                if (documentStale)
+                {
+                    document.LoadRtf(Rtf);
+                    documentStale = false;
+                }
+                return document;
+            }
+        }
+
+        public RichEditView ActiveView { get; }
+
+        public event EventHandler VisiblePagesChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            documentStale = true;
+            base.OnTextChanged(e);
+        }
+
+        protected override void OnVScroll(EventArgs e)
+        {
+            base.OnVScroll(e);
+            VisiblePagesChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public System.Drawing.Rectangle GetBoundsFromPosition(DocumentPosition position)
+        {
+            var location = GetPositionFromCharIndex(position.Value);
+            return new System.Drawing.Rectangle(location, new System.Drawing.Size(1, Font.Height));
+        }
+
+        // The text box holds no tables, floating objects, headers or footers.
+        public bool IsSelectionInTable() => false;
+
+        public bool IsFloatingObjectSelected => false;
+
+        public bool IsSelectionInHeaderOrFooter => false;
+
+        /// <summary>Writes the document's text as a PDF, a page per page break.</summary>
+        public void ExportToPdf(string fileName)
+        {
+            var builder = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
+            foreach (string pageText in Text.Split('\f'))
+            {
+                var page = builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4);
+                double top = page.PageSize.Height - 50;
+                foreach (string line in pageText.Split('\n'))
+                {
+                    page.AddText(line, 11, new UglyToad.PdfPig.Core.PdfPoint(50, top), font);
+                    top -= 14;
+                }
+            }
+            System.IO.File.WriteAllBytes(fileName, builder.Build());
+        }
 
         public string RtfText
         {

@@ -18,6 +18,11 @@ namespace QuabeRa.Automation.Browser.Elements
             locator = elementLocator;
         }
 
+        protected HtmlElementItem(HtmlElementItem element)
+            : this(element.locator)
+        {
+        }
+
         #region Bool Methods
 
         public bool IsVisible()

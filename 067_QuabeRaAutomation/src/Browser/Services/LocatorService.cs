@@ -1,6 +1,7 @@
 using Microsoft.Playwright;
 using System;
 using QuabeRa.Automation.Browser.Elements;
+using QuabeRa.Automation.Browser.Enums;
 using QuabeRa.Automation.Browser.Interfaces;
 using QuabeRa.Utils.Extensions;
 
@@ -12,6 +13,29 @@ namespace QuabeRa.Automation.Browser.Services
     /// </summary>
     public class LocatorService
     {
+        /// <summary>
+        /// The elements of the frame that the older search criteria name: Tag and Css are selectors as given, ByRole
+        /// names an ARIA role.
+        /// </summary>
+        public static ILocator GetLocator(IFrame frame, PageSearchCriteria criteria)
+        {
+            string search = criteria.SearchString;
+            switch (criteria.SearchType)
+            {
+                case SearchTypeEnum.Id: return frame.Locator(search.StartsWith("#") ? search : "#" + search);
+                case SearchTypeEnum.Name: return frame.Locator($"[name=\"{search}\"]");
+                case SearchTypeEnum.Class: return frame.Locator("." + search);
+                case SearchTypeEnum.XPath: return frame.Locator("xpath=" + search);
+                case SearchTypeEnum.Text: return frame.GetByText(search);
+                case SearchTypeEnum.AltText: return frame.GetByAltText(search);
+                case SearchTypeEnum.Title: return frame.GetByTitle(search);
+                case SearchTypeEnum.Label: return frame.GetByLabel(search);
+                case SearchTypeEnum.PlaceHolder: return frame.GetByPlaceholder(search);
+                case SearchTypeEnum.ByRole: return frame.GetByRole((AriaRole)Enum.Parse(typeof(AriaRole), search, true));
+                default: return frame.Locator(search);
+            }
+        }
+
         /// <summary>
         /// Page-level overload. It forwards to GetPageElement, so the same precedence applies.
         /// </summary>

@@ -9,5 +9,11 @@ namespace WELVANIX.UI
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
     public class RequiresSuperUserAttribute : Attribute
     {
+        public bool RequiresSuperUser { get; private set; }
+
+        public RequiresSuperUserAttribute(bool requiresSuperUser)
+        {
+            RequiresSuperUser = requiresSuperUser;
+        }
     }
 }

@@ -11,10 +11,17 @@ namespace WELVANIX.UI
     public class LargeImageAttribute : Attribute
     {
         public string ResName { get; private set; }
+        /// <summary>The resource file the image is in; empty for the assembly's Properties.Resources.</summary>
+        public string ResFile { get; private set; } = string.Empty;
 
         public LargeImageAttribute(string resName)
         {
             ResName = resName;
+        }
+
+        public LargeImageAttribute(string resName, string resFile) : this(resName)
+        {
+            ResFile = resFile;
         }
     }
 }

@@ -21,6 +21,8 @@ namespace DevExpress.ExpressApp.Actions
 
         public string Id { get; set; }
 
+        public BoolList Active { get; } = new BoolList();
+
         public string Caption { get; set; }
 
         public string Category { get; set; }

@@ -17,5 +17,11 @@ namespace DevExpress.ExpressApp.Actions
         }
 
         public event SimpleActionExecuteEventHandler Execute;
+
+        /// <summary>Runs the action's handlers as a click on it does.</summary>
+        public void DoExecute()
+        {
+            Execute?.Invoke(this, new SimpleActionExecuteEventArgs());
+        }
     }
 }

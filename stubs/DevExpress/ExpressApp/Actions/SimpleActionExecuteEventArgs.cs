@@ -6,5 +6,7 @@ namespace DevExpress.ExpressApp.Actions
     public class SimpleActionExecuteEventArgs : ActionBaseEventArgs
     {
         public IList SelectedObjects { get; }
+
+        public object CurrentObject => SelectedObjects != null && SelectedObjects.Count > 0 ? SelectedObjects[0] : null;
     }
 }

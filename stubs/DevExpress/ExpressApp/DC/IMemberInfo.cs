@@ -14,6 +14,8 @@ namespace DevExpress.ExpressApp.DC
 
         object GetValue(object obj);
 
+        void SetValue(object obj, object value);
+
         void AddAttribute(Attribute attribute);
 
         T FindAttribute<T>() where T : Attribute;

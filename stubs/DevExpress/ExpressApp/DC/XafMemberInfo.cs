@@ -38,6 +38,11 @@ namespace DevExpress.ExpressApp.DC
             return property.GetValue(obj, null);
         }
 
+        public void SetValue(object obj, object value)
+        {
+            property.SetValue(obj, value, null);
+        }
+
         public void AddAttribute(Attribute attribute)
         {
             attributes.Add(attribute);

@@ -11,6 +11,11 @@ namespace DevExpress.ExpressApp.Editors
             Info = info;
         }
 
+        protected DetailViewItem(Type objectType, string id)
+            : base(objectType, id)
+        {
+        }
+
         public DictionaryNode Info { get; }
     }
 }

@@ -6,5 +6,12 @@ namespace DevExpress.ExpressApp.SystemModule
     public class ListViewProcessCurrentObjectController : ViewController
     {
         public event EventHandler<CustomProcessListViewSelectedItemEventArgs> CustomProcessSelectedItem;
+
+        /// <summary>Asks for a detail view of the object in its own object space, to be shown as the parameters say.</summary>
+        public static void ShowObject(object obj, ShowViewParameters showViewParameters, XafApplication application, Frame sourceFrame, View sourceView)
+        {
+            IObjectSpace objectSpace = application.CreateObjectSpace();
+            showViewParameters.CreatedView = application.CreateDetailView(objectSpace, objectSpace.GetObject(obj), true);
+        }
     }
 }

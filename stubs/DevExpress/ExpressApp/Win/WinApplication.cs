@@ -10,13 +10,18 @@ namespace DevExpress.ExpressApp.Win
 
         public Form MainForm { get; private set; }
 
-        private WinShowViewStrategyBase showViewStrategy;
-
-        public WinShowViewStrategyBase ShowViewStrategy
+        public new WinShowViewStrategyBase ShowViewStrategy
         {
-            get { return showViewStrategy ?? (showViewStrategy = new WinShowViewStrategyBase(this)); }
-            set { showViewStrategy = value; }
+            get { return (WinShowViewStrategyBase)base.ShowViewStrategy; }
+            set { base.ShowViewStrategy = value; }
         }
+
+        protected override ShowViewStrategyBase CreateShowViewStrategy()
+        {
+            return new WinShowViewStrategyBase(this);
+        }
+
+        public Window MainWindow { get; set; }
 
         /// <summary>Shows the splash screen, then runs the main window's message loop.</summary>
         public virtual void Start()

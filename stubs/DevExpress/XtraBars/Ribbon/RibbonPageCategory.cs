@@ -7,6 +7,10 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public string Name { get; set; }
 
+        public string Text { get; set; }
+
+        public bool Visible { get; set; } = true;
+
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
     }
 }

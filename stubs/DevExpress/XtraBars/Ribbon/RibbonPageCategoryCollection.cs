@@ -11,5 +11,12 @@ namespace DevExpress.XtraBars.Ribbon
                 if (category.Name == name) return category;
             return null;
         }
+
+        public RibbonPageCategory GetCategoryByText(string text)
+        {
+            foreach (var category in this)
+                if (category.Text == text) return category;
+            return null;
+        }
     }
 }

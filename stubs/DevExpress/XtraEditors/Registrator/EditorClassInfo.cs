@@ -10,10 +10,18 @@ namespace DevExpress.XtraEditors.Registrator
         public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, BaseEditPainter painter, bool designTimeVisible, Image image)
         {
             Name = name;
+            EditorType = editorType;
             PropertiesType = propertiesType;
         }
 
+        /// <summary>Also names the accessibility type that describes the editor.</summary>
+        public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, BaseEditPainter painter, bool designTimeVisible, Image image, Type accessibleType)
+            : this(name, editorType, propertiesType, viewInfoType, painter, designTimeVisible, image)
+        {
+        }
+
         public string Name { get; }
+        public Type EditorType { get; }
         public Type PropertiesType { get; }
     }
 }

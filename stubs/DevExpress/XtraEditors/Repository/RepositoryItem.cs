@@ -35,6 +35,15 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
 
+        /// <summary>A new editor of the type registered under this item's EditorTypeName, with these settings.</summary>
+        public virtual BaseEdit CreateEditor()
+        {
+            var info = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            var edit = info == null ? new TextEdit() : (BaseEdit)System.Activator.CreateInstance(info.EditorType);
+            edit.Properties.Assign(this);
+            return edit;
+        }
+
         /// <summary>The text the editor shows for a value.</summary>
         public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
 

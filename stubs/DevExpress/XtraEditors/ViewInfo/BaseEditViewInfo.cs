@@ -12,6 +12,9 @@ namespace DevExpress.XtraEditors.ViewInfo
         }
 
         public RepositoryItem Item { get; }
+
+        /// <summary>The appearance the value is drawn with: the item's own.</summary>
+        public DevExpress.Utils.AppearanceObject Appearance => Item.Appearance;
         public object EditValue { get; set; }
 
         /// <summary>The colour of the prompt shown for an empty value.</summary>

@@ -7,6 +7,8 @@ namespace CydeRex.Shared.Args
     {
         NoAction,
         Focus,
-        AddOrFocus
+        AddOrFocus,
+        // The name a screen uses for the same action.
+        Modify = Focus
     }
 }

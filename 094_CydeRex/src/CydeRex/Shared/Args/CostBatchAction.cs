@@ -7,6 +7,10 @@ namespace CydeRex.Shared.Args
     {
         NoAction,
         Focus,
-        AddOrFocus
+        AddOrFocus,
+        // Names the screens use for the same actions.
+        Default = NoAction,
+        Edit = Focus,
+        New = AddOrFocus
     }
 }

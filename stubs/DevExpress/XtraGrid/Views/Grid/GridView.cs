@@ -306,6 +306,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The row's position among the shown rows; the stand-in shows rows in data order.</summary>
         public int GetVisibleIndex(int rowHandle) => rowHandle;
 
+        /// <summary>The handle of the row showing a data source row; the stand-in shows rows in data order.</summary>
+        public int GetRowHandle(int listSourceRowIndex) => listSourceRowIndex >= 0 && listSourceRowIndex < RowCount ? listSourceRowIndex : GridControl.InvalidRowHandle;
+
+        public int GetDataSourceRowIndex(int rowHandle) => IsDataRow(rowHandle) ? rowHandle : -1;
+
         #region Layout: columns' places, widths, sorting and grouping, and the filter; saved and restored as XML
 
         public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();

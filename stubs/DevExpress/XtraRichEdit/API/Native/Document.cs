@@ -8,7 +8,7 @@ using System.Text;
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class Document
+    public class Document : SubDocument
     {
         internal readonly List<Glyph> Glyphs = new List<Glyph>();
 
@@ -35,7 +35,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public string RtfText
         {
             get { return RtfFormat.Write(this); }
-            set { Glyphs.Clear(); AppendRtfText(value ?? ""); }
+            set { LoadRtf(value); OnChanged(); }
         }
 
         public DocumentRange AppendText(string text) => InsertText(Range.End, text);
@@ -47,6 +47,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             var cell = at < Glyphs.Count ? Glyphs[at].Cell : null;
             text = (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n');
             Glyphs.InsertRange(at, text.Select(c => new Glyph(c, cell)));
+            OnChanged();
             return new DocumentRange(at, at + text.Length);
         }
 
@@ -62,6 +63,67 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentImageCollection Images { get; } = new DocumentImageCollection();
 
         public FieldCollection Fields { get; } = new FieldCollection();
+
+        public ShapeCollection Shapes { get; } = new ShapeCollection();
+
+        public ParagraphCollection Paragraphs => new ParagraphCollection(this);
+
+        private int caret;
+
+        // Raised when the caret is moved or an update ends, so an editor showing the document follows it.
+        internal event System.Action<int> CaretMoved;
+        internal event System.Action Updated;
+        internal System.Func<int> CaretSource;
+
+        public DocumentPosition CaretPosition
+        {
+            get { return new DocumentPosition(System.Math.Min(CaretSource?.Invoke() ?? caret, Glyphs.Count)); }
+            set { caret = value.Value; CaretMoved?.Invoke(caret); }
+        }
+
+        private DocumentRange selection;
+
+        public DocumentRange Selection
+        {
+            get { return new DocumentRange(selection?.Start.Value ?? caret, selection?.End.Value ?? caret) { Owner = this }; }
+            set { selection = value; }
+        }
+
+        public DocumentPosition CreatePosition(int start) => new DocumentPosition(start);
+
+        private int updateLevel;
+
+        public void BeginUpdate()
+        {
+            updateLevel++;
+        }
+
+        public void EndUpdate()
+        {
+            updateLevel = System.Math.Max(0, updateLevel - 1);
+            OnChanged();
+        }
+
+        private void OnChanged()
+        {
+            if (updateLevel == 0)
+                Updated?.Invoke();
+        }
+
+        internal void LoadRtf(string rtfText)
+        {
+            Glyphs.Clear();
+            updateLevel++;
+            AppendRtfText(rtfText ?? "");
+            updateLevel--;
+        }
+
+        public void Delete(DocumentRange range)
+        {
+            Shapes.RemoveIn(range);
+            Glyphs.RemoveRange(range.Start.Value, range.Length);
+            OnChanged();
+        }
 
         public DocumentRange AppendDocumentContent(Stream stream, DocumentFormat format)
         {

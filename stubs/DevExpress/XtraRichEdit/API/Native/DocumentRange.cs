@@ -12,5 +12,14 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentPosition Start { get; }
         public DocumentPosition End { get; }
         public int Length => End.Value - Start.Value;
+
+        internal Document Owner { get; set; }
+
+        /// <summary>Opens the document that holds the range for changes.</summary>
+        public SubDocument BeginUpdateDocument() => Owner;
+
+        public void EndUpdateDocument(SubDocument document)
+        {
+        }
     }
 }

@@ -15,10 +15,15 @@ namespace EnterpriseDT.Net.Ftp
         public string UserName { get; set; }
         public string Password { get; set; }
         public FTPTransferType TransferType { get; set; }
+        /// <summary>The server's port; 0 or 21 is the FTP default.</summary>
+        public int ServerPort { get; set; } = 21;
+        /// <summary>The data connection mode; the settings offer passive only.</summary>
+        public FTPConnectMode ConnectMode { get; set; } = FTPConnectMode.PASV;
 
         public void Connect()
         {
-            _client = new FtpClient(ServerAddress, UserName, Password);
+            _client = new FtpClient(ServerAddress, UserName, Password, ServerPort);
+            _client.Config.DataConnectionType = FtpDataConnectionType.AutoPassive;
             _client.LegacyLogger = (level, message) => Logger.Log(message);
             _client.Connect();
         }
@@ -46,6 +51,20 @@ namespace EnterpriseDT.Net.Ftp
         {
             if (_client.DownloadFile(localPath, remoteFile) != FtpStatus.Success)
                 throw new System.IO.IOException("Download of " + remoteFile + " failed");
+        }
+
+        /// <summary>
+        /// Uploads a local file to a remote file (relative to the working folder), replacing it.
+        /// </summary>
+        public void UploadFile(string localPath, string remoteFile)
+        {
+            if (_client.UploadFile(localPath, remoteFile, FtpRemoteExists.Overwrite) != FtpStatus.Success)
+                throw new System.IO.IOException("Upload of " + remoteFile + " failed");
+        }
+
+        public void Close()
+        {
+            _client?.Disconnect();
         }
 
         public void Dispose()

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace QuabeRa.Automation.Browser.Elements
+{
+    public class PageElementCollection : List<PageElement>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuabeRa.Spreadsheet.Interfaces
+{
+    /// <summary>
+    /// The main workbook of a project.
+    /// </summary>
+    public interface ISpreadsheetMainViewModel : ISpreadsheetDocumentViewModel
+    {
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for DevExpress, which no registry serves: an item of a layout: its name, caption, place and size as the designer sets them.
+using System.Drawing;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    public abstract class BaseLayoutItem
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public Size TextSize { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+    }
+}

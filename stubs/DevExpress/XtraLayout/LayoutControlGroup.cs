@@ -1,0 +1,13 @@
+// Stand-in for DevExpress, which no registry serves: a group of layout items; the root group of a layout holds all its items.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControlGroup : BaseLayoutItem
+    {
+        public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
+        public bool GroupBordersVisible { get; set; } = true;
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress, which no registry serves: the handler of a pivot grid event.
+namespace DevExpress.XtraPivotGrid
+{
+    public delegate void PivotCellEventHandler(object sender, PivotCellEventArgs e);
+}

@@ -1,0 +1,11 @@
+// Stand-in for Gigasoft ProEssentials, which no registry serves: a chart setting, kept as set.
+namespace Gigasoft.ProEssentials.Enums
+{
+    public enum GraphAnnotMoveable
+    {
+        None,
+        Horizontal,
+        Vertical,
+        Both
+    }
+}

@@ -1,0 +1,54 @@
+using System.Linq;
+using ValmeDor.Calc;
+using ValmeDor.Repository;
+using ValmeDor.Units;
+using ValmeDor.ViewModels;
+
+namespace ValmeDor.Tests
+{
+    /// <summary>
+    /// The steps ProjectController.RunCalcs and RunCalcForExch take once RunCalcs' licence check
+    /// has passed (with no licence here RunCalcs stops at "License for ValmeDor is missing", and
+    /// 008's RunCalculations withholds the estimate behind its own HASP check): the shared inputs
+    /// cloned into US units, then the view model mapped onto 008's ShellTube. Run on the UI thread.
+    /// </summary>
+    internal static class BehindLicenceCheck
+    {
+        internal static ShellTube MapShellTube(ShellTubeViewModel viewModel)
+        {
+            var controller = IocContainer.ProjectController;
+            var mapper = controller.DataMapper;
+            var project = IocContainer.Project;
+            var calcArgs = new UnitConversionArgs(UomRepository.US, CurrencyRepository.UnitedStatesCurrency);
+
+            mapper.MatSet = IocContainer.MaterialSetRepository.ActiveMaterialSet.Clone();
+            mapper.MatSet.Currency.ConvRateFromUSD = project.Currencies.First(x => x.ShortName == mapper.MatSet.Currency.ShortName).ConvRateFromUSD;
+            mapper.MatSet.SetUomSystem(calcArgs);
+            mapper.PlantSiteViewModel = project.PlantSiteViewModelInput.Clone();
+            mapper.PlantSiteViewModel.Currency.ConvRateFromUSD = project.Currencies.First(x => x.ShortName == mapper.PlantSiteViewModel.Currency.ShortName).ConvRateFromUSD;
+            mapper.PlantSiteViewModel.SetUomSystem(calcArgs);
+            mapper.UpdateShopConfigID(project.ShopViewModelInput);
+            mapper.ShopViewModel = project.ShopViewModelInput.Clone() ?? IocContainer.ShopRepository.GetDefaultShopViewModelClone();
+            mapper.ShopViewModel.Currency.ConvRateFromUSD = project.Currencies.First(x => x.ShortName == mapper.ShopViewModel.Currency.ShortName).ConvRateFromUSD;
+            mapper.ShopViewModel.SetUomSystem(calcArgs);
+
+            PropertyChangedSettings.AllowEvents = false;
+            try
+            {
+                viewModel.SetUomSystem(calcArgs);
+                var shellTube = new ShellTube();
+                mapper.SetShellTubeInputParts(shellTube, viewModel);
+                mapper.SetExchInput(shellTube, viewModel);
+                mapper.SetShellTubeInput(shellTube, viewModel);
+                mapper.SetNozzleInput(shellTube, viewModel);
+                mapper.MapPipelineInput(shellTube, viewModel);
+                mapper.ProjectToCalcDistributors(shellTube, viewModel);
+                return shellTube;
+            }
+            finally
+            {
+                PropertyChangedSettings.AllowEvents = true;
+            }
+        }
+    }
+}

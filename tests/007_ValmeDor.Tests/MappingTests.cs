@@ -1,0 +1,36 @@
+using ValmeDor.Calc.Enums;
+using ValmeDor.ViewModels;
+using Xunit;
+
+namespace ValmeDor.Tests
+{
+    [Collection("ValmeDor program")]
+    public class MappingTests
+    {
+        [Fact]
+        public void ShellTubeViewModelMapsOntoTheCalculationsShellTube()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                IocContainer.Project.UomSystem = Units.UomRepository.US;
+                var viewModel = new ShellTubeViewModel();
+                IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Shell and Tube");
+                viewModel.ItemNo = "E-101";
+                viewModel.ShellDiam = 25;
+                viewModel.InSeriesCount = 2;
+                viewModel.InParallelCount = 3;
+                viewModel.BaffleType = BaffleType.DoubleSegmental.Description();
+
+                var shellTube = BehindLicenceCheck.MapShellTube(viewModel);
+
+                Assert.Equal(viewModel.Id, shellTube.Id);
+                Assert.Equal("E-101", shellTube.ItemNo);
+                Assert.Equal(25, shellTube.ShellAssembly.ShellInsideDiameter);
+                Assert.Equal(2, shellTube.ExchInSeries);
+                Assert.Equal(3, shellTube.ExchInParallel);
+                Assert.Equal(BaffleType.DoubleSegmental, shellTube.Bundle.TransverseBaffles.BaffleType);
+            });
+        }
+    }
+}
