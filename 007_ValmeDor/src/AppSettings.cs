@@ -36,7 +36,8 @@ namespace ValmeDor
         public double HydrotestWeightFactor { get; set; } = 1;
         public bool RoundReportedWeights { get; set; }
         public string TemaClass { get; set; } = "R";
-        public string Api660Requirement { get; set; } = "None";
+        /// <summary>Not set until the user picks one: the channel then decides heat treatment by its own rules.</summary>
+        public string Api660Requirement { get; set; } = Calc.Enums.EnumExtensions.Description(Calc.Enums.Api660Requirement.None);
 
         public Size MainFormSize { get; set; } = new Size(1400, 900);
         public Size MainFormHeadlessModeSize { get; set; } = new Size(1200, 800);

@@ -198,5 +198,23 @@ namespace CydeRex.ImportLib
             File.WriteAllText(path, sb.ToString());
             return new FileInfo(path);
         }
+
+        /// <summary>
+        /// Moves an imported file into the Archive folder beside it (made when missing), so it leaves the
+        /// list of files to import; a file of that name already archived is kept, the new one stamped with
+        /// the time. False when the file is gone.
+        /// </summary>
+        public bool ArchiveFile(string fileName)
+        {
+            var input = new FileInfo(fileName);
+            if (!input.Exists) return false;
+            string folder = Path.Combine(input.DirectoryName, "Archive");
+            Directory.CreateDirectory(folder);
+            string target = Path.Combine(folder, input.Name);
+            if (File.Exists(target))
+                target = Path.Combine(folder, Path.GetFileNameWithoutExtension(input.Name) + string.Format("_{0:yyyyMMdd_HHmmss}", DateTime.Now) + input.Extension);
+            input.MoveTo(target);
+            return true;
+        }
     }
 }

@@ -291,6 +291,8 @@ namespace CydeRex.Shared.Dal
 		BudgetPricingStrategy,
 		///<summary>BatchStatus. </summary>
 		BatchStatus,
+		///<summary>DisableExceptionProcessing. </summary>
+		DisableExceptionProcessing,
 		/// <summary></summary>
 		AmountOfFields
 	}

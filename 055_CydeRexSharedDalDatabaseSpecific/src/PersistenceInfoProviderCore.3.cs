@@ -210,8 +210,8 @@ namespace CydeRex.Shared.Dal.DatabaseSpecific
 		/// <summary>Method which adds EntityMappings for a specific typed class</summary>
 		private void InitProductBatchHeaderEntityMappings()
 		{
-			// 32 field mappings follow, and that count has to match the calls below.
-			this.AddElementMapping("ProductBatchHeaderEntity", "CydeRex_2010_SingleStore", @"dbo", "ProductBatchHeader", 32);
+			// 33 field mappings follow, and that count has to match the calls below.
+			this.AddElementMapping("ProductBatchHeaderEntity", "CydeRex_2010_SingleStore", @"dbo", "ProductBatchHeader", 33);
 			// BatchId is an identity assigned on insert and returned via SCOPE_IDENTITY().
 			// ProductBatchDetail, ProductBatchLog and ProductBatchStore map BatchId as a plain
 			// Int.
@@ -254,6 +254,7 @@ namespace CydeRex.Shared.Dal.DatabaseSpecific
 			this.AddElementFieldMapping("ProductBatchHeaderEntity", "AdSourceId", "AdSourceId", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.AdSourceId);
 			this.AddElementFieldMapping("ProductBatchHeaderEntity", "BudgetPricingStrategy", "BudgetPricingStrategy", true, (int)SqlDbType.Int, 0, 0, 10, false, "", null, typeof(System.Int32), (int)ProductBatchHeaderFieldIndex.BudgetPricingStrategy);
 			this.AddElementFieldMapping("ProductBatchHeaderEntity", "BatchStatus", "BatchStatus", true, (int)SqlDbType.NVarChar, 50, 0, 0, false, "", null, typeof(System.String), (int)ProductBatchHeaderFieldIndex.BatchStatus);
+			this.AddElementFieldMapping("ProductBatchHeaderEntity", "DisableExceptionProcessing", "DisableExceptionProcessing", true, (int)SqlDbType.Bit, 0, 0, 1, false, "", null, typeof(System.Boolean), (int)ProductBatchHeaderFieldIndex.DisableExceptionProcessing);
 		}
 		
 		/// <summary>Method which adds EntityMappings for a specific typed class</summary>

@@ -27,5 +27,12 @@ namespace QuabeRa.Data
         /// Drop tables given in tables list.
         /// </summary>
         void DropTables(string dataPath, string profile, List<string> tables);
+
+        /// <summary>
+        /// Renames a persistent type in the database's type table (and the assembly it is read from).
+        /// </summary>
+        void UpdateObjectTypeName(string dataPath, string profile, string currentName, string newName, string assembly);
+
+        void UpdateTable(string dataPath, string profile, string currentName, string newName);
     }
 }

@@ -1,10 +1,17 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Brirera.Desktop.Module;
 using DevExpress.ExpressApp.Xpo;
+using QuabeRa.Core.Enums;
+using QuabeRa.Core.Interfaces;
 using QuabeRa.Data;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Data.Providers;
 using QuabeRa.DataBuilder;
+using QuabeRa.ModuleBase.Factory;
 using QuabeRa.ModuleBase.Licensing;
 using QuabeRa.ModuleBase.Services;
 using QuabeRa.Utils.Attributes;
@@ -69,8 +76,35 @@ namespace Brirera.Desktop
 		{
 			Title = BrandingService.Instance.SoftwareBranding.SoftwareTitle;
 			Modules.Add(new DesktopModule());
+			Modules.Add(new QuabeRa.Modules.Controls.EditorsModule());
+			Modules.Add(new QuabeRa.Modules.Rest.RestModule());
+			Modules.Add(new QuabeRa.WebApi.WebApiModule());
+			AddComponentModules();
 			ObjectSpaceProvider = new XPObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
 			Setup();
+		}
+
+		/// <summary>
+		/// The modules of the software's enabled add-ons, from their files beside the program (074's
+		/// ModuleFactory); an add-on whose file is not shipped is left out.
+		/// </summary>
+		private void AddComponentModules()
+		{
+			var factory = new ModuleFactory();
+			foreach (SoftwareComponent component in TypeRepository.GetItem<ISoftware>().Software.EnabledComponents)
+			{
+				List<Assembly> assemblies;
+				try
+				{
+					assemblies = factory.GetModules(component) ?? new List<Assembly>();
+				}
+				catch (FileNotFoundException)
+				{
+					continue;
+				}
+				foreach (Type type in assemblies.SelectMany(factory.GetModuleTypes))
+					Modules.Add((DevExpress.ExpressApp.ModuleBase)Activator.CreateInstance(type));
+			}
 		}
 
 		public override void StartApplication()

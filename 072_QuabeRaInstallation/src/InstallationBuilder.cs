@@ -43,8 +43,10 @@ namespace QuabeRa.Installation
         /// check below only fails when that copy produced nothing. Errors after the save dialog are
         /// shown through the exception handler, not thrown to the caller.
         /// </summary>
-        public virtual void BuildSoftware(bool includeInstallFiles = false)
+        public virtual string BuildSoftware(bool includeInstallFiles = false)
         {
+            // The path of the built setup; null when the dialog was cancelled or the build failed.
+            string setupPath = null;
             string iconName = Path.Combine(details.BuildPath, "icon.ico");
             InitializeFiles();
             
@@ -99,6 +101,7 @@ namespace QuabeRa.Installation
                     {
                         File.Copy($"{details.BuildPath}\\Release\\Web\\{setup.InstallationTitle}.exe", saveAsName.FileName, true);
                     }
+                    setupPath = saveAsName.FileName;
                 }
                 catch(Exception ex)
                 {
@@ -111,6 +114,7 @@ namespace QuabeRa.Installation
                     GC.SuppressFinalize(this);
                 }
             }
+            return setupPath;
         }
 
         protected virtual Setup GetSetup(string buildPath, string dllPath) => new Setup(buildPath, dllPath);

@@ -4,6 +4,7 @@ using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using QuabeRa.Core.BusinessObjects;
+using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils.Repository;
 using SystemHelper = QuabeRa.ModuleBase.Helper.SystemHelper;
 

@@ -9,6 +9,21 @@ using QuabeRa.ModuleBase.Helper;
 
 namespace QuabeRa.Modules.Controls {
     /// <summary>
+    /// Base of the date editors: a date-time editor in the system font; the editors below choose
+    /// its calendar and mask.
+    /// </summary>
+    public class DatePropertyEditorBrirera : DXPropertyEditor {
+        public DatePropertyEditorBrirera(Type objectType, IModelMemberViewItem info) : base(objectType, info) {
+        }
+        protected override object CreateControlCore() {
+            return new DateTimeEdit { Font = SystemHelper.SystemFont, Enabled = AllowEdit.ResultValue };
+        }
+        protected override RepositoryItem CreateRepositoryItem() {
+            return new RepositoryItemDateTimeEdit();
+        }
+    }
+
+    /// <summary>
     /// The only DateTime editor here marked as default; the year and month editors apply only where
     /// the model selects them.
     /// </summary>

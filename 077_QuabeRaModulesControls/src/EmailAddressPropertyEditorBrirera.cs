@@ -1,6 +1,5 @@
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
-using DevExpress.ExpressApp.Win.Controls;
 using System;
 using System.Diagnostics;
 using QuabeRa.ModuleBase.Helper;

@@ -9,6 +9,7 @@ using QuabeRa.ModuleBase.Helper;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Editors;
 using QuabeRa.Utils.Events;
+using QuabeRa.Core.Singletons;
 
 namespace QuabeRa.Modules.Controls
 {

@@ -4,8 +4,6 @@ using System;
 using System.Linq;
 using DevExpress.Xpo;
 using QuabeRa.Core.Model;
-using QuabeRa.Core.BaseObjects;
-using QuabeRa.Core.Managers;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.XtraEditors.Repository;
 using QuabeRa.ModuleBase.Helper;

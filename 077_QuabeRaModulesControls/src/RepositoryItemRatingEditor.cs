@@ -10,8 +10,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Design;
-using DevExpress.Utils.Editors;
-using DevExpress.Utils.Serializing;
 
 namespace QuabeRa.Modules.Controls
 {

@@ -8,7 +8,6 @@ using DevExpress.Xpo;
 using QuabeRa.ModuleBase.Helper;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.ExpressApp.Model;
-using DevExpress.XtraLayout.Frames;
 
 namespace QuabeRa.Modules.Controls
 {

@@ -3,7 +3,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.XtraEditors.Repository;
 using System;
-using DevExpress.XtraTreeList.DataHelpers;
 using QuabeRa.ModuleBase.Helper;
 using DevExpress.XtraEditors;
 using DevExpress.ExpressApp.Model;

@@ -10,6 +10,7 @@ using DevExpress.Persistent.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using QuabeRa.ModuleBase.Helper;
+using QuabeRa.Utils.Extensions;
 
 namespace QuabeRa.Modules.Controls
 {
@@ -121,6 +122,37 @@ namespace QuabeRa.Modules.Controls
             repositoryItem.AppearanceFocused.Font = font;
             repositoryItem.AppearanceReadOnly.Font = font;
             return repositoryItem;
+        }
+    }
+
+    /// <summary>
+    /// A web address shown as a link; its button opens the address in the browser.
+    /// </summary>
+    [System.ComponentModel.ToolboxItem(false)]
+    public class URLDataEdit : ButtonEdit
+    {
+        static URLDataEdit()
+        {
+            RepositoryURLDataEdit.Register();
+        }
+
+        public URLDataEdit()
+        {
+            Properties.Appearance.ForeColor = Color.Blue;
+            Properties.Appearance.Font = new Font(Properties.Appearance.Font, FontStyle.Underline);
+        }
+
+        public override string EditorTypeName { get { return RepositoryURLDataEdit.EditorName; } }
+
+        public new RepositoryURLDataEdit Properties { get { return (RepositoryURLDataEdit)base.Properties; } }
+
+        protected override void OnClickButton(DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs buttonInfo)
+        {
+            // Text that is not a web address opens nothing.
+            if (Text.IsValidUrl())
+            {
+                System.Diagnostics.Process.Start(Text);
+            }
         }
     }
 

@@ -14,7 +14,6 @@ namespace QuabeRa.Modules.Controls
     using QuabeRa.Core.Factory;
     using QuabeRa.Core.Helper;
     using QuabeRa.Core.Interfaces;
-    using QuabeRa.Core.Interfaces.Project;
     using QuabeRa.Data.Interfaces;
     using QuabeRa.ModuleBase.Helper;
     using QuabeRa.Utils.Extensions;
@@ -43,7 +42,7 @@ namespace QuabeRa.Modules.Controls
         /// </summary>
         protected void Initialize(IList<IWebsiteDatabase> accounts)
         {
-            IWebForm webForm = SoftwareTypeHelper.GetWebForm(base.ObjectType);
+            IWebDataForm webForm = SoftwareTypeHelper.GetWebForm(base.ObjectType);
             IWebDataProject project = (IWebDataProject) webForm.Project;
             foreach (IWebsiteDatabase webDatabase in DesignerFactory.GetWebDatabases(project))
             {

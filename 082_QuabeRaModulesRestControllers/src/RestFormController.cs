@@ -13,6 +13,8 @@ using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.Events;
+using IApplication = QuabeRa.ModuleBase.Interfaces.IApplication;
+using IApiObject = QuabeRa.Data.Interfaces.IApiObject;
 
 namespace QuabeRa.Modules.Rest.Controllers
 {

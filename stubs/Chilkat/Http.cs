@@ -56,6 +56,20 @@ namespace Chilkat
 
         public dynamic Password { get; set; }
 
+        public dynamic OAuth1 { get; set; }
+
+        public dynamic OAuthCallback { get; set; }
+
+        public dynamic OAuthConsumerKey { get; set; }
+
+        public dynamic OAuthConsumerSecret { get; set; }
+
+        public dynamic OAuthToken { get; set; }
+
+        public dynamic OAuthTokenSecret { get; set; }
+
+        public dynamic OAuthVerifier { get; set; }
+
         public dynamic PostJson2(params object[] args)
         {
             throw Unavailable.Member("Http.PostJson2");

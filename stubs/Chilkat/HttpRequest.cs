@@ -1,10 +1,16 @@
 // Stand-in for Chilkat, which no registry serves: an HTTP request being built. Every use of Chilkat in this program sits behind
 // Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
 // properties keep what is set and the methods report that the library is not there.
+using System;
+
 namespace Chilkat
 {
-    public class HttpRequest
+    public class HttpRequest : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         public dynamic AddHeader(params object[] args)
         {
             throw Unavailable.Member("HttpRequest.AddHeader");

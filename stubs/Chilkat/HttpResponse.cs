@@ -46,6 +46,8 @@ namespace Chilkat
 
         public dynamic Header { get; set; }
 
+        public dynamic LastErrorText { get; set; }
+
         public dynamic NumCookies { get; set; }
 
         public dynamic NumHeaderFields { get; set; }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using ValmeDor.Calc;
 using ValmeDor.Repository;
 using ValmeDor.Units;
@@ -14,6 +16,34 @@ namespace ValmeDor.Tests
     /// </summary>
     internal static class BehindLicenceCheck
     {
+        /// <summary>
+        /// RunCalcs for one shell-and-tube from its licence check on: the view model mapped in US
+        /// units, the estimate stages that 008's RunCalculations runs once its own licence check
+        /// has added its warning (as 008's tests run them), then RunCalcs' own UpdateOutput, which
+        /// maps the output, the setting-plan drawing and the messages back.
+        /// </summary>
+        internal static void Run(ShellTubeViewModel viewModel)
+        {
+            viewModel.DeleteCalcMessages();
+            var shellTube = MapShellTube(viewModel);
+            var calc = typeof(HeatExchanger).Assembly;
+            const BindingFlags Inside = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+            object Call(System.Type type, object target, string name, params object[] args) => type.GetMethod(name, Inside).Invoke(target, args);
+            var validator = calc.GetType("ValmeDor.Calc.Validator");
+            Call(validator, null, "ValidateInput", shellTube);
+            Call(typeof(HeatExchanger), shellTube, "Initialize");
+            if (!shellTube.Messages.IsCalcCancelled)
+                Call(typeof(HeatExchanger), shellTube, "CalcPurchasePrice");
+            if (!shellTube.Messages.IsCalcCancelled && shellTube.IncludeInstallationCost)
+                Call(typeof(HeatExchanger), shellTube, "CalcInstallationCost");
+            if (!shellTube.Messages.IsCalcCancelled && shellTube.IncludeOperatingCost)
+                Call(typeof(HeatExchanger), shellTube, "CalcOperatingCost");
+            Call(typeof(GHG_Emissions), shellTube.GHG_Emissions, "CalculateEmissions", shellTube);
+            Call(validator, null, "ValidateOutput", shellTube);
+            Call(typeof(HeatExchanger), shellTube, "SetupCalcOutput");
+            Call(typeof(MiddleTier.ProjectController), IocContainer.ProjectController, "UpdateOutput", new List<HeatExchanger> { shellTube });
+        }
+
         internal static ShellTube MapShellTube(ShellTubeViewModel viewModel)
         {
             var controller = IocContainer.ProjectController;

@@ -217,10 +217,11 @@ namespace ValmeDor.DataMapping
             shellTube.Bundle.FrontTubesheet.LiningShellside.Material = this.MatSet.GetMaterial(shellTubeViewModel.MatTubesheetCladShellside, shellTube.Messages);
             MapLiningInput(shellTubeViewModel.TubesheetShellsideLiningViewModel, shellTube.Bundle.FrontTubesheet.LiningShellside);
             shellTube.Bundle.TransverseBaffles.Material = this.MatSet.GetMaterial(shellTubeViewModel.MatBaffles, shellTube.Messages);
-            // Floating head cover materials are read only for TEMA rear types L and M, so TemaRear
-            // must already be set above. The floating head lining inputs below are mapped for
-            // every rear type.
-            if (shellTube.TemaRear == TemaRearType.L || shellTube.TemaRear == TemaRearType.M)
+            // Floating head cover materials are read only for the floating heads, TEMA rear types S
+            // and T (the ones 008 builds a floating head for and validates), so TemaRear must
+            // already be set above. The floating head lining inputs below are mapped for every
+            // rear type.
+            if (shellTube.TemaRear == TemaRearType.S || shellTube.TemaRear == TemaRearType.T)
             {
                 shellTube.Bundle.FloatingHeadCoverMaterial = this.MatSet.GetMaterial(shellTubeViewModel.MatFloatingHeadCoverBase, shellTube.Messages);
                 shellTube.Bundle.FloatingHeadLining.Material = this.MatSet.GetMaterial(shellTubeViewModel.MatFloatingHeadCoverClad, shellTube.Messages);

@@ -196,14 +196,14 @@ namespace ValmeDor.View
             // pushed the new value first.
             freightMethodCB.SelectedValueChanged += (s, a) =>
             {
-                waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.MarineVessel.Description();
+                waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.Barge.Description();
             };
             Bind(freightMethodCB, ExchViewModel.Installation, nameof(InstallationScopeViewModel.FreightMethodInput));
             // Items are added after binding; the freight method value is compared as a description
-            // string.
+            // string. As in the shell-and-tube form, shipping over seas alone is 008's Barge, and
+            // land and sea is its MarineVessel, whose marine freight adds the truck leg.
             freightMethodCB.Properties.Items.Add(FreightType.Truck.Description());
-            // The third item (land and sea) joined MarineVessel in 008's enum, whose marine
-            // freight already adds the truck leg, so it is listed once.
+            freightMethodCB.Properties.Items.Add(FreightType.Barge.Description());
             freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
 

@@ -23,6 +23,7 @@ using ValmeDor.MiddleTier;
 using ValmeDor.ViewModels;
 using BarButtonGroup = DevExpress.XtraBars.BarButtonGroup;
 using CategoryRow = DevExpress.XtraVerticalGrid.Rows.CategoryRow;
+using ShowButtonModeEnum = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum;
 
 namespace ValmeDor.View {
     public class ExchOutputForm : RibbonForm {

@@ -11,7 +11,6 @@ using ScintillaNET;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Entity;
 using System.Drawing;
 using System.Net.Http;
 using System.Net.Http.Headers;

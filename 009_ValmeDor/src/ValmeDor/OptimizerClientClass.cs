@@ -50,7 +50,9 @@ namespace ValmeDor
                     Program.RunOptimizerHeadlessMode();
                 }
 
-                SetLicenseState(IocContainer.ProjectController.LicenseStartupResult);
+                // The headless start only evaluates the licence; its result is read again here.
+                SetLicenseState(IocContainer.ProjectController.LicenseStartupResult
+                                ?? IocContainer.ProjectController.EvaluateLicenseStartupAsync().GetAwaiter().GetResult());
             });
         }
 

@@ -648,6 +648,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			this.AddElementFieldInfo("ProductBatchHeaderEntity", "AdSourceId", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.AdSourceId, 0, 0, 10);
 			this.AddElementFieldInfo("ProductBatchHeaderEntity", "BudgetPricingStrategy", typeof(System.Int32), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.BudgetPricingStrategy, 0, 0, 10);
 			this.AddElementFieldInfo("ProductBatchHeaderEntity", "BatchStatus", typeof(System.String), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.BatchStatus, 50, 0, 0);
+			this.AddElementFieldInfo("ProductBatchHeaderEntity", "DisableExceptionProcessing", typeof(System.Boolean), false, false, false, true,  (int)ProductBatchHeaderFieldIndex.DisableExceptionProcessing, 0, 0, 1);
 		}
 		/// <summary>Inits ProductBatchLogEntity's FieldInfo objects</summary>
 		private void InitProductBatchLogEntityInfos()

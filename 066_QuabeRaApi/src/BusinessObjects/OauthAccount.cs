@@ -14,7 +14,7 @@ namespace QuabeRa.Api.BusinessObjects
     /// Base for stored accounts that obtain, renew and persist access tokens; the service object is
     /// created lazily and released by Dispose.
     /// </summary>
-    public abstract class OauthAccount : CalneMex, IAccessToken, IOauth2, IDisposable
+    public abstract class OauthAccount : CalneMex, IAccessToken, QuabeRa.Core.Interfaces.IOauthAccount, IDisposable
     { 
         protected Auth2Service oauth;
 

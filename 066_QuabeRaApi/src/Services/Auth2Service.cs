@@ -1,7 +1,6 @@
 using Chilkat;
 using QuabeRa.Api.Forms;
 using QuabeRa.Api.Helper;
-using QuabeRa.Core.Entities.Api;
 using DevExpress.ExpressApp;
 using System;
 using System.Diagnostics;
@@ -11,12 +10,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using QuabeRa.Core.Extensions;
 using System.Web;
-using QuabeRa.Core.Entities.Auth;
 using Newtonsoft.Json.Linq;
 using QuabeRa.Core.Services;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using QuabeRa.Core.Entities.Core;
 using QuabeRa.Utils;
 
 namespace QuabeRa.Api.Services

@@ -41,6 +41,13 @@ namespace QuabeRa.Data.Interfaces {
         /// <returns></returns>
         bool HasChanges();
 
+        bool IsObjectToSave(object theObject);
+
+        /// <summary>
+        /// Tells whether a transaction is open on the session.
+        /// </summary>
+        bool InTransaction { get; }
+
         /// <summary>
         /// Rolls back uncommited changes.
         /// </summary>

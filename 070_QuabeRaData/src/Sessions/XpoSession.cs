@@ -253,6 +253,10 @@ namespace QuabeRa.Data.Sessions
         /// </summary>
         public bool HasChanges() => Session.GetObjectsToSave().Count > 0;
 
+        public bool IsObjectToSave(object theObject) => Session.IsObjectToSave(theObject);
+
+        public bool InTransaction => Session.InTransaction;
+
         public void Remove(object item) => Session.RemoveFromSaveList(item);
 
         public void RollbackChanges() => Session.RollbackTransaction();

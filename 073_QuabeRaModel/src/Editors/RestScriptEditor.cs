@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using QuabeRa.Core.Enums;
-using QuabeRa.Modules.WebApi;
 
 namespace QuabeRa.Model.Editors
 {

@@ -8,10 +8,11 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.ModuleBase.Helper;
 using QuabeRa.Model.Commands;
 using QuabeRa.Model.Interfaces;
-using QuabeRa.Model.ViewModel;
 using QuabeRa.Utils.Repository;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.ExpressApp;
+using IApplicationObjectSpace = QuabeRa.Core.Interfaces.IApplicationObjectSpace;
 
 namespace QuabeRa.Model.Forms
 {

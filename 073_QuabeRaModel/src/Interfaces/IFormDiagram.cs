@@ -6,8 +6,8 @@ using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Diagrams.Core;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Model.Controls.FormDiagram;
-using QuabeRa.Model.Controls.FormDiagram.Containers;
+using static QuabeRa.Model.Controls.FormDiagram;
+using IConnection = Telerik.Windows.Diagrams.Core.IConnection;
 using QuabeRa.Model.Models;
 
 namespace QuabeRa.Model.Interfaces

@@ -10,7 +10,7 @@ namespace QuabeRa.Model.Interfaces;
 /// <summary>
 /// Provides access to ModelViewModel.
 /// </summary>
-public interface ISchemaViewModel : ILibraryForms, IModuleDetailViewModel
+public interface ISchemaViewModel : ILibraryForms, IModuleDetailViewModel, QuabeRa.Commands.Interfaces.IUpdateUI
 {
     /// <summary>
     /// Name of the project the schema belongs to.

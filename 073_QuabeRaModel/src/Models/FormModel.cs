@@ -9,7 +9,6 @@ using Telerik.Windows.Diagrams.Core;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Events;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Data.App.Properties;
 using QuabeRa.Model.Events;
 using QuabeRa.Model.Interfaces;
 using QuabeRa.Model.Visuals;

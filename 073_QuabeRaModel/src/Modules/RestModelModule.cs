@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout.Utils;
 using System.Collections.Generic;
 using System.Linq;
 using QuabeRa.Commands;

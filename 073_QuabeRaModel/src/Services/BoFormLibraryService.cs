@@ -1,6 +1,5 @@
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Data.Enums;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Model.Interfaces;
 using QuabeRa.Utils;

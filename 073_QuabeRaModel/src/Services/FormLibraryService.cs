@@ -10,7 +10,6 @@ using QuabeRa.Model.Controls;
 using QuabeRa.Model.Events;
 using QuabeRa.Model.Interfaces;
 using QuabeRa.Data.Interfaces;
-using QuabeRa.Data.XPO.Records;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Repository;

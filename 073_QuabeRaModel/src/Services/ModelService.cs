@@ -21,6 +21,7 @@ using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Interfaces;
+using IConnection = Telerik.Windows.Diagrams.Core.IConnection;
 
 namespace QuabeRa.Model.Services
 {

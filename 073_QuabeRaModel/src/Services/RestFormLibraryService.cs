@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Data.Enums;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Model.Interfaces;
 using QuabeRa.Model.Services;

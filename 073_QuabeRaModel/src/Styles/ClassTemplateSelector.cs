@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using QuabeRa.Model.Tables;
 
 namespace QuabeRa.Model.Styles
 {

@@ -7,7 +7,6 @@ using QuabeRa.Model.Controls;
 using QuabeRa.Model.Factory;
 using QuabeRa.Model.Helper;
 using QuabeRa.Model.Interfaces;
-using QuabeRa.Model.Notifications;
 using QuabeRa.Model.Services;
 using QuabeRa.Model.Visuals;
 using QuabeRa.ModuleBase.ViewModels;
@@ -30,7 +29,6 @@ namespace QuabeRa.Model.ViewModels
     using QuabeRa.Core.Interfaces;
     using QuabeRa.Data;
     using QuabeRa.ModuleBase.Interfaces;
-    using QuabeRa.Utils.Extensions.Types;
 
     /// <summary>
     /// Class ModelViewModelBase.

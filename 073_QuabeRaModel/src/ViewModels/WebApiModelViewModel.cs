@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraEditors;
 using QuabeRa.Api.BusinessObjects;
-using QuabeRa.Api.Extensions;
 using QuabeRa.Api.Services;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Enums;

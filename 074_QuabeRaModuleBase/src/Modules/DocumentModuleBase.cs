@@ -32,6 +32,25 @@ namespace QuabeRa.ModuleBase.Modules
             return ModuleDetailViewModel.NeedSave;
         }
 
+        /// <summary>
+        /// Saves the document through its view model; a failure is shown and leaves the module open unsaved.
+        /// </summary>
+        protected virtual bool Save()
+        {
+            if (ModuleDetailViewModel == null)
+                return false;
+            try
+            {
+                ModuleDetailViewModel.Save();
+            }
+            catch (System.Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
+        }
+
         public override void Close()
         {
             if (CheckSave())

@@ -219,6 +219,19 @@ namespace QuabeRa.ModuleBase.ViewModels
             if (ModuleClosed != null) ModuleClosed(control, EventArgs.Empty);
         }
 
+        // The members of the newer IMainViewModel, in the terms of this older base (the older line's windows call none).
+        public void Initialize(string id) => this.InitializeDefaultModule(id);
+
+        public IMainObject MainObject => (this.GetService<IModuleLocator>().GetCurrentViewModels().OfType<IDefaultModuleViewModel>().FirstOrDefault() as IModuleDetailViewModel)?.ViewModelObject as IMainObject;
+
+        public bool NeedSave => this.GetService<IModuleLocator>().GetCurrentViewModels().OfType<IModuleDetailViewModel>().Any(c => c.NeedSave);
+
+        public void Close()
+        {
+            foreach (IModule module in this.GetService<IModuleLocator>().GetCurrentModules().ToList())
+                this.CloseModule(module);
+        }
+
         protected override void OnParameterChanged(object parameter)
         {
             // Only IDefaultModule parameters are used. Setting both properties makes the switch

@@ -5,6 +5,8 @@ using DevExpress.Persistent.Base;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Events;
 using QuabeRa.ModuleBase.Events;
+using ShowWaitFormEvent = QuabeRa.ModuleBase.Events.ShowWaitFormEvent;
+using CloseWaitFormEvent = QuabeRa.ModuleBase.Events.CloseWaitFormEvent;
 using QuabeRa.Automation.BusinessObjects;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;

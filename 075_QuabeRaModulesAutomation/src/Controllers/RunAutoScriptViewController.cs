@@ -16,6 +16,7 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Automation.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
+using IApplication = QuabeRa.ModuleBase.Interfaces.IApplication;
 using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Modules.Automation.Controllers

@@ -1,4 +1,3 @@
-using DevExpress.XtraDialogs.Args;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,12 +38,12 @@ namespace QuabeRa.Kanban.Builder
         /// </summary>
         public static void ShowDesigner(string id = "")
         {
-            IApplication app = TypeRepository.GetItem<IApplication>();
+            QuabeRa.ModuleBase.Interfaces.IApplication app = TypeRepository.GetItem<QuabeRa.ModuleBase.Interfaces.IApplication>();
             Form form = TypeRepository.GetItem<IMainKanbanForm>(id) as Form;
             var software = TypeRepository.GetItem<ISoftware>().Software;
             // In MDI mode the form is docked inside the XAF main window template; otherwise it
             // opens as a separate top-level window.
-            if (software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDI)
+            if (software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
             {
                 Window window = ((XafApplication)app.Application).MainWindow;
                 form.MdiParent = (Form)window.Template;

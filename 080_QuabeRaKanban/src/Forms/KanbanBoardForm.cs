@@ -8,16 +8,28 @@ using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Kanban.ViewModels;
 
 namespace QuabeRa.Kanban.Forms {
-    public partial class KanbanBoardForm : RibbonForm {
+    public partial class KanbanBoardForm : RibbonForm, IMainKanbanForm {
         CommandManager commandManager;
         const string DefaultCaption = "Untitled Board";
         IKanbanBoardViewModel viewModel;
         public KanbanBoardForm(IKanbanBoardViewModel viewModel) {
             InitializeComponent();
-            this.SetIcon();
+            QuabeRa.Core.Helpers.FormHelper.SetIcon(this);
             this.viewModel = viewModel;
             Initialize();
             UpdateText();
+        }
+        /// <summary>
+        /// The board with this id from the database, or a new board for an empty id.
+        /// </summary>
+        public KanbanBoardForm(string id) : this(new KanbanViewModel(LoadBoard(id))) {
+        }
+        static QuabeRa.Office.Kanban.KanbanBoard LoadBoard(string id) {
+            var session = QuabeRa.Utils.Repository.TypeRepository.GetItem<QuabeRa.Data.Interfaces.IConnectionManager>().GetSession();
+            if(string.IsNullOrEmpty(id)) {
+                return (QuabeRa.Office.Kanban.KanbanBoard)session.GetNewObject(typeof(QuabeRa.Office.Kanban.KanbanBoard));
+            }
+            return (QuabeRa.Office.Kanban.KanbanBoard)session.GetObjectByKey(typeof(QuabeRa.Office.Kanban.KanbanBoard), System.Guid.Parse(id));
         }
         void Initialize() {
             // The cast throws unless the view model's Control is a UserControl.

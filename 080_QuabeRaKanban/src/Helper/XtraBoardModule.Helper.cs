@@ -22,18 +22,18 @@ namespace QuabeRa.Kanban.Helper
             var f = new KanbanBoardForm(new XafKanbanViewModel(data, os, app));
             // In MDI mode the form becomes a child of the main form, which must be an MDI
             // container. Otherwise it is a separate top-level window.
-            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == QuabeRa.Core.BusinessObjects.SoftwareObject.DocumentInterface.MDI)
+            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == QuabeRa.Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
             {
-                f.MdiParent = TypeRepository.GetItem<IApplication>().MainForm;
+                f.MdiParent = TypeRepository.GetItem<QuabeRa.ModuleBase.Interfaces.IApplication>().MainForm;
             }
             f.Show();
         }
         public static void ShowDesigner(KanbanBoard data)
         {
             var f = new KanbanBoardForm(new KanbanViewModel(data));
-            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == QuabeRa.Core.BusinessObjects.SoftwareObject.DocumentInterface.MDI)
+            if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == QuabeRa.Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
             {
-                f.MdiParent = TypeRepository.GetItem<IApplication>().MainForm;
+                f.MdiParent = TypeRepository.GetItem<QuabeRa.ModuleBase.Interfaces.IApplication>().MainForm;
             }
             f.Show();
         }

@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraLayout.Utils;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Commands;
-using QuabeRa.Capture.FormCCTVCapture;
 using DevExpress.Mvvm;
 using DevExpress.XtraBars.Ribbon;
 using QuabeRa.Kanban.Interfaces;
@@ -50,7 +49,7 @@ namespace QuabeRa.Kanban.Modules
             // after this point.
             this.iDelete.Visibility = BarItemVisibility.Never;
             this.InitializeCommands();
-            this.ViewModel.PropertyChanged += ModulePropertyChanged;
+            ((INotifyPropertyChanged)this.ViewModel).PropertyChanged += ModulePropertyChanged;
             var control = (System.Windows.Forms.UserControl)KanbanViewModel.Control;
 
             control.Dock = System.Windows.Forms.DockStyle.Fill;

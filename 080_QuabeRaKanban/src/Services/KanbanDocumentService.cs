@@ -25,7 +25,6 @@ using QuabeRa.ModuleBase.Documents.Interfaces;
 using QuabeRa.ModuleBase.Documents.Controls;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.Utils.Extensions;
-using DevExpress.Utils.DPI;
 
 namespace QuabeRa.Kanban.Services
 {
@@ -33,7 +32,7 @@ namespace QuabeRa.Kanban.Services
     /// Links module documents to the cards of one board and keeps those links in step with delete
     /// and save events. Dispose must be called to stop receiving those events.
     /// </summary>
-    public class KanbanDocumentService : IKanbanDocumentService
+    public class KanbanDocumentService : IKanbanDocumentService, QuabeRa.Utils.Events.IEventListener<QuabeRa.Data.Events.DeleteObjectEvent>, QuabeRa.Utils.Events.IEventListener<SaveObjectEvent>, IDisposable, INotifyPropertyChanged
     {
         private IDocumentModuleService moduleService = null;
         private IShowDialogService dialogService = null;
@@ -89,6 +88,23 @@ namespace QuabeRa.Kanban.Services
                     dialogService = DialogHelper.GetDialogService(viewModel);
                 }
                 return dialogService;
+            }
+        }
+
+        DocumentLinksControl documentsControl;
+        /// <summary>
+        /// The documents of the selected card; a double click opens the selected one.
+        /// </summary>
+        public System.Windows.Forms.Control DocumentControl
+        {
+            get
+            {
+                if (documentsControl == null)
+                {
+                    documentsControl = new DocumentLinksControl();
+                    documentsControl.OpenSelectedDocument += (s, e) => ShowDocument((documentsControl.SelectedDocument as KanbanCardDocumentItem)?.DocumentId);
+                }
+                return documentsControl;
             }
         }
 
@@ -487,7 +503,7 @@ namespace QuabeRa.Kanban.Services
 
         #endregion
         #region IEventListener members
-        void QuabeRa.Utils.Interfaces.IEventListener<QuabeRa.Data.Events.DeleteObjectEvent>.Handle(QuabeRa.Data.Events.DeleteObjectEvent message)
+        void QuabeRa.Utils.Events.IEventListener<QuabeRa.Data.Events.DeleteObjectEvent>.Handle(QuabeRa.Data.Events.DeleteObjectEvent message)
         {
             // Main objects are ignored entirely, including any refresh.
             if (message.ObjectType.InheritsOrImplements(typeof(IMainObject)))

@@ -11,6 +11,7 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.Kanban.Controls;
 using QuabeRa.Kanban.Interfaces;
 using QuabeRa.Kanban.Services;
+using QuabeRa.Modules.Kanban.Events;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.ModuleBase.Helper;
 using QuabeRa.ModuleBase.ViewModels;
@@ -268,7 +269,7 @@ namespace QuabeRa.Kanban.ViewModels
 		public void CaptureImage()
 		{
 			var captureService = new CaptureService();
-			captureService.SetCaptureType(ScreenCaptureType.Rectangle);
+			captureService.SetCaptureType(ScreenCaptureType.Regional);
 			// The handler stops the capture after the first image, so a single capture updates the
 			// selected card.
 			captureService.ImageCapturedEvent += delegate (ImageCaptureInfo o)

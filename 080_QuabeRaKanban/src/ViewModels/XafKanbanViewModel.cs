@@ -3,6 +3,7 @@ using DevExpress.ExpressApp.Model;
 using System.Windows.Forms;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Kanban.Helper;
+using QuabeRa.Modules.Kanban.Forms;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Utils.Extensions;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.Native;
 using DevExpress.Pdf;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;

@@ -11,6 +11,8 @@ using QuabeRa.Pdf.ViewModels;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 
+using IApplicationObjectSpace = QuabeRa.Data.Interfaces.IApplicationObjectSpace;
+
 namespace QuabeRa.Pdf.ViewModels
 {
     /// <summary>

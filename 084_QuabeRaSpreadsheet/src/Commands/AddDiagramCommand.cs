@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Diagram, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Diagram, showAllDocuments: false);
         }
     }
 }

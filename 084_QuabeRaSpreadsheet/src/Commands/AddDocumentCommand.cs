@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Word, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Word, showAllDocuments: false);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Gantt, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Gantt, showAllDocuments: false);
         }
     }
 }

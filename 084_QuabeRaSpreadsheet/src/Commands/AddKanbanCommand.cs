@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Kanban, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Kanban, showAllDocuments: false);
         }
     }
 }

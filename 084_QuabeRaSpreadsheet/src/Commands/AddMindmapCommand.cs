@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Mindmap, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Mindmap, showAllDocuments: false);
         }
     }
 }

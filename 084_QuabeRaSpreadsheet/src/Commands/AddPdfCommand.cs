@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Pdf, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Pdf, showAllDocuments: false);
         }
     }
 }

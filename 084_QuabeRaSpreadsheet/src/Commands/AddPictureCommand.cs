@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Image, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Image, showAllDocuments: false);
         }
     }
 }

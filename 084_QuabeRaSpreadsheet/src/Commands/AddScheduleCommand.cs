@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Schedule, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Schedule, showAllDocuments: false);
         }
     }
 }

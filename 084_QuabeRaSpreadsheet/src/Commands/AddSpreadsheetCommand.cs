@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Sheet, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Sheet, showAllDocuments: false);
         }
     }
 }

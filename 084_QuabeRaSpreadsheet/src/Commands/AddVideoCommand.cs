@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Video, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Video, showAllDocuments: false);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace QuabeRa.Spreadsheet.Commands
 
         public override void Execute()
         {
-            Control.AddContent(ContentTypeEnum.Website, cloneToNew: false);
+            Control.AddContent(ContentTypeEnum.Website, showAllDocuments: false);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace QuabeRa.Spreadsheet.Helper
             SpreadsheetForm designer = new SpreadsheetForm(viewModel);
             // In the multiple-document layout the designer becomes an MDI child of the main
             // window; otherwise it opens as a free top-level form.
-            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.Multiple)
+            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
             {
                 var modules = TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().Application;
                 Window window = ((XafApplication)modules).MainWindow;
@@ -111,7 +111,7 @@ namespace QuabeRa.Spreadsheet.Helper
             // instance.
             viewModel.SynchronizeDataSource(mergeDesigner);
             ModuleBase.Interfaces.IApplication repostitory = TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>();
-            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.Multiple)
+            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
             {
                 // Cast assumes the main window template is a Form, as in the MDI layout.
                 Window forms = ((XafApplication)repostitory.Application).MainWindow;
@@ -162,7 +162,7 @@ namespace QuabeRa.Spreadsheet.Helper
                         // Document must be created before the preview is shown, or the dialog
                         // would have no pages.
                         printableComponentLink.CreateDocument();
-                        if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.Multiple)
+                        if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
                         {
                             Window forms = ((XafApplication)application).MainWindow;
                             // Passing the main window as owner keeps the preview above it in the

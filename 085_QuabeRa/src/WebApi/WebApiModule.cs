@@ -6,11 +6,11 @@ using System.ComponentModel;
 using DevExpress.ExpressApp.Updating;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Persistent.BaseImpl;
-using QuabeRa.WebApi.Builder;
+using QuabeRa.ModuleBase.Builder;
 
 namespace QuabeRa.WebApi
 {
-    public sealed class WebApiModule : ModuleBase
+    public sealed class WebApiModule : DevExpress.ExpressApp.ModuleBase
     {
         private IContainer components;
 

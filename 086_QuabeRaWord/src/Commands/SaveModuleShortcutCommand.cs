@@ -1,7 +1,6 @@
 using DevExpress.Utils.Commands;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraRichEdit.Export;
 using QuabeRa.Word.Interfaces;
 
 namespace QuabeRa.Word.Commands

@@ -7,7 +7,6 @@ using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.SpellChecker;
-using DevExpress.XtraRichEdit.Utils;
 using DevExpress.XtraSpellChecker.Native;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils.Repository;

@@ -5,7 +5,7 @@ namespace QuabeRa.Word.Interfaces {
 	/// <summary>
 	/// View model for merging that pushes its data source into a merge designer.
 	/// </summary>
-	public interface IDocumentMergeViewModel : IXafDocumentViewModel {
+	public interface IDocumentMergeViewModel : IXafDocumentViewModel, QuabeRa.Commands.Interfaces.IUpdateUI {
 		void SynchronizeDataSource(IWordMergeDesigner form);
 	}
 

@@ -3,6 +3,7 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.ModuleBase.Documents.Controls;
 using QuabeRa.ModuleBase.Documents.Events;
 using QuabeRa.ModuleBase.Documents.ViewModels;
+using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Enums;
 using QuabeRa.Office.Word;

@@ -18,7 +18,7 @@ namespace QuabeRa.Word.ViewModels
     /// Adds page-bound web links to the rich-text document; link changes count as unsaved changes
     /// alongside the editor state.
     /// </summary>
-    public class DocumentViewModel : DocumentViewModelBase, IDocumentViewModel, IPageLinks, IModuleDetailViewModel
+    public class DocumentViewModel : DocumentViewModelBase, IDocumentViewModel, IPageLinks, IModuleDetailViewModel, IWordModuleViewModel
     {
         PageLinkService linkService;
         public DocumentViewModel() { }

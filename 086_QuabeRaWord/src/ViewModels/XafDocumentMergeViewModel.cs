@@ -15,6 +15,9 @@ using DevExpress.XtraRichEdit.API.Native;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Data.Interfaces;
+using IApplication = QuabeRa.ModuleBase.Interfaces.IApplication;
+using IApplicationObjectSpace = QuabeRa.Data.Interfaces.IApplicationObjectSpace;
+
 namespace QuabeRa.Word.ViewModels
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
-using DevExpress.ExpressApp.Layout;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base;
 using DevExpress.XtraEditors;
@@ -19,6 +18,11 @@ using DevExpress.Xpo;
 using DevExpress.XtraRichEdit;
 using QuabeRa.Word.Helper;
 using QuabeRa.Core.BusinessObjects;
+
+using DocumentObject = QuabeRa.Office.Word.DocumentObject;
+
+using IApplication = QuabeRa.ModuleBase.Interfaces.IApplication;
+using IApplicationObjectSpace = QuabeRa.Data.Interfaces.IApplicationObjectSpace;
 
 namespace QuabeRa.Word.ViewModels
 {

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Forms;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using QuabeRa.Data;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Pdf.BusinessObjects;

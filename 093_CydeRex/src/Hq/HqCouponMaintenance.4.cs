@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using WELVANIX.Common;
 using WELVANIX.UI;
 using WELVANIX.Framework;
-using PfProLocalization;
-using CydeRex.UI.Common;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
@@ -24,11 +22,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraReports.UI;
 
-using CydeRex.UI.Reports;
 using CydeRex.Shared.Biz;
-using CydeRex.DatasetReports;
-using CydeRex.DatasetReports.CydeRexDataSetTableAdapters;
-using CydeRex.Shared.Biz.Reports;
 using CydeRex.Hq.Args;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;
@@ -84,7 +78,7 @@ namespace CydeRex.Hq
 
                 // Prompt for a new brand name
                 String newName = String.Empty;
-                DialogResult result = Messenger.AskOkCancelStringMasked("Brand", "New Brand", mp, this.ParentForm, out newName);
+                DialogResult result = Messenger.AskOkCancelStringMasked("Brand", "New Brand", mp, this.ParentForm, ref newName);
                 if (result == DialogResult.Cancel)
                     return;
 

@@ -3,7 +3,6 @@ using WELVANIX.UI;
 using WELVANIX.UI.Controls;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid;
@@ -275,7 +274,7 @@ namespace CydeRex.Hq
 				// before parsing.
 				mask.EditMask = "\\d{0,4}";
 				var resultStr = "";
-				var r = Messenger.AskOkCancelStringMasked("Link Code:", "Assign Link Code", mask, this.ParentForm, out resultStr);
+				var r = Messenger.AskOkCancelStringMasked("Link Code:", "Assign Link Code", mask, this.ParentForm, ref resultStr);
 
 				if (r == System.Windows.Forms.DialogResult.Cancel)
 					return;

@@ -25,13 +25,7 @@ using CydeRex.UiCore;
 using CydeRex.Biz;
 using CydeRex.Shared.Dal;
 using CydeRex.Dw.Dal;
-using CydeRex.Dw.Reports.ReportFactories;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Shared.Dal.CollectionClasses;
-using CydeRex.Dw.Reports;
-using CydeRex.Shared.Reports;
-using CydeRex.Shared.TellaNexDal;
-using CydeRex.ImportLib.ThirdParty.MarqueeDataServices;
 using System.Drawing.Printing;
 
 namespace CydeRex.Hq

@@ -11,17 +11,12 @@ using System.Data.SqlClient;
 
 
 using WELVANIX.Framework;
-using WELVANIX.Framework.Data;
 using WELVANIX.Reports;
-using WELVANIX.Reports.Parameters;
 using WELVANIX.UI;
-using WELVANIX.Common.Zip;
 using WELVANIX.Common;
 
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Mask;
-using DevExpress.Printing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -31,40 +26,14 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 
 using CydeRex.Biz;
-using CydeRex.Biz.Enums;
 using CydeRex.Hq.Args;
-using CydeRex.Plu;
-using CydeRex.Reports;
 using CydeRex.Shared;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Dal.Classes;
-using CydeRex.Shared.Dal.DaoClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.TellaNex.DalDBSpecific;
-using CydeRex.UiCore.CachedDataList;
-using CydeRex.UiCore.TreeList;
 
-using ByItemId = CydeRex.Hq.LegacyPricingTab.CommandByItemId;
-using ByTpr = CydeRex.Hq.LegacyPricingTab.CommandByTpr;
-using ByPqdDate = CydeRex.Hq.LegacyPricingTab.CommandByPqdDate;
-using ByPqdDayGeneric = CydeRex.Hq.LegacyPricingTab.CommandByPqdDayGeneric;
-using ByPqdGenericQty = CydeRex.Hq.LegacyPricingTab.CommandByPqdGenericQty;
-using ByPqdQtyId = CydeRex.Hq.LegacyPricingTab.CommandByPqdQtyId;
-using ByPrice = CydeRex.Hq.LegacyPricingTab.CommandByPrice;
-using ByTprLnk = CydeRex.Hq.LegacyPricingTab.CommandByTprLnk;
-using ByPqdQtyIdLnk = CydeRex.Hq.LegacyPricingTab.CommandByPqdQtyIdLnk;
-using ByPqdDateMaint = CydeRex.Hq.LegacyPricingTab.CommandByPqdDateMaint;
-using ByPqdQtyIdMaint = CydeRex.Hq.LegacyPricingTab.CommandByPqdQtyIdMaint;
-using ByMultipleItemIds = CydeRex.Hq.LegacyPricingTab.CommandByMultipleItemIds;
-using ByTaggingYearweek = CydeRex.Hq.LegacyPricingTab.CommandByTaggingYearweek;
-using ByUnTaggingYearweek = CydeRex.Hq.LegacyPricingTab.CommandByUnTaggingYearweek;
-using ByWeekDayBaseCostBatch = CydeRex.Hq.LegacyPricingTab.CommandByWeekDayBaseCostBatch;
-using ByEveryDayBaseCostBatch = CydeRex.Hq.LegacyPricingTab.CommandByEveryDayBaseCostBatch;
-using ByWeekDayBaseCost = CydeRex.Hq.LegacyPricingTab.CommandByWeekDayBaseCost;
 
 #endregion
 

@@ -13,12 +13,9 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraNavBar;
-using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
@@ -30,20 +27,14 @@ using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 
 using WELVANIX;
-using WELVANIX.ClearClarity;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.Data;
-using WELVANIX.Variables;
 using WELVANIX.UI.Controls;
 using CydeRex.Core;
 using CydeRex.UiCore;
 using CydeRex.Hq.Args;
-using CydeRex.Hq.ItemStatusBiz;
-using CydeRex.Reports.ProductLabel;
 using CydeRex.UI.Properties;
-using ProductLabelPrintMode = SX.WinForms.Controls.PrintButton.PrintMode;
-using ProductLabelPrintSize = SX.WinForms.Controls.PrintButton.PrintSize;
 
 namespace CydeRex.Hq
 {

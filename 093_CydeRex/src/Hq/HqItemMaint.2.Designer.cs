@@ -1,5 +1,5 @@
 using System.Drawing; using System.Windows.Forms;
-using DevExpress.XtraGrid.Columns; using DevExpress.Utils; using DevExpress.XtraGrid.Views.Layout; using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns; using DevExpress.Utils; using DevExpress.XtraGrid;
 using CydeRex.Hq.Args;
 using DevExpress.XtraPrinting; using DevExpress.XtraPivotGrid; using DevExpress.XtraGrid.Registrator; using DevExpress.Data;
 using CydeRex.Biz; using WELVANIX.Framework; using CydeRex.Core;

@@ -13,8 +13,6 @@ using WELVANIX.Common;
 using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.UI;
-using WELVANIX.UI.Grid;
-using WELVANIX.Win32;
 using Dapper;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
@@ -24,28 +22,19 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Common;
 using CydeRex.Data;
 using CydeRex.Data.AppDb;
-using CydeRex.Data.AppDb.PluginConnections;
-using CydeRex.Reports;
-using CydeRex.Reports.Receiving;
-using CydeRex.Reports.UserDesigner;
 using CydeRex.Shared.Biz;
-using CydeRex.Shared.Dal.CollectionClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.UI;
-using CydeRex.UI.Grid;
-using CydeRex.UI.Local;
 using CydeRex.Hq.Args;
 
 namespace CydeRex.Hq
@@ -57,8 +46,6 @@ namespace CydeRex.Hq
     [StartArgsType(typeof(HqItemMaintStartArgs))]
     public partial class HqItemMaint : PluginModule
     {
-        Font _normalFont;
-        Font _boldFont;
 
         WELVANIX.Framework.IProgressReporter _prog = null;
         bool _loadingItem = false;

@@ -20,17 +20,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using CydeRex.Hq.Args;
-using CydeRex.Reports;
 using CydeRex.Shared.Biz;
-using CydeRex.Shared.Biz.Search.Item;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using DevExpress.XtraPrinting;
-using WELVANIX.Reporting;
-using DevExpress.XtraGrid.Views.Printing;
-using CydeRex.Core.Utils;
-using WELVANIX.UI.Reporting;
 
 
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using WELVANIX.Common;
 using WELVANIX.Data;
 using WELVANIX.Framework;
-using WELVANIX.Reports.Shared;
 using WELVANIX.UI;
 
 using DevExpress.Utils;
@@ -20,7 +19,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Links;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraVerticalGrid.Rows;
 
@@ -32,33 +30,23 @@ using CydeRex.Data.AppDb;
 using CydeRex.Hq.Args;
 using CydeRex.ImportLib;
 using CydeRex.Pos;
-using CydeRex.Reports;
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.RelationClasses;
-using CydeRex.Shared.Dal.TypedListClasses;
-using CydeRex.Shared.DalDBSpecific;
-using CydeRex.Shared.DalDBSpecific.Biz;
-using CydeRex.Shared.DalDBSpecific.HelperClasses;
-using CydeRex.Shared.DalDBSpecific.RelationClasses;
-using CydeRex.Shared.Model;
 using CydeRex.UiCore;
 
-using DevExpress.Printing.Core;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraReports.Design;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraScheduler.Printing;
 
 #endregion
 namespace CydeRex.Hq {

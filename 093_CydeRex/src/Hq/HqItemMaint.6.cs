@@ -7,18 +7,13 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELVANIX.Biz;
 using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 
 using CydeRex.Hq;
-using CydeRex.Hq.BizService;
-using CydeRex.Hq.BizService.DX;
 using CydeRex.Hq.Args;
-using CydeRex.Hq.Reports;
 using CydeRex.Shared.Biz;
-using CydeRex.Shared.Dw;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.EntityClasses;
@@ -27,12 +22,12 @@ using CydeRex.Shared.Dal.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 using DevExpress.XtraBars;
+using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraPivotGrid.Data;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
@@ -40,7 +35,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraNavBar;
 
 namespace CydeRex.Hq {
     public partial class HqItemMaint : PluginModule {

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.Selection;
 using DevExpress.XtraLayout;
 using WELVANIX.Data;
 using CydeRex.Hq.Args;
@@ -25,20 +24,15 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Dapper;
 using System.Runtime.Caching;
-using CydeRex.Hq.ItemMaintForms;
 using DevExpress.Spreadsheet;
 using System.Runtime.CompilerServices;
 using System.Dynamic;
 using CydeRex.Dw.Dal;
 using CydeRex.Dw.Dal.EntityClasses;
 using Dw = CydeRex.Dw.Dal;
-using static WELVANIX.UI.UiSettings;
-using SX;
 using System.Net.Mail;
 using System.Security.Policy;
 using WELVANIX.Common;
-using CydeRex.Shared.Dal.EntityFactories;
-using CydeRex.Hq.ItemMaintForms.Src;
 
 namespace CydeRex.Hq
 {

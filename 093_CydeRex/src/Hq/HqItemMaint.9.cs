@@ -21,14 +21,12 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraReports.UI;
 using ServiceStack;
 
 using CydeRex.Biz;
 using CydeRex.Dw.Dal;
 using CydeRex.Hq.Args;
-using CydeRex.Reports;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;

@@ -17,25 +17,13 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 
-using WELVANIX.Biz;
-using WELVANIX.Biz.Zaltevel;
-using WELVANIX.Dal;
 using WELVANIX.Framework;
-using WELVANIX.Framework.Controls;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.Controls.Print;
 
 using CydeRex.Hq.Args;
-using CydeRex.Hq.Dal;
-using CydeRex.Hq.Design;
-using CydeRex.Hq.Reports.ItemRest;
 using CydeRex.UI.Controls;
-using CydeRex.UiCore.Support;
 using Rows = DevExpress.XtraVerticalGrid.Rows;
-using CydeRex.TellaNex.Biz;
-using CydeRex.TellaNex.Biz.OrderEntry;
-using static CydeRex.Hq.Product.ProductForm;
 
 namespace CydeRex.Hq
 {

@@ -13,7 +13,6 @@ using WELVANIX.UI;
 using WELVANIX.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

@@ -805,8 +805,8 @@ namespace CydeRex.Hq
             this.zaltevelFamilyClassBrowser1.Name = "zaltevelFamilyClassBrowser1";
             this.zaltevelFamilyClassBrowser1.SelectCategoryClassEndId = 0;
             this.zaltevelFamilyClassBrowser1.SelectCategoryClassId = 0;
-            this.zaltevelFamilyClassBrowser1.SelectedCategoryClassType = CydeRex.Controls.CategoryClassType.Category;
-            this.zaltevelFamilyClassBrowser1.SelectMode = CydeRex.Controls.ZaltevelCategoryClassBrowserSelectMode.MultiSelectClassOnly;
+            this.zaltevelFamilyClassBrowser1.SelectedCategoryClassType = WELVANIX.Data.CategoryClassType.Category;
+            this.zaltevelFamilyClassBrowser1.SelectMode = CydeRex.Controls.SelectMode.MultiSelectClassOnly;
             this.zaltevelFamilyClassBrowser1.Size = new System.Drawing.Size(1533, 500);
             this.zaltevelFamilyClassBrowser1.TabIndex = 0;
             // 

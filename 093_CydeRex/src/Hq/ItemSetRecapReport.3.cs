@@ -12,17 +12,13 @@ using WELVANIX.Reports;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using CydeRex.Common;
-using CydeRex.Common.Enums;
 using CydeRex.Dw.Biz;
 using CydeRex.Dw.Dal.EntityClasses;
 using CydeRex.Dw.Dal.FactoryClasses;
 using CydeRex.Dw.Dal.HelperClasses;
-using CydeRex.Hq.Services;
 using DevExpress.XtraGrid.Views.Base;
 using CydeRex.Hq.Args;
-using CydeRex.Hq.Proposals;
 using CydeRex.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 

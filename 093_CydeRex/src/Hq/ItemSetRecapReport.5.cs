@@ -9,7 +9,6 @@ using WELVANIX.UI;
 using WELVANIX.Framework;
 using WELVANIX.Common;
 using DevExpress.XtraPivotGrid.Localization;
-using DevExpress.Utils.Localization;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
@@ -18,12 +17,10 @@ using CydeRex.Hq.Args;
 using CydeRex.Shared;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.DalDBSpecific.RelationClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.DatabaseSpecific;
-using CydeRex.Shared.Dal.DaoClasses;
 namespace CydeRex.Hq {
 	public partial class ItemSetRecapReport : WELVANIX.UI.PluginModule {
 
@@ -64,7 +61,7 @@ namespace CydeRex.Hq {
                 if (deptTreeList.DataSource != null) {
                     return; // Departments have already been loaded
                 }
-                using (SqlConnection con = CydeRex.Shared.Biz.Utils.NewConnection(CydeRex.Shared.Biz.ConnectionType.CydeRex)) {
+                using (SqlConnection con = CydeRex.Shared.Biz.Utils.NewConnection(CydeRex.ConnectionType.CydeRex)) {
                     SharedUtils.LoadDeptTree(deptTreeList, con);
 				    deptTreeList.ExpandAll();
 			    }
@@ -328,7 +325,7 @@ namespace CydeRex.Hq {
 					if (result != DialogResult.OK) {
 						continue;
 					}
-					int newBatchId = HqUtils.CreateLabelBatch(comments, storeId, scanCodes, progressReporter);
+					int newBatchId = CydeRex.Store.StoreUtils.CreateLabelBatch(comments, storeId, scanCodes, progressReporter);
 				}
 			}
 			#endregion

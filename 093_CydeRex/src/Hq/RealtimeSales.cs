@@ -11,7 +11,6 @@ using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.Common;
 using WELVANIX.Data;
-using DevExpress.XtraPivotGrid.Data;
 using CydeRex.Hq.Args;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -19,7 +18,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPivotGrid;
 using System.Collections;
 using DevExpress.XtraGrid.Columns;
-using CydeRex.Shared.DalDBSpecific;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 

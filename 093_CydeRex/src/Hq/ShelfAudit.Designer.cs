@@ -15,12 +15,9 @@ namespace CydeRex.Hq
     using DevExpress.XtraGrid.Columns;
 
     using CydeRex.Hq.Args;
-    using CydeRex.Hq.Reports;
     using CydeRex.Shared;
     using CydeRex.Shared.Dal;
 	using CydeRex.Shared.Dal.HelperClasses;
-    using CydeRex.Shared.Print;
-    using CydeRex.Shared.Print.DataSources;
 
     using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -6,8 +6,6 @@ namespace CydeRex.Hq
 
     using WELVANIX.Framework;
     using WELVANIX.UI;
-    using WELVANIX.QueryHelper;
-    using WELVANIX.SystemHelper;
 
     using CydeRex.Hq.Args;
     using CydeRex.Shared;

@@ -10,11 +10,6 @@ using WELVANIX.UI;
 
 using CydeRex.Data.AppDb;
 using CydeRex.Shared.Args;
-using CydeRex.Reports.Allowance;
-using CydeRex.UI.Allowance;
-using CydeRex.Reports.ScoreBoard;
-using CydeRex.Shared.FormUsers;
-using CydeRex.Shared.MessageLog;
 using System.Data.SqlClient;
 
 namespace CydeRex.Shared

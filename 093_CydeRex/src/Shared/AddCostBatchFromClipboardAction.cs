@@ -10,7 +10,6 @@ using WELVANIX.Framework;
 using WELVANIX.UI;
 using CydeRex.Data.AppDb;
 using CydeRex.Shared.Args;
-using CydeRex.Shared.Facilitators;
 using static CydeRex.Settings;
 
 namespace CydeRex.Shared {

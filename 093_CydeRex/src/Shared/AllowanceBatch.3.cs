@@ -6,12 +6,7 @@ using CydeRex.UiCore;
 using WELVANIX;
 using WELVANIX.Common;
 using WELVANIX.UI;
-using WELVANIX.UiCore.Forms;
 using WELVANIX.Framework;
-using WELVANIX.Framework.Args;
-using WELVANIX.ORM.Generic;
-using WELVANIX.Info;
-using WELVANIX.Config;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -19,12 +14,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using DevExpress.Utils;
-using WELVANIX.Framework.Reports;
-using CydeRex.Shared.Addresses;
 using CydeRex.Shared.Args;
-using CydeRex.Shared.Statistics;
 using System.ComponentModel.DataAnnotations;
-using CydeRex.Core.Args;
 
 
 namespace CydeRex.Shared

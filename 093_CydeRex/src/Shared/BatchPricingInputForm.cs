@@ -11,7 +11,6 @@ using CydeRex.Data.AppDb;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
-using CydeRex.Shared.Dal.TypedLists;
 using static CydeRex.Settings;
 using CydeRex.UiCore;
 using SD.LLBLGen.Pro.ORMSupportClasses;

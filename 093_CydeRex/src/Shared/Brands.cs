@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -25,8 +24,6 @@ using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
-using CydeRex.Shared.DalDBSpecific;
-using CydeRex.TellaNex.DalDBSpecific;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Args;
 

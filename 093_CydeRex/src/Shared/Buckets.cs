@@ -11,11 +11,11 @@ using static CydeRex.Settings;
 
 namespace CydeRex.Shared
 {
-    [WELVANIX.Framework.SmallImage("flower_yellow")]
-    [WELVANIX.Framework.LargeImage("flower_yellow_32x32")]
-    [WELVANIX.Framework.Caption("Bucket Sales")]
-    [WELVANIX.Framework.SecurityRole("Sales Reports")]
-    [WELVANIX.Framework.StartArgsType(typeof(Shared.Args.BucketSalesArgs))]
+    [WELVANIX.UI.SmallImage("flower_yellow")]
+    [WELVANIX.UI.LargeImage("flower_yellow_32x32")]
+    [WELVANIX.UI.Caption("Bucket Sales")]
+    [WELVANIX.UI.SecurityRole("Sales Reports")]
+    [WELVANIX.UI.StartArgsType(typeof(Shared.Args.BucketSalesArgs))]
     public partial class Buckets : WELVANIX.UI.PluginModule
     {
         private System.IO.MemoryStream _defaultLayoutStream;
@@ -253,6 +253,12 @@ namespace CydeRex.Shared
                 if (e.Value == null) return;
                 if ((decimal)e.Value == decimal.Zero) e.DisplayText = "";
             }
+        }
+
+        private void pivotGrid_CustomExportCell(object sender, DevExpress.XtraPivotGrid.CustomExportCellEventArgs e)
+        {
+            // The export runs in text mode, so each cell is written with the text that
+            // pivotGrid_CustomCellDisplayText gave it; nothing is changed here.
         }
 
         private void pivotGrid_CellDoubleClick(object sender, PivotCellEventArgs e)

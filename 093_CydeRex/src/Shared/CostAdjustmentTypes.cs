@@ -5,11 +5,9 @@ using System.ComponentModel;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.Windows;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;

@@ -37,7 +37,7 @@ namespace CydeRex.Shared
 	[SecurityRole("Suppliers")]
 	[ProhibitAutoStart]
 	[StartArgsType(typeof(CostBatchStartArgs))]
-	public class CostBatch : PluginModule
+	public partial class CostBatch : PluginModule
 	{
 		#region Event handlers
 

@@ -10,7 +10,6 @@ using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 
-using ContentCacheHelper;
 
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -28,11 +27,9 @@ using DevExpress.XtraTreeList.Nodes;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 using CydeRex.Data.AppDb;
-using CydeRex.Data.Import;
 using CydeRex.Dw;
 using CydeRex.ImportLib;
 
-using CydeRex.Printing;
 using CydeRex.Reports;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;

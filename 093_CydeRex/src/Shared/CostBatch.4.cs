@@ -15,7 +15,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
 using SD.LLBLGen.Pro.ORMSupportClasses;

@@ -11,11 +11,9 @@ using DevExpress.XtraEditors.Controls;
 using CydeRex;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Dal.CollectionClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Args;
 using CydeRex.UI;
-using CydeRex.UI.Reporting;
 
 namespace CydeRex.Shared
 {

@@ -20,8 +20,6 @@ namespace CydeRex.Shared
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Layout;
-    using DevExpress.XtraGrid.Views.WinExplorer;
     using DevExpress.XtraPivotGrid;
     using DevExpress.XtraScheduler;
     using DevExpress.XtraTreeList;

@@ -1,12 +1,7 @@
 using System.IO;
 using WELVANIX.UI;
 using CydeRex.Shared.Args;
-using CydeRex.Biz.FileImporting;
-using CydeRex.Biz.FileImporting.Importers;
 using WELVANIX.Framework;
-using CydeRex.Shared.Constants;
-using CydeRex.Biz.Cgb;
-using CydeRex.Shared.Utility;
 using System.Windows.Forms;
 using CydeRex.Core;
 using CydeRex.ImportLib;

@@ -1,20 +1,11 @@
 #region Using Directives
 
-using WELVANIX.Biz.Faults;
-using WELVANIX.Enums;
 using WELVANIX.Framework;
-using WELVANIX.Shared;
 using WELVANIX.UI;
-using WELVANIX.UI.Controls.BindingAdapters;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using CydeRex.Biz.Exceptions;
-using CydeRex.Enums;
-using CydeRex.Shared.Faults;
 using CydeRex.ImportLib;
 using CydeRex.Shared.Args;
-using CydeRex.Shared.Reports;
-using CydeRex.UI.Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,7 +15,6 @@ using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows.Forms;
-using Name = WELVANIX.ImportExport.Name;
 using DevExpress.XtraTreeList;
 using Path = System.IO.Path;
 

@@ -15,11 +15,9 @@ using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.Framework.Config; 
 
 
 using CydeRex.Pos.Ace.Tlog;
-using CydeRex.Pos.Ace.Tlog.SpecialTransactions;
 
   using CydeRex.Shared.Args;
   using CydeRex.Pos.Ibm4690;

@@ -4,7 +4,6 @@ namespace CydeRex.Shared {
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using WELVANIX.BizLayer;
     using WELVANIX.Common;
     using WELVANIX.UI;
     using DevExpress.XtraEditors;

@@ -13,9 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using CydeRex.Shared.Biz;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.Dialogs;
-using CydeRex.ColorCoordinateSettings;
-using CydeRex.Shared.Resources;
 using System.Drawing;
 using System.Drawing.Printing;
 using WELVANIX.Data;
@@ -23,7 +20,6 @@ using WELVANIX.Reports;
 
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
-using CydeRex.Shared.Reports;
 using static CydeRex.Settings;
 using CydeRex.Data.AppDb;
 

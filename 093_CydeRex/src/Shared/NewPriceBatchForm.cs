@@ -63,7 +63,11 @@ namespace CydeRex.Shared
         /// <summary>The batch being cloned, when the new batch is a copy.</summary>
         public ProductBatchHeaderEntity CloningBatch { get; set; }
 
-        public string BatchDescription => txtDescription.Text.Trim();
+        public string BatchDescription
+        {
+            get => txtDescription.Text.Trim();
+            set => txtDescription.Text = value;
+        }
         public DateTime StartDate => dteStart.DateTime.Date;
         public DateTime EndDate => dteEnd.Visible && dteEnd.EditValue != null ? dteEnd.DateTime.Date : DateTime.MinValue;
 

@@ -7,12 +7,7 @@ using WELVANIX.UI;
 using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.Data;
-using WELVANIX.Biz;
-using WELVANIX.Biz.Managers.Grouping;
-using WELVANIX.Biz.Managers;
-using WELVANIX.Biz.EventObjects;
 using WELVANIX.Reports;
-using WELVANIX.Reports.Price;
 
 
 using DevExpress.XtraReports.UI;
@@ -26,43 +21,19 @@ using DevExpress.XtraGrid.Views.Base;
 
 
 using static CydeRex.Settings;
-using CydeRex.Biz.EntitySpecificManagers;
 using CydeRex.Core;
-using CydeRex.Core.Utilities;
 using CydeRex.Dw.Dal.EntityClasses;
-using CydeRex.Dw.Dal.EntityFactories;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.ImportLib;
-using CydeRex.Reports.Price;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Shared.Dal.EntityFactories;
-using CydeRex.UiCore.Charting;
-using CydeRex.UiCore.Forms;
-using CydeRex.UiCore.Grid;
-using CydeRex.UiCore.Utilities;
-using Biz = WELVANIX.Biz;
 using Common = WELVANIX.Common;
-using CydeRex.Core.Carrota;
 using DevExpress.XtraBars;
 using CydeRex.UiCore;
 using System.Security.Cryptography.X509Certificates;
-using WELVANIX.Common.Security;
-using WELVANIX.Data.FromUI;
-using DevExpress.XtraGrid.Selection;
 using DevExpress.XtraEditors.Repository;
-using CydeRex.UiCore.Menu;
 using CydeRex.Pos;
-using CydeRex.Dw.DalDBSpecific.SearchClasses;
-using CydeRex.Shared.DalDBSpecific;
-using static CydeRex.Shared.ExceptionHandler;
-using CydeRex.Shared.PromoEvents;
-using static CydeRex.Shared.Args.RequestReplicationHelper;
-using CydeRex.TellaNex.DalDBSpecific.StoredProcs;
-using CydeRex.Shared.DalDBSpecific.StoredProcs;
-using CydeRex.TellaNex.DalDBSpecific.StoredProcs;
-using CydeRex.TellaNex.DalDBSpecific.StoredProcs;
 
 namespace CydeRex.Shared
 {
@@ -184,7 +155,7 @@ namespace CydeRex.Shared
             return (itemsGridView.GetRowCellValue(itemsGridView.FocusedRowHandle, upcCol) as string);
         }
 
-        public void UpdateSelectedRows(GridColumn changedColumn, Object newValue, int focusedRowHandle)
+        public void UpdateSelectedRows(GridColumn changedColumn, Object newValue, int focusedRowHandle = -1)
         {
             // Edits on the new item row are not copied, since that row is not yet part of the
             // selection being updated.

@@ -13,25 +13,13 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.Extensions;
-using WELVANIX.UI.Forms;
 using WELVANIX.Framework;
-using WELVANIX.Data.SqlClient;
-using WELVANIX.Utilities;
 using CydeRex.Biz;
-using CydeRex.Biz.ReportSupport;
 using CydeRex.Reports;
-using CydeRex.UI.Framework.Controls.Extensions;
-using CydeRex.UiCore.Framework.Util;
 using CydeRex.Dw.Biz;
 using CydeRex.Shared.Args;
-using CydeRex.Dw.Biz.ReportSupport;
-using SX;
-using SX.Grid.Stat;
-using CydeRex.Shared.Grid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
@@ -46,8 +34,8 @@ namespace CydeRex.Shared
         private void InitializeComponentPart5()
         {
             ((System.Windows.Forms.Control)groupControl3).Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            ((DevExpress.XtraEditors.XtraScrollableControl)groupControl3).Appearance.BackColor = SystemColors.Window;
-            ((DevExpress.XtraEditors.XtraScrollableControl)groupControl3).Appearance.Options.UseBackColor = true;
+            groupControl3.Appearance.BackColor = SystemColors.Window;
+            groupControl3.Appearance.Options.UseBackColor = true;
             ((System.Windows.Forms.Control)groupControl3).Controls.Add(((System.Windows.Forms.Control)(this.costAdjTypeLookupEdit)));
             ((System.Windows.Forms.Control)groupControl3).Controls.Add(((System.Windows.Forms.Control)(this.costAdjAmountTextEdit)));
             ((System.Windows.Forms.Control)groupControl3).Controls.Add(((System.Windows.Forms.Control)(this.costAdjGetNextGroupCodeButton)));

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using WELVANIX.BizRuleProcessing;
 using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
@@ -15,16 +14,14 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraPrinting.Caching;
 using CydeRex.Biz;
-using CydeRex.CustomControls;
 using CydeRex.Dw.Dal.EntityClasses;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Shared.Reports;
-using CydeRex.Shared.Lib;
 using CydeRex.Store.Biz;
+using ProductService = CydeRex.Shared.Biz.ProductService;
+using Utils = CydeRex.Store.Biz.Utils;
 
 namespace CydeRex.Shared
 {

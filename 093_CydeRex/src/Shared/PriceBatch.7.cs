@@ -35,6 +35,8 @@ namespace CydeRex.Shared
     using CydeRex.Shared.Dal.EntityClasses;
     using CydeRex.Shared.Dal.HelperClasses;
     using CydeRex.Store.Biz;
+    using ProductService = CydeRex.Shared.Biz.ProductService;
+    using Utils = CydeRex.Shared.Biz.Utils;
 
     public partial class PriceBatch : PluginModule
     {

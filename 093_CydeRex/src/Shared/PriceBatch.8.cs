@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using CydeRex.BaseForms;
 using WELVANIX.UI.Controls;
 using CydeRex.Reports;
 

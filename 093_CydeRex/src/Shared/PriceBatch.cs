@@ -10,9 +10,6 @@ using WELVANIX.Framework;
 using WELVANIX.Reports;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.Forms;
-using WELVANIX.UI.Util;
-using DevExpress.Spreadsheet.Export;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
@@ -28,25 +25,15 @@ using DevExpress.XtraPivotGrid;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid;
 
-using CydeRex.Biz.BizClasses;
 using CydeRex.Data;
 using CydeRex.Data.AppDb;
-using CydeRex.Esl;
-using CydeRex.Esl.Forms;
-using CydeRex.Esl.Jobs;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Dal.CollectionClasses;
-using CydeRex.Shared.Dal.DaoClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.RelationClasses;
-using CydeRex.Shared.Dal.Views;
-using CydeRex.Shared.Forms;
-using CydeRex.Shared.Util;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SX;
 
 
 namespace CydeRex.Shared

@@ -29,6 +29,7 @@ using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Store;
 using CydeRex.Store.Biz;
+using Utils = CydeRex.Shared.Biz.Utils;
 
 namespace CydeRex.Shared
 {

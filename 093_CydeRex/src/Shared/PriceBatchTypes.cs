@@ -7,6 +7,7 @@ using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using WELVANIX.Common;
 using WELVANIX.Framework;
+using WELVANIX.UI;
 using CydeRex;
 
 namespace CydeRex.Shared

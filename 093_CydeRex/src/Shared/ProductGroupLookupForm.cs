@@ -15,7 +15,6 @@ namespace CydeRex.Shared {
     using DevExpress.XtraGrid.Views.Grid;
     using CydeRex.Shared.Dal.EntityClasses;
     using CydeRex.Shared.Dal.HelperClasses;
-    using CydeRex.Shared.Utils;
     using CydeRex.UiCore;
     using SD.LLBLGen.Pro.ORMSupportClasses;
 

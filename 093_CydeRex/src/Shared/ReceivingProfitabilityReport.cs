@@ -4,10 +4,10 @@ using System.Data.SqlClient;
 
 namespace CydeRex.Shared
 {
-	[WELVANIX.Framework.SmallImageAttribute("money")]
-	[WELVANIX.Framework.CaptionAttribute("Receiving Profitability")]
-	[WELVANIX.Framework.SecurityRoleAttribute("Supplier Reports")]
-	[WELVANIX.Framework.StartArgsTypeAttribute(typeof(CydeRex.Shared.Args.ReceivingProfitabilityStartArgs))]
+	[WELVANIX.UI.SmallImageAttribute("money")]
+	[WELVANIX.UI.CaptionAttribute("Receiving Profitability")]
+	[WELVANIX.UI.SecurityRoleAttribute("Supplier Reports")]
+	[WELVANIX.UI.StartArgsTypeAttribute(typeof(CydeRex.Shared.Args.ReceivingProfitabilityStartArgs))]
 	public class ReceivingProfitabilityReport : WELVANIX.UI.PluginModule
 	{
 		public ReceivingProfitabilityReport(CydeRex.Shared.Args.ReceivingProfitabilityStartArgs args)

@@ -367,7 +367,7 @@ namespace CydeRex.Shared
                 // Looks for other documents of the same supplier that already use this invoice
                 // number, leaving out the current document; msg comes back as the value to store
                 // if the user accepts.
-                DataTable dtDups = _receivingService.GetDuplicateInvoiceNumbers(supplierId, invoiceNumber, receiveId, out msg);
+                DataTable dtDups = _receivingService.GetDuplicateInvoiceNumbers(supplierId, invoiceNumber, receiveId, ref msg);
 
                 if (dtDups.Rows.Count > 0)
                 {

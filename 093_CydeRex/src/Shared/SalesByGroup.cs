@@ -16,7 +16,6 @@ using CydeRex.Biz;
 using Gigasoft.ProEssentials;
 using Gigasoft.ProEssentials.Enums;
 
-using SX;
 
 namespace CydeRex.Shared
 {

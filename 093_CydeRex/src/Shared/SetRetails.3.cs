@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using WELVANIX;
 using WELVANIX.UI;
-using WELVANIX.Utility;
 using DevExpress.XtraEditors;
 using WELVANIX.Framework;
 using WELVANIX.Data;

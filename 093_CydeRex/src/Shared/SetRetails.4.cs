@@ -20,7 +20,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using CydeRex.Data.AppDb;
-using CydeRex.Reports.ZetaProducer;
 using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Biz;
@@ -30,22 +29,14 @@ using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.RelationClasses;
 using DevExpress.XtraVerticalGrid.Events;
+using FocusedRowChangedEventHandler = DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using CydeRex.TellaNex.DalDBSpecific;
 using CydeRex.Dw.Dal;
-using CydeRex.Dw.Dal.ExtraClasses;
 using DevExpress.XtraEditors;
 using CydeRex.Data;
 using DevExpress.XtraTab;
 using DevExpress.Spreadsheet;
-using WELVANIX.UI.Utility;
-using CydeRex.Shared.Importing;
-using CydeRex.Shared.Utility;
-using CydeRex.Shared.Dal.CollectionClasses;
 using System.Data.SqlClient;
-using CydeRex.CustomData;
-using CydeRex.CustomBusinessLogic;
-using WELVANIX.Common.Utility;
 
 namespace CydeRex.Shared
 {

@@ -25,11 +25,10 @@ using CydeRex.Pos;
 using CydeRex.Reports;
 using CydeRex.Shared.Args;
 using CydeRex.Data;
+using AppDb = CydeRex.Data.AppDb;
 using CydeRex.Shared.Biz;
 using static CydeRex.Settings;
 using WELVANIX.Data;
-using CydeRex.Shared.BizServices;
-using CydeRex.Utilities.Excel;
 
 namespace CydeRex.Shared
 {

@@ -9,21 +9,15 @@ namespace CydeRex.Shared
     using WELVANIX.Data;
     using WELVANIX.Framework;
     using WELVANIX.UI;
-    using WELVANIX.Web.Reports;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraVerticalGrid.Rows;
-    using CydeRex.PosControls;
     using CydeRex.Shared.Args;
     using CydeRex.Shared.Biz;
     using CydeRex.Shared.Dal;
-    using CydeRex.Shared.MasterFormat;
-    using CydeRex.Shared.MasterFormatDs;
-    using CydeRex.UICore;
     using CydeRex.Reports;
 
     public partial class SetRetails : PluginModule

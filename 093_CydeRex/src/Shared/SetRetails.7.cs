@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.Framework.Types;
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.Utils.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.Skins;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
@@ -22,9 +19,6 @@ using DevExpress.XtraVerticalGrid.Events;
 using CydeRex.Biz;
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
-using CydeRex.Shared.HelperClasses;
-using CydeRex.Dal.EntityClasses;
-using WELVANIX.UI.ExportBaseExecution;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace CydeRex.Shared

@@ -11,18 +11,13 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout.Viewinfo;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 
 using WELVANIX.Common;
-using WELVANIX.Common.Utils;
 using WELVANIX.Framework;
 using WELVANIX.UI;
-using WELVANIX.UI.Utils;
 
-using CydeRex.Ui.Core;
 using static CydeRex.Settings;
 using CydeRex.Shared.Args;
 using CydeRex.Shared.Dal;

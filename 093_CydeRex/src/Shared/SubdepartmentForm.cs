@@ -10,9 +10,7 @@ using WELVANIX.UI;
 using WELVANIX.Reports;
 using CydeRex.Reports;
 using CydeRex.Shared.Biz;
-using CydeRex.Shared.Dal.TypedLists;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using CydeRex.Shared.Printing;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 

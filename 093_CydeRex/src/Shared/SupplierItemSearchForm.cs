@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using CydeRex.Dal;
 using System.Data.SqlClient;
 using Dapper;
 

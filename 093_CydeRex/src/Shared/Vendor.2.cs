@@ -24,15 +24,12 @@ namespace CydeRex.Shared
 
 	using WELVANIX.Framework;
 	using WELVANIX.UI;
-	using WELVANIX.UiCore;
 
 	using CydeRex.Pos;
 	using CydeRex.Biz;
 	using CydeRex.Shared.Dal;
-	using CydeRex.Shared.DalDBSpecific;
 	using CydeRex.Shared.Args;
 	using CydeRex.Reports;
-	using CydeRex.Shared.Services;
 	using CydeRex.Dw.Dal;
 
 	using SD.LLBLGen.Pro.ORMSupportClasses;

@@ -7,7 +7,6 @@ using WELVANIX.UI;
 using System.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraLayout.Customization;
 
 namespace CydeRex.Shared
 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WELVANIX.Framework;
+using WELVANIX.Common;
 using WELVANIX.UI;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -13,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPivotGrid;
-using Transitions = WELVANIX.UI.Transitions;
 
 namespace CydeRex.Shared
 {

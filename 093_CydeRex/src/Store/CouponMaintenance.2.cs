@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using WELVANIX.UI;
 using WELVANIX.Framework;
 using WELVANIX.Common;
-using WELVANIX.DataUtilities;
 using WELVANIX.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -15,9 +14,7 @@ using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using DevExpress.XtraVerticalGrid.Events;
 using CydeRex.Reports;
-using POS = CydeRex.Pos;
 using Biz = CydeRex.Shared.Biz;
-using Brand=CydeRex.Biz.Brand;
 
 namespace CydeRex.Store
 {
@@ -40,7 +37,7 @@ namespace CydeRex.Store
 			}
 
 			// set up price method lookup
-			Biz.PriceMethodService USBrandOwnerService = new Biz.PriceMethodService();
+			Shared.Biz.PriceMethodService USBrandOwnerService = new Shared.Biz.PriceMethodService();
             priceMethodLookupEdit.Properties.DataSource = USBrandOwnerService.GetForCoupon();
 
             // This regular font is created once here. SetCheckEditFonts runs after this, so

@@ -7,7 +7,6 @@ using WELVANIX.Framework;
 using WELVANIX.UI;
 using DevExpress.XtraEditors;
 using CydeRex;
-using CydeRex.BarcodeDll;
 using CydeRex.Controls;
 using static CydeRex.Settings;
 using CydeRex.Shared;
@@ -19,6 +18,7 @@ using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared.Dal.RelationClasses;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
+using ProductService = CydeRex.Shared.Biz.ProductService;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace CydeRex.Store

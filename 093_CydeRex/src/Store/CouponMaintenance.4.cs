@@ -19,6 +19,7 @@ using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
+using ProductService = CydeRex.Shared.Biz.ProductService;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal.EntityClasses;
 

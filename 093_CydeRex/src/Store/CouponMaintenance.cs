@@ -5,36 +5,23 @@ namespace CydeRex.Store
 	using System.Data;
 	using System.Data.SqlClient;
 	using System.Drawing;
-	using WELVANIX.UI.Utilities;
-	using WELVANIX.Dialog;
 	using WELVANIX.Data;
 	using WELVANIX.Common;
     using WELVANIX.Framework;
 	using WELVANIX.UI.Controls;
 	using WELVANIX.UI;
-	using WELVANIX.SqlLib;
-	using WELVANIX.UI.Controls.DevExpress;
-    using WELVANIX.UI.Dialog;
-	using WELVANIX.Policy.Security;
 	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraEditors;
 	using DevExpress.Utils;
     using DevExpress.XtraPrinting;
-	using DevExpress.XtraPrinting.Control;
-	using ic = WELVANIX.Common.ImageConverter;
-	using rl = WELVANIX.Data.ReportLib;
 	using CydeRex.Shared.Biz;
 	using CydeRex.Reports;
-	using CydeRex.Reports.ExtensionMethods;
+	using Store.Args;
     using System.Linq.Expressions;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using WELVANIX.Reports;
     using static CydeRex.Settings;
-    using CydeRex.Dw.EntityClasses;
-    using CydeRex.UI.Dialog;
-    using Store.Args;
-    using Store.Dialog.CouponBatches;
 
     [SmallImage("tag_16")]
 	[LargeImage("tag_32")]

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 
 using WELVANIX.Framework;
-using WELVANIX.Framework.UI;
 using WELVANIX.UI;
 
-using CydeRex.Dal;
 using CydeRex.Reports;
 using CydeRex.Store.Args;
 using CydeRex.UI;

@@ -8,16 +8,11 @@ using CydeRex.Core;
 using CydeRex.Biz;
 using WELVANIX.Framework;
 using WELVANIX.UI;
-using CydeRex.Store.Presentation;
-using CydeRex.Store.Builders;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using CydeRex.Shared.Dal.TypedViews;
 using CydeRex.Store.Args;
 using DevExpress.Utils;
 using WELVANIX.Data;
-using CydeRex.Store.Printing;
-using CydeRex.Dw.EntityClasses;
 
 namespace CydeRex.Store
 {

@@ -25,7 +25,6 @@ using CydeRex.Store.Args;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Biz;
 
-using StoreSettings = CydeRex.Settings.Store;
 
 namespace CydeRex.Store
 {
@@ -111,7 +110,7 @@ namespace CydeRex.Store
 				var today = DateTime.Today;
 				TimeSpan duration = today.Subtract(invoiceDateDateEdit.DateTime.Date);
 				// back dated document threshold is a store parameter
-				if (duration.TotalDays > StoreSettings.Receiving_BackDatedInvoiceThreshold)
+				if (duration.TotalDays > CydeRex.Settings.Store.Receiving_BackDatedInvoiceThreshold)
 				{
 					DialogResult dr = Messenger.AskYesNo("Are you absolutely sure you want to create a back-dated document?", Application.ProductName, this.ParentForm);
 					if (dr == DialogResult.No)

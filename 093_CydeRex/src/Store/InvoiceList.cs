@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.Data.Filtering;
 using WELVANIX.UI.Controls;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
@@ -20,7 +21,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using CydeRex.Store.Args;
 using CydeRex.Shared.Args;
-using CydeRex.Data.SqlShared;
 using CydeRex.Reports;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
@@ -435,7 +435,7 @@ namespace CydeRex.Store
         private void refreshHistoryButton_ItemClick(object sender,
             DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            using (ProgressReporter pr = CreateProgressReporter("Refreshing...", ""))
+            using (IProgressReporter pr = CreateProgressReporter("Refreshing...", ""))
             {
                 // These are the same no-filter bounds as the active tab. They are replaced only
                 // when the history date check box is ticked.

@@ -18,8 +18,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.DalDBSpecific;
-using CydeRex.Shared.HelperClasses;
 using CydeRex.UiCore;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -28,11 +26,11 @@ using CydeRex.Store.Args;
 
 namespace CydeRex.Store
 {
-    [WELVANIX.Framework.SmallImage("address_book2")]
-    [WELVANIX.Framework.LargeImage("address_book2_32x32")]
-    [WELVANIX.Framework.Caption("Item Lists")]
-    [WELVANIX.Framework.StartArgsType(typeof(ItemListsStartArgs))]
-    [WELVANIX.Framework.SecurityRole("Item Review")]
+    [WELVANIX.UI.SmallImage("address_book2")]
+    [WELVANIX.UI.LargeImage("address_book2_32x32")]
+    [WELVANIX.UI.Caption("Item Lists")]
+    [WELVANIX.UI.StartArgsType(typeof(ItemListsStartArgs))]
+    [WELVANIX.UI.SecurityRole("Item Review")]
     public class ItemLists : WELVANIX.UI.PluginModule
     {
         #region Fields

@@ -1,6 +1,5 @@
 using WELVANIX.Common;
 using WELVANIX.Data;
-using WELVANIX.Data.SqlServer;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
@@ -40,10 +39,10 @@ using System.Windows.Forms;
 
 namespace CydeRex.Store
 {
-    [WELVANIX.Framework.SmallImage("signpost")]
-    [WELVANIX.Framework.Caption("Item Locations")]
-    [WELVANIX.Framework.SecurityRole("Item Review")]
-    [WELVANIX.Framework.StartArgsType(typeof(ItemLocationsStartArgs))]
+    [WELVANIX.UI.SmallImage("signpost")]
+    [WELVANIX.UI.Caption("Item Locations")]
+    [WELVANIX.UI.SecurityRole("Item Review")]
+    [WELVANIX.UI.StartArgsType(typeof(ItemLocationsStartArgs))]
     public class ItemLocations : WELVANIX.UI.PluginModule
     {
         XtraGridHelper locationGridHelper;

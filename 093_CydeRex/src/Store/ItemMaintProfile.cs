@@ -29,14 +29,10 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using CydeRex;
-using CydeRex.Biz.Logic;
 using CydeRex.Biz.Poco;
-using CydeRex.Dal.Common;
-using CydeRex.Rpt;
 using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
-using CydeRex.Store.Dal;
 using Dapper;
 
 namespace CydeRex.Store

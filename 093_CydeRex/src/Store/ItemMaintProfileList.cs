@@ -1,5 +1,6 @@
 using System;
 using WELVANIX.Framework;
+using WELVANIX.UI;
 using DevExpress.XtraEditors.Mask;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;

@@ -16,31 +16,20 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.UI;
 using CydeRex.Dw.Biz;
 using CydeRex.Dw.Dal.EntityClasses;
-using CydeRex.Pos.Biz;
-using CydeRex.Pos.Dal.EntityClasses;
-using CydeRex.Pos.Dal.FactoryClasses;
-using CydeRex.Pos.Dal.HelperClasses;
-using CydeRex.TellaNex.Biz;
-using CydeRex.Core.Export;
 using CydeRex.Reports;
-using CydeRex.Reports.ReportGui;
 using static CydeRex.Settings;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
 using CydeRex.Shared;
-using CydeRex.Specs;
 using CydeRex.TellaNex.Dal;
 using CydeRex.Pos;
 using CydeRex.UI.DwService;
-using CydeRex.UI.Forms;
-using CydeRex.UI.Forms.ImportForms;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using WELVANIX.UI;
 using DataTable = System.Data.DataTable;
 using CydeRex.Core;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 
 namespace CydeRex.Store
 {

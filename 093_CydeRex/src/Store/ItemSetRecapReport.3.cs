@@ -25,12 +25,10 @@ using CydeRex;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.Common;
-using WELVANIX.Printing.Dx;
 
 using CydeRex.Shared;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.DalDBSpecific;
 
 using CydeRex.Store.Args;
 #endregion

@@ -22,19 +22,13 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using CydeRex.AutoOrder;
 using CydeRex.Data.AppDb;
-using CydeRex.Data.Sql;
 using CydeRex.Shared;
 using CydeRex.Shared.Args;
-using CydeRex.Shared.Prints;
 using CydeRex.Store.Args;
 
 using Humanizer;
 
-using WELVANIX.Framework.Shortcuts;
-using WELVANIX.Framework.History;
-using CydeRex.Data.AppDb.Audit;
 using AD = CydeRex.Data.AppDb;
 
 namespace CydeRex.Store

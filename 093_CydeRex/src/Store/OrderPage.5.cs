@@ -3,14 +3,11 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraPrinting;
 using CydeRex.Data.AppDb;
-using CydeRex.DataConstraint;
-using SX;
 using System;
 using System.Windows.Forms;
 

@@ -20,18 +20,12 @@ using DevExpress.XtraTab;
 
 using WELVANIX.Framework;
 using WELVANIX.Common;
-using WELVANIX.DataAccess;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.Extensions;
 
 using CydeRex;
 using CydeRex.Data.AppDb;
-using CydeRex.Printing;
-using CydeRex.Printing.Printouts;
 using CydeRex.Shared;
-using CydeRex.SmartClasses;
-using CydeRex.SmartForms;
 using CydeRex.Store.Args;
 
 namespace CydeRex.Store

@@ -2,25 +2,19 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CydeRex;
-using CydeRex.Store.Ordering;
 using CydeRex.Store.Args;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using DevExpress.XtraBars;
 using WELVANIX.UI.Controls;
-using CydeRex.Data.Dal.DataAccess;
 using CydeRex.Data.AppDb;
 using CydeRex.TellaNex;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using CydeRex.Store.Ordering.Lookups;
 using System.Windows.Forms.VisualStyles;
-using CydeRex.RulesEngine;
 using System.Collections.Generic;
-using DevExpress.Printing.DocumentExport;
 using DevExpress.XtraPrintingLinks;
-using DevExpress.Printing;
 using DevExpress.XtraPrinting;
 using CydeRex.UI;
 using DevExpress.XtraGrid;
@@ -33,11 +27,11 @@ namespace CydeRex.Store
 	/// Plugin page listing open, closed and sent orders. The attributes give its icons, caption,
 	/// the Ordering security role and the start-args type the framework passes in.
 	/// </summary>
-	[WELVANIX.Framework.SmallImageAttribute("cubes_green")]
-	[WELVANIX.Framework.LargeImageAttribute("cubes_green_32x32")]
-	[WELVANIX.Framework.CaptionAttribute("Orders")]
-	[WELVANIX.Framework.SecurityRoleAttribute("Ordering")]
-	[WELVANIX.Framework.StartArgsTypeAttribute(typeof(OrdersPageStartArgs))]
+	[WELVANIX.UI.SmallImageAttribute("cubes_green")]
+	[WELVANIX.UI.LargeImageAttribute("cubes_green_32x32")]
+	[WELVANIX.UI.CaptionAttribute("Orders")]
+	[WELVANIX.UI.SecurityRoleAttribute("Ordering")]
+	[WELVANIX.UI.StartArgsTypeAttribute(typeof(OrdersPageStartArgs))]
 	public class OrdersPage : WELVANIX.UI.PluginModule
 	{
 		#region Private/ protected members

@@ -17,7 +17,6 @@ using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.DevExpress;
 
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;

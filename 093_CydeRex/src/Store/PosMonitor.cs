@@ -236,9 +236,12 @@ ORDER BY
 
 			client.Client.Bind(localEp);
 
-			IPAddress multicastaddress = IPAddress.Parse("224.3.3.3");
+			// The monitors' multicast group; the PosMonitorAddress setting may point it at one
+			// machine, whose datagrams arrive on the bound port without joining a group.
+			IPAddress multicastaddress = IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PosMonitorAddress"] ?? "224.3.3.3");
 
-			client.JoinMulticastGroup(multicastaddress);
+			if ((multicastaddress.GetAddressBytes()[0] & 0xF0) == 0xE0)
+				client.JoinMulticastGroup(multicastaddress);
 
 			while (true)
 			{

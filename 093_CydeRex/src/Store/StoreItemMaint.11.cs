@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using CydeRex.Store.Args;
-using CydeRex.Enums;
 
 using WELVANIX.Data;
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using WELVANIX.Common;
-using WELVANIX.Common.Data;
 using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.UI;
@@ -16,8 +15,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.ImportLib;
-using CydeRex.Reports.ExcelReports;
 using CydeRex.Shared.Biz;
+using CydeRex.Shared.Dal;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
@@ -25,7 +24,7 @@ using CydeRex.Shared.Dal.TypedViewClasses;
 using static CydeRex.Settings;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
-using SX = CydeRex.XsdDal.ItemMaintDataSetTableAdapters;
+using ProductService = CydeRex.Shared.Biz.ProductService;
 
 namespace CydeRex.Store
 {

@@ -12,10 +12,8 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Svg;
-using DevExpress.Utils.VisualEffects;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
@@ -29,11 +27,7 @@ using DevExpress.XtraPivotGrid;
 using Gigasoft.ProEssentials;
 using CydeRex.Biz;
 using CydeRex.Store.Args;
-using CydeRex.UI.Components.Customer;
 using CydeRex.UiCore;
-using CydeRex.UiCore.Components;
-using CydeRex.Utils;
-using CheckBoxGroup=DevExpress.XtraEditors.CheckBoxGroup;
 
 #endregion Using Directives
 

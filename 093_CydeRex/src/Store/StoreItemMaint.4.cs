@@ -9,7 +9,6 @@ using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.ReportInterface;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -35,7 +34,6 @@ using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.RelationClasses;
 using CydeRex.Shared.Dal.DatabaseSpecific;
-using CydeRex.Shared.Dal.CollectionClasses;
 using CydeRex.Shared.Dal.TypedViewClasses;
 using CydeRex.Store.Args;
 

@@ -11,11 +11,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraReports.Design.CommandHandlers;
 using CydeRex.Store.Args; 
 using DevExpress.XtraEditors.Controls; 
 using DevExpress.XtraEditors.ViewInfo;
-using CydeRex.ObjModel;
 
 #endregion
 

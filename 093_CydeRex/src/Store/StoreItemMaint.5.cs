@@ -22,7 +22,6 @@ using WELVANIX;
 using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
-using WELVANIX.XtraUiCore;
 using CydeRex;
 using CydeRex.Core;
 using static CydeRex.Settings;
@@ -33,6 +32,7 @@ using CydeRex.Shared.Biz;
 using CydeRex.Store;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
+using ProductService = CydeRex.Shared.Biz.ProductService;
 using CydeRex.UI;
 
 namespace CydeRex.Store

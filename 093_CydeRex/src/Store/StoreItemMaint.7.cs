@@ -34,7 +34,6 @@ using CydeRex.ImportLib;
 using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.HelperClasses;
-using CydeRex.Shared.Dal.QueryHelpers;
 using CydeRex.Store.Args;
 using CydeRex.Store.Biz;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Caching;
 using System.Windows.Forms;
 using WELVANIX;
-using WELVANIX.Extensions;
 using WELVANIX.UI;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -16,26 +15,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using Gigasoft.ProEssentials.Enums;
-using Gigasoft.ProEssentials.PEChart;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Biz;
 using CydeRex.Reports;
 using CydeRex.Shared;
 using CydeRex.Store.Args;
-using CydeRex.Store.Data;
-using CydeRex.Store.Helpers;
 using DevExpress.XtraGrid.Views.Grid;
-using CydeRex.Shared.EntityClasses;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Contracts;
-using CydeRex.HttpClient;
-using CategoryEntity = CydeRex.Shared.Dal.EntityClasses.CategoryEntity;
-using CategoryFields = CydeRex.Shared.Dal.HelperClasses.CategoryFields;
-using ColumnsEntity = CydeRex.Shared.EntityClasses.ColumnsEntity;
-using ColumnsFields = CydeRex.Shared.Dal.HelperClasses.ColumnsFields;
-using OrderGuideEntity = CydeRex.Shared.Dal.EntityClasses.OrderGuideEntity;
 using PredicateExpression = SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression;
-using StoreInfoEntity = CydeRex.Shared.Dal.EntityClasses.StoreInfoEntity;
 
 namespace CydeRex.Store
 {

@@ -1,9 +1,9 @@
 namespace CydeRex.Store {
-    [WELVANIX.Framework.SmallImageAttribute("index")]
-    [WELVANIX.Framework.LargeImageAttribute("index_32x32")]
-    [WELVANIX.Framework.CaptionAttribute("Item")]
-    [WELVANIX.Framework.SecurityRoleAttribute("Item Maintenance")]
-    [WELVANIX.Framework.StartArgsTypeAttribute(typeof(CydeRex.Store.Args.StoreItemMaintStartArgs))]
+    [WELVANIX.UI.SmallImageAttribute("index")]
+    [WELVANIX.UI.LargeImageAttribute("index_32x32")]
+    [WELVANIX.UI.CaptionAttribute("Item")]
+    [WELVANIX.UI.SecurityRoleAttribute("Item Maintenance")]
+    [WELVANIX.UI.StartArgsTypeAttribute(typeof(CydeRex.Store.Args.StoreItemMaintStartArgs))]
     public partial class StoreItemMaint : WELVANIX.UI.PluginModule {
         
         private System.Drawing.Font _normalFont;

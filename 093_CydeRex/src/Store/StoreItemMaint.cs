@@ -14,8 +14,6 @@ using WELVANIX.Common;
 using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.Reports;
-using WELVANIX.I18nUtils;
-using WELVANIX.DockingMgr;
 
 using DevExpress.Data;
 using DevExpress.XtraEditors;
@@ -28,9 +26,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using CydeRex;
 using CydeRex.Data;
-using CydeRex.Data.PosDb;
 using CydeRex.Data.AppDb;
-using CydeRex.Data.DwDb;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Biz;
 using CydeRex.Store.Args;

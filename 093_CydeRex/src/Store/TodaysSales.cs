@@ -6,7 +6,6 @@ using System.ComponentModel;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using CydeRex;
-using CydeRex.BusinessLogic;
 using CydeRex.Store.Args;
 
 namespace CydeRex.Store

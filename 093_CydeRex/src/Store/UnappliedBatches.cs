@@ -10,7 +10,6 @@ using WELVANIX.Data;
 using DevExpress.XtraPrinting;
 using CydeRex.Shared.Args;
 using System.Collections.Generic;
-using CydeRex.Shared.Dal.DalSpecific;
 using CydeRex.Shared.Dal;
 using CydeRex.Shared.Biz;
 using CydeRex.Store.Biz;

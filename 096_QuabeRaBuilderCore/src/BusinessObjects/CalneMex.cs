@@ -28,12 +28,13 @@ namespace QuabeRa.Builder.Core.BusinessObjects{
 		}
 
 		/// <summary>
-		/// Read-only public view of the private key field.
+		/// Public view of the private key field; the legacy upgrade of the Xtreme line (109) sets it to keep old keys.
 		/// </summary>
 		[PersistentAlias("oid"),
 		Browsable(false)]
 		public Guid Oid{
 			get { return oid; }
+			set { oid = value; }
 		}
 		
 		/// <summary>

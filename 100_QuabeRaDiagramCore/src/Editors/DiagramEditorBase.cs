@@ -11,7 +11,6 @@ using QuabeRa.Core;
 using QuabeRa.Diagram.Core.Commands;
 using QuabeRa.Diagram.Core.Events;
 using QuabeRa.Diagram.Core.Extensions;
-using QuabeRa.Diagram.Core.Graphics;
 using QuabeRa.Diagram.Core.Helper;
 using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Core.Shapes;
@@ -20,6 +19,7 @@ using QuabeRa.Utils.Events;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Diagrams.Core;
+using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
 
 namespace QuabeRa.Diagram.Core.Editors
 {

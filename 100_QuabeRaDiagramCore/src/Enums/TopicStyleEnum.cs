@@ -23,6 +23,8 @@ namespace QuabeRa.Diagram.Core.Enums
 		[XmlEnum ("ImageTopicStyle")]
 		ImageTopicStyle,
 		[XmlEnum ("CustomTopicStyle")]
-		CustomTopicStyle
+		CustomTopicStyle,
+		[XmlEnum ("Unknown")]
+		Unknown
 	}
 }

@@ -16,6 +16,8 @@ namespace QuabeRa.Diagram.Core.Enums
 		[XmlEnum ("SubTopic")]
 		SubTopic,
 		[XmlEnum ("FloatingToic")]
-		FloatingTopic
+		FloatingTopic,
+		[XmlEnum ("Unknown")]
+		Unknown
 	}
 }

@@ -166,7 +166,7 @@ namespace QuabeRa.Diagram.Core.Forms {
                 // A record never saved is handed to the delete event on close, so an abandoned new
                 // mindmap leaves nothing behind in the session.
                 if(session.IsNewObject(viewModel.DiagramData))
-                    EventPublisher.SendEvent(new Utils.Events.DeleteObjectEvent(viewModel.DiagramData));
+                    EventPublisher.SendEvent(new Data.Events.DeleteObjectEvent(viewModel.DiagramData));
             }
         }
         private void iClose_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {

@@ -3,7 +3,6 @@ using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Shapes;
 using Telerik.Windows.Diagrams.Core;
-using QuabeRa.Core.Utils;
 using QuabeRa.Diagram.Core.Editors;
 using QuabeRa.Diagram.Core.Shapes;
 using QuabeRa.ModuleBase.Interfaces;
@@ -16,7 +15,7 @@ namespace QuabeRa.Diagram.Core.Interfaces
     /// Shared by every editor kind; most actions come with an Is...Enabled query that command
     /// bindings poll.
     /// </summary>
-    public interface IDiagramViewModelBase : IModuleDetailViewModel
+    public interface IDiagramViewModelBase : IModuleDetailViewModel, QuabeRa.Commands.Interfaces.IUpdateUI
     {
         DiagramEditorBase Diagram { get; }
 

@@ -1,5 +1,6 @@
 using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
+using INoteObject = QuabeRa.ModuleBase.Interfaces.INoteObject;
 
 namespace QuabeRa.Diagram.Core.Interfaces
 {

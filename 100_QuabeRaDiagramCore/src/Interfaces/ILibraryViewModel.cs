@@ -8,7 +8,7 @@ namespace QuabeRa.Diagram.Core.Interfaces
     /// <summary>
     /// Undo and Redo are paired with Can queries for command enabling.
     /// </summary>
-    public interface ILibraryViewModel : IModuleDetailViewModel
+    public interface ILibraryViewModel : IModuleDetailViewModel, QuabeRa.Commands.Interfaces.IUpdateUI
     {
         UIElement ImageEditor { get; }
 

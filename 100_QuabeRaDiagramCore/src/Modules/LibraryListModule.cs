@@ -20,7 +20,6 @@ using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Events;
 using DevExpress.XtraBars.Ribbon;
-using QuabeRa.ModuleBase.Interfaces.BusinessObject;
 using System.ComponentModel;
 
 namespace QuabeRa.Diagram.Core.Modules

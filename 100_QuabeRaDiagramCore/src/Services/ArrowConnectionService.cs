@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Diagrams.Core;
+using QuabeRa.Model.Tools;
 using Telerik.Windows.Controls;
 
 namespace QuabeRa.Diagram.Core.Services

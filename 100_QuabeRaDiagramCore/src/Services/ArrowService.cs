@@ -5,6 +5,7 @@ namespace QuabeRa.Diagram.Core.Services
     using System.Windows;
     using Telerik.Windows.Controls;
     using Telerik.Windows.Diagrams.Core;
+    using QuabeRa.Model.Tools;
 
     /// <summary>
     /// Represent <see cref="ArrowService"/> class, a class used for drawing connections

@@ -55,7 +55,7 @@ namespace QuabeRa.Diagram.Core.Services
         #endregion
 
         #region Properties
-        private RadDiagram diagram => control.Diagram;
+        private Editors.MindmapDiagramEditor diagram => control.Diagram;
 
         private IMindmapShape mainTopic
         {

@@ -5,7 +5,6 @@ using System.Linq;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Diagrams.Core;
-using QuabeRa.Diagram.Core.Converters;
 using QuabeRa.Diagram.Core.Events;
 using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Core.Models;

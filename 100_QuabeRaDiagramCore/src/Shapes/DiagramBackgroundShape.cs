@@ -1,15 +1,12 @@
-using Telerik.Windows.Input;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Diagrams.Core;
 using Telerik.Windows.Media.Imaging;
 using ColorBox;
-using DevExpress.Printing.Native;
 using DevExpress.Xpo.DB.Helpers;
 using System.ComponentModel;
 using QuabeRa.Diagram.Core.Interfaces;
 using System.Windows;
 using System.Windows.Controls;
-using QuabeRa.Diagram.Core.Converters;
 using System.Windows.Media.Imaging;
 
 namespace QuabeRa.Diagram.Core.Shapes

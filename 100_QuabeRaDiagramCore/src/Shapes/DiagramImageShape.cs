@@ -8,9 +8,7 @@ using DevExpress.Xpo;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Diagrams.Core;
 using QuabeRa.Core;
-using QuabeRa.Diagram.Core.Converters;
 using QuabeRa.Diagram.Core.Interfaces;
-using QuabeRa.Diagram.Core.Legacy;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Extensions;
 

@@ -5,8 +5,6 @@ using DevExpress.Xpo;
 using Telerik.Windows.Diagrams.Core;
 using QuabeRa.Diagram.Core.BusinessObjects;
 using QuabeRa.Diagram.Core.Interfaces;
-using QuabeRa.Diagram.Core.Legacy;
-using QuabeRa.Diagram.Core.Converters;
 using QuabeRa.Utils;
 
 namespace QuabeRa.Diagram.Core.Shapes

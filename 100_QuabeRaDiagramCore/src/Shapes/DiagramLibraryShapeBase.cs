@@ -3,9 +3,7 @@ using DevExpress.Xpo;
 using Telerik.Windows.Diagrams.Core;
 using QuabeRa.Diagram.Core.BusinessObjects;
 using QuabeRa.Diagram.Core.Interfaces;
-using QuabeRa.Diagram.Core.Legacy;
 using QuabeRa.Utils;
-using QuabeRa.Diagram.Core.Converters;
 
 namespace QuabeRa.Diagram.Core.Shapes
 {

@@ -5,9 +5,7 @@ using System.Windows.Media;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Diagrams;
-using Telerik.Windows.Data;
 using Telerik.Windows.Diagrams.Core;
-using Telerik.Windows.Diagrams.Core.Commands;
 using QuabeRa.Diagram.Core.Interfaces;
 
 namespace QuabeRa.Diagram.Core.Shapes

@@ -3,15 +3,12 @@ using System.Windows;
 using System.Windows.Interop;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Diagrams;
-using Telerik.Windows.Controls.RibbonView;
 using Telerik.Windows.Diagrams.Core;
-using QuabeRa.Diagram.Core.Converters;
 using QuabeRa.Diagram.Core.Events;
 using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Core.Models;
 using QuabeRa.Diagram.Core.Services;
 using QuabeRa.Diagram.Core.Shapes;
-using QuabeRa.Diagram.Core.Symbols;
 
 namespace QuabeRa.Diagram.Core.Tools
 {

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows;
-using QuabeRa.Diagram.Core.Converters;
 using QuabeRa.Diagram.Core.Events;
 using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Core.Models;

@@ -3,6 +3,7 @@ namespace QuabeRa.Diagram.Core.Tools {
     using System.Linq;
     using QuabeRa.Diagram.Core.Shapes;
     using Telerik.Windows.Diagrams.Core;
+using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
     using System.Windows;
     using System.Windows.Input;
     using Telerik.Windows.Controls;

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using Telerik.Windows.Diagrams.Core;
+using QuabeRa.Model.Tools;
 
 namespace QuabeRa.Diagram.Core.Tools
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Telerik.Windows.Diagrams.Core;
+using QuabeRa.Model.Tools;
 using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
 
 namespace QuabeRa.Diagram.Core.Tools

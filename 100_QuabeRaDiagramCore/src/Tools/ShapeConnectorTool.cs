@@ -3,6 +3,8 @@ namespace QuabeRa.Diagram.Core.Tools {
     using System.Collections.Generic;
     using System.Linq;
     using Telerik.Windows.Diagrams.Core;
+    using QuabeRa.Model.Tools;
+using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
     using System.Windows;
     using System.Windows.Input;
     using QuabeRa.Diagram.Core.Shapes;

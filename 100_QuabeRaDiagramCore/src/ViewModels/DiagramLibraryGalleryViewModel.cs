@@ -3,14 +3,12 @@ using System.Linq;
 using System.Windows.Media.Imaging;
 using Telerik.Windows.Controls.Diagrams.Extensions;
 using QuabeRa.Diagram.Core.BusinessObjects;
-using QuabeRa.Diagram.Core.Converters;
 using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Core.Library;
 using QuabeRa.Utils.Events;
 using DevExpress.Xpo;
 using QuabeRa.Data;
 using System.Xml.Serialization;
-using QuabeRa.Diagram.Core.Properties;
 using QuabeRa.ModuleBase.Interfaces;
 
 using System.Collections.ObjectModel;

@@ -14,7 +14,6 @@ using QuabeRa.Diagram.Core.Library;
 using QuabeRa.Diagram.Core.Models;
 using QuabeRa.Diagram.Core.Tools;
 using QuabeRa.ModuleBase.Interfaces;
-using QuabeRa.ModuleBase.MvvmServices;
 
 namespace QuabeRa.Diagram.Core.ViewModels
 {

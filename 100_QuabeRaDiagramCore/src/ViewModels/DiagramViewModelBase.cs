@@ -10,12 +10,10 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpo;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Controls.Diagrams.Primitives;
-using Telerik.Windows.Controls.ImageEditor;
 using Telerik.Windows.Diagrams.Core;
 using QuabeRa.Commands.Interfaces;
 using QuabeRa.Core;
@@ -26,11 +24,9 @@ using QuabeRa.Diagram.Core.Events;
 using QuabeRa.Diagram.Core.Forms;
 using QuabeRa.Diagram.Core.Helper;
 using QuabeRa.Diagram.Core.Interfaces;
-using QuabeRa.Diagram.Core.Parameters;
 using QuabeRa.Diagram.Core.Services;
 using QuabeRa.Diagram.Core.Shapes;
 using QuabeRa.Diagram.Core.Tools;
-using QuabeRa.Diagram.Core.Views;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.ViewModels;
 using QuabeRa.Utils;
@@ -161,7 +157,14 @@ namespace QuabeRa.Diagram.Core.ViewModels
 
         public abstract void SetGraphSource();
 
-        public abstract void New();
+        /// <summary>
+        /// Starts a new, empty drawing: the view model takes a new object of its kind in a fresh session.
+        /// </summary>
+        public virtual void New()
+        {
+            this.OnParameterChanged(null);
+            this.Load(null);
+        }
 
         protected virtual void InitializeDiagram()
         {
@@ -1562,6 +1565,22 @@ namespace QuabeRa.Diagram.Core.ViewModels
         public bool CanAddShapeBackgroundShape()
         {
             return this.Diagram.SelectedItem is DiagramShape;
+        }
+
+        /// <summary>
+        /// Fills the selected shape with a picture chosen from a file, as the page background takes one.
+        /// </summary>
+        public virtual void SetShapeBackgroundImage()
+        {
+            if (this.Diagram.SelectedItem is DiagramShape shape)
+            {
+                var dialog = new System.Windows.Forms.OpenFileDialog();
+                dialog.Filter = "JPEG Files|*.jpeg;*.jpg|PNG Files|*.png|GIF Files|*.gif";
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    shape.Background = new ImageBrush(new BitmapImage(new Uri(dialog.FileName)));
+                }
+            }
         }
         
         public virtual bool IsDirty()

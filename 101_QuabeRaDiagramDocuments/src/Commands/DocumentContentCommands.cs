@@ -1,5 +1,5 @@
 using QuabeRa.Commands;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 
 namespace QuabeRa.Diagram.Documents.Commands

@@ -1,5 +1,6 @@
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
+using QuabeRa.ModuleBase.Documents.Commands;
 
 namespace QuabeRa.Diagram.Documents.Commands
 {

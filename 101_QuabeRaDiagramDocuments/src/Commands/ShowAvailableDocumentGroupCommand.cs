@@ -1,11 +1,10 @@
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Diagram.Documents.Services;
 using QuabeRa.Diagram.Documents.Models;
 using QuabeRa.Utils;
 using QuabeRa.Core.Interfaces;
 using static System.Net.WebRequestMethods;
-using DevExpress.Xpo.DB.Exceptions;
 using System.Windows.Threading;
 using System.Windows.Controls;
 using QuabeRa.Core.BusinessObjects;

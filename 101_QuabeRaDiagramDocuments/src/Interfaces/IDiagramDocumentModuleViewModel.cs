@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.ModuleBase.Interfaces;
 
 namespace QuabeRa.Diagram.Documents.Interfaces

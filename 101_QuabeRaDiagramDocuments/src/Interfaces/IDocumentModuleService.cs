@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.Utils.Svg;
 using DevExpress.Xpo;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.ModuleBase.Interfaces;
 
 namespace QuabeRa.Diagram.Documents.Interfaces

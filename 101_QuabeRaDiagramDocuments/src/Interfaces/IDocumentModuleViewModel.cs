@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.ModuleBase.Interfaces;
 using System.Collections.Generic;
 using DevExpress.Xpo;

@@ -6,11 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.Windows.Controls;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Diagram.Controls;
-using QuabeRa.Diagram.Controls.ShapeManagement;
 using QuabeRa.Diagram.Core.Events;
 using QuabeRa.Diagram.Documents.Controls;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.ModuleBase.Documents.Controls;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Diagram.Documents.Services;
 using QuabeRa.ModuleBase.Helper;
@@ -43,7 +42,7 @@ namespace QuabeRa.Diagram.Documents.Services
         private ContentTypeEnum copyType;
         private BindingList<ShapeDocument> AllDocuments = new BindingList<ShapeDocument>();
         private List<ShapeDocument> Removelist = new List<ShapeDocument>();
-        private IModuleViewModelObject viewModelObject { get { return ((IModuleDetailViewModel)viewModel).ViewModelObject; } }
+        private IModuleViewModelObject viewModelObject { get { return (IModuleViewModelObject)((IModuleDetailViewModel)viewModel).ViewModelObject; } }
         /// <summary>
         /// The dialog service is resolved from the view model on first use and then cached.
         /// </summary>
@@ -264,7 +263,7 @@ namespace QuabeRa.Diagram.Documents.Services
                 {
                     if (dialog.SelectedItem != null)
                     {
-                        return dialog.SelectedItem;
+                        return (IModuleViewModelObject)dialog.SelectedItem;
                     }
                 }
             }

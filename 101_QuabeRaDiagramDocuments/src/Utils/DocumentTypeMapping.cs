@@ -1,5 +1,5 @@
 using System;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 
 namespace QuabeRa.Diagram.Documents.Utils
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.ModuleBase.Interfaces;
 
 namespace QuabeRa.Diagram.Documents.Utils

@@ -2,7 +2,7 @@ using DevExpress.Xpo;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeRa.Diagram.Core.ViewModels;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Diagram.Documents.Services;
 using QuabeRa.ModuleBase.Interfaces;

@@ -3,11 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeRa.Diagram.Core.Interfaces;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Diagram.Documents.Services;
 using QuabeRa.ModuleBase.Interfaces;
-using QuabeRa.ModuleBase.Models;
 using QuabeRa.ModuleBase.ViewModels;
 
 namespace QuabeRa.Diagram.Documents.ViewModels

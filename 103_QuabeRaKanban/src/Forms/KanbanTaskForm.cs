@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeRa.Core.Helpers;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Kanban.Controls;
 
 namespace QuabeRa.Kanban.Forms

@@ -10,7 +10,7 @@ using QuabeRa.Commands;
 using QuabeRa.Commands.Interfaces;
 using QuabeRa.Core;
 using QuabeRa.Diagram.Documents;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Kanban.Commands;
 using QuabeRa.Kanban.Controls;
 using QuabeRa.Kanban.Interfaces;

@@ -2,9 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Kanban.Controls;
 using QuabeRa.Kanban.Interfaces;
+using QuabeRa.ModuleBase.Controls;
+using QuabeRa.Office.Interfaces;
 
 
 namespace QuabeRa.Kanban.Services
@@ -12,7 +14,7 @@ namespace QuabeRa.Kanban.Services
     public class KanbanLinkService : INotifyPropertyChanged
     {
         private IKanbanBoardViewModel viewModel;
-        private CardLinksControl linkControl;
+        private LinksControl linkControl;
 
         /// <summary>
         /// Read-only state is taken from the view model once, here. SetReadOnly can apply it later.
@@ -20,11 +22,11 @@ namespace QuabeRa.Kanban.Services
         public KanbanLinkService(IKanbanBoardViewModel kanbanViewModel)
         {
             viewModel = kanbanViewModel;
-            viewModel.CardSelectionChanged += ViewModel_CardSelectionChanged;
-            linkControl = new CardLinksControl();
+            viewModel.SelectedCardChangedEvent += ViewModel_CardSelectionChanged;
+            linkControl = new LinksControl();
             if (kanbanViewModel.ReadOnly)
             {
-                linkControl.SetReadonly();
+                linkControl.SetReadOnly();
             }
             linkControl.EditSelectedLink += LinkControl_EditSelectedLink;
             linkControl.RemoveSelectedLink += LinkControl_RemoveSelectedLink;
@@ -53,14 +55,14 @@ namespace QuabeRa.Kanban.Services
 
         public void SetReadOnly()
         {
-            linkControl.SetReadonly();
+            linkControl.SetReadOnly();
         }
 
         public KanbanCardLink SelectedLink
         {
             get
             {
-                return linkControl.SelectedLink;
+                return (KanbanCardLink)linkControl.SelectedLink;
             }
         }
 
@@ -80,7 +82,7 @@ namespace QuabeRa.Kanban.Services
 
         public void InitializeLinks()
         {
-            linkControl.Links = card.Links.ToList();
+            linkControl.Links = card.Links.Cast<IUrlLink>().ToList();
         }
 
         /// <summary>

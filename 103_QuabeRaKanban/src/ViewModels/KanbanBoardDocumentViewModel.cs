@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using System.Windows.Forms;
@@ -11,14 +11,13 @@ using QuabeRa.ModuleBase.Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using QuabeRa.Commands.Interfaces;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Kanban.Controls;
 using DevExpress.Xpo;
 using QuabeRa.Utils.Events;
 using QuabeRa.Word;
 using QuabeRa.Word.Controls;
 using QuabeRa.Kanban.Services;
-using QuabeRa.Utils.Data;
 
 namespace QuabeRa.Kanban.ViewModels
 {

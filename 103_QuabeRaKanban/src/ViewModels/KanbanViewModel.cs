@@ -11,7 +11,7 @@ using QuabeRa.ModuleBase.Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using QuabeRa.Commands.Interfaces;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Kanban.Controls;
 using DevExpress.Xpo;
 using QuabeRa.Utils.Events;
@@ -33,7 +33,7 @@ namespace QuabeRa.Kanban.ViewModels
         #endregion
 
         #region Events
-        public event EventHandler CardSelectionChanged;
+        public event EventHandler SelectedCardChangedEvent;
         #endregion
 
         #region Constructors
@@ -119,9 +119,9 @@ namespace QuabeRa.Kanban.ViewModels
 
         private void Control_CardSelectionChanged(object sender, EventArgs e)
         {
-            if (CardSelectionChanged != null)
+            if (SelectedCardChangedEvent != null)
             {
-                CardSelectionChanged(this, EventArgs.Empty);
+                SelectedCardChangedEvent(this, EventArgs.Empty);
             }
         }
 
@@ -193,7 +193,7 @@ namespace QuabeRa.Kanban.ViewModels
         /// Labels and statuses are copied into fresh collections so cancelling the dialog leaves
         /// the board's own categories untouched.
         /// </summary>
-        public override void Edit()
+        public override bool Edit()
         {
             using (var KanbanProject = new KanbanProjectDialog())
             {
@@ -228,6 +228,7 @@ namespace QuabeRa.Kanban.ViewModels
                     }
                 }
             }
+            return true;
         }
 
         public bool HasCards
@@ -270,7 +271,7 @@ namespace QuabeRa.Kanban.ViewModels
         {
             if (XtraMessageBox.Show("Would you like to delete the current board?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                Project.Delete(false);
+                Project.Delete();
                 Project.Session.CommitTransaction();
             }
         }
@@ -459,5 +460,11 @@ namespace QuabeRa.Kanban.ViewModels
 
             return list;
         }
+        // The older board has no card images and no layout editor (080's commands for them are not built in this part).
+        bool IKanbanBoardViewModel.CanEditLayout => false;
+        void IKanbanBoardViewModel.EditBoardLayout() => throw new NotSupportedException();
+        void IKanbanBoardViewModel.AddImage() => throw new NotSupportedException();
+        void IKanbanBoardViewModel.RemoveImage() => throw new NotSupportedException();
+        void IKanbanBoardViewModel.CaptureImage() => throw new NotSupportedException();
     }
 }

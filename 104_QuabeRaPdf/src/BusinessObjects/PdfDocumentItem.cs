@@ -5,10 +5,7 @@ using System.ComponentModel;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Helper;
-using QuabeRa.Diagram.Documents.Delay.Object;
-using QuabeRa.Diagram.Documents.Delay.Other;
-using QuabeRa.Diagram.Documents.Enums;
-using QuabeRa.Diagram.Documents.Objects;
+using QuabeRa.Office.Enums;
 using QuabeRa.ModuleBase.Interfaces;
 
 namespace QuabeRa.Pdf.BusinessObjects

@@ -42,7 +42,7 @@ namespace QuabeRa.Pdf.Commands
 
         public override void Execute()
         {
-            Control.AddContent(Diagram.Documents.Enums.ContentTypeEnum.Kanban);
+            Control.AddContent(Office.Enums.ContentTypeEnum.Kanban);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace QuabeRa.Pdf.Commands
         /// </summary>
         public override void Execute()
         {
-            Control.AddContent(Diagram.Documents.Enums.ContentTypeEnum.Pdf);
+            Control.AddContent(Office.Enums.ContentTypeEnum.Pdf);
         }
     }
 }

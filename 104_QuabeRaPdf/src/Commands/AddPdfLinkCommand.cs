@@ -1,4 +1,3 @@
-using QuabeRa.ModuleBase.Commands;
 using QuabeRa.Pdf.Interfaces;
 
 namespace QuabeRa.Pdf.Commands

@@ -45,7 +45,7 @@ namespace QuabeRa.Pdf.Commands
 
         public override void Execute()
         {
-            Control.AddContent(Diagram.Documents.Enums.ContentTypeEnum.Picture);
+            Control.AddContent(Office.Enums.ContentTypeEnum.Picture);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace QuabeRa.Pdf.Commands
         /// </summary>
         public override void Execute()
         {
-            Control.AddContent(Diagram.Documents.Enums.ContentTypeEnum.Spreadsheet);
+            Control.AddContent(Office.Enums.ContentTypeEnum.Spreadsheet);
         }
     }
 }

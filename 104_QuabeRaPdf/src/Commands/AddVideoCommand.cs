@@ -45,7 +45,7 @@ namespace QuabeRa.Pdf.Commands
         /// </summary>
         public override void Execute()
         {
-            Control.AddContent(Diagram.Documents.Enums.ContentTypeEnum.Video);
+            Control.AddContent(Office.Enums.ContentTypeEnum.Video);
         }
     }
 }

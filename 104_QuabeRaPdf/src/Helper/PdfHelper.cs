@@ -2,7 +2,7 @@ using System.IO;
 
 using DevExpress.Mvvm;
 
-using QuabeRa.Core.BusinessObjects.SoftwareObject;
+using static QuabeRa.Core.BusinessObjects.SoftwareObject;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Pdf;
 using QuabeRa.Pdf.BusinessObjects;
@@ -27,7 +27,7 @@ namespace QuabeRa.Pdf.Helper
                 var vm = new PdfViewModel(data);
                 ((ISupportParameter)vm).Parameter = data;
                 var form = new PdfForm(vm);
-                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == DocumentInterface.MultiDocument)
+                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == DocumentInterface.TabbedMDI)
                 {
                     // Multi-document mode hosts the viewer inside the main window; the cast
                     // requires its template to be a Windows Forms form.
@@ -43,7 +43,7 @@ namespace QuabeRa.Pdf.Helper
 
             if (!application.IsFormOpen(pdfForm.Text))
             {
-                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == DocumentInterface.MultiDocument)
+                if (TypeRepository.GetItem<ISoftware>().Software.SoftwareInterface == DocumentInterface.TabbedMDI)
                 {
                     Window window = ((DevExpress.ExpressApp.XafApplication)application.Application).MainWindow;
                     pdfForm.MdiParent = (System.Windows.Forms.Form)window.Template;

@@ -3,11 +3,12 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeRa.Diagram.Documents.Controls;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Pdf.BusinessObjects;
 using DevExpress.XtraPdfViewer;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Pdf.Controls;
+using QuabeRa.ModuleBase.Documents.Controls;
 using QuabeRa.Utils;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.Helper;
@@ -235,7 +236,7 @@ namespace QuabeRa.Pdf.Services
                 if(dialogService.ShowDialog(dialog) == System.Windows.Forms.DialogResult.OK)
                 {
                     if (dialog.SelectedItem != null)
-                        return dialog.SelectedItem;
+                        return (IModuleViewModelObject)dialog.SelectedItem;
                 }
             }
             return null;

@@ -9,7 +9,7 @@ using QuabeRa.Pdf.BusinessObjects;
 using QuabeRa.Pdf.Helper;
 using QuabeRa.Pdf.Interfaces;
 using QuabeRa.Pdf.Services;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Utils;
 
@@ -176,7 +176,7 @@ namespace QuabeRa.Pdf.ViewModels
 
         #region Implementation of IPdfViewModel
 
-        Session IPdfViewModel.Session => Session;
+        Session IPdfViewModel.Session => ((QuabeRa.Data.Interfaces.IXpoSession)Session).Session;
 
         #endregion
     }

@@ -25,7 +25,7 @@ namespace QuabeRa.Pdf.ViewModels
         {
         }
 
-        public override void Edit()
+        public override bool Edit()
         {
             using (var frm = new ModuleNameControl())
             {
@@ -38,6 +38,7 @@ namespace QuabeRa.Pdf.ViewModels
                     Pdf.Description = frm.ModuleDescription;
                 }
             }
+            return true;
         }
     }
 }

@@ -41,7 +41,7 @@ namespace QuabeRa.Pdf.ViewModels
             PdfHelper.ShowDesigner(TypeRepository.GetItem<IApplicationObjectSpace>().CreateObjectSpace().CreateObject<PdfObject>());
         }
 
-        public override void Edit()
+        public override bool Edit()
         {
             var view = Application.CreateDetailView(Pdf, false);
             view.Caption = Pdf.Name;
@@ -56,6 +56,7 @@ namespace QuabeRa.Pdf.ViewModels
                 Controllers = { dialogController }
             };
             Application.ShowViewStrategy.ShowView(svp, new ShowViewSource(null, null));
+            return true;
         }
 
         public override bool QueryCanClose()

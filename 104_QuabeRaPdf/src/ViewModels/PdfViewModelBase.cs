@@ -367,6 +367,6 @@ namespace QuabeRa.Pdf.ViewModels
 
         #endregion
 
-        Session IPdfViewModel.Session => Session;
+        Session IPdfViewModel.Session => ((QuabeRa.Data.Interfaces.IXpoSession)Session).Session;
     }
 }

@@ -40,6 +40,11 @@ namespace QuabeRa.Utils.Events
             instance.PublishEvent(message);
         }
 
+        public static void SendEvent(Type eventType, object message)
+        {
+            instance.PublishEvent(eventType, message);
+        }
+
         public void AddListener(object listener)
         {
             if (listener == null)

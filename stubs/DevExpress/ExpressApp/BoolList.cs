@@ -19,6 +19,8 @@ namespace DevExpress.ExpressApp
             items[key] = value;
         }
 
+        public static implicit operator bool(BoolList list) => list.ResultValue;
+
         /// <summary>True while every switch is true.</summary>
         public bool ResultValue => items.Values.All(v => v);
     }

@@ -8,6 +8,7 @@ namespace DevExpress.ExpressApp
         public CollectionSource(IObjectSpace objectSpace, Type objectType)
         {
             ObjectSpace = objectSpace;
+            ObjectType = objectType;
             foreach (object obj in objectSpace.CreateCollection(objectType, null, null))
                 Add(obj);
         }

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: the source of the objects a list view shows.
+using System;
 using System.Collections;
 
 namespace DevExpress.ExpressApp
@@ -6,6 +7,8 @@ namespace DevExpress.ExpressApp
     public abstract class CollectionSourceBase
     {
         public IObjectSpace ObjectSpace { get; protected set; }
+
+        public Type ObjectType { get; protected set; }
 
         /// <summary>The objects the list view shows.</summary>
         public IList List { get; } = new ArrayList();

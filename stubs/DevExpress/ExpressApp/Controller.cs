@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: a unit of UI logic for the views of a frame; holds actions and an Active switch list. No frame is shown here, so none activates it.
+// Stand-in for DevExpress, which no registry serves: a unit of UI logic for the views of a frame; holds actions and an
+// Active switch list. Its frame activates it (OnActivated, Activated) while it is active and its targets match.
 using System;
 using System.ComponentModel;
 
@@ -26,6 +27,39 @@ namespace DevExpress.ExpressApp
         {
             get { return frame; }
         }
+
+        private bool activated;
+
+        public event EventHandler Activated;
+
+        public event EventHandler Deactivated;
+
+        internal void SetFrame(Frame frame)
+        {
+            this.frame = frame;
+            OnFrameAssigned();
+        }
+
+        internal void Activate()
+        {
+            if (activated || !Active.ResultValue || !IsTargetMatched())
+                return;
+            activated = true;
+            OnActivated();
+            Activated?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal void Deactivate()
+        {
+            if (!activated)
+                return;
+            activated = false;
+            OnDeactivated();
+            Deactivated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Whether the frame's window or view is one this controller works on.</summary>
+        internal virtual bool IsTargetMatched() => true;
 
         protected virtual void OnFrameAssigned()
         {

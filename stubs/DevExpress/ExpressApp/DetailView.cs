@@ -17,7 +17,6 @@ namespace DevExpress.ExpressApp
             currentObject = obj;
         }
 
-        public BoolList AllowEdit { get; } = new BoolList();
 
         /// <summary>The items the view shows, property editors among them.</summary>
         public List<ViewItem> Items { get; } = new List<ViewItem>();
@@ -30,7 +29,25 @@ namespace DevExpress.ExpressApp
         public override object CurrentObject
         {
             get { return currentObject; }
-            set { currentObject = value; }
+            set
+            {
+                currentObject = value;
+                foreach (ViewItem item in Items)
+                    item.CurrentObject = value;
+            }
+        }
+
+        /// <summary>Makes the controls of the view's items.</summary>
+        protected override void CreateControlsCore()
+        {
+            var layout = new DevExpress.XtraLayout.LayoutControl { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true };
+            foreach (ViewItem item in Items)
+            {
+                item.CreateControl();
+                if (item.Control is System.Windows.Forms.Control control)
+                    layout.AddItem(item.IsCaptionVisible ? item.Caption : null, control);
+            }
+            Control = layout;
         }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: holds a view and the controllers that work on it.
+// Stand-in for DevExpress, which no registry serves: holds a view and the controllers that work on it; setting a view
+// deactivates the controllers and activates again those whose targets the new view matches.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +11,37 @@ namespace DevExpress.ExpressApp
     {
         private readonly List<Controller> controllers = new List<Controller>();
 
+        public Frame()
+        {
+        }
+
+        public Frame(XafApplication application, TemplateContext context, IEnumerable<Controller> controllers)
+        {
+            Application = application;
+            Context = context;
+            foreach (Controller controller in controllers)
+                RegisterController(controller);
+        }
+
         public XafApplication Application { get; }
+
+        public IEnumerable<Controller> Controllers => controllers;
+
+        public void RegisterController(Controller controller)
+        {
+            controllers.Add(controller);
+            controller.SetFrame(this);
+        }
+
+        public void SetView(View view)
+        {
+            foreach (Controller controller in controllers)
+                controller.Deactivate();
+            View = view;
+            foreach (Controller controller in controllers)
+                controller.Activate();
+            view?.CreateControls();
+        }
 
         public View View { get; private set; }
 
@@ -27,6 +58,8 @@ namespace DevExpress.ExpressApp
 
         public virtual void Dispose()
         {
+            foreach (Controller controller in controllers)
+                controller.Deactivate();
             foreach (Controller controller in controllers)
                 controller.Dispose();
         }

@@ -13,6 +13,22 @@ namespace DevExpress.ExpressApp
 
         public List<Type> RequiredModuleTypes { get; } = new List<Type>();
 
+        /// <summary>Types the module brings into the application model (and the navigation).</summary>
+        public List<Type> AdditionalExportedTypes { get; } = new List<Type>();
+
+        /// <summary>Lets the module add attributes to the types' metadata once the application knows them.</summary>
+        public virtual void CustomizeTypesInfo(ITypesInfo typesInfo)
+        {
+        }
+
+        protected virtual void RegisterEditorDescriptors(DevExpress.ExpressApp.Editors.EditorDescriptorsFactory editorDescriptorsFactory)
+        {
+        }
+
+        public virtual void AddGeneratorUpdaters(DevExpress.ExpressApp.Model.Core.ModelNodesGeneratorUpdaters updaters)
+        {
+        }
+
         public XafApplication Application { get; private set; }
 
         public virtual void Setup(XafApplication application)

@@ -10,8 +10,5 @@ namespace DevExpress.ExpressApp
         {
         }
 
-        public BoolList AllowNew { get; } = new BoolList();
-
-        public BoolList AllowDelete { get; } = new BoolList();
     }
 }

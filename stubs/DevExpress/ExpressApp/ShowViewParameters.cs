@@ -19,5 +19,8 @@ namespace DevExpress.ExpressApp
         public View CreatedView { get; set; }
 
         public TargetWindow TargetWindow { get; set; }
+
+        /// <summary>Where a view shown in a new window opens; kept as set.</summary>
+        public NewWindowTarget NewWindowTarget { get; set; }
     }
 }

@@ -9,9 +9,15 @@ namespace DevExpress.ExpressApp
     {
         protected View(string id, IObjectSpace objectSpace, Type objectType)
         {
+            Id = id;
             ObjectSpace = objectSpace;
             ObjectTypeInfo = objectType == null ? null : XafTypesInfo.Instance.FindTypeInfo(objectType);
         }
+
+        public string Id { get; }
+
+        /// <summary>The control that shows the view, once its controls are made.</summary>
+        public object Control { get; protected set; }
 
         public IObjectSpace ObjectSpace { get; }
 
@@ -21,11 +27,33 @@ namespace DevExpress.ExpressApp
 
         public string Caption { get; set; }
 
+        public BoolList AllowNew { get; } = new BoolList();
+
+        public BoolList AllowDelete { get; } = new BoolList();
+
+        public BoolList AllowEdit { get; } = new BoolList();
+
         public abstract object CurrentObject { get; set; }
 
         public virtual System.Collections.IList SelectedObjects => CurrentObject == null ? new object[0] : new[] { CurrentObject };
 
         public event EventHandler ControlsCreated;
+
+        /// <summary>Makes the view's controls (once) and tells ControlsCreated.</summary>
+        public void CreateControls()
+        {
+            if (controlsCreated)
+                return;
+            controlsCreated = true;
+            CreateControlsCore();
+            ControlsCreated?.Invoke(this, EventArgs.Empty);
+        }
+
+        private bool controlsCreated;
+
+        protected virtual void CreateControlsCore()
+        {
+        }
 
         public virtual void Dispose()
         {

@@ -29,5 +29,23 @@ namespace DevExpress.ExpressApp
         protected virtual void OnViewControlsCreated()
         {
         }
+
+        internal override bool IsTargetMatched()
+        {
+            View current = View;
+            if (current == null || (TypeOfView != null && !TypeOfView.IsInstanceOfType(current)))
+                return false;
+            if (TargetViewType == ViewType.DetailView && !(current is DetailView) || TargetViewType == ViewType.ListView && !(current is ListView))
+                return false;
+            if (!string.IsNullOrEmpty(TargetViewId) && TargetViewId != current.Id)
+                return false;
+            return TargetObjectType == null || current.ObjectTypeInfo != null && TargetObjectType.IsAssignableFrom(current.ObjectTypeInfo.Type);
+        }
+
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            View.ControlsCreated += (s, e) => OnViewControlsCreated();
+        }
     }
 }

@@ -7,5 +7,7 @@ namespace DevExpress.ExpressApp
         {
             get { return (ViewType)base.View; }
         }
+
+        internal override bool IsTargetMatched() => base.View is ViewType && base.IsTargetMatched();
     }
 }

@@ -9,5 +9,10 @@ namespace DevExpress.ExpressApp
         }
 
         public WindowType TargetWindowType { get; set; }
+
+        internal override bool IsTargetMatched()
+        {
+            return Window != null && (TargetWindowType == WindowType.Any || (TargetWindowType == WindowType.Main) == Window.IsMain);
+        }
     }
 }

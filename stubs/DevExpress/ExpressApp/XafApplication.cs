@@ -15,6 +15,8 @@ namespace DevExpress.ExpressApp
 
         public IObjectSpaceProvider ObjectSpaceProvider { get; set; }
 
+        public Window MainWindow { get; set; }
+
         /// <summary>The application model of the old API; its root node's Title attribute, when set, titles the main window.</summary>
         public Dictionary Model { get; } = new Dictionary();
 
@@ -22,10 +24,21 @@ namespace DevExpress.ExpressApp
 
         public event EventHandler<ViewCreatedEventArgs> ViewCreated;
 
+        /// <summary>Adds the modules the listed ones require (and theirs), then sets each up and lets it customize the types' metadata.</summary>
         public virtual void Setup()
         {
+            for (int i = 0; i < Modules.Count; i++)
+            {
+                foreach (Type required in Modules[i].RequiredModuleTypes)
+                {
+                    if (!Modules.Any(m => m.GetType() == required))
+                        Modules.Add((ModuleBase)Activator.CreateInstance(required));
+                }
+            }
             foreach (ModuleBase module in Modules.ToList())
                 module.Setup(this);
+            foreach (ModuleBase module in Modules.ToList())
+                module.CustomizeTypesInfo(XafTypesInfo.Instance);
             SetupComplete?.Invoke(this, EventArgs.Empty);
         }
 
@@ -36,11 +49,85 @@ namespace DevExpress.ExpressApp
             return ObjectSpaceProvider.CreateObjectSpace();
         }
 
+        /// <summary>
+        /// A detail view of the object with a property editor for each member that one is found for: the editor its
+        /// model names (ModelDefault "PropertyEditorType"), else the default editor registered for the member's type.
+        /// </summary>
         public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewID, bool isRoot, object obj)
         {
             var view = new DetailView(detailViewID, objectSpace, obj) { IsRoot = isRoot };
+            if (obj != null && XafTypesInfo.Instance.FindTypeInfo(obj.GetType()) is DC.TypeInfo typeInfo)
+            {
+                foreach (DC.IMemberInfo member in typeInfo.Members)
+                {
+                    Editors.PropertyEditor editor = Editors.PropertyEditorTypes.Create(obj.GetType(), member);
+                    if (editor == null)
+                        continue;
+                    (editor as Editors.IComplexViewItem)?.Setup(objectSpace, this);
+                    editor.View = view;
+                    editor.CurrentObject = obj;
+                    view.Items.Add(editor);
+                }
+            }
             ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
             return view;
+        }
+
+        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj)
+        {
+            return CreateDetailView(objectSpace, obj, true);
+        }
+
+        public IObjectSpace CreateObjectSpace(Type objectType)
+        {
+            return CreateObjectSpace();
+        }
+
+        public string FindListViewId(Type type) => type.Name + "_ListView";
+
+        public string FindLookupListViewId(Type type) => type.Name + "_LookupListView";
+
+        public CollectionSourceBase CreateCollectionSource(IObjectSpace objectSpace, Type objectType, string listViewId)
+        {
+            return new CollectionSource(objectSpace, objectType);
+        }
+
+        public ListView CreateListView(string listViewId, CollectionSourceBase collectionSource, bool isRoot)
+        {
+            var view = new ListView(listViewId, collectionSource, collectionSource.ObjectType) { IsRoot = isRoot };
+            ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
+            return view;
+        }
+
+        /// <summary>The business classes of the modules that the navigation shows: those marked DefaultClassOptions or NavigationItem.</summary>
+        public IEnumerable<Model.IModelNavigationItem> NavigationItems =>
+            Modules.SelectMany(m => m.AdditionalBusinessClasses.Concat(m.AdditionalExportedTypes)).Distinct()
+                .Where(t => t.IsDefined(typeof(DevExpress.Persistent.Base.DefaultClassOptionsAttribute), true) || t.IsDefined(typeof(DevExpress.Persistent.Base.NavigationItemAttribute), true))
+                .Select(t => new Model.ModelNavigationItem(XafTypesInfo.Instance.FindTypeInfo(t)));
+
+        /// <summary>One of each controller the modules' assemblies declare (non-abstract, with a parameterless constructor), as the modules bring them.</summary>
+        public List<Controller> CreateControllers()
+        {
+            return Modules.Select(m => m.GetType().Assembly).Distinct()
+                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => typeof(Controller).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null)
+                .Select(t => (Controller)Activator.CreateInstance(t)).ToList();
+        }
+
+        /// <summary>A window with the modules' controllers; the main window when isMain.</summary>
+        public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain)
+        {
+            var window = new Window(this, context, controllers ?? CreateControllers());
+            if (isMain)
+                MainWindow = window;
+            window.SetView(null);
+            return window;
+        }
+
+        /// <summary>A detail view of the object in an object space of its own type.</summary>
+        public DetailView CreateDetailView(object obj, bool isRoot)
+        {
+            return CreateDetailView(CreateObjectSpace(obj.GetType()), obj, isRoot);
         }
 
         public DetailView CreateDetailView(IObjectSpace objectSpace, object obj, bool isRoot)

@@ -5,6 +5,7 @@ namespace DevExpress.LookAndFeel
     {
         DevExpress,
         Office2016Colorful,
-        Office2019Colorful
+        Office2019Colorful,
+        Bezier
     }
 }

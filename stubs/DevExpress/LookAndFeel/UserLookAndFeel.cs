@@ -37,5 +37,6 @@ namespace DevExpress.LookAndFeel
         public string ActiveSkinName => SkinName;
 
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public bool UseWindowsXPTheme { get; set; }
     }
 }

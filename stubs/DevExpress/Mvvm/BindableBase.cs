@@ -22,5 +22,11 @@ namespace DevExpress.Mvvm
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        protected void RaisePropertiesChanged(params string[] propertyNames)
+        {
+            foreach (string propertyName in propertyNames)
+                RaisePropertyChanged(propertyName);
+        }
     }
 }

@@ -19,6 +19,12 @@ namespace DevExpress.Spreadsheet
             set => Xl.FormulaA1 = value;
         }
 
+        public int RowIndex => Xl.Address.RowNumber - 1;
+        public int ColumnIndex => Xl.Address.ColumnNumber - 1;
+
+        /// <summary>The value as the cell shows it, in its number format.</summary>
+        public string DisplayText => Xl.GetFormattedString();
+
         public string NumberFormat
         {
             get => Xl.Style.NumberFormat.Format;
@@ -28,5 +34,16 @@ namespace DevExpress.Spreadsheet
         public SpreadsheetFont Font => new SpreadsheetFont(Xl);
 
         public string GetReferenceA1() => Xl.Address.ToString();
+
+        public Borders Borders => new Borders(Xl.Style.Border);
+
+        public Worksheet Worksheet => new Worksheet(Spreadsheet.Workbook.Of(Xl.Worksheet.Workbook), Xl.Worksheet);
+
+        /// <summary>Setting Normal puts back the workbook's default formatting (borders included).</summary>
+        public Style Style
+        {
+            get => new Style(BuiltInStyleId.Normal);
+            set => Xl.Style = Xl.Worksheet.Workbook.Style;
+        }
     }
 }

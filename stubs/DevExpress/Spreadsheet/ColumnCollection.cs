@@ -10,6 +10,9 @@ namespace DevExpress.Spreadsheet
             _worksheet = worksheet;
         }
 
+        /// <summary>The zero-based index of the last column holding a value (-1 on an empty sheet).</summary>
+        public int LastUsedIndex => (_worksheet.Xl.LastColumnUsed()?.ColumnNumber() ?? 0) - 1;
+
         public Column this[int index] => new Column(_worksheet.Xl.Column(index + 1));
 
         /// <summary>A column by its heading letters ("A", "AB").</summary>

@@ -12,6 +12,7 @@ namespace DevExpress.Spreadsheet
         Xlt,
         Csv,
         Text,
-        OpenXml
+        OpenXml,
+        Undefined
     }
 }

@@ -11,6 +11,10 @@ namespace DevExpress.Spreadsheet
 
         DocumentSettings DocumentSettings { get; }
 
+        StyleCollection Styles { get; }
+
+        WorksheetCollection Worksheets { get; }
+
         /// <summary>True once the workbook's content has changed since it was loaded or last marked saved.</summary>
         bool Modified { get; set; }
 

@@ -10,6 +10,9 @@ namespace DevExpress.Spreadsheet
             _worksheet = worksheet;
         }
 
+        /// <summary>The zero-based index of the last row holding a value (-1 on an empty sheet).</summary>
+        public int LastUsedIndex => (_worksheet.Xl.LastRowUsed()?.RowNumber() ?? 0) - 1;
+
         public Row this[int index] => new Row(_worksheet.Xl.Row(index + 1));
 
         public void Insert(int index) => Insert(index, 1);

@@ -29,8 +29,17 @@ namespace DevExpress.Spreadsheet
 
         public WorksheetCollection Worksheets { get; private set; }
 
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IXLWorkbook, Workbook> wrappers = new System.Runtime.CompilerServices.ConditionalWeakTable<IXLWorkbook, Workbook>();
+
+        /// <summary>The workbook over a ClosedXML workbook.</summary>
+        internal static Workbook Of(IXLWorkbook xl) => wrappers.TryGetValue(xl, out var workbook) ? workbook : null;
+
+        public StyleCollection Styles { get; } = new StyleCollection();
+
         private void Attach()
         {
+            wrappers.Remove(Xl);
+            wrappers.Add(Xl, this);
             FormulaEngine = new Formulas.FormulaEngine(this);
             DefinedNames = new DefinedNameCollection(Xl.DefinedNames);
             DocumentSettings = new DocumentSettings(this);

@@ -140,6 +140,14 @@ namespace DevExpress.Spreadsheet
                 Xl.DefinedNames.Add(name.Name, name.RefersTo);
         }
 
+        /// <summary>The value of the cell at the zero-based column and row (column first, as in the real API).</summary>
+        public CellValue GetCellValue(int columnIndex, int rowIndex) => new CellValue(Xl.Cell(rowIndex + 1, columnIndex + 1).Value);
+
+        /// <summary>Makes the row the top one of the sheet's view.</summary>
+        public void ScrollToRow(int rowIndex) => Xl.SheetView.TopLeftCellAddress = Xl.Cell(rowIndex + 1, 1).Address;
+
+        public SheetAutoFilter AutoFilter => new SheetAutoFilter(Xl);
+
         public void Calculate()
         {
             Xl.RecalculateAllFormulas();

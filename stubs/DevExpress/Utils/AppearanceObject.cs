@@ -5,8 +5,11 @@ using DevExpress.Utils.Drawing;
 
 namespace DevExpress.Utils
 {
-    public class AppearanceObject
+    public class AppearanceObject : System.IDisposable
     {
+        public void Dispose() { }
+
+        public System.Drawing.ContentAlignment ImageAlign { get; set; }
         Font font;
 
         public Font Font
@@ -77,5 +80,7 @@ namespace DevExpress.Utils
 
         /// <summary>Fills the bounds with the back colour.</summary>
         public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, System.Drawing.Rectangle bounds) => DrawBackground(cache, bounds);
+        public Image Image { get; set; }
+        public void Reset() { Font = null; ForeColor = BackColor = BorderColor = BackColor2 = ForeColor2 = Color.Empty; Image = null; }
     }
 }

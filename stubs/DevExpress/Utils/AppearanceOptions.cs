@@ -9,5 +9,7 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
+
+        public bool HighPriority { get; set; }
     }
 }

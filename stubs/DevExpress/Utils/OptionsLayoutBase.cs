@@ -4,5 +4,9 @@ namespace DevExpress.Utils
     public class OptionsLayoutBase
     {
         public string LayoutVersion { get; set; } = "";
+
+
+        /// <summary>Options that save and restore the whole layout.</summary>
+        public static OptionsLayoutBase FullLayout => new OptionsLayoutBase();
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.Utils
         public Collection<BaseToolTipItem> Items { get; } = new Collection<BaseToolTipItem>();
 
         public override string ToString() => string.Join("\n", Items.Select(i => i.Text));
+
+        public DefaultBoolean AllowHtmlText { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace DevExpress.Utils
 {
     public class ToolTipTitleItem : BaseToolTipItem
     {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public System.Drawing.Image Image { get; set; }
     }
 }

@@ -103,6 +103,11 @@ namespace DevExpress.Xpo
 
         public event EventHandler Disposed;
 
+        /// <summary>Raised after the kept changes are stored by a commit.</summary>
+        public event EventHandler AfterCommitTransaction;
+
+        protected void OnAfterCommitTransaction() => AfterCommitTransaction?.Invoke(this, EventArgs.Empty);
+
         /// <summary>Objects are kept until commit in a unit of work or an open transaction, else saved at once.</summary>
         protected virtual bool KeepsChanges
         {
@@ -163,6 +168,12 @@ namespace DevExpress.Xpo
         public bool IsObjectToDelete(object theObject)
         {
             return toDelete.Contains(theObject);
+        }
+
+        /// <summary>Whether the object was deleted in this session, or is marked to be.</summary>
+        public bool IsObjectMarkedDeleted(object theObject)
+        {
+            return IsObjectToDelete(theObject) || (theObject as XPBaseObject)?.IsDeleted == true;
         }
 
         public ICollection GetObjectsToSave()
@@ -245,6 +256,7 @@ namespace DevExpress.Xpo
         {
             Flush();
             InTransaction = false;
+            OnAfterCommitTransaction();
         }
 
         protected void Flush()

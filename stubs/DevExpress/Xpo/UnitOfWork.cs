@@ -35,6 +35,7 @@ namespace DevExpress.Xpo
         public virtual void CommitChanges()
         {
             Flush();
+            OnAfterCommitTransaction();
         }
     }
 }

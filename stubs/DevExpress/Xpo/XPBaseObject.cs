@@ -124,6 +124,12 @@ namespace DevExpress.Xpo
             return (XPCollection<T>)collection;
         }
 
+        /// <summary>The value of the named member (persistent or not) of this object.</summary>
+        public object GetMemberValue(string propertyName)
+        {
+            return ClassInfo.GetMember(propertyName).GetValue(this);
+        }
+
         /// <summary>Keeps the collection at the other end of an association in step with a reference property.</summary>
         private void UpdateAssociation(string propertyName, object oldValue, object newValue)
         {
@@ -160,6 +166,8 @@ namespace DevExpress.Xpo
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        protected void RaisePropertyChangedEvent(string propertyName) => OnPropertyChanged(propertyName);
 
         public virtual void Save()
         {

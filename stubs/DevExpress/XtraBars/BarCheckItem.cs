@@ -1,7 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: a bar item with a checked state that a click toggles.
 namespace DevExpress.XtraBars
 {
-    public class BarCheckItem : BarItem
+    public class BarCheckItem : BarBaseButtonItem
     {
         public BarCheckItem()
         {
@@ -18,6 +18,7 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+                DownChanged?.Invoke(this, new ItemClickEventArgs(this));
                 BindableCheckedChanged?.Invoke(this, System.EventArgs.Empty);
             }
         }
@@ -32,6 +33,8 @@ namespace DevExpress.XtraBars
         public DevExpress.XtraBars.CheckBoxVisibility CheckBoxVisibility { get; set; }
         /// <summary>Raised when Checked changes.</summary>
         public event ItemClickEventHandler CheckedChanged;
+        /// <summary>Raised with CheckedChanged: the item went down (checked) or up.</summary>
+        public event ItemClickEventHandler DownChanged;
 
     }
 }

@@ -7,6 +7,8 @@ namespace DevExpress.XtraBars
 {
     public class BarEditItem : BarItem
     {
+        /// <summary>The editor's width in a bar; the same value as EditWidth.</summary>
+        public int Width { get { return EditWidth; } set { EditWidth = value; } }
         object editValue;
 
         public RepositoryItem Edit { get; set; }

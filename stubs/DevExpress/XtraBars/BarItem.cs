@@ -36,6 +36,7 @@ namespace DevExpress.XtraBars
         public bool BeginsGroup { get; set; }
         public string Name { get; set; }
         public string Hint { get; set; }
+        public bool VisibleInSearchMenu { get; set; } = true;
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public BarItemVisibility Visibility { get; set; }
         public bool Enabled { get; set; } = true;
@@ -46,6 +47,7 @@ namespace DevExpress.XtraBars
         public bool AllowRightClickInMenu { get; set; } = true;
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
+        public BarItemPaintStyle PaintStyle { get; set; }
 
         public event ItemClickEventHandler ItemClick;
 
@@ -53,5 +55,8 @@ namespace DevExpress.XtraBars
         {
             if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
+        public System.Drawing.Image Glyph { get => ImageOptions.Image ?? (ImageOptions.Image = new System.Drawing.Bitmap(16, 16)); set => ImageOptions.Image = value; }
+        public int ImageIndex { get; set; } = -1;
+        public object Tag { get; set; }
     }
 }

@@ -3,9 +3,8 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-    public class BarItemAppearances
+    public class BarItemAppearances : StateAppearances
     {
-        public AppearanceObject Normal { get; } = new AppearanceObject();
         public DevExpress.Utils.AppearanceObject Hovered { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

@@ -3,14 +3,12 @@ using System.Drawing;
 
 namespace DevExpress.XtraBars
 {
-    public class BarItemImageOptions
+    public class BarItemImageOptions : DevExpress.Utils.ImageCollectionImageOptions
     {
-        public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
-        public int ImageIndex { get; set; }
         public int LargeImageIndex { get; set; }
         public int DisabledLargeImageIndex { get; set; }
         public int DisabledImageIndex { get; set; }

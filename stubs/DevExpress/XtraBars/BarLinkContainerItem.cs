@@ -4,6 +4,6 @@ namespace DevExpress.XtraBars
     public class BarLinkContainerItem : BarItem
     {
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public BarItemLinkCollection ItemLinks { get; protected set; } = new BarItemLinkCollection();
     }
 }

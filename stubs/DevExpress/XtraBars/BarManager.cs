@@ -34,5 +34,14 @@ namespace DevExpress.XtraBars
         public bool AllowShowToolbarsPopup { get; set; }
         public DevExpress.XtraBars.Bar MainMenu { get; set; }
         public BarCollection Bars { get; } = new BarCollection();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+
+        public bool AllowQuickCustomization { get; set; } = true;
+
+        public bool AllowMoveBarOnToolbar { get; set; } = true;
+
+        public System.Drawing.Font DockWindowTabFont { get; set; }
+
+        public bool ShowFullMenus { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraBars
         public bool DisableClose { get; set; }
         public bool AllowDelete { get; set; }
         public bool AllowRename { get; set; }
+        public bool DrawSizeGrip { get; set; }
     }
 }

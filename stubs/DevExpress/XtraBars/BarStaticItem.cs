@@ -8,5 +8,12 @@ namespace DevExpress.XtraBars
         public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default;
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public System.Drawing.StringAlignment TextAlignment { get; set; }
+        public System.Drawing.Size Size { get; set; }
+        public int Width { get; set; }
+
+        /// <summary>Shows the item again; the stand-in's bars read the caption when drawn.</summary>
+        public void Refresh()
+        {
+        }
     }
 }

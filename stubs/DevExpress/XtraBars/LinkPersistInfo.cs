@@ -7,6 +7,11 @@ namespace DevExpress.XtraBars
         {
         }
 
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, bool beginGroup, bool visible, bool enabled, int width)
+            : this(item, beginGroup)
+        {
+        }
+
         /// <summary>The stand-in's menus show every item with its caption and image, whatever paint style is asked.</summary>
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item, false)
         {

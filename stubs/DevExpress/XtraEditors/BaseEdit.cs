@@ -47,6 +47,14 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(editValue, value)) return;
+                var changing = new ChangingEventArgs(editValue, value);
+                EditValueChanging?.Invoke(this, changing);
+                if (changing.Cancel)
+                {
+                    if (typing) UpdateDisplayText();
+                    return;
+                }
+                value = changing.NewValue;
                 OldEditValue = editValue;
                 editValue = value;
                 if (!typing) UpdateDisplayText();
@@ -55,6 +63,20 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        /// <summary>Raised before the value changes; a handler may cancel the change or change the new value.</summary>
+        public event ChangingEventHandler EditValueChanging;
+
+        /// <summary>Called once the editor's control is made.</summary>
+        protected virtual void OnLoaded()
+        {
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            OnLoaded();
+        }
 
         protected virtual void OnEditValueChanged()
         {
@@ -132,6 +154,8 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
+        public bool DoValidate() => DoValidate(PopupCloseMode.Normal);
+
         protected virtual bool OnInvalidValue(Exception sourceException) => true;
 
         private bool validationCanceled;
@@ -159,5 +183,8 @@ namespace DevExpress.XtraEditors
             }
             base.OnMouseWheel(e);
         }
+        /// <summary>The bar manager or ribbon whose menus the editor uses; kept as set.</summary>
+        public object MenuManager { get; set; }
+        public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValue;
     }
 }

@@ -23,9 +23,9 @@ namespace DevExpress.XtraEditors
 
         public event ButtonPressedEventHandler ButtonClick;
 
-        protected virtual void OnClickButton(EditorButton button)
+        protected virtual void OnClickButton(DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs buttonInfo)
         {
-            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
+            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(buttonInfo.Button));
         }
 
         bool buttonsShown;
@@ -40,9 +40,16 @@ namespace DevExpress.XtraEditors
                 if (!button.Visible) continue;
                 var b = new Button { Dock = DockStyle.Right, Width = 18, Text = button.Caption ?? (button.Kind == ButtonPredefines.Combo ? "v" : "..."), Enabled = button.Enabled, TabStop = false, Cursor = Cursors.Default };
                 var pressed = button;
-                b.Click += (s, a) => OnClickButton(pressed);
+                if (button.IsLeft) b.Dock = DockStyle.Left;
+                b.Click += (s, a) =>
+                {
+                    pressed.RaiseClick();
+                    OnClickButton(new DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs(pressed));
+                };
                 Controls.Add(b);
             }
         }
+
+        public event ButtonPressedEventHandler ButtonPressed;
     }
 }

@@ -61,7 +61,7 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
             if (!Properties.ReadOnly && Enabled) Toggle();
         }
-        /// <summary>The bar manager or ribbon whose menus the editor uses; kept as set.</summary>
-        public object MenuManager { get; set; }
+        public DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
+        public string ToolTipTitle { get; set; }
     }
 }

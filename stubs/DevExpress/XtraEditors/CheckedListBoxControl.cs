@@ -67,5 +67,13 @@ namespace DevExpress.XtraEditors
                 ((ListBox)owner).Items.Clear();
             }
         }
+        /// <summary>The stand-in toggles an item on every click.</summary>
+        public bool CheckOnClick { get; set; }
+        public bool IncrementalSearch { get; set; }
+        public bool GetItemChecked(int index) => Items[index].CheckState == CheckState.Checked;
+
+        public int ItemCount => Items.Count;
+
+        public void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
     }
 }

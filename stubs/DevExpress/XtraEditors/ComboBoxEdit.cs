@@ -30,10 +30,10 @@ namespace DevExpress.XtraEditors
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void OnClickButton(EditorButton button)
+        protected override void OnClickButton(DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs buttonInfo)
         {
-            if (button.Kind == ButtonPredefines.Combo) ShowPopup();
-            base.OnClickButton(button);
+            if (buttonInfo.Button.Kind == ButtonPredefines.Combo) ShowPopup();
+            base.OnClickButton(buttonInfo);
         }
 
         public void ShowPopup()

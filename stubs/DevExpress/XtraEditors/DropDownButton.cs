@@ -4,6 +4,7 @@ namespace DevExpress.XtraEditors
     public class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
+        public object MenuManager { get; set; }
         public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
     }
 }

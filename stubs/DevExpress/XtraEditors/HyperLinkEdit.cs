@@ -15,5 +15,26 @@ namespace DevExpress.XtraEditors
         }
 
         public override string EditorTypeName => "HyperLinkEdit";
+
+        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
+
+        /// <summary>The editor's own handlers of a link being opened: its settings' OpenLink.</summary>
+        public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink
+        {
+            add { Properties.OpenLink += value; }
+            remove { Properties.OpenLink -= value; }
+        }
+
+        protected override void OnDoubleClick(System.EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            if (!Properties.SingleClick) Properties.RaiseOpenLink(new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(EditValue));
+        }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            base.OnClick(e);
+            if (Properties.SingleClick) Properties.RaiseOpenLink(new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(EditValue));
+        }
     }
 }

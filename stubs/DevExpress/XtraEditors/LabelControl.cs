@@ -7,6 +7,8 @@ namespace DevExpress.XtraEditors
 {
     public class LabelControl : Label
     {
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public IStyleController StyleController { get; set; }
         private string _text = "";
         private bool _allowHtmlString;
         private LabelAutoSizeMode _autoSizeMode;
@@ -91,5 +93,15 @@ namespace DevExpress.XtraEditors
                 TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.WordBreak);
         }
         public DevExpress.Utils.AppearanceObject AppearancePressed { get; } = new DevExpress.Utils.AppearanceObject();
+
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+
+        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
+
+        public LineLocation LineLocation { get; set; }
+
+        public LabelLineOrientation LineOrientation { get; set; }
+
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
     }
 }

@@ -43,5 +43,21 @@ namespace DevExpress.XtraEditors
             if (ShowFocusRect) e.DrawFocusRectangle();
         }
         public string ToolTip { get; set; }
+
+        public bool IncrementalSearch { get; set; }
+
+
+        /// <summary>The DevExpress border style; the list draws the WinForms border that matches it.</summary>
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+            }
+        }
+
+        private DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
     }
 }

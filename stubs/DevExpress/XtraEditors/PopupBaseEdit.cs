@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: an editor with a drop-down form, which CreatePopupForm makes; no caller opens it here.
+// Stand-in for DevExpress, which no registry serves: an editor with a drop-down form, which CreatePopupForm makes and ShowPopup opens.
 using System.ComponentModel;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
@@ -22,8 +22,12 @@ namespace DevExpress.XtraEditors
 
         PopupBaseForm popupForm;
 
+        public event DevExpress.XtraEditors.Controls.CloseUpEventHandler CloseUp;
+
         public bool IsPopupOpen => popupForm != null && popupForm.Visible;
 
         protected virtual PopupBaseForm CreatePopupForm() => null;
+        /// <summary>Opens the drop-down under the editor, when the editor makes one.</summary>
+        public void ShowPopup() { if (popupForm == null) popupForm = CreatePopupForm(); if (popupForm == null) return; popupForm.Location = PointToScreen(new System.Drawing.Point(0, Height)); popupForm.Show(); }
     }
 }

@@ -38,5 +38,6 @@ namespace DevExpress.XtraEditors
             }
         }
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
     }
 }

@@ -32,5 +32,8 @@ namespace DevExpress.XtraEditors
         }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public System.Drawing.Size SvgImageSize { get; set; }
+        public int ImageIndex { get; set; } = -1;
+
+        public object ImageList { get; set; }
     }
 }

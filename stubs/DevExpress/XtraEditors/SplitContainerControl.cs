@@ -70,5 +70,14 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.DefaultBoolean ShowSplitGlyph { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
+
+        /// <summary>The border as the WinForms container's: none for NoBorder, a single line otherwise.</summary>
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
     }
 }

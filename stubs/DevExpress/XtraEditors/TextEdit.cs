@@ -18,5 +18,6 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+        public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
     }
 }

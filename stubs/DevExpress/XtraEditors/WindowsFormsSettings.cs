@@ -8,6 +8,7 @@ namespace DevExpress.XtraEditors
 
         public static AnimationMode AnimationMode { get; set; }
         public static DevExpress.Utils.DefaultBoolean AllowHoverAnimation { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
+        public static DevExpress.Utils.DefaultBoolean AllowDefaultSvgImages { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public static DevExpress.Utils.DefaultBoolean AllowAutoFilterConditionChange { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
 
         /// <summary>Reads the settings that the application's config file gives the controls; the stand-in's controls take none from it.</summary>

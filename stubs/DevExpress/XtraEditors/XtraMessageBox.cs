@@ -29,6 +29,11 @@ namespace DevExpress.XtraEditors
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
 
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
+        {
+            return Show(owner, text, caption, buttons, MessageBoxIcon.None);
+        }
+
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return owner == null ? MessageBox.Show(text, caption, buttons, icon) : MessageBox.Show(owner, text, caption, buttons, icon);

@@ -10,12 +10,17 @@ namespace DevExpress.XtraEditors
 
         public string FileName { get; set; }
 
+        public bool Multiselect { get; set; }
+
+        public string[] FileNames { get; private set; } = new string[0];
+
         public DialogResult ShowDialog()
         {
-            using (var dialog = new OpenFileDialog { Filter = Filter, FileName = FileName })
+            using (var dialog = new OpenFileDialog { Filter = Filter, FileName = FileName, Multiselect = Multiselect })
             {
                 DialogResult result = dialog.ShowDialog();
                 FileName = dialog.FileName;
+                FileNames = dialog.FileNames;
                 return result;
             }
         }

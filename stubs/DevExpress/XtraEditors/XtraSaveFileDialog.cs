@@ -10,6 +10,8 @@ namespace DevExpress.XtraEditors
 
         public string FileName { get; set; }
 
+        public System.Windows.Forms.FormStartPosition StartPosition { get; set; }
+
         public DialogResult ShowDialog()
         {
             using (var dialog = new SaveFileDialog { Filter = Filter, FileName = FileName })

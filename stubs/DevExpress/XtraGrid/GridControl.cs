@@ -174,12 +174,15 @@ namespace DevExpress.XtraGrid
             get { return _dataSource; }
             set
             {
-                if (_dataSource is IBindingList oldList) oldList.ListChanged -= OnDataSourceListChanged;
+                if (BindingListOf(_dataSource) is IBindingList oldList) oldList.ListChanged -= OnDataSourceListChanged;
                 _dataSource = value;
-                if (_dataSource is IBindingList newList) newList.ListChanged += OnDataSourceListChanged;
+                if (BindingListOf(_dataSource) is IBindingList newList) newList.ListChanged += OnDataSourceListChanged;
                 RefreshDataSource();
             }
         }
+
+        /// <summary>The list that tells of changes: the data source itself, or the list of a list source (a DataTable's view).</summary>
+        private static object BindingListOf(object source) => source is IListSource listSource ? listSource.GetList() : source;
 
         /// <summary>
         /// A binding list (a BindingSource among them) tells the grid of its changes: rows added,
@@ -245,7 +248,9 @@ namespace DevExpress.XtraGrid
                         var column = view.Columns.VisibleColumns[i];
                         values[i] = column.DisplayFormat.GetDisplayText(GetValue(item, column.FieldName));
                     }
-                    Rows.Add(values);
+                    // A view whose columns are not added yet (the designer binds first) lists no cells.
+                    if (values.Length > 0)
+                        Rows.Add(values);
                 }
             }
             if (_rows.Count != oldCount)
@@ -426,5 +431,9 @@ namespace DevExpress.XtraGrid
 
         /// <summary>Writes the main view's rows as an Excel-readable tab-separated file.</summary>
         public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) => (MainView as DevExpress.XtraGrid.Views.Grid.GridView)?.ExportToXls(filePath);
+        public event System.Windows.Forms.KeyEventHandler EditorKeyDown;
+        /// <summary>Makes the grid's columns from its view, as showing it would.</summary>
+        public void ForceInitialize() => RefreshDataSource();
+        public void EndInit() => ((System.ComponentModel.ISupportInitialize)this).EndInit();
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.XtraGrid
     {
         public System.Windows.Forms.Padding Margin { get; set; }
         public GridEmbeddedNavigatorButtons Buttons { get; } = new GridEmbeddedNavigatorButtons();
+        public string Name { get; set; }
     }
 }

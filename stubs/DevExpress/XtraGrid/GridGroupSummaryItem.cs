@@ -6,11 +6,19 @@ using DevExpress.Data;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridGroupSummaryItem
+    public class GridGroupSummaryItem : GridSummaryItem
     {
-        public string FieldName { get; set; }
-        public SummaryItemType SummaryType { get; set; }
-        public string DisplayFormat { get; set; }
+        public GridGroupSummaryItem()
+        {
+        }
+
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, DevExpress.XtraGrid.Columns.GridColumn showInGroupColumnFooter, string displayFormat)
+            : base(summaryType, fieldName, displayFormat)
+        {
+            ShowInGroupColumnFooter = showInGroupColumnFooter;
+        }
+
+        public DevExpress.XtraGrid.Columns.GridColumn ShowInGroupColumnFooter { get; set; }
 
         /// <summary>The summary of the values, as its type combines them, formatted.</summary>
         public string GetDisplayText(IEnumerable<object> values)
@@ -37,6 +45,11 @@ namespace DevExpress.XtraGrid
             var item = new GridGroupSummaryItem { SummaryType = summaryType, FieldName = fieldName };
             Add(item);
             return item;
+        }
+
+        public void AddRange(GridSummaryItem[] items)
+        {
+            foreach (var item in items) if (item is GridGroupSummaryItem groupItem) Add(groupItem);
         }
     }
 }

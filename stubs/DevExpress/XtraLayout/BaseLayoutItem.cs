@@ -4,8 +4,17 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraLayout
 {
-    public abstract class BaseLayoutItem
+    public abstract class BaseLayoutItem : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+        public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
+        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
+        public DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
+        public Locations TextLocation { get; set; }
+        public int TextToControlDistance { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }
@@ -18,5 +27,7 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        /// <summary>The appearance the caption is drawn with: the item's own caption appearance.</summary>
+        public AppearanceObject PaintAppearanceItemCaption => AppearanceItemCaption;
     }
 }

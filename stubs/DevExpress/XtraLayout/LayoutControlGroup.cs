@@ -5,6 +5,7 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutControlGroup : BaseLayoutItem
     {
+        public bool AllowCustomizeChildren { get; set; } = true;
         public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }

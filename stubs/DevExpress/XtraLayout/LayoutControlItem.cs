@@ -6,5 +6,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         public Control Control { get; set; }
+
+        public int ImageIndex { get; set; } = -1;
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraLayout
     public class OptionsItemText
     {
         public int TextToControlDistance { get; set; }
+        public TextAlignMode TextAlignMode { get; set; }
     }
 }

@@ -38,7 +38,72 @@ namespace DevExpress.XtraPdfViewer
         public int CurrentPageNumber
         {
             get { return PageCount == 0 ? 0 : currentPage + 1; }
-            set { currentPage = Math.Max(0, Math.Min(PageCount - 1, value - 1)); Invalidate(); }
+            set
+            {
+                int page = Math.Max(0, Math.Min(PageCount - 1, value - 1));
+                bool turned = page != currentPage;
+                currentPage = page;
+                Invalidate();
+                if (turned && PageCount > 0)
+                    CurrentPageChanged?.Invoke(this, new PdfCurrentPageChangedEventArgs(currentPage + 1));
+            }
+        }
+
+        public event PdfCurrentPageChangedEventHandler CurrentPageChanged;
+
+        // The bytes of a document loaded from a stream, which SaveDocument writes back.
+        byte[] loaded;
+
+        public bool IsDocumentOpened => PageCount > 0;
+
+        /// <summary>The viewer does not edit documents, so the one shown never differs from the one loaded.</summary>
+        public bool IsDocumentChanged => false;
+
+        /// <summary>Reads the document in the stream (from its start); throws when it is no PDF.</summary>
+        public void LoadDocument(System.IO.Stream stream)
+        {
+            if (stream.CanSeek) stream.Position = 0;
+            using (var copy = new System.IO.MemoryStream())
+            {
+                stream.CopyTo(copy);
+                loaded = copy.ToArray();
+            }
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdfviewer-" + Guid.NewGuid().ToString("N") + ".pdf");
+            System.IO.File.WriteAllBytes(path, loaded);
+            try
+            {
+                LoadDocument(path);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+            DocumentFilePath = null;
+        }
+
+        /// <summary>Writes the document shown (as loaded) to the stream.</summary>
+        public void SaveDocument(System.IO.Stream stream)
+        {
+            var bytes = loaded ?? (DocumentFilePath != null ? System.IO.File.ReadAllBytes(DocumentFilePath) : new byte[0]);
+            stream.Write(bytes, 0, bytes.Length);
+            if (stream.CanSeek) stream.Position = 0;
+        }
+
+        public void SaveDocument(string path)
+        {
+            using (var file = System.IO.File.Create(path))
+                SaveDocument(file);
+        }
+
+        public void CloseDocument()
+        {
+            pageSizes.Clear();
+            pageWords.Clear();
+            found.Clear();
+            currentPage = 0;
+            loaded = null;
+            DocumentFilePath = null;
+            Invalidate();
         }
 
         public PdfZoomMode ZoomMode
@@ -62,7 +127,7 @@ namespace DevExpress.XtraPdfViewer
         {
             var sizes = new List<SizeF>();
             var words = new List<Word[]>();
-            using (var document = PdfDocument.Open(path))
+            using (var document = UglyToad.PdfPig.PdfDocument.Open(path))
             {
                 foreach (var page in document.GetPages())
                 {

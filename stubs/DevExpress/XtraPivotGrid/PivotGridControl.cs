@@ -7,11 +7,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data.PivotGrid;
 
 namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridControl : Control, ISupportInitialize
     {
+        /// <summary>The field list window while it is shown; null when it is not.</summary>
+        public DevExpress.XtraPivotGrid.Customization.CustomizationForm CustomizationForm { get; private set; }
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
         private readonly DataGridView _grid = new DataGridView
         {
             Dock = DockStyle.Fill,
@@ -61,7 +65,7 @@ namespace DevExpress.XtraPivotGrid
         public event PivotFieldEventHandler FieldAreaChanged;
         public event PivotFieldEventHandler FieldAreaIndexChanged;
         public event PivotGridCustomFieldSortEventHandler CustomFieldSort;
-        public event CustomExportCellEventHandler CustomExportCell;
+        public event System.EventHandler<CustomExportCellEventArgs> CustomExportCell;
         public event CustomFieldDataEventHandler CustomUnboundFieldData;
         public event CustomizationFormShowingEventHandler ShowingCustomizationForm;
         public event PivotCustomDrawFieldValueEventHandler CustomDrawFieldValue;
@@ -95,6 +99,9 @@ namespace DevExpress.XtraPivotGrid
 
         public void BestFit() => _grid.AutoResizeColumns();
 
+        /// <summary>The stand-in sizes every column to its content, the field's among them.</summary>
+        public void BestFit(PivotGridField field) => BestFit();
+
         public void CollapseAll()
         {
         }
@@ -109,6 +116,9 @@ namespace DevExpress.XtraPivotGrid
             var e = new CustomizationFormShowingEventArgs { ParentControl = this };
             ShowingCustomizationForm?.Invoke(this, e);
         }
+
+        /// <summary>The stand-in has no field list window to show at the point.</summary>
+        public void FieldsCustomization(System.Drawing.Point showPoint) => FieldsCustomization();
 
         /// <summary>Moves a field to another area or place, as a drag of its header does.</summary>
         public void SetFieldArea(PivotGridField field, PivotArea area, int areaIndex)
@@ -132,6 +142,9 @@ namespace DevExpress.XtraPivotGrid
             new System.Xml.Linq.XDocument(root).Save(stream);
         }
 
+        /// <summary>The whole layout is what SaveLayoutToStream writes.</summary>
+        public void SaveLayoutToStream(System.IO.Stream stream, DevExpress.Utils.OptionsLayoutBase options) => SaveLayoutToStream(stream);
+
         public void RestoreLayoutFromStream(System.IO.Stream stream)
         {
             foreach (var element in System.Xml.Linq.XDocument.Load(stream).Root.Elements("Field"))
@@ -147,6 +160,9 @@ namespace DevExpress.XtraPivotGrid
         }
 
         /// <summary>Writes the shown pivot (headers and cell texts) as an Excel-readable tab-separated file.</summary>
+        /// <summary>The stand-in writes the cells' text whatever the mode.</summary>
+        public void ExportToXls(string filePath, DevExpress.XtraPrinting.TextExportMode textExportMode) => ExportToXls(filePath);
+
         public void ExportToXls(string filePath)
         {
             using (var writer = new System.IO.StreamWriter(filePath))
@@ -328,5 +344,7 @@ namespace DevExpress.XtraPivotGrid
             var cell = _grid.CurrentCell;
             return cell != null && _cells.TryGetValue(cell, out var info) ? info : null;
         }
+
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

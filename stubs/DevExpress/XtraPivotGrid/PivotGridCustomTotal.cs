@@ -3,7 +3,7 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridCustomTotal
     {
-        public PivotSummaryType SummaryType { get; set; } = PivotSummaryType.Sum;
+        public DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; } = DevExpress.Data.PivotGrid.PivotSummaryType.Sum;
         public object Tag { get; set; }
     }
 }

@@ -3,6 +3,8 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridField
     {
+        /// <summary>Sizes the field's column to its content; the stand-in grid sizes its columns as a whole when it shows its data.</summary>
+        public void BestFit() { }
         public PivotGridField()
         {
         }
@@ -25,7 +27,7 @@ namespace DevExpress.XtraPivotGrid
         public int Width { get; set; } = 100;
         public int MinWidth { get; set; } = 20;
         public bool ExpandedInFieldsGroup { get; set; } = true;
-        public PivotSummaryType SummaryType { get; set; } = PivotSummaryType.Sum;
+        public DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; } = DevExpress.Data.PivotGrid.PivotSummaryType.Sum;
         public PivotTotalsVisibility TotalsVisibility { get; set; }
         public PivotSortMode SortMode { get; set; }
         public PivotSortOrder SortOrder { get; set; }
@@ -45,5 +47,15 @@ namespace DevExpress.XtraPivotGrid
         internal string SourceColumn => string.IsNullOrEmpty(FieldName) ? UnboundFieldName : FieldName;
 
         public override string ToString() => Caption ?? FieldName;
+
+
+        /// <summary>The stand-in's pivot grid shows every value expanded, so there is nothing to collapse or expand.</summary>
+        public void CollapseAll()
+        {
+        }
+
+        public void ExpandAll()
+        {
+        }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public DevExpress.Utils.AppearanceObject Header { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject Value { get; } = new DevExpress.Utils.AppearanceObject();
+
+        public DevExpress.Utils.AppearanceObject Cell { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

@@ -15,5 +15,7 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowRowHeaders { get; set; } = true;
         public PivotRowTotalsLocation RowTotalsLocation { get; set; } = PivotRowTotalsLocation.Far;
         public PivotTotalsLocation ColumnTotalsLocation { get; set; } = PivotTotalsLocation.Far;
+
+        public bool DrawFocusedCellRect { get; set; } = true;
     }
 }

@@ -37,5 +37,27 @@ namespace DevExpress.XtraPrinting
 
         /// <summary>Draws the text in the rectangle as a text brick.</summary>
         public Brick DrawString(string text, RectangleF rect) => DrawBrick(new TextBrick { Text = text }, rect);
+
+        /// <summary>The font text bricks are drawn with; DefaultFont until set.</summary>
+        public Font Font { get; set; } = new Font("Arial", 9);
+        public Font DefaultFont { get; } = new Font("Arial", 9);
+        public Color BackColor { get; set; } = Color.Transparent;
+
+        public Brick DrawImage(Image image, RectangleF rect) => DrawBrick(new ImageBrick { ImageSource = new DevExpress.XtraPrinting.Drawing.ImageSource(image) }, rect);
+
+        /// <summary>Draws page information: the format filled with the page number and count (the stand-in's documents are one page), the date, the user name, or the text itself.</summary>
+        public PageInfoBrick DrawPageInfo(PageInfo pageInfo, string format, Color foreColor, RectangleF rect, BorderSide sides)
+        {
+            string text;
+            switch (pageInfo)
+            {
+                case PageInfo.Number:
+                case PageInfo.NumberOfTotal: text = string.Format(format ?? "{0}", 1, 1); break;
+                case PageInfo.DateTime: text = string.Format(format ?? "{0}", DateTime.Now); break;
+                case PageInfo.UserName: text = string.Format(format ?? "{0}", Environment.UserName); break;
+                default: text = format; break;
+            }
+            return (PageInfoBrick)DrawBrick(new PageInfoBrick { PageInfo = pageInfo, Text = text, Font = Font, ForeColor = foreColor, BackColor = BackColor, Sides = sides }, rect);
+        }
     }
 }

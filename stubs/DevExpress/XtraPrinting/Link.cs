@@ -10,5 +10,14 @@ namespace DevExpress.XtraPrinting
             graph.BeginArea();
             CreateDetailArea?.Invoke(this, new CreateAreaEventArgs(graph));
         }
+
+        public Link()
+        {
+        }
+
+        public Link(System.ComponentModel.IContainer container)
+        {
+            container?.Add(this);
+        }
     }
 }

@@ -23,10 +23,24 @@ namespace DevExpress.XtraPrinting
         public void CreateDocument()
         {
             var graph = new BrickGraphics(PrintingSystemBase.NewDocument()) { PrintingSystem = PrintingSystemBase };
+            graph.BeginArea();
+            CreateMarginalHeaderArea?.Invoke(this, new CreateAreaEventArgs(graph));
             CreateDocumentCore(graph);
+            graph.BeginArea();
+            CreateMarginalFooterArea?.Invoke(this, new CreateAreaEventArgs(graph));
         }
 
+        /// <summary>Raised with the graphics of the page header above the content, and of the page footer below it.</summary>
+        public event CreateAreaEventHandler CreateMarginalHeaderArea;
+        public event CreateAreaEventHandler CreateMarginalFooterArea;
+
+        /// <summary>Images the link's handlers draw; kept as set.</summary>
+        public DevExpress.Utils.ImageCollection ImageCollection { get; } = new DevExpress.Utils.ImageCollection();
+
         protected abstract void CreateDocumentCore(BrickGraphics graph);
+
+        /// <summary>Draws this link into another link's document (a composite link's).</summary>
+        internal void CreateDocumentInto(BrickGraphics graph) => CreateDocumentCore(graph);
         public VerticalContentSplitting VerticalContentSplitting { get; set; }
 
         public bool Landscape { get; set; }
@@ -50,5 +64,6 @@ namespace DevExpress.XtraPrinting
         public void ShowPreviewDialog(System.Windows.Forms.IWin32Window owner)
         {
         }
+        public void ShowRibbonPreview(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) => ShowRibbonPreview();
     }
 }

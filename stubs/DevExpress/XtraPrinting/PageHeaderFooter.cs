@@ -3,6 +3,17 @@ namespace DevExpress.XtraPrinting
 {
     public class PageHeaderFooter
     {
+        public PageHeaderFooter()
+        {
+        }
+
+        /// <summary>A header and a footer as a designer writes them; a null one stays empty.</summary>
+        public PageHeaderFooter(PageHeaderArea header, PageFooterArea footer)
+        {
+            Header = header ?? new PageArea();
+            Footer = footer ?? new PageArea();
+        }
+
         public PageArea Header { get; } = new PageArea();
         public PageArea Footer { get; } = new PageArea();
     }

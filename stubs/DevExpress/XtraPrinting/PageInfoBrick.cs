@@ -3,5 +3,8 @@ namespace DevExpress.XtraPrinting
 {
     public class PageInfoBrick : TextBrick
     {
+        public PageInfo PageInfo { get; set; }
+        public BrickAlignment Alignment { get; set; }
+        public bool AutoWidth { get; set; }
     }
 }

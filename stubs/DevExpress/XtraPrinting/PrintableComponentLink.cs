@@ -12,6 +12,10 @@ namespace DevExpress.XtraPrinting
         {
         }
 
+        public PrintableComponentLink(IContainer container)
+        {
+        }
+
         public PrintableComponentLink(PrintingSystemBase printingSystem)
         {
             PrintingSystemBase = printingSystem;
@@ -31,5 +35,6 @@ namespace DevExpress.XtraPrinting
             }
             printable.Finalize(PrintingSystemBase, this);
         }
+        public DevExpress.Utils.ImageCollection ImageCollection { get; } = new DevExpress.Utils.ImageCollection();
     }
 }

@@ -3,5 +3,7 @@ namespace DevExpress.XtraPrinting
 {
     public class PrintingSystem : PrintingSystemBase
     {
+        public PrintingSystem() { }
+        public PrintingSystem(System.ComponentModel.IContainer container) { container?.Add(this); }
     }
 }

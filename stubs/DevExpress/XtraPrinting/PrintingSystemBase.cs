@@ -5,8 +5,10 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraPrinting
 {
-    public class PrintingSystemBase : Component, IPrintingSystem
+    public class PrintingSystemBase : Component, IPrintingSystem, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public List<Page> Pages { get; } = new List<Page>();
 
         public PrintingDocument Document { get; } = new PrintingDocument();
@@ -25,5 +27,6 @@ namespace DevExpress.XtraPrinting
         {
             Pages.Add(new Page());
         }
+        public LinkCollection Links { get; } = new LinkCollection();
     }
 }

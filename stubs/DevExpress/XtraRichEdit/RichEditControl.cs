@@ -1,6 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: a rich-text editor on the WinForms RichTextBox; it reads a document (RTF or plain text) from a stream or file from its start, and saves it as RTF where the user chooses.
 using System;
 using System.IO;
+using System.Linq;
 using DevExpress.XtraRichEdit.API.Native;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -20,6 +21,7 @@ namespace DevExpress.XtraRichEdit
             document.CaretMoved += position => SelectionStart = position;
             document.Updated += () => { Rtf = document.RtfText; documentStale = false; };
             document.CaretSource = () => SelectionStart;
+            document.CommentInserted += comment => CommentInserted?.Invoke(this, new CommentEditingEventArgs(comment));
         }
 
         /// <summary>The editor's text as a document; changes made between BeginUpdate and EndUpdate show in the editor.</summary>
@@ -37,6 +39,56 @@ namespace DevExpress.XtraRichEdit
         }
 
         public RichEditView ActiveView { get; }
+
+        public RichEditControlOptions Options { get; } = new RichEditControlOptions();
+
+        public event CommentEditingEventHandler CommentInserted;
+
+        /// <summary>True when the caret stands inside a commented range.</summary>
+        public bool IsSelectionInComment => Document.Comments.Any(c => c.Range.Contains(Document.CaretPosition));
+
+        public void BeginUpdate() => Document.BeginUpdate();
+
+        public void EndUpdate() => Document.EndUpdate();
+
+        public DevExpress.XtraSpellChecker.SpellChecker SpellChecker { get; set; }
+
+        private readonly System.Collections.Generic.Dictionary<Type, object> services = new System.Collections.Generic.Dictionary<Type, object>();
+
+        /// <summary>The editor's service of the type (its command factory unless replaced).</summary>
+        public T GetService<T>() where T : class
+        {
+            if (services.TryGetValue(typeof(T), out var service))
+                return (T)service;
+            if (typeof(T) == typeof(Services.IRichEditCommandFactoryService))
+                return (T)(object)new Services.RichEditCommandFactoryService(this);
+            return null;
+        }
+
+        public void ReplaceService<T>(T service) where T : class => services[typeof(T)] = service;
+
+        /// <summary>Ctrl+S runs the command factory's FileSave command.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.Control | Keys.S))
+            {
+                GetService<Services.IRichEditCommandFactoryService>().CreateCommand(Commands.RichEditCommandId.FileSave).Execute();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>Asks for an RTF or text file and loads it; false when the user cancels.</summary>
+        public bool LoadDocument()
+        {
+            using (var dialog = new OpenFileDialog { Filter = "Rich Text Format (*.rtf)|*.rtf|Text (*.txt)|*.txt" })
+            {
+                if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
+                    return false;
+                LoadDocument(dialog.FileName);
+                return true;
+            }
+        }
 
         public event EventHandler VisiblePagesChanged;
 

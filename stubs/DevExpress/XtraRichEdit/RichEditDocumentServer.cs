@@ -23,7 +23,23 @@ namespace DevExpress.XtraRichEdit
         public string RtfText
         {
             get { return Document.RtfText; }
-            set { Document.Glyphs.Clear(); Document.AppendRtfText(value ?? ""); }
+            set { Document.Glyphs.Clear(); Document.AppendRtfText(value ?? ""); sourceRtf = value; }
+        }
+
+        // The RTF last set, with its field codes: the document keeps only the fields' shown text.
+        private string sourceRtf;
+
+        /// <summary>
+        /// Appends to the target one copy of the document (as last set through RtfText) for each record of
+        /// Options.MailMerge.DataSource, its MERGEFIELD fields showing the record's members.
+        /// </summary>
+        public void MailMerge(Document target)
+        {
+            var template = sourceRtf ?? RtfText;
+            var source = Options.MailMerge.DataSource;
+            var records = source as System.Collections.IEnumerable ?? (source == null ? new object[0] : new[] { source });
+            foreach (var record in records)
+                target.AppendRtfText(DevExpress.Snap.MergeFields.Fill(template, null, record));
         }
 
         /// <summary>The document as plain text; setting it replaces the content.</summary>
@@ -38,6 +54,15 @@ namespace DevExpress.XtraRichEdit
         {
             get { return HtmlFormat.Write(Document.Text); }
             set { Document.Glyphs.Clear(); Document.AppendHtmlText(value ?? ""); }
+        }
+
+        /// <summary>Reads an RTF document (or plain text) from the stream's start.</summary>
+        public void LoadDocument(Stream stream)
+        {
+            if (stream.CanSeek) stream.Position = 0;
+            var content = new StreamReader(stream, Encoding.Default).ReadToEnd();
+            if (content.TrimStart().StartsWith("{\\rtf")) RtfText = content;
+            else Text = content;
         }
 
         /// <summary>Reads an RTF, HTML or plain-text file, chosen by its extension.</summary>

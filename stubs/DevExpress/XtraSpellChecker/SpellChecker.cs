@@ -10,6 +10,10 @@ namespace DevExpress.XtraSpellChecker
 
         public event FormShowingEventHandler OptionsFormShowing;
 
+        public event SpellingFormShowingEventHandler SpellingFormShowing;
+
+        public event FormShowingEventHandler CheckCompleteFormShowing;
+
         public event SpellCheckerUnhandledExceptionEventHandler UnhandledException;
     }
 }

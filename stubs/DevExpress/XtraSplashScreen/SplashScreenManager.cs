@@ -70,6 +70,12 @@ namespace DevExpress.XtraSplashScreen
             CloseForm(true);
         }
 
+        /// <summary>Hides a splash image or form shown before; none shown is no error.</summary>
+        public static void HideImage()
+        {
+            CloseForm(false);
+        }
+
         /// <summary>Covers the control with a label showing the painters' text until CloseOverlayForm.</summary>
         public static IOverlaySplashScreenHandle ShowOverlayForm(System.Windows.Forms.Control owner, OverlayWindowCompositePainter customPainter = null)
         {

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a spreadsheet editor that shows the active sheet's cells in a grid; an edit writes the cell's value into the workbook and marks it modified.
+// Stand-in for DevExpress, which no registry serves: a spreadsheet editor that shows the active sheet's cells in a grid; an edit writes the cell's value into the workbook and marks it modified. Handlers may paint cell and row header backgrounds and fill the right-click menu.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -20,8 +20,99 @@ namespace DevExpress.XtraSpreadsheet
                 grid.Columns.Add(((char)('A' + c)).ToString(), ((char)('A' + c)).ToString());
             grid.RowCount = ShownRows;
             grid.CellValueChanged += Grid_CellValueChanged;
+            grid.CellPainting += Grid_CellPainting;
+            grid.CurrentCellChanged += (sender, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
+            grid.CellMouseClick += Grid_CellMouseClick;
             Controls.Add(grid);
             Fill();
+        }
+
+        private string fileName;
+
+        public SpreadsheetControlOptions Options { get; } = new SpreadsheetControlOptions();
+
+        public object MenuManager { get; set; }
+
+        public event EventHandler SelectionChanged;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event CustomDrawCellBackgroundEventHandler CustomDrawCellBackground;
+        public event CustomDrawRowHeaderBackgroundEventHandler CustomDrawRowHeaderBackground;
+
+        /// <summary>The selected cells; setting a range makes its top left cell the current one.</summary>
+        public CellRange Selection
+        {
+            get { return ActiveCell; }
+            set
+            {
+                if (value.TopRowIndex < grid.RowCount && value.LeftColumnIndex < grid.ColumnCount)
+                    grid.CurrentCell = grid[value.LeftColumnIndex, value.TopRowIndex];
+            }
+        }
+
+        /// <summary>Loads an Open XML workbook from the file, which SaveDocument() then writes back.</summary>
+        public void LoadDocument(string path)
+        {
+            workbook.LoadDocument(path);
+            fileName = path;
+            Fill();
+        }
+
+        public void SaveDocument()
+        {
+            if (fileName != null) workbook.SaveDocument(fileName, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
+        }
+
+        /// <summary>Shows the cells again, as they now are in the workbook.</summary>
+        public override void Refresh()
+        {
+            Fill();
+            base.Refresh();
+        }
+
+        private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            bool handled = false;
+            var cache = new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics);
+            if (e.ColumnIndex < 0)
+            {
+                if (CustomDrawRowHeaderBackground == null) return;
+                var args = new CustomDrawRowHeaderBackgroundEventArgs(e.RowIndex, cache, e.CellBounds);
+                CustomDrawRowHeaderBackground(this, args);
+                handled = args.Handled;
+            }
+            else
+            {
+                if (CustomDrawCellBackground == null) return;
+                var args = new CustomDrawCellBackgroundEventArgs(ActiveWorksheet[e.RowIndex, e.ColumnIndex], cache, e.CellBounds);
+                CustomDrawCellBackground(this, args);
+                handled = args.Handled;
+            }
+            if (handled)
+            {
+                e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>A right click on a cell makes it current and opens the context menu that PopupMenuShowing handlers fill.</summary>
+        private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            grid.CurrentCell = grid[e.ColumnIndex, e.RowIndex];
+            var args = new PopupMenuShowingEventArgs(new DevExpress.XtraSpreadsheet.Menu.SpreadsheetPopupMenu());
+            PopupMenuShowing?.Invoke(this, args);
+            if (args.Cancel || args.Menu.Items.Count == 0) return;
+            var strip = new ContextMenuStrip();
+            foreach (var item in args.Menu.Items)
+            {
+                if (!item.Visible) continue;
+                if (item.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                var entry = new ToolStripMenuItem(item.Caption, item.Image) { Enabled = item.Enabled };
+                entry.Click += (s, a) => item.PerformClick();
+                strip.Items.Add(entry);
+            }
+            strip.Show(grid, grid.PointToClient(Cursor.Position));
         }
 
         public IWorkbook Document => workbook;

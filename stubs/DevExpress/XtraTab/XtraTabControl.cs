@@ -36,7 +36,7 @@ namespace DevExpress.XtraTab
                 showTabHeader = value;
                 if (value == DefaultBoolean.False)
                 {
-                    Appearance = TabAppearance.FlatButtons;
+                    base.Appearance = TabAppearance.FlatButtons;
                     ItemSize = new Size(0, 1);
                     SizeMode = TabSizeMode.Fixed;
                 }
@@ -61,6 +61,11 @@ namespace DevExpress.XtraTab
 
         /// <summary>Raised after another page is selected, with it and the page before.</summary>
         public event TabPageChangedEventHandler SelectedPageChanged;
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DefaultBoolean HeaderAutoFill { get; set; }
+        public TabOrientation HeaderOrientation { get; set; }
+        public int TabPageWidth { get; set; }
+        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
 
         protected override void OnSelectedIndexChanged(System.EventArgs e)
         {
@@ -69,6 +74,14 @@ namespace DevExpress.XtraTab
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previousPage, page));
             previousPage = page;
         }
+
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
+        /// <summary>Which header buttons show; kept as set.</summary>
+        public TabButtons HeaderButtons { get; set; }
+        /// <summary>Whether headers wrap onto several lines; kept as set.</summary>
+        public DefaultBoolean MultiLine { get; set; }
+
+        public object Images { get; set; }
     }
 
     public class PageAppearance

@@ -7,6 +7,8 @@ namespace DevExpress.XtraTab
     {
         public XtraTabPageAppearance Appearance { get; } = new XtraTabPageAppearance();
         public bool FireScrollEventOnMouseWheel { get; set; }
+        /// <summary>Whether the page's content can be used: the page's Enabled.</summary>
+        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
 
         /// <summary>Whether the page is among its tab control's pages; hiding it takes it out, showing it puts it back.</summary>
         public bool PageVisible
@@ -27,5 +29,13 @@ namespace DevExpress.XtraTab
         XtraTabControl lastTabControl;
 
         public XtraTabControl TabControl => Parent as XtraTabControl ?? lastTabControl;
+        public XtraTabPageImageOptions ImageOptions { get; } = new XtraTabPageImageOptions();
+
+        /// <summary>The page's header image (ImageOptions.Image).</summary>
+        public System.Drawing.Image Image
+        {
+            get { return ImageOptions.Image; }
+            set { ImageOptions.Image = value; }
+        }
     }
 }

@@ -172,5 +172,27 @@ namespace DevExpress.XtraTreeList
         public int TreeLevelWidth { get; set; }
         public DevExpress.XtraTreeList.TreeListViewStyle ViewStyle { get; set; }
         public string Caption { get; set; }
+        public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
+        public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+
+
+        /// <summary>Adds an unbound node holding the values (one per column) under the parent, or at the top for none.</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
+        {
+            var node = new TreeListNode { Values = nodeData as object[] ?? new[] { nodeData }, TreeList = this, ParentNode = parentNode, Id = nodes.Count };
+            nodes.Add(node);
+            (parentNode == null ? roots : parentNode.Nodes).Add(node);
+            if (updateCount == 0) Invalidate();
+            return node;
+        }
+
+        public void BeginUnboundLoad() => BeginUpdate();
+
+        public void EndUnboundLoad() => EndUpdate();
+
+        /// <summary>The nodes are made when the data source is set, so there is nothing left to build.</summary>
+        public void ForceInitialize()
+        {
+        }
     }
 }

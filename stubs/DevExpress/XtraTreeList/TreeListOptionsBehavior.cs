@@ -6,5 +6,6 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool ResizeNodes { get; set; } = true;
+        public bool AllowExpandOnDblClick { get; set; } = true;
     }
 }

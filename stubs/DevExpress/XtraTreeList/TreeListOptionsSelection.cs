@@ -5,5 +5,6 @@ namespace DevExpress.XtraTreeList
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool InvertSelection { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace DevExpress.XtraTreeList
         public bool ShowIndicator { get; set; } = true;
         public DefaultBoolean ShowTreeLines { get; set; } = DefaultBoolean.Default;
         public bool ShowColumns { get; set; } = true;
+        public bool ShowRoot { get; set; } = true;
+
+        public bool ShowHorzLines { get; set; } = true;
     }
 }

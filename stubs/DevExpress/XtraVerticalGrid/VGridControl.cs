@@ -33,6 +33,7 @@ namespace DevExpress.XtraVerticalGrid
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridOptionsSelectionAndFocus OptionsSelectionAndFocus { get; } = new VGridOptionsSelectionAndFocus();
         public VGridOptionsLayout OptionsLayout { get; } = new VGridOptionsLayout();
+        public VGridOptionsFilter OptionsFilter { get; } = new VGridOptionsFilter();
         public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
         public VGridViewInfo ViewInfo => new VGridViewInfo(this);
 
@@ -98,6 +99,16 @@ namespace DevExpress.XtraVerticalGrid
         }
 
         internal void RaiseRecordCellStyle(GetCustomRowCellStyleEventArgs e) => RecordCellStyle?.Invoke(this, e);
+
+        /// <summary>Writes the value to the row's field of the record's data source object.</summary>
+        public void SetCellValue(BaseRow row, int recordIndex, object value)
+        {
+            var record = GetRecordObject(recordIndex);
+            var fieldName = row?.Properties.FieldName;
+            if (record == null || string.IsNullOrEmpty(fieldName)) return;
+            TypeDescriptor.GetProperties(record).Find(fieldName, false)?.SetValue(record, value);
+            Invalidate();
+        }
 
         /// <summary>Rows in display order: each row, then its children.</summary>
         internal IEnumerable<BaseRow> AllRows(VGridRows rows)
@@ -209,6 +220,60 @@ namespace DevExpress.XtraVerticalGrid
                 foreach (var row in AllRows(Rows).Where(r => r.Visible))
                     writer.WriteLine(string.Join("\t", new[] { row.Properties.Caption }.Concat(
                         Enumerable.Range(0, RecordCount).Select(i => Convert.ToString(GetCellValue(row, i))))));
+        }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        int focusedRecord;
+
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+
+        public TreeButtonStyle TreeButtonStyle { get; set; }
+
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
+
+        public void BeginUpdate() => SuspendDrawing();
+
+        public void EndUpdate() => ResumeDrawing();
+
+        public void BeginDataUpdate() => SuspendDrawing();
+
+        public void EndDataUpdate() => ResumeDrawing();
+
+        /// <summary>The stand-in edits no cells in place, so there is no editor value to post or close.</summary>
+        public void PostEditor() { }
+
+        public void CloseEditor() { }
+
+        public event CellValueChangedEventHandler CellValueChanged;
+        /// <summary>Raised while a cell's editor changes its value, before the value is posted.</summary>
+        public event CellValueChangedEventHandler CellValueChanging;
+        /// <summary>Raised with the old and new index when the focused record changes.</summary>
+        public event DevExpress.XtraVerticalGrid.Events.IndexChangedEventHandler FocusedRecordChanged;
+
+        /// <summary>Posts the focused record's edited values to its data source object; the stand-in writes cells at once.</summary>
+        public void UpdateFocusedRecord() => PostEditor();
+        /// <summary>The error text a row's editor was left with; the stand-in validates no editor, so it is always empty.</summary>
+        public string GetRowError(DevExpress.XtraVerticalGrid.Rows.RowProperties props) => string.Empty;
+
+        public event KeyEventHandler EditorKeyDown;
+
+        public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+
+        public event CancelEventHandler ShowingEditor;
+
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+
+        /// <summary>The focused record (column of values); it stays within the records.</summary>
+        public int FocusedRecord
+        {
+            get { return focusedRecord; }
+            set
+            {
+                int old = focusedRecord;
+                focusedRecord = Math.Max(0, Math.Min(value, RecordCount - 1));
+                if (focusedRecord != old)
+                    FocusedRecordChanged?.Invoke(this, new DevExpress.XtraVerticalGrid.Events.IndexChangedEventArgs(focusedRecord, old));
+            }
         }
     }
 }

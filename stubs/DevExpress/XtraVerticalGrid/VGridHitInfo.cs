@@ -6,5 +6,7 @@ namespace DevExpress.XtraVerticalGrid
     public class VGridHitInfo
     {
         public BaseRow Row { get; }
+
+        public int RecordIndex { get; } = -1;
     }
 }

@@ -5,5 +5,8 @@ namespace DevExpress.XtraVerticalGrid
     {
         public bool Editable { get; set; } = true;
         public bool DragRowHeaders { get; set; }
+
+        public bool UseEnterAsTab { get; set; }
+        public bool RecordsMouseWheel { get; set; }
     }
 }

@@ -6,5 +6,9 @@ namespace DevExpress.XtraVerticalGrid
         public bool AutoScaleBands { get; set; }
         public int LevelIndent { get; set; } = 1;
         public bool ShowRootCategories { get; set; } = true;
+        public bool ShowCollapseButtons { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
+
+        public bool FixRowHeaderPanelWidth { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Gigasoft.ProEssentials
     {
         public bool Fixed { get; set; }
         public Enums.FontSize FontSize { get; set; }
-        public int SizeTableCntl { get; set; }
+        public float SizeTableCntl { get; set; }
         public PeFontSetting Label { get; } = new PeFontSetting();
         public PeFontSetting MainTitle { get; } = new PeFontSetting();
         public PeFontSetting SubTitle { get; } = new PeFontSetting();

@@ -118,6 +118,14 @@ namespace CydeRex.Shared.Biz
         }
 
         /// <summary>
+        /// A Dapper connection to this instance's own database (ConnectionType.Shared: the store's, or HQ's at HQ).
+        /// </summary>
+        public static SqlConnection NewConnection()
+        {
+            return NewConnection(ConnectionType.Shared);
+        }
+
+        /// <summary>
         /// A Dapper connection, a Dapper helpe ractually, uses the connections.xml to get the connection string for Dapper routines to use.
         /// </summary>
         /// <param name="connectionType"></param>

@@ -10,6 +10,13 @@ namespace CydeRex.Store.Biz
     public static class Utils
     {
         /// <summary>
+        /// The data warehouse service's address, from the shared settings.
+        /// </summary>
+        public static string GetDataWarehouseUrl()
+        {
+            return CydeRex.Settings.Shared.DataWarehouseUrl;
+        }
+        /// <summary>
         /// Create a new LLBLGen DataAccessAdapter, open, for the connection type passed in.
         /// </summary>
         /// <param name="connectionType"></param>
@@ -27,6 +34,14 @@ namespace CydeRex.Store.Biz
         public static SqlConnection NewConnection(ConnectionType connectionType)
         {
             return CydeRex.Shared.Biz.Utils.NewConnection(connectionType);
+        }
+
+        /// <summary>
+        /// Create a new open Dapper connection to the store database.
+        /// </summary>
+        public static SqlConnection NewConnection()
+        {
+            return NewConnection(ConnectionType.Store);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace WELVANIX.Common
 		/// The value converted to the default's type (a grid cell, an editor value, a data row
 		/// field); null or DBNull give the default.
 		/// </summary>
-		public static T IfNull<T>(object value, T defaultValue)
+		public static T IfNull<T>(this object value, T defaultValue)
 		{
 			if (value == null || value == DBNull.Value)
 				return defaultValue;
@@ -71,6 +71,14 @@ namespace WELVANIX.Common
 		public static decimal CalcPercentChange(decimal original, decimal current, int decimals = 2)
 		{
 			return SafeDivide((current - original) * 100m, original, decimals);
+		}
+
+		/// <summary>
+		/// The same, for chart values held as floats.
+		/// </summary>
+		public static decimal CalcPercentChange(float original, float current, int decimals = 2)
+		{
+			return CalcPercentChange((decimal)original, (decimal)current, decimals);
 		}
 
 		/// <summary>

@@ -13,6 +13,10 @@ namespace WELVANIX.Common
 		public string Upc { get; private set; }
 		public bool IsValid { get; private set; }
 		public string Message { get; set; }
+		/// <summary>The check digit taken off the input ("" when none was).</summary>
+		public string IncludedCheckDigit { get; private set; } = "";
+		/// <summary>The UPC as the screens show it.</summary>
+		public string FormattedUpc => IsValid ? StringUtils.FormatUpc(Upc) : Input;
 
 		public ParseUpcResult(string input) : this(input, false, false)
 		{
@@ -23,7 +27,10 @@ namespace WELVANIX.Common
 			Input = input;
 			string digits = StringUtils.StripNonDigits(input);
 			if (stripCheckDigit && digits.Length > 0)
+			{
+				IncludedCheckDigit = digits.Substring(digits.Length - 1);
 				digits = digits.Substring(0, digits.Length - 1);
+			}
 			if (addCheckDigit && digits.Length > 0)
 				digits += CheckDigit(digits);
 			if (digits.Length == 0 || digits.Length > 13)

@@ -19,5 +19,15 @@ namespace WELVANIX.Common
 			Directory.CreateDirectory(path);
 			return path;
 		}
+
+		/// <summary>
+		/// The name with the characters a file name may not hold taken out.
+		/// </summary>
+		public static string RemoveIllegalFilenameChars(string fileName)
+		{
+			foreach (char c in Path.GetInvalidFileNameChars())
+				fileName = fileName.Replace(c.ToString(), "");
+			return fileName;
+		}
 	}
 }

@@ -35,7 +35,7 @@ namespace WELVANIX.Common
 		/// A SKU as it is shown and written on invoices: trimmed and without the leading zeros that
 		/// the item tables pad it with; all zeros give "0", and null or blanks an empty string.
 		/// </summary>
-		public static string FormatSku(string sku)
+		public static string FormatSku(this string sku)
 		{
 			string s = (sku ?? string.Empty).Trim();
 			string trimmed = s.TrimStart('0');
@@ -55,7 +55,7 @@ namespace WELVANIX.Common
 		/// Each word with its first letter upper case and the rest lower case ("CAMPBELL'S TOMATO
 		/// soup" gives "Campbell's Tomato Soup"); null stays null.
 		/// </summary>
-		public static string ConvertToTitleCase(string s)
+		public static string ConvertToTitleCase(this string s)
 		{
 			if (s == null)
 				return null;
@@ -80,7 +80,7 @@ namespace WELVANIX.Common
 		/// <summary>
 		/// The first length characters, or the whole string when it is shorter; null stays null.
 		/// </summary>
-		public static string Left(string s, int length)
+		public static string Left(this string s, int length)
 		{
 			if (s == null || s.Length <= length)
 				return s;
@@ -116,7 +116,7 @@ namespace WELVANIX.Common
 		/// <summary>
 		/// True when the text is one or more digits and nothing else (a UPC or an id as typed).
 		/// </summary>
-		public static bool IsNumeric(string s)
+		public static bool IsNumeric(this string s)
 		{
 			return !string.IsNullOrEmpty(s) && s.All(char.IsDigit);
 		}
@@ -124,7 +124,7 @@ namespace WELVANIX.Common
 		/// <summary>
 		/// True when the text is digits with at most one decimal point among or before them ("12", "12.5", ".5").
 		/// </summary>
-		public static bool IsNumericWithDecimal(string s)
+		public static bool IsNumericWithDecimal(this string s)
 		{
 			if (string.IsNullOrEmpty(s) || s.Count(c => c == '.') > 1)
 				return false;
@@ -150,11 +150,19 @@ namespace WELVANIX.Common
 		/// <summary>
 		/// The last length characters, or the whole string when it is shorter; null stays null.
 		/// </summary>
-		public static string Right(string s, int length)
+		public static string Right(this string s, int length)
 		{
 			if (s == null || s.Length <= length)
 				return s;
 			return s.Substring(s.Length - length);
+		}
+
+		/// <summary>
+		/// The text as a format with its arguments filled in, as string.Format does.
+		/// </summary>
+		public static string FormatString(this string format, params object[] args)
+		{
+			return string.Format(format, args);
 		}
 	}
 }

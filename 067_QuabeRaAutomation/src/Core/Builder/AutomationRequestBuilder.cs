@@ -114,7 +114,7 @@ public class AutomationRequestBuilder : IDisposable
     {
         using (var requestSession = TypeRepository.GetItem<IConnectionManager>().GetSession())
         {
-            var request = session.GetNewObject<DataObjectWorkflowRequest>();
+            var request = requestSession.GetNewObject<DataObjectWorkflowRequest>();
             request.TargetWorkflowUniqueId = objectChangedWorkflow.GetUniqueId();
             request.TargetObjectType = typeInfo.Type;
             request.TargetObjectKey = targetObjectKey;

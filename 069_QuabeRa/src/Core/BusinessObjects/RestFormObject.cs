@@ -30,6 +30,8 @@ namespace QuabeRa.Core.BusinessObjects
         private string createScript;
         private string updateScript;
         private string deleteScript;
+        private string accountName;
+        private string createForm;
         private FormObjectType _FormType;
         private RestProjectObject _Project;
 
@@ -194,6 +196,24 @@ namespace QuabeRa.Core.BusinessObjects
             {
                 base.SetPropertyValue("DeleteScript", ref this.deleteScript, value);
             }
+        }
+
+        /// <summary>
+        /// The name of the designed class whose records are the accounts this form's calls sign in with.
+        /// </summary>
+        public string AccountName
+        {
+            get { return this.accountName; }
+            set { base.SetPropertyValue("AccountName", ref this.accountName, value); }
+        }
+
+        /// <summary>
+        /// The name of the designed form filled in before the create script runs (none: the standard new record).
+        /// </summary>
+        public string CreateForm
+        {
+            get { return this.createForm; }
+            set { base.SetPropertyValue("CreateForm", ref this.createForm, value); }
         }
 
         public FormObjectType FormType

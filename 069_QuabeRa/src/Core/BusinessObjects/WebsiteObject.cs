@@ -20,12 +20,13 @@ namespace QuabeRa.Core.BusinessObjects
     /// Databases.
     /// </summary>
     [XafDefaultProperty("Name")]
-    public class WebsiteObject : CalneMex, IWebsite, IDataObject
+    public class WebsiteObject : CalneMex, IWebsite, IDataObject, IAccount
     {
         #region Members
 
         private bool isActive;
         private string name;
+        private string description;
         private string url;
         private string _FtpHost;
         private string _FtpUsername;
@@ -43,6 +44,7 @@ namespace QuabeRa.Core.BusinessObjects
 
         public bool IsActive { get { return isActive; } set { SetPropertyValue("IsActive", ref isActive, value); } }
         public string Name { get { return name; } set { SetPropertyValue("Name", ref name, value); } }
+        public string Description { get { return description; } set { SetPropertyValue("Description", ref description, value); } }
         public string Url { get { return url; } set { SetPropertyValue("Url", ref url, value); } }
         public string FtpHost { get { return _FtpHost; } set { SetPropertyValue("FtpHost", ref _FtpHost, value); } }
         public string FtpUsername { get { return _FtpUsername; } set { SetPropertyValue("FtpUsername", ref _FtpUsername, value); } }

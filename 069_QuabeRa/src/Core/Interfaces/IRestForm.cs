@@ -13,6 +13,8 @@ namespace QuabeRa.Core.Interfaces
         String CreateScript { get; set; }
         String UpdateScript { get; set; }
         String DeleteScript { get; set; }
+        String AccountName { get; set; }
+        String CreateForm { get; set; }
 
         /// <summary>
         /// Further action scripts and relationships are held as XPO collections of business

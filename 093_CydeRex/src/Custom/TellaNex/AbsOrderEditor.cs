@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using CydeRex;
 using WELVANIX.UI;
 using CydeRex.Shared.Dal;
-using CydeRex.Shared.Dal.LinqToSql;
 using CydeRex.Shared.Biz;
 using CydeRex.Custom.TellaNex.Args;
 using System.Data;
@@ -13,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using WELVANIX.Module;
 using WELVANIX.Reports;
 
 namespace CydeRex.Custom.TellaNex

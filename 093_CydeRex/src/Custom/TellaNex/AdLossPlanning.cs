@@ -15,7 +15,6 @@ using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

@@ -12,6 +12,7 @@ using DevExpress.XtraEditors.Controls;
 using Dapper;
 using CydeRex.Biz.Poco;
 using CydeRex.Custom.TellaNex.Biz;
+using Utils = CydeRex.Custom.TellaNex.Biz.Utils;
 using CydeRex.Shared.Biz;
 
 

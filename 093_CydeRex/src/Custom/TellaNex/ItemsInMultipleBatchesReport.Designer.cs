@@ -9,7 +9,6 @@ namespace CydeRex.Custom.TellaNex
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.Utils;
-    using DevExpress.Utils.Layout;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -21,11 +20,11 @@ namespace CydeRex.Custom.TellaNex
     /// <summary>
     /// Report of items that appear in more than one price batch for a store and date range.
     /// </summary>
-    [WELVANIX.Framework.SmallImage("index_square_yellow_view_16")]
-    [WELVANIX.Framework.LargeImage("index_square_yellow_view_32")]
-    [WELVANIX.Framework.Caption("Items in Multiple Batches Report")]
-    [WELVANIX.Framework.SecurityRole("Item Review")]
-    [WELVANIX.Framework.StartArgsType(typeof(CydeRex.Custom.TellaNex.Args.ItemsInMultipleBatchesReportStartArgs))]
+    [WELVANIX.UI.SmallImage("index_square_yellow_view_16")]
+    [WELVANIX.UI.LargeImage("index_square_yellow_view_32")]
+    [WELVANIX.UI.Caption("Items in Multiple Batches Report")]
+    [WELVANIX.UI.SecurityRole("Item Review")]
+    [WELVANIX.UI.StartArgsType(typeof(CydeRex.Custom.TellaNex.Args.ItemsInMultipleBatchesReportStartArgs))]
     public class ItemsInMultipleBatchesReport : WELVANIX.UI.PluginModule
     {
 		/// <summary>

@@ -6,7 +6,6 @@ using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.Data;
-using WELVANIX.Logging;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -17,8 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using CydeRex.Custom.TellaNex.Args;
 using CydeRex.Dw.Dal;
-using CydeRex.Pos.Biz;
-using CydeRex.Pos.Model;
 using CydeRex.Shared;
 using DevExpress.XtraGrid;
 

@@ -15,8 +15,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraPrinting;
-using CydeRex.Pos.Biz;
-using CydeRex.Pos.Dal;
 using CydeRex.Biz;
 
 namespace CydeRex.Custom.TellaNex {

@@ -10,9 +10,7 @@ using WELVANIX.Common;
 using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.Reports;
-using WELVANIX.Reports.Extensions;
 using WELVANIX.UI;
-using WELVANIX.UI.Controls.Reports;
 
 using CydeRex.Biz;
 using CydeRex.Core;

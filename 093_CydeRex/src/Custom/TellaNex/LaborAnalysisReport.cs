@@ -22,20 +22,12 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraVerticalGrid;
 using CydeRex.Custom.TellaNex.Args;
-using CydeRex.Reports.Args;
 using CydeRex.Shared;
-using CydeRex.Shared.DalDBSpecific;
-using CydeRex.Shared.RecordFinders;
-using CydeRex.UiCore.Reports;
-using CydeRex.UiCore.Utilities;
 using DataTable = System.Data.DataTable;
 using CydeRex.UiCore;
 using static CydeRex.Settings;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
-using PeriodType = CydeRex.UiCore.PeriodType;
-using Report = WELVANIX.UI.Reports.Report;
-using Timer = WELVANIX.Framework.Timer;
 
 namespace CydeRex.Custom.TellaNex
 {

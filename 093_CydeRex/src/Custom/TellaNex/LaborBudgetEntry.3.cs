@@ -9,18 +9,10 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using WELVANIX.Framework;
 using WELVANIX.Data;
 
-using CydeRex.Biz.Sales;
-using CydeRex.Shared.Sales;
-using CydeRex.Biz.Labor;
 using CydeRex.Dw.Biz;
 using CydeRex.UiCore;
-using CydeRex.Custom.TellaNex.Adapter.HelperClasses;
-using CydeRex.Custom.TellaNex.EntityClasses;
-using CydeRex.Custom.TellaNex.CollectionClasses;
 using CydeRex.Shared.Dal.EntityClasses;
-using CydeRex.Biz.Custom.TellaNex.LaborBudgetEntity;
 using CydeRex.Shared.Dal;
-using CydeRex.Biz.Custom.TellaNex.LaborBudget;
 using CydeRex.Custom.TellaNex.Args;
 
 namespace CydeRex.Custom.TellaNex
@@ -57,7 +49,7 @@ namespace CydeRex.Custom.TellaNex
 				// The chosen week counts as current only when today falls within its start and end
 				// dates, inclusive at both ends. Any other week, past or future, yields -1.
 				if (DateTime.Now.ToDateTime() >= dwPeriodChooser1.StartDate && DateTime.Now.ToDateTime() <= dwPeriodChooser1.EndDate)
-					return dwPeriodChooser1.SelectedDwPeriodId;
+					return dwPeriodChooser1.SelectedPeriod;
 				return -1;
 			}
 		}

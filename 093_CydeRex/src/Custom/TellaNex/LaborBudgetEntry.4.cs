@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 using WELVANIX;
 using WELVANIX.Common;
-using WELVANIX.Data.Core;
-using WELVANIX.Data.Linq;
 using WELVANIX.Framework;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
@@ -22,15 +20,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using CydeRex.Custom.TellaNex.Args;
-using CydeRex.GeneratedEntities;
 using CydeRex.Shared;
 using CydeRex.Shared.Biz;
 using CydeRex.UI;
 
-using Year = CydeRex.Shared.Biz.Year;
-using CydeRex.GeneratedEntities.Linq;
 using DevExpress.XtraPrinting;
-using CydeRex.Reports;
 using DevExpress.XtraReports.UI;
 
 #endregion

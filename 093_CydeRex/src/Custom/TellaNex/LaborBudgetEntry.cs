@@ -20,9 +20,6 @@ namespace CydeRex.Custom.TellaNex {
     using System.Data.SqlClient;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using CydeRex.Reports;
-    using WELVANIX.Reports.DataSets;
-    using DevExpress.XtraLayout.Customization;
 
     [SecurityRole("Labor")]
     [SmallImage("worker2")]

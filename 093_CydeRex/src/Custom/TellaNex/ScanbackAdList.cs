@@ -18,15 +18,17 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Biz.Poco;
 using CydeRex.Custom.TellaNex.Args;
 using CydeRex.Custom.TellaNex.Biz;
+using Utils = CydeRex.Custom.TellaNex.Biz.Utils;
 using CydeRex.Dw.Dal.FactoryClasses;
 using CydeRex.Dw.Dal.HelperClasses;
 using CydeRex.Shared;
@@ -35,7 +37,6 @@ using CydeRex.Shared.Biz;
 using CydeRex.Shared.Dal.EntityClasses;
 using CydeRex.Shared.Dal.FactoryClasses;
 using CydeRex.Shared.Dal.HelperClasses;
-using CydeRex.Shared.Reports;
 
 namespace CydeRex.Custom.TellaNex
 {
@@ -407,7 +408,7 @@ group by
                 {
                     // All child rows are loaded in one query each and attached per ad in memory
                     // rather than queried per row.
-                    var results = cn.Query<AdGridRow>(sql, null, null, buffered: true);
+                    var results = cn.Query<AdGridRow>(sql, param: null, transaction: null, buffered: true);
                     var dateData = cn.Query<AdDateRow>(sqlGroups).ToList();
                     var offerData = cn.Query<AdOfferRow>(sqlOffers).ToList();
                     foreach (var row in results)

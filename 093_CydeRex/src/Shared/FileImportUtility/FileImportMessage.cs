@@ -2,8 +2,6 @@ using System;
 
 namespace CydeRex.Shared.FileImportUtility
 {
-    enum LogLevel { Warning, Error };
-
     internal class FileImportMessage
     {
         public string ColName { get; private set; }
@@ -22,7 +20,7 @@ namespace CydeRex.Shared.FileImportUtility
         /// </summary>
         public FileImportMessage(LogLevel level, string message)
         {            
-            // Stores the enum name, "Warning" or "Error", as text.
+            // Stores the LogLevel name (UiUtil.Utils.cs), such as "Info" or "Error", as text.
             Level = string.Format($"{level}");
             Message = message;
             // Local machine time.

@@ -18,18 +18,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraSpreadsheet.Commands;
 using Dapper;
 using Newtonsoft.Json;
 using CydeRex.Shared.Args;
 using CydeRex.Data.AppDb;
 using CydeRex.Data.AppDb.Repos;
-using CydeRex.Exceptions;
-using CydeRex.Helpers;
 using CydeRex.Reports;
 using static CydeRex.Settings;
-using CydeRex.UI.Reports;
-using CydeRex.UI.TellaNex;
 
 namespace CydeRex.Shared.FileImportUtility
 {

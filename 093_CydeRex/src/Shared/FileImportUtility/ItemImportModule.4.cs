@@ -6,21 +6,15 @@ using System.Linq;
 using System.Windows.Forms;
 using WELVANIX;
 using WELVANIX.Common;
-using WELVANIX.Files;
 using WELVANIX.UI;
 using WELVANIX.UI.Controls;
-using WELVANIX.UI.UiFramework;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
 using CydeRex.Data.AppDb;
-using CydeRex.Data.AppDbBase;
-using CydeRex.Data.Base;
 using CydeRex.Shared.Args;
-using CydeRex.UI.Wizards.FormatWizard;
 using Product = CydeRex.Data.AppDb.Product;
-using Store = CydeRex.Data.AppDb.Store;
 using StoreConfig = CydeRex.Data.AppDb.StoreConfig;
 
 namespace CydeRex.Shared.FileImportUtility
@@ -39,7 +33,7 @@ namespace CydeRex.Shared.FileImportUtility
 		/// <summary>
 		/// This overload shows the running total of adds plus updates without changing any counter.
 		/// </summary>
-		private void Info(string message, int rowIdx, string colNames)
+		private void Info(string message, int rowIdx, string colNames = null)
 		{
 			bsiTotal.Caption = string.Format("  {0:n0} total  ", _addCount + _updateCount);
 			bsiTotal.Refresh();
@@ -372,20 +366,5 @@ namespace CydeRex.Shared.FileImportUtility
 			return new ValidateSettingsResult { IsValid = true };
 		}
 
-		#region Dispose
-
-		/// <summary> 
-		/// Clean up any resources being used.
-		/// </summary>
-		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-		#endregion
 	}
 }

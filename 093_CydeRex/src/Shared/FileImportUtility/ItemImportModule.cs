@@ -314,9 +314,9 @@ namespace CydeRex.Shared.FileImportUtility {
 				// Path.GetFileName passes only the file name, not the folder, into the database
 				// context.
 				using (AppDb appDb = new AppDb(NewConnection(), Caption, Path.GetFileName(_filePath), false, true)) {
-					// isValidate true makes this the dry run; the handler below differs only by
+					// dryRun true makes this the dry run; the handler below differs only by
 					// passing false.
-					Import(appDb, isValidate: true);
+					Import(appDb, dryRun: true);
 				}
 			}
 		}
@@ -337,7 +337,7 @@ namespace CydeRex.Shared.FileImportUtility {
 			if (!ReadyToImport()) return;
 			using (new Hourglass(this)) {
 				using (AppDb appDb = new AppDb(NewConnection(), Caption, Path.GetFileName(_filePath), false, true)) {
-					Import(appDb, isValidate: false);
+					Import(appDb, dryRun: false);
 				}
 			}
 		}

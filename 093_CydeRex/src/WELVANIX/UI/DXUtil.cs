@@ -8,7 +8,7 @@ namespace WELVANIX.UI
     /// </summary>
     public static class DXUtil
     {
-        public static int GetRowHandle(object view, int listSourceRowIndex)
+        public static int GetRowHandle(this object view, int listSourceRowIndex)
         {
             return ((GridView)view).GetRowHandle(listSourceRowIndex);
         }

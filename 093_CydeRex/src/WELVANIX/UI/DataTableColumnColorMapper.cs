@@ -146,6 +146,23 @@ namespace WELVANIX.UI
 		}
 
 		/// <summary>
+		/// How a column's values are coloured when no start row is given.
+		/// </summary>
+		public enum ColumnCompareType
+		{
+			/// <summary>
+			/// From the first row on: the first row's value takes the first colour (white), so the
+			/// rows whose value differs from it stand out.
+			/// </summary>
+			CompareToFirstRow
+		}
+
+		public void ConfigureColumn(string columnName, ColumnCompareType compareType)
+		{
+			ConfigureColumn(columnName, 0);
+		}
+
+		/// <summary>
 		/// All listed columns share one value map, so equal values in different columns get the
 		/// same colour. Adding a name that is already configured throws. The first column name
 		/// missing from the table ends the whole pass.

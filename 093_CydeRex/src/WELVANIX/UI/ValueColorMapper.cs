@@ -17,7 +17,7 @@ namespace WELVANIX.UI
 
 		}
 
-		public ValueColorMapper(System.Drawing.Color[] colors)
+		public ValueColorMapper(params System.Drawing.Color[] colors)
 		{
 			this.Colors = colors;
 		}

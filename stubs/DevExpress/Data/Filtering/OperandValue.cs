@@ -26,6 +26,8 @@ namespace DevExpress.Data.Filtering
             if (Value == null) return "null";
             if (Value is string s) return "'" + s.Replace("'", "''") + "'";
             if (Value is System.Guid g) return "{" + g + "}";
+            // A type is written as its full name, as XPO stores a Type member, and compares equal to it.
+            if (Value is System.Type t) return "'" + t.FullName + "'";
             return System.Convert.ToString(Value, CultureInfo.InvariantCulture);
         }
     }

@@ -25,6 +25,8 @@ namespace DevExpress.ExpressApp.Actions
 
         public string Caption { get; set; }
 
+        public string ToolTip { get; set; }
+
         public string Category { get; set; }
 
         public string ImageName { get; set; }

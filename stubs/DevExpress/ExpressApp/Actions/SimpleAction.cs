@@ -18,10 +18,15 @@ namespace DevExpress.ExpressApp.Actions
 
         public event SimpleActionExecuteEventHandler Execute;
 
+        /// <summary>Raised after the Execute handlers ran.</summary>
+        public event System.EventHandler<ActionBaseEventArgs> Executed;
+
         /// <summary>Runs the action's handlers as a click on it does.</summary>
         public void DoExecute()
         {
-            Execute?.Invoke(this, new SimpleActionExecuteEventArgs());
+            var args = new SimpleActionExecuteEventArgs();
+            Execute?.Invoke(this, args);
+            Executed?.Invoke(this, args);
         }
     }
 }

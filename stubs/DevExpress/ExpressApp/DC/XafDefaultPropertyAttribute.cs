@@ -8,6 +8,9 @@ namespace DevExpress.ExpressApp.DC
     {
         public XafDefaultPropertyAttribute(string name)
         {
+            Name = name;
         }
+
+        public string Name { get; }
     }
 }

@@ -12,7 +12,16 @@ namespace DevExpress.ExpressApp.Editors
             IsDefaultEditor = isDefaultEditor;
         }
 
+        /// <summary>Registered under an alias, which the model names instead of the class.</summary>
+        public PropertyEditorAttribute(Type propertyType, string alias, bool isDefaultEditor)
+            : this(propertyType, isDefaultEditor)
+        {
+            Alias = alias;
+        }
+
         public Type PropertyType { get; }
+
+        public string Alias { get; }
 
         public bool IsDefaultEditor { get; }
     }

@@ -65,7 +65,13 @@ namespace DevExpress.ExpressApp.Editors
 
         public virtual void Dispose()
         {
-            (control as IDisposable)?.Dispose();
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+                (control as IDisposable)?.Dispose();
         }
     }
 }

@@ -21,7 +21,6 @@ namespace DevExpress.ExpressApp.Win
             return new WinShowViewStrategyBase(this);
         }
 
-        public Window MainWindow { get; set; }
 
         /// <summary>Shows the splash screen, then runs the main window's message loop.</summary>
         public virtual void Start()

@@ -7,6 +7,8 @@ namespace DevExpress.Persistent.Base
         View,
         Tools,
         RecordEdit,
-        ObjectsCreation
+        ObjectsCreation,
+        Workflow,
+        PopupActions
     }
 }

@@ -8,6 +8,16 @@ namespace DevExpress.Persistent.Base
 {
     public static class ReflectionHelper
     {
+        /// <summary>The text an object is shown by: its default property (XafDefaultProperty) when it has one, else ToString.</summary>
+        public static string GetObjectDisplayText(object obj)
+        {
+            if (obj == null)
+                return string.Empty;
+            var defaultProperty = (DevExpress.ExpressApp.DC.XafDefaultPropertyAttribute)Attribute.GetCustomAttribute(obj.GetType(), typeof(DevExpress.ExpressApp.DC.XafDefaultPropertyAttribute), true);
+            var property = defaultProperty == null ? null : obj.GetType().GetProperty(defaultProperty.Name);
+            return Convert.ToString(property == null ? obj : property.GetValue(obj, null));
+        }
+
         public static Type FindType(string typeName)
         {
             if (string.IsNullOrEmpty(typeName))

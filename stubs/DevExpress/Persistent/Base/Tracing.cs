@@ -7,6 +7,17 @@ namespace DevExpress.Persistent.Base
     {
         public static event EventHandler<NeedContextInformationEventArgs> NeedContextInformation;
 
+        /// <summary>The trace log (Tracer), as an instance.</summary>
+        public static Log Tracer { get; } = new Log();
+
+        /// <summary>Writes to the trace log.</summary>
+        public sealed class Log
+        {
+            public void LogError(Exception exception) => DevExpress.Persistent.Base.Tracer.LogError(exception);
+
+            public void LogText(string text) => DevExpress.Persistent.Base.Tracer.LogText(text);
+        }
+
         internal static string Prefix()
         {
             var args = new NeedContextInformationEventArgs();

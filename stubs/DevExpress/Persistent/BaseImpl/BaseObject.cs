@@ -22,10 +22,21 @@ namespace DevExpress.Persistent.BaseImpl
             get { return oid; }
         }
 
+        /// <summary>When a new object gets its key: on construction (the default) or when first saved.</summary>
+        public static OidInitializationMode OidInitializationMode { get; set; } = OidInitializationMode.AfterConstruction;
+
         public override void AfterConstruction()
         {
             base.AfterConstruction();
-            oid = Guid.NewGuid();
+            if (OidInitializationMode == OidInitializationMode.AfterConstruction)
+                oid = Guid.NewGuid();
+        }
+
+        protected override void OnSaving()
+        {
+            base.OnSaving();
+            if (oid == Guid.Empty)
+                oid = Guid.NewGuid();
         }
     }
 }

@@ -12,6 +12,15 @@ namespace DevExpress.Utils.Drawing
 
         public Graphics Graphics { get; }
 
+        private readonly System.Collections.Generic.Dictionary<Color, Brush> brushes = new System.Collections.Generic.Dictionary<Color, Brush>();
+
+        /// <summary>A solid brush of the colour, made once per cache.</summary>
+        public Brush GetSolidBrush(Color color)
+        {
+            if (!brushes.TryGetValue(color, out var brush)) brushes[color] = brush = new SolidBrush(color);
+            return brush;
+        }
+
         public void FillRectangle(Brush brush, Rectangle rect) => Graphics.FillRectangle(brush, rect);
 
         public void FillRectangle(Color color, Rectangle rect)

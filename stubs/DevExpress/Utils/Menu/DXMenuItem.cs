@@ -25,5 +25,8 @@ namespace DevExpress.Utils.Menu
         public event EventHandler Click;
 
         public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>Runs the item's Click handlers, as choosing it does.</summary>
+        public void GenerateClickEvent() => PerformClick();
     }
 }

@@ -5,6 +5,16 @@ namespace DevExpress.Utils.Svg
 {
     public class SvgColor
     {
+        public SvgColor()
+        {
+        }
+
+        public SvgColor(string name, Color value)
+        {
+            Name = name;
+            Value = value;
+        }
+
         public string Name { get; set; }
         public Color Value { get; set; }
     }

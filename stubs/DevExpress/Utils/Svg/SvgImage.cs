@@ -15,6 +15,12 @@ namespace DevExpress.Utils.Svg
 
         public XDocument Document { get; }
 
+        /// <summary>An image from its markup as bytes (as resources hold it); null for none.</summary>
+        public static implicit operator SvgImage(byte[] data)
+        {
+            return data == null ? null : FromStream(new MemoryStream(data));
+        }
+
         public static SvgImage FromStream(Stream stream)
         {
             return new SvgImage(XDocument.Load(stream));

@@ -38,6 +38,11 @@ namespace DevExpress.Xpo.Metadata
             get { return property != null ? property.PropertyType : memberField.FieldType; }
         }
 
+        /// <summary>The type the member's value is stored as: its own type here.</summary>
+        public Type StorageType => MemberType;
+
+        public bool IsPublic => property != null ? property.GetGetMethod() != null : memberField.IsPublic;
+
         /// <summary>The class that first declares the member (for an overridden property, the class of its base definition).</summary>
         internal Type DeclaringType
         {

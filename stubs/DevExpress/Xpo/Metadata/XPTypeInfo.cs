@@ -14,9 +14,9 @@ namespace DevExpress.Xpo.Metadata
             attributes.AddRange(fromReflection);
         }
 
-        public IEnumerable<Attribute> Attributes
+        public Attribute[] Attributes
         {
-            get { return attributes; }
+            get { return attributes.ToArray(); }
         }
 
         public void AddAttribute(Attribute attribute)

@@ -6,5 +6,7 @@ namespace DevExpress.XtraBars.Navigation
     public class NavigationPageImageOptions
     {
         public SvgImage SvgImage { get; set; }
+
+        public System.Drawing.Size SvgImageSize { get; set; }
     }
 }

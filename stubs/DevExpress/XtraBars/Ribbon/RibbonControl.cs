@@ -18,6 +18,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public Image ApplicationIcon { get; set; }
+        public RibbonEmptyAreaImageOptions EmptyAreaImageOptions { get; } = new RibbonEmptyAreaImageOptions();
         public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
         public BarItem SearchEditItem { get; } = new BarButtonItem();
         public bool AutoSizeItems { get; set; }
@@ -142,6 +143,7 @@ namespace DevExpress.XtraBars.Ribbon
             ShowPage();
         }
 
+        public DevExpress.Utils.DefaultBoolean TransparentEditorsMode { get; set; }
         public bool AllowMinimizeRibbon { get; set; }
         public bool AllowTrimPageText { get; set; }
         public bool ShowQatLocationSelector { get; set; }

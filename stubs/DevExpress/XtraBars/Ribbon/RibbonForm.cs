@@ -8,5 +8,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
         /// <summary>Kept as set; the MDI children's bar is WinForms' own here.</summary>
         public bool AllowMdiBar { get; set; }
+        /// <summary>The form's status bar, kept as set.</summary>
+        public RibbonStatusBar StatusBar { get; set; }
     }
 }

@@ -13,5 +13,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get; set; }
         public string KeyTip { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonPageGroupState State { get; set; }
+        /// <summary>Where the group goes when its page is merged into another ribbon; kept as set.</summary>
+        public int MergeOrder { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace DevExpress.XtraEditors.Controls
         HotFlat,
         UltraFlat,
         Style3D,
-        Office2003
+        Office2003,
+        Single
     }
 }

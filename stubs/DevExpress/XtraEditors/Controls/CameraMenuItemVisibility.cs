@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         Auto,
         True,
-        False
+        False,
+        Never
     }
 }

@@ -27,7 +27,26 @@ namespace DevExpress.XtraEditors.Controls
             Tag = tag;
         }
 
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            DevExpress.XtraEditors.ImageLocation imageLocation, System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut,
+            DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, bool enableImageTransparency)
+        {
+            Kind = kind;
+            Caption = caption;
+            Enabled = enabled;
+            Visible = visible;
+            IsLeft = isLeft;
+            ImageOptions.Image = image;
+            ToolTip = toolTip;
+            Tag = tag;
+        }
+
         public ButtonPredefines Kind { get; set; }
+        /// <summary>Shown at the editor's left end instead of its right.</summary>
+        public bool IsLeft { get; set; }
+        /// <summary>Raised when the button is pressed.</summary>
+        public event System.EventHandler Click;
+        internal void RaiseClick() => Click?.Invoke(this, System.EventArgs.Empty);
         public string Caption { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;

@@ -9,5 +9,7 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image { get; set; }
         public SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
+        public bool EnableTransparency { get; set; } = true;
+        public DevExpress.XtraEditors.ImageAlignToText ImageToTextAlignment { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
         public object Value { get; }
         public ExceptionMode ExceptionMode { get; set; }
+        public System.Exception Exception { get; set; }
     }
 }

@@ -10,6 +10,10 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
+        public LookUpColumnInfo(string fieldName, int width, string caption) : this(fieldName, caption, width)
+        {
+        }
+
         public LookUpColumnInfo(string fieldName, string caption = null, int width = 20)
         {
             FieldName = fieldName;

@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         Unchecked,
         Checked,
-        Inactive
+        Inactive,
+        Grayed
     }
 }

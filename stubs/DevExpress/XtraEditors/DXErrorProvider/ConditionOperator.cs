@@ -20,6 +20,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         NotLike,
         IsBlank,
         IsNotBlank,
+        /// <summary>The older name of IsNotBlank.</summary>
+        NotBlank = IsNotBlank,
         AnyOf,
         NotAnyOf
     }

@@ -6,8 +6,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public class DXValidationProvider : Component
+    public class DXValidationProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly Dictionary<Control, ValidationRule> _rules = new Dictionary<Control, ValidationRule>();
         private readonly ErrorProvider _errors = new ErrorProvider();
 

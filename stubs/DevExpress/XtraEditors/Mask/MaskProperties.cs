@@ -8,5 +8,8 @@ namespace DevExpress.XtraEditors.Mask
         public bool BeepOnError { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
+        public bool IgnoreMaskBlank { get; set; } = true;
+        public bool SaveLiteral { get; set; } = true;
+        public bool ShowPlaceHolders { get; set; } = true;
     }
 }

@@ -8,6 +8,7 @@ namespace DevExpress.XtraEditors.Mask
         Regular,
         RegEx,
         Numeric,
-        DateTime
+        DateTime,
+        DateTimeAdvancingCaret
     }
 }

@@ -8,6 +8,8 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public EditorClassInfo this[string name] => this.FirstOrDefault(info => info.Name == name);
 
+        public bool Contains(string name) => this[name] != null;
+
         protected override void InsertItem(int index, EditorClassInfo item)
         {
             var existing = this[item.Name];

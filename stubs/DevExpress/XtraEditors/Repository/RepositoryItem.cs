@@ -34,6 +34,8 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
+        /// <summary>Whether the editor's text may carry HTML tags; kept as set.</summary>
+        public DefaultBoolean AllowHtmlDraw { get; set; }
 
         /// <summary>A new editor of the type registered under this item's EditorTypeName, with these settings.</summary>
         public virtual BaseEdit CreateEditor()
@@ -45,7 +47,17 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         /// <summary>The text the editor shows for a value.</summary>
-        public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
+        /// <summary>The text the value shows, as the format gives it, then as CustomDisplayText handlers change it.</summary>
+        public virtual string GetDisplayText(object editValue)
+        {
+            string text = DisplayFormat.GetDisplayText(editValue);
+            if (CustomDisplayText == null) return text;
+            var e = new DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs(editValue, text);
+            CustomDisplayText(this, e);
+            return e.DisplayText;
+        }
+
+        public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
 
         public virtual BaseEditViewInfo CreateViewInfo() => new BaseEditViewInfo(this);
 

@@ -11,5 +11,8 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles ButtonsStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public event ButtonPressedEventHandler ButtonClick;
+
+        public int ActionButtonIndex { get; set; }
     }
 }

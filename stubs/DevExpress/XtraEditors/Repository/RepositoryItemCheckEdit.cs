@@ -8,7 +8,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string GetDisplayText(object editValue)
         {
-            var mark = editValue is bool value && value ? "[x]" : "[ ]";
+            var mark = Equals(editValue, ValueChecked) ? "[x]" : "[ ]";
             return string.IsNullOrEmpty(Caption) ? mark : mark + " " + Caption;
         }
         public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
@@ -20,5 +20,18 @@ namespace DevExpress.XtraEditors.Repository
         public int RadioGroupIndex { get; set; } = -1;
         public bool IsRadioButton => RadioGroupIndex >= 0;
         public event System.EventHandler CheckedChanged;
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.CheckBoxOptions CheckBoxOptions { get; } = new DevExpress.XtraEditors.Controls.CheckBoxOptions();
+        /// <summary>The edit values that stand for checked and unchecked (true and false unless set).</summary>
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+
+        public DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
+        public System.Drawing.Image PictureChecked { get; set; }
+        public System.Drawing.Image PictureUnchecked { get; set; }
+
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
+
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
     }
 }

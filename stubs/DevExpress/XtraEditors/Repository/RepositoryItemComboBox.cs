@@ -21,5 +21,10 @@ namespace DevExpress.XtraEditors.Repository
             CustomItemDisplayText?.Invoke(this, e);
             return e.DisplayText;
         }
+
+        public bool ShowPopupShadow { get; set; } = true;
+        public bool PopupSizeable { get; set; }
+        /// <summary>Kept as set; the items keep the order they were added in.</summary>
+        public bool Sorted { get; set; }
     }
 }

@@ -20,5 +20,6 @@ namespace DevExpress.XtraEditors.Repository
             }
             View.Columns.AddRange(columns.ToArray());
         }
+        public GridView PopupView { get => View; set => View = value; }
     }
 }

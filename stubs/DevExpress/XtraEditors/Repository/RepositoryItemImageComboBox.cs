@@ -20,5 +20,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         public int DropDownRows { get; set; }
         public System.Drawing.Size PopupFormSize { get; set; }
+        public bool CycleOnDblClick { get; set; } = true;
     }
 }

@@ -19,5 +19,13 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.Utils.DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public DevExpress.XtraEditors.Controls.ResizeMode PopupResizeMode { get; set; }
         public DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get; } = new DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection();
+        public DevExpress.XtraEditors.Controls.SearchMode SearchMode { get; set; }
+        public bool ShowPopupShadow { get; set; } = true;
+        /// <summary>The value of a member of the list's row at the index.</summary>
+        public object GetDataSourceValue(string fieldName, int rowIndex) { var list = System.Windows.Forms.ListBindingHelper.GetList(DataSource) as System.Collections.IList; if (list == null || rowIndex < 0 || rowIndex >= list.Count) return null; var row = list[rowIndex]; return string.IsNullOrEmpty(fieldName) ? row : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row); }
+
+        public DevExpress.Utils.AppearanceObject AppearanceDropDownHeader { get; } = new DevExpress.Utils.AppearanceObject();
+        public bool ImmediatePopup { get; set; }
+        public DevExpress.XtraEditors.PopupWidthMode PopupWidthMode { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "MemoExEdit";
         public bool ShowIcon { get; set; }
+        public System.Windows.Forms.ScrollBars ScrollBars { get; set; }
     }
 }

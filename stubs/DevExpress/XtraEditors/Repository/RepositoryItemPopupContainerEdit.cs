@@ -8,5 +8,10 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "PopupContainerEdit";
 
         public Control PopupControl { get; set; }
+
+        public event DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler QueryDisplayText;
+
+        public DevExpress.XtraEditors.Controls.PopupBorderStyles PopupBorderStyle { get; set; }
+        public bool PopupSizeable { get; set; } = true;
     }
 }

@@ -16,5 +16,8 @@ namespace DevExpress.XtraEditors.Repository
         public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary>How far PerformStep moves the bar.</summary>
+        public int Step { get; set; } = 10;
     }
 }

@@ -6,6 +6,8 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        /// <summary>Milliseconds an editor waits after typing before raising EditValueChanged; kept as set.</summary>
+        public int EditValueChangedDelay { get; set; }
         int maxLength;
         char passwordChar;
         bool useSystemPasswordChar;
@@ -33,5 +35,8 @@ namespace DevExpress.XtraEditors.Repository
             set { useSystemPasswordChar = value; if (OwnerEdit != null) OwnerEdit.UseSystemPasswordChar = value; }
         }
         public bool UseReadOnlyAppearance { get; set; }
+        public DevExpress.XtraEditors.Mask.MaskSettings MaskSettings { get; } = new DevExpress.XtraEditors.Mask.MaskSettings();
+        public DevExpress.XtraEditors.TextEditContextImageOptions ContextImageOptions { get; } = new DevExpress.XtraEditors.TextEditContextImageOptions();
+        public event System.ComponentModel.CancelEventHandler Validating;
     }
 }

@@ -3,6 +3,8 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
+        public DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
+        public DevExpress.XtraEditors.Controls.PopupBorderStyles PopupBorderStyle { get; set; }
         public override string EditorTypeName => "TimeEdit";
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraGrid.Columns
         public string FilterString { get; }
 
         public CriteriaOperator FilterCriteria => CriteriaOperator.Parse(FilterString);
+        public ColumnFilterInfo(string filterString, string displayText) : this(filterString) { }
     }
 }

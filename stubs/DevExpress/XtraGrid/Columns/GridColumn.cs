@@ -6,6 +6,8 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class GridColumn
     {
+        public object Tag { get; set; }
+        public ColumnFilterMode FilterMode { get; set; }
         private bool _visible;
         private int _visibleIndex = -1;
 
@@ -145,5 +147,10 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
         public FormatInfo GroupFormat { get; } = new FormatInfo();
+        public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public void ClearFilter() => FilterInfo = null;
+
+        public System.Type UnboundDataType { get; set; }
     }
 }

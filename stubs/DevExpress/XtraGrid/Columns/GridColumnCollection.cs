@@ -24,6 +24,14 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn this[int index] => _columns[index];
 
+        /// <summary>A new column for the field, added to the view (not yet visible).</summary>
+        public GridColumn AddField(string fieldName)
+        {
+            var column = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
+            AddRange(new[] { column });
+            return column;
+        }
+
         /// <summary>
         /// Columns already marked visible join the visible order at their VisibleIndex.
         /// </summary>
@@ -50,6 +58,20 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string fieldName)
         {
             return _columns.Find(c => string.Equals(c.FieldName, fieldName, StringComparison.Ordinal));
+        }
+
+        public GridColumn ColumnByName(string name)
+        {
+            return _columns.Find(c => string.Equals(c.Name, name, StringComparison.Ordinal));
+        }
+
+        /// <summary>Takes the column out of the view; null is ignored.</summary>
+        public void Remove(GridColumn column)
+        {
+            if (column == null) return;
+            _visible.Remove(column);
+            _columns.Remove(column);
+            column.View = null;
         }
 
         /// <summary>

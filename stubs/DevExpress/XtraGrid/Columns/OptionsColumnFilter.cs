@@ -18,5 +18,7 @@ namespace DevExpress.XtraGrid.Columns
             PopupExcelFilterDefaultTab = DevExpress.Utils.Filtering.ExcelFilterDefaultTab.Default;
             PopupExcelFilterNumericValuesTabFilterType = DevExpress.Utils.Filtering.ExcelFilterNumericValuesTabFilterType.Default;
         }
+
+        public FilterPopupMode FilterPopupMode { get; set; }
     }
 }

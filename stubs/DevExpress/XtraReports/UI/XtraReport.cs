@@ -31,6 +31,8 @@ namespace DevExpress.XtraReports.UI
         public ParameterCollection Parameters { get; } = new ParameterCollection();
         /// <summary>The records the detail band is printed for: a list, or one object.</summary>
         public object DataSource { get; set; }
+        /// <summary>The table of a DataSet data source whose rows the detail band prints.</summary>
+        public string DataMember { get; set; }
         internal object CurrentRecord { get; private set; }
 
         public void CreateDocument()
@@ -53,7 +55,8 @@ namespace DevExpress.XtraReports.UI
 
         private IEnumerable<object> Records()
         {
-            var list = DataSource is IListSource source ? source.GetList() : DataSource;
+            var data = DataSource is System.Data.DataSet set && !string.IsNullOrEmpty(DataMember) ? set.Tables[DataMember] : DataSource;
+            var list = data is IListSource source ? source.GetList() : data;
             if (list is IEnumerable records && !(list is string))
             {
                 return records.Cast<object>();
@@ -69,6 +72,30 @@ namespace DevExpress.XtraReports.UI
         public void ExportToText(string path) => Export(path, DocumentExport.WriteText);
         public void ExportToXls(string path) => Export(path, DocumentExport.WriteXls);
         public void ExportToXlsx(string path) => Export(path, DocumentExport.WriteXlsx);
+
+        /// <summary>Writes the report's layout as XML: its page settings (the stand-in keeps no band design).</summary>
+        public void SaveLayout(System.IO.Stream stream) => LayoutDocument().Save(stream);
+
+        public void SaveLayout(string path) => LayoutDocument().Save(path);
+
+        /// <summary>Reads back the page settings that SaveLayout wrote; a layout without them leaves the report as it is.</summary>
+        public void LoadLayout(System.IO.Stream stream)
+        {
+            var root = System.Xml.Linq.XDocument.Load(stream).Root;
+            PageWidth = (int?)root.Attribute("PageWidth") ?? PageWidth;
+            PageHeight = (int?)root.Attribute("PageHeight") ?? PageHeight;
+            Landscape = (bool?)root.Attribute("Landscape") ?? Landscape;
+            var margins = ((string)root.Attribute("Margins"))?.Split(',');
+            if (margins?.Length == 4)
+                Margins = new System.Drawing.Printing.Margins(int.Parse(margins[0]), int.Parse(margins[1]), int.Parse(margins[2]), int.Parse(margins[3]));
+        }
+
+        private System.Xml.Linq.XDocument LayoutDocument() =>
+            new System.Xml.Linq.XDocument(new System.Xml.Linq.XElement("Report",
+                new System.Xml.Linq.XAttribute("PageWidth", PageWidth),
+                new System.Xml.Linq.XAttribute("PageHeight", PageHeight),
+                new System.Xml.Linq.XAttribute("Landscape", Landscape),
+                new System.Xml.Linq.XAttribute("Margins", $"{Margins.Left},{Margins.Right},{Margins.Top},{Margins.Bottom}")));
 
         private void Export(string path, Action<Page, string> write)
         {

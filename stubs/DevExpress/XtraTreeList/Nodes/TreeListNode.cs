@@ -1,4 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: a node of a tree list.
+using System.Linq;
+
 namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
@@ -34,8 +36,32 @@ namespace DevExpress.XtraTreeList.Nodes
         /// <summary>The node's value in the column (a TreeListColumn, or a field name).</summary>
         public object GetValue(object column)
         {
+            if (Values != null)
+            {
+                int index = column is int i ? i : column is DevExpress.XtraTreeList.Columns.TreeListColumn tc ? TreeList?.Columns.IndexOf(tc) ?? -1
+                    : TreeList?.Columns.IndexOf(TreeList.Columns.FirstOrDefault(c => c.FieldName == (string)column || c.Name == (string)column)) ?? -1;
+                return index >= 0 && index < Values.Length ? Values[index] : null;
+            }
             string field = column is DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column as string;
             return Data == null || string.IsNullOrEmpty(field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Data).Find(field, true)?.GetValue(Data);
+        }
+        public string GetDisplayText(object column) => System.Convert.ToString(GetValue(column));
+
+
+        /// <summary>An unbound node's values, one per column of its tree, in the columns' order.</summary>
+        internal object[] Values { get; set; }
+
+        /// <summary>The node's value in the column (a TreeListColumn, its index or field name); an unbound node's value may be set.</summary>
+        public object this[object column]
+        {
+            get { return GetValue(column); }
+            set
+            {
+                if (Values == null) return;
+                int index = column is int i ? i : column is DevExpress.XtraTreeList.Columns.TreeListColumn tc ? TreeList?.Columns.IndexOf(tc) ?? -1 : -1;
+                if (index >= Values.Length) { var values = Values; System.Array.Resize(ref values, index + 1); Values = values; }
+                if (index >= 0) Values[index] = value;
+            }
         }
     }
 }

@@ -17,5 +17,7 @@ namespace DevExpress.XtraVerticalGrid.Events
         public BaseRow Row { get; }
         public int RecordIndex { get; }
         public AppearanceObject Appearance { get; }
+
+        public int CellIndex { get; set; }
     }
 }

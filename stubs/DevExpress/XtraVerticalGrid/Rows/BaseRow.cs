@@ -6,6 +6,8 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public abstract class BaseRow : Component
     {
+        /// <summary>Whether the row's children are shown; kept as set.</summary>
+        public bool Expanded { get; set; } = true;
         protected BaseRow()
         {
             ChildRows = new VGridRows(null, this);
@@ -30,5 +32,13 @@ namespace DevExpress.XtraVerticalGrid.Rows
             var field = typeof(VGridRows).GetField("parent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             return (BaseRow)field.GetValue(rows);
         }
+
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+
+        public VGridOptionsRow OptionsRow { get; } = new VGridOptionsRow();
+
+        public FixedStyle Fixed { get; set; }
+
+        public FixedStyle InternalFixed { get; set; }
     }
 }

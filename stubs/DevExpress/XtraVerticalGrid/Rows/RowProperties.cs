@@ -13,13 +13,21 @@ namespace DevExpress.XtraVerticalGrid.Rows
         }
 
         public BaseRow Row { get; }
-        public string Caption { get; set; }
-        public string FieldName { get; set; }
+        /// <summary>Empty, not null, when not set (a category row has no field), as DevExpress keeps them.</summary>
+        public string Caption { get; set; } = string.Empty;
+        public string FieldName { get; set; } = string.Empty;
         public UnboundColumnType UnboundType { get; set; }
         public RepositoryItem RowEdit { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
-        public bool ReadOnly { get; set; }
+        /// <summary>Null until set: the row follows its grid.</summary>
+        public bool? ReadOnly { get; set; }
         public string ToolTip { get; set; }
         public object Value { get; set; }
+
+        /// <summary>The display format: the same as Format.</summary>
+        public FormatInfo DisplayFormat => Format;
+
+        public bool AllowEdit { get; set; } = true;
+        public DevExpress.XtraGrid.ColumnFilterMode FilterMode { get; set; }
     }
 }

@@ -47,6 +47,13 @@ namespace CydeRex.Data.AppDb
 		}
 
 		/// <summary>
+		/// A read-only session writes no audit context_info, as the lookups that only read do.
+		/// </summary>
+		public AppDb(SqlConnection cn, string context, bool readOnly) : this(cn, context, null, false, !readOnly)
+		{
+		}
+
+		/// <summary>
 		/// Built once per instance and reused by every Enable/DisableAuditing call. Only parameter
 		/// values change between executions.
 		/// </summary>

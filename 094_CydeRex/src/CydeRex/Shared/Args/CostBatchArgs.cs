@@ -20,7 +20,7 @@ namespace CydeRex.Shared.Args
             BatchId = batchId;
         }
 
-        public CostBatchStartArgs(int batchId, string upc, CostBatchAction action)
+        public CostBatchStartArgs(int batchId, string upc, CostBatchAction action = CostBatchAction.Focus)
         {
             BatchId = batchId;
             Upc = upc;

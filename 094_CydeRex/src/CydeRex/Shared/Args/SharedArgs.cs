@@ -20,7 +20,7 @@ namespace CydeRex.Shared.Args
             Action = AllowBatchAction.NoAction;
         }
 
-        public AllowanceBatchStartArgs(int batchId, string upc, AllowBatchAction action)
+        public AllowanceBatchStartArgs(int batchId, string upc, AllowBatchAction action = AllowBatchAction.Focus)
         {
             BatchId = batchId;
             Upc = upc;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Telerik.Windows.Controls.Diagrams.Extensions;
-using QuabeRa.Diagram.Core.Properties;
 
 namespace QuabeRa.Diagram.CoreServices
 {

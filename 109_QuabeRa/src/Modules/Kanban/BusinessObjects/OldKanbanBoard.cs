@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using DevExpress.Xpo;
 using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.Kanban;
-using QuabeRa.ModuleBase.Converters;
+using QuabeRa.Utils.Converters;
 
 namespace QuabeRa.Modules.Kanban.BusinessObjects
 {
@@ -352,9 +352,9 @@ namespace QuabeRa.Modules.Kanban.BusinessObjects
             set { SetPropertyValue<string>("DocumentDescription", value); }
         }
 
-        public QuabeRa.Diagram.Documents.Enums.ContentTypeEnum ContentType {
-            get { return GetPropertyValue<QuabeRa.Diagram.Documents.Enums.ContentTypeEnum>("ContentType"); }
-            set { SetPropertyValue<QuabeRa.Diagram.Documents.Enums.ContentTypeEnum>("ContentType", value); }
+        public QuabeRa.Office.Enums.ContentTypeEnum ContentType {
+            get { return GetPropertyValue<QuabeRa.Office.Enums.ContentTypeEnum>("ContentType"); }
+            set { SetPropertyValue<QuabeRa.Office.Enums.ContentTypeEnum>("ContentType", value); }
         }
 
         OldKanbanCard card;

@@ -1,11 +1,10 @@
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Xpo;
-using QuabeRa.Modules.Diagram.Core;
 using QuabeRa.ModuleBase;
 using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.ModuleBase.Controllers;
-using QuabeRa.ModuleBase.Converters;
+using QuabeRa.Utils.Converters;
 
 namespace QuabeRa.Modules.Mindmap.BusinessObjects
 {

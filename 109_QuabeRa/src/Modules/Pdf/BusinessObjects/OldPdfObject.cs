@@ -172,10 +172,10 @@ namespace QuabeRa.Modules.Pdf.BusinessObjects
             set { SetPropertyValue<string>("DocumentDescription", value); }
         }
 
-        public QuabeRa.Diagram.Documents.Enums.ContentTypeEnum ContentType
+        public QuabeRa.Office.Enums.ContentTypeEnum ContentType
         {
-            get { return GetPropertyValue<QuabeRa.Diagram.Documents.Enums.ContentTypeEnum>("ContentType"); }
-            set { SetPropertyValue<QuabeRa.Diagram.Documents.Enums.ContentTypeEnum>("ContentType", value); }
+            get { return GetPropertyValue<QuabeRa.Office.Enums.ContentTypeEnum>("ContentType"); }
+            set { SetPropertyValue<QuabeRa.Office.Enums.ContentTypeEnum>("ContentType", value); }
         }
 
         public int PageNumber

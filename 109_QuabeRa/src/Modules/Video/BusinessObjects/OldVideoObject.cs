@@ -1,7 +1,7 @@
 using System.Drawing;
 using DevExpress.Xpo;
 using QuabeRa.ModuleBase.BusinessObjects;
-using QuabeRa.ModuleBase.Converters;
+using QuabeRa.Utils.Converters;
 
 namespace QuabeRa.Modules.Video.BusinessObjects
 {

@@ -84,7 +84,7 @@ namespace QuabeRa.Xtreme.Common.Builder
             detail.HelpUrl = viewerBrand.HelpURL;
             detail.ExeName = "viewer.exe";
 
-            var builder = new InstallationBuilder(detail);
+            var builder = new InstallationBuilder((InstallationDetail)detail);
             var setupPath = builder.BuildSoftware(viewerBrand.AllowShare);
             // An empty or null path means the build produced nothing, so only the cancelled notice
             // is shown.

@@ -14,7 +14,7 @@ namespace QuabeRa.Xtreme.Common.Builder
     /// Lists the files an installer must ship for the viewer, with the configuration written into a
     /// per-build folder.
     /// </summary>
-    public class XtremeInstallationDetail : InstallationDetail
+    public class XtremeInstallationDetail : InstallationDetail, Interfaces.IInstallDetail
     {
         ISoftwareConfiguration config;
         public XtremeInstallationDetail(ISoftwareConfiguration config)
@@ -23,7 +23,7 @@ namespace QuabeRa.Xtreme.Common.Builder
             DllPath = Application.StartupPath;
             // A unique folder per build keeps two builds from overwriting each other's
             // configuration file.
-            BuildPath = BuildHelper.GetUniqueBuilderPath();
+            BuildPath = BuildHelper.GetUniqueBuilderPath;
             this.config = config;
         }
 

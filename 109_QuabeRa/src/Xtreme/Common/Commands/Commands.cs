@@ -2,7 +2,7 @@ using QuabeRa.Commands;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Xtreme.Common.Interfaces;
 using QuabeRa.Diagram.Documents;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using DevExpress.XtraBars.Ribbon;
 
 namespace QuabeRa.Xtreme.Common.Commands

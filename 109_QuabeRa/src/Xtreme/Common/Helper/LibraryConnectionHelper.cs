@@ -8,7 +8,7 @@ namespace QuabeRa.Xtreme.Common.Helper
 {
     public class LibraryConnectionHelper: ILibraryConnection
     {
-        IConnection connection;
+        QuabeRa.Data.Interfaces.IConnection connection;
 
         UnitOfWork session;
 

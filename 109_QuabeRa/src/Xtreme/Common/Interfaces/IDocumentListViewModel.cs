@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Word.Interfaces;
 

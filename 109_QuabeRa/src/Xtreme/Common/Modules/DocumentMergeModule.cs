@@ -27,9 +27,7 @@ using QuabeRa.Word.Interfaces;
 using QuabeRa.Xtreme.Common.Commands;
 using QuabeRa.Xtreme.Common.Interfaces;
 using QuabeRa.Xtreme.Common.ViewModels;
-using QuabeRa.Xtreme.Common.Views;
 using QuabeRa.Utils.Interfaces;
-using QuabeRa.Word.Documents;
 namespace QuabeRa.Xtreme.Common.Modules
 {
     public class DocumentMergeModule : BaseModuleControl,

@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using QuabeRa.ModuleBase.Interfaces;
-using QuabeRa.Xtreme.Common.Utils;
 namespace QuabeRa.Xtreme.Common.Modules {
     /// <summary>
     /// Run against every node of the tree; only nodes whose Tag is the same object instance as the

@@ -1,18 +1,15 @@
+using QuabeRa.Core.Interfaces;
 using System;
-using QuabeRa.ModuleBase.Commands;
 using QuabeRa.ModuleBase.Interfaces;
 using DevExpress.Xpo;
 using DevExpress.Mvvm;
-using QuabeRa.ModuleBase.AppImplementation;
 using QuabeRa.Xtreme.Common.Interfaces;
-using QuabeRa.Xtreme.Common.Utils;
 using QuabeRa.ModuleBase.Modules;
 using DevExpress.XtraEditors;
 using QuabeRa.ModuleBase.Utils;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using QuabeRa.Commands;
-using QuabeRa.ModuleBase.CustomUI.Modules;
 using DevExpress.XtraRichEdit;
 
 namespace QuabeRa.Xtreme.Common.Modules {

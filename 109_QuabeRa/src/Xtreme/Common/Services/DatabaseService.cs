@@ -19,16 +19,16 @@ using QuabeRa.Modules.Picture.BusinessObjects;
 using QuabeRa.Modules.Document.BusinessObjects;
 using QuabeRa.Modules.Mindmap.BusinessObjects;
 using QuabeRa.Modules.Video.BusinessObjects;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Modules.Kanban.BusinessObjects;
 using QuabeRa.Pdf.BusinessObjects;
 using QuabeRa.Modules.Pdf.BusinessObjects;
 using QuabeRa.Xtreme.Common.BusinessObjects;
 using QuabeRa.Diagram.Documents.BusinessObjects;
 using QuabeRa.Word.BusinessObjects;
-using KanbanLabel = QuabeRa.Kanban.BusinessObjects.KanbanLabel;
-using KanbanStatus = QuabeRa.Kanban.BusinessObjects.KanbanStatus;
-using KanbanToDoItem = QuabeRa.Kanban.BusinessObjects.KanbanToDoItem;
+using KanbanLabel = QuabeRa.Office.Kanban.KanbanLabel;
+using KanbanStatus = QuabeRa.Office.Kanban.KanbanStatus;
+using KanbanToDoItem = QuabeRa.Office.Kanban.KanbanToDoItem;
 using OldKanbanLabel = QuabeRa.Modules.Kanban.BusinessObjects.KanbanLabel;
 using OldKanbanStatus = QuabeRa.Modules.Kanban.BusinessObjects.KanbanStatus;
 using OldKanbanToDoItem = QuabeRa.Modules.Kanban.BusinessObjects.KanbanToDoItem;
@@ -553,7 +553,7 @@ namespace QuabeRa.Xtreme.Common.Services
 			foreach (OldKanbanStatus status in old.StatusCategories)
 			{
 				KanbanStatus newStatus = new KanbanStatus();
-				newStatus.Status = status.Status;
+				newStatus.Name = status.Status;
 				board.StatusCategories.Add(newStatus);
 			}
 			// Each card is built with its to-do items, links and documents before it is added to

@@ -6,7 +6,8 @@ using System;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Documents.BusinessObjects;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
+using QuabeRa.Office.Attributes;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Images.Svg.Helper;
 using QuabeRa.ModuleBase.Interfaces;
@@ -23,7 +24,7 @@ using DiagramObject = QuabeRa.Diagram.Core.BusinessObjects.DiagramObject;
 using DiagramGraphicObject = QuabeRa.Diagram.Core.BusinessObjects.DiagramGraphicObject;
 using MindmapObject = QuabeRa.Diagram.Core.BusinessObjects.MindmapObject;
 using QuabeRa.Data;
-using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Kanban.Interfaces;
 using QuabeRa.Diagram.Core.BusinessObjects;
 

@@ -1,3 +1,5 @@
+using QuabeRa.ModuleBase.ViewModels;
+using QuabeRa.ModuleBase.Documents.Controls;
 using DevExpress.Mvvm;
 using System;
 using System.Collections.Generic;
@@ -5,7 +7,7 @@ using System.Windows.Forms;
 using QuabeRa.Commands.Interfaces;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Diagram.Documents;
-using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Controls;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
@@ -60,11 +62,11 @@ namespace QuabeRa.Xtreme.Common.ViewModels
         /// <summary>
         /// Null when the parent view model is missing or is not an IMainViewModel.
         /// </summary>
-        protected IMainViewModel MainViewModel
+        protected MainViewModelBase MainViewModel
         {
             get
             {
-                return ParentViewModel as IMainViewModel;
+                return ParentViewModel as MainViewModelBase;
             }
         }
 

@@ -4,10 +4,6 @@ using QuabeRa.Diagram.Core.Interfaces;
 using QuabeRa.Diagram.Core.ViewModels;
 using QuabeRa.Diagram.Documents;
 using QuabeRa.Utils.Extensions;
-using QuabeRa.Dal.BusinessObjects;
-using QuabeRa.Dal.BusinessObjects.Base;
-using QuabeRa.Dal.ViewModels;
-using QuabeRa.Dal.ViewModels.Base;
 using QuabeRa.Xtreme.Common.BusinessObjects;
 using QuabeRa.Word.ViewModels;
 

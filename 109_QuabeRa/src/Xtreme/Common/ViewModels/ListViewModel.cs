@@ -1,8 +1,9 @@
+using QuabeRa.Core.Interfaces;
+using QuabeRa.ModuleBase.Documents.Controls;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using QuabeRa.Utils;
 using QuabeRa.Utils.Events;
-using QuabeRa.Utils.Delegates;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.ModuleBase.ViewModels;
 using QuabeRa.ModuleBase.Interfaces;
@@ -20,7 +21,7 @@ namespace QuabeRa.Xtreme.Common.ViewModels
     /// default window, or opens a new main form.
     /// </summary>
     public abstract class ListViewModel<T> : DocumentListBaseViewModel<T>, Interfaces.IListViewModel
-        where T : XPCustomObject
+        where T : XPCustomObject, QuabeRa.Data.Interfaces.IDatabaseObject
     {
         private object selectedItem;
         public ListViewModel()
@@ -36,9 +37,9 @@ namespace QuabeRa.Xtreme.Common.ViewModels
             var localForm = TypeRepository.GetItem<IMainForm>() as Form;
             localForm.Show();
         }
-        protected IMainViewModel MainViewModel
+        protected MainViewModelBase MainViewModel
         {
-            get { return ParentViewModel as IMainViewModel; }
+            get { return ParentViewModel as MainViewModelBase; }
         }
 
         /// <summary>

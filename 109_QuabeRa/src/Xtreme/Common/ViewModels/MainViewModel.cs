@@ -8,7 +8,6 @@ using QuabeRa.ModuleBase.Utils;
 using QuabeRa.Utils;
 using QuabeRa.Xtreme.Common.Controls;
 using QuabeRa.Utils.Events;
-using QuabeRa.Utils.Commands;
 using QuabeRa.Xtreme.Common.Events;
 
 namespace QuabeRa.Xtreme.Common.ViewModels

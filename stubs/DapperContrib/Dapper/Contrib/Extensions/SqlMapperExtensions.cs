@@ -1,4 +1,4 @@
-// Stand-in for Dapper.Contrib, which no registry serves: Get and Update of one [Table] object,
+// Stand-in for Dapper.Contrib, which no registry serves: Get, Insert and Update of one [Table] object,
 // written as T-SQL from its attributes and run through Dapper.
 using System;
 using System.Collections.Generic;
@@ -28,7 +28,22 @@ namespace Dapper.Contrib.Extensions
             return connection.Execute(sql, entityToUpdate, transaction, commandTimeout) > 0;
         }
 
+        /// <summary>
+        /// Inserts the object's columns, its [Key] properties left out (the database gives an identity
+        /// key), and returns the new identity value (0 when the table has none).
+        /// </summary>
+        public static long Insert<T>(this IDbConnection connection, T entityToInsert, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
+        {
+            var type = typeof(T);
+            var keys = KeyProperties(type);
+            var columns = WritableProperties(type).Where(p => !keys.Contains(p)).Select(p => p.Name).ToList();
+            var sql = "insert into " + TableName(type) + " (" + string.Join(", ", columns) + ") values ("
+                + string.Join(", ", columns.Select(c => "@" + c)) + "); select cast(scope_identity() as bigint)";
+            return connection.ExecuteScalar<long?>(sql, entityToInsert, transaction, commandTimeout) ?? 0;
+        }
+
         static string TableName(Type type)
+
         {
             var table = type.GetCustomAttributes(typeof(TableAttribute), true).Cast<TableAttribute>().FirstOrDefault();
             return table != null ? table.Name : type.Name + "s";

@@ -6,5 +6,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
     }
 }

@@ -55,5 +55,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndInit()
         {
         }
+
+        /// <summary>The view's layout information; a view kind that keeps none gives null.</summary>
+        public virtual DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo GetViewInfo() => null;
     }
 }

@@ -5,6 +5,8 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public abstract class ColumnView : BaseView
     {
+        /// <summary>Filters the view's rows by the text, as typing it in the find panel does.</summary>
+        public void ApplyFindFilter(string filter) => FindFilterText = filter;
         // Read by the product's own code through reflection (XtraGridHelper.FindPanelHeight).
         private FindControl findPanel;
 
@@ -27,6 +29,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             findPanel.Visible = true;
         }
+
+        public virtual int[] GetSelectedRows() => new int[0];
+
+        public virtual void ClearSelection() { }
 
         public void HideFindPanel()
         {

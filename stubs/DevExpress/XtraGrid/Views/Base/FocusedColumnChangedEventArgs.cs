@@ -8,8 +8,10 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
         {
+            PrevFocusedColumn = prevFocusedColumn;
             FocusedColumn = focusedColumn;
         }
+        public GridColumn PrevFocusedColumn { get; }
         public GridColumn FocusedColumn { get; }
     }
 }

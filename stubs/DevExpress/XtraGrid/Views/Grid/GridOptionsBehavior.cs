@@ -3,6 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsBehavior
     {
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowAddRows { get; set; }
@@ -10,5 +11,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoExpandAllGroups { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AutoUpdateTotalSummary { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
+
+        public bool FocusLeaveOnTab { get; set; }
+
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowGroup { get; set; }
         public bool AllowBandMoving { get; set; }
+
+        public bool AllowColumnResizing { get; set; } = true;
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsDetail
     {
+        public bool AllowZoomDetail { get; set; } = true;
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
         public bool SmartDetailExpand { get; set; } = true;

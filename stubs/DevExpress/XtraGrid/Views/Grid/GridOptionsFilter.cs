@@ -7,5 +7,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowFilterIncrementalSearch { get; set; } = true;
         public DevExpress.XtraGrid.Columns.ColumnFilterPopupMode ColumnFilterPopupMode { get; set; }
+        public bool UseNewCustomFilterDialog { get; set; }
+
+        public bool ShowAllTableValuesInFilterPopup { get; set; }
     }
 }

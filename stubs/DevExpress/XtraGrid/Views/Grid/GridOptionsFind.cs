@@ -10,5 +10,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FindDelay { get; set; } = 1000;
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowFindButton { get; set; } = true;
+
+        public bool ShowClearButton { get; set; } = true;
     }
 }

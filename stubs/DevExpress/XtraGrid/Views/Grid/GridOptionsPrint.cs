@@ -3,6 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsPrint
     {
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
         public bool UsePrintStyles { get; set; } = true;
         public bool PrintHeader { get; set; } = true;
         public bool PrintHorzLines { get; set; } = true;
@@ -12,5 +14,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowMultilineHeaders { get; set; }
         public bool PrintFooter { get; set; }
         public bool ExpandAllGroups { get; set; }
+
+        public bool PrintFilterInfo { get; set; }
+
+        public bool PrintPreview { get; set; }
     }
 }

@@ -5,6 +5,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsSelection
     {
+        public bool InvertSelection { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
@@ -13,5 +14,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
         public DevExpress.Utils.DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
+        public bool MultiSelect { get; set; }
+
+        public GridMultiSelectMode MultiSelectMode { get; set; }
     }
 }

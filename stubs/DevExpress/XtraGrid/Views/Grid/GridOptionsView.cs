@@ -5,6 +5,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsView
     {
+        /// <summary>Kept as set; the stand-in grid draws every cell on its own.</summary>
+        public bool AllowCellMerge { get; set; }
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowGroupPanelColumnsAsSingleRow { get; set; }
@@ -25,5 +27,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowFooter { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
+
+        public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
+
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowPreview { get; set; }
     }
 }

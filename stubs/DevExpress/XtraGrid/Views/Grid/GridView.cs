@@ -1,4 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: a table view of a GridControl's rows; its columns, options and custom-draw events drive how the grid paints.
+using System.Linq;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -59,6 +60,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal DevExpress.Utils.AppearanceObject GetRowStyle(int rowHandle)
         {
             var e = new RowStyleEventArgs(rowHandle, new DevExpress.Utils.AppearanceObject());
+            e.State = (rowHandle == FocusedRowHandle ? GridRowCellState.Focused : 0) | (IsRowSelected(rowHandle) ? GridRowCellState.Selected : 0);
             RowStyle?.Invoke(this, e);
             return e.Appearance;
         }
@@ -91,7 +93,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void UnselectRow(int rowHandle) => selectedRows.Remove(rowHandle);
 
-        public int[] GetSelectedRows() => selectedRows.ToArray();
+        public override int[] GetSelectedRows() => selectedRows.ToArray();
 
         /// <summary>The row and column under a point of the grid.</summary>
         public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(System.Drawing.Point point)
@@ -115,7 +117,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return info;
         }
 
-        public DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo GetViewInfo() => new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this);
+        public override DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo GetViewInfo() => new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this);
 
         public void LayoutChanged() => GridControl?.Invalidate();
 
@@ -170,6 +172,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// </summary>
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
+            if (column != null && (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound || column.UnboundDataType != null) && CustomUnboundColumnData != null)
+            {
+                // An unbound column's value comes from the handler, asked for the data source row.
+                var e = new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), GetRow(rowHandle), null, true);
+                CustomUnboundColumnData(this, e);
+                return e.Value;
+            }
             return GridControl == null || column == null ? null : GridControl.GetRowValue(rowHandle, column.FieldName);
         }
 
@@ -248,6 +257,44 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GridControl.InvalidRowHandle;
         }
 
+        /// <summary>The handle of the first row from startRowHandle on whose column has the value.</summary>
+        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        {
+            for (int i = System.Math.Max(0, startRowHandle); i < RowCount; i++)
+                if (Equals(GetRowCellValue(i, column), value)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+
+        /// <summary>The value of a field in a row of the data source, by its index there (the stand-in's row handles are those indexes).</summary>
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetRowCellValue(listSourceRowIndex, column);
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => GetRowCellValue(listSourceRowIndex, fieldName);
+
+        /// <summary>The stand-in view does not group, so every row is a data row at level 0 and no group row has a value or summary.</summary>
+        public int GetRowLevel(int rowHandle) => 0;
+        public object GetGroupRowValue(int rowHandle) => null;
+        public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item) => null;
+
+        public void BeginSelection() => BeginUpdate();
+        public void EndSelection() => EndUpdate();
+
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new System.Drawing.Point(x, y));
+
+        /// <summary>Master rows whose detail is expanded, by relation (-1: all); the stand-in grid shows no detail rows.</summary>
+        readonly System.Collections.Generic.HashSet<System.Tuple<int, int>> expandedMasterRows = new System.Collections.Generic.HashSet<System.Tuple<int, int>>();
+        public void SetMasterRowExpanded(int rowHandle, bool expand) => SetMasterRowExpandedEx(rowHandle, -1, expand);
+        public void SetMasterRowExpandedEx(int rowHandle, int relationIndex, bool expand)
+        {
+            if (expand) expandedMasterRows.Add(System.Tuple.Create(rowHandle, relationIndex));
+            else expandedMasterRows.Remove(System.Tuple.Create(rowHandle, relationIndex));
+        }
+
+        public event CellMergeEventHandler CellMerge;
+        public event System.EventHandler Click;
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnSort;
+
         public System.Collections.Generic.List<T> GetVisibleRows<T>()
         {
             var rows = new System.Collections.Generic.List<T>();
@@ -276,6 +323,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             for (int i = 0; i < RowCount; i++) SelectRow(i);
         }
+
+        /// <summary>The stand-in scrolls the row into view at once, whether or not invalidation is asked.</summary>
+        public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
 
         public void MakeRowVisible(int rowHandle)
         {
@@ -577,6 +627,84 @@ namespace DevExpress.XtraGrid.Views.Grid
                 for (int i = 0; i < RowCount; i++)
                     writer.WriteLine(string.Join(separator, columns.ConvertAll(c => Quote(GetRowCellDisplayText(i, c)))));
             }
+        }
+        public DevExpress.XtraGrid.Views.Base.ViewFilter ActiveFilter => new DevExpress.XtraGrid.Views.Base.ViewFilter(this);
+        public void BeginSort() => BeginUpdate();
+        public void EndSort() => EndUpdate();
+        public void CancelUpdateCurrentRow() => GridControl?.CancelEdit();
+        public override void ClearSelection() => selectedRows.Clear();
+        public void HideEditor() => GridControl?.CancelEdit();
+        public bool ValidateEditor() => true;
+        public void Focus() => GridControl?.Focus();
+        public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+        public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
+        public int GetNextVisibleRow(int rowHandle) => rowHandle + 1 < RowCount ? rowHandle + 1 : GridControl.InvalidRowHandle;
+        public int GetVisibleRowHandle(int visibleIndex) => GetRowHandle(visibleIndex);
+        public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
+        public object GetGroupRowValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column);
+        public void MoveNext() { if (FocusedRowHandle + 1 < RowCount) FocusedRowHandle++; }
+        public void MoveLast() { if (RowCount > 0) FocusedRowHandle = RowCount - 1; }
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+        public void RefreshRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
+        public GridViewAppearances PaintAppearance => Appearance;
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
+        public string NewItemRowText { get; set; }
+        public DevExpress.XtraTab.TabHeaderLocation DetailTabHeaderLocation { get; set; }
+        public DevExpress.XtraGrid.StyleFormatConditionCollection FormatConditions { get; } = new DevExpress.XtraGrid.StyleFormatConditionCollection();
+        public object DataSource => GridControl?.DataSource;
+        public event DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event DevExpress.Utils.LayoutUpgradeEventHandler LayoutUpgrade;
+        public event CalcPreviewTextEventHandler CalcPreviewText;
+        public event DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
+        public event System.EventHandler DataSourceChanged;
+        public event System.EventHandler GotFocus;
+        public event DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { var row = GetRow(rowHandle); var property = row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(column.FieldName, false); property?.SetValue(row, value ?? System.DBNull.Value); RefreshRow(rowHandle); if (property != null) CellValueChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(rowHandle, column, value)); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
+        public void DeleteSelectedRows() { var rows = GetSelectedRows().OrderByDescending(h => h).Select(GetRow).ToList(); foreach (var row in rows) { if (row is System.Data.DataRowView view) view.Delete(); else if (GridControl?.DataSource is System.Collections.IList list && !list.IsReadOnly) list.Remove(row); } selectedRows.Clear(); GridControl?.RefreshDataSource(); }
+        public System.Collections.DictionaryEntry GetRowSummaryItem(int rowHandle, GridColumn column) { decimal sum = 0; for (int i = 0; i < RowCount; i++) { var v = GetRowCellValue(i, column); if (v != null && !(v is System.DBNull)) sum += System.Convert.ToDecimal(v); } return new System.Collections.DictionaryEntry(column, sum); }
+
+        public event DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
+
+        public event DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
+
+        public event InitNewRowEventHandler InitNewRow;
+
+        public int PreviewIndent { get; set; }
+
+        public bool IsEditing => GridControl?.IsCurrentCellInEditMode ?? false;
+
+        public object GetFocusedValue() => GetRowCellValue(FocusedRowHandle, FocusedColumn);
+
+        public void MoveFirst() { if (RowCount > 0) FocusedRowHandle = 0; }
+
+        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle--; }
+
+        public void BeginDataUpdate() => BeginUpdate();
+
+        public void EndDataUpdate() => EndUpdate();
+
+        /// <summary>The handle of the row that shows the row object, or InvalidRowHandle.</summary>
+        public int FindRow(object row)
+        {
+            for (int i = 0; i < RowCount; i++) if (Equals(GetRow(i), row)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+
+        /// <summary>Adds a row to a table or list data source, focuses it and raises InitNewRow so a handler fills its first values.</summary>
+        public void AddNewRow()
+        {
+            var source = GridControl?.DataSource;
+            if (source is System.ComponentModel.IListSource listSource) source = listSource.GetList();
+            if (source is System.Data.DataView table) table.AddNew().EndEdit();
+            else if (source is System.ComponentModel.IBindingList list && list.AllowNew) list.AddNew();
+            else return;
+            GridControl.RefreshDataSource();
+            FocusedRowHandle = RowCount - 1;
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(FocusedRowHandle));
         }
     }
 }

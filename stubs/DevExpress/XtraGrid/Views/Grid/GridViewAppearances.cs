@@ -21,5 +21,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.AppearanceObject HideSelectionRow { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject FixedLine { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject FocusedCell { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject BandPanel { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject BandPanelBackground { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject ColumnFilterButton { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject ColumnFilterButtonActive { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject DetailTip { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject FilterCloseButton { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject FilterPanel { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject GroupButton { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject GroupFooter { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Preview { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject RowSeparator { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TopNewRow { get; } = new DevExpress.Utils.AppearanceObject();
+
+        public DevExpress.Utils.AppearanceObject CustomizationFormHint { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

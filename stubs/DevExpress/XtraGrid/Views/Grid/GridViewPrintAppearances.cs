@@ -5,6 +5,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridViewPrintAppearances
     {
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Lines { get; } = new AppearanceObject();
         public AppearanceObject GroupFooter { get; } = new AppearanceObject();

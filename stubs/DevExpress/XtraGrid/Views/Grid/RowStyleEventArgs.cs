@@ -14,5 +14,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+        public DevExpress.XtraGrid.Views.Base.GridRowCellState State { get; internal set; }
+
+        /// <summary>Takes the colours another appearance sets, and its font where it uses one, into the row's.</summary>
+        public void CombineAppearance(AppearanceObject appearance)
+        {
+            if (!appearance.ForeColor.IsEmpty) Appearance.ForeColor = appearance.ForeColor;
+            if (!appearance.BackColor.IsEmpty) Appearance.BackColor = appearance.BackColor;
+            if (appearance.Options.UseFont) Appearance.Font = appearance.Font;
+        }
     }
 }

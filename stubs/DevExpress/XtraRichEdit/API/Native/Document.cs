@@ -62,11 +62,26 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public DocumentImageCollection Images { get; } = new DocumentImageCollection();
 
-        public FieldCollection Fields { get; } = new FieldCollection();
+        public FieldCollection Fields => fields ?? (fields = new FieldCollection(this));
+
+        private FieldCollection fields;
 
         public ShapeCollection Shapes { get; } = new ShapeCollection();
 
         public ParagraphCollection Paragraphs => new ParagraphCollection(this);
+
+        public CommentCollection Comments => comments ?? (comments = new CommentCollection(this));
+
+        private CommentCollection comments;
+
+        internal event System.Action<Comment> CommentInserted;
+
+        internal void RaiseCommentInserted(Comment comment) => CommentInserted?.Invoke(comment);
+
+        /// <summary>Makes the sub-document the one the editor's commands act on (the stand-in has only the main one).</summary>
+        public void ChangeActiveDocument(SubDocument document)
+        {
+        }
 
         private int caret;
 

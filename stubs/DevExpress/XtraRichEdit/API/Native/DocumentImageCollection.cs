@@ -9,6 +9,9 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         public void Append(Image image) => Add(image);
 
+        /// <summary>Keeps the image with the document's images (the text box shows no pictures at a position).</summary>
+        public void Insert(DocumentPosition position, Image image) => Add(image);
+
         public void Append(DocumentImageSource source) => Add(source.Image);
     }
 }

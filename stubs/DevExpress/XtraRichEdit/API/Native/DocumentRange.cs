@@ -13,6 +13,8 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentPosition End { get; }
         public int Length => End.Value - Start.Value;
 
+        public bool Contains(DocumentPosition position) => position.Value >= Start.Value && position.Value <= End.Value;
+
         internal Document Owner { get; set; }
 
         /// <summary>Opens the document that holds the range for changes.</summary>

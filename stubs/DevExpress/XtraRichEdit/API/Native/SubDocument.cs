@@ -3,6 +3,8 @@ namespace DevExpress.XtraRichEdit.API.Native
 {
     public interface SubDocument
     {
+        DocumentRange Range { get; }
+
         FieldCollection Fields { get; }
 
         ShapeCollection Shapes { get; }
@@ -12,8 +14,25 @@ namespace DevExpress.XtraRichEdit.API.Native
 
     public class FieldCollection
     {
+        private readonly Document document;
+
+        public FieldCollection()
+        {
+        }
+
+        internal FieldCollection(Document document)
+        {
+            this.document = document;
+        }
+
         public void Update()
         {
+        }
+
+        /// <summary>Inserts the field at the position, shown as its code ("{ CODE }").</summary>
+        public void Create(DocumentPosition position, string code)
+        {
+            document.InsertText(position, "{ " + code + " }");
         }
     }
 }

@@ -152,5 +152,10 @@ where
             return list;
         }
 
+        public List<ProductBatchHeader> Where(string where, object whereParams, SqlTransaction tx = null)
+        {
+            return _cn.Query<ProductBatchHeader>("select * from ProductBatchHeader where " + where, whereParams, transaction: tx).ToList();
+        }
+
     }
 }

@@ -26,5 +26,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public AppearanceObject Appearance => Column.AppearanceCell;
         public Rectangle Bounds { get; }
         public Rectangle CellValueRect => Bounds;
+
+        public int RowHandle => RowInfo.RowHandle;
+        /// <summary>The merged cell this one is part of; the stand-in grid merges no cells, so none.</summary>
+        public GridMergedCellInfo MergedCell { get; }
+        public bool IsMerged => MergedCell != null;
     }
 }

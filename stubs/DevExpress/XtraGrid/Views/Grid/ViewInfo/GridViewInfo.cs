@@ -33,5 +33,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         /// <summary>Whether the grid shows its vertical scroll bar.</summary>
         public ScrollBarPresence VScrollBarPresence =>
             View.GridControl != null && View.GridControl.Controls.OfType<System.Windows.Forms.VScrollBar>().Any(b => b.Visible) ? ScrollBarPresence.Visible : ScrollBarPresence.Hidden;
+
+
+        /// <summary>The appearances the view paints with.</summary>
+        public GridViewAppearances PaintAppearance => View.Appearance;
+
+        /// <summary>The cell of a data row in the column; null for a row or column the view does not hold.</summary>
+        public GridCellInfo GetGridCellInfo(int rowHandle, DevExpress.XtraGrid.Columns.GridColumn column)
+            => rowHandle >= 0 && rowHandle < View.RowCount && column != null ? new GridCellInfo(new GridDataRowInfo(View, rowHandle), column) : null;
     }
 }

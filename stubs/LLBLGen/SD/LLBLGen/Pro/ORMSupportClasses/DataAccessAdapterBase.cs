@@ -243,7 +243,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             }
         }
 
-        public int CallActionStoredProcedure(string storedProcedureToCall, DbParameter[] parameters)
+        public int CallActionStoredProcedure(string storedProcedureToCall, params DbParameter[] parameters)
         {
             var connection = CreateNewPhysicalConnection(string.Empty);
             var command = connection.CreateCommand();
@@ -542,6 +542,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         #region Save and delete
         public bool SaveEntity(IEntity2 entityToSave) => SaveEntity(entityToSave, false, true);
         public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave) => SaveEntity(entityToSave, refetchAfterSave, true);
+
+        /// <summary>Saves as SaveEntity does; an update restriction is not held by the stand-in.</summary>
+        public bool SaveEntity(IEntity2 entityToSave, bool refetchAfterSave, IPredicateExpression updateRestriction, bool recurse)
+        {
+            if(updateRestriction != null)
+            {
+                throw new NotSupportedException("The LLBLGen stand-in saves without update restrictions.");
+            }
+            return SaveEntity(entityToSave, refetchAfterSave, recurse);
+        }
 
         /// <summary>
         /// Saves the entity and, when recursing, the entities it points at (first) and the ones in its member collections and

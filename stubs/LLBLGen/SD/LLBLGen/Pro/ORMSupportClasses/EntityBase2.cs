@@ -181,6 +181,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         public bool SetNewFieldValue(int fieldIndex, object value) => SetValue(fieldIndex, value, true);
 
+        /// <summary>As SetNewFieldValue(int, object), for a generated entity's field index enum.</summary>
+        public bool SetNewFieldValue(Enum fieldIndex, object value) => SetValue(Convert.ToInt32(fieldIndex), value, true);
+
 
         protected bool CheckIfCurrentFieldValueIsNull(int fieldIndex) => _fields[fieldIndex].CurrentValue == null;
 

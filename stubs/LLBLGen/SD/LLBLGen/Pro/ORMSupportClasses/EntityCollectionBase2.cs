@@ -11,6 +11,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         where TEntity : EntityBase2, IEntity2
     {
         private readonly List<TEntity> _items = new List<TEntity>();
+
+        /// <summary>Orders the collection in place on the current value of the entities' field at the index.</summary>
+        public void Sort(int fieldIndex, System.ComponentModel.ListSortDirection direction)
+        {
+            Func<TEntity, object> key = e => ((IEntity2)e).Fields[fieldIndex].CurrentValue;
+            var sorted = direction == System.ComponentModel.ListSortDirection.Ascending ? System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(_items, key)) : System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderByDescending(_items, key));
+            _items.Clear();
+            _items.AddRange(sorted);
+        }
         private IEntityFactory2 _entityFactoryToUse;
         [NonSerialized] private IEntity2 _containingEntity;
         [NonSerialized] private string _containingEntityMemberName;

@@ -14,10 +14,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             public IEntity2 Entity;
             public IEntityCollection2 Collection;
             public bool Refetch;
+            public bool Recurse = true;
         }
 
         private readonly List<SaveElement> _saves = new List<SaveElement>();
         private readonly List<Func<IDataAccessAdapter, int>> _deletes = new List<Func<IDataAccessAdapter, int>>();
+        private readonly List<Func<IDataAccessAdapter, int>> _directDeletes = new List<Func<IDataAccessAdapter, int>>();
 
         /// <summary>The order in which the blocks run; blocks left out are not run.</summary>
         public List<UnitOfWorkBlockType> CommitOrder { get; set; } = new List<UnitOfWorkBlockType>
@@ -37,9 +39,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             _saves.Add(new SaveElement { Collection = collectionToSave });
         }
 
+        /// <summary>Adds the collection's entities; without recursion, the entities they point at or hold are left out.</summary>
+        public void AddCollectionForSave(IEntityCollection2 collectionToSave, bool refetch, bool recurse)
+        {
+            _saves.Add(new SaveElement { Collection = collectionToSave, Refetch = refetch, Recurse = recurse });
+        }
+
         public void AddCollectionForDelete(IEntityCollection2 collectionToDelete)
         {
             _deletes.Add(a => a.DeleteEntityCollection(collectionToDelete));
+        }
+
+        /// <summary>Deletes the rows of the entity's table that the filter selects, in the DeletesPerformedDirectly block.</summary>
+        public void AddDeleteEntitiesDirectlyCall(Type typeOfEntity, IRelationPredicateBucket filterBucket)
+        {
+            _directDeletes.Add(a => a.DeleteEntitiesDirectly(typeOfEntity, filterBucket));
         }
 
         /// <summary>
@@ -57,7 +71,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 var roots = element.Entity != null ? new[] { element.Entity } : element.Collection.Cast<IEntity2>().ToArray();
                 foreach(var root in roots)
                 {
-                    DataAccessAdapterBase.BuildSaveQueue(root, visited, queue);
+                    if(element.Recurse)
+                    {
+                        DataAccessAdapterBase.BuildSaveQueue(root, visited, queue);
+                    }
+                    else if(visited.Add(root))
+                    {
+                        queue.Add(root);
+                    }
                     if(element.Refetch)
                     {
                         refetch.Add(root);
@@ -89,6 +110,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                             break;
                         case UnitOfWorkBlockType.Deletes:
                             toReturn += _deletes.Sum(call => call(adapterToUse));
+                            break;
+                        case UnitOfWorkBlockType.DeletesPerformedDirectly:
+                            toReturn += _directDeletes.Sum(call => call(adapterToUse));
                             break;
                     }
                 }

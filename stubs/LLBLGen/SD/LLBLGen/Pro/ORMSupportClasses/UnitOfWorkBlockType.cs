@@ -5,6 +5,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     {
         Inserts,
         Updates,
-        Deletes
+        Deletes,
+        DeletesPerformedDirectly,
+        UpdatesPerformedDirectly
     }
 }

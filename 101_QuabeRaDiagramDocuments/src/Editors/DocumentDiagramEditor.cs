@@ -1,0 +1,11 @@
+using QuabeRa.Diagram.Core.Editors;
+
+namespace QuabeRa.Diagram.Documents.Editors
+{
+    /// <summary>
+    /// The diagram editor of diagrams whose shapes carry documents.
+    /// </summary>
+    public class DocumentDiagramEditor : DiagramEditor
+    {
+    }
+}

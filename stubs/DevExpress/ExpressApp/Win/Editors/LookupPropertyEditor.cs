@@ -1,0 +1,34 @@
+// Stand-in for DevExpress, which no registry serves: the property editor of reference members: a lookup of the member type's objects in the view's object space.
+using System;
+using System.Linq;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.ExpressApp.Win.Editors
+{
+    public class LookupPropertyEditor : DXPropertyEditor, IComplexViewItem
+    {
+        private IObjectSpace objectSpace;
+
+        public LookupPropertyEditor(Type objectType, IModelMemberViewItem model)
+            : base(objectType, model)
+        {
+        }
+
+        public void Setup(IObjectSpace objectSpace, XafApplication application)
+        {
+            this.objectSpace = objectSpace;
+        }
+
+        protected override object CreateControlCore()
+        {
+            return new LookupEdit { DataSource = () => objectSpace == null ? Enumerable.Empty<object>() : objectSpace.CreateCollection(GetUnderlyingType(), null, null).Cast<object>() };
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemLookupEdit();
+        }
+    }
+}

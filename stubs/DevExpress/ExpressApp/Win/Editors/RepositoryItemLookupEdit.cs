@@ -1,0 +1,20 @@
+// Stand-in for DevExpress, which no registry serves: the settings of a reference member's editor: an object is shown by its default property.
+using DevExpress.ExpressApp.DC;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.ExpressApp.Win.Editors
+{
+    public class RepositoryItemLookupEdit : RepositoryItemPopupBase
+    {
+        public override string EditorTypeName => "LookupEdit";
+
+        public override string GetDisplayText(object editValue)
+        {
+            if (editValue == null)
+                return string.Empty;
+            var defaultProperty = XafTypesInfo.Instance.FindTypeInfo(editValue.GetType()).FindAttribute<XafDefaultPropertyAttribute>();
+            IMemberInfo member = defaultProperty == null ? null : XafTypesInfo.Instance.FindTypeInfo(editValue.GetType()).FindMember(defaultProperty.Name);
+            return member == null ? editValue.ToString() : System.Convert.ToString(member.GetValue(editValue));
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress, which no registry serves: the settings of a colour editor.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    {
+        public override string EditorTypeName => "ColorEdit";
+    }
+}

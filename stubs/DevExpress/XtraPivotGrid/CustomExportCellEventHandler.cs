@@ -1,5 +1,0 @@
-// Stand-in for DevExpress, which no registry serves: the handler of a pivot grid event.
-namespace DevExpress.XtraPivotGrid
-{
-    public delegate void CustomExportCellEventHandler(object sender, CustomExportCellEventArgs e);
-}

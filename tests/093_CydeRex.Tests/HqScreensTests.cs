@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydeRex.Core.Settings;
+using CydeRex.Custom.TellaNex.Args;
+using CydeRex.Hq.Args;
+using CydeRex.Shared;
+using DevExpress.XtraEditors;
+using WELVANIX.Data;
+using WELVANIX.Framework;
+using WELVANIX.UI;
+using Xunit;
+
+namespace CydeRex.UI.Tests
+{
+    /// <summary>
+    /// The head office's screens and the TellaNex screens and label export, behind CS.exe's licence
+    /// stop, created from the shell's registry as the head office registers them (SQL Server is
+    /// absent, so each load ends in the code's own error handling).
+    /// </summary>
+    public class HqScreensTests
+    {
+        static readonly string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CS.exe");
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>
+        /// The head office runs CS.exe with InstanceType HQ in its config; App.Init has read the
+        /// store value of this build's config, so HQ is put in its place before the login form
+        /// registers the plug-ins of the instance.
+        /// </summary>
+        static void RegisterAsHeadOffice()
+        {
+            typeof(App).GetProperty(nameof(App.InstanceType)).SetValue(App.Instance, InstanceType.HQ);
+            foreach (var map in Settings.TypeMaps)
+                UseSettings((ApplicationOptions)Activator.CreateInstance(Type.GetType(map.ModernTypeName + ", " + map.Assembly)));
+            UseSettings(new LicensingSettings { StoreType = StoreType.ChainHq });
+            // The connections the login reads from connections.json: the head office's databases on this machine.
+            DataController.ConnectionProfile = new ConnectionProfile("Local") { DefaultConnectionName = "Hq" };
+            foreach (var name in new[] { "Hq", "Store", "Dw", "Custom" })
+                DataController.ConnectionProfile.Connections[name] = new DataConnection(name, "Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2");
+            new LoginForm(null).Dispose();
+        }
+
+        /// <summary>Puts settings groups in place, as Settings.LoadAll does from the database (here with their defaults).</summary>
+        static void UseSettings(params ApplicationOptions[] groups)
+        {
+            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (var g in groups)
+                dict[Settings.TypeMaps.Single(x => x.ModernTypeName == g.GetType().FullName).LegacyTypeName] = g;
+        }
+
+        /// <summary>
+        /// The registered module for the start arguments, made as the registry makes it (with a new
+        /// UserConfig, as for a user with no saved options), on a shown form, restored as the shell
+        /// restores it. Without the database the load ends at the connection, as the shell would show it.
+        /// </summary>
+        static Form Open(StartArgs args, out PluginModule module)
+        {
+            var registered = UIController.RegisteredPluginModules[args.GetType()];
+            module = (PluginModule)Activator.CreateInstance(registered.ModuleType, args);
+            var configType = registered.ModuleType.GetNestedType(registered.ModuleType.Name + "UserConfig", BindingFlags.NonPublic);
+            if (configType != null)
+                registered.ModuleType.GetField("UserConfig", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(module, Activator.CreateInstance(configType));
+            var form = new Form { Width = 1000, Height = 700 };
+            module.Dock = DockStyle.Fill;
+            form.Controls.Add(module);
+            try
+            {
+                form.Show();
+                module.OnRestoreUISettings(EventArgs.Empty);
+            }
+            catch (Exception e)
+            {
+                var inner = e;
+                while (inner.InnerException != null && !(inner is System.Data.SqlClient.SqlException)) inner = inner.InnerException;
+                if (!(inner is System.Data.SqlClient.SqlException)) throw;
+                Console.WriteLine($"{registered.ModuleType.Name}: load stopped at the database: {inner.Message.Split('\n')[0]}");
+            }
+            Pump(() => false, 2);
+            return form;
+        }
+
+        /// <summary>Answers the message boxes of the code's own error handling, printing their text.</summary>
+        static void CloseMessageBoxes(Func<bool> done, params Form[] keep)
+        {
+            new Thread(() =>
+            {
+                while (!done())
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => !keep.Contains(f) && !(f is LoginForm) && f.IsHandleCreated && f.Visible && f.Modal))
+                    {
+                        // Mono's message box paints its text from a field rather than a label.
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string
+                            ?? string.Join(" | ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t) && t != "OK"));
+                        Console.WriteLine("message box: " + text);
+                        box.BeginInvoke(new Action(box.Close));
+                    }
+                    Thread.Sleep(200);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        static void Pump(Func<bool> until, int seconds)
+        {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while (!until() && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static void OpenEveryScreen()
+        {
+            RegisterAsHeadOffice();
+            bool finished = false;
+            CloseMessageBoxes(() => finished);
+            try
+            {
+                foreach (var registered in UIController.RegisteredPluginModules.Values
+                    .Where(m => m.ModuleType.Namespace == "CydeRex.Hq" || m.ModuleType.Namespace == "CydeRex.Custom.TellaNex")
+                    .OrderBy(m => m.ModuleType.Name))
+                {
+                    Console.WriteLine("opening " + registered.ModuleType.Name);
+                    try
+                    {
+                        // Screens opened from another screen's row get that row's arguments.
+                        var args = registered.StartArgsType == typeof(C3AdStartArgs) ? new C3AdStartArgs(1)
+                            : registered.StartArgsType == typeof(AdLossSummaryStartArgs) ? new AdLossSummaryStartArgs(1, "Weekly Ad", DateTime.Today, DateTime.Today.AddDays(6), "")
+                            : (StartArgs)Activator.CreateInstance(registered.StartArgsType);
+                        using (var form = Open(args, out var module))
+                            Console.WriteLine($"opened {registered.ModuleType.Name} '{module.Caption}' controls={module.Controls.Count}");
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine($"failed {registered.ModuleType.Name}: {e}");
+                    }
+                }
+            }
+            finally
+            {
+                finished = true;
+            }
+        }
+
+        [Fact]
+        public void EveryHeadOfficeAndTellaNexScreenOpensFromTheRegistry()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, OpenEveryScreen, out Exception startError, out _);
+            Console.WriteLine(output);
+            Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
+            foreach (var screen in new[] { "HqItemMaint", "HqCouponMaintenance", "HqItemLists", "HqUnappliedBatches", "ItemSetRecapReport", "RealtimeSales",
+                "ShelfAudit", "C3Ad", "ScanbackAdList", "AdLossPlanning", "AdLossSummary", "ItemsInMultipleBatchesReport", "LaborBudgetEntry", "LaborAnalysisReport" })
+                Assert.Contains("opened " + screen + " ", output);
+            Assert.DoesNotContain("failed ", output);
+        }
+
+        static void BudgetFromProjection()
+        {
+            RegisterAsHeadOffice();
+            bool finished = false;
+            CloseMessageBoxes(() => finished);
+            try
+            {
+                using (Open(new LaborBudgetEntryStartArgs(), out var budget))
+                {
+                    TextEdit Edit(string name) => Field<TextEdit>(budget, name);
+                    // 40,000 of sales at a 9% labour goal allow 3,600 dollars: 240 hours at 15 an hour.
+                    Edit("salesProjectionTextEdit").EditValue = 40000m;
+                    Edit("laborGoalTextEdit").EditValue = 9m;
+                    Edit("avgHourlyRateTextEdit").EditValue = 15m;
+                    Console.WriteLine($"allowed {Edit("laborAmtAllowedTextEdit").EditValue:0.00} hours {Edit("plannedHoursTextEdit").EditValue:0.0000}");
+                    // Monday's 15% of the week's projection.
+                    Edit("mondayDistTextEdit").EditValue = 15m;
+                    Console.WriteLine($"monday {Edit("monDistDollarsTextEdit").EditValue:0.00}");
+                    // No hourly rate gives no planned hours rather than a division error.
+                    Edit("avgHourlyRateTextEdit").EditValue = 0m;
+                    Console.WriteLine($"hours at no rate {Edit("plannedHoursTextEdit").EditValue:0.0000}");
+                    Console.WriteLine("dirty " + budget.IsDirty);
+                }
+            }
+            finally
+            {
+                finished = true;
+            }
+        }
+
+        [Fact]
+        public void TheLabourBudgetPlansHoursFromTheSalesProjection()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, BudgetFromProjection, out Exception startError, out _);
+            Console.WriteLine(output);
+            Assert.Contains("allowed 3600.00 hours 240.0000", output);
+            Assert.Contains("monday 6000.00", output);
+            Assert.Contains("hours at no rate 0.0000", output);
+            Assert.Contains("dirty True", output);
+        }
+
+        static void SmartSearchChoosesFields()
+        {
+            RegisterAsHeadOffice();
+            bool finished = false;
+            CloseMessageBoxes(() => finished);
+            try
+            {
+                using (Open(new HqItemMaintStartArgs(), out var item))
+                {
+                    Field<CheckEdit>(item, "smartSearchCheckEdit").Checked = true;
+                    foreach (var text in new[] { "COLA", "4011", "123456", "0001234567890" })
+                    {
+                        Field<TextEdit>(item, "searchTextEdit").Text = text;
+                        var chosen = new[] { "searchBrandCheckEdit", "searchDescriptionCheckEdit", "searchUpcCheckEdit", "searchSkuCheckEdit", "pluCheckEdit" }
+                            .Where(n => Field<CheckEdit>(item, n).Checked);
+                        Console.WriteLine($"search {text}: {string.Join(",", chosen)} wildcard {Field<ComboBoxEdit>(item, "wildcardModeCombo").SelectedIndex}");
+                    }
+                }
+            }
+            finally
+            {
+                finished = true;
+            }
+        }
+
+        [Fact]
+        public void ItemSmartSearchPicksTheFieldsFromWhatIsTyped()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, SmartSearchChoosesFields, out Exception startError, out _);
+            Console.WriteLine(output);
+            Assert.Contains("search COLA: searchBrandCheckEdit,searchDescriptionCheckEdit wildcard 0", output);
+            // Up to five digits is a PLU; the SKU lengths (6 by default) search SKUs with wildcard mode 2; longer numbers are UPCs.
+            Assert.Contains("search 4011: pluCheckEdit wildcard 0", output);
+            Assert.Contains("search 123456: searchSkuCheckEdit wildcard 2", output);
+            Assert.Contains("search 0001234567890: searchUpcCheckEdit wildcard 0", output);
+        }
+
+        static void ExportLabelBatch()
+        {
+            RegisterAsHeadOffice();
+            var folder = Path.Combine(Path.GetTempPath(), "stylus-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var program = Path.Combine(folder, "labelprogram.sh");
+            File.WriteAllText(program, "#!/bin/sh\necho \"$@\" > \"$(dirname \"$0\")/started.txt\"\n");
+            UseSettings(new SharedSettings { ShelfLabels_UseAlternatePrintingEngine = true },
+                new TellaNexSettings { StylusExportFolder = folder, StylusExportFilename = "labels.txt", StylusExportProgram = program, StylusExportProgramArguments = "labels.txt" });
+            bool finished = false;
+            CloseMessageBoxes(() => finished);
+            try
+            {
+                // The export file still held by the label program: the export stops before reading the batch.
+                using (File.Open(Path.Combine(folder, "labels.txt"), FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    SharedUtils.HandleOpenLabelBatch(41);
+                    Pump(() => false, 1);
+                }
+                Console.WriteLine("in use: label program started " + File.Exists(Path.Combine(folder, "started.txt")));
+
+                // A label program that isn't there.
+                Settings.TellaNex.StylusExportProgram = Path.Combine(folder, "missing.sh");
+                SharedUtils.HandleOpenLabelBatch(41);
+                Pump(() => false, 1);
+                Settings.TellaNex.StylusExportProgram = program;
+
+                // Settings in order: the export reads the label batch from the database.
+                try
+                {
+                    SharedUtils.HandleOpenLabelBatch(41);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("batch read: " + e.GetType().Name + ": " + e.Message.Split('\n')[0]);
+                }
+                Console.WriteLine("label program started " + File.Exists(Path.Combine(folder, "started.txt")));
+            }
+            finally
+            {
+                finished = true;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TheStylusExportChecksItsSettingsAndFileBeforeReadingTheBatch()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, ExportLabelBatch, out Exception startError, out _);
+            Console.WriteLine(output);
+            Assert.Contains("message box: File in use: '", output);
+            Assert.Contains("in use: label program started False", output);
+            Assert.Contains("message box: Label program not found: ", output);
+            Assert.Contains("batch read: ", output);
+        }
+    }
+}

@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydeRex.Shared;
+using CydeRex.Shared.Args;
+using CydeRex.Shared.FileImportUtility;
+using WELVANIX.Framework;
+using WELVANIX.UI;
+using Xunit;
+
+namespace CydeRex.UI.Tests
+{
+    /// <summary>
+    /// Shared/ reports, imports, setup and administration, behind CS.exe's licence stop, made as
+    /// UIController.CreatePlugin makes them once its audit row is written. SQL Server is absent:
+    /// the connections ShellForm.ShowAtLogon sets up point at this machine, where none answers.
+    /// </summary>
+    public class SharedAdminScreensTests
+    {
+        static readonly string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CS.exe");
+
+        static readonly string[] Screens =
+        {
+            "AuditTrail", "Buckets", "Departments", "DwSetup", "FileImport", "FiscalCalendar", "HourlySales",
+            "IbmSaTlogBrowser", "InventoryBatchDescriptions", "KnownLossReport", "ProductAuditReport",
+            "ReceivingProfitabilityReport", "ReceivingReconciliation", "SalesByGroup", "SalesPercentChangeScorecard",
+            "SalesWithNoLocation", "SgCrondEntries", "SplitCharge", "UnitOfMeasures", "WeeklyQuarterlyYearlySalesSummary",
+            "ItemImportModule",
+        };
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+        static object Prop(object o, string name) => o.GetType().GetProperty(name).GetValue(o);
+
+        static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        static void Pump(Func<bool> until, int seconds)
+        {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while (!until() && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Closes the message boxes of the code's own error handling, printing their text; answer may act on a dialog first.</summary>
+        static Thread AnswerDialogs(Func<Form, bool> isOwn, Func<bool> done, Func<Form, bool> answer = null)
+        {
+            var thread = new Thread(() =>
+            {
+                while (!done())
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => !isOwn(f) && f.IsHandleCreated && f.Visible))
+                    {
+                        if (answer != null && answer(box))
+                            continue;
+                        Console.WriteLine("  message box: " + box.Text + " | " + string.Join(" | ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t) && t != "OK")));
+                        box.BeginInvoke(new Action(box.Close));
+                    }
+                    Thread.Sleep(200);
+                }
+            }) { IsBackground = true };
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>Every settings group with its defaults, as Settings.LoadAll leaves them on a new database.</summary>
+        static void DefaultSettings()
+        {
+            var dict = (Dictionary<string, ApplicationOptions>)typeof(Settings).GetField("_dict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (var map in Settings.TypeMaps)
+            {
+                var type = typeof(Settings).Assembly.GetType(map.ModernTypeName);
+                if (type != null && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+                    dict[map.LegacyTypeName] = (ApplicationOptions)Activator.CreateInstance(type);
+            }
+        }
+
+        /// <summary>The login's settings and the connections ShellForm.ShowAtLogon sets up, to a SQL Server on this machine (absent).</summary>
+        static void LogOn(string name, StoreType storeType)
+        {
+            DefaultSettings();
+            Settings.Licensing.StoreType = storeType;
+            const string absent = "Data Source=localhost;Initial Catalog=CydeRex;User Id=sa;Password=absent;Connect Timeout=2";
+            var profile = new WELVANIX.Data.ConnectionProfile("local") { DefaultConnectionName = name };
+            profile.Connections.Add(name, new WELVANIX.Data.DataConnection(name, absent));
+            profile.Connections.Add("Dw", new WELVANIX.Data.DataConnection("Dw", absent));
+            WELVANIX.Data.DataController.ConnectionProfile = profile;
+            new LoginForm(null).Dispose();
+        }
+
+        /// <summary>The module the registry holds for the start arguments, made as CreatePlugin makes it, on a form.</summary>
+        static Form Open(StartArgs args, out PluginModule module)
+        {
+            var registered = UIController.RegisteredPluginModules[args.GetType()];
+            module = (PluginModule)Activator.CreateInstance(registered.ModuleType, args);
+            var form = new Form { Width = 1000, Height = 700 };
+            module.Dock = DockStyle.Fill;
+            form.Controls.Add(module);
+            return form;
+        }
+
+        static StartArgs ArgsFor(Type type) =>
+            type == typeof(AuditTrailArgs) ? new AuditTrailArgs(AuditType.PriceBatch, "7")
+            : type == typeof(ItemImportStartArgs) ? new ItemImportStartArgs(3)
+            : (StartArgs)Activator.CreateInstance(type);
+
+        static void OpenEach()
+        {
+            Application.ThreadException += (s, e) => Console.WriteLine("  load stops: " + e.Exception.GetType().Name + ": " + e.Exception.Message.Split('\n')[0]
+                + " at " + new System.Diagnostics.StackTrace(e.Exception).GetFrames().Select(f => f.GetMethod()).Where(m => m != null && m.DeclaringType?.Namespace?.StartsWith("CydeRex") == true).Select(m => m.DeclaringType.Name + "." + m.Name).FirstOrDefault());
+            foreach (var name in Screens)
+            {
+                var registered = UIController.RegisteredPluginModules.Values.FirstOrDefault(m => m.ModuleType.Name == name);
+                if (registered == null)
+                    continue;
+                Console.WriteLine("open " + name);
+                Form host = null;
+                bool finished = false;
+                AnswerDialogs(f => f == host, () => finished);
+                try
+                {
+                    host = Open(ArgsFor(registered.StartArgsType), out _);
+                    host.Show();
+                    Pump(() => false, 1);
+                    Console.WriteLine("shown " + name);
+                    host.Close();
+                    host.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("  failed: " + ex);
+                }
+                finally { finished = true; }
+            }
+        }
+
+        static void OpenEachAtStore()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            OpenEach();
+        }
+
+        static void OpenEachAtHq()
+        {
+            // An HQ install's App.config names InstanceType HQ; its start stops at the same licence.
+            try { App.Init(InstanceType.HQ, Assembly.GetEntryAssembly()); } catch (Exception) { }
+            LogOn("Hq", StoreType.ChainHq);
+            OpenEach();
+        }
+
+        [Fact]
+        public void EachScreenOpensFromTheRegistryAndItsLoadEndsInTheCodesErrorHandling()
+        {
+            var store = ProgramRunner.RunBehindStart(Exe, OpenEachAtStore, out Exception startError, out _);
+            Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
+            var hq = ProgramRunner.RunBehindStart(Exe, OpenEachAtHq, out _, out _);
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), "093-shared-screens.txt"), store + hq);
+            Assert.DoesNotContain("failed:", store + hq);
+            // A store registers all but DW setup and receiving reconciliation, which HQ has.
+            foreach (var name in Screens.Except(new[] { "DwSetup", "ReceivingReconciliation" }))
+                Assert.Contains("shown " + name + "\n", store);
+            foreach (var name in Screens)
+                Assert.Contains("shown " + name + "\n", hq);
+        }
+
+        /// <summary>092's made-up tlog (see tests/092_CydeRexPos.Tests/IbmTlogTests): transactions 0101 and 0102 of terminal 1, three items.</summary>
+        const string TlogHex =
+            "22003a00013a01013a24030514373a003a053a00073a003a0005493a003a00303a00103a003a003a002c013a00012345" +
+            "67893a02493a00103a0000003a00003a00003a003a002c013a0009876543213a03003a00203a0000003a00003a00003a" +
+            "003a002c023a003a003a003a013a003a033a00002c053a013a0549220d0a22003a00013a01023a24030515023a003a02" +
+            "3a00073a003a003a02493a00053a00053a003a003a002c013a0001234567893a02493a00103a0000003a00003a00643a" +
+            "003a00220d0a22003a00013a01033a24030515";
+
+        static void BrowseTlog()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            var hex = TlogHex;
+            var path = Path.Combine(Path.GetTempPath(), "EAMTLOG0305.TLD");
+            File.WriteAllBytes(path, Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray());
+            using (var form = Open(new IbmSaTlogBrowserStartArgs(), out var browser))
+            {
+                bool finished = false;
+                // The open dialog: the made-up tlog's path typed in and accepted.
+                AnswerDialogs(f => f == form, () => finished, dialog =>
+                {
+                    var name = dialog.Controls.Find("fileNameComboBox", true).FirstOrDefault()
+                               ?? AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null || !(dialog.AcceptButton is Button accept))
+                        return false;
+                    dialog.BeginInvoke(new Action(() => { name.Text = path; accept.PerformClick(); }));
+                    return true;
+                });
+                try
+                {
+                    form.Show();
+                    Pump(() => false, 1);
+                    Field<DevExpress.XtraBars.BarButtonItem>(browser, "openTlogButton").PerformClick();
+                    var headers = Field<DevExpress.XtraGrid.GridControl>(browser, "transHeaderGrid").DataSource as DataTable;
+                    var items = Field<DevExpress.XtraGrid.GridControl>(browser, "transDetailGrid").DataSource as DataTable;
+                    Console.WriteLine("caption: " + browser.Caption);
+                    foreach (DataRow r in headers.Rows)
+                        Console.WriteLine($"transaction {r["Terminal"]}/{r["TransNum"]} {r["TransDateTime"]:yyyy-MM-dd HH:mm} {r["GrossPositive"]}");
+                    foreach (DataRow r in items.Rows.Cast<DataRow>().OrderBy(r => (string)r["ItemCode"]).ThenBy(r => r["RefundKeyPressed"]))
+                        Console.WriteLine($"item {r["ItemCode"]} {r["Quantity"]} {r["ExtendedPrice"]} refund={r["RefundKeyPressed"]}");
+                }
+                finally { finished = true; }
+            }
+        }
+
+        static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+
+        [Fact]
+        public void TheTlogBrowserListsTheTransactionsOfAnOpenedTlog()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, BrowseTlog, out _, out _);
+            Assert.Contains("caption: SA Tlog EAMTLOG0305.TLD", output);
+            Assert.Contains("transaction 1/101 2024-03-05 14:37 5.49", output);
+            Assert.Contains("transaction 1/102 2024-03-05 15:02 0", output);
+            Assert.Contains("item 000123456789 1.0 2.49 refund=False", output);
+            Assert.Contains("item 000123456789 1.0 2.49 refund=True", output);
+            Assert.Contains("item 000987654321 3 3 refund=False", output);
+        }
+        static void AddFiscalYear()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            // A made-up year 2025 of 4-4-5 quarters, Sunday 2025-02-02 to Saturday 2026-01-31.
+            var weeks = new[] { 4, 4, 5, 4, 4, 5, 4, 4, 5, 4, 4, 5 };
+            var prior = new FiscalCalendar.YearGridRow
+            {
+                Year = 2025, StartDate = new DateTime(2025, 2, 2), EndDate = new DateTime(2026, 1, 31), PeriodCount = 12, WeekCount = 52,
+                P1Weeks = 4, P2Weeks = 4, P3Weeks = 5, P4Weeks = 4, P5Weeks = 4, P6Weeks = 5,
+                P7Weeks = 4, P8Weeks = 4, P9Weeks = 5, P10Weeks = 4, P11Weeks = 4, P12Weeks = 5,
+            };
+            using (var form = new NewFiscalYearForm(prior))
+            {
+                form.Show();
+                Pump(() => false, 1);
+                string Text(string name) => Field<Control>(form, name).Text;
+                var ok = Field<Control>(form, "btnOK");
+                Console.WriteLine($"year {Text("txtYear")} ends {Text("txtEndDate")}: {Text("lblCorrectWeeks")} ok={ok.Enabled}");
+                Console.WriteLine("weeks " + string.Join(",", new[] { "Q1P1", "Q1P2", "Q1P3", "Q2P1", "Q2P2", "Q2P3", "Q3P1", "Q3P2", "Q3P3", "Q4P1", "Q4P2", "Q4P3" }.Select(p => Text("txt" + p))));
+                // A 53-week year: the end date moves a week on, and the periods no longer add up.
+                Field<DevExpress.XtraEditors.RadioGroup>(form, "rgWeeks").EditValue = 53;
+                Console.WriteLine($"53 weeks: ends {Text("txtEndDate")}: {Text("lblCorrectWeeks")} ok={ok.Enabled}");
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtQ4P3").EditValue = 6;
+                Console.WriteLine($"Q4P3 6: {Text("lblCorrectWeeks")} ok={ok.Enabled}");
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ANewFiscalYearFollowsThePriorYearsWeeks()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, AddFiscalYear, out _, out _);
+            Assert.Contains("year 2026 ends Sat 1/30/2027: Total # of weeks is correct ok=True", output);
+            Assert.Contains("weeks 4,4,5,4,4,5,4,4,5,4,4,5", output);
+            Assert.Contains("53 weeks: ends Sat 2/6/2027: Total # of week is 52 but should be 53 ok=False", output);
+            Assert.Contains("Q4P3 6: Total # of weeks is correct ok=True", output);
+        }
+
+        static void EditScheduledTask()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            using (var service = new LocalSoapEndpoint(op => op == "GetCronEntries"
+                ? "<GetCronEntriesResult><Entries><CronEntry><Name>Tlog import</Name><Program>/opt/sg/TlogImport.exe</Program><Interval>0 2</Interval><Enabled>true</Enabled><MaxRunTime>60</MaxRunTime></CronEntry></Entries></GetCronEntriesResult>"
+                : "<SaveCronEntryResult><Status><Successful>true</Successful></Status><UpdatedEntry><Name>Price export</Name><Interval>* *</Interval><Enabled>true</Enabled><MaxRunTime>30</MaxRunTime></UpdatedEntry></SaveCronEntryResult>"))
+            {
+                Settings.Shared.AppServerEndpoint = service.Url("x").Replace("/x.asmx", "");
+                using (var form = Open(new SgCrondEntriesStartArgs(), out var entries))
+                {
+                    form.Show();
+                    Pump(() => false, 1);
+                    var grid = Field<DevExpress.XtraGrid.GridControl>(entries, "entryGrid");
+                    foreach (DataRow r in ((DataTable)grid.DataSource).Rows)
+                        Console.WriteLine($"task {r["Name"]} '{r["Interval"]}' enabled={r["Enabled"]}");
+                }
+                // A new task that runs all the time.
+                using (var task = new CronEntryForm(new CydeRex.UI.SgCronDService.CronEntry()))
+                {
+                    task.Show();
+                    Pump(() => false, 1);
+                    Field<Control>(task, "nameTextEdit").Text = "Price export";
+                    Field<Control>(task, "programTextEdit").Text = "/opt/sg/PriceExport.exe";
+                    Field<Control>(task, "maxRunTimeTextEdit").Text = "30";
+                    Field<Control>(task, "enabledCheckEdit").GetType().GetProperty("Checked").SetValue(Field<Control>(task, "enabledCheckEdit"), true);
+                    Field<Button>(task, "allTheTimeButton").PerformClick();
+                    Field<Button>(task, "okButton").PerformClick();
+                    Console.WriteLine($"saved {task.DialogResult} '{task.Entry.Interval}'");
+                }
+                var save = service.Calls.Single(c => c.Key == "SaveCronEntry").Value;
+                Console.WriteLine("request " + System.Text.RegularExpressions.Regex.Match(save, "<Interval>.*?</Interval>").Value
+                    + System.Text.RegularExpressions.Regex.Match(save, "<MaxRunTime>.*?</MaxRunTime>").Value);
+            }
+        }
+
+        [Fact]
+        public void AScheduledTaskSavesItsScheduleThroughTheCronService()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, EditScheduledTask, out _, out _);
+            Assert.Contains("task Tlog import '0 2' enabled=True", output);
+            Assert.Contains("saved OK '* *'", output);
+            Assert.Contains("request <Interval>* *</Interval><MaxRunTime>30</MaxRunTime>", output);
+        }
+
+        static object Parse(string parser, params object[] args) =>
+            Activator.CreateInstance(typeof(ItemImportModule).Assembly.GetType("CydeRex.Shared.FileImportUtility." + parser), args);
+
+        static void ReadItemSheet()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            // A made-up sheet: a header row, two items, and a price cell that holds no price.
+            var path = Path.Combine(Path.GetTempPath(), "093-items.xlsx");
+            var book = new DevExpress.Spreadsheet.Workbook();
+            var sheet = book.Worksheets[0];
+            string[][] cells =
+            {
+                new[] { "Upc", "Description", "Price" },
+                new[] { "012345678905", "  organic whole milk ", "2 for $5" },
+                new[] { "000987654321", "rye bread", "$2.49" },
+                new[] { "000111222333", "honey", "free" },
+            };
+            for (int r = 0; r < cells.Length; r++)
+                for (int c = 0; c < 3; c++)
+                    sheet.Cells[r, c].Value = cells[r][c];
+            book.SaveDocument(path, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
+
+            using (var form = Open(new ItemImportStartArgs(3), out var module))
+            {
+                form.Show();
+                Pump(() => false, 1);
+                ((ItemImportModule)module).LoadDocument(path);
+                var loaded = ((ItemImportModule)module).spreadsheet.ActiveWorksheet;
+                for (int row = 1; row <= loaded.Rows.LastUsedIndex; row++)
+                {
+                    var description = Parse("StringCellValue", loaded, row, "B", 1, 255, "TitleCase", true);
+                    var price = Parse("MultPriceCellValue", loaded, row, "C");
+                    var amount = Prop(price, "PriceAmtValue");
+                    Console.WriteLine($"row {row}: {Prop(description, "Result")} {Prop(Prop(price, "PriceMultValue"), "Result")} for {Prop(amount, "Result")} valid={Prop(amount, "IsValid")}");
+                }
+            }
+        }
+
+        [Fact]
+        public void TheItemImportReadsASheetsItemsThroughItsCellParsers()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, ReadItemSheet, out _, out _);
+            Assert.Contains("row 1: Organic Whole Milk 2 for 5 valid=True", output);
+            Assert.Contains("row 2: Rye Bread 1 for 2.49 valid=True", output);
+            Assert.Contains("row 3: Honey 1 for 0 valid=False", output);
+        }
+    }
+}
