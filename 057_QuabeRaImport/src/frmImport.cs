@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeRa.Core.Builder;
+using CloneObject = QuabeRa.Builder.Core.Builder.CloneObject;
 using QuabeRa.Core.Factory;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;

@@ -13,7 +13,7 @@ namespace QuabeRa.Commands
     /// </summary>
     public class CommandManager : IDisposable
     {
-        private static readonly List<ICommandBinder> Binders = new List<ICommandBinder> { new ColorPopupBinder(), new BarItemBinder() };
+        private static readonly List<ICommandBinder> Binders = new List<ICommandBinder> { new ColorPopupBinder(), new BarItemBinder(), new RibbonPageGroupBinder(), new RibbonPageBinder() };
 
         private readonly IUpdateUI updateUI;
         private readonly List<KeyValuePair<ICommand, object>> bindings = new List<KeyValuePair<ICommand, object>>();
@@ -39,6 +39,10 @@ namespace QuabeRa.Commands
             foreach (var binding in bindings)
                 if (binding.Value is BarItem item)
                     BarItemBinder.Update(binding.Key, item);
+                else if (binding.Value is DevExpress.XtraBars.Ribbon.RibbonPageGroup group)
+                    RibbonPageGroupBinder.Update(binding.Key, group);
+                else if (binding.Value is DevExpress.XtraBars.Ribbon.RibbonPage page)
+                    RibbonPageBinder.Update(binding.Key, page);
         }
 
         public void Dispose()

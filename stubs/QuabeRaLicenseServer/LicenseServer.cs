@@ -1,5 +1,6 @@
 // Stand-in for the QuabeRa licensing server, which these machines lack: answers on a local HttpListener and refuses every
-// licence: an e-mail registration or update gets version "none", a serial check gets "0"; the connectivity probe is answered.
+// licence: an e-mail registration or update gets version "none" (JSON, or plain text for the Xtreme programs' …/<product>.php/
+// register|update), a serial check gets "0"; the connectivity probe is answered.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -61,7 +62,13 @@ namespace QuabeRaLicenseServer
             string[] parts = path.Trim('/').Split('/');
             string body;
             string type = "text/plain";
-            if (parts.Length == 2 && (parts[0] == "register" || parts[0] == "update"))
+            if (parts.Length >= 3 && parts[parts.Length - 2].EndsWith(".php") && (parts[parts.Length - 1] == "register" || parts[parts.Length - 1] == "update"))
+            {
+                // The Xtreme programs' registration and update check (…/<product>.php/register|update?email=): plain text,
+                // "none" for every address.
+                body = "none";
+            }
+            else if (parts.Length == 2 && (parts[0] == "register" || parts[0] == "update"))
             {
                 // The registration answer: no version for this address, not refunded.
                 body = "{\"version\":\"none\",\"refunded\":false}";

@@ -3,6 +3,7 @@ namespace TXTextControl
 {
     public enum BinaryStreamType
     {
-        InternalFormat
+        InternalFormat,
+        InternalUnicodeFormat
     }
 }

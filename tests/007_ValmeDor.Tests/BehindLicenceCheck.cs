@@ -25,26 +25,94 @@ namespace ValmeDor.Tests
         internal static void Run(ShellTubeViewModel viewModel)
         {
             viewModel.DeleteCalcMessages();
-            var shellTube = MapShellTube(viewModel);
+            RunMapped(MapShellTube(viewModel));
+        }
+
+        /// <summary>The same for an air cooler, mapped as RunCalcForExch maps one.</summary>
+        internal static void Run(AirCoolerViewModel viewModel)
+        {
+            viewModel.DeleteCalcMessages();
+            var airCooler = new AirCooler();
+            var mapper = Map(viewModel);
+            try
+            {
+                mapper.SetExchInput(airCooler, viewModel);
+                mapper.MapAirCoolerInput(airCooler, viewModel);
+                mapper.SetNozzleInput(airCooler, viewModel);
+                mapper.MapPipelineInput(airCooler, viewModel);
+            }
+            finally
+            {
+                PropertyChangedSettings.AllowEvents = true;
+            }
+            RunMapped(airCooler);
+        }
+
+        /// <summary>The same for a vessel (drum or column), mapped as RunCalcs maps one.</summary>
+        internal static void Run(VesselViewModel viewModel)
+        {
+            viewModel.DeleteCalcMessages();
+            var vessel = new Vessel();
+            var mapper = Map(viewModel);
+            try
+            {
+                mapper.SetExchInput(vessel, viewModel);
+                mapper.SetVesselInput(vessel, viewModel);
+                mapper.SetNozzleInput(vessel, viewModel);
+                mapper.MapPipelineInput(vessel, viewModel);
+            }
+            finally
+            {
+                PropertyChangedSettings.AllowEvents = true;
+            }
+            RunMapped(vessel);
+        }
+
+        private static void RunMapped(HeatExchanger exchanger)
+        {
             var calc = typeof(HeatExchanger).Assembly;
             const BindingFlags Inside = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
             object Call(System.Type type, object target, string name, params object[] args) => type.GetMethod(name, Inside).Invoke(target, args);
             var validator = calc.GetType("ValmeDor.Calc.Validator");
-            Call(validator, null, "ValidateInput", shellTube);
-            Call(typeof(HeatExchanger), shellTube, "Initialize");
-            if (!shellTube.Messages.IsCalcCancelled)
-                Call(typeof(HeatExchanger), shellTube, "CalcPurchasePrice");
-            if (!shellTube.Messages.IsCalcCancelled && shellTube.IncludeInstallationCost)
-                Call(typeof(HeatExchanger), shellTube, "CalcInstallationCost");
-            if (!shellTube.Messages.IsCalcCancelled && shellTube.IncludeOperatingCost)
-                Call(typeof(HeatExchanger), shellTube, "CalcOperatingCost");
-            Call(typeof(GHG_Emissions), shellTube.GHG_Emissions, "CalculateEmissions", shellTube);
-            Call(validator, null, "ValidateOutput", shellTube);
-            Call(typeof(HeatExchanger), shellTube, "SetupCalcOutput");
-            Call(typeof(MiddleTier.ProjectController), IocContainer.ProjectController, "UpdateOutput", new List<HeatExchanger> { shellTube });
+            Call(validator, null, "ValidateInput", exchanger);
+            Call(typeof(HeatExchanger), exchanger, "Initialize");
+            if (!exchanger.Messages.IsCalcCancelled)
+                Call(typeof(HeatExchanger), exchanger, "CalcPurchasePrice");
+            if (!exchanger.Messages.IsCalcCancelled && exchanger.IncludeInstallationCost)
+                Call(typeof(HeatExchanger), exchanger, "CalcInstallationCost");
+            if (!exchanger.Messages.IsCalcCancelled && exchanger.IncludeOperatingCost)
+                Call(typeof(HeatExchanger), exchanger, "CalcOperatingCost");
+            Call(typeof(GHG_Emissions), exchanger.GHG_Emissions, "CalculateEmissions", exchanger);
+            Call(validator, null, "ValidateOutput", exchanger);
+            Call(typeof(HeatExchanger), exchanger, "SetupCalcOutput");
+            Call(typeof(MiddleTier.ProjectController), IocContainer.ProjectController, "UpdateOutput", new List<HeatExchanger> { exchanger });
         }
 
         internal static ShellTube MapShellTube(ShellTubeViewModel viewModel)
+        {
+            var mapper = Map(viewModel);
+            try
+            {
+                var shellTube = new ShellTube();
+                mapper.SetShellTubeInputParts(shellTube, viewModel);
+                mapper.SetExchInput(shellTube, viewModel);
+                mapper.SetShellTubeInput(shellTube, viewModel);
+                mapper.SetNozzleInput(shellTube, viewModel);
+                mapper.MapPipelineInput(shellTube, viewModel);
+                mapper.ProjectToCalcDistributors(shellTube, viewModel);
+                return shellTube;
+            }
+            finally
+            {
+                PropertyChangedSettings.AllowEvents = true;
+            }
+        }
+
+        /// <summary>
+        /// The shared inputs cloned into US units for the mapper and the view model switched to
+        /// them, with property events off until the caller has mapped it.
+        /// </summary>
+        private static DataMapping.DataMapper Map(ExchViewModel viewModel)
         {
             var controller = IocContainer.ProjectController;
             var mapper = controller.DataMapper;
@@ -63,22 +131,8 @@ namespace ValmeDor.Tests
             mapper.ShopViewModel.SetUomSystem(calcArgs);
 
             PropertyChangedSettings.AllowEvents = false;
-            try
-            {
-                viewModel.SetUomSystem(calcArgs);
-                var shellTube = new ShellTube();
-                mapper.SetShellTubeInputParts(shellTube, viewModel);
-                mapper.SetExchInput(shellTube, viewModel);
-                mapper.SetShellTubeInput(shellTube, viewModel);
-                mapper.SetNozzleInput(shellTube, viewModel);
-                mapper.MapPipelineInput(shellTube, viewModel);
-                mapper.ProjectToCalcDistributors(shellTube, viewModel);
-                return shellTube;
-            }
-            finally
-            {
-                PropertyChangedSettings.AllowEvents = true;
-            }
+            viewModel.SetUomSystem(calcArgs);
+            return mapper;
         }
     }
 }

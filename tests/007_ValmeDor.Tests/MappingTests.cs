@@ -32,5 +32,26 @@ namespace ValmeDor.Tests
                 Assert.Equal(BaffleType.DoubleSegmental, shellTube.Bundle.TransverseBaffles.BaffleType);
             });
         }
+
+        [Theory]
+        [InlineData("S", true)]
+        [InlineData("T", true)]
+        [InlineData("M", false)]
+        public void FloatingHeadCoverMaterialIsMappedForFloatingHeadsOnly(string temaRear, bool floating)
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var viewModel = new ShellTubeViewModel();
+                IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Shell and Tube");
+                viewModel.TemaRear = temaRear;
+
+                var shellTube = BehindLicenceCheck.MapShellTube(viewModel);
+
+                Assert.Equal(floating, shellTube.Bundle.FloatingHeadCoverMaterial != null);
+                // A new item's defaults (the API 660 requirement among them) are all known values.
+                Assert.DoesNotContain(shellTube.Messages.Design, x => x.Contains("is unknown"));
+            });
+        }
     }
 }

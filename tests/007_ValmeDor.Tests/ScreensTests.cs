@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ValmeDor.Calc;
 using ValmeDor.MiddleTier;
+using ValmeDor.View;
 using ValmeDor.ViewModels;
 using Xunit;
 
@@ -40,10 +41,6 @@ namespace ValmeDor.Tests
             viewModel.Tubes.CountPerBundle = 300;
             foreach (var nozzle in viewModel.Nozzles)
                 nozzle.NominalSize = 6;
-            // The piping input's material, as the user picks it: 008 gives its own shell and
-            // channel lines a default material, not the lines a new exchanger lists.
-            foreach (var pipeline in viewModel.Pipelines)
-                pipeline.MaterialInput = viewModel.MatShellBase;
             var form = controller.ShowExchForm(viewModel.Id);
             BehindLicenceCheck.Run(viewModel);
             return (viewModel, form);
@@ -62,6 +59,23 @@ namespace ValmeDor.Tests
                 var rows = ((System.Collections.IEnumerable)grid.DataSource).Cast<PartViewModel>().ToList();
                 Assert.NotEmpty(rows);
                 Assert.Contains(rows, x => x.Name.IndexOf("Tubesheet", StringComparison.OrdinalIgnoreCase) >= 0);
+            });
+        }
+
+        [Fact]
+        public void NewShellTubePipelinesArePricedAsTheCalcsOwnLines()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = RunSampleShellTube();
+
+                // The new exchanger's lines, left at their defaults, take the calc's default
+                // materials and come back as the same eight lines.
+                Assert.Equal("Calculations complete", viewModel.CalcStatus);
+                Assert.Equal(8, viewModel.Pipelines.Count);
+                var shellInlet = viewModel.Pipelines.Single(x => x.Service == "Shell Inlet");
+                Assert.Equal(viewModel.MatShellBase, shellInlet.MaterialOutput);
+                Assert.True(shellInlet.Cost > 0);
             });
         }
 
@@ -96,6 +110,70 @@ namespace ValmeDor.Tests
         }
 
         [Fact]
+        public void EachPartEditorOpensOnItsPart()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = RunSampleShellTube();
+                var failed = new List<string>();
+                // One part of each kind, its editor shown as the parts list shows it.
+                foreach (var part in viewModel.PartsInput.GroupBy(x => x.GetType()).Select(x => x.First()))
+                {
+                    try
+                    {
+                        using (var host = new Form())
+                        {
+                            var editor = PartUserControl.GetNewPartUserControl(part, viewModel);
+                            editor.BindData(part, viewModel);
+                            host.Controls.Add(editor);
+                            host.Show();
+                        }
+                    }
+                    catch (ArgumentException ex)
+                    {
+                        failed.Add(part.GetType().Name + ": " + ex.Message);
+                    }
+                }
+                Assert.Empty(failed);
+                Assert.Contains(viewModel.PartsInput, x => x is FlatCoverPlateViewModel);
+            });
+        }
+
+        [Fact]
+        public void NewAirCoolerIsPricedAndItsSettingPlanDrawn()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var viewModel = new AirCoolerViewModel();
+                IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Air Cooler");
+                viewModel.ItemNo = "A-201";
+                viewModel.DesPress = viewModel.DesTemp = 300;
+                viewModel.BayWidth = 10;
+                viewModel.TubeRows = 6;
+                viewModel.BareAreaPerExchanger = 1000;
+                viewModel.Tubes.OutsideDiameter = 1;
+                viewModel.Tubes.Thickness = 0.083;
+                viewModel.Tubes.Length = 20;
+                foreach (var nozzle in viewModel.Nozzles.Where(x => x.NominalSize == null))
+                    nozzle.NominalSize = 6;
+                BehindLicenceCheck.Run(viewModel);
+
+                // Its default lines, left as they are, are the calc's own: none lacks a material.
+                Assert.True(viewModel.TotalPurchasePrice > 0, string.Join(" | ", viewModel.MessageList.Select(x => x.Message)));
+                Assert.Equal(3, viewModel.Pipelines.Count);
+                var drawing = Assert.Single(viewModel.SettingPlanDrawingViewModels);
+                drawing.CreateDrawing();
+                var dxfFile = BehindLicenceStart.TempFile("air-cooler-setting-plan.dxf");
+                using (var file = File.Create(dxfFile))
+                    drawing.SaveAsDXF(file);
+                var texts = WW.Cad.IO.DxfReader.Read(dxfFile).Entities.OfType<WW.Cad.Model.Entities.DxfText>().Select(x => x.Text).ToList();
+                Assert.Contains("AIR COOLER SETTING PLAN", texts);
+                Assert.Contains(texts, x => x.StartsWith("ITEM A-201 "));
+            });
+        }
+
+        [Fact]
         public void ProjectComparisonPairsTheExchangersOfTwoFiles()
         {
             var first = ProjectFileTests.SaveSampleProject("compare-first.eo");
@@ -125,26 +203,30 @@ namespace ValmeDor.Tests
         }
 
         /// <summary>
-        /// Runs the action with every modal box that it opens answered (closed) as it appears;
-        /// returns their texts.
+        /// Runs the action (on the UI thread) with every modal box that it shows answered (closed)
+        /// from another thread as it appears; returns their texts.
         /// </summary>
         private static List<string> AnswerDialogs(Action action)
         {
             var texts = new List<string>();
             var message = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")?.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            using (var timer = new Timer { Interval = 200 })
+            var running = true;
+            var answerer = new System.Threading.Thread(() =>
             {
-                timer.Tick += (s, e) =>
+                while (running)
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList().Where(x => x.Modal && x.IsHandleCreated && x.Visible))
                     {
-                        texts.Add(message != null && message.DeclaringType.IsInstanceOfType(form) ? (string)message.GetValue(form) : form.Text);
-                        form.Close();
+                        lock (texts)
+                            texts.Add(message != null && message.DeclaringType.IsInstanceOfType(form) ? (string)message.GetValue(form) : form.Text);
+                        form.BeginInvoke(new Action(form.Close));
                     }
-                };
-                timer.Start();
-                action();
-            }
+                    System.Threading.Thread.Sleep(300);
+                }
+            }) { IsBackground = true };
+            answerer.Start();
+            try { action(); }
+            finally { running = false; answerer.Join(); }
             return texts;
         }
 
@@ -172,15 +254,80 @@ namespace ValmeDor.Tests
                 Assert.Equal(1, setup.EquipmentTypeCount);
                 Assert.Same(shop.ShellTubeRates, setup.EquipmentRatesViewModel);
                 shop.ShellTubeRates.LaborRate = 80;
-                var form = new View.TuneShopRatesForm(shop, setup.EquipmentRatesViewModel);
-                var tune = (Button)typeof(View.TuneShopRatesForm).GetField("autoTuneLaborRatesBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
-                var answered = AnswerDialogs(tune.PerformClick);
+                var answered = AnswerDialogs(() =>
+                {
+                    var form = new View.TuneShopRatesForm(shop, setup.EquipmentRatesViewModel);
+                    var tune = (Button)typeof(View.TuneShopRatesForm).GetField("autoTuneLaborRatesBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    form.Show();
+                    tune.PerformClick();
+                    form.Close();
+                });
 
-                // The runs stop at RunCalcs' licence message; the fit uses the prices in the project.
-                Assert.Contains(answered, x => x.StartsWith("License for ValmeDor is missing"));
+                // The form's run of the revised items, the tuner's run and the button's run after it
+                // stop at RunCalcs' licence message; the fit uses the prices in the project.
+                Assert.Equal(3, answered.Count(x => x.StartsWith("License for ValmeDor is missing")));
                 Assert.Contains(answered, x => x.Contains("80 USD/hr increased to 100 USD/hr"));
                 Assert.Equal(100, shop.ShellTubeRates.LaborRate);
+            });
+        }
+
+        [Fact]
+        public void ReportDesignerBindsTheTemplatesDataSource()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var quotation = new PurchaseQuotationViewModel { Number = "PQ-7" };
+                var report = IocContainer.ReportRepository.GetReport(ReportTypes.PurchaseQuotation);
+                // As the ribbon's purchase-quotation template button opens the designer.
+                using (var designer = new ReportDesignerForm(report, ReportServer.GetPurchaseQuotationDatasources(quotation)))
+                using (var template = new MemoryStream(report.SnapFile))
+                {
+                    designer.snapControl1.LoadDocument(template, DevExpress.Snap.Core.API.SnapDocumentFormat.Snap);
+                    var source = Assert.Single(designer.snapControl1.Document.DataSources);
+                    Assert.Equal("Purchase Request", source.DataSourceName);
+                    Assert.Same(quotation, ((IEnumerable<PurchaseQuotationViewModel>)source.DataSource).Single());
+                    Assert.Contains("Number PQ-7", designer.snapControl1.Document.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void PurchaseQuotationIsWrittenAsAnEmailDraft()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = RunSampleShellTube();
+                // The wizard's steps: the exchanger's line items, two of them chosen, one vendor.
+                var items = PurchaseLineItem.GetPurchaseLineItems(new[] { viewModel }).Take(2).ToList();
+                Assert.Equal(2, items.Count);
+                var quotation = new PurchaseQuotationViewModel();
+                quotation.Initialize(items, IocContainer.Project);
+                quotation.Vendors.Add(new ContactPersonViewModel { FirstName = "Ann", LastName = "Vendor", Email = "ann@vendor.example" });
+                IocContainer.Project.PurchaseQuotationViewModels.Add(quotation);
+                var drafts = Directory.Exists(OptimizerPaths.TempFilePath) ? Directory.GetFiles(OptimizerPaths.TempFilePath, "*.eml") : new string[0];
+
+                // The draft is written, then opened with its program: no mail program here, so
+                // that start fails after the file is written.
+                try { ReportServer.EmailQuotations(new[] { quotation }); }
+                catch (System.ComponentModel.Win32Exception) { }
+
+                var draft = Assert.Single(Directory.GetFiles(OptimizerPaths.TempFilePath, "*.eml").Except(drafts));
+                var message = MimeKit.MimeMessage.Load(draft);
+                Assert.Equal("ann@vendor.example", Assert.Single(message.To.Mailboxes).Address);
+                Assert.Equal("1", message.Headers["X-Unsent"]);
+                var attachment = Assert.Single(message.Attachments.OfType<MimeKit.MimePart>());
+                Assert.Equal("Request for quotation " + quotation.Number + ".rtf", attachment.FileName);
+                using (var content = new MemoryStream())
+                {
+                    attachment.Content.DecodeTo(content);
+                    var text = new DevExpress.XtraRichEdit.API.Native.Document { RtfText = System.Text.Encoding.Default.GetString(content.ToArray()) }.Text;
+                    Assert.Contains("Purchase Quotation", text);
+                    // The template's fields, filled from the quotation: its number and a line per item.
+                    Assert.Contains("Number " + quotation.Number, text);
+                    Assert.All(items, x => Assert.Contains(x.Description, text));
+                }
             });
         }
     }

@@ -108,7 +108,6 @@ namespace QuabeRa.Modules.Controls.Tests
             Assert.NotEmpty(kinds);
             foreach (var k in kinds)
             {
-                System.IO.File.AppendAllText("/tmp/t077.trace", k.kind + "\n");
                 Type memberType = k.kind.GetAttribute<PropertyTypeAttribute>()?.EditorType ?? typeof(string);
                 var member = typeInfo.FindMember(MemberFor(memberType));
                 member.AddAttribute(new ModelDefaultAttribute("PropertyEditorType", k.editor));

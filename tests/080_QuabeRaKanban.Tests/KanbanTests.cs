@@ -7,6 +7,7 @@ using Xunit;
 
 namespace QuabeRa.Kanban.Tests
 {
+    [Collection("KanbanScreens")]
     public class KanbanTests
     {
         /// <summary>A new board, with its default columns "Not Started", "In Progress" ...</summary>

@@ -30,22 +30,24 @@ namespace CydeRex.UI.Tests
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         /// <summary>
-        /// The head office runs CS.exe with InstanceType HQ in its config; App.Init has read the
-        /// store value of this build's config, so HQ is put in its place before the login form
-        /// registers the plug-ins of the instance.
+        /// The head office runs CS.exe with InstanceType HQ in its config, a store with CS; App.Init
+        /// has read this build's config (CS), so the instance is put in its place before the login
+        /// form registers the plug-ins of the instance, with the settings and connections the login
+        /// loads (settings at their defaults, the databases on this machine).
         /// </summary>
-        static void RegisterAsHeadOffice()
+        static void Register(InstanceType instance)
         {
-            typeof(App).GetProperty(nameof(App.InstanceType)).SetValue(App.Instance, InstanceType.HQ);
+            typeof(App).GetProperty(nameof(App.InstanceType)).SetValue(App.Instance, instance);
             foreach (var map in Settings.TypeMaps)
                 UseSettings((ApplicationOptions)Activator.CreateInstance(Type.GetType(map.ModernTypeName + ", " + map.Assembly)));
-            UseSettings(new LicensingSettings { StoreType = StoreType.ChainHq });
-            // The connections the login reads from connections.json: the head office's databases on this machine.
-            DataController.ConnectionProfile = new ConnectionProfile("Local") { DefaultConnectionName = "Hq" };
+            UseSettings(new LicensingSettings { StoreType = instance == InstanceType.HQ ? StoreType.ChainHq : StoreType.ChainStore });
+            DataController.ConnectionProfile = new ConnectionProfile("Local") { DefaultConnectionName = instance == InstanceType.HQ ? "Hq" : "Store" };
             foreach (var name in new[] { "Hq", "Store", "Dw", "Custom" })
                 DataController.ConnectionProfile.Connections[name] = new DataConnection(name, "Data Source=localhost;Initial Catalog=CydeRex;User ID=sa;Password=none;Connect Timeout=2");
             new LoginForm(null).Dispose();
         }
+
+        static void RegisterAsHeadOffice() => Register(InstanceType.HQ);
 
         /// <summary>Puts settings groups in place, as Settings.LoadAll does from the database (here with their defaults).</summary>
         static void UseSettings(params ApplicationOptions[] groups)
@@ -118,7 +120,7 @@ namespace CydeRex.UI.Tests
 
         static void OpenEveryScreen()
         {
-            RegisterAsHeadOffice();
+            Register((InstanceType)Enum.Parse(typeof(InstanceType), ProgramRunner.Args()[0]));
             bool finished = false;
             CloseMessageBoxes(() => finished);
             try
@@ -149,14 +151,16 @@ namespace CydeRex.UI.Tests
             }
         }
 
-        [Fact]
-        public void EveryHeadOfficeAndTellaNexScreenOpensFromTheRegistry()
+        /// <summary>The head office has the Hq screens, a store the ABS ordering; both have the TellaNex screens.</summary>
+        [Theory]
+        [InlineData("HQ", "HqItemMaint HqCouponMaintenance HqItemLists HqUnappliedBatches ItemSetRecapReport RealtimeSales ShelfAudit C3Ad ScanbackAdList AdLossPlanning AdLossSummary ItemsInMultipleBatchesReport LaborBudgetEntry LaborAnalysisReport")]
+        [InlineData("CS", "AbsOrdering C3Ad ScanbackAdList AdLossPlanning AdLossSummary ItemsInMultipleBatchesReport LaborBudgetEntry LaborAnalysisReport")]
+        public void EveryScreenOfTheInstanceOpensFromTheRegistry(string instance, string screens)
         {
-            var output = ProgramRunner.RunBehindStart(Exe, OpenEveryScreen, out Exception startError, out _);
+            var output = ProgramRunner.RunBehindStart(Exe, OpenEveryScreen, out Exception startError, out _, instance);
             Console.WriteLine(output);
             Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
-            foreach (var screen in new[] { "HqItemMaint", "HqCouponMaintenance", "HqItemLists", "HqUnappliedBatches", "ItemSetRecapReport", "RealtimeSales",
-                "ShelfAudit", "C3Ad", "ScanbackAdList", "AdLossPlanning", "AdLossSummary", "ItemsInMultipleBatchesReport", "LaborBudgetEntry", "LaborAnalysisReport" })
+            foreach (var screen in screens.Split(' '))
                 Assert.Contains("opened " + screen + " ", output);
             Assert.DoesNotContain("failed ", output);
         }
@@ -244,10 +248,12 @@ namespace CydeRex.UI.Tests
             RegisterAsHeadOffice();
             var folder = Path.Combine(Path.GetTempPath(), "stylus-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            var program = Path.Combine(folder, "labelprogram.sh");
-            File.WriteAllText(program, "#!/bin/sh\necho \"$@\" > \"$(dirname \"$0\")/started.txt\"\n");
+            // The label program: the shell running a script that records its arguments.
+            var script = Path.Combine(folder, "labelprogram.sh");
+            File.WriteAllText(script, "echo \"$@\" > \"$(dirname \"$0\")/started.txt\"\n");
+            const string program = "/bin/sh";
             UseSettings(new SharedSettings { ShelfLabels_UseAlternatePrintingEngine = true },
-                new TellaNexSettings { StylusExportFolder = folder, StylusExportFilename = "labels.txt", StylusExportProgram = program, StylusExportProgramArguments = "labels.txt" });
+                new TellaNexSettings { StylusExportFolder = folder, StylusExportFilename = "labels.txt", StylusExportProgram = program, StylusExportProgramArguments = script + " labels.txt" });
             bool finished = false;
             CloseMessageBoxes(() => finished);
             try

@@ -26,11 +26,11 @@ namespace CydeRex.UI.Tests
 
         static readonly string[] Screens =
         {
-            "AuditTrail", "Buckets", "Departments", "DwSetup", "FileImport", "FiscalCalendar", "HourlySales",
+            "AuditTrail", "Brands", "Buckets", "Departments", "DwSetup", "FileImport", "FiscalCalendar", "HourlySales",
             "IbmSaTlogBrowser", "InventoryBatchDescriptions", "KnownLossReport", "ProductAuditReport",
             "ReceivingProfitabilityReport", "ReceivingReconciliation", "SalesByGroup", "SalesPercentChangeScorecard",
             "SalesWithNoLocation", "SgCrondEntries", "SplitCharge", "UnitOfMeasures", "WeeklyQuarterlyYearlySalesSummary",
-            "ItemImportModule",
+            "ItemImportModule", "FileImportList",
         };
 
         static T Field<T>(object o, string name) =>
@@ -97,11 +97,15 @@ namespace CydeRex.UI.Tests
             new LoginForm(null).Dispose();
         }
 
-        /// <summary>The module the registry holds for the start arguments, made as CreatePlugin makes it, on a form.</summary>
+        /// <summary>The module the registry holds for the start arguments, made as CreatePlugin makes it, on a form as ShellForm puts it in a tab.</summary>
         static Form Open(StartArgs args, out PluginModule module)
         {
             var registered = UIController.RegisteredPluginModules[args.GetType()];
             module = (PluginModule)Activator.CreateInstance(registered.ModuleType, args);
+            // A user who never saved the module's settings gets a new UserConfig.
+            var configType = registered.ModuleType.GetNestedType(registered.ModuleType.Name + "UserConfig", BindingFlags.NonPublic);
+            if (configType != null)
+                registered.ModuleType.GetField("UserConfig", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(module, Activator.CreateInstance(configType));
             var form = new Form { Width = 1000, Height = 700 };
             module.Dock = DockStyle.Fill;
             form.Controls.Add(module);
@@ -113,10 +117,13 @@ namespace CydeRex.UI.Tests
             : type == typeof(ItemImportStartArgs) ? new ItemImportStartArgs(3)
             : (StartArgs)Activator.CreateInstance(type);
 
+        static void LoadStops(Exception ex) =>
+            Console.WriteLine("  load stops: " + ex.GetType().Name + ": " + ex.Message.Split('\n')[0]
+                + " at " + new System.Diagnostics.StackTrace(ex).GetFrames().Select(f => f.GetMethod()).Where(m => m != null && m.DeclaringType?.Namespace?.StartsWith("CydeRex") == true).Select(m => m.DeclaringType.Name + "." + m.Name).FirstOrDefault());
+
         static void OpenEach()
         {
-            Application.ThreadException += (s, e) => Console.WriteLine("  load stops: " + e.Exception.GetType().Name + ": " + e.Exception.Message.Split('\n')[0]
-                + " at " + new System.Diagnostics.StackTrace(e.Exception).GetFrames().Select(f => f.GetMethod()).Where(m => m != null && m.DeclaringType?.Namespace?.StartsWith("CydeRex") == true).Select(m => m.DeclaringType.Name + "." + m.Name).FirstOrDefault());
+            Application.ThreadException += (s, e) => LoadStops(e.Exception);
             foreach (var name in Screens)
             {
                 var registered = UIController.RegisteredPluginModules.Values.FirstOrDefault(m => m.ModuleType.Name == name);
@@ -128,8 +135,10 @@ namespace CydeRex.UI.Tests
                 AnswerDialogs(f => f == host, () => finished);
                 try
                 {
-                    host = Open(ArgsFor(registered.StartArgsType), out _);
+                    host = Open(ArgsFor(registered.StartArgsType), out var module);
                     host.Show();
+                    // ShellForm, once it has put an opened module in its tab, has it restore its settings.
+                    try { module.OnRestoreUISettings(EventArgs.Empty); } catch (Exception ex) { LoadStops(ex); }
                     Pump(() => false, 1);
                     Console.WriteLine("shown " + name);
                     host.Close();
@@ -356,6 +365,52 @@ namespace CydeRex.UI.Tests
             Assert.Contains("row 1: Organic Whole Milk 2 for 5 valid=True", output);
             Assert.Contains("row 2: Rye Bread 1 for 2.49 valid=True", output);
             Assert.Contains("row 3: Honey 1 for 0 valid=False", output);
+        }
+        static void ImportCsv()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            Application.ThreadException += (s, e) => LoadStops(e.Exception);
+            // A made-up csv specification (024's CsvImportFormat, options only) and a file of one item, in the import folders.
+            var dir = Path.Combine(Path.GetTempPath(), "093-import");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "costs.json"), "{ \"CsvOptions\": { \"HasHeaders\": true, \"FieldCount\": 3, \"DelimiterChar\": \",\" } }");
+            File.WriteAllText(Path.Combine(dir, "costs.csv"), "UPC,COST,PACK\n012345678905,12.00,12\n");
+            Settings.Shared.ImportFileLocation = Settings.Shared.ImportSpecificationFileLocation = dir;
+            using (var form = Open(new FileImportStartArgs(), out var module))
+            {
+                bool finished = false;
+                AnswerDialogs(f => f == form, () => finished);
+                try
+                {
+                    form.Show();
+                    try { module.OnRestoreUISettings(EventArgs.Empty); } catch (Exception ex) { LoadStops(ex); }
+                    // The csv tab lists the folders' files when it is chosen; the specification and the file are picked, then imported.
+                    Field<DevExpress.XtraTab.XtraTabControl>(module, "fmtTabPages").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(module, "tpCsv");
+                    Pump(() => false, 1);
+                    foreach (var list in new[] { "csvFmtFileTreeList", "csvImportFileTreeList" })
+                    {
+                        var tree = Field<DevExpress.XtraTreeList.TreeList>(module, list);
+                        tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                    }
+                    // What the click throws goes to the shell's thread exception handler.
+                    try { Field<Button>(module, "importCsvBtn").PerformClick(); }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine("import stops: " + ex.GetType().Name + " in " + string.Join(" < ", new System.Diagnostics.StackTrace(ex).GetFrames()
+                            .Select(f => f.GetMethod()).Where(m => m?.DeclaringType?.Namespace?.StartsWith("CydeRex") == true).Select(m => m.DeclaringType.Name + "." + m.Name)));
+                    }
+                    Pump(() => false, 1);
+                }
+                finally { finished = true; }
+            }
+        }
+
+        [Fact]
+        public void ACsvImportRunsFromTheFileImportScreenUpToTheImportersDatabaseCheck()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, ImportCsv, out _, out _);
+            // The progress form, once shown, has 024's CsvImporter check its options on the database before it parses.
+            Assert.Contains("import stops: SqlException in Utils.NewAdapter < CsvImporter.IsValidImportFormat < FileImportProgressForm.DoImport < FileImportProgressForm.FileImportProgressForm_Shown", output);
         }
     }
 }

@@ -45,7 +45,10 @@ namespace CydeRex.UI.Tests
                 {
                     foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => f != host && f.IsHandleCreated && f.Visible))
                     {
-                        Console.WriteLine("message box: " + box.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != "OK"));
+                        // Mono's message box draws its text itself and keeps it in a field.
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box)
+                            ?? box.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != "OK");
+                        Console.WriteLine("message box: " + text);
                         box.BeginInvoke(new Action(box.Close));
                     }
                     Thread.Sleep(200);
@@ -98,6 +101,84 @@ namespace CydeRex.UI.Tests
                     Field<System.ComponentModel.BackgroundWorker>(monitor, "multicastListenWorker").CancelAsync();
                 }
             }
+        }
+
+        static void Invoke(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        static void SetField(object o, string name, object value) =>
+            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+
+        static void ItemSearchKeysExpanded()
+        {
+            using (var form = Open(new StoreItemMaintStartArgs(), out var itemMaint))
+            {
+                var search = Field<DevExpress.XtraEditors.TextEdit>(itemMaint, "searchTextEdit");
+                var smart = Field<DevExpress.XtraEditors.CheckEdit>(itemMaint, "smartSearchCheckEdit");
+                var upc = Field<DevExpress.XtraEditors.CheckEdit>(itemMaint, "searchUpcCheckEdit");
+                var plu = Field<DevExpress.XtraEditors.CheckEdit>(itemMaint, "pluCheckEdit");
+                // The user picks the search fields (smart search, which reads the store's SKU lengths, is off).
+                smart.Checked = false;
+                foreach (var entry in new[] { ("4011", false, true), ("1234567", true, false), ("12345678901", true, false) })
+                {
+                    search.Text = entry.Item1;
+                    upc.Checked = entry.Item2;
+                    plu.Checked = entry.Item3;
+                    Invoke(itemMaint, "DoPreSearch");
+                    Console.WriteLine($"key {entry.Item1} -> {search.Text} upc={upc.Checked} plu={plu.Checked}");
+                }
+            }
+        }
+
+        [Fact]
+        public void ItemMaintenanceExpandsAPluAndASevenDigitUpcToTheSearchKey()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, ItemSearchKeysExpanded, out Exception startError, out _);
+            Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
+            // A PLU keeps its PLU search and becomes the 13-digit key.
+            Assert.Contains("key 4011 -> 0000000004011 upc=False plu=True", output);
+            Assert.Contains("key 1234567 -> 0000001234567 upc=True plu=False", output);
+            // Only seven-digit UPCs are expanded; other lengths are searched as typed.
+            Assert.Contains("key 12345678901 -> 12345678901 upc=True plu=False", output);
+        }
+
+        static void OrderQuantitiesChecked()
+        {
+            using (var form = Open(new OrderPageStartArgs(1), out var order))
+            {
+                bool finished = false;
+                CloseMessageBoxes(form, () => finished);
+                try
+                {
+                    form.Show();
+                    // The limits the order's load takes from the store settings or the supplier's order parameters.
+                    SetField(order, "_minOrdQty", 1);
+                    SetField(order, "_maxOrdQty", 99);
+                    SetField(order, "_warnOrdQty", 50);
+                    foreach (var qty in new object[] { null, 0, 1, 49, 100, 50 })
+                    {
+                        var e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(qty);
+                        Invoke(order, "ValidateOrderQty", e);
+                        Console.WriteLine($"qty {qty ?? "none"}: valid={e.Valid} {e.ErrorText}");
+                    }
+                }
+                finally { finished = true; }
+            }
+        }
+
+        [Fact]
+        public void AnOrderTakesQuantitiesWithinItsLimitsAndAsksAboveTheWarningLevel()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, OrderQuantitiesChecked, out Exception startError, out _);
+            Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
+            Assert.Contains("qty none: valid=False Order quantity is required, and must be between 1 and 99", output);
+            Assert.Contains("qty 0: valid=False Order quantity is required, and must be between 1 and 99", output);
+            Assert.Contains("qty 1: valid=True", output);
+            Assert.Contains("qty 49: valid=True", output);
+            Assert.Contains("qty 100: valid=False Order quantity is required, and must be between 1 and 99", output);
+            // At the warning level the user is asked; not answering Yes keeps the editor open.
+            Assert.Contains("message box: Do you really want to order 50 cases?", output);
+            Assert.Contains("qty 50: valid=False Enter a different order quantity.", output);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ using ValmeDor.ViewModels;
 namespace ValmeDor.View
 {
     /// <summary>
-    /// Input panel for a flat cover plate: its purchased thickness beside the calculated one.
+    /// Input panel for a flat cover plate: its thickness beside the calculated one.
     /// </summary>
     public class FlatCoverPlateUserControl : PartUserControl
     {
@@ -19,7 +19,7 @@ namespace ValmeDor.View
         public override void BindData(PartViewModel part, ExchViewModel exchViewModel)
         {
             base.BindData(part, exchViewModel);
-            ThicknessEdit.BindData("ThicknessPurchasedInput", "ThicknessUom", "ThicknessPurchasedCalculated", part);
+            ThicknessEdit.BindData(nameof(FlatCoverPlateViewModel.ThicknessInput), nameof(FlatCoverPlateViewModel.ThicknessUom), nameof(FlatCoverPlateViewModel.ThicknessCalculated), part);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace ValmeDor.View
             Height = 200;
             var shellLiningUserControl = new LiningUserControl { Dock = DockStyle.Top };
             Controls.Add(shellLiningUserControl);
-            shellLiningUserControl.BindData("Shell Lining", "MatShellClad", vesselViewModel.ShellLiningViewModel, vesselViewModel);
+            shellLiningUserControl.BindData("Shell Lining", nameof(VesselViewModel.ShellCladMaterial), vesselViewModel.ShellLiningViewModel, vesselViewModel);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ValmeDor.View
     /// </summary>
     public class ViewModelGridForm : XtraForm
     {
-        protected readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+        protected readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill };
         protected readonly FlowLayoutPanel ButtonPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
 
         public ViewModelGridForm()

@@ -154,26 +154,26 @@ namespace ValmeDor.ViewModels
         public List<HeaderBoxViewModel> HeaderBoxViewModelList { get; } = new List<HeaderBoxViewModel>();
 
         /// <summary>
-        /// The Steam pipeline's input is shown only while a nozzle with Steam service exists.
-        /// Without a Steam pipeline, nothing happens.
+        /// The Liquid Outlet pipeline's input is shown only while a nozzle with Liquid Outlet service
+        /// exists. Without a Liquid Outlet pipeline, nothing happens.
         /// </summary>
         protected override void UpdatePipelineVisibility()
         {
             var pipelineViewModel =
-                Pipelines.FirstOrDefault(x => x.Service == NozzleService.Steam.Description());
+                Pipelines.FirstOrDefault(x => x.Service == NozzleService.LiquidOutlet.Description());
             if (pipelineViewModel == null)
             {
                 return;
             }
 
             pipelineViewModel.IsInputVisible =
-                Nozzles.FirstOrDefault(x => x.Service == NozzleService.Steam.Description()) is NozzleViewModel;
+                Nozzles.FirstOrDefault(x => x.Service == NozzleService.LiquidOutlet.Description()) is NozzleViewModel;
         }
 
         /// <summary>
         /// Inlet and Outlet get no nominal size, so nozzle input stays incomplete until the user
-        /// sets them. A Steam pipeline is created here but stays hidden until a Steam nozzle
-        /// exists.
+        /// sets them. A Liquid Outlet pipeline is created here but stays hidden until a Liquid
+        /// Outlet nozzle exists.
         /// </summary>
         public override void Initialize()
         {
@@ -192,7 +192,7 @@ namespace ValmeDor.ViewModels
             {
                 new PipeLineViewModel { Service = NozzleService.Inlet.Description() },
                 new PipeLineViewModel { Service = NozzleService.Outlet.Description() },
-                new PipeLineViewModel { Service = NozzleService.Steam.Description() },
+                new PipeLineViewModel { Service = NozzleService.LiquidOutlet.Description() },
             };
             // This reads the electricity rate from ProjectViewModel, which must be set before
             // Initialize runs.

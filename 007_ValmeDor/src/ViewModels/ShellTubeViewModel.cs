@@ -84,7 +84,7 @@ namespace ValmeDor.ViewModels
                 pipe.IsInputVisible = Nozzles.FirstOrDefault(x => x.Service == pipe.Service) != null;
             }
 
-            var pipeInletOutlet = Pipelines.Where(x => x.Service == ShellTubeNozzleService.InletInterconnect.Description() || x.Service == ShellTubeNozzleService.OutletInterconnect.Description());
+            var pipeInletOutlet = Pipelines.Where(x => x.Service == ShellTubeNozzleService.ChannelInterconnecting.Description() || x.Service == ShellTubeNozzleService.ShellInterconnecting.Description());
             foreach (var pipei in pipeInletOutlet)
             {
                 // Interconnect piping exists only between shells in series, so it is hidden for a
@@ -2392,14 +2392,14 @@ namespace ValmeDor.ViewModels
             Nozzles.AddRange(nozzles);
             var connectionArray = new List<PipeLineViewModel>()
             {
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.ProcessIn.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.BundlePull.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.ExchangerVentPipedTo.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.OutletInterconnect.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.Other.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.ProcessOut.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.ExchangerVentOut.Description() },
-                new PipeLineViewModel() { Service = ShellTubeNozzleService.InletInterconnect.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ChannelInlet.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ChannelOutlet.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ChannelLiquidOutlet.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ChannelInterconnecting.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ShellInlet.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ShellOutlet.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ShellLiquidOutlet.Description() },
+                new PipeLineViewModel() { Service = ShellTubeNozzleService.ShellInterconnecting.Description() },
             };
 
             Pipelines.AddRange(connectionArray);

@@ -58,8 +58,8 @@ namespace QuabeRa.ModuleBase.ViewModels
         protected virtual void RegisterServices(IMainForm mainModule)
         {
             mainModule.GetType();
-            this.ServiceContainer.RegisterService((object)new ModuleLocator(this.ServiceContainer), false);
-            this.ServiceContainer.RegisterService((object)new TransitionService(mainModule), false);
+            this.ServiceContainer.RegisterService((object)new ModuleLocatorService(), false);
+            this.ServiceContainer.RegisterService((object)new TransitionService((ISupportTransitions)mainModule), false);
         }
 
         public virtual bool CheckClose()
@@ -222,7 +222,7 @@ namespace QuabeRa.ModuleBase.ViewModels
         // The members of the newer IMainViewModel, in the terms of this older base (the older line's windows call none).
         public void Initialize(string id) => this.InitializeDefaultModule(id);
 
-        public IMainObject MainObject => (this.GetService<IModuleLocator>().GetCurrentViewModels().OfType<IDefaultModuleViewModel>().FirstOrDefault() as IModuleDetailViewModel)?.ViewModelObject as IMainObject;
+        public QuabeRa.Core.Interfaces.IMainObject MainObject => (this.GetService<IModuleLocator>().GetCurrentViewModels().OfType<IDefaultModuleViewModel>().FirstOrDefault() as IModuleDetailViewModel)?.ViewModelObject as QuabeRa.Core.Interfaces.IMainObject;
 
         public bool NeedSave => this.GetService<IModuleLocator>().GetCurrentViewModels().OfType<IModuleDetailViewModel>().Any(c => c.NeedSave);
 

@@ -34,7 +34,7 @@ namespace QuabeRa.ModuleBase.ViewModels
         }
 
         public static void SetViewParameters(
-          object viewModel,
+          this object viewModel,
           object parentViewModel,
           object parameter = null)
         {

@@ -3,7 +3,6 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Model;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.ToolbarForm;
 using System;
 using System.Collections.Generic;
 using System.Linq;

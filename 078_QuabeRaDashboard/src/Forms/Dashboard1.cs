@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using DevExpress.DashboardCommon;
-using DevExpress.DataAccess.ConnectionParameters;
-using DevExpress.DataAccess.Sql;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 

@@ -15,7 +15,6 @@ namespace QuabeRa.Dashboard.Forms
     using QuabeRa.Utils.Interfaces;
     using QuabeRa.Utils.Events;
     using QuabeRa.Office.Dashboard.Interfaces;
-    using DevExpress.DashboardWin.Bars;
     using QuabeRa.Dashboard.Commands;
     using DevExpress.XtraBars;
 

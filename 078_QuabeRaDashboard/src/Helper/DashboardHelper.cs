@@ -22,7 +22,7 @@ namespace QuabeRa.Dashboard.Helper
             DashboardDesignerForm form = new DashboardDesignerForm((IDashboardDesignerViewModel)new DashboardDesignerViewModel(dashboardData));
             // In MDI mode the form is parented to the main window template, which must be a
             // Windows Forms Form or the cast throws.
-            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDIForm)
+            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
                 form.MdiParent = (System.Windows.Forms.Form)((XafApplication)TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().Application).MainWindow.Template;
             form.Show();
         }
@@ -30,7 +30,7 @@ namespace QuabeRa.Dashboard.Helper
         public static void ShowDesigner(IObjectSpace objectSpace, IDashboardObject dashboardData)
         {
             DashboardDesignerForm form = new DashboardDesignerForm((IDashboardDesignerViewModel)new XafDashboardDesignerViewModel(objectSpace, dashboardData));
-            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDIForm)
+            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
                 form.MdiParent = (System.Windows.Forms.Form)((XafApplication)TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().Application).MainWindow.Template;
             form.Show();
         }
@@ -42,7 +42,7 @@ namespace QuabeRa.Dashboard.Helper
         public static void ShowViewer(IDashboardObject dashboardData)
         {
             DashboardViewerForm form = new DashboardViewerForm((IDashboardViewerViewModel)new DashboardViewerViewModel(dashboardData));
-            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDIForm)
+            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
                 form.MdiParent = (System.Windows.Forms.Form)((XafApplication)TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().Application).MainWindow.Template;
             form.Show();
         }
@@ -54,7 +54,7 @@ namespace QuabeRa.Dashboard.Helper
         public static void ShowViewer(IObjectSpace objectSpace, IDashboardObject dashboardData)
         {
             DashboardViewerForm form = new DashboardViewerForm((IDashboardViewerViewModel)new DashboardViewerViewModel(dashboardData));
-            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDIForm)
+            if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
                 form.MdiParent = (System.Windows.Forms.Form)((XafApplication)TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().Application).MainWindow.Template;
             form.Show();
         }

@@ -1,4 +1,3 @@
-using DevExpress.Dashboard;
 using DevExpress.DashboardWin;
 using DevExpress.DashboardWin.Native;
 

@@ -13,7 +13,7 @@ namespace QuabeRa.Dashboard.Module
     /// <summary>
     /// Registers the dashboard definition type, the dashboard controllers and the database updater.
     /// </summary>
-    public sealed class TigerDashboardsModule : ModuleBase
+    public sealed class TigerDashboardsModule : DevExpress.ExpressApp.ModuleBase
     {
         #region Constructors
 

@@ -15,7 +15,6 @@ using QuabeRa.Utils.Events;
 using DevExpress.XtraBars.Ribbon;
 using QuabeRa.Utils.Interfaces;
 using QuabeRa.Utils.Extensions;
-using DevExpress.DataAccess.UI.Wizard;
 
 namespace QuabeRa.Dashboard.Modules {
     public partial class DashboardDesignerModule : DocumentModuleBase, IRibbonControl, IEventListener<SaveObjectEvent>, IEventListener<DeleteObjectEvent> {

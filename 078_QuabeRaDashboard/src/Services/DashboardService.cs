@@ -17,6 +17,7 @@ using QuabeRa.Office.Dashboard.Interfaces;
 using QuabeRa.Office.Spreadsheet.Interfaces;
 using QuabeRa.Data;
 using QuabeRa.Data.Attributes;
+using QuabeRa.Core.Singletons;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Extensions;

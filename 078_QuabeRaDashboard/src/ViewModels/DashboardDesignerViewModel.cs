@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.DashboardCommon;
-using DevExpress.DashboardCommon.Native;
 using DevExpress.DashboardWin.Native;
 using DevExpress.DataAccess;
 using QuabeRa.Core.Interfaces;
@@ -160,7 +159,7 @@ namespace QuabeRa.Dashboard.ViewModels
 						// space, not through the dashboard service.
 						if (item.HasAttribute<ApiClassAttribute>(true))
 						{
-							var e = TypeRepository.GetItem<IApplicationObjectSpace>();
+							var e = TypeRepository.GetItem<QuabeRa.Core.Interfaces.IApplicationObjectSpace>();
 							var x = e.CreateObjectSpace(item);
 							System.Collections.IList xx= x.GetObjects(wrapper.Type);
 							DashboardObjectDataSource source=new DashboardObjectDataSource(wrapper.Caption,xx);

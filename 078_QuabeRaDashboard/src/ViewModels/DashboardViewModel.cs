@@ -77,8 +77,8 @@ namespace QuabeRa.Dashboard.ViewModels
         {
             // The object is edited in a separate object space and only saved there when the popup
             // returns true.
-            var os = TypeRepository.GetItem<IApplicationObjectSpace>().CreateObjectSpace(ViewModelObject.GetType());
-            var app = TypeRepository.GetItem<IApplication>();
+            var os = TypeRepository.GetItem<QuabeRa.Core.Interfaces.IApplicationObjectSpace>().CreateObjectSpace(ViewModelObject.GetType());
+            var app = TypeRepository.GetItem<QuabeRa.ModuleBase.Interfaces.IApplication>();
             IDashboardObject obj = os.GetObject<IDashboardObject>(DashboardObject);
             if (app.ShowDetailPopup(os, obj, "", true))
             {

@@ -30,7 +30,7 @@ namespace QuabeRa.Dashboard.ViewModels
             // Unlike the base Edit, this shows the popup on the object space passed in at
             // construction and does not save changes afterwards, so the caller owns committing
             // that object space.
-            TypeRepository.GetItem<IApplication>().ShowDetailPopup(objectSpace,  DashboardObject, "", true);
+            TypeRepository.GetItem<QuabeRa.ModuleBase.Interfaces.IApplication>().ShowDetailPopup(objectSpace,  DashboardObject, "", true);
             return true;
         }
     }

@@ -14,7 +14,7 @@ namespace QuabeRa.Gantt.Helper
 			GanttForm form = new GanttForm(new XafGanttViewModel(data));
 			// The window is docked inside the main form only when the software runs with a
 			// multiple-document interface; otherwise it opens as its own top-level window.
-			if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDI)
+			if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
 			{
 				form.MdiParent = TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().MainForm;
 			}
@@ -28,7 +28,7 @@ namespace QuabeRa.Gantt.Helper
 		public static void ShowDesigner(IGanttProject data, IObjectSpace os, XafApplication app)
 		{
 			GanttForm form = new GanttForm(new XafGanttViewModel(data, os, app));
-			if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MDI)
+			if (TypeRepository.GetItem<Core.Interfaces.ISoftware>().Software.SoftwareInterface == Core.BusinessObjects.SoftwareObject.DocumentInterface.MultipleDocumentSDI)
 			{
 				form.MdiParent = TypeRepository.GetItem<ModuleBase.Interfaces.IApplication>().MainForm;
 			}

@@ -15,7 +15,7 @@ namespace QuabeRa.Gantt.Interfaces
     /// View model behind every Gantt command; the command classes read its Can* and Is* flags to
     /// enable or disable buttons.
     /// </summary>
-    public interface IGanttViewModel : IModuleDetailViewModel
+    public interface IGanttViewModel : IModuleDetailViewModel, IUpdateUI
     {
         IGanttProject Project { get; }
 
@@ -32,6 +32,7 @@ namespace QuabeRa.Gantt.Interfaces
         /// which mode is active.
         /// </summary>
         void SetScheduleMode(int mode);
+        void SetScheduleMode(DevExpress.XtraGantt.ScheduleMode mode);
 
         // Task operations
 

@@ -96,7 +96,7 @@ namespace QuabeRa.Gantt.Modules
             }
             updatingScheduleMode = false;
 
-            commands = new CommandManager(ViewModel);
+            commands = new CommandManager((QuabeRa.Commands.Interfaces.IUpdateUI)ViewModel);
             commands.Bind(new SaveGanttCommand(GanttViewModel), iSave);
             commands.Bind(new EditGanttCommand(GanttViewModel), iEdit);
             commands.Bind(new DeleteGanttCommand(GanttViewModel), iDelete);

@@ -202,6 +202,11 @@ namespace QuabeRa.Gantt.ViewModels
             Project.CriticalPathColor = color;
         }
 
+        public void SetScheduleMode(ScheduleMode mode)
+        {
+            SetScheduleMode((int)mode);
+        }
+
         public void SetScheduleMode(int mode)
         {
             // The stored mode is set before the chart is updated, so both agree once the call

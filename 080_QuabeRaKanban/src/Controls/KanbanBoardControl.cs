@@ -43,7 +43,7 @@ namespace QuabeRa.Kanban.Controls
         }
 
         /// <summary>The older board (103) kept a placeholder card captioned "Add a card..."; it counts as no card.</summary>
-        public bool IsEmptyCard(KanbanCard card) => card.Caption == "Add a card...";
+        public bool IsEmptyCard(KanbanCard card) => card.Caption == KanbanBoard.EmptyCardCaption;
 
         /// <summary>Called by the older board (103) after the statuses were replaced: the columns are built again.</summary>
         public void CheckForEmptyCategories() => SetStatuses();

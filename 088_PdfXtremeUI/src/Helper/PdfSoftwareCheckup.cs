@@ -5,7 +5,8 @@ namespace PdfXtreme.UI.Helper
     public class PdfSoftwareCheckup : SoftwareCheckup
     {
         private const string token = "YOUR_API_TOKEN";
-        private const string api = "http://licensing.example/gk324agc9445/pxtreme.php";
+        // The licensing server: the LicenseServerUrl setting where the program's configuration names one.
+        private static readonly string api = (System.Configuration.ConfigurationManager.AppSettings["LicenseServerUrl"] ?? "http://licensing.example").TrimEnd('/') + "/gk324agc9445/pxtreme.php";
 
         protected override string GetVersion(string email)
         {

@@ -113,7 +113,7 @@ namespace PdfXtreme.UI.Services
                 }
                 foreach (var oldKanban in new XPCollection<OldKanbanBoard>(oldSession))
                 {
-                    var item = new QuabeRa.Kanban.BusinessObjects.KanbanBoard(newSession);
+                    var item = new QuabeRa.Office.Kanban.KanbanBoard(newSession);
                     UpdateKanban(oldKanban, item);
                     item.Save();
                 }

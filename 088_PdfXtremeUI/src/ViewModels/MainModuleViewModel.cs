@@ -7,9 +7,9 @@ using QuabeRa.Diagram.Documents.Forms;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.ViewModels;
+using QuabeRa.ModuleBase.Documents.Controls;
 using QuabeRa.Pdf.BusinessObjects;
 using QuabeRa.Pdf.ViewModels;
-using QuabeRa.Pdf.Constants;
 using QuabeRa.Xtreme.Common.Modules;
 using QuabeRa.Xtreme.Common.Controls;
 using QuabeRa.Xtreme.Common.Interfaces;
@@ -20,7 +20,7 @@ using PdfXtreme.UI.Interfaces;
 
 namespace PdfXtreme.UI.ViewModels
 {
-    public class MainModuleViewModel : PdfDocumentViewModel, IPdfMainViewModel
+    public class MainModuleViewModel : PdfDocumentViewModel, IPdfMainViewModel, IDefaultModuleViewModel
     {
         private PdfWebpageService webpageService;
         private ResearchForm researchForm;
@@ -37,6 +37,8 @@ namespace PdfXtreme.UI.ViewModels
         {
             get { return ((DevExpress.Mvvm.ISupportParentViewModel)this).ParentViewModel as IMainViewModel; }
         }
+
+        public QuabeRa.Core.Interfaces.IMainObject MainObject => ViewModelObject as QuabeRa.Core.Interfaces.IMainObject;
 
         private MainPdfObject MainProject
         {
@@ -79,11 +81,11 @@ namespace PdfXtreme.UI.ViewModels
             webpageService.WebpagesChanged = false;
         }
 
-        public override void Edit()
+        public override bool Edit()
         {
             var dialog = new NameEditDialog();
             dialog.Entity = MainProject;
-            ShowDialog(dialog);
+            return ShowDialog(dialog) == DialogResult.OK;
         }
 
         /// <summary>
@@ -96,7 +98,7 @@ namespace PdfXtreme.UI.ViewModels
             {
                 var module = new DocumentMergeModule(new PdfMergeListViewModel());
                 // The merge module gets both the parent view model and this project view model.
-                module.SetModuleParameters(((DevExpress.Mvvm.ISupportParentViewModel)this).ParentViewModel, this);
+                ViewModelHelper.SetModuleParameters(module, ((DevExpress.Mvvm.ISupportParentViewModel)this).ParentViewModel, this);
                 MainViewModel.ShowModule(module);
             }
         }

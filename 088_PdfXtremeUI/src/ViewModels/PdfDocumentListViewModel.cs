@@ -3,6 +3,7 @@ using DevExpress.Xpo;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data;
 using QuabeRa.Diagram.Documents.Controls;
+using QuabeRa.ModuleBase.Documents.Controls;
 using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Diagram.Documents.Services;

@@ -4,7 +4,6 @@ using QuabeRa.Office.Enums;
 using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Pdf.BusinessObjects;
-using QuabeRa.Utils.Types;
 using QuabeRa.Word.Interfaces;
 using QuabeRa.Xtreme.Common.ViewModels;
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using WELVANIX.Common;
 using WELVANIX.Framework;
 using WELVANIX.UI;
+using WELVANIX.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -283,10 +284,10 @@ FROM
                             else
                             {
                                 // get any other items in selected groups to add to the batch
-                                List<string> res2 = dlg.GetSelectedUpcs();
-                                if (res2.Count > 0) // yes there may be matching items
+                                List<string> groupUpcs = dlg.GetSelectedUpcs();
+                                if (groupUpcs.Count > 0) // yes there may be matching items
                                 {
-                                    foreach (string u in res2) upcs.Add(u);
+                                    foreach (string u in groupUpcs) upcs.Add(u);
                                 }
                             }
                         }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: a control that shows a dashboard: here it lists the dashboard's data sources with the number of records each
-// loaded (no dashboard items are drawn). ReloadData loads the data again.
+// loaded (no dashboard items are drawn). It loads the data when its dashboard or the dashboard's data sources change, and on ReloadData.
 using System.Collections;
 using System.ComponentModel;
 using System.Linq;
@@ -30,7 +30,20 @@ namespace DevExpress.DashboardWin
         public DashboardCommon.Dashboard Dashboard
         {
             get { return dashboard; }
-            set { dashboard = value; OnDashboardChanged(); }
+            set
+            {
+                if (dashboard != null)
+                    dashboard.DataSourceCollectionChanged -= Dashboard_DataSourceCollectionChanged;
+                dashboard = value;
+                if (dashboard != null)
+                    dashboard.DataSourceCollectionChanged += Dashboard_DataSourceCollectionChanged;
+                OnDashboardChanged();
+            }
+        }
+
+        void Dashboard_DataSourceCollectionChanged(object sender, DevExpress.DataAccess.NotifyingCollectionChangedEventArgs<IDashboardDataSource> e)
+        {
+            ReloadData();
         }
 
         protected virtual void OnDashboardChanged()

@@ -12,6 +12,12 @@ namespace DevExpress.Drawing
             Style = style;
         }
 
+        /// <summary>A size in another unit is converted to points; the additional properties are not used here.</summary>
+        public DXFont(string name, float size, DXFontStyle style, DXGraphicsUnit unit, DXFontAdditionalProperty[] additionalProperties)
+            : this(name, unit == DXGraphicsUnit.Pixel ? size * 72f / 96f : unit == DXGraphicsUnit.Inch ? size * 72f : unit == DXGraphicsUnit.Millimeter ? size * 72f / 25.4f : unit == DXGraphicsUnit.Document ? size * 72f / 300f : size, style)
+        {
+        }
+
         public string Name { get; }
         /// <summary>Size in points.</summary>
         public float Size { get; }

@@ -7,6 +7,10 @@ namespace DevExpress.Drawing
         {
             Left = left; Right = right; Top = top; Bottom = bottom;
         }
+        public DXMargins(float left, float right, float top, float bottom)
+            : this((int)left, (int)right, (int)top, (int)bottom)
+        {
+        }
         public int Left { get; set; }
         public int Right { get; set; }
         public int Top { get; set; }

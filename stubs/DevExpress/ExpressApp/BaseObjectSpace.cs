@@ -23,6 +23,8 @@ namespace DevExpress.ExpressApp
 
         public ITypesInfo TypesInfo { get; }
 
+        public virtual DevExpress.Xpo.Session Session => null;
+
         public virtual bool IsModified
         {
             get { return modifiedObjects.Count > 0; }
@@ -64,6 +66,11 @@ namespace DevExpress.ExpressApp
         public IList<T> GetObjects<T>(CriteriaOperator criteria)
         {
             return CreateCollection(typeof(T), criteria, null).Cast<T>().ToList();
+        }
+
+        public IList GetObjects(Type objectType)
+        {
+            return CreateCollection(objectType, null, null);
         }
 
         public abstract object FindObject(Type objectType, CriteriaOperator criteria, bool inTransaction);

@@ -10,6 +10,9 @@ namespace DevExpress.ExpressApp
 
         public Type ObjectType { get; protected set; }
 
+        /// <summary>The metadata of the objects' class.</summary>
+        public DevExpress.ExpressApp.DC.ITypeInfo ObjectTypeInfo => ObjectType == null ? null : XafTypesInfo.Instance.FindTypeInfo(ObjectType);
+
         /// <summary>The objects the list view shows.</summary>
         public IList List { get; } = new ArrayList();
 
@@ -19,7 +22,7 @@ namespace DevExpress.ExpressApp
         /// <summary>At most this many objects are handed out (0: all).</summary>
         public int TopReturnedObjects { get; set; }
 
-        public object Collection => TopReturnedObjects > 0 ? new ArrayList(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Cast<object>(List), TopReturnedObjects))) : List;
+        public IList Collection => TopReturnedObjects > 0 ? new ArrayList(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Cast<object>(List), TopReturnedObjects))) : List;
 
         public void Add(object obj)
         {

@@ -14,6 +14,9 @@ namespace DevExpress.ExpressApp
     {
         ITypesInfo TypesInfo { get; }
 
+        /// <summary>Old API: the XPO session the object space works in (none for non-persistent objects).</summary>
+        Session Session { get; }
+
         bool IsModified { get; }
 
         IList ModifiedObjects { get; }
@@ -37,6 +40,9 @@ namespace DevExpress.ExpressApp
         IList CreateCollection(Type objectType, CriteriaOperator criteria, IList<SortProperty> sorting);
 
         IList<T> GetObjects<T>(CriteriaOperator criteria);
+
+        /// <summary>All objects of the type.</summary>
+        IList GetObjects(Type objectType);
 
         object FindObject(Type objectType, CriteriaOperator criteria, bool inTransaction);
 

@@ -36,6 +36,14 @@ namespace DevExpress.ExpressApp
             Application = application;
         }
 
+        /// <summary>The controllers the module brings: by default the controller classes of its assembly.</summary>
+        protected virtual IEnumerable<Type> GetDeclaredControllerTypes()
+        {
+            foreach (var type in GetType().Assembly.GetTypes())
+                if (typeof(Controller).IsAssignableFrom(type) && !type.IsAbstract)
+                    yield return type;
+        }
+
         public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
         {
             return new ModuleUpdater[0];

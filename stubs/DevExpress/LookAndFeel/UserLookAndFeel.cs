@@ -19,6 +19,8 @@ namespace DevExpress.LookAndFeel
 
         public void SetSkinStyle(string skinName) => SetSkinStyle(skinName, "");
 
+        public void SetSkinStyle(SkinStyle skinStyle, string paletteName) => SetSkinStyle(skinStyle.ToString(), paletteName);
+
         public void SetSkinStyle(string skinName, string paletteName)
         {
             if (SkinName == skinName && ActiveSvgPaletteName == paletteName) return;

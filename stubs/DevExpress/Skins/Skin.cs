@@ -21,5 +21,18 @@ namespace DevExpress.Skins
 
         /// <summary>The skin element's properties (ShowTreeLine ...); they keep what is set.</summary>
         public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
+
+        private readonly System.Collections.Generic.Dictionary<string, SkinElement> elements = new System.Collections.Generic.Dictionary<string, SkinElement>();
+
+        /// <summary>The skin's element of that name, made on first use.</summary>
+        public SkinElement this[string elementName]
+        {
+            get
+            {
+                if (!elements.TryGetValue(elementName, out var element))
+                    elements[elementName] = element = new SkinElement(elementName);
+                return element;
+            }
+        }
     }
 }

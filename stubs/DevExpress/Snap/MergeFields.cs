@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: fills the merge fields of an RTF template with a record's
-// values: each {\field{\*\fldinst MERGEFIELD Name}{\fldrslt ...}} (or SNTEXT) group becomes the value's text.
+// values: each {\field{\*\fldinst MERGEFIELD Name}{\fldrslt ...}} (or SNTEXT) group becomes the value's text; an SNLIST
+// Name group repeats its result once for each item of that list member.
 using System;
 using System.ComponentModel;
 using System.Text;
@@ -20,8 +21,13 @@ namespace DevExpress.Snap
                 int end = GroupEnd(rtf, start);
                 result.Append(rtf, i, start - i);
                 var group = rtf.Substring(start, end - start);
-                var code = Regex.Match(PlainText(group, "fldinst"), @"^\s*(MERGEFIELD|SNTEXT)\s+""?([^""\s\\]+)", RegexOptions.IgnoreCase);
-                result.Append(code.Success ? Escape(Value(record, code.Groups[2].Value, dataSourceName)) : group);
+                var code = Regex.Match(PlainText(group, "fldinst"), @"^\s*(MERGEFIELD|SNTEXT|SNLIST)\s+""?([^""\s\\]+)", RegexOptions.IgnoreCase);
+                if (!code.Success) result.Append(group);
+                // A list field repeats its result, the fields in it filled from each item of the member.
+                else if (code.Groups[1].Value.ToUpperInvariant() == "SNLIST")
+                    foreach (var item in Member(record, code.Groups[2].Value, dataSourceName) as System.Collections.IEnumerable ?? new object[0])
+                        result.Append(Fill(Inner(group, "fldrslt"), null, item));
+                else result.Append(Escape(Convert.ToString(Member(record, code.Groups[2].Value, dataSourceName))));
                 i = end;
             }
             return result.Append(rtf, i, rtf.Length - i).ToString();
@@ -41,16 +47,19 @@ namespace DevExpress.Snap
         }
 
         /// <summary>The text of the named destination inside the group, control words dropped.</summary>
-        private static string PlainText(string group, string destination)
+        private static string PlainText(string group, string destination) =>
+            Regex.Replace(Regex.Replace(Inner(group, destination), @"\\[a-z]+-?\d* ?", ""), "[{}]", "");
+
+        /// <summary>The RTF inside the named destination of the group.</summary>
+        private static string Inner(string group, string destination)
         {
             int at = group.IndexOf(@"\" + destination, StringComparison.Ordinal);
             if (at < 0) return "";
             int open = group.LastIndexOf('{', at);
-            var inner = group.Substring(at + destination.Length + 1, GroupEnd(group, open) - at - destination.Length - 2);
-            return Regex.Replace(Regex.Replace(inner, @"\\[a-z]+-?\d* ?", ""), "[{}]", "");
+            return group.Substring(at + destination.Length + 1, GroupEnd(group, open) - at - destination.Length - 2);
         }
 
-        private static string Value(object record, string member, string dataSourceName)
+        private static object Member(object record, string member, string dataSourceName)
         {
             if (!string.IsNullOrEmpty(dataSourceName) && member.StartsWith(dataSourceName + ".", StringComparison.Ordinal))
                 member = member.Substring(dataSourceName.Length + 1);
@@ -62,7 +71,7 @@ namespace DevExpress.Snap
                 if (property == null) throw new ArgumentException("The record has no member '" + member + "' for a merge field.");
                 value = property.GetValue(value);
             }
-            return Convert.ToString(value);
+            return value;
         }
 
         private static string Escape(string text)

@@ -12,5 +12,17 @@ namespace DevExpress.Utils
 
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        /// <summary>The hint shown now (its text and screen point); null when none is.</summary>
+        public string ShownHint { get; private set; }
+        public System.Drawing.Point ShownHintLocation { get; private set; }
+
+        public void ShowHint(string toolTip, System.Drawing.Point screenPoint)
+        {
+            ShownHint = toolTip;
+            ShownHintLocation = screenPoint;
+        }
+
+        public void HideHint() => ShownHint = null;
     }
 }

@@ -8,6 +8,9 @@ namespace DevExpress.Xpo
     {
         public PersistentAliasAttribute(string aliasExpression)
         {
+            AliasExpression = aliasExpression;
         }
+
+        public string AliasExpression { get; }
     }
 }

@@ -39,6 +39,12 @@ namespace DevExpress.Xpo
             SelectDeleted = selectDeleted;
         }
 
+        /// <summary>Adds an object to the collection.</summary>
+        public int Add(object newObject)
+        {
+            return BaseAdd(newObject);
+        }
+
         public XPCollection(Session session, XPClassInfo classInfo, bool loadingEnabled)
             : base(session, classInfo.ClassType, null, null)
         {

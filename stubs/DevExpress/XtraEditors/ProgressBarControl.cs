@@ -43,5 +43,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Moves the position on by the Properties' Step.</summary>
         public void PerformStep() => Position += Properties.Step;
+
+        /// <summary>Moves the position back to the minimum.</summary>
+        public void Reset() => Position = Properties.Minimum;
     }
 }

@@ -36,7 +36,6 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEditValueChanged()
         {
-            Text = IsOn ? Properties.OnText : Properties.OffText;
             base.OnEditValueChanged();
             Toggled?.Invoke(this, EventArgs.Empty);
         }

@@ -6,5 +6,6 @@ namespace DevExpress.XtraGrid
         public System.Windows.Forms.Padding Margin { get; set; }
         public GridEmbeddedNavigatorButtons Buttons { get; } = new GridEmbeddedNavigatorButtons();
         public string Name { get; set; }
+        public DevExpress.XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
     }
 }

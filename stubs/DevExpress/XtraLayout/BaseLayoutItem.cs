@@ -14,6 +14,7 @@ namespace DevExpress.XtraLayout
         public Locations TextLocation { get; set; }
         public int TextToControlDistance { get; set; }
         public TextAlignModeItem TextAlignMode { get; set; }
+        public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
         public bool ShowInCustomizationForm { get; set; } = true;
         public string Name { get; set; }
         public string Text { get; set; }

@@ -9,6 +9,6 @@ namespace DevExpress.XtraLayout
         public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public OptionsItemTextGroup OptionsItemText { get; } = new OptionsItemTextGroup();
     }
 }

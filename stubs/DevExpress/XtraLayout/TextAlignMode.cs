@@ -3,6 +3,7 @@ namespace DevExpress.XtraLayout
 {
     public enum TextAlignMode
     {
-        AlignInGroups
+        AlignInGroups,
+        AutoSize
     }
 }

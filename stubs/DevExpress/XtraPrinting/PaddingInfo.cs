@@ -3,6 +3,15 @@ namespace DevExpress.XtraPrinting
 {
     public struct PaddingInfo
     {
+        /// <summary>Padding at the given resolution (dots per inch); kept in those units.</summary>
+        public PaddingInfo(int left, int right, int top, int bottom, float dpi) : this()
+        {
+            Left = left;
+            Right = right;
+            Top = top;
+            Bottom = bottom;
+        }
+
         public int Left { get; set; }
         public int Right { get; set; }
         public int Top { get; set; }

@@ -40,6 +40,10 @@ namespace DevExpress.XtraRichEdit
 
         public RichEditView ActiveView { get; }
 
+        public RichEditViewRepository Views => views ?? (views = new RichEditViewRepository(this));
+
+        private RichEditViewRepository views;
+
         public RichEditControlOptions Options { get; } = new RichEditControlOptions();
 
         public event CommentEditingEventHandler CommentInserted;

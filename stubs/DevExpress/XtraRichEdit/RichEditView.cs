@@ -12,6 +12,9 @@ namespace DevExpress.XtraRichEdit
 
         protected RichEditControl Control { get; }
 
+        /// <summary>Kept as set: the stand-in's editor draws no line numbers.</summary>
+        public bool AllowDisplayLineNumbers { get; set; }
+
         /// <summary>The stand-in's editor shows its whole document at once.</summary>
         public DocumentRange GetVisiblePagesRange() => Control.Document.Range;
     }

@@ -77,6 +77,12 @@ namespace DevExpress.XtraSplashScreen
         }
 
         /// <summary>Covers the control with a label showing the painters' text until CloseOverlayForm.</summary>
+        /// <summary>The form with its fade, colour and image options (the stand-in shows no images): the painters' text.</summary>
+        public static IOverlaySplashScreenHandle ShowOverlayForm(System.Windows.Forms.Control owner, bool? fadeIn, bool? fadeOut, System.Drawing.Color? backColor, System.Drawing.Color? foreColor, int? opacity, System.Drawing.Image image, OverlayWindowCompositePainter customPainter)
+        {
+            return ShowOverlayForm(owner, customPainter);
+        }
+
         public static IOverlaySplashScreenHandle ShowOverlayForm(System.Windows.Forms.Control owner, OverlayWindowCompositePainter customPainter = null)
         {
             return new OverlayHandle(owner, customPainter?.Text ?? string.Empty);

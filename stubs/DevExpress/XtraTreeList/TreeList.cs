@@ -26,12 +26,19 @@ namespace DevExpress.XtraTreeList
                 if (focusedNode == value) return;
                 var old = focusedNode;
                 focusedNode = value;
+                Selection.Clear();
+                if (value != null) Selection.Add(value);
+                SelectionChanged?.Invoke(this, System.EventArgs.Empty);
                 FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
             }
         }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CustomRowFilterEventHandler CustomRowFilter;
+        public event BeforeFocusNodeEventHandler BeforeFocusNode;
+        public event AfterDragNodeEventHandler AfterDragNode;
+        public event NodeEventHandler AfterCheckNode;
+        public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
 
         public DevExpress.XtraTreeList.Columns.TreeListColumnCollection Columns { get; } = new DevExpress.XtraTreeList.Columns.TreeListColumnCollection();
         public DevExpress.XtraTreeList.Columns.TreeListColumn TreeViewColumn { get; set; }
@@ -47,7 +54,24 @@ namespace DevExpress.XtraTreeList
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; RefreshDataSource(); }
+            set
+            {
+                if (dataSource is IBindingList oldList) oldList.ListChanged -= OnDataSourceListChanged;
+                dataSource = value;
+                if (dataSource is IBindingList newList) newList.ListChanged += OnDataSourceListChanged;
+                RefreshDataSource();
+            }
+        }
+
+        /// <summary>A binding list tells the tree of rows added, removed or moved: the nodes are made again; a changed row is painted again.</summary>
+        void OnDataSourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged)
+                Invalidate();
+            else if (e.ListChangedType != ListChangedType.PropertyDescriptorAdded
+                     && e.ListChangedType != ListChangedType.PropertyDescriptorDeleted
+                     && e.ListChangedType != ListChangedType.PropertyDescriptorChanged)
+                RefreshDataSource();
         }
 
         /// <summary>Builds the nodes again from the data source's rows.</summary>
@@ -56,17 +80,8 @@ namespace DevExpress.XtraTreeList
             nodes.Clear();
             IEnumerable rows = dataSource is IListSource source ? source.GetList() : dataSource as IEnumerable;
             if (rows == null) return;
-            foreach (var row in rows)
-            {
-                var node = new TreeListNode(row, Value(row, KeyFieldName), Value(row, ParentFieldName));
-                nodes.Add(node);
-                if (CustomRowFilter != null)
-                {
-                    var filter = new CustomRowFilterEventArgs(row);
-                    CustomRowFilter(this, filter);
-                    if (filter.Handled) node.Visible = filter.Visible;
-                }
-            }
+            var childOf = new Dictionary<TreeListNode, TreeListNode>();
+            AddRows(rows, null, childOf);
             roots.Clear();
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -77,10 +92,30 @@ namespace DevExpress.XtraTreeList
             }
             foreach (var node in nodes)
             {
-                node.ParentNode = node.ParentKey == null ? null : nodes.FirstOrDefault(n => Equals(n.Key, node.ParentKey));
+                node.ParentNode = childOf.TryGetValue(node, out var parent) ? parent
+                    : node.ParentKey == null ? null : nodes.FirstOrDefault(n => Equals(n.Key, node.ParentKey));
                 (node.ParentNode == null ? roots : node.ParentNode.Nodes).Add(node);
             }
             Invalidate();
+        }
+
+        /// <summary>Makes a node of each row, and of the rows in its ChildListFieldName list under it.</summary>
+        void AddRows(IEnumerable rows, TreeListNode parent, Dictionary<TreeListNode, TreeListNode> childOf)
+        {
+            foreach (var row in rows)
+            {
+                var node = new TreeListNode(row, Value(row, KeyFieldName), Value(row, ParentFieldName));
+                nodes.Add(node);
+                if (parent != null) childOf[node] = parent;
+                if (CustomRowFilter != null)
+                {
+                    var filter = new CustomRowFilterEventArgs(row);
+                    CustomRowFilter(this, filter);
+                    if (filter.Handled) node.Visible = filter.Visible;
+                }
+                if (!string.IsNullOrEmpty(ChildListFieldName) && Value(row, ChildListFieldName) is IEnumerable children && !(children is string))
+                    AddRows(children, node, childOf);
+            }
         }
 
         public void ClearNodes()
@@ -186,6 +221,30 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
+        /// <summary>Adds an unbound node as AppendNode(nodeData, parentNode) does, holding the tag.</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
+        {
+            var node = AppendNode(nodeData, parentNode);
+            node.Tag = tag;
+            return node;
+        }
+
+        /// <summary>Adds an unbound node under the node with that id, or at the top for -1.</summary>
+        public TreeListNode AppendNode(object nodeData, int parentNodeId) =>
+            AppendNode(nodeData, parentNodeId >= 0 && parentNodeId < nodes.Count ? nodes[parentNodeId] : null);
+
+        public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
+        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+        public TreeListAppearancePrintCollection AppearancePrint { get; } = new TreeListAppearancePrintCollection();
+        public TreeListNodesIterator NodesIterator => new TreeListNodesIterator(this);
+
+        /// <summary>The find panel shows only where OptionsFind allows it.</summary>
+        public bool IsFindPanelVisible { get; private set; }
+
+        public void ShowFindPanel() => IsFindPanelVisible = OptionsFind.AllowFindPanel;
+
+        public void HideFindPanel() => IsFindPanelVisible = false;
+
         public void BeginUnboundLoad() => BeginUpdate();
 
         public void EndUnboundLoad() => EndUpdate();
@@ -194,5 +253,88 @@ namespace DevExpress.XtraTreeList
         public void ForceInitialize()
         {
         }
+
+        /// <summary>The field of a row that lists its child rows (read when the data source is set).</summary>
+        public string ChildListFieldName { get; set; }
+        public object MenuManager { get; set; }
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+
+        /// <summary>The selected nodes; focusing a node selects it alone.</summary>
+        public TreeListMultiSelection Selection { get; } = new TreeListMultiSelection();
+        public event System.EventHandler SelectionChanged;
+        public event System.EventHandler<RowCellClickEventArgs> RowCellClick;
+        public event System.EventHandler Load;
+        public event System.EventHandler<CustomizeNewNodeFromOuterDataEventArgs> CustomizeNewNodeFromOuterData;
+
+        public int AllNodesCount => nodes.Count;
+
+        /// <summary>The node at this place in the order the rows are shown (parents before their children); null when out of range.</summary>
+        public TreeListNode GetNodeByVisibleIndex(int index)
+        {
+            var shown = new List<TreeListNode>();
+            void Walk(TreeListNodes level) { foreach (var n in level) { shown.Add(n); Walk(n.Nodes); } }
+            Walk(roots);
+            return index >= 0 && index < shown.Count ? shown[index] : null;
+        }
+
+        /// <summary>The node's place among its siblings.</summary>
+        public int GetNodeIndex(TreeListNode node)
+        {
+            if (node == null) return -1;
+            return (node.ParentNode != null ? node.ParentNode.Nodes : roots).IndexOf(node);
+        }
+
+        /// <summary>Moves the node to that place among its siblings.</summary>
+        public void SetNodeIndex(TreeListNode node, int index)
+        {
+            if (node == null) return;
+            var siblings = node.ParentNode != null ? node.ParentNode.Nodes : roots;
+            if (!siblings.Remove(node)) return;
+            siblings.Insert(System.Math.Max(0, System.Math.Min(index, siblings.Count)), node);
+        }
+
+        /// <summary>The row of the node with this id.</summary>
+        public object GetRow(int nodeId) => nodeId >= 0 && nodeId < nodes.Count ? nodes[nodeId].Data : null;
+
+        /// <summary>The WinForms drag with the place it would insert at: before the node under the point (the stand-in tells no finer place).</summary>
+        public DXDragEventArgs GetDXDragEventArgs(DragEventArgs e)
+        {
+            var node = CalcHitInfo(PointToClient(new Point(e.X, e.Y))).Node;
+            return new DXDragEventArgs(e, node == null ? DragInsertPosition.None : DragInsertPosition.Before);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            Load?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        /// <summary>Column layouts (visible, width, order) are kept under the path in the user's settings folder.</summary>
+        public void SaveLayoutToRegistry(string path)
+        {
+            var file = LayoutFile(path);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            System.IO.File.WriteAllLines(file, Columns.Select(c => string.Join("\t", c.Name, c.Visible, c.Width, c.VisibleIndex)));
+        }
+
+        public void RestoreLayoutFromRegistry(string path)
+        {
+            var file = LayoutFile(path);
+            if (!System.IO.File.Exists(file)) return;
+            foreach (var parts in System.IO.File.ReadAllLines(file).Select(l => l.Split('\t')).Where(p => p.Length == 4))
+            {
+                var column = Columns.FirstOrDefault(c => c.Name == parts[0]);
+                if (column == null) continue;
+                column.Visible = bool.Parse(parts[1]);
+                column.Width = int.Parse(parts[2]);
+                column.VisibleIndex = int.Parse(parts[3]);
+            }
+        }
+
+        static string LayoutFile(string path) =>
+            System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "DevExpressLayouts",
+                string.Join("_", (path ?? "").Split(System.IO.Path.GetInvalidFileNameChars(), System.StringSplitOptions.RemoveEmptyEntries)) + ".txt");
     }
 }

@@ -7,5 +7,8 @@ namespace DevExpress.XtraTreeList
         public bool ReadOnly { get; set; }
         public bool ResizeNodes { get; set; } = true;
         public bool AllowExpandOnDblClick { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowExpandAnimation { get; set; }
+        public bool PopulateServiceColumns { get; set; }
+        public bool AutoChangeParent { get; set; } = true;
     }
 }

@@ -6,5 +6,7 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool InvertSelection { get; set; }
+        public bool MultiSelect { get; set; }
+        public bool UseIndicatorForSelection { get; set; }
     }
 }

@@ -16,5 +16,9 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
 
         public bool ShowHorzLines { get; set; } = true;
+        public bool ShowFirstLines { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
+        public LineStyle TreeLineStyle { get; set; }
     }
 }

@@ -29,6 +29,7 @@ namespace DevExpress.XtraVerticalGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public int RowHeaderWidth { get; set; } = 100;
         public int RecordWidth { get; set; } = 100;
+        public LayoutViewStyle LayoutStyle { get; set; }
         public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridOptionsSelectionAndFocus OptionsSelectionAndFocus { get; } = new VGridOptionsSelectionAndFocus();

@@ -32,6 +32,14 @@ namespace DevExpress.XtraWizard
         public string NextText { get => next.Text; set => next.Text = value; }
         public string PreviousText { get => back.Text; set => back.Text = value; }
         public string FinishText { get; set; } = "Finish";
+        public WizardStyle WizardStyle { get; set; }
+
+        /// <summary>Moves to the page after the selected one, as Next does, without the button's event.</summary>
+        public void SetNextPage()
+        {
+            int index = Pages.IndexOf(selectedPage);
+            if (index + 1 < Pages.Count) SelectedPage = Pages[index + 1];
+        }
 
         public BaseWizardPage SelectedPage
         {
@@ -40,9 +48,12 @@ namespace DevExpress.XtraWizard
             {
                 if (selectedPage == value) return;
                 var previous = selectedPage;
-                var changing = new WizardPageChangingEventArgs(previous, value);
-                SelectedPageChanging?.Invoke(this, changing);
+                var direction = Pages.IndexOf(value) < Pages.IndexOf(previous) ? Direction.Backward : Direction.Forward;
+                var changing = new WizardPageChangingEventArgs(previous, value, direction);
+                // The first page shown is no change from another page.
+                if (previous != null) SelectedPageChanging?.Invoke(this, changing);
                 if (changing.Cancel) return;
+                value = changing.Page;
                 if (previous is WizardPage left && Pages.IndexOf(value) > Pages.IndexOf(previous)) left.RaisePageCommit();
                 selectedPage = value;
                 foreach (var page in Pages) page.Visible = page == value;

@@ -11,6 +11,14 @@ namespace DevExpress.XtraWizard
             Page = page;
         }
 
+        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction)
+            : this(prevPage, page)
+        {
+            Direction = direction;
+        }
+
+        public Direction Direction { get; }
+
         public BaseWizardPage PrevPage { get; }
         public BaseWizardPage Page { get; set; }
     }

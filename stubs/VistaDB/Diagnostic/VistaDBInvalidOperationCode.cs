@@ -3,6 +3,7 @@ namespace VistaDB.Diagnostic
 {
     public enum VistaDBInvalidOperationCode : long
     {
+        TableNotFound = 126,
         ObjectAlreadyExists = 1000
     }
 }

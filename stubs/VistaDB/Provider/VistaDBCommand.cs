@@ -1,4 +1,4 @@
-// Stand-in for VistaDB, which no registry serves: runs SQL on a VistaDBConnection through SQLite; VistaDB's sp_rename becomes SQLite's ALTER TABLE ... RENAME TO.
+// Stand-in for VistaDB, which no registry serves: runs SQL on a VistaDBConnection through SQLite; VistaDB's sp_rename becomes SQLite's ALTER TABLE ... RENAME TO, and renaming a table that is not there raises VistaDB's error 126.
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -67,7 +67,14 @@ namespace VistaDB.Provider
         {
             using (var command = Build())
             {
-                return VistaDBConnection.Run(() => command.ExecuteScalar());
+                try
+                {
+                    return VistaDBConnection.Run(() => command.ExecuteScalar());
+                }
+                catch (VistaDB.Diagnostic.VistaDBException ex) when (Rename.IsMatch(CommandText ?? "") && ex.Message.Contains("no such table"))
+                {
+                    throw new VistaDB.Diagnostic.VistaDBException((long)VistaDB.Diagnostic.VistaDBInvalidOperationCode.TableNotFound, ex.Message, ex);
+                }
             }
         }
 

@@ -20,7 +20,7 @@ namespace QuabeRa.Automation.BusinessObjects.ObjectWorkflows
         {
         }
 
-        [TypeConverter(typeof(StringToTypeConverter))]
+        [TypeConverter(typeof(StringToTypeConverter)), ValueConverter(typeof(DevExpress.ExpressApp.Utils.TypeToStringConverter))]
         public Type TargetObjectType { get => targetObjectType; set => SetProperty(ref targetObjectType, value); }
 
         public bool OnCreate { get => onCreate; set => SetProperty(ref onCreate, value); }

@@ -24,7 +24,7 @@ namespace QuabeRa.Automation.BusinessObjects.ObjectWorkflows
         /// <summary>
         /// The converter lets the type be shown and edited as a string.
         /// </summary>
-        [TypeConverter(typeof(StringToTypeConverter))]
+        [TypeConverter(typeof(StringToTypeConverter)), ValueConverter(typeof(DevExpress.ExpressApp.Utils.TypeToStringConverter))]
         public Type TargetObjectType
         {
             get

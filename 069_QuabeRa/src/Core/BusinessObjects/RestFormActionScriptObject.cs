@@ -11,7 +11,7 @@ namespace QuabeRa.Core.BusinessObjects
     /// Action script attached to a form; its Xaml holds the script body with no length limit.
     /// </summary>
     [DesignerObject, MemberDesignTimeVisibility(false), OptimisticLocking(false), Browsable(true)]
-    public class RestFormActionScriptObject : CalneMex
+    public class RestFormActionScriptObject : CalneMex, QuabeRa.Core.Interfaces.IRestScript
     {
         private string _Caption;
         private string _Description;

@@ -34,7 +34,6 @@ namespace QuabeRa.Core.Configuration
         [XmlIgnore]
         public string UserName { get; set; }
 
-        [XmlIgnore]
         public bool IsViewer { get; set; }
 
         [XmlIgnore]

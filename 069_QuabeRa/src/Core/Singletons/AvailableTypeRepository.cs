@@ -11,6 +11,14 @@ namespace QuabeRa.Core.Singletons {
 
         public IList<Type> Types { get { return types; } }
 
+        /// <summary>The available type with this full name; null when none has it.</summary>
+        public Type GetType(string fullName) {
+            foreach (Type type in types)
+                if (type.FullName == fullName)
+                    return type;
+            return null;
+        }
+
         public void AddType(Type type) {
             if (!types.Contains(type)) {
                 types.Add(type);

@@ -124,7 +124,7 @@ namespace QuabeRa.Xtreme.Common
 
             IDefaultModule module = GetModule(id);
 
-            ViewModelHelper.SetParameter(documentsModule.ViewModel, module.ViewModel);
+            ViewModelHelper.SetParameter(documentsModule.ViewModel, ((ISupportViewModel)module).ViewModel);
 
             //Register window
             WindowRepository.Register(mainObject.Id, this);
@@ -196,7 +196,7 @@ namespace QuabeRa.Xtreme.Common
         {
             if (e.PropertyName == "SelectedItem")
             {
-                (viewModel.DefaultModule.ViewModel as ISupportParameter).Parameter =
+                (((ISupportViewModel)viewModel.DefaultModule).ViewModel as ISupportParameter).Parameter =
                     (listModule.ListViewModel as IListViewModel).SelectedItem;
             }
         }
@@ -382,6 +382,11 @@ namespace QuabeRa.Xtreme.Common
             this.transitionManager.EndTransition();
         }
 
+        // The interfaces name the form's transition manager and alert control thus.
+        public DevExpress.Utils.Animation.TransitionManager Transition => this.transitionManager;
+
+        public DevExpress.XtraBars.Alerter.AlertControl Alert => this.alertControl;
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
@@ -548,7 +553,7 @@ namespace QuabeRa.Xtreme.Common
             {
                 IMainObject newMainObj = null;
                 XtremeSoftwareObject newSoftwareObj = null;
-                var setUp = new SetupBuilder();
+                var setUp = new Builder.SetupBuilder();
                 // Both clones go into the session opened on the builder's own database path, so
                 // the setup carries a copy of the project and its branding rather than the live
                 // records.
@@ -733,7 +738,7 @@ namespace QuabeRa.Xtreme.Common
             if (filter.IsNullOrEmpty())
                 throw new Exception("No filter for project file was found.");
 
-            using (var fileDialog = new OpenFileDialog())
+            using (var fileDialog = new SaveFileDialog())
             {
                 fileDialog.Filter = filter;
                 if (fileDialog.ShowDialog() == DialogResult.OK)
@@ -741,17 +746,16 @@ namespace QuabeRa.Xtreme.Common
                     ShowOverlayForm("Export", "Please wait while exporting project...");
                     try
                     {
-                        using (UnitOfWork unitOfWork = DefaultConnectionManager.Instance.GetSession())
+                        // The chosen file is opened (made if new) as its own database, and the
+                        // current project is cloned into it and saved.
+                        using (UnitOfWork unitOfWork = ConnectionHelper.GetSession(fileDialog.FileName, true))
                         {
-                            // This clones the current project into a new session of the default
-                            // database and saves it; the selected file name is not used, and the
-                            // messages shown speak of importing.
                             var newModel = mainObject as IModuleCloneable;
                             IMainObject modelClone = newModel.Clone(unitOfWork, false) as IMainObject;
                             modelClone.SaveChanges();
                         }
 
-                        XtraMessageBox.Show("Project was imported successfully.", "Project Import");
+                        XtraMessageBox.Show("Project was exported successfully.", "Project Export");
 
                         this.OpenProjectList();
                     }

@@ -35,7 +35,7 @@ namespace QuabeRa.Xtreme.Common
     /// Main window of the viewer: hosts modules in ModuleContainer, mirrors them in the bottom
     /// navigation bar, and listens for notification and wait-form events.
     /// </summary>
-    public abstract class ViewerForm : XtraForm, IRibbonControl, IBrandedForm, IEventListener<ShowNotificationEvent>,
+    public abstract class ViewerForm : XtraForm, IRibbonControl, Interfaces.IBrandedForm, IEventListener<ShowNotificationEvent>,
         IEventListener<ShowWaitFormEvent>, IEventListener<CloseWaitFormEvent>
     {
         protected MainViewModel viewModel;
@@ -116,7 +116,7 @@ namespace QuabeRa.Xtreme.Common
             // module's view model into documentsModule.
             GetListModule();
             var moduleItem = GetModule(id);
-            documentsModule.ViewModel.SetParameter(moduleItem.ViewModel);
+            documentsModule.ViewModel.SetParameter(((ISupportViewModel)moduleItem).ViewModel);
             viewModel.DefaultModule = moduleItem;
             viewModel.ShowModule(moduleItem);
             SetCaption(this.mainObject.Name);
@@ -347,6 +347,11 @@ namespace QuabeRa.Xtreme.Common
             transitionManager.EndTransition();
         }
 
+        // The interfaces name the form's transition manager and alert control thus.
+        public DevExpress.Utils.Animation.TransitionManager Transition => this.transitionManager;
+
+        public DevExpress.XtraBars.Alerter.AlertControl Alert => this.alertControl;
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             EventPublisher.UnregisterListener(this);
@@ -518,7 +523,7 @@ namespace QuabeRa.Xtreme.Common
 
             ShowOverlayForm("Sharing", "Please wait...");
 
-            SetupBuilder setupBuilder = new SetupBuilder();
+            Builder.SetupBuilder setupBuilder = new Builder.SetupBuilder();
             UnitOfWork uow = ConnectionHelper.GetSession(setupBuilder.DatabasePath, true, "");
             IMainObject mainObject = this.mainObject.Clone(uow, true) as IMainObject;
             if (this.mainObject.ViewerInstallId.IsNullOrEmpty())
@@ -595,7 +600,7 @@ namespace QuabeRa.Xtreme.Common
 
             ShowOverlayForm("Sharing", "Please wait...");
 
-            SetupBuilder setupBuilder = new SetupBuilder();
+            Builder.SetupBuilder setupBuilder = new Builder.SetupBuilder();
             UnitOfWork uow = ConnectionHelper.GetSession(setupBuilder.DatabasePath, true, "");
             IMainObject mainObject = this.mainObject.Clone(uow, true) as IMainObject;
             XtremeSoftwareObject softwareObject = software.Clone(uow, true) as XtremeSoftwareObject;

@@ -24,7 +24,7 @@ namespace DevExpress.ExpressApp.Actions
         /// <summary>Runs the action's handlers as a click on it does.</summary>
         public void DoExecute()
         {
-            var args = new SimpleActionExecuteEventArgs();
+            var args = new SimpleActionExecuteEventArgs((Controller as ViewController)?.View?.SelectedObjects);
             Execute?.Invoke(this, args);
             Executed?.Invoke(this, args);
         }

@@ -5,6 +5,15 @@ namespace DevExpress.ExpressApp.Actions
 {
     public class SimpleActionExecuteEventArgs : ActionBaseEventArgs
     {
+        public SimpleActionExecuteEventArgs()
+        {
+        }
+
+        public SimpleActionExecuteEventArgs(IList selectedObjects)
+        {
+            SelectedObjects = selectedObjects;
+        }
+
         public IList SelectedObjects { get; }
 
         public object CurrentObject => SelectedObjects != null && SelectedObjects.Count > 0 ? SelectedObjects[0] : null;

@@ -28,9 +28,16 @@ namespace DevExpress.ExpressApp.DC
             get { return property.PropertyType; }
         }
 
+        /// <summary>Marked Key, or the public alias of a key field (XPO's key may be a private field).</summary>
         public bool IsKey
         {
-            get { return attributes.OfType<KeyAttribute>().Any(); }
+            get
+            {
+                if (attributes.OfType<KeyAttribute>().Any()) return true;
+                var alias = attributes.OfType<PersistentAliasAttribute>().FirstOrDefault();
+                var keyField = alias == null ? null : property.DeclaringType.GetField(alias.AliasExpression, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                return keyField != null && keyField.IsDefined(typeof(KeyAttribute), true);
+            }
         }
 
         public object GetValue(object obj)

@@ -6,5 +6,11 @@ namespace DevExpress.ExpressApp.SystemModule
     public class NewObjectViewController : ViewController
     {
         public event EventHandler<ObjectCreatingEventArgs> ObjectCreating;
+        public NewObjectViewController()
+        {
+            NewObjectAction = new DevExpress.ExpressApp.Actions.SingleChoiceAction(this, "New", "ObjectsCreation") { Caption = "New" };
+        }
+
+        public DevExpress.ExpressApp.Actions.SingleChoiceAction NewObjectAction { get; }
     }
 }

@@ -23,7 +23,7 @@ namespace DevExpress.ExpressApp.Xpo
             createUnitOfWork = createUnitOfWorkDelegate;
         }
 
-        public Session Session
+        public override Session Session
         {
             get
             {

@@ -91,7 +91,17 @@ namespace DevExpress.Xpo.Metadata
                 }
                 foreach (Type type in types)
                 {
-                    if (type.IsClass && !type.ContainsGenericParameters && typeof(IXPSimpleObject).IsAssignableFrom(type))
+                    bool persistentType;
+                    try
+                    {
+                        persistentType = type.IsClass && !type.ContainsGenericParameters && typeof(IXPSimpleObject).IsAssignableFrom(type);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        // A type whose base class this runtime can't load (WPF under Mono) holds no persistent class here.
+                        continue;
+                    }
+                    if (persistentType)
                     {
                         XPClassInfo info = QueryClassInfo(type);
                         if (info.IsPersistent)

@@ -6,6 +6,8 @@ namespace DevExpress.XtraBars.Navigation
     public class NavigationPageBase : Panel
     {
         public string Caption { get; set; }
+        /// <summary>The text of the page's button in its pane (the caption when not set).</summary>
+        public string PageText { get; set; }
 
         public NavigationPageImageOptions ImageOptions { get; } = new NavigationPageImageOptions();
     }

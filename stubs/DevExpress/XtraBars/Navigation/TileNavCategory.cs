@@ -1,10 +1,10 @@
 // Stand-in for DevExpress, which no registry serves: a category of a tile navigation pane; keeps its tiles.
-using System.Collections.ObjectModel;
+using System.Collections.Generic;
 
 namespace DevExpress.XtraBars.Navigation
 {
     public class TileNavCategory : TileNavElement
     {
-        public Collection<TileNavItem> Items { get; } = new Collection<TileNavItem>();
+        public List<TileNavItem> Items { get; } = new List<TileNavItem>();
     }
 }

@@ -22,6 +22,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
         public BarItem SearchEditItem { get; } = new BarButtonItem();
         public bool AutoSizeItems { get; set; }
+        public bool AutoHideEmptyItems { get; set; }
         public int OptionsMenuMinWidth { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public BarItems Items { get; } = new BarItems();

@@ -8,7 +8,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
         public string KeyTip { get; set; }
         /// <summary>Where the page goes among the pages of a merged ribbon.</summary>
         public int MergeOrder { get; set; }

@@ -9,8 +9,9 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool AllowTextClipping { get; set; }
+        public DevExpress.Utils.DefaultBoolean CaptionButtonVisible { get; set; }
         public bool ShowCaptionButton { get; set; }
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
         public string KeyTip { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonPageGroupState State { get; set; }
         /// <summary>Where the group goes when its page is merged into another ribbon; kept as set.</summary>

@@ -19,6 +19,17 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.Utils.DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public DevExpress.XtraEditors.Controls.ResizeMode PopupResizeMode { get; set; }
         public DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get; } = new DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection();
+        /// <summary>A column for each field of the data source's rows (of its first row's type).</summary>
+        public void PopulateColumns()
+        {
+            Columns.Clear();
+            var list = System.Windows.Forms.ListBindingHelper.GetList(DataSource) as System.Collections.IEnumerable;
+            object first = null;
+            if (list != null) foreach (var row in list) { first = row; break; }
+            if (first == null) return;
+            foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(first))
+                Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(p.Name, p.Name));
+        }
         public DevExpress.XtraEditors.Controls.SearchMode SearchMode { get; set; }
         public bool ShowPopupShadow { get; set; } = true;
         /// <summary>The value of a member of the list's row at the index.</summary>

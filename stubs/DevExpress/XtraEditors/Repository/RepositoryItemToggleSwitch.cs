@@ -12,5 +12,11 @@ namespace DevExpress.XtraEditors.Repository
         public string OnText { get; set; } = "On";
 
         public string OffText { get; set; } = "Off";
+
+        /// <summary>The switch's state as OnText or OffText.</summary>
+        public override string GetDisplayText(object editValue)
+        {
+            return editValue is bool on && on ? OnText : OffText;
+        }
     }
 }

@@ -16,7 +16,8 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The caption shown in the customization form, and the column's tool tip.</summary>
         public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
-        public string FieldName { get; set; }
+        /// <summary>Empty, not null, on an unbound column, as DevExpress keeps it.</summary>
+        public string FieldName { get; set; } = string.Empty;
 
         /// <summary>Fitting the width to the content is left to the grid's own layout; the width is kept.</summary>
         public void BestFit() { }

@@ -6,5 +6,6 @@ namespace DevExpress.XtraReports.UI
         public bool KeepTogether { get; set; }
         public bool KeepTogetherWithDetailReports { get; set; }
         public string Name { get; set; }
+        public GroupFieldCollection SortFields { get; } = new GroupFieldCollection();
     }
 }

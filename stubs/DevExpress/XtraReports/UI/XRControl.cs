@@ -24,6 +24,24 @@ namespace DevExpress.XtraReports.UI
         public XRControl Parent { get; internal set; }
         public XRControlCollection Controls { get; }
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
+        public string Name { get; set; }
+        public TextAlignment TextAlignment { get; set; }
+        public BorderSide Borders { get; set; }
+        public StylePriority StylePriority { get; } = new StylePriority();
+        /// <summary>The position within the parent: the top-left corner of Bounds.</summary>
+        public DevExpress.Utils.PointFloat LocationFloat
+        {
+            get { return new DevExpress.Utils.PointFloat(Bounds.X, Bounds.Y); }
+            set { Bounds = new RectangleF(value.X, value.Y, Bounds.Width, Bounds.Height); }
+        }
+        /// <summary>The size: that of Bounds.</summary>
+        public SizeF SizeF
+        {
+            get { return Bounds.Size; }
+            set { Bounds = new RectangleF(Bounds.Location, value); }
+        }
+        /// <summary>Raised before the control prints; a handler may cancel it or change its text.</summary>
+        public event BeforePrintEventHandler BeforePrint;
 
         public XtraReport RootReport
         {
@@ -37,6 +55,7 @@ namespace DevExpress.XtraReports.UI
 
         protected virtual void OnBeforePrint(CancelEventArgs e)
         {
+            BeforePrint?.Invoke(this, e);
         }
 
         protected virtual void SerializeProperties(XRSerializer serializer)

@@ -3,5 +3,6 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRLabel : XRControl
     {
+        public XRSummary Summary { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraReports.UI
     public class XRPanel : XRControl
     {
         public string Name { get; set; }
+        public bool CanGrow { get; set; } = true;
     }
 }

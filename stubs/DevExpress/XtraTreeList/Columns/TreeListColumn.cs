@@ -8,6 +8,7 @@ namespace DevExpress.XtraTreeList.Columns
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
+        public System.Type UnboundDataType { get; set; }
         public bool Visible { get; set; }
         public int VisibleIndex { get; set; } = -1;
         public int Width { get; set; } = 75;

@@ -27,6 +27,7 @@ namespace DevExpress.XtraTreeList.Nodes
         /// <summary>The node's place among the data source's rows.</summary>
         public int Id { get; internal set; } = -1;
         public object Tag { get; set; }
+        public bool Checked { get; set; }
         public TreeList TreeList { get; internal set; }
         /// <summary>The nodes whose parent is this one, in the data source's order.</summary>
         public TreeListNodes Nodes { get; } = new TreeListNodes();
@@ -46,6 +47,27 @@ namespace DevExpress.XtraTreeList.Nodes
             return Data == null || string.IsNullOrEmpty(field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Data).Find(field, true)?.GetValue(Data);
         }
         public string GetDisplayText(object column) => System.Convert.ToString(GetValue(column));
+
+        /// <summary>The sibling after / before this node under the same parent; null at either end.</summary>
+        public TreeListNode NextNode => Sibling(1);
+        public TreeListNode PrevNode => Sibling(-1);
+
+        TreeListNode Sibling(int step)
+        {
+            var siblings = ParentNode != null ? ParentNode.Nodes : TreeList?.Nodes;
+            int index = siblings == null ? -1 : siblings.IndexOf(this);
+            return index < 0 || index + step < 0 || index + step >= siblings.Count ? null : siblings[index + step];
+        }
+
+        /// <summary>Sets the node's value in the column: a bound node's row field, an unbound node's value.</summary>
+        public void SetValue(object column, object value)
+        {
+            if (Values != null) { this[column] = value; return; }
+            string field = column is DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column as string;
+            var property = Data == null || string.IsNullOrEmpty(field) ? null : System.ComponentModel.TypeDescriptor.GetProperties(Data).Find(field, true);
+            if (property != null && !property.IsReadOnly)
+                property.SetValue(Data, value == null || property.PropertyType.IsInstanceOfType(value) ? value : System.Convert.ChangeType(value, System.Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
+        }
 
 
         /// <summary>An unbound node's values, one per column of its tree, in the columns' order.</summary>

@@ -9,8 +9,8 @@ using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Security;
 
 using QuabeRa.Builder.Core;
-using QuabeRa.Builder.Core.Attributes;
-using QuabeRa.Builder.MailMerge;
+using QuabeRa.Core.Attributes;
+using QuabeRa.MailMerge;
 
 
 namespace QuabeRa.Builder.MailMerge.Controllers

@@ -67,7 +67,7 @@ namespace QuabeRa.Xtreme.Common.Builder
             TypeRepository.Register<ILibraryConnection>(typeof(LibraryConnectionHelper), false);
 
             // One VistaConnection type serves both IConnection and IDatabaseTools.
-            TypeRepository.Register<IConnection>(typeof(VistaConnection), false);
+            TypeRepository.Register<QuabeRa.Data.Interfaces.IConnection>(typeof(VistaConnection), false);
             TypeRepository.Register<IDatabaseTools>(typeof(VistaConnection), false);
 
         }

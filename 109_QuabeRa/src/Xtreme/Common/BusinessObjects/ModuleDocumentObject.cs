@@ -2,6 +2,7 @@ using DevExpress.Xpo;
 
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Word.BusinessObjects;
+using QuabeRa.Word.Interfaces;
 using QuabeRa.Core.Interfaces;
 
 namespace QuabeRa.Xtreme.Common.BusinessObjects
@@ -11,7 +12,7 @@ namespace QuabeRa.Xtreme.Common.BusinessObjects
     /// rather than in a table of their own.
     /// </summary>
     [MapInheritance(MapInheritanceType.ParentTable)]
-    public class ModuleDocumentObject : DocumentObject, IModuleViewModelObject, IModuleCloneable
+    public class ModuleDocumentObject : DocumentObject, IModuleViewModelObject, IModuleCloneable, IMergeObject
     {
         #region Constructors
 

@@ -104,7 +104,8 @@ namespace QuabeRa.Xtreme.Common.Helper
 
         public static bool CheckWebAccess()
         {
-            WebRequest webRequest = WebRequest.Create(new Uri("http://licensing.example"));
+            // The address probed: the WebAccessUrl setting where the program's configuration names one.
+            WebRequest webRequest = WebRequest.Create(new Uri(System.Configuration.ConfigurationManager.AppSettings["WebAccessUrl"] ?? "http://licensing.example"));
             try
             {
                 var res = webRequest.GetResponse();

@@ -28,6 +28,7 @@ using QuabeRa.Xtreme.Common.Commands;
 using QuabeRa.Xtreme.Common.Interfaces;
 using QuabeRa.Xtreme.Common.ViewModels;
 using QuabeRa.Utils.Interfaces;
+using DevExpress.ExpressApp.Win.Editors;
 namespace QuabeRa.Xtreme.Common.Modules
 {
     public class DocumentMergeModule : BaseModuleControl,

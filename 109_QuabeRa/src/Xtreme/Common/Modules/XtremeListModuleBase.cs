@@ -1,4 +1,3 @@
-using QuabeRa.Core.Interfaces;
 using System;
 using QuabeRa.ModuleBase.Interfaces;
 using DevExpress.Xpo;

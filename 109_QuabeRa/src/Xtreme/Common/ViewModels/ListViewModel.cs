@@ -1,4 +1,3 @@
-using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Documents.Controls;
 using System.Windows.Forms;
 using DevExpress.Xpo;
@@ -92,7 +91,7 @@ namespace QuabeRa.Xtreme.Common.ViewModels
         public void Edit()
         {
             var dialog = new NameEditDialog();
-            dialog.Entity = ((IMainObject)SelectedItem);
+            dialog.Entity = (QuabeRa.Core.Interfaces.IModuleObject)SelectedItem;
             if (ShowDialog(dialog) == DialogResult.OK)
             {
                 var dataObject = (XPCustomObject)SelectedItem;

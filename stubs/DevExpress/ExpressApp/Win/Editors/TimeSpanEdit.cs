@@ -5,6 +5,7 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.ExpressApp.Win.Editors

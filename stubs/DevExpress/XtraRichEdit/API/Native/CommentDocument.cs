@@ -15,5 +15,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public ShapeCollection Shapes => comment.Document.Shapes;
 
         public void Delete(DocumentRange range) => comment.Document.Delete(range);
+
+        public DocumentRange AppendText(string text) => comment.Document.InsertText(comment.Range.End, text);
     }
 }

@@ -66,6 +66,11 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         private FieldCollection fields;
 
+        /// <summary>Fills the document's fields; only a report document keeps field codes to fill.</summary>
+        internal virtual void UpdateFields()
+        {
+        }
+
         public ShapeCollection Shapes { get; } = new ShapeCollection();
 
         public ParagraphCollection Paragraphs => new ParagraphCollection(this);
@@ -160,6 +165,20 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public void EndUpdateCharacters(CharacterProperties properties)
         {
+        }
+
+        public void EndUpdateParagraphs(ParagraphProperties properties)
+        {
+        }
+
+        public ParagraphStyleCollection ParagraphStyles { get; } = new ParagraphStyleCollection();
+
+        /// <summary>Starts a new section at the position (the stand-in keeps a section's page setup and footers, not its span).</summary>
+        public Section InsertSection(DocumentPosition position)
+        {
+            var section = new Section();
+            Sections.Add(section);
+            return section;
         }
 
         /// <summary>The properties apply to every paragraph the range touches, up to and including its end mark.</summary>

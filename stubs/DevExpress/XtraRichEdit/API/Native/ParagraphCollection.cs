@@ -10,6 +10,13 @@ namespace DevExpress.XtraRichEdit.API.Native
             this.document = document;
         }
 
+        /// <summary>Inserts an empty paragraph (its end mark) at the position.</summary>
+        public Paragraph Insert(DocumentPosition position)
+        {
+            var mark = document.InsertText(position, "\n");
+            return new Paragraph(new DocumentRange(mark.Start.Value, mark.End.Value));
+        }
+
         /// <summary>The paragraph that holds the position.</summary>
         public Paragraph Get(DocumentPosition position)
         {

@@ -22,6 +22,8 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public float? SpacingAfter { get { return spacingAfter; } set { spacingAfter = value; Apply(g => g.SpacingAfter = value); } }
         public float? LineSpacingMultiplier { get { return lineSpacingMultiplier; } set { lineSpacingMultiplier = value; Apply(g => g.LineSpacingMultiplier = value); } }
+        public ParagraphStyle Style { get; set; }
+        public int? OutlineLevel { get; set; }
         public ParagraphAlignment? Alignment { get { return alignment; } set { alignment = value; Apply(g => g.Alignment = value); } }
     }
 }

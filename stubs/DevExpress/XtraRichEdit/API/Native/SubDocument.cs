@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a part of a document with fields and floating objects; the stand-in's documents hold no field codes, so updating them changes nothing.
+// Stand-in for DevExpress, which no registry serves: a part of a document with fields and floating objects; updating the fields of a report document (the only one that keeps its field codes) fills them from its data source.
 namespace DevExpress.XtraRichEdit.API.Native
 {
     public interface SubDocument
@@ -10,6 +10,8 @@ namespace DevExpress.XtraRichEdit.API.Native
         ShapeCollection Shapes { get; }
 
         void Delete(DocumentRange range);
+
+        DocumentRange AppendText(string text);
     }
 
     public class FieldCollection
@@ -25,14 +27,17 @@ namespace DevExpress.XtraRichEdit.API.Native
             this.document = document;
         }
 
-        public void Update()
-        {
-        }
+        public void Update() => document?.UpdateFields();
 
         /// <summary>Inserts the field at the position, shown as its code ("{ CODE }").</summary>
-        public void Create(DocumentPosition position, string code)
+        public Field Create(DocumentPosition position, string code) => new Field(document.InsertText(position, "{ " + code + " }"));
+
+        /// <summary>Makes the range's text the code of a field, shown as "{ CODE }".</summary>
+        public Field Create(DocumentRange codeRange)
         {
-            document.InsertText(position, "{ " + code + " }");
+            document.InsertText(codeRange.End, " }");
+            document.InsertText(codeRange.Start, "{ ");
+            return new Field(new DocumentRange(codeRange.Start.Value, codeRange.End.Value + 4));
         }
     }
 }

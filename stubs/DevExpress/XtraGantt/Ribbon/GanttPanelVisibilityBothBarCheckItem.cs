@@ -1,0 +1,9 @@
+// Stand-in for DevExpress, which no registry serves: the ribbon check item that shows the tree and the chart of a Gantt control; an item only.
+using DevExpress.XtraBars;
+
+namespace DevExpress.XtraGantt.Ribbon
+{
+    public class GanttPanelVisibilityBothBarCheckItem : BarCheckItem
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System.Linq;
+using DevExpress.XtraBars.Ribbon;
+using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Kanban.Modules;
+using QuabeRa.Kanban.ViewModels;
+using QuabeRa.Office.Tests;
+using Xunit;
+
+namespace QuabeRa.Kanban.Tests
+{
+    [Collection("KanbanScreens")]
+    public class KanbanDocumentModuleTests
+    {
+        /// <summary>
+        /// The Kanban document screen binds its commands to its ribbon, the Documents page and the
+        /// attached-documents group included (098's CommandManager); a board with no documents
+        /// hides that group.
+        /// </summary>
+        [Fact]
+        public void TheDocumentScreenBindsItsRibbonAndHidesTheEmptyDocumentsGroup()
+        {
+            var connections = QuabeRaOfficeDatabase.Open();
+            var board = (MainKanbanBoard)connections.GetSession().GetNewObject(typeof(MainKanbanBoard));
+            using (var module = new KanbanDocumentModule(new MainKanbanModuleViewModel(board)))
+            {
+                var group = module.Ribbon.Pages.Cast<RibbonPage>().SelectMany(p => p.Groups.Cast<RibbonPageGroup>()).Single(g => g.Name == "rbCardAttachedDocuments");
+                Assert.False(group.Visible);
+            }
+        }
+    }
+}
