@@ -55,6 +55,7 @@ namespace PdfXtreme
             TypeRepository.Register<IConnectionManager>(typeof(VistaConnectionManager), true);
             TypeRepository.Register<IDbSession>(typeof(XpoSession));
             TypeRepository.Register<ISyncList>(typeof(XpoList<>));
+            TypeRepository.Register<QuabeRa.Utils.Interfaces.IExceptionHandler>(typeof(QuabeRa.Core.Helper.ExceptionHelper));
             TypeRepository.GetItem<IConnectionManager>().SetConnection(config, true);
             // The viewer wears the brand its installer put in the project database (skin, title, footer, read-only).
             if (config.IsViewer)

@@ -69,7 +69,8 @@ namespace PdfXtreme.UI.Tests
                 tools.UpdateTable(oldPath, config.Profile, "Old" + names[0], names[0]);
             }
 
-            new PdfDatabaseService(config, new PXtremeVersionConfiguration()).PerformVersionUpdate();
+            using (var service = new PdfDatabaseService(config, new PXtremeVersionConfiguration()))
+                service.PerformVersionUpdate();
 
             Assert.False(File.Exists(oldPath));
             var upgraded = ConnectionHelper.GetSession(config.DatabasePath, false, config.Profile);
@@ -103,7 +104,8 @@ namespace PdfXtreme.UI.Tests
             current.Connection.Close();
             current.Dispose();
 
-            new PdfDatabaseService(config, new PXtremeVersionConfiguration()).PerformVersionUpdate();
+            using (var service = new PdfDatabaseService(config, new PXtremeVersionConfiguration()))
+                service.PerformVersionUpdate();
 
             Assert.True(File.Exists(oldPath));
             Assert.Equal("Current", new XPCollection<MainPdfObject>(ConnectionHelper.GetSession(config.DatabasePath, false, config.Profile)).Single().Name);

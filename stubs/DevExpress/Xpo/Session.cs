@@ -360,10 +360,10 @@ namespace DevExpress.Xpo
             return Evaluate(typeof(T), expression, criteria);
         }
 
-        /// <summary>An aggregate over the saved objects of the class that meet the criteria; the stand-in knows Count.</summary>
+        /// <summary>An aggregate over the saved objects of the class that meet the criteria; the stand-in knows Count (parsed "Count" reads as [Count]).</summary>
         public object Evaluate(Type objectType, CriteriaOperator expression, CriteriaOperator criteria)
         {
-            if (!string.Equals(CriteriaOperator.ToString(expression), "Count", StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(CriteriaOperator.ToString(expression).Trim('[', ']'), "Count", StringComparison.OrdinalIgnoreCase))
                 throw new NotSupportedException("The XPO stand-in evaluates Count, not " + expression + ".");
             return Select(objectType, criteria).Count();
         }
