@@ -11,6 +11,7 @@ namespace QuabeRa.Client
 		public ClientApplication()
 		{
 			ApplicationName = "CYSALINClient";
+			Modules.Add(new QuabeRa.Client.UI.ClientApplicationUI());
 		}
 	}
 }

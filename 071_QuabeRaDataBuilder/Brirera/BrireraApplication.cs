@@ -1,9 +1,9 @@
-using DevExpress.ExpressApp.Xpo;
 using QuabeRa.Core.Brirera.Configuration;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Data.Providers;
 using QuabeRa.DataBuilder;
 using QuabeRa.DataBuilder.Forms;
+using QuabeRa.DataBuilder.Providers;
 using QuabeRa.Utils.Attributes;
 
 namespace Brirera
@@ -64,7 +64,7 @@ namespace Brirera
 		/// </summary>
 		public void SetupApplication()
 		{
-			ObjectSpaceProvider = new XPObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
+			ObjectSpaceProvider = new DataPersistentObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
 			Setup();
 		}
 

@@ -4,13 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Brirera.Desktop.Module;
-using DevExpress.ExpressApp.Xpo;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Data.Providers;
 using QuabeRa.DataBuilder;
+using QuabeRa.DataBuilder.Providers;
 using QuabeRa.ModuleBase.Factory;
 using QuabeRa.ModuleBase.Licensing;
 using QuabeRa.ModuleBase.Services;
@@ -79,8 +79,9 @@ namespace Brirera.Desktop
 			Modules.Add(new QuabeRa.Modules.Controls.EditorsModule());
 			Modules.Add(new QuabeRa.Modules.Rest.RestModule());
 			Modules.Add(new QuabeRa.WebApi.WebApiModule());
+			Modules.Add(new QuabeRa.Spreadsheet.Module.SpreadsheetModule());
 			AddComponentModules();
-			ObjectSpaceProvider = new XPObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
+			ObjectSpaceProvider = new DataPersistentObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
 			Setup();
 		}
 

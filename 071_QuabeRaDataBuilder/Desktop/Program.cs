@@ -55,7 +55,9 @@ namespace Brirera.Desktop
 			TypeRepository.Register<QuabeRa.ModuleBase.Interfaces.IApplication>(typeof(DesktopApplication));
 			TypeRepository.Register<QuabeRa.Data.Interfaces.IApplicationObjectSpace>(typeof(DesktopApplication));
 			TypeRepository.Register<QuabeRa.Core.Interfaces.IApplicationObjectSpace>(typeof(DesktopApplication));
+			TypeRepository.Register<QuabeRa.Core.Interfaces.IShowDialog>(typeof(DesktopApplication));
 			TypeRepository.Register<ISoftwareConfiguration>(typeof(BrireraDesktopConfiguration), true);
+			TypeRepository.Register<ITestingConfiguration>(typeof(DesktopTestingConfiguration), true);
 			TypeRepository.Register<IConnectionManager>(typeof(DesignerConnectionManager), true);
 			TypeRepository.Register<IConnection>(typeof(VistaConnection));
 			TypeRepository.Register<QuabeRa.Data.Interfaces.IDatabaseTools>(typeof(VistaConnection));

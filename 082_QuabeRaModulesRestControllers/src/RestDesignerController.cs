@@ -15,6 +15,7 @@ using QuabeRa.Modules.Rest.Controls;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
+using IApplication = QuabeRa.ModuleBase.Interfaces.IApplication;
 
 namespace QuabeRa.Modules.Rest.Controllers
 {
@@ -230,12 +231,12 @@ namespace QuabeRa.Modules.Rest.Controllers
             scriptMdlVwModel.SaveEvent += (o, i) =>
             {
                 script.Xaml = scriptMdlVwModel.Xaml;
-                restForm.AddActionScript(script);
+                restForm.ActionScripts.Add((RestFormActionScriptObject)script);
             };
             scriptMdlVwModel.SaveAndCloseEvent += (o, i) =>
             {
                 script.Xaml = scriptMdlVwModel.Xaml;
-                restForm.AddActionScript(script);
+                restForm.ActionScripts.Add((RestFormActionScriptObject)script);
                 scriptMdlVwModel.CloseForm();
             };
             scriptMdlVwModel.DeleteEvent += (o, i) =>
@@ -245,7 +246,7 @@ namespace QuabeRa.Modules.Rest.Controllers
                 {
                     // The script is detached from the form before its object is deleted, so the
                     // form's list never holds a deleted script.
-                    restForm.RemoveActionScript(script);
+                    restForm.ActionScripts.Remove((RestFormActionScriptObject)script);
                     script.DeleteObject();
                     scriptMdlVwModel.CloseForm();
                 }

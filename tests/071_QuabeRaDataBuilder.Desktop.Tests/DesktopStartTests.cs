@@ -30,16 +30,39 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             }
         }
 
+        /// <summary>One start serves all the tests.</summary>
+        private static readonly Lazy<string> Output = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N"))));
+
         [Fact]
         public void TheStartStopsAtTheBrandsRegistrationAndBehindItCompilesTheDesignedFormAndShowsIt()
         {
-            string output = Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")));
+            string output = Output.Value;
 
             Assert.Contains("registration asked", output);
             Assert.Contains("start ended: 0", output);
             Assert.Contains("title: Sales Desk", output);
             Assert.Contains("shown: QuabeRa.BusinessObjects.SalesOrder (the new object)", output);
             Assert.Contains("members: OrderNumber", output);
+        }
+
+        [Fact]
+        public void TheApplicationAddsTheModulesOfTheEnabledAddOnsFromTheirFilesBesideTheProgram()
+        {
+            string output = Output.Value;
+
+            Assert.Contains("QuabeRa.Dashboard.Module.TigerDashboardsModule", output);
+            Assert.Contains("QuabeRa.Kanban.Module.XafKanbanModule", output);
+            Assert.Contains("QuabeRa.Gantt.Module.XafGanttModule", output);
+        }
+
+        /// <summary>
+        /// The runtime's object spaces hold the units of work that the project's task lists add to: two tasks and a
+        /// dependency between them, added on the Gantt form of a project in one, are read back from another.
+        /// </summary>
+        [Fact]
+        public void AGanttProjectsTasksAndDependencyAddedOnItsFormAreSavedAndReadBack()
+        {
+            Assert.Contains("gantt stored: Design, Build; dependencies: Design -> Build", Output.Value);
         }
     }
 }

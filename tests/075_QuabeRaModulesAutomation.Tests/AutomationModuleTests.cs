@@ -26,6 +26,7 @@ namespace QuabeRa.Modules.Automation.Tests
         public string Name { get => GetPropertyValue<string>(nameof(Name)); set => SetPropertyValue(nameof(Name), value); }
     }
 
+    [Collection("AutomationScreens")]
     public class AutomationModuleTests
     {
         /// <summary>

@@ -4,6 +4,8 @@ namespace QuabeRa.Office.Enums
 {
     /// <summary>
     /// Kind of content a document holds; each kind names the SVG image shown for it.
+    /// The parts name one kind in several ways (the Xtreme modules say PdfDocument where the
+    /// commands say Pdf): such names are aliases of one value and share its image.
     /// </summary>
     public enum ContentTypeEnum
     {
@@ -13,51 +15,51 @@ namespace QuabeRa.Office.Enums
         Unknown,
         [ImageName("all")]
         All,
-        [ImageName("document")]
+        [ImageName("word")]
         Document,
         [ImageName("word")]
-        Word,
-        [ImageName("docx")]
-        Docx,
-        [ImageName("msWordDocument")]
-        MsWordDocument,
+        Word = Document,
+        [ImageName("word")]
+        Docx = Document,
+        [ImageName("word")]
+        MsWordDocument = Document,
         [ImageName("spreadsheet")]
         Spreadsheet,
-        [ImageName("sheet")]
-        Sheet,
-        [ImageName("excel")]
-        Excel,
-        [ImageName("msWorkbook")]
-        MsWorkbook,
+        [ImageName("spreadsheet")]
+        Sheet = Spreadsheet,
+        [ImageName("spreadsheet")]
+        Excel = Spreadsheet,
+        [ImageName("spreadsheet")]
+        MsWorkbook = Spreadsheet,
         [ImageName("pdf")]
         Pdf,
-        [ImageName("pdfDocument")]
-        PdfDocument,
+        [ImageName("pdf")]
+        PdfDocument = Pdf,
         [ImageName("diagram")]
         Diagram,
         [ImageName("mindmap")]
         Mindmap,
-        [ImageName("graphic")]
-        Graphic,
-        [ImageName("image")]
-        Image,
         [ImageName("picture")]
-        Picture,
+        Graphic,
+        [ImageName("picture")]
+        Image = Graphic,
+        [ImageName("picture")]
+        Picture = Graphic,
         [ImageName("gantt")]
         Gantt,
-        [ImageName("projectSchedule")]
+        [ImageName("schedule")]
         ProjectSchedule,
         [ImageName("schedule")]
-        Schedule,
+        Schedule = ProjectSchedule,
         [ImageName("kanban")]
         Kanban,
         [ImageName("browser")]
         Browser,
-        [ImageName("website")]
-        Website,
+        [ImageName("browser")]
+        Website = Browser,
         [ImageName("video")]
         Video,
-        [ImageName("youtube")]
-        Youtube
+        [ImageName("video")]
+        Youtube = Video
     }
 }

@@ -18,6 +18,9 @@ namespace DevExpress.ExpressApp
         }
 
 
+        /// <summary>Whether the view's editors show or edit the object.</summary>
+        public ViewEditMode ViewEditMode { get; set; }
+
         /// <summary>The items the view shows, property editors among them.</summary>
         public List<ViewItem> Items { get; } = new List<ViewItem>();
 

@@ -44,6 +44,11 @@ namespace DevExpress.ExpressApp
                 attribute.Value = value;
         }
 
+        public void SetAttribute(string name, int value)
+        {
+            SetAttribute(name, value.ToString());
+        }
+
         public DictionaryNode AddChildNode(string name)
         {
             var node = new DictionaryNode(name) { Parent = this };

@@ -19,8 +19,10 @@ namespace DevExpress.ExpressApp
         {
             Application = application;
             Context = context;
-            foreach (Controller controller in controllers)
-                RegisterController(controller);
+            // Each controller is told of its frame once all are in it, so it can find the others.
+            this.controllers.AddRange(controllers);
+            foreach (Controller controller in this.controllers)
+                controller.SetFrame(this);
         }
 
         public XafApplication Application { get; }

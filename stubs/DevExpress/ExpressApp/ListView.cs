@@ -20,6 +20,19 @@ namespace DevExpress.ExpressApp
 
         public IModelListView Model { get; } = new ModelListView();
 
+        /// <summary>The editor that shows the list (old API); the application makes the one its model names for the class.</summary>
+        public DevExpress.ExpressApp.Editors.ListEditor Editor { get; set; }
+
+        /// <summary>Whether the list shows a detail view of the current object beside it (the model's MasterDetailMode).</summary>
+        public MasterDetailMode MasterDetailMode { get; private set; }
+
+        protected override void ApplyInfo(DictionaryNode info)
+        {
+            int mode;
+            if (int.TryParse(info.GetAttributeValue("MasterDetailMode"), out mode))
+                MasterDetailMode = (MasterDetailMode)mode;
+        }
+
         public override object CurrentObject
         {
             get { return currentObject; }

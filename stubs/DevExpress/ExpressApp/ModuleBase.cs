@@ -44,6 +44,28 @@ namespace DevExpress.ExpressApp
                     yield return type;
         }
 
+        /// <summary>Old API: the assemblies whose persistent classes the module brings besides its own (none by default).</summary>
+        protected virtual IList<System.Reflection.Assembly> GetAdditionalBusinessClassAssemblies()
+        {
+            return new List<System.Reflection.Assembly>();
+        }
+
+        internal IList<System.Reflection.Assembly> AdditionalBusinessClassAssemblies
+        {
+            get { return GetAdditionalBusinessClassAssemblies(); }
+        }
+
+        /// <summary>Old API: the nodes the module adds to the application model's schema (none by default).</summary>
+        public virtual Schema GetSchema()
+        {
+            return null;
+        }
+
+        /// <summary>Old API: lets the module change the application model once it is built.</summary>
+        public virtual void UpdateModel(Dictionary model)
+        {
+        }
+
         public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
         {
             return new ModuleUpdater[0];

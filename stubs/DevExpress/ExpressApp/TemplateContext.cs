@@ -5,6 +5,7 @@ namespace DevExpress.ExpressApp
     {
         public static readonly TemplateContext Undefined = new TemplateContext(null);
         public static readonly TemplateContext View = new TemplateContext("View");
+        public static readonly TemplateContext ApplicationWindow = new TemplateContext("ApplicationWindow");
         public static readonly TemplateContext PopupWindow = new TemplateContext("PopupWindow");
         public static readonly TemplateContext LookupWindow = new TemplateContext("LookupWindow");
         public static readonly TemplateContext LookupControl = new TemplateContext("LookupControl");

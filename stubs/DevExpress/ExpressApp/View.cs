@@ -23,6 +23,36 @@ namespace DevExpress.ExpressApp
 
         public ITypeInfo ObjectTypeInfo { get; }
 
+        /// <summary>Old API: the class of the objects the view shows.</summary>
+        public Type ObjectType => ObjectTypeInfo?.Type;
+
+        private DictionaryNode info;
+
+        /// <summary>Old API: the view's node of the application model (its ID and settings).</summary>
+        public DictionaryNode Info
+        {
+            get
+            {
+                if (info == null)
+                {
+                    info = new DictionaryNode(GetType().Name);
+                    info.SetAttribute("ID", Id);
+                }
+                return info;
+            }
+        }
+
+        /// <summary>Old API: gives the view its model node and applies the node's settings.</summary>
+        public void SetInfo(DictionaryNode info)
+        {
+            this.info = info;
+            ApplyInfo(info);
+        }
+
+        protected virtual void ApplyInfo(DictionaryNode info)
+        {
+        }
+
         public bool IsRoot { get; set; } = true;
 
         public string Caption { get; set; }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.ExpressApp.Editors;
 
 namespace DevExpress.ExpressApp
 {
@@ -12,6 +13,9 @@ namespace DevExpress.ExpressApp
         public string ApplicationName { get; set; }
 
         public string Title { get; set; }
+
+        /// <summary>Old API: the folder of the program's executable.</summary>
+        public string StartupPath => System.Windows.Forms.Application.StartupPath;
 
         public IObjectSpaceProvider ObjectSpaceProvider { get; set; }
 
@@ -24,7 +28,8 @@ namespace DevExpress.ExpressApp
 
         public event EventHandler<ViewCreatedEventArgs> ViewCreated;
 
-        /// <summary>Adds the modules the listed ones require (and theirs), then sets each up and lets it customize the types' metadata.</summary>
+        /// <summary>Adds the modules the listed ones require (and theirs), then sets each up, takes the persistent classes of the
+        /// assemblies each names, and lets each customize the types' metadata and then the application model.</summary>
         public virtual void Setup()
         {
             for (int i = 0; i < Modules.Count; i++)
@@ -38,7 +43,14 @@ namespace DevExpress.ExpressApp
             foreach (ModuleBase module in Modules.ToList())
                 module.Setup(this);
             foreach (ModuleBase module in Modules.ToList())
+                foreach (System.Reflection.Assembly assembly in module.AdditionalBusinessClassAssemblies ?? new System.Reflection.Assembly[0])
+                    foreach (Type type in assembly?.GetExportedTypes() ?? Type.EmptyTypes)
+                        if (typeof(DevExpress.Xpo.PersistentBase).IsAssignableFrom(type) && !module.AdditionalBusinessClasses.Contains(type))
+                            module.AdditionalBusinessClasses.Add(type);
+            foreach (ModuleBase module in Modules.ToList())
                 module.CustomizeTypesInfo(XafTypesInfo.Instance);
+            foreach (ModuleBase module in Modules.ToList())
+                module.UpdateModel(Model);
             SetupComplete?.Invoke(this, EventArgs.Empty);
         }
 
@@ -85,6 +97,25 @@ namespace DevExpress.ExpressApp
 
         public string FindListViewId(Type type) => type.Name + "_ListView";
 
+        /// <summary>
+        /// Old API: the model node of a view (Views, by ID): one the model holds, else the list or detail view of a business
+        /// class of the modules, with its ClassName; null for an ID no view has.
+        /// </summary>
+        public DictionaryNode FindViewInfo(string viewId)
+        {
+            DictionaryNode views = Model.RootNode.GetChildNode("Views");
+            DictionaryNode node = views.ChildNodes.Find(n => n.GetAttributeValue("ID") == viewId);
+            if (node != null)
+                return node;
+            Type type = Modules.SelectMany(m => m.AdditionalBusinessClasses).FirstOrDefault(t => FindListViewId(t) == viewId || t.Name + "_DetailView" == viewId);
+            if (type == null)
+                return null;
+            node = views.AddChildNode(viewId.EndsWith("_ListView") ? "ListView" : "DetailView");
+            node.SetAttribute("ID", viewId);
+            node.SetAttribute("ClassName", type.FullName);
+            return node;
+        }
+
         public string FindLookupListViewId(Type type) => type.Name + "_LookupListView";
 
         public CollectionSourceBase CreateCollectionSource(IObjectSpace objectSpace, Type objectType, string listViewId)
@@ -94,16 +125,27 @@ namespace DevExpress.ExpressApp
 
         public ListView CreateListView(string listViewId, CollectionSourceBase collectionSource, bool isRoot)
         {
-            var view = new ListView(listViewId, collectionSource, collectionSource.ObjectType) { IsRoot = isRoot };
+            var view = new ListView(listViewId, collectionSource, collectionSource.ObjectType) { IsRoot = isRoot, Editor = CreateListEditor(collectionSource.ObjectType) };
             ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
             return view;
         }
 
-        /// <summary>The business classes of the modules that the navigation shows: those marked DefaultClassOptions or NavigationItem.</summary>
+        /// <summary>Old API: the list editor that the model names for the class (BOModel, Class, DefaultListEditor); none when it names none.</summary>
+        private ListEditor CreateListEditor(Type objectType)
+        {
+            DictionaryNode classNode = Model.RootNode.FindChildNode("BOModel")?.ChildNodes.Find(n => n.Name == "Class" && n.GetAttributeValue("Name") == objectType?.FullName);
+            string editorName = classNode?.GetAttributeValue("DefaultListEditor");
+            Type editorType = string.IsNullOrEmpty(editorName) ? null : XafTypesInfo.Instance.FindTypeInfo(editorName)?.Type;
+            return editorType == null ? null : (ListEditor)Activator.CreateInstance(editorType);
+        }
+
+        /// <summary>The business classes of the modules that the navigation shows: those marked DefaultClassOptions or NavigationItem;
+        /// then the items that the modules' own model differences (Model.DesignedDiffs.xafml) add.</summary>
         public IEnumerable<Model.IModelNavigationItem> NavigationItems =>
             Modules.SelectMany(m => m.AdditionalBusinessClasses.Concat(m.AdditionalExportedTypes)).Distinct()
                 .Where(t => t.IsDefined(typeof(DevExpress.Persistent.Base.DefaultClassOptionsAttribute), true) || t.IsDefined(typeof(DevExpress.Persistent.Base.NavigationItemAttribute), true))
-                .Select(t => new Model.ModelNavigationItem(XafTypesInfo.Instance.FindTypeInfo(t)));
+                .Select(t => (Model.IModelNavigationItem)new Model.ModelNavigationItem(XafTypesInfo.Instance.FindTypeInfo(t)))
+                .Concat(Modules.Select(m => m.GetType().Assembly).Distinct().SelectMany(DevExpress.ExpressApp.Model.ModelNavigationItem.FromDesignedDiffs));
 
         /// <summary>One of each controller the modules' assemblies declare (non-abstract, with a parameterless constructor), as the modules bring them.</summary>
         public List<Controller> CreateControllers()
@@ -137,7 +179,7 @@ namespace DevExpress.ExpressApp
 
         public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot)
         {
-            var view = new ListView(null, new CollectionSource(objectSpace, objectType), objectType) { IsRoot = isRoot };
+            var view = new ListView(null, new CollectionSource(objectSpace, objectType), objectType) { IsRoot = isRoot, Editor = CreateListEditor(objectType) };
             ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
             return view;
         }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a workbook backed by a ClosedXML workbook (a served package), which keeps its sheets, cells and names, calculates its formulas and reads and writes the Open XML formats. Like the real one it starts with one sheet, "Sheet1".
+// Stand-in for DevExpress, which no registry serves: a workbook backed by a ClosedXML workbook (a served package), which keeps its sheets, cells and names, calculates its formulas and reads and writes the Open XML formats. Like the real one it starts with one sheet, "Sheet1". A mail merge copies it once for each record, its FIELD("Member") cells filled from the record.
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -58,6 +58,31 @@ namespace DevExpress.Spreadsheet
         /// <summary>The data a mail merge takes its records from.</summary>
         public object MailMergeDataSource { get; set; }
 
+        /// <summary>
+        /// One workbook for each record of MailMergeDataSource (a list gives its items, any other object is one record):
+        /// a copy of this one in which each merge field, a cell whose formula is FIELD("Member"), holds that record's member.
+        /// </summary>
+        public System.Collections.Generic.IList<IWorkbook> GenerateMailMergeDocuments()
+        {
+            var source = MailMergeDataSource;
+            var records = source is System.Collections.IEnumerable list && !(source is string) ? list.Cast<object>() : new[] { source }.Where(r => r != null);
+            byte[] template = SaveDocument(DocumentFormat.Xlsx);
+            var documents = new System.Collections.Generic.List<IWorkbook>();
+            foreach (object record in records)
+            {
+                var document = new Workbook();
+                document.LoadDocument(template);
+                foreach (var cell in document.Xl.Worksheets.SelectMany(sheet => sheet.CellsUsed(c => c.HasFormula)).ToList())
+                {
+                    var field = System.Text.RegularExpressions.Regex.Match(cell.FormulaA1, @"^\s*FIELD\(\s*""([^""]+)""\s*\)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (field.Success)
+                        cell.Value = XLCellValue.FromObject(System.ComponentModel.TypeDescriptor.GetProperties(record).Find(field.Groups[1].Value, true)?.GetValue(record));
+                }
+                documents.Add(document);
+            }
+            return documents;
+        }
+
         public byte[] SaveDocument(DocumentFormat format)
         {
             using (var stream = new MemoryStream())
@@ -91,7 +116,11 @@ namespace DevExpress.Spreadsheet
                 case DocumentFormat.Xlt:
                     throw new NotSupportedException("The DevExpress stand-in writes no binary Excel (" + format + ") files.");
                 default:
-                    Xl.SaveAs(stream);
+                    // ClosedXML begins a workbook's next save from the stream it last saved to, which the caller may
+                    // close: it saves to a stream of its own, kept open, and that is copied.
+                    var own = new MemoryStream();
+                    Xl.SaveAs(own);
+                    own.WriteTo(stream);
                     break;
             }
         }

@@ -158,6 +158,15 @@ namespace DevExpress.Xpo
         int IList.Add(object value) { return BaseAdd(value); }
         void IList.Remove(object value) { BaseRemove(value); }
         public bool Contains(object value) { return Visible.Contains(value); }
+
+        /// <summary>The object of the collection whose key is the given one; null when none has it.</summary>
+        public object Lookup(object key)
+        {
+            foreach (object item in Visible)
+                if (CriteriaOperator.Compare(Session.GetKeyValue(item), key) == 0)
+                    return item;
+            return null;
+        }
         public int IndexOf(object value) { return Visible.IndexOf(value); }
         public int BaseIndexOf(object value) { return IndexOf(value); }
         void IList.Insert(int index, object value) { BaseAdd(value); }

@@ -1,10 +1,12 @@
 using DevExpress.ExpressApp.Win;
+using DevExpress.ExpressApp.Xpo;
 
 namespace QuabeRa.Core.Builder
 {
     /// <summary>
     /// Start-up of a designed software's client: it opens the software's client database named by
-    /// ClientConfiguration and reads its licence record before the edition check.
+    /// ClientConfiguration and reads its licence record and the designed software (which the client
+    /// module ClientApplicationUI reads) before the edition check.
     /// </summary>
     public class ClientUtility : BuilderUtility, ISoftwareUtility
     {
@@ -13,6 +15,7 @@ namespace QuabeRa.Core.Builder
         {
             SetStartup(ClientConfiguration.GetLocalConfigFile().GetDatabasePath());
             SoftwareSingleton.LoadCYSALIN();
+            SoftwareSingleton.LoadSoftware(((XPObjectSpace)application.CreateObjectSpace()).Session);
         }
 
         public virtual void RunSoftware()

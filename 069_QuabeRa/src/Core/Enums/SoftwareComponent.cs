@@ -42,11 +42,11 @@ namespace QuabeRa.Core.Enums
         /// </summary>
         None,
         /// <summary>
-        /// The Kanban and Gantt document modules that 074's ModuleFactory loads; no ComponentAccess, so HasAccess refuses them.
+        /// The Kanban and Gantt document modules that 074's ModuleFactory loads; open to the same editions as Dashboards.
         /// </summary>
-        [Description("Kanban")]
+        [Description("Kanban"), ComponentAccess(SoftwareNameType.Expert, SoftwareNameType.Professional)]
         Kanban,
-        [Description("Gantt")]
+        [Description("Gantt"), ComponentAccess(SoftwareNameType.Expert, SoftwareNameType.Professional)]
         Gantt
     }
 }

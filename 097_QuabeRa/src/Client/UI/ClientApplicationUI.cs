@@ -12,16 +12,14 @@ using System.Reflection;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Win;
 using DevExpress.Persistent.BaseImpl;
-using DevExpress.ExpressApp.XtraScheduler.Editors;
 using DevExpress.XtraScheduler;
 using QuabeRa.Core;
 using DevExpress.ExpressApp.Security;
-using DevExpress.ExpressApp.Security.Strategy;
 
 namespace QuabeRa.Client.UI
 {
     [ToolboxItemFilter("Xaf.Platform.Win")]
-    public sealed partial class ClientApplicationUI : ModuleBase
+    public sealed partial class ClientApplicationUI : DevExpress.ExpressApp.ModuleBase
     {
         public ClientApplicationUI()
         {
@@ -75,7 +73,7 @@ namespace QuabeRa.Client.UI
                 {
                     // One builder per business object; it applies that object's settings to the
                     // single generated class whose name matches.
-                    ClassAttributeBuilder cab = new ClassAttributeBuilder(typesInfo);
+                    QuabeRa.Builder.Core.Builder.ClassAttributeBuilder cab = new QuabeRa.Builder.Core.Builder.ClassAttributeBuilder(XafTypesInfo.XpoTypeInfoSource.XPDictionary);
 
                     foreach (Type t in SoftwareSingleton.assembly.GetTypes())
                     {

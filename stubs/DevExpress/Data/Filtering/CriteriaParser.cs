@@ -204,6 +204,12 @@ namespace DevExpress.Data.Filtering
             if (string.Equals(token, "true", StringComparison.OrdinalIgnoreCase)) return new OperandValue(true);
             if (string.Equals(token, "false", StringComparison.OrdinalIgnoreCase)) return new OperandValue(false);
             if (string.Equals(token, "null", StringComparison.OrdinalIgnoreCase)) return new OperandValue(null);
+            if (string.Equals(token, "IsNull", StringComparison.OrdinalIgnoreCase) && Accept("("))
+            {
+                CriteriaOperator operand = ParseOperand();
+                Expect(")");
+                return new UnaryOperator(UnaryOperatorType.IsNull, operand);
+            }
             var property = new OperandProperty(token.StartsWith("@") ? token.Substring(1) : token);
             if (Accept("["))
             {

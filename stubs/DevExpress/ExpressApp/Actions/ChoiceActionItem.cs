@@ -29,6 +29,9 @@ namespace DevExpress.ExpressApp.Actions
         /// <summary>The application-model node the item was made from (a navigation item's).</summary>
         public IModelNode Model { get; set; }
 
+        /// <summary>Old API: the item's node of the application model (its ID and the ViewID it shows).</summary>
+        public DictionaryNode Info { get; set; } = new DictionaryNode("NavigationItem");
+
         public BoolList Active { get; } = new BoolList();
 
         public BoolList Enabled { get; } = new BoolList();

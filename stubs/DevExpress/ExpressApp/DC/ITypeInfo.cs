@@ -6,6 +6,9 @@ namespace DevExpress.ExpressApp.DC
 {
     public interface ITypeInfo
     {
+        /// <summary>The type's name without its namespace.</summary>
+        string Name { get; }
+
         Type Type { get; }
 
         IMemberInfo KeyMember { get; }

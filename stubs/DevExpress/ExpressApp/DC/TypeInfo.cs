@@ -20,6 +20,8 @@ namespace DevExpress.ExpressApp.DC
 
         public Type Type { get; }
 
+        public string Name => Type.Name;
+
         public string FullName
         {
             get { return Type.FullName; }

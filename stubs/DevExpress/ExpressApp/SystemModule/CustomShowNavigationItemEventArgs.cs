@@ -4,7 +4,7 @@ using DevExpress.ExpressApp.Actions;
 
 namespace DevExpress.ExpressApp.SystemModule
 {
-    public class CustomShowNavigationItemEventArgs : EventArgs
+    public class CustomShowNavigationItemEventArgs : System.ComponentModel.HandledEventArgs
     {
         public CustomShowNavigationItemEventArgs(SingleChoiceActionExecuteEventArgs actionArguments)
         {
@@ -12,7 +12,5 @@ namespace DevExpress.ExpressApp.SystemModule
         }
 
         public SingleChoiceActionExecuteEventArgs ActionArguments { get; }
-
-        public bool Handled { get; set; }
     }
 }

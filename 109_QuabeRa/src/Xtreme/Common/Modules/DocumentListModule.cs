@@ -52,7 +52,7 @@ namespace QuabeRa.Xtreme.Common.Modules
             documentList.BeginUpdate();
             documentList.Items.Clear();
             documentList.Groups.Clear();
-            foreach (ContentTypeEnum content in Enum.GetValues(typeof(ContentTypeEnum)))
+            foreach (ContentTypeEnum content in Enum.GetValues(typeof(ContentTypeEnum)).Cast<ContentTypeEnum>().Distinct())
             {
                 var documents = ListViewModel.GetDocuments(content);
                 if (documents == null || documents.Count == 0)

@@ -37,7 +37,7 @@ namespace QuabeRa.Builder.Client.UI.Controllers
                     DevExpress.ExpressApp.DictionaryNode dn = Application.FindViewInfo(e.ActionArguments.SelectedChoiceActionItem.Info.GetAttributeValue("ViewID"));
                     Type myType = SoftwareSingleton.assembly.GetType(dn.GetAttributeValue("ClassName"));
 
-                    ObjectSpace objectSpace = Application.CreateObjectSpace();
+                    ObjectSpace objectSpace = (ObjectSpace)Application.CreateObjectSpace();
                     // A null criterion returns the first stored object. If none exists, one is
                     // created and committed, so the detail view always has a saved record.
                     object myObject = objectSpace.FindObject(myType, null);

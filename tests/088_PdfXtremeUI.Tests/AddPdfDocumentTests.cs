@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PdfXtreme.UI.BusinessObjects;
+using PdfXtreme.UI.ViewModels;
+using QuabeRa.Data;
+using QuabeRa.ModuleBase.Documents.Controls;
+using QuabeRa.ModuleBase.Interfaces;
+using QuabeRa.Office.Enums;
+using QuabeRa.Pdf.BusinessObjects;
+using QuabeRa.Pdf.Commands;
+using QuabeRa.Pdf.Interfaces;
+using QuabeRa.Pdf.ViewModels;
+using MainViewModel = QuabeRa.Xtreme.Common.ViewModels.MainViewModel;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace PdfXtreme.UI.Tests
+{
+    [Collection("Project database")]
+    public class AddPdfDocumentTests
+    {
+        // The editor's main window, with its main view model in reach.
+        private class EditorWindow : PdfMainForm
+        {
+            public EditorWindow(string id) : base(id) { }
+            public MainViewModel Main => viewModel;
+        }
+
+        /// <summary>
+        /// The "add PDF" command on a project's page, its name dialog answered: a new PDF document is linked to that page,
+        /// the link saved with the project, and the document opened in the PDF module.
+        /// </summary>
+        [Fact]
+        public void APdfAddedToAProjectIsLinkedToItsPageAndOpened()
+        {
+            string name = "Tender " + Guid.NewGuid().ToString("N");
+            PdfDocumentItem link = null;
+            IModule opened = null;
+            PdfObject openedPdf = null;
+            bool answered = false;
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    using (PdfXtreme.Program.OpenDatabase())
+                    {
+                        var builder = new PdfDocumentBuilder();
+                        var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
+                        builder.AddPage(PageSize.A4).AddText("Scope", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
+                        var session = DefaultConnectionManager.Instance.GetSession();
+                        var project = new MainPdfObject(session) { Name = name, Content = builder.Build() };
+                        session.CommitChanges();
+
+                        using (var form = new EditorWindow(project.Oid.ToString()))
+                        {
+                            var editor = (MainModuleViewModel)((ISupportViewModel)form.Main.DefaultModule).ViewModel;
+                            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                            timer.Tick += (s, e) =>
+                            {
+                                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
+                                {
+                                    var names = AllControls(dialog).OfType<DocumentNameDialog>().FirstOrDefault();
+                                    if (names == null)
+                                        continue;
+                                    names.DocumentName = "Annex";
+                                    AllControls(names).OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                                    answered = true;
+                                }
+                            };
+                            timer.Start();
+                            new AddPdfCommand(editor).Execute();
+                            timer.Stop();
+                            link = new DevExpress.Xpo.XPCollection<MainPdfObject>(DefaultConnectionManager.Instance.GetSession())
+                                .Single(p => p.Name == name).Documents.SingleOrDefault();
+                            opened = form.Main.SelectedModule;
+                            openedPdf = (opened as ISupportViewModel)?.ViewModel is IModuleDetailViewModel shown ? shown.ViewModelObject as PdfObject : null;
+                            ((IDisposable)typeof(PdfDocumentViewModel).GetField("documentService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Dispose();
+                            form.Main.Dispose();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "adding the PDF did not end");
+            Assert.Null(error);
+            Assert.True(answered, "the name dialog was not shown");
+            Assert.NotNull(link);
+            Assert.Equal("Annex", link.Name);
+            Assert.Equal(ContentTypeEnum.Pdf, link.ContentType);
+            Assert.Equal(1, link.PageNumber);
+            Assert.IsAssignableFrom<IPdfModule>(opened);
+            Assert.NotNull(openedPdf);
+            Assert.Equal("Annex", openedPdf.Name);
+            Assert.Equal(link.DocumentId, openedPdf.Id);
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var inner in AllControls(child))
+                    yield return inner;
+            }
+        }
+    }
+}
