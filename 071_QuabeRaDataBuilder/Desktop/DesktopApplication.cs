@@ -75,14 +75,21 @@ namespace Brirera.Desktop
 		public void SetupApplication()
 		{
 			Title = BrandingService.Instance.SoftwareBranding.SoftwareTitle;
+			// Behind the brand's checks the connection manager serves the designed application's data (the testing
+			// database), which its modules read through it, as the object spaces do.
+			TypeRepository.GetItem<IConnectionManager>().SetConnection(Path.GetDirectoryName(Config.DatabasePath), Path.GetFileName(Config.DatabasePath), string.Empty, Config.Profile, true);
 			Modules.Add(new DesktopModule());
 			Modules.Add(new QuabeRa.Modules.Controls.EditorsModule());
 			Modules.Add(new QuabeRa.Modules.Rest.RestModule());
 			Modules.Add(new QuabeRa.WebApi.WebApiModule());
 			Modules.Add(new QuabeRa.Spreadsheet.Module.SpreadsheetModule());
+			Modules.Add(new QuabeRa.Word.Module.DesktopWordModule());
 			AddComponentModules();
 			ObjectSpaceProvider = new DataPersistentObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
 			Setup();
+			// The designed classes are the types that a dashboard's object data source offers.
+			foreach (Type type in TypeRepository.GetItem<ISoftware>().ClassAssembly?.GetTypes() ?? Type.EmptyTypes)
+				QuabeRa.Core.Singletons.AvailableTypeRepository.Instance.AddType(type);
 		}
 
 		/// <summary>

@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using ValmeDor.Calc.Fabrication;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ValmeDor.Calc.Tests
 {
     /// <summary>

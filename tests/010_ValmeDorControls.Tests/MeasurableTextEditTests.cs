@@ -9,6 +9,9 @@ using ValmeDor.Controls;
 using ValmeDor.Units;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 public class MeasurableTextEditTests
 {
     public class ShellInput : INotifyPropertyChanged

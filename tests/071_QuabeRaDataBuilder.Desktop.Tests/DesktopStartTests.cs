@@ -64,5 +64,42 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         {
             Assert.Contains("gantt stored: Design, Build; dependencies: Design -> Build", Output.Value);
         }
+
+        /// <summary>A board opened with the Kanban module's helper on the runtime's object space: a card moved and saved.</summary>
+        [Fact]
+        public void AKanbanCardMovedOnItsBoardIsSavedInItsNewColumn()
+        {
+            Assert.Contains("kanban stored: Ship in In Progress, Write notes in Not Started", Output.Value);
+        }
+
+        /// <summary>A sheet opened with the Spreadsheet module's helper: its formula, saved, computes when read back.</summary>
+        [Fact]
+        public void ASheetsFormulaSavedInTheRuntimeIsComputedWhenReadBack()
+        {
+            Assert.Contains("sheet stored: A3 A1*A2 = 42", Output.Value);
+        }
+
+        /// <summary>
+        /// A dashboard opened with the Dashboards module's helper takes the designed class as its object data source; the
+        /// viewer of the stored dashboard shows that source with the class's one record.
+        /// </summary>
+        [Fact]
+        public void ADashboardsDataSourceIsBuiltFromADesignedClass()
+        {
+            Assert.Contains("dashboard shows: Sales Order (1)", Output.Value);
+        }
+
+        /// <summary>
+        /// The Word module's XAF module brings its mail merge to the application's windows: a template's merge field is
+        /// filled with a designed record's value.
+        /// </summary>
+        [Fact]
+        public void TheMailMergeFillsATemplatesMergeFieldFromADesignedRecord()
+        {
+            string output = Output.Value;
+
+            Assert.Contains("QuabeRa.Word.Module.DesktopWordModule", output);
+            Assert.Contains("word merged: Order A-100 is on its way.", output);
+        }
     }
 }

@@ -6,22 +6,47 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brirera.Desktop;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
 using DevExpress.Xpo;
 using DevExpress.XtraGantt;
+using DevExpress.XtraSpreadsheet;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
+using QuabeRa.Dashboard.Controls;
+using QuabeRa.Dashboard.Forms;
+using QuabeRa.Dashboard.Helper;
+using QuabeRa.Dashboard.Interfaces;
+using QuabeRa.Dashboard.ViewModels;
 using QuabeRa.Data;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Gantt.BusinessObjects;
 using QuabeRa.Gantt.Forms;
 using QuabeRa.Gantt.Helper;
 using QuabeRa.Gantt.ViewModels;
+using QuabeRa.Kanban.BusinessObjects;
+using QuabeRa.Kanban.Controls;
+using QuabeRa.Kanban.Forms;
+using QuabeRa.Kanban.Helper;
+using QuabeRa.Kanban.ViewModels;
 using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.ModuleBase.Forms;
+using QuabeRa.Office.Dashboard;
 using QuabeRa.Office.Gantt;
 using QuabeRa.Office.Gantt.Interfaces;
+using QuabeRa.Office.Kanban;
+using QuabeRa.Office.Spreadsheet;
+using QuabeRa.Office.Word;
+using QuabeRa.Spreadsheet.Forms;
+using QuabeRa.Spreadsheet.Helper;
+using QuabeRa.Spreadsheet.Interfaces;
+using QuabeRa.Spreadsheet.ViewModels;
 using QuabeRa.Utils.Repository;
+using QuabeRa.Word.Controllers;
+using QuabeRa.Word.Forms;
+using SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject;
+using DocumentMergeObject = QuabeRa.Office.Word.DocumentMergeObject;
 
 namespace QuabeRa.DataBuilder.Desktop.Tests
 {
@@ -30,7 +55,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// (a brand with an activation serial and the testing database with a designed form and enabled
     /// add-ons), starts the runtime as Desktop.exe does, declines the brand's registration, and then goes on behind
     /// that stop: the application's setup compiles the designed classes and the form of one is
-    /// shown; then a Gantt project is filled on its form and read back. What happens is printed for the test.
+    /// shown; then each document module's job runs once through the module's own helper or controller with the
+    /// runtime's object spaces and application (Gantt, Kanban, Spreadsheet, Dashboards, Word), and its result is read
+    /// back. What happens is printed for the test.
     /// </summary>
     public static class RuntimeStart
     {
@@ -38,6 +65,13 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         public static int Main(string[] args)
         {
             string folder = args[0];
+            // No wait outlasts four minutes: a dialog left unanswered ends the run.
+            new Thread(() =>
+            {
+                Thread.Sleep(TimeSpan.FromMinutes(4));
+                Console.WriteLine("runtime timed out");
+                Environment.Exit(2);
+            }) { IsBackground = true }.Start();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
             string brandFolder = Directory.CreateDirectory(Path.Combine(folder, "brand")).FullName;
             string testingPath = Path.Combine(folder, "testing", "TSbuilder.brirera");
@@ -53,6 +87,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             }
             DefaultConnectionManager.Instance.SetDefaultConnection(testingPath, true, config.Profile);
             var software = TypeRepository.GetItem<ISoftware>().Software;
+            // Documents open in windows of their own (in the multiple-document layout they would be children of the main
+            // window, which the start does not reach behind the registration).
+            software.SoftwareInterface = SoftwareObject.DocumentInterface.SingleDocumentSDI;
             var form = new FormObject(software.Session) { Name = "Sales Order", Caption = "Sales Orders", FormType = FormObjectType.Grid, NavigationCategory = "Sales" };
             form.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Order Number", PropertyCaption = "Order No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
             software.Forms.Add(form);
@@ -113,7 +150,162 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 Console.WriteLine("gantt stored: " + string.Join(", ", storedProject.Tasks.Select(t => t.Name)) + "; dependencies: "
                     + string.Join(", ", storedProject.Dependencies.Select(d => taskName(d.Predecessor) + " -> " + taskName(d.Successor))));
             }
+
+            // A record of the designed class, whose data the dashboard and the mail merge use.
+            using (var records = application.CreateObjectSpace(type))
+            {
+                type.GetProperty("OrderNumber").SetValue(records.CreateObject(type), "A-100");
+                records.CommitChanges();
+            }
+            Job("kanban", () => RunKanban(application));
+            Job("spreadsheet", () => RunSpreadsheet(application));
+            Job("dashboard", () => RunDashboard(application, type));
+            Job("word", () => RunWordMerge(application, type));
             return 0;
+        }
+
+        /// <summary>Runs one module's job; an error is printed, and the next job goes on.</summary>
+        private static void Job(string name, Action job)
+        {
+            try
+            {
+                job();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(name + " failed: " + ex);
+            }
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !(f is TrialForm)).ToList())
+                form.Dispose();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers the first visible dialog of type T on the UI thread's own message loop (a modal dialog's), giving up
+        /// after a minute so that no dialog stays unanswered.
+        /// </summary>
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            var until = DateTime.Now.AddSeconds(60);
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null && DateTime.Now < until)
+                    return;
+                timer.Stop();
+                if (dialog != null)
+                    answer(dialog);
+                else
+                    Console.WriteLine("no " + typeof(T).Name + " shown");
+            };
+            timer.Start();
+        }
+
+        private static T Field<T>(object owner)
+        {
+            return owner.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(owner)).OfType<T>().First();
+        }
+
+        /// <summary>A board opened with the Kanban module's helper: a card moved to the next column, saved by the view model.</summary>
+        private static void RunKanban(DesktopApplication application)
+        {
+            var objectSpace = application.CreateObjectSpace(typeof(KanbanBoard));
+            var board = objectSpace.CreateObject<MainKanbanBoard>();
+            board.Name = "Release";
+            board.Cards.Add(new KanbanCard(board.Session) { Caption = "Write notes", StatusIndex = 0, RowIndex = 0 });
+            board.Cards.Add(new KanbanCard(board.Session) { Caption = "Ship", StatusIndex = 0, RowIndex = 1 });
+            KanbanHelper.ShowDesigner(board, objectSpace, application);
+            Application.DoEvents();
+            var viewModel = Field<KanbanViewModel>(Application.OpenForms.OfType<KanbanBoardForm>().Single());
+            ((KanbanBoardControl)viewModel.Control).MoveCard(board.Cards.Single(c => c.Caption == "Ship"), 1, 0);
+            viewModel.Save();
+            using (var stored = application.CreateObjectSpace(typeof(KanbanBoard)))
+                Console.WriteLine("kanban stored: " + string.Join(", ", stored.GetObjects(typeof(MainKanbanBoard)).Cast<KanbanBoard>().Single().Cards
+                    .OrderBy(c => c.Caption).Select(c => c.Caption + " in " + c.Status)));
+        }
+
+        /// <summary>A sheet opened with the Spreadsheet module's helper: a formula entered on its control, saved by the view model.</summary>
+        private static void RunSpreadsheet(DesktopApplication application)
+        {
+            var objectSpace = application.CreateObjectSpace(typeof(SpreadsheetObject));
+            var sheet = objectSpace.CreateObject<SpreadsheetObject>();
+            sheet.Name = "Quote";
+            SpreadsheetHelper.ShowDesigner(sheet, objectSpace, application);
+            Application.DoEvents();
+            var viewModel = Field<ISpreadsheetModuleViewModel>(Application.OpenForms.OfType<SpreadsheetForm>().Single());
+            var cells = viewModel.SpreadsheetControl.ActiveWorksheet.Cells;
+            cells["A1"].SetValue(6);
+            cells["A2"].SetValue(7);
+            cells["A3"].FormulaInvariant = "=A1*A2";
+            viewModel.SpreadsheetControl.Modified = true;
+            viewModel.Save();
+            using (var stored = application.CreateObjectSpace(typeof(SpreadsheetObject)))
+            {
+                var reopened = new SpreadsheetViewModel(stored.GetObjects(typeof(SpreadsheetObject)).Cast<SpreadsheetObject>().Single()) { SpreadsheetControl = new SpreadsheetControl() };
+                var cell = reopened.SpreadsheetControl.ActiveWorksheet.Cells["A3"];
+                Console.WriteLine("sheet stored: A3 " + cell.FormulaInvariant + " = " + cell.Value.NumericValue);
+            }
+        }
+
+        /// <summary>
+        /// A dashboard opened with the Dashboards module's helper: the designed class chosen as its object data source,
+        /// saved; the viewer opened on the stored dashboard shows that class's records.
+        /// </summary>
+        private static void RunDashboard(DesktopApplication application, Type designed)
+        {
+            var objectSpace = application.CreateObjectSpace(typeof(DashboardDefinition));
+            var dashboard = objectSpace.CreateObject<DashboardDefinition>();
+            dashboard.Name = "Orders";
+            DashboardHelper.ShowDesigner(objectSpace, dashboard);
+            Application.DoEvents();
+            var viewModel = Field<IDashboardDesignerViewModel>(Application.OpenForms.OfType<DashboardDesignerForm>().Single());
+            Answer<ObjectDataSelectionForm>(form =>
+            {
+                var list = form.Controls.OfType<CheckedListBox>().Single();
+                list.SetItemChecked(list.Items.Cast<TypeWrapper>().ToList().FindIndex(w => w.Type == designed), true);
+                form.DialogResult = DialogResult.OK;
+            });
+            ((DashboardDesignerViewModel)viewModel).SelectObjectSource();
+            viewModel.Save();
+            using (var stored = application.CreateObjectSpace(typeof(DashboardDefinition)))
+            {
+                var viewer = new DashboardViewerViewModel(stored.GetObjects(typeof(DashboardDefinition)).Cast<DashboardDefinition>().Single());
+                var control = new DashboardViewerControl();
+                viewer.InitializeDashboard(control);
+                Console.WriteLine("dashboard shows: " + string.Join(", ", control.ShownItems));
+            }
+        }
+
+        /// <summary>
+        /// A template over the designed class, stored in the runtime's database; the mail-merge action that the Word
+        /// module brings to a window of the application, on a list of that class, merges the selected record into it, and
+        /// the merged document opens.
+        /// </summary>
+        private static void RunWordMerge(DesktopApplication application, Type designed)
+        {
+            var objectSpace = application.CreateObjectSpace(typeof(DocumentMergeObject));
+            var template = objectSpace.CreateObject<DocumentMergeObject>();
+            template.Name = "Order letter";
+            template.DataObject = designed;
+            template.Content = @"{\rtf1\ansi Order {\field{\*\fldinst MERGEFIELD OrderNumber}{\fldrslt <<OrderNumber>>}} is on its way.\par}";
+            objectSpace.CommitChanges();
+
+            var records = application.CreateObjectSpace(designed);
+            var list = application.CreateListView(records, designed, true);
+            list.CurrentObject = records.GetObjects(designed).Cast<object>().Single();
+            // A window of the application, with the controllers its modules bring, shows the list.
+            var window = application.CreateWindow(TemplateContext.View, null, false);
+            window.SetView(list);
+            var controller = window.GetController<RunWordMailMergeController>();
+            Answer<TemplatesForm>(form =>
+            {
+                form.Controls.OfType<DevExpress.XtraEditors.ListBoxControl>().Single().SelectedIndex = 0;
+                form.DialogResult = DialogResult.OK;
+            });
+            controller.Actions.OfType<SimpleAction>().Single(a => a.Id == "RunMailMergeAction").DoExecute();
+            Application.DoEvents();
+            Console.WriteLine("word merged: " + Application.OpenForms.OfType<WordFileForm>().Single().Control.Text.Trim());
         }
 
         private static string[] TypeDescriptor(object obj)

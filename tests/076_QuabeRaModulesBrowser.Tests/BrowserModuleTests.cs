@@ -13,6 +13,9 @@ using QuabeRa.Office.Tests;
 using QuabeRa.Utils.Repository;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuabeRa.Modules.Browser.Tests
 {
     public class BrowserModuleTests

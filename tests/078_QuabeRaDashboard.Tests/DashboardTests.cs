@@ -11,6 +11,9 @@ using QuabeRa.Office.Dashboard;
 using QuabeRa.Office.Tests;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuabeRa.Dashboard.Tests
 {
     /// <summary>A class of the designed application, whose objects a dashboard shows.</summary>

@@ -15,6 +15,9 @@ using QuabeRa.Spreadsheet.Controllers;
 using QuabeRa.Spreadsheet.Forms;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuabeRa.Spreadsheet.Tests
 {
     /// <summary>A record of the list.</summary>

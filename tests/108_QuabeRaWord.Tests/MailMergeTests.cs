@@ -13,6 +13,9 @@ using QuabeRa.Word.Controllers;
 using QuabeRa.Word.Forms;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuabeRa.Word.Tests
 {
     /// <summary>A record of the list; it notes each member the merge reads from it.</summary>

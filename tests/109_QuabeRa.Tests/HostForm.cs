@@ -5,6 +5,9 @@ using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Xtreme.Common.ViewModels;
 using Xunit;
 
+// Its tests show windows, and Mono's WinForms takes one message loop at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuabeRa.Xtreme.Common.Tests
 {
     /// <summary>The window the shell hands its main view model (109's MainForm in the program).</summary>

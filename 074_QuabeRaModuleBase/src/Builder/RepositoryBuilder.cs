@@ -32,6 +32,7 @@ namespace QuabeRa.ModuleBase.Builder
             ApiServiceRepository.Register<IWebDataObject>(typeof(WebDataApiService));
             ApiServiceRepository.Register<IRestApiObject>(typeof(RestApiService));
             TypeRepository.Register<IImportTemplate>(typeof(ImportTemplateObject), false);            
+            TypeRepository.Register<Documents.Interfaces.IDocumentModuleService>(typeof(Documents.Services.DocumentModuleService), false);
         }
     }
 }

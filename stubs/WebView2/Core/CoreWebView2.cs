@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Web.WebView2, whose runtime is Windows-only: the browser behind a web view. It reads the page
 // itself (HTTP(S) one redirect at a time, files, or given HTML) on a worker thread and raises NavigationStarting (again,
-// IsRedirected, for each redirect), DOMContentLoaded, DocumentTitleChanged and NavigationCompleted on the thread that
-// navigated, as WebView2 raises them on the UI thread. It keeps history, host objects and document scripts; it runs no
+// IsRedirected, for each redirect), DOMContentLoaded, DocumentTitleChanged and NavigationCompleted on the web view's own
+// thread (else on the thread that navigated), as WebView2 raises them on the UI thread. It keeps history, host objects and document scripts; it runs no
 // script.
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace Microsoft.Web.WebView2.Core
 {
     public class CoreWebView2
     {
-        private readonly Action repaint;
+        private readonly System.Windows.Forms.Control view;
         private readonly List<string> history = new List<string>();
         private readonly Dictionary<string, string> htmlByAddress = new Dictionary<string, string>();
         private readonly Dictionary<string, object> hostObjects = new Dictionary<string, object>();
@@ -21,9 +21,9 @@ namespace Microsoft.Web.WebView2.Core
         private int historyIndex = -1;
         private int generation;
 
-        internal CoreWebView2(Action repaint)
+        internal CoreWebView2(System.Windows.Forms.Control view)
         {
-            this.repaint = repaint;
+            this.view = view;
         }
 
         public event EventHandler<CoreWebView2NavigationStartingEventArgs> NavigationStarting;
@@ -110,7 +110,10 @@ namespace Microsoft.Web.WebView2.Core
             SynchronizationContext context = SynchronizationContext.Current;
             Action<Action> raise = action =>
             {
-                if (context == null) action();
+                // Mono's WinForms posts every synchronization context's work to the first UI thread it served, so the
+                // web view's own handle takes it where it has one.
+                if (view.IsHandleCreated) view.BeginInvoke(action);
+                else if (context == null) action();
                 else context.Post(_ => action(), null);
             };
             var starting = new CoreWebView2NavigationStartingEventArgs(uri, false);
@@ -147,7 +150,7 @@ namespace Microsoft.Web.WebView2.Core
                     DocumentTitle = PageLoader.Title(html, uri);
                     DocumentTitleChanged?.Invoke(this, null);
                     NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(success));
-                    repaint();
+                    view.Invalidate();
                 });
             });
         }

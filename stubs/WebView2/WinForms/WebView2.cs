@@ -41,7 +41,7 @@ namespace Microsoft.Web.WebView2.WinForms
         {
             if (CoreWebView2 == null)
             {
-                CoreWebView2 = new CoreWebView2(() => Invalidate());
+                CoreWebView2 = new CoreWebView2(this);
                 CoreWebView2InitializationCompleted?.Invoke(this, new CoreWebView2InitializationCompletedEventArgs());
             }
             return Task.CompletedTask;
