@@ -2,21 +2,23 @@ using System;
 using System.Activities;
 using System.Activities.XamlIntegration;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
+using System.ServiceModel;
 using System.Threading;
 using DevExpress.Xpo;
 using QuabeRa.Automation.BusinessObjects;
 using QuabeRa.Automation.BusinessObjects.ScheduledWorkflows;
-using QuabeRa.Automation.Core.Servers;
+using QuabeRa.Automation.Core.Hosts;
 using QuabeRa.Automation.Core.Tracking;
 using QuabeRa.Core.Collections;
 using QuabeRa.Data.ConnectionManagers;
 using QuabeRa.Data.Connections;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Data.Sessions;
+using QuabeRa.Office.Kanban;
 using QuabeRa.Utils.Repository;
 using VistaDB.Provider;
 using Xunit;
@@ -24,12 +26,15 @@ using Xunit;
 namespace QuabeRa.Automation.Tests
 {
     /// <summary>
-    /// The automation runtime: the scheduler starting a script through the AutomationServer start, tracking
-    /// rows for a failing action, and the ScriptServer start.
+    /// The automation runtime: ScriptServer.exe started as the Automation Server item starts it (from the
+    /// working folder, without arguments, on the database its config names there), its scheduler starting a
+    /// script and a script's record actions run through its endpoint; tracking rows for a failing action.
     /// </summary>
     public class AutomationTests : IDisposable
     {
         private readonly string directory = Path.Combine(Path.GetTempPath(), "automation-" + Guid.NewGuid().ToString("N"));
+        private static readonly string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScriptServer.exe");
+        private static readonly KeyValueConfigurationCollection serverSettings = ConfigurationManager.OpenExeConfiguration(server).AppSettings.Settings;
 
         public AutomationTests()
         {
@@ -39,7 +44,7 @@ namespace QuabeRa.Automation.Tests
             TypeRepository.Register<IDbSession>(typeof(XpoSession));
             TypeRepository.Register<ISyncList>(typeof(XpoList<>));
             Directory.CreateDirectory(directory);
-            TypeRepository.GetItem<IConnectionManager>().SetConnection(directory, "automation.cysalin", "", "", true);
+            TypeRepository.GetItem<IConnectionManager>().SetConnection(directory, serverSettings["Database"].Value, "", "", true);
         }
 
         public void Dispose()
@@ -54,13 +59,28 @@ namespace QuabeRa.Automation.Tests
             return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", name));
         }
 
-        private static int FreePort()
+        /// <summary>
+        /// ScriptServer.exe in the test's folder as its working folder, as the Automation Server item starts it,
+        /// once it has started its hosts.
+        /// </summary>
+        private Process StartServer()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            var process = Process.Start(new ProcessStartInfo(server)
+            {
+                WorkingDirectory = directory,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            Assert.StartsWith("Automation server started at", process.StandardOutput.ReadLine());
+            return process;
+        }
+
+        /// <summary>A line on its standard input stops the server.</summary>
+        private static void StopServer(Process process)
+        {
+            process.StandardInput.WriteLine();
+            Assert.True(process.WaitForExit(30000));
         }
 
         [Fact]
@@ -79,12 +99,7 @@ namespace QuabeRa.Automation.Tests
                 session.Save();
             }
 
-            // The AutomationServer start on the same database; a line on its standard input stops it.
-            var stopLine = new StopLine();
-            TextReader input = Console.In;
-            Console.SetIn(stopLine);
-            var start = new Thread(() => AutomationServer.Program.Main(new[] { "http://localhost:" + FreePort() + "/automation/", directory, "automation.cysalin" }));
-            start.Start();
+            Process process = StartServer();
             try
             {
                 for (int i = 0; i < 150 && !File.Exists(output); i++)
@@ -95,9 +110,7 @@ namespace QuabeRa.Automation.Tests
             }
             finally
             {
-                stopLine.Given.Set();
-                start.Join();
-                Console.SetIn(input);
+                StopServer(process);
             }
 
             Assert.Equal("scheduled run", File.ReadAllText(output));
@@ -105,18 +118,6 @@ namespace QuabeRa.Automation.Tests
             {
                 Assert.Equal(DateTime.Now.Date, session.GetObject<ScheduledWorkflow>().LastRun.Date);
                 Assert.Equal("Nightly export", session.GetObject<AutomationScriptRunObject>().ScriptName);
-            }
-        }
-
-        /// <summary>Standard input whose line comes only when the test gives it.</summary>
-        private sealed class StopLine : TextReader
-        {
-            public readonly ManualResetEvent Given = new ManualResetEvent(false);
-
-            public override string ReadLine()
-            {
-                Given.WaitOne();
-                return string.Empty;
             }
         }
 
@@ -143,25 +144,43 @@ namespace QuabeRa.Automation.Tests
         }
 
         [Fact]
-        public void TheScriptServerRunsTheScriptFileNamedOnItsCommandLine()
+        public void AScriptStartedThroughTheServersEndpointMovesAKanbanCardInItsObjectSpace()
         {
-            string path = Path.Combine(directory, "upper.xaml");
-            File.WriteAllText(path, Script("Upper.xaml"));
-            var console = new StringWriter();
-            TextWriter original = Console.Out;
-            Console.SetOut(console);
-            int code;
+            string done = Path.Combine(directory, "saved.txt"), key;
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                var script = session.GetNewObject<ScheduledWorkflow>();
+                script.Name = "Release board";
+                script.Xaml = Script("MoveCard.xaml");
+                script.IsActive = true;
+                script.StartMode = StartMode.OneTime;
+                script.LastRun = DateTime.Now;
+                session.Save();
+                key = script.GetUniqueId();
+            }
+
+            Process process = StartServer();
             try
             {
-                code = ScriptServer.Program.Main(new[] { path, "made-up input" });
+                var factory = new ChannelFactory<IAutomationCreation>(new BasicHttpBinding(), new EndpointAddress(serverSettings["BaseAddress"].Value + key));
+                factory.CreateChannel().Create(new Dictionary<string, object> { { "ScriptInput", "Write the notes" }, { "File", done } });
+                factory.Close();
+                for (int i = 0; i < 150 && !File.Exists(done); i++)
+                {
+                    Thread.Sleep(100);
+                }
             }
             finally
             {
-                Console.SetOut(original);
+                StopServer(process);
             }
 
-            Assert.Equal(0, code);
-            Assert.Equal("MADE-UP INPUT", console.ToString().Trim());
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                KanbanCard card = session.GetObjects<KanbanCard>().Single();
+                Assert.Equal("Releases", card.Board.Name);
+                Assert.Equal("Done", card.Status);
+            }
         }
     }
 }

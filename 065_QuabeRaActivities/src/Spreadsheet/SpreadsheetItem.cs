@@ -102,11 +102,11 @@ namespace QuabeRa.Activities.Spreadsheet {
         }
 
         /// <summary>
-        /// A SaveFileLocation on the loaded object overrides the path argument; requires a loaded
-        /// object, since it is read before path is checked.
+        /// The path argument comes first; without one, the loaded object's SaveFileLocation, else a
+        /// file named after the loaded object on the desktop.
         /// </summary>
         public void Save(string path) {
-            if (spreadsheetObject.SaveFileLocation.IsNotNullOrEmpty()) {
+            if (path.IsNullOrEmpty() && spreadsheetObject.SaveFileLocation.IsNotNullOrEmpty()) {
                 path = spreadsheetObject.SaveFileLocation;
             } else if (path.IsNullOrEmpty()) {
                 var name = spreadsheetObject.Name;

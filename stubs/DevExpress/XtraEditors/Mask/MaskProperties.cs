@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: the input mask of a text editor, kept as set; typing is not checked against it.
+// Stand-in for DevExpress, which no registry serves: the input mask of a text editor, kept as set; TextEdit refuses the keys that make no number under a Numeric mask, other masks do not check typing.
 namespace DevExpress.XtraEditors.Mask
 {
     public class MaskProperties

@@ -4,13 +4,14 @@ using System.Data;
 using DevExpress.ExpressApp;
 using DevExpress.Xpo;
 using QuabeRa.Core.Interfaces;
-using QuabeRa.Data.Providers;
+using QuabeRa.DataBuilder.Providers;
 
-namespace QuabeRa.Automation.AutomationServer
+namespace QuabeRa.Automation.ScriptServer
 {
     /// <summary>
     /// The object spaces that the scripts' sequences (BaseSequenceActivity) open for their record
-    /// actions: units of work on the data layer of the project database the server opened.
+    /// actions: the product's DataPersistentObjectSpace (the IMainObjectSpace the actions ask for), its
+    /// units of work on the data layer of the project database the server opened.
     /// </summary>
     public class ServerObjectSpaces : IApplicationObjectSpace
     {
@@ -36,7 +37,7 @@ namespace QuabeRa.Automation.AutomationServer
             get { return new[] { provider }; }
         }
 
-        private class ServerObjectSpaceProvider : MainPersistentObjectSpaceProvider
+        private class ServerObjectSpaceProvider : DataPersistentObjectSpaceProvider
         {
             public ServerObjectSpaceProvider()
                 : base((IDbConnection)null)
@@ -49,6 +50,14 @@ namespace QuabeRa.Automation.AutomationServer
             protected override UnitOfWork CreateUnitOfWork(IDataLayer dataLayer)
             {
                 return base.CreateUnitOfWork(XpoDefault.DataLayer);
+            }
+
+            /// <summary>
+            /// The server runs no application, so it has no test mode and no testing database.
+            /// </summary>
+            protected override IObjectSpace CreateObjectSpaceCore()
+            {
+                return new DataPersistentObjectSpace(TypesInfo, XpoTypeInfoSource, () => CreateUnitOfWork(DataLayer));
             }
         }
     }
