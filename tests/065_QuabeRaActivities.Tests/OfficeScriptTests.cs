@@ -89,6 +89,28 @@ namespace QuabeRa.Activities.Office.Tests
         }
 
         [Fact]
+        public void AScriptSavesASheetItLoadedFromAFileToAnotherFile()
+        {
+            string file = TempFile(".xlsx"), copy = TempFile(".xlsx");
+            var workbook = new Workbook();
+            workbook.Worksheets[0].Cells["A2"].FormulaInvariant = "=A1*7";
+            workbook.SaveDocument(file, DocumentFormat.Xlsx);
+            try
+            {
+                Run("SheetSave.xaml", new Dictionary<string, object> { { "ScriptInput", file }, { "File", copy } });
+
+                var saved = new Workbook();
+                saved.LoadDocument(copy);
+                Assert.Equal(42, saved.Worksheets[0].Cells["A2"].Value.NumericValue);
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(copy);
+            }
+        }
+
+        [Fact]
         public void AScriptMovesACardOfANewBoardToAnotherStatus()
         {
             TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));

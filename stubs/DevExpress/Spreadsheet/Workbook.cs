@@ -151,7 +151,11 @@ namespace DevExpress.Spreadsheet
 
         public void LoadDocument(Stream stream, DocumentFormat format)
         {
-            Xl = new XLWorkbook(stream);
+            // ClosedXML reads the loaded package again when it saves, after the caller may have closed its stream: it
+            // reads a copy of its own, kept open.
+            var own = new MemoryStream();
+            stream.CopyTo(own);
+            Xl = new XLWorkbook(own);
             Attach();
             Modified = false;
         }
