@@ -16,6 +16,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         public GridBandCollection Bands { get; } = new GridBandCollection();
 
+        public int IndicatorWidth { get; set; } = -1;
+
         /// <summary>What is under a point: as a table view's hit, in the banded view's terms.</summary>
         public new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(System.Drawing.Point point)
         {

@@ -7,5 +7,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
+        public bool AllowPress { get; set; } = true;
     }
 }
