@@ -10,6 +10,8 @@ using CydeRex.Custom.TellaNex.Args;
 using CydeRex.Hq.Args;
 using CydeRex.Shared;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using WELVANIX.Data;
 using WELVANIX.Framework;
 using WELVANIX.UI;
@@ -154,7 +156,7 @@ namespace CydeRex.UI.Tests
         /// <summary>The head office has the Hq screens, a store the ABS ordering; both have the TellaNex screens.</summary>
         [Theory]
         [InlineData("HQ", "HqItemMaint HqCouponMaintenance HqItemLists HqUnappliedBatches ItemSetRecapReport RealtimeSales ShelfAudit C3Ad ScanbackAdList AdLossPlanning AdLossSummary ItemsInMultipleBatchesReport LaborBudgetEntry LaborAnalysisReport")]
-        [InlineData("CS", "AbsOrdering C3Ad ScanbackAdList AdLossPlanning AdLossSummary ItemsInMultipleBatchesReport LaborBudgetEntry LaborAnalysisReport")]
+        [InlineData("CS", "AbsOrdering AbsOrderEditor C3Ad ScanbackAdList AdLossPlanning AdLossSummary ItemsInMultipleBatchesReport LaborBudgetEntry LaborAnalysisReport")]
         public void EveryScreenOfTheInstanceOpensFromTheRegistry(string instance, string screens)
         {
             var output = ProgramRunner.RunBehindStart(Exe, OpenEveryScreen, out Exception startError, out _, instance);
@@ -163,6 +165,66 @@ namespace CydeRex.UI.Tests
             foreach (var screen in screens.Split(' '))
                 Assert.Contains("opened " + screen + " ", output);
             Assert.DoesNotContain("failed ", output);
+        }
+
+        /// <summary>
+        /// The ABS order editor as AbsOrdering's two links start it, for an ad and for a price batch,
+        /// on a store (the head office does not register it); then the quantity rule of its item grid.
+        /// </summary>
+        static void AbsOrderEditorForAnAdAndABatch()
+        {
+            Register(InstanceType.CS);
+            bool finished = false;
+            CloseMessageBoxes(() => finished);
+            try
+            {
+                // An ad from Friday 11 December to Thursday 17 December 2026.
+                var start = new DateTime(2026, 12, 11);
+                var forBatch = new AbsOrderEditorStartArgs(12) { StartDate = start, EndDate = start.AddDays(6), AdName = "Holiday batch" };
+                foreach (var args in new[] { new AbsOrderEditorStartArgs(7, "Weekly Ad", start, start.AddDays(6)), forBatch })
+                {
+                    using (Open(args, out var editor))
+                    {
+                        var days = Enumerable.Range(1, 9).Select(i => Field<BandedGridColumn>(editor, "colQty" + i).Caption);
+                        Console.WriteLine($"opened {editor.GetType().Name} '{editor.Caption}' {Field<LabelControl>(editor, "adIdLabel").Text} {Field<TextEdit>(editor, "adIdTextEdit").Text} '{Field<TextEdit>(editor, "adNameTextEdit").Text}' days {string.Join(",", days)}");
+                        if (args != forBatch)
+                            continue;
+
+                        // A quantity typed into a day: a whole number of zero or more; empty or zero clears the day.
+                        var view = Field<BandedGridView>(editor, "itemGridView");
+                        view.FocusedColumn = Field<BandedGridColumn>(editor, "colQty3");
+                        var validate = editor.GetType().GetMethod("itemGridView_ValidatingEditor", BindingFlags.NonPublic | BindingFlags.Instance);
+                        foreach (var typed in new[] { "12", "-2", "1.5", "", "0" })
+                        {
+                            var e = new BaseContainerValidateEditorEventArgs(typed);
+                            validate.Invoke(editor, new object[] { view, e });
+                            Console.WriteLine($"qty '{typed}': valid {e.Valid} value {(e.Value is DBNull ? "empty" : e.Value)} {e.ErrorText}");
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                finished = true;
+            }
+        }
+
+        [Fact]
+        public void TheAbsOrderEditorOpensForAnAdAndABatchWithItsDeliveryDaysAndTakesWholeQuantities()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, AbsOrderEditorForAnAdAndABatch, out Exception startError, out _);
+            Console.WriteLine(output);
+            Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
+            Assert.Contains("opened AbsOrderEditor 'ABS Ad: 7' Ad Id 7 'Weekly Ad' days Fri 12/11,Sat 12/12,Sun 12/13,Mon 12/14,Tue 12/15,Wed 12/16,Thu 12/17,Fri 12/18,Sat 12/19", output);
+            Assert.Contains("opened AbsOrderEditor 'ABS Batch: 12' Batch Id 12 'Holiday batch' days Fri 12/11,", output);
+            // Without SQL Server each load stops at the connection of its item query, which the shell's
+            // exception handler reports.
+            Assert.Equal(2, output.Split('\n').Count(l => l.StartsWith("message box: Snix_Connect")));
+            Assert.Contains("qty '12': valid True value 12 ", output);
+            Assert.Contains("qty '-2': valid False value -2 Order qty must be a whole number of zero or more.", output);
+            Assert.Contains("qty '1.5': valid False ", output);
+            Assert.Contains("qty '': valid True value empty ", output);
+            Assert.Contains("qty '0': valid True value empty ", output);
         }
 
         static void BudgetFromProjection()
