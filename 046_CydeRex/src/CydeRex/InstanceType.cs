@@ -10,7 +10,6 @@ namespace CydeRex
         SS,
         // Names that callers in other parts use and that no declared member stands for.
         DistributionCenter,
-        DwStaging,
-        StoreLocation
+        DwStaging
     }
 }

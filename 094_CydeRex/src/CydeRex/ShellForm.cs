@@ -134,6 +134,8 @@ namespace CydeRex
 
             UIController.PluginEvent += UIController_PluginEvent;
             UIController.ShowModalDialogEvent += UIController_ShowModalDialogEvent;
+            // The screens own their dialogs by the shell: ShowDialog(UIController.MainForm).
+            UIController.MainForm = this;
         }
 
         AppLockedForm _lockedForm = null;

@@ -10,8 +10,9 @@ using CydeRex.Hq.Args;
 using CydeRex.Shared.Args;
 using CydeRex.Store.Args;
 using PosRefreshStartArgs = CydeRex.Store.Args.PosRefreshStartArgs;
-// Names that two Args namespaces declare: the hub's buttons open the shared modules, which every instance type
-// registers, and the head-office real-time sales, which it opens only on HQ.
+// Names that two Args namespaces declare: the hub's buttons name the shared ones (no module of either namespace
+// registers an inventory batch list or default markups, so those tiles stay hidden), and the head-office real-time
+// sales, which it opens only on HQ.
 using InventoryBatchListStartArgs = CydeRex.Shared.Args.InventoryBatchListStartArgs;
 using DefaultMarkupsStartArgs = CydeRex.Shared.Args.DefaultMarkupsStartArgs;
 using RealtimeSalesStartArgs = CydeRex.Hq.Args.RealtimeSalesStartArgs;
@@ -41,7 +42,7 @@ namespace CydeRex.UiCore
         {
             // Store installations skip the data warehouse query entirely and never show the
             // countdown.
-            if (App.Instance.InstanceType != InstanceType.StoreLocation)
+            if (App.Instance.InstanceType != InstanceType.CS)
             {
                 using (var conn = new SqlConnection(App.Instance.Connection.DwConnectString))
                 {
@@ -126,7 +127,7 @@ namespace CydeRex.UiCore
             ConfigureButton(btnCostBatches, typeof(CostBatchListStartArgs));
             // Cost adjustment types are hidden at stores, while the cost adjustments report above
             // is configured for every installation.
-            if (App.Instance.InstanceType == InstanceType.StoreLocation)
+            if (App.Instance.InstanceType == InstanceType.CS)
                 btnCostAdj.Visible = false;
             else
                 ConfigureButton(btnCostAdj, typeof(CostAdjustmentTypesStartArgs));
@@ -142,7 +143,7 @@ namespace CydeRex.UiCore
 
             // Reconciliation is offered wherever the installation is not a store, which includes
             // head office, unlike invoices, which are hidden at head office.
-            if (App.Instance.InstanceType != InstanceType.StoreLocation)
+            if (App.Instance.InstanceType != InstanceType.CS)
             {
                 ConfigureButton(btnInvoiceReconciliation, typeof(ReceivingReconciliationStartArgs));
             }
@@ -219,7 +220,7 @@ namespace CydeRex.UiCore
             ConfigureButton(btnBrands, typeof(BrandsStartArgs));
             ConfigureButton(btnCalendarEvents, typeof(EventCalendarStartArgs));
             ConfigureButton(btnCategoryStructure, typeof(CategoryClassSetupStartArgs));
-            if(App.Instance.InstanceType != InstanceType.StoreLocation)
+            if(App.Instance.InstanceType != InstanceType.CS)
                 ConfigureButton(btnDwSetup, typeof(DwSetupStargArgs));
             else
                 btnDwSetup.Visible = false;
@@ -227,7 +228,7 @@ namespace CydeRex.UiCore
             ConfigureButton(btnDepartments, typeof(DepartmentsStartArgs));
             // On store installations the fiscal calendar button is neither configured nor hidden
             // here, so it keeps its designer visibility and has no click handler.
-            if (App.Instance.InstanceType != InstanceType.StoreLocation)
+            if (App.Instance.InstanceType != InstanceType.CS)
                 ConfigureButton(btnFiscalCalendar, typeof(FiscalCalendarStartArgs));
             ConfigureButton(btnInventoryBatchDescrs, typeof(InventoryBatchDescriptionsStartArgs));
             if (App.Instance.InstanceType == InstanceType.HQ)
@@ -249,7 +250,7 @@ namespace CydeRex.UiCore
                 btnBackRoom.Visible = false;
             else
                 ConfigureButton(btnBackRoom, typeof(BackroomInquiryStartArgs));
-            if (App.Instance.InstanceType != InstanceType.StoreLocation)
+            if (App.Instance.InstanceType != InstanceType.CS)
                 ConfigureButton(btnBatchAssign, typeof(PriceBatchAssignmentStartArgs));
             else
                 btnBatchAssign.Visible = false;
@@ -257,7 +258,7 @@ namespace CydeRex.UiCore
                 btnItemLocations.Visible = false;
             else
                 ConfigureButton(btnItemLocations, typeof(ItemLocationsStartArgs));
-            if (App.Instance.InstanceType != InstanceType.StoreLocation)
+            if (App.Instance.InstanceType != InstanceType.CS)
                 ConfigureButton(btnFileImport, typeof(FileImportListStartArgs));
             else
                 btnFileImport.Visible = false;
@@ -271,9 +272,13 @@ namespace CydeRex.UiCore
 
         private void ConfigureButton(SimpleButton button, Type type)
         {
-            // The indexer throws when a type has no registered plugin, so every type passed from
-            // ConfigureButtons must be registered for this installation, or loading the hub fails.
-            var plugin = UIController.RegisteredPluginModules[type];
+            // A type with no registered plugin (a screen this installation lacks) leaves its button
+            // hidden, as the installation-type checks in ConfigureButtons hide the others.
+            if (!UIController.RegisteredPluginModules.TryGetValue(type, out var plugin))
+            {
+                button.Visible = false;
+                return;
+            }
             button.ImageOptions.Image = plugin.LargeImage != null ? plugin.LargeImage : plugin.SmallImage;
             button.Tag = type;
             // Handlers are added, never removed; calling this twice for the same button would
