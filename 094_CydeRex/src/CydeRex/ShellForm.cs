@@ -134,7 +134,7 @@ namespace CydeRex
 
             UIController.PluginEvent += UIController_PluginEvent;
             UIController.ShowModalDialogEvent += UIController_ShowModalDialogEvent;
-            // The screens own their dialogs by the shell: ShowDialog(UIController.MainForm).
+            // The screens' dialogs take the shell as their owner: ShowDialog(UIController.MainForm).
             UIController.MainForm = this;
         }
 
