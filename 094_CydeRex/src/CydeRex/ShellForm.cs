@@ -134,6 +134,8 @@ namespace CydeRex
 
             UIController.PluginEvent += UIController_PluginEvent;
             UIController.ShowModalDialogEvent += UIController_ShowModalDialogEvent;
+            // The screens' dialogs take the shell as their owner: ShowDialog(UIController.MainForm).
+            UIController.MainForm = this;
         }
 
         AppLockedForm _lockedForm = null;
