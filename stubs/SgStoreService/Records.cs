@@ -41,16 +41,28 @@ namespace SgStoreService
         public bool IsAuthorizedForReceiving;
     }
 
-    /// <summary>
-    /// An item maintenance profile: the fields a handheld edits, each named by the item property
-    /// (ScreenName) whose value it shows and changes.
-    /// </summary>
+    /// <summary>An item maintenance profile: the fields a handheld edits.</summary>
     public class Profile
     {
         public int ProfileNumber;
         public string ProfileName;
-        [XmlElement("Field", Namespace = "http://tempuri.org/Schema.xsd")]
-        public HHProfileField[] Fields;
+        [XmlElement("Field")]
+        public ProfileField[] Fields;
+    }
+
+    /// <summary>A field of a profile: how the handheld shows it, and the item property (ItemProperty) whose value it shows and changes.</summary>
+    public class ProfileField
+    {
+        public string ScreenType;
+        public string ScreenName;
+        public string ScreenPrompt;
+        public string ItemProperty;
+        public bool ViewOnly;
+        public int StringMaxLength;
+        public decimal NumericMinVal;
+        public decimal NumericMaxVal;
+        public string FieldHelpText;
+        public bool CausesPosUpdate;
     }
 
     /// <summary>An item in a product group (tag).</summary>

@@ -194,6 +194,9 @@ namespace SgStoreService
             Item item = Find(movementRequest.Upc, movementRequest.Sku, out duplicates, out message);
             if (duplicates.Length > 1)
                 return new GetMovementResponse { DuplicateSkuCount = duplicates.Length, DuplicateSkus = duplicates, ResponseInfo = Ok() };
+            // An unknown UPC is answered with an empty item, which the handheld reports as not on file.
+            if (item == null && !string.IsNullOrEmpty(movementRequest.Upc))
+                return new GetMovementResponse { Item = new Item(), Upc = StoreData.Upc(movementRequest.Upc), ResponseInfo = Ok(message) };
             if (item == null)
                 return new GetMovementResponse { Item = new Item(), ResponseInfo = Failed(message) };
             return new GetMovementResponse
@@ -288,6 +291,8 @@ namespace SgStoreService
             Item item = _data.Item(updateQtyOnHandRequest.Upc);
             if (item == null)
                 return Failed(NotOnFile(StoreData.Upc(updateQtyOnHandRequest.Upc)));
+            if (!updateQtyOnHandRequest.UnitsSpecified)
+                return Failed("No units sent.");
             item.OnHandQuantity = updateQtyOnHandRequest.Units;
             return Ok(string.Format("On hand {0}u.", item.OnHandQuantity));
         }
@@ -312,11 +317,11 @@ namespace SgStoreService
             return new UpdateAuditInfoResponse { DuplicateSkus = new MinimalItem[0], ResponseInfo = Ok("Saved."), Status = Ok("Saved.") };
         }
 
-        // Item maintenance profiles: each field shows and changes the item property its ScreenName names.
+        // Item maintenance profiles: each field shows and changes the item property it names.
 
-        static PropertyInfo FieldProperty(HHProfileField field)
+        static PropertyInfo FieldProperty(ProfileField field)
         {
-            return typeof(Item).GetProperties().FirstOrDefault(p => string.Equals(p.Name, field.ScreenName, StringComparison.OrdinalIgnoreCase));
+            return typeof(Item).GetProperty(field.ItemProperty);
         }
 
         static readonly Dictionary<Type, string> ClrTypes = new Dictionary<Type, string>
@@ -325,7 +330,7 @@ namespace SgStoreService
             { typeof(bool), "Boolean" }, { typeof(DateTime), "DateTime" },
         };
 
-        static HHProfileField WithValue(HHProfileField template, Item item)
+        static HHProfileField WithValue(ProfileField template, Item item)
         {
             PropertyInfo property = FieldProperty(template);
             var field = new HHProfileField
@@ -364,8 +369,8 @@ namespace SgStoreService
             var request = updateHHItemDataByProfileReq;
             Item item = _data.Item(request.Upc);
             Profile profile = _data.Profiles.FirstOrDefault(p => p.ProfileNumber == request.ProfileNumber);
-            HHProfileField template = profile == null ? null
-                : profile.Fields.FirstOrDefault(f => string.Equals(f.ScreenName, request.Field.ScreenName, StringComparison.OrdinalIgnoreCase));
+            ProfileField template = profile == null ? null
+                : profile.Fields.FirstOrDefault(f => f.ScreenType == request.Field.ScreenType && f.ScreenName == request.Field.ScreenName);
             if (item == null)
                 return new UpdateHHProfileFieldResponse { Field = request.Field, Status = Failed(NotOnFile(StoreData.Upc(request.Upc))) };
             if (template == null || template.ViewOnly)
@@ -512,21 +517,18 @@ namespace SgStoreService
             return removed == 0 ? Failed(string.Format("{0} is not in group {1}.", StoreData.Upc(upc), tagId)) : Ok();
         }
 
+        /// <summary>Adds the item to the group; answers the item added, or a refusal when it is not on file or already in the group.</summary>
         public GetProductGroupItemsResponse AddProductGroupItem(int tagId, string upc)
         {
             Item item = _data.Item(upc);
-            GetProductGroupItemsResponse response;
             if (!_data.Tags.Any(t => t.TagId == tagId))
-                return GetProductGroupItemsByTagId(tagId);
+                return new GetProductGroupItemsResponse { Items = new MinimalItem[0], Status = Failed(string.Format("No product group {0}.", tagId)) };
             if (item == null)
-            {
-                response = GetProductGroupItemsByTagId(tagId);
-                response.Status = Failed(NotOnFile(StoreData.Upc(upc)));
-                return response;
-            }
-            if (!_data.TagItems.Any(t => t.TagId == tagId && t.Upc == item.Upc))
-                _data.TagItems.Add(new TagItem { TagId = tagId, Upc = item.Upc });
-            return GetProductGroupItemsByTagId(tagId);
+                return new GetProductGroupItemsResponse { Items = new MinimalItem[0], Status = Failed(NotOnFile(StoreData.Upc(upc))) };
+            if (_data.TagItems.Any(t => t.TagId == tagId && t.Upc == item.Upc))
+                return new GetProductGroupItemsResponse { Items = new MinimalItem[0], Status = Failed(string.Format("{0} is already in group {1}.", item.Upc, tagId)) };
+            _data.TagItems.Add(new TagItem { TagId = tagId, Upc = item.Upc });
+            return new GetProductGroupItemsResponse { Items = new[] { Minimal(item) }, Status = Ok() };
         }
 
         /// <summary>The price batches holding the item that have not ended.</summary>

@@ -4,12 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CydeRex.Biz;
+using CydeRex.Store.Biz.WebServices.Schema;
 using Xunit;
 
 namespace ProductGroup.Tests
 {
     /// <summary>
-    /// The group header screen behind the login, against the test's own store service on localhost.
+    /// The group screens behind the login, against the store web service stand-in on localhost.
     /// </summary>
     public class ProductGroupTests
     {
@@ -18,17 +19,15 @@ namespace ProductGroup.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        static void Call(object o, string name)
+        static void Call(object o, string name, params object[] args)
         {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args.Length == 0 ? new object[] { o, EventArgs.Empty } : args);
         }
 
         [Fact]
-        public void ANewGroupIsInsertedWithItsFlagsAndThenUpdatedUnderTheServersId()
+        public void ANewGroupIsInsertedUpdatedUnderTheServersIdAndGetsTwoItems()
         {
-            using (var store = new LocalSoapEndpoint(op =>
-                "<" + op + "Result xmlns=\"http://tempuri.org/Schema.xsd\"><Tag><TagId>42</TagId><TagName>Summer</TagName>" +
-                "<TagGroup>INSTORE</TagGroup></Tag><Status><Successful>true</Successful></Status></" + op + "Result>"))
+            using (var store = new StoreServiceStandIn())
             {
                 WebRefHelper.ItemService.Url = store.Url("Item");
                 var form = new GroupHeaderForm(new List<string> { "INSTORE" }, new Form());
@@ -42,14 +41,26 @@ namespace ProductGroup.Tests
                 Field<CheckBox>(form, "chkPricing").Checked = true;
                 Call(form, "btnSave_Click");
 
-                Assert.Equal(new[] { "InsertProductTag", "UpdateProductTag" }, store.Calls.Select(c => c.Key));
-                string insert = store.Calls[0].Value, update = store.Calls[1].Value;
-                Assert.Contains("<TagId>0</TagId><TagName>Summer</TagName><TagGroup>INSTORE</TagGroup>" +
-                    "<UseForPricing>false</UseForPricing><UseForAllowance>false</UseForAllowance><UseForCostBatch>true</UseForCostBatch>" +
-                    "<IsActive>true</IsActive>", insert);
-                Assert.Contains("<TagId>42</TagId><TagName>Summer</TagName><TagGroup>INSTORE</TagGroup>" +
-                    "<UseForPricing>true</UseForPricing><UseForAllowance>false</UseForAllowance><UseForCostBatch>true</UseForCostBatch>" +
-                    "<IsActive>true</IsActive>", update);
+                Assert.Equal(new[] { "InsertProductTag", "UpdateProductTag" }, store.Calls);
+                // The example data holds groups 1 and 2, so the new one is 3.
+                TagDto tag = WebRefHelper.ItemService.GetProductGroupByTagId(3).Tag;
+                Assert.Equal("Summer|INSTORE|True|False|True|True",
+                    string.Join("|", tag.TagName, tag.TagGroup, tag.UseForPricing, tag.UseForAllowance, tag.UseForCostBatch, tag.IsActive));
+
+                var items = new GroupItemsForm(tag);
+                Call(items, "GroupItemsForm_Load");
+                var upc = Field<TextBox>(items, "txtUpc");
+                foreach (string typed in new[] { "0012345678905", "7777700001", "0012345678905" })
+                {
+                    upc.Text = typed;
+                    Call(items, "txtUpc_KeyPress", upc, new KeyPressEventArgs('\r'));
+                }
+                var list = Field<ListView>(items, "itemsListView");
+                Assert.Equal(new[] { "0012345678905|Tomato Soup", "0007777700001|Long Grain Rice" },
+                    list.Items.Cast<ListViewItem>().Select(r => r.SubItems[0].Text + "|" + r.SubItems[1].Text));
+                // The item typed again is already in the group: its row is selected.
+                Assert.True(list.Items[0].Selected);
+                Assert.Equal(new[] { "0012345678905", "0007777700001" }, WebRefHelper.ItemService.GetProductGroupItemsByTagId(3).Items.Select(i => i.Upc));
             }
         }
     }

@@ -3,12 +3,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CydeRex.Biz;
+using CydeRex.Store.Biz.WebServices.Schema;
 using Xunit;
 
 namespace ShelfAudit.Tests
 {
     /// <summary>
-    /// The audit screen behind the login, against the test's own store service on localhost.
+    /// The audit screen behind the login, against the store web service stand-in on localhost.
     /// </summary>
     public class ShelfAuditTests
     {
@@ -18,35 +19,34 @@ namespace ShelfAudit.Tests
         }
 
         [Fact]
-        public void SavingSendsTheMarkedUnitPriceTheFlagsAndTheSystemUnitPrice()
+        public void SavingKeepsTheMarkedUnitPriceTheFlagsAndTheSystemUnitPrice()
         {
-            using (var store = new LocalSoapEndpoint(op => op == "GetAuditInfo"
-                ? "<GetAuditInfoResult xmlns=\"http://tempuri.org/Schema.xsd\"><Item><Upc>0012345678905</Upc><BrandName>Acme</BrandName>" +
-                  "<ItemDescription>Soup</ItemDescription><ProductStatus>1</ProductStatus><NormalPrice>5.00</NormalPrice><NormalDealQty>2</NormalDealQty>" +
-                  "<CurrentPrice>5.00</CurrentPrice><PrimarySupplierSku>004711</PrimarySupplierSku><LocationKey>9</LocationKey></Item>" +
-                  "<AuditInfo><NoLocationFlag>true</NoLocationFlag><Notes>top shelf</Notes></AuditInfo>" +
-                  "<ResponseInfo><Successful>true</Successful></ResponseInfo></GetAuditInfoResult>"
-                : "<UpdateAuditInfoResult xmlns=\"http://tempuri.org/Schema.xsd\"><ResponseInfo><Successful>true</Successful>" +
-                  "<Message>Saved.</Message></ResponseInfo></UpdateAuditInfoResult>"))
+            using (var store = new StoreServiceStandIn())
             {
                 WebRefHelper.ItemService.Url = store.Url("Item");
                 var form = new MainForm();
                 form.SetUpc("0012345678905");
-                Assert.Equal("N-2/5.00  C-5.00", Field<Label>(form, "priceLabel").Text);
-                Assert.True(Field<CheckBox>(form, "noLocationCheckbox").Checked);
+                Assert.Equal("N-2/5.00  C-2/5.00", Field<Label>(form, "priceLabel").Text);
+                Assert.False(Field<CheckBox>(form, "noLocationCheckbox").Checked);
 
                 Field<TextBox>(form, "markedPriceTextbox").Text = "3.00";
                 Field<TextBox>(form, "markedMultipleTextbox").Text = "3";
                 Field<CheckBox>(form, "wrongPriceMarkedCheckbox").Checked = true;
+                Field<CheckBox>(form, "noLocationCheckbox").Checked = true;
                 typeof(MainForm).GetMethod("saveButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
 
-                Assert.Equal(new[] { "GetAuditInfo", "UpdateAuditInfo" }, store.Calls.Select(c => c.Key));
-                Assert.Contains("<ProductAuditInfo><Upc>0012345678905</Upc><NotOnFileFlag>false</NotOnFileFlag><NoLocationFlag>true</NoLocationFlag>" +
-                    "<WrongLocationFlag>false</WrongLocationFlag><PriceNotMarkedFlag>false</PriceNotMarkedFlag><WrongPriceMarkedFlag>true</WrongPriceMarkedFlag>" +
-                    "<MarkedPrice>1.00</MarkedPrice><Notes>top shelf</Notes><SystemPrice>2.50</SystemPrice></ProductAuditInfo>", store.Calls[1].Value);
+                Assert.Equal(new[] { "GetAuditInfo", "UpdateAuditInfo" }, store.Calls);
                 // Saving clears the screen for the next item.
                 Assert.Equal("", Field<Label>(form, "upcLabel").Text);
                 Assert.Equal("Saved.", Field<Label>(form, "messageLabel").Text);
+
+                // The audit is the store's now: 3 for 3.00 marked is 1.00 a unit, the system's 2 for 5.00 is 2.50.
+                ProductAuditInfo audit = WebRefHelper.ItemService.GetAuditInfo(new GetAuditInfoRequest { Upc = "0012345678905" }).AuditInfo;
+                Assert.Equal("False|True|False|False|True|1.00|2.50", string.Join("|", audit.NotOnFileFlag, audit.NoLocationFlag, audit.WrongLocationFlag,
+                    audit.PriceNotMarkedFlag, audit.WrongPriceMarkedFlag, audit.MarkedPrice, audit.SystemPrice));
+                form.SetUpc("0012345678905");
+                Assert.True(Field<CheckBox>(form, "noLocationCheckbox").Checked);
+                Assert.True(Field<CheckBox>(form, "wrongPriceMarkedCheckbox").Checked);
             }
         }
     }
