@@ -2,41 +2,44 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CydeRex.Biz;
+using CydeRex.Store.Biz.WebServices.Schema;
 using Xunit;
 
 namespace PriceBatch.Tests
 {
+    /// <summary>
+    /// The batch item list behind the login, against the store web service stand-in on localhost.
+    /// </summary>
     public class PriceBatchTests
     {
-        [Fact]
-        public void TheBatchsItemsNotYetSentAreMarkedRed()
+        static T Field<T>(object o, string name)
         {
-            const string schema = " xmlns=\"http://tempuri.org/Schema.xsd\"";
-            using (var store = new LocalSoapEndpoint(op =>
-                "<GetPriceBatchItemsResult" + schema + ">" +
-                "<Items><Upc>0001234500005</Upc><Brand>Acme</Brand><Description>Soup</Description><Size>10.5</Size><Uom>OZ</Uom><Sent>false</Sent></Items>" +
-                "<Items><Upc>0007777700001</Upc><Brand>Best</Brand><Description>Rice</Description><Size>2</Size><Uom>LB</Uom><Sent>true</Sent></Items>" +
-                "<AppliedCount>1</AppliedCount><UnappliedCount>1</UnappliedCount><Status><Successful>true</Successful></Status></GetPriceBatchItemsResult>"))
+            return (T)typeof(ItemListForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        [Fact]
+        public void TheBatchsItemsNotYetSentAreMarkedRedUntilTheBatchIsSent()
+        {
+            using (var store = new StoreServiceStandIn())
             {
                 WebRefHelper.PriceBatchService.Url = store.Url("PriceBatch");
+                WebRefHelper.ItemService.Url = store.Url("Item");
                 UIManager.CurrentBatchId = 31;
                 var form = new ItemListForm(new Form());
                 form.GetItems(true, true);
 
-                var call = store.Calls.Single();
-                Assert.Equal("GetPriceBatchItems", call.Key);
-                Assert.Contains("<BatchId>31</BatchId>", call.Value);
-                Assert.Contains("<IncludeApplied>true</IncludeApplied>", call.Value);
-
-                var list = (ListView)typeof(ItemListForm).GetField("itemsListview", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                Assert.Equal(2, list.Items.Count);
-                Assert.Equal("0001234500005", list.Items[0].Text);
+                var list = Field<ListView>(form, "itemsListview");
+                Assert.Equal(new[] { "0001234500005", "0007777700001" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("10.500OZ", list.Items[0].SubItems[3].Text);
-                Assert.Equal(System.Drawing.Color.Red, list.Items[0].BackColor);
-                Assert.Equal(System.Drawing.Color.White, list.Items[0].ForeColor);
-                Assert.NotEqual(System.Drawing.Color.Red, list.Items[1].BackColor);
-                var showing = (Label)typeof(ItemListForm).GetField("showingLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                Assert.Equal("Unapplied and Applied, 2 items displayed", showing.Text);
+                Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal(System.Drawing.Color.Red, i.BackColor));
+                Assert.Equal("Unapplied and Applied, 2 items displayed", Field<Label>(form, "showingLabel").Text);
+
+                // The header screen's Send: the registers take the batch prices.
+                Assert.True(WebRefHelper.PriceBatchService.SendBatchToPos(31, "manager", "HH PriceBatch").Successful);
+                form.GetItems(true, true);
+                Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.NotEqual(System.Drawing.Color.Red, i.BackColor));
+                Assert.Equal(1.99m, WebRefHelper.ItemService.GetItem(new GetItemRequest { Upc = "0001234500005" }).Item.CurrentPrice);
+                Assert.Equal(1, WebRefHelper.PriceBatchService.GetBatchHeaderById(31).Sent);
             }
         }
     }

@@ -9,13 +9,10 @@ using Xunit;
 namespace Receiving.Tests
 {
     /// <summary>
-    /// The screens run behind the login, against the test's own store service on localhost.
+    /// The screens run behind the login, against the store web service stand-in on localhost.
     /// </summary>
     public class ReceivingTests
     {
-        const string Schema = " xmlns=\"http://tempuri.org/Schema.xsd\"";
-        const string Ok = "<Status><Successful>true</Successful></Status>";
-
         static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
@@ -27,29 +24,18 @@ namespace Receiving.Tests
         }
 
         /// <summary>
-        /// Opens invoice 12 (system total 100.00, charges 5.00, deals 3.00) against the supplier's
-        /// total, with the store's receiving tolerance 1.00, and reads the tolerance line.
+        /// Opens invoice 12 (system total 100.00, charges 5.00, deals 3.00) after its supplier total
+        /// was saved, with the store's receiving tolerance 1.00, and reads the tolerance line.
         /// </summary>
         static Label OpenInvoice(string supplierCost, out Panel panel)
         {
-            using (var store = new LocalSoapEndpoint(op =>
-            {
-                switch (op)
-                {
-                    case "GetReceiveHeader":
-                        return "<GetReceiveHeaderResult" + Schema + "><ReceiveHeader><ReceiveId>12</ReceiveId><InvoiceNumber>INV-7</InvoiceNumber>" +
-                               "<InvoiceDate>2024-03-01T00:00:00</InvoiceDate><TotalCost>100.00</TotalCost><SupplierCost>" + supplierCost + "</SupplierCost>" +
-                               "<DealAmount>3.00</DealAmount><ChargeAmount>5.00</ChargeAmount><SupplierName>Acme</SupplierName><SupplierId>100</SupplierId>" +
-                               "<DocStatus>1</DocStatus><DocType>1</DocType></ReceiveHeader>" + Ok + "</GetReceiveHeaderResult>";
-                    case "GetSystemOption":
-                        return "<GetSystemOptionResult" + Schema + "><OptionValue>1.00</OptionValue>" + Ok + "</GetSystemOptionResult>";
-                    default:
-                        return "<" + op + "Result" + Schema + ">" + Ok + "</" + op + "Result>";
-                }
-            }))
+            using (var store = new StoreServiceStandIn())
             {
                 WebRefHelper.AdminSvc.Url = store.Url("Admin");
                 WebRefHelper.InvoiceService.Url = store.Url("Invoice");
+                ReceiveHeaderDto header = WebRefHelper.InvoiceService.GetReceiveHeader(new GetReceiveHeaderRequest { ReceiveId = 12 }).ReceiveHeader;
+                header.SupplierCost = decimal.Parse(supplierCost, System.Globalization.CultureInfo.InvariantCulture);
+                Assert.True(WebRefHelper.InvoiceService.UpdateReceiveHeader(new UpdateReceiveHeaderRequest { ReceiveHeader = header }).Status.Successful);
                 var form = new ReceiveHeaderForm(12, new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0]);
                 Call(form, "ReceiveHeaderForm_Load", form, EventArgs.Empty);
                 Assert.Equal("12", Field<TextBox>(form, "receiveIdTextbox").Text);
@@ -78,32 +64,32 @@ namespace Receiving.Tests
         }
 
         [Fact]
-        public void ATypedItemIsLookedUpOnTheInvoiceAndShown()
+        public void TypedItemsAreReceivedOnTheInvoiceAndShown()
         {
-            using (var store = new LocalSoapEndpoint(op =>
-                "<GetReceiveDetailResult" + Schema + "><ReceiveDetail><upc>0012345678905</upc><brandname>Acme</brandname>" +
-                "<branditemdescription>Peanut Butter</branditemdescription><productsize>16</productsize><productuom>OZ</productuom>" +
-                "<packagesize>12</packagesize><productcost>24.00</productcost><receivedcase>2</receivedcase><lowestprice>3.99</lowestprice>" +
-                "<sku>4711</sku></ReceiveDetail><Wav>item.wav</Wav><Status><Successful>true</Successful><Message>2 cs received</Message></Status></GetReceiveDetailResult>"))
+            using (var store = new StoreServiceStandIn())
             {
                 WebRefHelper.InvoiceService.Url = store.Url("Invoice");
-                var form = new ReceiveDetailForm(12, 1, "Acme", new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0], true, false, 0m);
+                var form = new ReceiveDetailForm(12, 1, "Acme Foods", new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0], true, false, 0m);
                 var input = Field<TextBox>(form, "inputTextbox");
-                input.Text = "12345678905";
-                var enter = new KeyPressEventArgs('\r');
-                Call(form, "inputTextbox_KeyPress", input, enter);
+                foreach (string typed in new[] { "12345678905", "1234500005" })
+                {
+                    input.Text = typed;
+                    var enter = new KeyPressEventArgs('\r');
+                    Call(form, "inputTextbox_KeyPress", input, enter);
+                    Assert.True(enter.Handled);
+                }
 
-                Assert.True(enter.Handled);
-                var call = store.Calls.Single();
-                Assert.Equal("GetReceiveDetail", call.Key);
-                Assert.Contains("<ReceiveId>12</ReceiveId>", call.Value);
-                Assert.Contains("<Upc>0012345678905</Upc>", call.Value);
-                Assert.Equal("Peanut Butter", Field<Label>(form, "descriptionLabel").Text);
+                Assert.Equal(new[] { "GetReceiveDetail", "GetReceiveDetail" }, store.Calls);
+                // The second item was not on the invoice: one case of 12 at 22.80 is received.
+                Assert.Equal("Chicken Noodle Soup", Field<Label>(form, "descriptionLabel").Text);
                 Assert.Equal("Acme", Field<Label>(form, "brandLabel").Text);
-                Assert.Equal("3.99", Field<Label>(form, "priceLabel").Text);
-                // 24.00 a case of 12 is 2.00 a unit: 49.87 % of 3.99.
-                Assert.Equal("49.87%", Field<Label>(form, "priceGrossMarginLabel").Text);
-                Assert.Contains("2 cs received", Field<Label>(form, "statusLabel").Text);
+                Assert.Equal("2.29", Field<Label>(form, "priceLabel").Text);
+                // 22.80 a case of 12 is 1.90 a unit: 17.03 % of 2.29.
+                Assert.Equal("17.03%", Field<Label>(form, "priceGrossMarginLabel").Text);
+                Assert.Contains("1 cs received", Field<Label>(form, "statusLabel").Text);
+
+                var lines = WebRefHelper.InvoiceService.GetReceiveDetailList(new GetReceiveDetailListRequest { ReceiveId = 12 }).Items;
+                Assert.Equal(new[] { "0012345678905 4 100.00", "0001234500005 1 22.80" }, lines.Select(l => l.Upc + " " + l.Case + " " + l.ExtCost));
             }
         }
     }
