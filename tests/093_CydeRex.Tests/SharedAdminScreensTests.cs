@@ -276,38 +276,58 @@ namespace CydeRex.UI.Tests
             Assert.Contains("Q4P3 6: Total # of weeks is correct ok=True", output);
         }
 
+        const string TasksKey = @"Software\CydeRex\sgcrond";
+
         static void EditScheduledTask()
         {
             LogOn("Store", StoreType.ChainStore);
-            using (var service = new LocalSoapEndpoint(op => op == "GetCronEntries"
-                ? "<GetCronEntriesResult><Entries><CronEntry><Name>Tlog import</Name><Program>/opt/sg/TlogImport.exe</Program><Interval>0 2</Interval><Enabled>true</Enabled><MaxRunTime>60</MaxRunTime></CronEntry></Entries></GetCronEntriesResult>"
-                : "<SaveCronEntryResult><Status><Successful>true</Successful></Status><UpdatedEntry><Name>Price export</Name><Interval>* *</Interval><Enabled>true</Enabled><MaxRunTime>30</MaxRunTime></UpdatedEntry></SaveCronEntryResult>"))
+            // A task as SgCli's "tasks add" writes it under sgcrond's key.
+            using (var tasks = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(TasksKey))
+            using (var added = tasks.CreateSubKey("Tlog import"))
             {
-                Settings.Shared.AppServerEndpoint = service.Url("x").Replace("/x.asmx", "");
-                using (var form = Open(new SgCrondEntriesStartArgs(), out var entries))
+                added.SetValue("command_line", "");
+                added.SetValue("enabled", "1");
+                added.SetValue("interval", "0 2");
+                added.SetValue("program", "/opt/sg/TlogImport.exe");
+                added.SetValue("working_dir", "/opt/sg");
+            }
+            try
+            {
+                using (var service = new StoreServiceStandIn())
                 {
-                    form.Show();
-                    Pump(() => false, 1);
-                    var grid = Field<DevExpress.XtraGrid.GridControl>(entries, "entryGrid");
-                    foreach (DataRow r in ((DataTable)grid.DataSource).Rows)
-                        Console.WriteLine($"task {r["Name"]} '{r["Interval"]}' enabled={r["Enabled"]}");
+                    Settings.Shared.AppServerEndpoint = string.Format("http://localhost:{0}", service.Port);
+                    using (var form = Open(new SgCrondEntriesStartArgs(), out var entries))
+                    {
+                        form.Show();
+                        Pump(() => false, 1);
+                        var grid = Field<DevExpress.XtraGrid.GridControl>(entries, "entryGrid");
+                        foreach (DataRow r in ((DataTable)grid.DataSource).Rows)
+                            Console.WriteLine($"task {r["Name"]} '{r["Interval"]}' enabled={r["Enabled"]}");
+                    }
+                    // A new task that runs all the time.
+                    using (var task = new CronEntryForm(new CydeRex.UI.SgCronDService.CronEntry()))
+                    {
+                        task.Show();
+                        Pump(() => false, 1);
+                        Field<Control>(task, "nameTextEdit").Text = "Price export";
+                        Field<Control>(task, "programTextEdit").Text = "/opt/sg/PriceExport.exe";
+                        Field<Control>(task, "maxRunTimeTextEdit").Text = "30";
+                        Field<Control>(task, "enabledCheckEdit").GetType().GetProperty("Checked").SetValue(Field<Control>(task, "enabledCheckEdit"), true);
+                        Field<Button>(task, "allTheTimeButton").PerformClick();
+                        Field<Button>(task, "okButton").PerformClick();
+                        Console.WriteLine($"saved {task.DialogResult} '{task.Entry.Interval}'");
+                    }
+                    Console.WriteLine("calls " + string.Join(",", service.Calls));
                 }
-                // A new task that runs all the time.
-                using (var task = new CronEntryForm(new CydeRex.UI.SgCronDService.CronEntry()))
-                {
-                    task.Show();
-                    Pump(() => false, 1);
-                    Field<Control>(task, "nameTextEdit").Text = "Price export";
-                    Field<Control>(task, "programTextEdit").Text = "/opt/sg/PriceExport.exe";
-                    Field<Control>(task, "maxRunTimeTextEdit").Text = "30";
-                    Field<Control>(task, "enabledCheckEdit").GetType().GetProperty("Checked").SetValue(Field<Control>(task, "enabledCheckEdit"), true);
-                    Field<Button>(task, "allTheTimeButton").PerformClick();
-                    Field<Button>(task, "okButton").PerformClick();
-                    Console.WriteLine($"saved {task.DialogResult} '{task.Entry.Interval}'");
-                }
-                var save = service.Calls.Single(c => c.Key == "SaveCronEntry").Value;
-                Console.WriteLine("request " + System.Text.RegularExpressions.Regex.Match(save, "<Interval>.*?</Interval>").Value
-                    + System.Text.RegularExpressions.Regex.Match(save, "<MaxRunTime>.*?</MaxRunTime>").Value);
+                // What SgCli's "tasks list" reads.
+                using (var saved = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(TasksKey + @"\Price export"))
+                    Console.WriteLine($"registry '{saved.GetValue("interval")}' enabled={saved.GetValue("enabled")} program={saved.GetValue("program")} max={saved.GetValue("max_run_time")}");
+            }
+            finally
+            {
+                using (var tasks = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(TasksKey))
+                    foreach (string name in new[] { "Tlog import", "Price export" })
+                        tasks.DeleteSubKeyTree(name, false);
             }
         }
 
@@ -315,9 +335,11 @@ namespace CydeRex.UI.Tests
         public void AScheduledTaskSavesItsScheduleThroughTheCronService()
         {
             var output = ProgramRunner.RunBehindStart(Exe, EditScheduledTask, out _, out _);
-            Assert.Contains("task Tlog import '0 2' enabled=True", output);
+            // Mono's registry keeps key names in lower case.
+            Assert.Contains("task tlog import '0 2' enabled=True", output);
             Assert.Contains("saved OK '* *'", output);
-            Assert.Contains("request <Interval>* *</Interval><MaxRunTime>30</MaxRunTime>", output);
+            Assert.Contains("calls GetCronEntries,SaveCronEntry", output);
+            Assert.Contains("registry '* *' enabled=1 program=/opt/sg/PriceExport.exe max=30", output);
         }
 
         static object Parse(string parser, params object[] args) =>
