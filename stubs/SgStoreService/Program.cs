@@ -15,12 +15,12 @@ namespace SgStoreService
     public static class Program
     {
         /// <summary>
-        /// SgStoreService.exe [prefix [data folder]], e.g. http://localhost:5085/ and the data folder
+        /// SgStoreService.exe [prefix [data folder]], e.g. http://localhost/ (the handhelds' CydeRex.config names Server localhost) and the data folder
         /// beside the exe; runs until the process is ended.
         /// </summary>
         public static void Main(string[] args)
         {
-            string prefix = args.Length > 0 ? args[0] : "http://localhost:5085/";
+            string prefix = args.Length > 0 ? args[0] : "http://localhost/";
             string folder = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             using (SoapServer server = Start(prefix, folder, Console.WriteLine))
             {
