@@ -1,7 +1,6 @@
 // Stand-in for the store web service SgStoreService, which these machines lack: the records it keeps that 039's message types do not carry.
 using System;
 using System.Xml.Serialization;
-using CydeRex.Store.Biz.WebServices.Schema;
 
 namespace SgStoreService
 {
