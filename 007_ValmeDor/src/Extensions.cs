@@ -26,7 +26,8 @@ namespace ValmeDor
     public static class ExtensionMethods
     {
         /// <summary>
-        /// A deep copy, made by writing the object as the project files do and reading it back.
+        /// A deep copy, made by writing the object as the project files do and reading it back as
+        /// its own type (T may be an abstract base).
         /// </summary>
         public static T Clone<T>(this T source)
         {
@@ -37,7 +38,7 @@ namespace ValmeDor
             {
                 JsonTransformer.Serialize(writer, source);
                 using (var reader = new JsonTextReader(new StringReader(writer.ToString())))
-                    return JsonTransformer.Deserialize<T>(reader);
+                    return (T)JsonTransformer.jsonSerializer.Deserialize(reader, source.GetType());
             }
         }
 

@@ -279,6 +279,18 @@ namespace ValmeDor.Calc
                 }
             }
 
+            // Full fabrication less nozzles takes every part but the nozzles' own; the tubesheet,
+            // tube and nozzle scope takes the tubesheets, the tubes and the nozzles' parts.
+            if (Scope == ShellTubeFabricationScope.FullFabricationLessNozzle || Scope == ShellTubeFabricationScope.TubesheetTubeAndNozzle)
+            {
+                foreach (var part in Parts.Except(PrimaryAssembly.Parts))
+                {
+                    part.IncludeInEstimateCalc = Scope == ShellTubeFabricationScope.FullFabricationLessNozzle
+                        ? part.ParentNozzle == null
+                        : part.ParentNozzle != null || part is TubeSheet || part is Tubes;
+                }
+            }
+
             Welds = WeldFactory.GetShellTubeWelds(this);
 
             //Do this AFTER you get all the welds, since it requires all of the main parts to be created.

@@ -63,6 +63,19 @@ namespace ValmeDor.Tests
         }
 
         [Fact]
+        public void NewShellTubeIsPricedWithItsBundleShellAndChannel()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = RunSampleShellTube();
+
+                // A new exchanger's default scope is the whole unit: the shell and the channel
+                // weigh in besides the bundle.
+                Assert.True(viewModel.EmptyWeightTotal > viewModel.BundleWeightTotal, $"empty {viewModel.EmptyWeightTotal}, bundle {viewModel.BundleWeightTotal}");
+            });
+        }
+
+        [Fact]
         public void NewShellTubePipelinesArePricedAsTheCalcsOwnLines()
         {
             UiThread.Run(() =>

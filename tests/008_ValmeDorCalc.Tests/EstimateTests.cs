@@ -41,6 +41,28 @@ namespace ValmeDor.Calc.Tests
             BehindLicenceCheck.Run(shellTube);
             AssertAddsUp(shellTube);
             Assert.Contains(shellTube.Parts, x => x is TubeSheet && x.WeightFinishedTotal > 0 && x.CostTotal > 0);
+            // The default scope is the whole unit: shell and channel weigh in besides the bundle.
+            Assert.True(shellTube.EmptyWeightTotal > shellTube.BundleWeightTotal);
+        }
+
+        [Fact]
+        public void NozzleScopesTakeTheirOwnParts()
+        {
+            var lessNozzle = ReadmeExample.BuildShellTube();
+            lessNozzle.Scope = ShellTubeFabricationScope.FullFabricationLessNozzle;
+            BehindLicenceCheck.Run(lessNozzle);
+            var estimated = lessNozzle.Parts.Where(x => x.IncludeInEstimate).ToList();
+            Assert.DoesNotContain(estimated, x => x.ParentNozzle != null);
+            Assert.Contains(estimated, x => x is Cylinder);
+
+            var tubesheetTubeAndNozzle = ReadmeExample.BuildShellTube();
+            tubesheetTubeAndNozzle.Scope = ShellTubeFabricationScope.TubesheetTubeAndNozzle;
+            BehindLicenceCheck.Run(tubesheetTubeAndNozzle);
+            estimated = tubesheetTubeAndNozzle.Parts.Where(x => x.IncludeInEstimate).Except(tubesheetTubeAndNozzle.PrimaryAssembly.Parts).ToList();
+            Assert.Contains(estimated, x => x is TubeSheet);
+            Assert.Contains(estimated, x => x is Tubes);
+            Assert.Contains(estimated, x => x.ParentNozzle != null);
+            Assert.All(estimated, x => Assert.True(x is TubeSheet || x is Tubes || x.ParentNozzle != null, x.GetType().Name));
         }
 
         [Theory]

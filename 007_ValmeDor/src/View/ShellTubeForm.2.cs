@@ -145,16 +145,15 @@ namespace ValmeDor.View
             Bind(this.heatTreatTypeEdit, ExchViewModel, "HeatTreatmentMethod");
 
             // The list holds the descriptions, so FabricationScope is bound by text and must match
-            // one of these strings.
+            // one of these strings. Full fabrication, with piping and with commissioning spare
+            // parts joined CompleteUnit in 008's enum; listed once.
             this.scopeEdit.Properties.Items.AddRange(new[]
                     {
                                                  ShellTubeFabricationScope.Minimal.Description(),
                                                  ShellTubeFabricationScope.TubesheetTubeAndNozzle.Description(),
-                                                 ShellTubeFabricationScope.FullFabrication.Description(),
-                                                 ShellTubeFabricationScope.FullFabricationAndPiping.Description(),
+                                                 ShellTubeFabricationScope.CompleteUnit.Description(),
                                                  ShellTubeFabricationScope.FullFabricationLessNozzle.Description(),
-                                                 ShellTubeFabricationScope.TestExchangerOnly.Description(),
-                                                 ShellTubeFabricationScope.FullFabricationCommissioningSpareParts.Description()
+                                                 ShellTubeFabricationScope.TestExchangerOnly.Description()
                     });
 
             Bind(this.scopeEdit, ExchViewModel, "FabricationScope");

@@ -1757,12 +1757,12 @@ namespace ValmeDor.ViewModels
         public override string FabricationScopeDescription => QuantityWord(InParallelCount * InSeriesCount) + " " + FabricationScope?.Replace("Unit", "Shell and Tube") + (Quantity > 1 ? "s" : string.Empty);
 
         /// <summary>
-        /// The new shell-and-tube scope reads as "Heat Exchanger"; other scopes lose their "New "
+        /// The complete-unit scope reads as "Heat Exchanger"; other scopes lose their "New "
         /// prefix. The result is null when the scope is null.
         /// </summary>
         private string GetScopeString()
         {
-            if (FabricationScope == ShellTubeFabricationScope.New_ShellAndTube.Description())
+            if (FabricationScope == ShellTubeFabricationScope.CompleteUnit.Description())
             {
                 return "Heat Exchanger";
             }
@@ -2286,7 +2286,7 @@ namespace ValmeDor.ViewModels
         public ShellTubeViewModel()
         {
             // Sets the field directly, so construction raises no change notification.
-            _fabricationScope = ShellTubeFabricationScope.New_ShellAndTube.Description();
+            _fabricationScope = ShellTubeFabricationScope.CompleteUnit.Description();
             // A controller is linked to XsProperties as well as this object only when its first
             // linked name exists on XsProperties; the other names are not checked.
             foreach (var uom in UnitOfMeasureConverterArray)

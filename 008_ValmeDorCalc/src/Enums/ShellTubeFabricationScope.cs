@@ -23,21 +23,13 @@ namespace ValmeDor.Calc.Enums
         NewShellAndChannel = 6,
         [Description("New Shell")]
         NewShell = 3,
-        [Description("New Shell And Tube")]
-        New_ShellAndTube = 7,
         [Description("Minimal")]
         Minimal = 8,
         [Description("Tubesheet Tube And Nozzle")]
         TubesheetTubeAndNozzle = 9,
-        [Description("Full Fabrication")]
-        FullFabrication = 10,
-        [Description("Full Fabrication And Piping")]
-        FullFabricationAndPiping = 11,
         [Description("Full Fabrication Less Nozzle")]
         FullFabricationLessNozzle = 12,
         [Description("Test Exchanger Only")]
-        TestExchangerOnly = 13,
-        [Description("Full Fabrication Commissioning Spare Parts")]
-        FullFabricationCommissioningSpareParts = 14
+        TestExchangerOnly = 13
     }
 }

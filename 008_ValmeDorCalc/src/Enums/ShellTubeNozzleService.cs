@@ -48,22 +48,8 @@ namespace ValmeDor.Calc.Enums
         ExchangerVentOut,
         [Description("Exchanger Vent Piped To")]
         ExchangerVentPipedTo,
-        [Description("Inlet Interconnect")]
-        InletInterconnect,
-        [Description("Outlet Interconnect")]
-        OutletInterconnect,
-        [Description("Process In")]
-        ProcessIn,
-        [Description("Bundle Pull")]
-        BundlePull,
-        [Description("Process Out")]
-        ProcessOut,
-        [Description("Channel")]
-        Channel,
         [Description("Tube Expansion Joint")]
         Tube_Expansion_Joint,
-        [Description("Shell")]
-        Shell,
         [Description("Expansion Joint")]
         Expansion_Joint,
         [Description("Rear Tube Expansion Joint")]

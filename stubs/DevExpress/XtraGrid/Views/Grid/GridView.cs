@@ -65,7 +65,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             return e.Appearance;
         }
 
-        internal void RaiseRowCountChanged() => RowCountChanged?.Invoke(this, System.EventArgs.Empty);
+        /// <summary>
+        /// As the grid does, a view that gets rows (its data source set) focuses its first row, and
+        /// a focused row that is gone moves to the last row left.
+        /// </summary>
+        internal void RaiseRowCountChanged()
+        {
+            var previous = FocusedRowHandle;
+            FocusedRowHandle = RowCount == 0 ? GridControl.InvalidRowHandle : FocusedRowHandle < 0 ? 0 : System.Math.Min(FocusedRowHandle, RowCount - 1);
+            if (FocusedRowHandle != previous)
+                RaiseFocusedRowChanged(previous, FocusedRowHandle);
+            RowCountChanged?.Invoke(this, System.EventArgs.Empty);
+        }
 
         public int FocusedRowHandle { get; set; } = GridControl.InvalidRowHandle;
         GridColumn focusedColumn;
