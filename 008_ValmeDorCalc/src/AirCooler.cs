@@ -247,6 +247,13 @@ namespace ValmeDor.Calc
                 }
             }
 
+            // Without the fin tube, the bundle's tubes and their fins are left out of the estimate.
+            if (Scope == AirCoolerFabricationScope.ExcludeFinTube)
+            {
+                Bundle.Tubes.IncludeInEstimateCalc = false;
+                Bundle.HighFins.IncludeInEstimateCalc = false;
+            }
+
             Welds = WeldFactory.GetAirCoolerWelds(this);
 
             var calcEvaluator = new SpreadsheetCalcEvaluator(ShopSite.AirCoolerShopConfiguration);

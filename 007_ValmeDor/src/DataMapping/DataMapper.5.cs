@@ -134,13 +134,13 @@ namespace ValmeDor.DataMapping
             // These checks are separate ifs, not an else chain. A shell type that matches none of
             // them leaves the previous ShellpassesOutput unchanged. Split flow and double split
             // flow both show as "split flow".
-            if (shellTube.TemaShell == TemaShellType.Kettle) shellTubeViewModel.ShellpassesOutput = "kettle";
-            if (shellTube.TemaShell == TemaShellType.OnePasser) shellTubeViewModel.ShellpassesOutput = "1";
-            if (shellTube.TemaShell == TemaShellType.TwoPasser) shellTubeViewModel.ShellpassesOutput = "2";
+            if (shellTube.TemaShell == TemaShellType.K) shellTubeViewModel.ShellpassesOutput = "kettle";
+            if (shellTube.TemaShell == TemaShellType.E) shellTubeViewModel.ShellpassesOutput = "1";
+            if (shellTube.TemaShell == TemaShellType.F) shellTubeViewModel.ShellpassesOutput = "2";
             if (shellTube.TemaShell == TemaShellType.DividedFlow) shellTubeViewModel.ShellpassesOutput = "divided flow";
             if (shellTube.TemaShell == TemaShellType.DoubleDividedFlow) shellTubeViewModel.ShellpassesOutput = "double divided";
-            if (shellTube.TemaShell == TemaShellType.SplitFlow || shellTube.TemaShell == TemaShellType.DoubleSplitFlow) shellTubeViewModel.ShellpassesOutput = "split flow";
-            if (shellTube.TemaShell == TemaShellType.CrossFlow) shellTubeViewModel.ShellpassesOutput = "crossflow";
+            if (shellTube.TemaShell == TemaShellType.G || shellTube.TemaShell == TemaShellType.H) shellTubeViewModel.ShellpassesOutput = "split flow";
+            if (shellTube.TemaShell == TemaShellType.X) shellTubeViewModel.ShellpassesOutput = "crossflow";
 
             MapLiningOutput(shellTube.ShellAssembly.Cylinder.Lining, shellTubeViewModel.ShellLiningViewModel);
             MapLiningOutput(shellTube.ChannelAssembly.FrontCylinder.Lining, shellTubeViewModel.ChannelLiningViewModel);

@@ -1289,7 +1289,7 @@ namespace ValmeDor.MiddleTier
                 // only. The block below sets this again and also sets the item number.
                 if (serviceIndex == 1)
                 {
-                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.OnePieceBundleAndStructure.Description();
+                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.CompleteUnit.Description();
                 }
                 else
                 {
@@ -1317,12 +1317,12 @@ namespace ValmeDor.MiddleTier
                 if (serviceCount == 1)
                 {
                   exchViewModel.ItemNo = Path.GetFileNameWithoutExtension(exchViewModel.XsFile.NameNoPath);
-                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.OnePieceBundleAndStructure.Description();
+                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.CompleteUnit.Description();
                 }
                 else if (serviceIndex == 1)
                 {
                   exchViewModel.ItemNo = Path.GetFileNameWithoutExtension(exchViewModel.XsFile.NameNoPath) + " - Service 1 Bundle + Structure";
-                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.OnePieceBundleAndStructure.Description();
+                  exchViewModel.FabricationScope = Calc.Enums.AirCoolerFabricationScope.CompleteUnit.Description();
                 }
                 else
                 {

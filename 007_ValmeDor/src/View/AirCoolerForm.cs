@@ -47,7 +47,7 @@ namespace ValmeDor.View
             tubeInsertCB.Properties.Items.AddRange(new object[] { TubeInsertType.Toconstruct.Description(), TubeInsertType.KKKfin.Description(), TubeInsertType.UserDefined.Description(), TubeInsertType.RollToFit.Description() });
             // The scope items are the description strings, so the bound FabricationScope value
             // must match one of these texts exactly.
-            scopeEdit.Properties.Items.AddRange(new object[] { AirCoolerFabricationScope.AllBayComponents.Description(), AirCoolerFabricationScope.ExcludeFinTube.Description() });
+            scopeEdit.Properties.Items.AddRange(new object[] { AirCoolerFabricationScope.CompleteUnit.Description(), AirCoolerFabricationScope.ExcludeFinTube.Description() });
             Bind(scopeEdit, ExchViewModel, nameof(ExchViewModel.FabricationScope));
 
             // Insert price, insert material and its label are only editable when the selected
@@ -181,7 +181,7 @@ namespace ValmeDor.View
             //Footer
             piperackCentersEdit.BindData(nameof(AirCoolerViewModel.PipeRackCenters), nameof(AirCoolerViewModel.PipeRackCentersUom), ExchViewModel);
             mountingTypeEdit.BindData(nameof(AirCoolerViewModel.MountingType), ExchViewModel);
-            mountingTypeEdit.Editor.Properties.Items.AddRange(new[] { new DevExpress.XtraEditors.Controls.ImageComboBoxItem(MountingType.Horizontal.Description(), MountingType.Horizontal.Description()), new DevExpress.XtraEditors.Controls.ImageComboBoxItem(MountingType.Vertical.Description(), MountingType.Vertical.Description()) });
+            mountingTypeEdit.Editor.Properties.Items.AddRange(new[] { new DevExpress.XtraEditors.Controls.ImageComboBoxItem(MountingType.PipeRack.Description(), MountingType.PipeRack.Description()), new DevExpress.XtraEditors.Controls.ImageComboBoxItem(MountingType.Grade.Description(), MountingType.Grade.Description()) });
 
             bundleSlopeConfig.BindData(nameof(AirCoolerViewModel.BundleSlopeConfigInput), exchViewModel);
             bundleSlopeConfig.Editor.Properties.Items.AddRange(new[] { new DevExpress.XtraEditors.Controls.ImageComboBoxItem(AirCoolerBundleSlopeConfig.None.Description(), AirCoolerBundleSlopeConfig.None.Description()), new DevExpress.XtraEditors.Controls.ImageComboBoxItem(AirCoolerBundleSlopeConfig.CommerceBar.Description(), AirCoolerBundleSlopeConfig.CommerceBar.Description()), new DevExpress.XtraEditors.Controls.ImageComboBoxItem(AirCoolerBundleSlopeConfig.LeftToRight.Description(), AirCoolerBundleSlopeConfig.LeftToRight.Description()), new DevExpress.XtraEditors.Controls.ImageComboBoxItem(AirCoolerBundleSlopeConfig.RightToLeft.Description(), AirCoolerBundleSlopeConfig.RightToLeft.Description()) });
@@ -389,7 +389,7 @@ namespace ValmeDor.View
             // so changing unit type can re-enable this field for vertical mounting.
             mountingTypeEdit.Editor.SelectedValueChanged += (s, e) =>
             {
-                piperackCentersEdit.Enabled = (string)mountingTypeEdit.Editor.EditValue == MountingType.Horizontal.Description() && exchViewModel.AirCoolerUnitType != AirCoolerUnitType.HeaterBank;
+                piperackCentersEdit.Enabled = (string)mountingTypeEdit.Editor.EditValue == MountingType.PipeRack.Description() && exchViewModel.AirCoolerUnitType != AirCoolerUnitType.HeaterBank;
             };
 
             // Offers BWG gauge choices on the tube thickness editor, applied after its binding is

@@ -133,19 +133,15 @@ namespace ValmeDor.View
                                                                                                    // Head items use the enum Description as both
                                                                                                    // display text and value. The head config properties
                                                                                                    // are therefore compared as strings, not as enum
-                                                                                                   // values.
-                                                                                                   Description = VesselHeadConfiguration.HemiHead.Description(),
-                                                                                                   Value = VesselHeadConfiguration.HemiHead.Description()
+                                                                                                   // values. Hemispherical and torispherical heads both joined
+                                                                                                   // DishedIntegral in 008's enum; listed once.
+                                                                                                   Description = VesselHeadConfiguration.DishedIntegral.Description(),
+                                                                                                   Value = VesselHeadConfiguration.DishedIntegral.Description()
                                                                                                },
                                                                                                new ImageComboBoxItem
                                                                                                {
-                                                                                                   Description = VesselHeadConfiguration.TorisphericalHead.Description(),
-                                                                                                   Value = VesselHeadConfiguration.TorisphericalHead.Description()
-                                                                                               },
-                                                                                               new ImageComboBoxItem
-                                                                                               {
-                                                                                                   Description = VesselHeadConfiguration.BlankFlange.Description(),
-                                                                                                   Value = VesselHeadConfiguration.BlankFlange.Description()
+                                                                                                   Description = VesselHeadConfiguration.FlatRemovable.Description(),
+                                                                                                   Value = VesselHeadConfiguration.FlatRemovable.Description()
                                                                                                },
                                                                                            });
             // head1 is the near head and head2 is the far head. Their captions are set in
@@ -157,18 +153,13 @@ namespace ValmeDor.View
                                                                                            {
                                                                                                new ImageComboBoxItem
                                                                                                {
-                                                                                                   Description = VesselHeadConfiguration.HemiHead.Description(),
-                                                                                                   Value = VesselHeadConfiguration.HemiHead.Description()
+                                                                                                   Description = VesselHeadConfiguration.DishedIntegral.Description(),
+                                                                                                   Value = VesselHeadConfiguration.DishedIntegral.Description()
                                                                                                },
                                                                                                new ImageComboBoxItem
                                                                                                {
-                                                                                                   Description = VesselHeadConfiguration.TorisphericalHead.Description(),
-                                                                                                   Value = VesselHeadConfiguration.TorisphericalHead.Description()
-                                                                                               },
-                                                                                               new ImageComboBoxItem
-                                                                                               {
-                                                                                                   Description = VesselHeadConfiguration.BlankFlange.Description(),
-                                                                                                   Value = VesselHeadConfiguration.BlankFlange.Description()
+                                                                                                   Description = VesselHeadConfiguration.FlatRemovable.Description(),
+                                                                                                   Value = VesselHeadConfiguration.FlatRemovable.Description()
                                                                                                },
                                                                                            });
             head2TypeEdit.BindData(nameof(VesselViewModel.FarHeadConfigInput), exchVM, false);

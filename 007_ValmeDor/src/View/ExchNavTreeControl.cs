@@ -372,7 +372,7 @@ namespace ValmeDor.View
                     flangeCodeCalcsResultElement.Visible = vesselViewModel.PartsInput.OfType<FlangeViewModel>().Any(x => x.CodeCalcViewModel != null && x.ParentNozzleId == null);
                     nozzleCodeCalcsResultElement.Visible = vesselViewModel.Nozzles.Any(x => x.CodeCalcViewModel?.HasBeenRun ?? false);
 
-                    bundleOrInternalsInputElement.Visible = vesselViewModel.VesselTypeInput == Calc.Enums.VesselType.Reaction;
+                    bundleOrInternalsInputElement.Visible = vesselViewModel.VesselTypeInput == Calc.Enums.VesselType.Column;
                 }
 
                 // The Code Calculations group is shown only when at least one of its reports is

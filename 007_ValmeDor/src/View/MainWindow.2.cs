@@ -452,7 +452,7 @@ namespace ValmeDor.View
             {
                 var vessel = new VesselViewModel
                 {
-                    VesselTypeInput = VesselType.Vertical
+                    VesselTypeInput = VesselType.Drum
                 };
                 _projectController.AddHeatExchanger(vessel, "New Drum");
 
@@ -466,7 +466,7 @@ namespace ValmeDor.View
             {
                 var vessel = new VesselViewModel
                 {
-                    VesselTypeInput = VesselType.Horizontal
+                    VesselTypeInput = VesselType.Column
                 };
                 _projectController.AddHeatExchanger(vessel, "New Column");
 

@@ -128,7 +128,7 @@ namespace ValmeDor.View
             // The binding is made before the three freight choices are added, so any value already
             // in the model is shown even before it appears in the list.
             Bind(this.freightMethodCB, ExchViewModel.Installation, "FreightMethodInput");
-            freightMethodCB.Properties.Items.Add(FreightType.TruckRail.Description());
+            freightMethodCB.Properties.Items.Add(FreightType.Truck.Description());
             freightMethodCB.Properties.Items.Add(FreightType.Barge.Description());
             freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
@@ -181,7 +181,7 @@ namespace ValmeDor.View
             // user sees the caption. The binding is made further down, after the tube setup.
             this.bodyFlangeCodeEdit.AddEnumItem(FlangeCode.Program.Description(), FlangeCode.Program.Description(), 0);
             this.bodyFlangeCodeEdit.AddEnumItem("Custom - Appendix 2", FlangeCode.Custom.Description(), 0);
-            this.bodyFlangeCodeEdit.AddEnumItem("Standard - B16.5/16.47", FlangeCode.StandardNJ.Description(), 0);
+            this.bodyFlangeCodeEdit.AddEnumItem("Standard - B16.5/16.47", FlangeCode.Ansi.Description(), 0);
 
             this.floatingHeadSupportTypeEdit.SetItems(new object[] { YesNo.Yes.Description(), YesNo.No.Description() });
             this.floatingHeadSupportTypeEdit.BindData("IncludeFloatingHeadSupport", ExchViewModel, true);
@@ -323,14 +323,14 @@ namespace ValmeDor.View
 
             // NotAssigned uses image index -1, so it shows no image. The front and rear lists
             // carry identical items and are bound only after both are filled.
-            this.frontChannelTypeEdit.AddEnumItem(ChannelType.NotAssigned.Description(), ChannelType.NotAssigned.Description(), -1);
+            this.frontChannelTypeEdit.AddEnumItem(ChannelType.Program.Description(), ChannelType.Program.Description(), -1);
             this.frontChannelTypeEdit.AddEnumItem(ChannelType.Revcover.Description(), ChannelType.Revcover.Description(), 0);
             this.frontChannelTypeEdit.AddEnumItem(ChannelType.Welded.Description(), ChannelType.Welded.Description(), 1);
             this.frontChannelTypeEdit.AddEnumItem(ChannelType.BoltedWithGasket.Description(), ChannelType.BoltedWithGasket.Description(), 2);
             this.frontChannelTypeEdit.AddEnumItem(ChannelType.BoltedWithIntegralTubesheet.Description(), ChannelType.BoltedWithIntegralTubesheet.Description(), 3);
             this.frontChannelTypeEdit.SvgImageCollection = ImageRepository.ShellTubeImageCollection;
 
-            this.rearChannelTypeEdit.AddEnumItem(ChannelType.NotAssigned.Description(), ChannelType.NotAssigned.Description(), -1);
+            this.rearChannelTypeEdit.AddEnumItem(ChannelType.Program.Description(), ChannelType.Program.Description(), -1);
             this.rearChannelTypeEdit.AddEnumItem(ChannelType.Revcover.Description(), ChannelType.Revcover.Description(), 0);
             this.rearChannelTypeEdit.AddEnumItem(ChannelType.Welded.Description(), ChannelType.Welded.Description(), 1);
             this.rearChannelTypeEdit.AddEnumItem(ChannelType.BoltedWithGasket.Description(), ChannelType.BoltedWithGasket.Description(), 2);

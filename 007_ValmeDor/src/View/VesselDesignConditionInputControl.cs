@@ -41,7 +41,7 @@ namespace ValmeDor.View
             {
                 HeatTreatmentRequirement.Original.Description(),
                 HeatTreatmentRequirement.No.Description(),
-                HeatTreatmentRequirement.Full.Description()
+                HeatTreatmentRequirement.Yes.Description()
             };
 
             // The items hold bool values, so the bound bool property maps onto No or Yes. They are

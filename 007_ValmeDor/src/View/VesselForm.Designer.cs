@@ -118,9 +118,9 @@ namespace ValmeDor.View
 
 			Bind(freightMethodCB, ExchViewModel.Installation, "FreightMethodInput");
 
+			// Ground and water, and water only, both joined FreightType.MarineVessel; listed once.
 			freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 			freightMethodCB.Properties.Items.Add(FreightType.Truck.Description());
-			freightMethodCB.Properties.Items.Add(FreightType.MarineVessel.Description());
 
 			landSpanEdit.BindData("LandFreightSpanInput", "FreightSpanUom", ExchViewModel.Installation);
 			waterSpanEdit.BindData("WaterFreightSpanInput", "FreightSpanUom", ExchViewModel.Installation);

@@ -414,7 +414,7 @@ namespace ValmeDor.ViewModels
                 // With a null feet value, the lifted multiply yields null and the result falls
                 // back to 0. Otherwise feet are turned into inches, so 3 ft becomes 36.
                 l2.SideDuctWidth = airCooler.ExternalHotAirRecirculationAssembly.SideDuctWidthFeet * 12 ?? 0;
-                l2.IsRecirculationTwoSides = airCooler.ExternalHotAirRecirculationAssembly.AirRecirculationDuctType == AirRecirculationDuctType.FullSurroundTwoSided;
+                l2.IsRecirculationTwoSides = airCooler.ExternalHotAirRecirculationAssembly.AirRecirculationDuctType == AirRecirculationDuctType.OverBothSides;
                 l2.HotAirRecirculationTopPlenumHeight = airCooler.ExternalHotAirRecirculationAssembly.TopPlenumHeightFeet * 12 ?? 0;
                 // Recirculation units replace the structure louvers with the outlet louvers of the
                 // recirculation assembly, so the top louver frame shows those.

@@ -1032,7 +1032,7 @@ namespace ValmeDor.ViewModels
         private double? _bayWidth;
 
         private double? _bundleWidth = null;
-        private string _mountingType = ValmeDor.Calc.Enums.MountingType.Horizontal.Description();
+        private string _mountingType = ValmeDor.Calc.Enums.MountingType.PipeRack.Description();
 
         private HeatTreatmentRequirement _headerBoxHeatTreatmentRequirement;
 

@@ -20,7 +20,7 @@ namespace ValmeDor.ViewModels
         private string _inputFlangeClass = FlangeDesign.Program.Description();
         private string _requiredFlangeClass;
         private string _outputFlangeClass;
-        private string _orientation = NozzleOrientation.Normal.Description();
+        private string _orientation = NozzleOrientation.Radial.Description();
         private string _service = "Program";
         private double? _nominalSize;
         private int? _quantity = 1;

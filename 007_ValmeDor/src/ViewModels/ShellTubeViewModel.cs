@@ -1199,7 +1199,7 @@ namespace ValmeDor.ViewModels
             }
         }
         
-        private string _tubesheetTypeInput = TubesheetType.Single.Description();
+        private string _tubesheetTypeInput = TubesheetType.Normal.Description();
 
         public string TubesheetTypeInput
         {
@@ -1296,7 +1296,7 @@ namespace ValmeDor.ViewModels
             set => SetInput(ref _nozzleUBendLocation, value);
         }
 
-        private string _shellInletLongitudinalPosition = NozzleAxialLocation.Forward.Description();
+        private string _shellInletLongitudinalPosition = NozzleAxialLocation.Front.Description();
 
         [Display(Name = "Shellside inlet position", Description = "The location of the shellside inlet nozzle.")]
         public string ShellsideInletLongitudinalPosition
@@ -1539,7 +1539,7 @@ namespace ValmeDor.ViewModels
             }
         }
 
-        private string _bodyFlangeCode = FlangeCode.Standard.Description();
+        private string _bodyFlangeCode = FlangeCode.Ansi.Description();
 
         [Display(Name = "Body flange design", Description = "Specifies if the flange is custom or standard design")]
         public string BodyFlangeCode
@@ -1666,7 +1666,7 @@ namespace ValmeDor.ViewModels
         [JsonIgnore]
         public bool IsTubesideInletPositionEnabled => Tubepasses % 2 != 0;
 
-        private string _tubesideInletPosition = NozzleAxialLocation.Forward.Description();
+        private string _tubesideInletPosition = NozzleAxialLocation.Front.Description();
 
         [Display(Name = "Tubeside inlet position", Description = "The location of the tubeside inlet nozzle.")]
         public string TubesideInletPosition

@@ -18,7 +18,7 @@ namespace ValmeDor.ViewModels
         private double? designPressureInput;
         private double? designTempInput;
         private double concreteHeightAboveGrade = 4;
-        private string heatTreatmentInput = HeatTreatmentRequirement.Always.Description();
+        private string heatTreatmentInput = HeatTreatmentRequirement.Yes.Description();
         private string _heatTreatmentOutput;
         private string radiographyInput = RadiographyRequirement.Spot.Description();
         private string _radiographyOutput;
@@ -38,10 +38,10 @@ namespace ValmeDor.ViewModels
         private int seamWeldProcessNumber = 1; // FabricationProcessViewModel we'll access
         private int nozzleWeldProcessNumber = 1; // FabricationProcessViewModel we'll access
         private int paintingProcessNumber = 3; // FabricationProcessViewModel we'll access
-        private string _supportTypeInput = VesselSupportType.Horizontal.Description();
+        private string _supportTypeInput = VesselSupportType.Saddles.Description();
         private bool isVesselDiameterInside = true;
-        private string nearHeadTypeInput = VesselHeadConfiguration.EllipsoidalOrHemispherical.Description();
-        private string farHeadTypeInput = VesselHeadConfiguration.EllipsoidalOrHemispherical.Description();
+        private string nearHeadTypeInput = VesselHeadConfiguration.DishedIntegral.Description();
+        private string farHeadTypeInput = VesselHeadConfiguration.DishedIntegral.Description();
         private VesselType _vesselTypeInput;
         private double? _vesselDiameter;
         private double? _vesselTanToTanLengthInput;
@@ -185,11 +185,11 @@ namespace ValmeDor.ViewModels
                 // vertical vessels cannot use the horizontal support type
                 if (this.isOrientationHorizontal)
                 {
-                    this.SupportTypeInput = VesselSupportType.Horizontal.Description();
+                    this.SupportTypeInput = VesselSupportType.Saddles.Description();
                 }
                 else
                 {
-                    if (this.SupportTypeInput == VesselSupportType.Horizontal.Description())
+                    if (this.SupportTypeInput == VesselSupportType.Saddles.Description())
                     {
                         this.SupportTypeInput = VesselSupportType.Saddles.Description();
                     }
@@ -541,7 +541,7 @@ namespace ValmeDor.ViewModels
         {
             get
             {
-                if (this.VesselTypeInput == VesselType.Pressure)
+                if (this.VesselTypeInput == VesselType.Drum)
                 {
                     return this.VesselLengthInput != null && this.VesselDiameterInput != null;
                 }

@@ -12,10 +12,6 @@ namespace ValmeDor.Calc.Enums
 
         [Description("New Bundle")]
         NewBundle,
-        [Description("One Piece Bundle And Structure")]
-        OnePieceBundleAndStructure,
-        [Description("All Bay Components")]
-        AllBayComponents,
         [Description("Exclude Fin Tube")]
         ExcludeFinTube
     }

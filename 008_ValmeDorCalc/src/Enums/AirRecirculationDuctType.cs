@@ -16,8 +16,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Over both sides")]
         OverBothSides,
         [Description("Type3")]
-        Type3,
-        [Description("Full Surround Two Sided")]
-        FullSurroundTwoSided
+        Type3
     }
 }

@@ -21,8 +21,6 @@ namespace ValmeDor.Calc.Enums
 
         [Description("Flanged cylinder")]
         FlangedCylinder,
-        [Description("Not Assigned")]
-        NotAssigned,
         [Description("Revcover")]
         Revcover,
         [Description("Welded")]

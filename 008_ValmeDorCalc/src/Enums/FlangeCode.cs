@@ -15,13 +15,9 @@ namespace ValmeDor.Calc.Enums
 
         [Description("Appendix 2")]
         Custom,
-        [Description("Standard")]
-        Standard,
         [Description("Asme B17")]
         AsmeB17,
         [Description("En13445")]
-        En13445,
-        [Description("Standard NJ")]
-        StandardNJ
+        En13445
     }
 }

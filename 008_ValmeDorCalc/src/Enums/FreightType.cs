@@ -16,8 +16,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Marine Vessel")]
         MarineVessel,
         [Description("Barge")]
-        Barge,
-        [Description("Truck Rail")]
-        TruckRail
+        Barge
     }
 }

@@ -15,11 +15,7 @@ namespace ValmeDor.Calc.Enums
 
         [Description("No")]
         No,
-        [Description("Always")]
-        Always,
         [Description("Original")]
-        Original,
-        [Description("Full")]
-        Full
+        Original
     }
 }

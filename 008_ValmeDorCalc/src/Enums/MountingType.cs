@@ -12,10 +12,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Pipe Rack")]
         PipeRack,
         [Description("Undefined")]
-        Undefined,
-        [Description("Horizontal")]
-        Horizontal,
-        [Description("Vertical")]
-        Vertical
+        Undefined
     }
 }

@@ -20,8 +20,6 @@ namespace ValmeDor.Calc.Enums
         ShellHead = 4,
         [Description("Adjacent To Trasnverse Baffle")]
         AdjacentToTrasnverseBaffle = 5,
-        [Description("Forward")]
-        Forward = 6,
         [Description("Within Conger")]
         WithinConger = 7,
         [Description("Not Within Conger")]

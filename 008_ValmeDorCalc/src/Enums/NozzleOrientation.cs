@@ -18,8 +18,6 @@ namespace ValmeDor.Calc.Enums
         [Description("UP")]
         UP,
         [Description("DOWN")]
-        DOWN,
-        [Description("Normal")]
-        Normal
+        DOWN
     }
 }

@@ -31,21 +31,9 @@ namespace ValmeDor.Calc.Enums
         O,
         [Description("P")]
         P,
-        [Description("Kettle")]
-        Kettle,
-        [Description("One Passer")]
-        OnePasser,
-        [Description("Two Passer")]
-        TwoPasser,
         [Description("Divided Flow")]
         DividedFlow,
         [Description("Double Divided Flow")]
-        DoubleDividedFlow,
-        [Description("Split Flow")]
-        SplitFlow,
-        [Description("Double Split Flow")]
-        DoubleSplitFlow,
-        [Description("Cross Flow")]
-        CrossFlow
+        DoubleDividedFlow
     }
 }

@@ -24,8 +24,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Floating Double")]
         Floating_Double,
         [Description("Floating")]
-        Floating,
-        [Description("Single")]
-        Single
+        Floating
     }
 }

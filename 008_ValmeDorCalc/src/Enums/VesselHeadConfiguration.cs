@@ -13,14 +13,6 @@ namespace ValmeDor.Calc.Enums
         DishedIntegral,
         [Description("Flat - Removable")]
         FlatRemovable,
-        [Description("Hemi Head")]
-        HemiHead,
-        [Description("Torispherical Head")]
-        TorisphericalHead,
-        [Description("Blank Flange")]
-        BlankFlange,
-        [Description("Ellipsoidal Or Hemispherical")]
-        EllipsoidalOrHemispherical,
         [Description("Bonnet")]
         Bonnet,
         [Description("Return Bend")]

@@ -14,8 +14,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Legs")]
         Legs,
         [Description("Lugs")]
-        Lugs,
-        [Description("Horizontal")]
-        Horizontal
+        Lugs
     }
 }

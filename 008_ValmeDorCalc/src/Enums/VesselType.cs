@@ -12,14 +12,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Column")]
         Column,
         [Description("Custom")]
-        Custom,
-        [Description("Pressure")]
-        Pressure,
-        [Description("Vertical")]
-        Vertical,
-        [Description("Horizontal")]
-        Horizontal,
-        [Description("Reaction")]
-        Reaction
+        Custom
     }
 }
