@@ -11,6 +11,36 @@ namespace ValmeDor.Tests
     public class VesselTests
     {
         /// <summary>
+        /// The ribbon's New Drum, given its size and design conditions, is priced with its shell
+        /// and both heads.
+        /// </summary>
+        [Fact]
+        public void NewDrumIsPricedWithItsShellAndHeads()
+        {
+            UiThread.Run(() =>
+            {
+                var mainWindow = BehindLicenceStart.CreateMainWindow(null);
+                var newDrum = (DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField("newDrumBtn", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(mainWindow);
+                newDrum.PerformClick();
+                var viewModel = Assert.IsType<VesselViewModel>(IocContainer.Project.ExchCollectionViewModel.Last());
+                viewModel.ItemNo = "D-401";
+                viewModel.VesselDiameterInput = 48;
+                viewModel.VesselLengthInput = 16;
+                viewModel.DesignPressureInput = 150;
+                viewModel.DesignTempInput = 300;
+                foreach (var nozzle in viewModel.Nozzles.Where(x => x.NominalSize == null))
+                    nozzle.NominalSize = 6;
+
+                BehindLicenceCheck.Run(viewModel);
+                Assert.True(viewModel.TotalPurchasePrice > 0, string.Join(" | ", viewModel.MessageList.Select(x => x.Message)));
+                var parts = viewModel.PartsInput.Select(x => x.Name).ToList();
+                Assert.Contains(parts, x => x.StartsWith("Shell"));
+                Assert.Contains("Front head", parts);
+                Assert.Contains("Rear head", parts);
+            });
+        }
+
+        /// <summary>
         /// A made-up column with a trayed and a packed section and a boot, opened in its form
         /// as the ribbon opens it, each of its editors shown on its part, then run behind the
         /// licence check.
