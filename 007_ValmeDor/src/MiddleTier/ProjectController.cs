@@ -1419,7 +1419,7 @@ namespace ValmeDor.MiddleTier
 
         var shellTube = new Calc.ShellTube()
         {
-          TemaFront = Calc.Enums.TemaFrontType.CChannelAndCover,
+          TemaFront = Calc.Enums.TemaFrontType.C,
           TemaShell = Calc.Enums.TemaShellType.E,
           TemaRear = Calc.Enums.TemaRearType.Nma,
 

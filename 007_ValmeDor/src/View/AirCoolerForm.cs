@@ -265,17 +265,17 @@ namespace ValmeDor.View
             // in WinterType; captions may differ from the stored text.
             winterizationTypeEditor.AddEnumItem("None", WinterizationType.None.Description(), 0);
             winterizationTypeEditor.AddEnumItem("Louvers", WinterizationType.Louvers.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers with actuator", WinterizationType.LouversWithAuto.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers and start-up heater", WinterizationType.FullAccessLiquidWithHeater.Description(), 0);
-            winterizationTypeEditor.AddEnumItem("Louvers with actuator and start-up heater", WinterizationType.FullAccessLiquidWithAutoHeater.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers with actuator", WinterizationType.LouversWithActuator.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers and start-up heater", WinterizationType.LouversAndHeatingCoil.Description(), 0);
+            winterizationTypeEditor.AddEnumItem("Louvers with actuator and start-up heater", WinterizationType.LouversWithActuatorAndHeatingCoil.Description(), 0);
             winterizationTypeEditor.AddEnumItem("External hot air recirculation system", WinterizationType.ExternalHotAirRecirculation.Description(), 0);
             winterizationTypeEditor.BindData(nameof(AirCoolerViewModel.WinterType), exchViewModel);
             
             Bind(walkwaysCB, exchViewModel, nameof(AirCoolerViewModel.WalkwayPosition));
-            walkwaysCB.Properties.Items.AddRange(new object[]{ HeaderWalkwayType.NA.Description(),
-                                                            HeaderWalkwayType.BothHeaders.Description(),
-                                                            HeaderWalkwayType.AHeader.Description(),
-                                                            HeaderWalkwayType.BHeader.Description(),
+            // The A and B header walkways both joined HeaderWalkwayType.OneHeader; listed once.
+            walkwaysCB.Properties.Items.AddRange(new object[]{ HeaderWalkwayType.None.Description(),
+                                                            HeaderWalkwayType.Headers.Description(),
+                                                            HeaderWalkwayType.OneHeader.Description(),
                                                             HeaderWalkwayType.ThroughBundle.Description()});
             Bind(numLaddersCB, exchViewModel, nameof(AirCoolerViewModel.NumLadders));
 

@@ -162,7 +162,7 @@ namespace ValmeDor.View
 
             // The same four radiography choices fill both the shellside and the channel lists
             // further down.
-            string[] radioRequirements = { RadiographyRequirement.NoRadiography.Description(), RadiographyRequirement.AsRequired.Description(), RadiographyRequirement.OneHundredPercent.Description(), RadiographyRequirement.Spot.Description() };
+            string[] radioRequirements = { RadiographyRequirement.NoRadiography.Description(), RadiographyRequirement.Program.Description(), RadiographyRequirement.OneHundredPercent.Description(), RadiographyRequirement.Spot.Description() };
 
             this.tubesideInletPositionEdit.SetItems(new[] { NozzleAxialLocation.WithinConger.Description(), NozzleAxialLocation.NotWithinConger.Description() });
             this.shellSideInletPositionEdit.SetItems(new[] { NozzleAxialLocation.WithinConger.Description(), NozzleAxialLocation.NotWithinConger.Description() });

@@ -737,7 +737,7 @@ namespace ValmeDor.ViewModels
 			LinkUomConverersToThis();
 			// The product form starts as ERW, set through ProductFormInput, separately from the
 			// Form property, which starts as "Seamless".
-			ProductFormInput = Calc.Enums.ProductForm.ERW.Description();
+			ProductFormInput = Calc.Enums.ProductForm.WeldedTube.Description();
 
 			// IsModelValid reads the insert's PricePerLengthInput, so a change there must refresh
 			// the flag. Only the TubeInsertViewModel created by this constructor is subscribed. An

@@ -21,14 +21,6 @@ namespace ValmeDor.Calc.Enums
 
         [Description("Headers and two sides")]
         HeadersAndTwoSides,
-        [Description("NA")]
-        NA,
-        [Description("Both Headers")]
-        BothHeaders,
-        [Description("AHeader")]
-        AHeader,
-        [Description("BHeader")]
-        BHeader,
         [Description("Through Bundle")]
         ThroughBundle
     }

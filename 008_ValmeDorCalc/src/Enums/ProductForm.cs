@@ -28,8 +28,6 @@ namespace ValmeDor.Calc.Enums
         PipeFitting,
         [Description("Nozzle Forging")]
         NozzleForging,
-        [Description("ERW")]
-        ERW,
         [Description("Plate Ring")]
         PlateRing,
         [Description("Tube")]

@@ -20,8 +20,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Ignore")]
         Ignore,
         [Description("No Radiography")]
-        NoRadiography,
-        [Description("As Required")]
-        AsRequired
+        NoRadiography
     }
 }

@@ -19,8 +19,6 @@ namespace ValmeDor.Calc.Enums
         [Description("D")]
         D,
         [Description("DL")]
-        DL,
-        [Description("CChannel And Cover")]
-        CChannelAndCover
+        DL
     }
 }

@@ -22,12 +22,6 @@ namespace ValmeDor.Calc.Enums
         [Description("Insulated With Steam Coils")]
         InsulatedWithSteamCoils,
         [Description("Unknown")]
-        Unknown,
-        [Description("Louvers With Auto")]
-        LouversWithAuto,
-        [Description("Full Access Liquid With Heater")]
-        FullAccessLiquidWithHeater,
-        [Description("Full Access Liquid With Auto Heater")]
-        FullAccessLiquidWithAutoHeater
+        Unknown
     }
 }
