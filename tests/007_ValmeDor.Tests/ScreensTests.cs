@@ -63,6 +63,19 @@ namespace ValmeDor.Tests
         }
 
         [Fact]
+        public void NewShellTubeIsPricedWithItsBundleShellAndChannel()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = RunSampleShellTube();
+
+                // A new exchanger's default scope is the whole unit: the shell and the channel
+                // weigh in besides the bundle.
+                Assert.True(viewModel.EmptyWeightTotal > viewModel.BundleWeightTotal, $"empty {viewModel.EmptyWeightTotal}, bundle {viewModel.BundleWeightTotal}");
+            });
+        }
+
+        [Fact]
         public void NewShellTubePipelinesArePricedAsTheCalcsOwnLines()
         {
             UiThread.Run(() =>
@@ -326,7 +339,8 @@ namespace ValmeDor.Tests
                     Assert.Contains("Purchase Quotation", text);
                     // The template's fields, filled from the quotation: its number and a line per item.
                     Assert.Contains("Number " + quotation.Number, text);
-                    Assert.All(items, x => Assert.Contains(x.Description, text));
+                    // A description's line break is not kept in the document's line; its first line is.
+                    Assert.All(items, x => Assert.Contains(x.Description.Split('\n')[0], text));
                 }
             });
         }

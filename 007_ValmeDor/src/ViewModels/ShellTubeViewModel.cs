@@ -1199,7 +1199,7 @@ namespace ValmeDor.ViewModels
             }
         }
         
-        private string _tubesheetTypeInput = TubesheetType.Single.Description();
+        private string _tubesheetTypeInput = TubesheetType.Normal.Description();
 
         public string TubesheetTypeInput
         {
@@ -1296,7 +1296,7 @@ namespace ValmeDor.ViewModels
             set => SetInput(ref _nozzleUBendLocation, value);
         }
 
-        private string _shellInletLongitudinalPosition = NozzleAxialLocation.Forward.Description();
+        private string _shellInletLongitudinalPosition = NozzleAxialLocation.Front.Description();
 
         [Display(Name = "Shellside inlet position", Description = "The location of the shellside inlet nozzle.")]
         public string ShellsideInletLongitudinalPosition
@@ -1539,7 +1539,7 @@ namespace ValmeDor.ViewModels
             }
         }
 
-        private string _bodyFlangeCode = FlangeCode.Standard.Description();
+        private string _bodyFlangeCode = FlangeCode.Ansi.Description();
 
         [Display(Name = "Body flange design", Description = "Specifies if the flange is custom or standard design")]
         public string BodyFlangeCode
@@ -1666,7 +1666,7 @@ namespace ValmeDor.ViewModels
         [JsonIgnore]
         public bool IsTubesideInletPositionEnabled => Tubepasses % 2 != 0;
 
-        private string _tubesideInletPosition = NozzleAxialLocation.Forward.Description();
+        private string _tubesideInletPosition = NozzleAxialLocation.Front.Description();
 
         [Display(Name = "Tubeside inlet position", Description = "The location of the tubeside inlet nozzle.")]
         public string TubesideInletPosition
@@ -1757,12 +1757,12 @@ namespace ValmeDor.ViewModels
         public override string FabricationScopeDescription => QuantityWord(InParallelCount * InSeriesCount) + " " + FabricationScope?.Replace("Unit", "Shell and Tube") + (Quantity > 1 ? "s" : string.Empty);
 
         /// <summary>
-        /// The new shell-and-tube scope reads as "Heat Exchanger"; other scopes lose their "New "
+        /// The complete-unit scope reads as "Heat Exchanger"; other scopes lose their "New "
         /// prefix. The result is null when the scope is null.
         /// </summary>
         private string GetScopeString()
         {
-            if (FabricationScope == ShellTubeFabricationScope.New_ShellAndTube.Description())
+            if (FabricationScope == ShellTubeFabricationScope.CompleteUnit.Description())
             {
                 return "Heat Exchanger";
             }
@@ -2286,7 +2286,7 @@ namespace ValmeDor.ViewModels
         public ShellTubeViewModel()
         {
             // Sets the field directly, so construction raises no change notification.
-            _fabricationScope = ShellTubeFabricationScope.New_ShellAndTube.Description();
+            _fabricationScope = ShellTubeFabricationScope.CompleteUnit.Description();
             // A controller is linked to XsProperties as well as this object only when its first
             // linked name exists on XsProperties; the other names are not checked.
             foreach (var uom in UnitOfMeasureConverterArray)
