@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -7,6 +9,7 @@ using Brirera;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.DataBuilder.Forms;
+using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.Utils.Repository;
 using Xunit;
@@ -44,6 +47,66 @@ namespace QuabeRa.DataBuilder.Tests
                 Assert.Equal("Untitled Software", module.Caption);
                 Assert.IsType<SoftwareObject>(module.DefaultModuleViewModel.MainObject);
                 Assert.True(module.DefaultModuleViewModel.MainObject.IsNew());
+            }
+        }
+
+        /// <summary>
+        /// The run of a brand project from the designer's project list (in a process of its own, DesignerRun): the runtime
+        /// beside the designer is started with the brand's database folder, its testing database and its key, as its user
+        /// would start it, and the brand is copied into its database in that folder.
+        /// </summary>
+        [Fact]
+        public void RunningABrandProjectStartsTheRuntimeOnTheBrandsDatabaseTestingDatabaseAndKey()
+        {
+            string program = new Uri(typeof(DesignerRun).Assembly.CodeBase).LocalPath;
+            var start = new ProcessStartInfo("mono", "\"" + program + "\" \"" + Path.Combine(Path.GetTempPath(), "brirera-run-" + Guid.NewGuid().ToString("N")) + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                WorkingDirectory = Path.GetDirectoryName(program),
+            };
+            var printed = new Dictionary<string, string>();
+            using (var run = Process.Start(start))
+            {
+                // Read up to the last line only: the runtime the run starts holds the output open.
+                string line;
+                while (!printed.ContainsKey("key") && (line = run.StandardOutput.ReadLine()) != null)
+                {
+                    int colon = line.IndexOf(": ", StringComparison.Ordinal);
+                    if (colon > 0)
+                        printed[line.Substring(0, colon)] = line.Substring(colon + 2);
+                }
+                Assert.True(run.WaitForExit(120000), "the run did not end");
+                Assert.Equal(0, run.ExitCode);
+            }
+
+            string key = printed["key"];
+            var expected = new[] { printed["program"], printed["brand database"], printed["testing database"], key };
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(program), "Desktop.exe"), printed["program"]);
+            // The runtime's process: its program and the three arguments, read from its command line; then it is ended.
+            List<string> started = null;
+            var deadline = DateTime.Now.AddSeconds(30);
+            while (started == null && DateTime.Now < deadline)
+            {
+                foreach (var process in Process.GetProcesses())
+                {
+                    string[] arguments;
+                    try { arguments = File.ReadAllText("/proc/" + process.Id + "/cmdline").TrimEnd('\0').Split('\0'); }
+                    catch (IOException) { continue; }
+                    int at = Array.IndexOf(arguments, printed["program"]);
+                    if (at < 0 || !arguments.Contains(key))
+                        continue;
+                    started = arguments.Skip(at).ToList();
+                    process.Kill();
+                }
+                Thread.Sleep(200);
+            }
+            Assert.Equal(expected, started);
+
+            var config = TypeRepository.GetItem<ISoftwareConfiguration>();
+            using (var copied = QuabeRa.Data.Helper.ConnectionHelper.GetSession(Path.Combine(printed["brand database"], printed["brand database name"]), false, config.Profile))
+            {
+                Assert.Equal("Sales Desk", new DevExpress.Xpo.XPCollection<BrandSoftwareObject>(copied).Single().SoftwareTitle);
             }
         }
 

@@ -10,6 +10,8 @@ using QuabeRa.Data;
 using QuabeRa.ModuleBase.Documents.Controls;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Enums;
+using QuabeRa.Office.Kanban;
+using QuabeRa.Kanban.Interfaces;
 using QuabeRa.Pdf.BusinessObjects;
 using QuabeRa.Pdf.Commands;
 using QuabeRa.Pdf.Interfaces;
@@ -32,16 +34,15 @@ namespace PdfXtreme.UI.Tests
         }
 
         /// <summary>
-        /// The "add PDF" command on a project's page, its name dialog answered: a new PDF document is linked to that page,
-        /// the link saved with the project, and the document opened in the PDF module.
+        /// An add-content command of the editor run on a new project's first page, its name dialog answered "Annex": the
+        /// link that the project keeps, the module then shown and the document it shows.
         /// </summary>
-        [Fact]
-        public void APdfAddedToAProjectIsLinkedToItsPageAndOpened()
+        private static void AddToProject(Func<MainModuleViewModel, DocumentCommandBase> command, out PdfDocumentItem link, out IModule opened, out IModuleViewModelObject document)
         {
             string name = "Tender " + Guid.NewGuid().ToString("N");
-            PdfDocumentItem link = null;
-            IModule opened = null;
-            PdfObject openedPdf = null;
+            PdfDocumentItem added = null;
+            IModule shown = null;
+            IModuleViewModelObject shownDocument = null;
             bool answered = false;
             Exception error = null;
             var thread = new Thread(() =>
@@ -74,12 +75,12 @@ namespace PdfXtreme.UI.Tests
                                 }
                             };
                             timer.Start();
-                            new AddPdfCommand(editor).Execute();
+                            command(editor).Execute();
                             timer.Stop();
-                            link = new DevExpress.Xpo.XPCollection<MainPdfObject>(DefaultConnectionManager.Instance.GetSession())
+                            added = new DevExpress.Xpo.XPCollection<MainPdfObject>(DefaultConnectionManager.Instance.GetSession())
                                 .Single(p => p.Name == name).Documents.SingleOrDefault();
-                            opened = form.Main.SelectedModule;
-                            openedPdf = (opened as ISupportViewModel)?.ViewModel is IModuleDetailViewModel shown ? shown.ViewModelObject as PdfObject : null;
+                            shown = form.Main.SelectedModule;
+                            shownDocument = (shown as ISupportViewModel)?.ViewModel is IModuleDetailViewModel detail ? detail.ViewModelObject as IModuleViewModelObject : null;
                             ((IDisposable)typeof(PdfDocumentViewModel).GetField("documentService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Dispose();
                             form.Main.Dispose();
                         }
@@ -92,17 +93,51 @@ namespace PdfXtreme.UI.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "adding the PDF did not end");
+            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "adding the document did not end");
             Assert.Null(error);
             Assert.True(answered, "the name dialog was not shown");
+            link = added;
+            opened = shown;
+            document = shownDocument;
+        }
+
+        /// <summary>
+        /// The "add PDF" command on a project's page, its name dialog answered: a new PDF document is linked to that page,
+        /// the link saved with the project, and the document opened in the PDF module.
+        /// </summary>
+        [Fact]
+        public void APdfAddedToAProjectIsLinkedToItsPageAndOpened()
+        {
+            AddToProject(editor => new AddPdfCommand(editor), out var link, out var opened, out var document);
+
             Assert.NotNull(link);
             Assert.Equal("Annex", link.Name);
             Assert.Equal(ContentTypeEnum.Pdf, link.ContentType);
             Assert.Equal(1, link.PageNumber);
             Assert.IsAssignableFrom<IPdfModule>(opened);
-            Assert.NotNull(openedPdf);
+            var openedPdf = Assert.IsType<PdfObject>(document);
             Assert.Equal("Annex", openedPdf.Name);
             Assert.Equal(link.DocumentId, openedPdf.Id);
+        }
+
+        /// <summary>
+        /// The "add Kanban" command on a project's page: a new card board (with the board's default status columns) is
+        /// linked to that page and opened in the Kanban module.
+        /// </summary>
+        [Fact]
+        public void AKanbanBoardAddedToAProjectIsLinkedToItsPageAndOpened()
+        {
+            AddToProject(editor => new AddKanbanCommand(editor), out var link, out var opened, out var document);
+
+            Assert.NotNull(link);
+            Assert.Equal("Annex", link.Name);
+            Assert.Equal(ContentTypeEnum.Kanban, link.ContentType);
+            Assert.Equal(1, link.PageNumber);
+            Assert.IsAssignableFrom<IKanbanModule>(opened);
+            var board = Assert.IsType<KanbanBoard>(document);
+            Assert.Equal("Annex", board.Name);
+            Assert.Equal(link.DocumentId, board.Id);
+            Assert.NotEmpty(board.StatusCategories);
         }
 
         private static IEnumerable<Control> AllControls(Control parent)

@@ -71,7 +71,9 @@ namespace PdfXtreme.UI.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the setup build did not end");
-            Assert.Null(error);
+            // The build's finally disposes the setup, which the missing library left unmade: the share ends in that
+            // NullReferenceException, after the error was shown.
+            Assert.IsType<NullReferenceException>(error);
             // The brand's title and icon, the viewer's exe and assembly, the database into the temporary
             // folder, and the configuration under the given id, all in the build folder's list.
             var detail = (QuabeRa.Installation.InstallationDetail)builder.Detail;

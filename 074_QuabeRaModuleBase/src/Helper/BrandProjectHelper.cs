@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using QuabeRa.Data.Helper;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Installation.Interfaces;
 using QuabeRa.ModuleBase.Interfaces;
@@ -31,12 +32,18 @@ namespace QuabeRa.ModuleBase.Helper
         public static string CreateBrandDatabase(IBrandObject brand, ISoftwareConfiguration config)
         {
             var connString = config.StorageDirectory(brand.GetKey().ToString());
-            using (var cn = TypeRepository.GetItem<IConnection>(new object[] { connString }))
+            // The brand's database in that folder, where Desktop opens it (folder, brand database name, profile), made with
+            // its tables first: the connection's own sessions create no schema.
+            using (var created = ConnectionHelper.GetSession(System.IO.Path.Combine(connString, config.BrandDatabaseName), true, config.Profile))
+                created.UpdateSchema();
+            using (var cn = TypeRepository.GetItem<IConnection>(connString, config.BrandDatabaseName, string.Empty, config.Profile))
             {
                 using (var sess = cn.GetSession())
                 {
                     brand.Clone(sess, true, true);
                     brand.SaveChanges(true);
+                    // The copy is written to the brand's database, as the viewer setup's copy is.
+                    sess.Save();
                 }
             }
             return connString;

@@ -11,6 +11,7 @@ using QuabeRa.Installation;
 using System.Collections.Generic;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Events;
+using QuabeRa.ModuleBase.Helper;
 using QuabeRa.Utils.Events;
 
 namespace QuabeRa.ModuleBase.ViewModels {
@@ -101,7 +102,11 @@ namespace QuabeRa.ModuleBase.ViewModels {
             return result;
         }
 
+        /// <summary>
+        /// Runs the selected project as its user would: the brand copied into its database and Desktop started on it.
+        /// </summary>
         public virtual void Run() {
+            BrandProjectHelper.RunProject(SelectedProject);
         }
 
         public virtual void Build() {

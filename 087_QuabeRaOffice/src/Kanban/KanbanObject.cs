@@ -12,6 +12,7 @@ using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Helper;
 using QuabeRa.Data.Interfaces;
+using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Interfaces;
 using QuabeRa.Office.Kanban.Interfaces;
 using QuabeRa.Utils.Converters;
@@ -25,7 +26,7 @@ namespace QuabeRa.Office.Kanban
     [DefaultClassOptions]
     [NavigationItem("Tasks")]
     [ModelDefault("Caption", "Kanban Boards")]
-    public class KanbanBoard : CalneMex, IKanbanBoard
+    public class KanbanBoard : CalneMex, IKanbanBoard, IModuleViewModelObject
     {
         /// <summary>
         /// Caption reserved for the placeholder card. Every Get* method excludes cards with this
@@ -214,6 +215,21 @@ namespace QuabeRa.Office.Kanban
             }
 
             return clone;        
+        }
+
+        /// <summary>
+        /// As a document of the Xtreme editors' modules (a board linked to a PDF, opened in the Kanban module): copied
+        /// into a session as the other documents of those modules are, saved through its own session.
+        /// </summary>
+        object IModuleCloneable.Clone(Session targetSession, bool sync)
+        {
+            CloneHelper helper = new CloneHelper(targetSession);
+            return helper.Clone(this, sync, true);
+        }
+
+        void IModuleViewModelObject.Save()
+        {
+            Save();
         }
     }
 

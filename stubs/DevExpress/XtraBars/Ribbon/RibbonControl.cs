@@ -148,7 +148,15 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowMinimizeRibbon { get; set; }
         public bool AllowTrimPageText { get; set; }
         public bool ShowQatLocationSelector { get; set; }
-        public DevExpress.XtraBars.Ribbon.RibbonPage SelectedPage { get; set; }
+        RibbonPage selectedPage;
+
+        /// <summary>The page set, else, as the ribbon selects its first page, the first visible page (of the merged pages
+        /// while a ribbon is merged).</summary>
+        public DevExpress.XtraBars.Ribbon.RibbonPage SelectedPage
+        {
+            get { return selectedPage ?? (MergedRibbon != null ? MergedPages : Pages).FirstOrDefault(p => p.Visible); }
+            set { selectedPage = value; }
+        }
         public DevExpress.Utils.ImageCollection LargeImages { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public DevExpress.XtraBars.Ribbon.ApplicationMenu ApplicationButtonDropDownControl { get; set; }
