@@ -2110,17 +2110,8 @@ LEFT OUTER JOIN AdLossProjections alp ON
 
         #region Ad Promotion History Query
 
-        /// <summary>
-        /// Refresh the display with the ad promotion history information.
-        /// </summary>
-        /// <param name="upc">Item identifier.</param>
-        private void RefreshAdHistory(string upc)
-        {
-            // This walks promoted daily sales newest first and groups consecutive days into one
-            // range per promotion. A jump of more than one absolute day closes the current range.
-            // Average daily units is the range quantity over its day count. Results stop after
-            // @maxRangeToReturn ranges.
-            string adHistory = @"
+        // Shared with the ABS order editor, whose grid of the same name runs this query too.
+        internal const string AdHistoryQuery = @"
 DECLARE @output TABLE (
 	rangeNum INT
 	,startDate DATETIME
@@ -2270,6 +2261,18 @@ DEALLOCATE curSales
 SET NOCOUNT OFF
 SELECT * FROM @output";
 
+        /// <summary>
+        /// Refresh the display with the ad promotion history information.
+        /// </summary>
+        /// <param name="upc">Item identifier.</param>
+        private void RefreshAdHistory(string upc)
+        {
+            // This walks promoted daily sales newest first and groups consecutive days into one
+            // range per promotion. A jump of more than one absolute day closes the current range.
+            // Average daily units is the range quantity over its day count. Results stop after
+            // @maxRangeToReturn ranges.
+            string adHistory = AdHistoryQuery;
+
             SqlCommand cmd = new SqlCommand(adHistory);
             cmd.CommandType = CommandType.Text;
             // The history looks back two years and returns at most 20 promotion ranges.
@@ -2330,13 +2333,8 @@ SELECT * FROM @output";
         #endregion Ad Promotion History Query
         #region Regular Sales Query
 
-        private void RefreshRegularSales(string upc)
-        {
-
-            // This returns weekly sales for the last @weeks weeks, labeled by the Monday of each
-            // week. If the window starts before the earliest date_dim week, it starts at week 1.
-            // Gross stays 0 for weeks with no sales dollars.
-            string regularSalesHistory = @"
+        // Shared with the ABS order editor, whose grid of the same name runs this query too.
+        internal const string RegularSalesHistoryQuery = @"
 SET NOCOUNT ON
 DECLARE @startDateKey INT
 DECLARE @firstWeek INT
@@ -2436,6 +2434,14 @@ FROM
 ORDER BY
 	week_start_date";
 
+        private void RefreshRegularSales(string upc)
+        {
+
+            // This returns weekly sales for the last @weeks weeks, labeled by the Monday of each
+            // week. If the window starts before the earliest date_dim week, it starts at week 1.
+            // Gross stays 0 for weeks with no sales dollars.
+            string regularSalesHistory = RegularSalesHistoryQuery;
+
             SqlCommand cmd = new SqlCommand(regularSalesHistory);
             cmd.CommandType = CommandType.Text;
             cmd.Parameters.AddWithValue("@upc", upc);
@@ -2476,22 +2482,8 @@ ORDER BY
         #endregion Regular Sales Query
         #region Ad Sales Query
 
-        private void RefreshAdSales()
-        {
-            // bail out if no detail rows
-
-            if (detailGridView.FocusedRowHandle < 0)
-                return;
-
-            // This needs both a focused detail row and a focused history row. The focused history
-            // range supplies the dates.
-            string upc = (string)detailGridView.GetFocusedRowCellValue(colDetailUpc);
-            DateTime startDate = (DateTime)adHistoryGridView.GetFocusedRowCellValue(colAdHistStartDate);
-            DateTime endDate = (DateTime)adHistoryGridView.GetFocusedRowCellValue(colAdHistEndDate);
-
-            // Every date in the range is listed, even days with no sales, through the left join to
-            // #keys. Days without sales come back with null amounts.
-            string adSales = @"
+        // Shared with the ABS order editor, whose grid of the same name runs this query too.
+        internal const string AdSalesQuery = @"
 SELECT 
 	ds.trans_date_key
 	,SUM(ds.sales_quantity) AS sales_quantity
@@ -2544,6 +2536,23 @@ FROM
 	#keys k
 LEFT OUTER JOIN #foo f ON
 	f.trans_date_key = k.date_key";
+
+        private void RefreshAdSales()
+        {
+            // bail out if no detail rows
+
+            if (detailGridView.FocusedRowHandle < 0)
+                return;
+
+            // This needs both a focused detail row and a focused history row. The focused history
+            // range supplies the dates.
+            string upc = (string)detailGridView.GetFocusedRowCellValue(colDetailUpc);
+            DateTime startDate = (DateTime)adHistoryGridView.GetFocusedRowCellValue(colAdHistStartDate);
+            DateTime endDate = (DateTime)adHistoryGridView.GetFocusedRowCellValue(colAdHistEndDate);
+
+            // Every date in the range is listed, even days with no sales, through the left join to
+            // #keys. Days without sales come back with null amounts.
+            string adSales = AdSalesQuery;
             SqlCommand cmd = new SqlCommand(adSales);
             cmd.CommandType = CommandType.Text;
             // Date keys are passed as yyyyMMdd text to match the warehouse date_key format.
