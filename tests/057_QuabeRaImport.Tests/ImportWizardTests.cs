@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,7 +12,10 @@ using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Win;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraWizard;
 using QuabeRa.Import.Controllers;
 using Xunit;
 
@@ -43,14 +47,9 @@ namespace QuabeRa.Import.Tests
             }
         }
 
-        /// <summary>
-        /// "Import..." on a list of customers opens the import wizard with one column-chooser row for each member a
-        /// file column can fill, under its caption: no key, hidden or binary member.
-        /// </summary>
-        [Fact]
-        public void TheImportWizardOffersARowForEachMemberAFileColumnCanFill()
+        /// <summary>Runs "Import..." on a list of customers and hands the import wizard, once it shows, to look.</summary>
+        private static void OnImportWizard(Action<frmImport> look)
         {
-            List<string> rows = null;
             Exception error = null;
             var thread = new Thread(() =>
             {
@@ -69,9 +68,7 @@ namespace QuabeRa.Import.Tests
                         var wizard = Application.OpenForms.OfType<frmImport>().FirstOrDefault();
                         if (wizard == null) return;
                         timer.Stop();
-                        var chooser = All(wizard).OfType<VGridControl>().Single();
-                        rows = Enumerable.Range(0, chooser.Rows.Count).Select(i => chooser.Rows[i].Properties.Caption).ToList();
-                        wizard.Close();
+                        try { look(wizard); } finally { wizard.Close(); }
                     };
                     timer.Start();
                     window.GetController<ImportController>().Actions.OfType<SimpleAction>().Single(a => a.Id == "ImportAction").DoExecute();
@@ -85,7 +82,53 @@ namespace QuabeRa.Import.Tests
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the wizard did not close");
             Assert.Null(error);
+        }
+
+        /// <summary>
+        /// "Import..." on a list of customers opens the import wizard with one column-chooser row for each member a
+        /// file column can fill, under its caption: no key, hidden or binary member.
+        /// </summary>
+        [Fact]
+        public void TheImportWizardOffersARowForEachMemberAFileColumnCanFill()
+        {
+            List<string> rows = null;
+            OnImportWizard(wizard =>
+            {
+                var chooser = All(wizard).OfType<VGridControl>().Single();
+                rows = Enumerable.Range(0, chooser.Rows.Count).Select(i => chooser.Rows[i].Properties.Caption).ToList();
+            });
             Assert.Equal(new[] { "Name", "Town" }, rows);
+        }
+
+        /// <summary>
+        /// Next on the welcome page, a file of customers chosen, and Next again bring the wizard to its column chooser,
+        /// shown over the page at no less than its designed 635 x 333.
+        /// </summary>
+        [Fact]
+        public void NextStepsFromTheWelcomePageOverTheChosenFileToTheColumnChooser()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "057-customers.csv");
+            File.WriteAllText(file, "Name,City,Phone\r\nAda Lane,Leeds,0113 496 0000\r\nBo Kerr,York,01904 496 000\r\n");
+            bool shown = false, welcomeShown = false;
+            int width = 0, height = 0;
+            OnImportWizard(wizard =>
+            {
+                var next = All(wizard).OfType<Button>().Single(b => b.Text == "Next >");
+                welcomeShown = All(wizard).OfType<WelcomeWizardPage>().Single().Visible;
+                next.PerformClick();
+                // As the open dialog hands the file in; its columns are listed as the CSV reader, behind Chilkat's
+                // licence, would list them.
+                All(wizard).OfType<ButtonEdit>().Single().Text = file;
+                var chooser = All(wizard).OfType<VGridControl>().Single();
+                ((RepositoryItemComboBox)chooser.Rows[0].Properties.RowEdit).Items.AddRange(File.ReadLines(file).First().Split(','));
+                next.PerformClick();
+                shown = chooser.Visible;
+                width = chooser.Width;
+                height = chooser.Height;
+            });
+            Assert.True(welcomeShown);
+            Assert.True(shown, "the column chooser is not the page shown");
+            Assert.True(width >= 635 && height >= 333, $"the column chooser is laid out at {width} x {height}");
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages.
+// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages; it fills its parent unless its Dock is set otherwise.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -17,6 +17,7 @@ namespace DevExpress.XtraWizard
 
         public WizardControl()
         {
+            Dock = DockStyle.Fill;
             Pages = new WizardPageCollection(this);
             back.Click += (s, e) => MoveBy(-1);
             next.Click += (s, e) => MoveBy(1);
