@@ -103,8 +103,8 @@ namespace SgStoreService
                 CurrentCouponPrice = item.CouponPrice,
                 CurrentCouponPriceMethod = item.CouponPriceMethod ?? "",
                 CurrentCouponDealQty = (short)item.CouponDealQty,
-                AisleName = item.LocationName ?? "",
-                SetName = item.LocationGroupName ?? "",
+                AisleName = item.LocationGroupName ?? "",
+                SetName = item.LocationName ?? "",
                 ItemLocationSeq = item.LocationItemSeq,
             };
         }

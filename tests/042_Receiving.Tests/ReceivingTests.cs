@@ -23,6 +23,19 @@ namespace Receiving.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
+        /// <summary>Types each UPC into the lines screen and presses Enter.</summary>
+        static void Type(ReceiveDetailForm form, params string[] upcs)
+        {
+            var input = Field<TextBox>(form, "inputTextbox");
+            foreach (string typed in upcs)
+            {
+                input.Text = typed;
+                var enter = new KeyPressEventArgs('\r');
+                Call(form, "inputTextbox_KeyPress", input, enter);
+                Assert.True(enter.Handled);
+            }
+        }
+
         /// <summary>
         /// Opens invoice 12 (system total 100.00, charges 5.00, deals 3.00) after its supplier total
         /// was saved, with the store's receiving tolerance 1.00, and reads the tolerance line.
@@ -70,14 +83,7 @@ namespace Receiving.Tests
             {
                 WebRefHelper.InvoiceService.Url = store.Url("Invoice");
                 var form = new ReceiveDetailForm(12, 1, "Acme Foods", new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0], true, false, 0m);
-                var input = Field<TextBox>(form, "inputTextbox");
-                foreach (string typed in new[] { "12345678905", "1234500005" })
-                {
-                    input.Text = typed;
-                    var enter = new KeyPressEventArgs('\r');
-                    Call(form, "inputTextbox_KeyPress", input, enter);
-                    Assert.True(enter.Handled);
-                }
+                Type(form, "12345678905", "1234500005");
 
                 Assert.Equal(new[] { "GetReceiveDetail", "GetReceiveDetail" }, store.Calls);
                 // The second item was not on the invoice: one case of 12 at 22.80 is received.
@@ -90,6 +96,30 @@ namespace Receiving.Tests
 
                 var lines = WebRefHelper.InvoiceService.GetReceiveDetailList(new GetReceiveDetailListRequest { ReceiveId = 12 }).Items;
                 Assert.Equal(new[] { "0012345678905 4 100.00", "0001234500005 1 22.80" }, lines.Select(l => l.Upc + " " + l.Case + " " + l.ExtCost));
+            }
+        }
+
+        [Fact]
+        public void ANewReceiverKeepsItsSupplierWhenScanSavesItsHeaderAndItsLinesTakeThatSuppliersTerms()
+        {
+            using (var store = new StoreServiceStandIn())
+            {
+                WebRefHelper.AdminSvc.Url = store.Url("Admin");
+                WebRefHelper.InvoiceService.Url = store.Url("Invoice");
+                int id = WebRefHelper.InvoiceService.CreateReceiver(new CreateReceiverRequest { SupplierId = "200" }).ReceiveHeader.ReceiveId;
+                var header = new ReceiveHeaderForm(id, new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0]);
+                Call(header, "ReceiveHeaderForm_Load", header, EventArgs.Empty);
+                Field<TextBox>(header, "invoiceNumberTextbox").Text = "VD-501";
+                // Scan saves the header from the screen, which holds no supplier id, before it opens the lines.
+                header.SaveDocument();
+                Assert.Equal("Valley Dairy", Field<TextBox>(header, "supplierNameTextbox").Text);
+
+                Type(new ReceiveDetailForm(id, 1, "Valley Dairy", new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0], false, false, 0m),
+                    "12345678905", "1234500005");
+                // Valley Dairy sells both soups by 24, at 46.00 and 44.40 a case; Acme Foods, their primary supplier, by 12.
+                var lines = WebRefHelper.InvoiceService.GetReceiveDetailList(new GetReceiveDetailListRequest { ReceiveId = id }).Items;
+                Assert.Equal(new[] { "0012345678905 46.00", "0001234500005 44.40" }, lines.Select(l => l.Upc + " " + l.ExtCost));
+                Assert.Equal(90.40m, WebRefHelper.InvoiceService.GetReceiveHeader(new GetReceiveHeaderRequest { ReceiveId = id }).ReceiveHeader.TotalCost);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace ItemMove.Tests
         }
 
         [Fact]
-        public void MovementShowsThePeriodsTheCustomRangeAndTheFirstAndLastSale()
+        public void MovementShowsTheShelfLocationThePeriodsTheCustomRangeAndTheFirstAndLastSale()
         {
             using (var store = new StoreServiceStandIn())
             {
@@ -44,6 +44,8 @@ namespace ItemMove.Tests
                 Assert.Equal("Custom Dates:  Qty:7.00 Sales: $17.50", ((Label)Field("customDateRangeLabel").GetValue(form)).Text);
                 Assert.Equal("First: Mon 12/08/2025", ((Label)Field("firstSaleLabel").GetValue(form)).Text);
                 Assert.Equal("Last: Mon 12/14/2026", ((Label)Field("lastSaleLabel").GetValue(form)).Text);
+                // The item's location group is its aisle, the location its set.
+                Assert.Equal("Seq: 3   Aisle: Aisle 4\r\nSet: Soups", ((Label)Field("itemLocationLabel").GetValue(form)).Text);
 
                 Enter(form, "0099999999999");
                 Assert.Equal("Upc '0099999999999' is not on file", ((Label)Field("messageLabel").GetValue(form)).Text);
