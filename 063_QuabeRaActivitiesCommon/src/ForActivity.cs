@@ -75,7 +75,10 @@ namespace QuabeRa.Activities.Common
         protected override void Execute(NativeActivityContext context)
         {
             // Execution properties are visible to every activity scheduled beneath this one, which
-            // is how ForSequenceActivity finds the flag.
+            // is how ForSequenceActivity finds the flag. Every run starts at the first index, not
+            // cancelled: the host runs each instance of a script from the same activity.
+            currentIndex = 0;
+            isCancelled = cancelFlag.Flag = false;
             context.Properties.Add("CancelFlag", cancelFlag);
 
             InternalExecute(context, null);
@@ -222,6 +225,9 @@ namespace QuabeRa.Activities.Common
 
         protected override void Execute(NativeActivityContext context)
         {
+            // Inside a loop the loop's flag, which each run of the loop lowers, tells whether this
+            // run was cancelled.
+            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? isCancelled;
             if (!isCancelled)
             {
                 // The item is copied before the condition or any child is scheduled.
@@ -290,6 +296,7 @@ namespace QuabeRa.Activities.Common
 
         protected override void Execute(NativeActivityContext context)
         {
+            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? isCancelled;
             if (!isCancelled)
             {
                 ScheduleCondition(context);

@@ -97,6 +97,8 @@ namespace QuabeRa.Activities.Common
             }
             else
             {
+                // Each run starts not cancelled: the host runs every instance from the same activity.
+                cancelFlag.Flag = false;
                 context.Properties.Add("CancelFlag", cancelFlag);
                 InternalExecute(context, null, enumerator);
             }

@@ -182,5 +182,61 @@ namespace QuabeRa.Automation.Tests
                 Assert.Equal("Done", card.Status);
             }
         }
+
+        /// <summary>
+        /// The server runs every call of a script from one activity tree: a script whose loop moves the card it is
+        /// named, called three times through the endpoint, moves each call's own card.
+        /// </summary>
+        [Fact]
+        public void EachCallOfAScriptRunsItsLoopAgain()
+        {
+            string[] names = { "Paint walls", "Fit lights", "Hang doors" };
+            string key;
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                var board = session.GetNewObject<KanbanBoard>();
+                board.Name = "House";
+                foreach (var status in new[] { "To do", "Done" })
+                    board.StatusCategories.Add(new KanbanStatus { Name = status });
+                for (int i = 0; i < names.Length; i++)
+                    board.Cards.Add(new KanbanCard(board.Session) { Caption = names[i], StatusIndex = 0, RowIndex = i });
+                board.SaveChanges(true);
+                var script = session.GetNewObject<ScheduledWorkflow>();
+                script.Name = "Move a card";
+                script.Xaml = Script("MoveNamedCard.xaml");
+                script.IsActive = true;
+                script.StartMode = StartMode.OneTime;
+                script.LastRun = DateTime.Now;
+                session.Save();
+                key = script.GetUniqueId();
+            }
+
+            Process process = StartServer();
+            try
+            {
+                var factory = new ChannelFactory<IAutomationCreation>(new BasicHttpBinding(), new EndpointAddress(serverSettings["BaseAddress"].Value + key));
+                foreach (string name in names)
+                {
+                    string file = Path.Combine(directory, name + ".txt");
+                    factory.CreateChannel().Create(new Dictionary<string, object> { { "ScriptInput", name }, { "File", file } });
+                    for (int i = 0; i < 150 && !File.Exists(file); i++)
+                    {
+                        Thread.Sleep(100);
+                    }
+                    Thread.Sleep(200);
+                    Assert.Equal(name, File.ReadAllText(file));
+                }
+                factory.Close();
+            }
+            finally
+            {
+                StopServer(process);
+            }
+
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                Assert.All(session.GetObjects<KanbanCard>(), card => Assert.Equal("Done", card.Status));
+            }
+        }
     }
 }

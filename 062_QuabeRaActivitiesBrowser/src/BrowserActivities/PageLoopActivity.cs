@@ -72,7 +72,10 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             // Browser is taken from an execution property that an enclosing activity must supply;
             // if it is absent, browser stays null and the first check fails.
             browser = context.Properties.Find("Browser") as IBrowser;
-            // Exposes cancelFlag so the inner sequence can find it by name and stop the loop.
+            // Exposes cancelFlag so the inner sequence can find it by name and stop the loop. Each
+            // run starts on page one, not cancelled.
+            currentPage = 1;
+            cancelFlag.Flag = false;
             context.Properties.Add("CancelFlag", cancelFlag);
             InternalExecute(context, null);
         }

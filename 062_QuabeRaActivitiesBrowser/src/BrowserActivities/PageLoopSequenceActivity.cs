@@ -28,8 +28,9 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
 
         protected override void Execute(NativeActivityContext context)
         {
-            // Once set, isCancelled stays true on this instance, so later runs skip both the
-            // condition and the child steps.
+            // Once set, isCancelled skips both the condition and the child steps; inside a page loop
+            // it follows the loop's flag, which each run of the loop lowers.
+            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? isCancelled;
             if (!isCancelled)
             {
                 // The condition is scheduled before the children and so runs first; a true result

@@ -33,8 +33,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
         public ScrapeDataActivity()
         {
             DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
-            // Created once in the constructor, not once per run, and rows from every page are
-            // added to it.
+            // Made again at the start of each run; rows from every page of that run are added to it.
             DataCollection = new WebDataCollection();
             IsCancelledVariable = new Variable<bool>("IsCancelled");
             HtmlElementVariable = new Variable<HtmlElementItem>("HtmlElement");
@@ -73,6 +72,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
         {
             browser = context.Properties.Find("Browser") as IAutoBrowser;
             context.Properties.Add("CancelFlag", cancelFlag);
+            DataCollection = new WebDataCollection();
             InternalExecute(context, null);
         }
 

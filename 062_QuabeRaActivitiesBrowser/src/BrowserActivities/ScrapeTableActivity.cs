@@ -30,8 +30,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
         public ScrapeTableActivity()
         {
             DisplayName = GetType().GetAttribute<ActivityAttribute>().Name;
-            // Created once in the constructor, not once per run, and rows from every page are
-            // added to it.
+            // Made again at the start of each run; rows from every page of that run are added to it.
             DataCollection = new WebDataCollection();
             IsCancelledVariable = new Variable<bool>("IsCancelled");
             HtmlElementVariable = new Variable<HtmlElementItem>("HtmlElement");
@@ -66,6 +65,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
         {
             // Resets IsCancelled at the start of each run.
             IsCancelledVariable.Set(context, false);
+            DataCollection = new WebDataCollection();
             InternalExecute(context, null);
         }
 
