@@ -9,7 +9,8 @@ namespace QuabeRa.Commands
 {
     /// <summary>
     /// Binds a module's commands to its ribbon items through the binder for each item's type, and
-    /// refreshes the items' state whenever the view model raises UpdateUI.
+    /// refreshes the items' state whenever the view model raises UpdateUI or the application goes
+    /// idle, so that each item follows its command's CanExecute as the user works.
     /// </summary>
     public class CommandManager : IDisposable
     {
@@ -23,6 +24,7 @@ namespace QuabeRa.Commands
             this.updateUI = updateUI;
             if (updateUI != null)
                 updateUI.UpdateUI += OnUpdateUI;
+            System.Windows.Forms.Application.Idle += OnUpdateUI;
         }
 
         public void Bind(ICommand command, object source)
@@ -49,6 +51,7 @@ namespace QuabeRa.Commands
         {
             if (updateUI != null)
                 updateUI.UpdateUI -= OnUpdateUI;
+            System.Windows.Forms.Application.Idle -= OnUpdateUI;
             bindings.Clear();
         }
     }

@@ -1,8 +1,14 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using QuabeRa.Core.Interfaces;
 using QuabeRa.Kanban.Controls;
+using QuabeRa.Kanban.Modules;
 using QuabeRa.Kanban.ViewModels;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Office.Tests;
+using QuabeRa.Word.Controls;
 using Xunit;
 
 namespace QuabeRa.Kanban.Tests
@@ -41,6 +47,69 @@ namespace QuabeRa.Kanban.Tests
             Assert.Equal(0, storedNotes.RowIndex);
             Assert.Equal(0, storedTag.StatusIndex);
             Assert.Equal(0, storedTag.RowIndex);
+        }
+
+        /// <summary>Answers the module's dialogs as the user would: a note is written, anything else cancelled.</summary>
+        class NoteWriter : IShowDialog, IShowDialogService
+        {
+            public IShowDialogService DialogService => this;
+            public void Initialize(Form form) { }
+            public void CloseDialog() { }
+            public DialogResult ShowDialog(UserControl control)
+            {
+                if (!(control is NoteDialog dialog))
+                    return DialogResult.Cancel;
+                dialog.Note = "Ask the tester";
+                return DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// The module's ribbon follows the user each time the application goes idle (raised here as the message loop
+        /// raises it once its queue is empty): a new card cancelled leaves none, selecting a card enables Edit, Remove
+        /// and Note (Note writes that card's note), and a changed board enables Save, which stores it.
+        /// </summary>
+        [Fact]
+        public void TheModulesButtonsFollowTheSelectedCardAndTheChangedBoard()
+        {
+            var connections = QuabeRaOfficeDatabase.Open();
+            var board = (KanbanBoard)connections.GetSession().GetNewObject(typeof(KanbanBoard));
+            board.Name = "Release 5";
+            foreach (var status in new[] { "To do", "Done" })
+                board.StatusCategories.Add(new KanbanStatus { Name = status });
+            var notes = new KanbanCard(board.Session) { Caption = "Write notes", StatusIndex = 0, RowIndex = 0 };
+            board.Cards.Add(notes);
+            board.SaveChanges(true);
+            var viewModel = new KanbanViewModel(board);
+            ((DevExpress.Mvvm.ISupportParentViewModel)viewModel).ParentViewModel = new NoteWriter();
+
+            using (var form = new Form())
+            {
+                var module = new KanbanModule(viewModel) { Dock = DockStyle.Fill };
+                form.Controls.Add(module);
+                form.Show();
+                BarItem Item(string name) => module.Ribbon.Items.Cast<BarItem>().Single(i => i.Name == name);
+                Item("iNewCard").PerformClick();
+                Application.RaiseIdle(EventArgs.Empty);
+                Assert.Single(board.Cards);
+                Assert.False(Item("iEditCard").Enabled);
+                Assert.False(Item("iSave").Enabled);
+
+                ((ListBox)((Control)viewModel.Control).Controls[0].Controls[1]).SelectedIndex = 0;
+                Application.RaiseIdle(EventArgs.Empty);
+                Assert.True(Item("iEditCard").Enabled && Item("iRemoveCard").Enabled && Item("iNote").Enabled);
+                Item("iNote").PerformClick();
+                Assert.Contains("Ask the tester", notes.Note);
+
+                ((KanbanBoardControl)viewModel.Control).MoveCard(notes, 1, 0);
+                Application.RaiseIdle(EventArgs.Empty);
+                Assert.True(Item("iSave").Enabled);
+                Item("iSave").PerformClick();
+            }
+
+            var stored = ((KanbanBoard)connections.GetSession().GetObjectByKey(typeof(KanbanBoard), board.Oid)).Cards.Single();
+            Assert.Equal(1, stored.StatusIndex);
+            Assert.Contains("Ask the tester", stored.Note);
         }
     }
 }

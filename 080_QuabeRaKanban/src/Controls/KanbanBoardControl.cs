@@ -120,14 +120,22 @@ namespace QuabeRa.Kanban.Controls
             Select(card);
         }
 
+        /// <summary>Shows a new card's details; OK puts it on the board, Cancel leaves no card.</summary>
         public void NewCard()
         {
             var card = new KanbanCard(Board.Session) { Caption = "New card", StatusIndex = 0, RowIndex = CardsIn(0).Count, FinishBy = DateTime.Today };
+            using (var dialog = new KanbanCardDialog(card, Board))
+            {
+                if (DialogHelper.GetDialogService(viewModel).ShowDialog(dialog) != DialogResult.OK)
+                {
+                    Board.Session.RemoveFromSaveList(card);
+                    return;
+                }
+            }
             Board.Cards.Add(card);
             Board.ObjectChanged = true;
             RefreshView();
             Select(card);
-            OpenCard();
         }
 
         public void ShowCard(KanbanCard task)
@@ -158,8 +166,9 @@ namespace QuabeRa.Kanban.Controls
             var rest = CardsIn(statusIndex);
             for (int row = 0; row < rest.Count; row++)
                 rest[row].RowIndex = row;
+            // Cleared without the selection event: the board's listeners take that event to name a selected card.
             if (selectedCard == task)
-                SetSelected(null);
+                selectedCard = null;
             Board.ObjectChanged = true;
             RefreshView();
         }
@@ -220,6 +229,9 @@ namespace QuabeRa.Kanban.Controls
         {
             var column = (ListBox)sender;
             int index = column.IndexFromPoint(e.Location);
+            // The card pressed is selected before a drag starts, which may hold back the list's own selection event.
+            if (index >= 0)
+                SetSelected(((CardItem)column.Items[index]).Card);
             if (index >= 0 && !viewModel.ReadOnly && e.Button == MouseButtons.Left && e.Clicks == 1)
                 column.DoDragDrop(((CardItem)column.Items[index]).Card, DragDropEffects.Move);
         }

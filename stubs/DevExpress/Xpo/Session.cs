@@ -96,7 +96,14 @@ namespace DevExpress.Xpo
 
         public bool IsDisposed { get; private set; }
 
-        public bool InTransaction { get; private set; }
+        private bool inTransaction;
+
+        /// <summary>Whether changes wait for a commit: a unit of work holding changes not yet committed is in one.</summary>
+        public bool InTransaction
+        {
+            get { return inTransaction || (this is UnitOfWork && (toSave.Count > 0 || toDelete.Count > 0)); }
+            private set { inTransaction = value; }
+        }
 
         /// <summary>Rows carry no lock field, so there are no concurrent row changes to check.</summary>
         public LockingOption LockingOption { get; set; } = LockingOption.Optimistic;
