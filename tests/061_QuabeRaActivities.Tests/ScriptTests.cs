@@ -87,5 +87,23 @@ namespace QuabeRa.Activities.Tests
 
             Assert.Equal("abc", outputs["ScriptOutput"]);
         }
+
+        /// <summary>
+        /// A loop whose body stops it (IsCancelled set at "b") run twice from one activity tree, as the automation
+        /// server runs every call of a script: the second run starts again, not cancelled.
+        /// </summary>
+        [Fact]
+        public void ALoopStoppedByItsBodyRunsAgainOnTheNextRun()
+        {
+            Activity activity = ActivityXamlServices.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "LoopTextCollectionWithBreak.xaml"));
+            var values = new StringCollection();
+            values.Add("a");
+            values.Add("b");
+            values.Add("c");
+            var inputs = new Dictionary<string, object> { { "ScriptInput", values } };
+
+            Assert.Equal("ab", WorkflowInvoker.Invoke(activity, inputs)["ScriptOutput"]);
+            Assert.Equal("ab", WorkflowInvoker.Invoke(activity, inputs)["ScriptOutput"]);
+        }
     }
 }
