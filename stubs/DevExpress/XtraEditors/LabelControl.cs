@@ -52,6 +52,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The default mode grows the label to its text, whatever size the designer gave it.</summary>
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
         /// <summary>
         /// Any mode but None grows the label to its text.
         /// </summary>
