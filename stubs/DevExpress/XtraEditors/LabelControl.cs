@@ -52,10 +52,11 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>The default mode grows the label to its text, whatever size the designer gave it.</summary>
-        public LabelControl()
+        /// <summary>The default mode grows the label to its text, whatever size the designer gave it; None keeps its size.</summary>
+        protected override void OnCreateControl()
         {
-            AutoSize = true;
+            base.OnCreateControl();
+            if (_autoSizeMode == LabelAutoSizeMode.Default) AutoSize = true;
         }
 
         /// <summary>

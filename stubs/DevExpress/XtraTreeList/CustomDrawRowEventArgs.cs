@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a tree list row about to be drawn; a handler that draws it itself sets Handled.
+// Stand-in for DevExpress, which no registry serves: a tree list row about to be drawn; a handler that draws it itself (DrawCells paints the cells) sets Handled.
 using System;
 using System.Drawing;
 using DevExpress.Utils.Drawing;
@@ -8,6 +8,16 @@ namespace DevExpress.XtraTreeList
 {
     public class CustomDrawRowEventArgs : EventArgs
     {
+        readonly Action drawCells;
+
+        internal CustomDrawRowEventArgs(GraphicsCache cache, Rectangle bounds, RowInfo rowInfo, Action drawCells)
+        {
+            Cache = cache;
+            Bounds = bounds;
+            RowInfo = rowInfo;
+            this.drawCells = drawCells;
+        }
+
         public GraphicsCache Cache { get; }
         public Rectangle Bounds { get; }
         public RowInfo RowInfo { get; }
@@ -34,8 +44,7 @@ namespace DevExpress.XtraTreeList
         {
         }
 
-        public void DrawCells()
-        {
-        }
+        /// <summary>Paints the row's cell texts (with the tree's button and state image) over what the handler painted; the other parts are not drawn.</summary>
+        public void DrawCells() => drawCells();
     }
 }

@@ -1,11 +1,15 @@
-// Stand-in for DevExpress, which no registry serves: a tree with columns, on a WinForms Control (the stand-in draws no nodes); a data source's rows become nodes, linked by their key and parent fields.
+// Stand-in for DevExpress, which no registry serves: a tree with columns, painted on a WinForms Control: a data source's rows become nodes, linked by their key and parent fields; it draws its caption, column headers and a row per shown node (nested by parent, expanded as set), and a click or an arrow key focuses a node.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.ViewInfo;
 
 namespace DevExpress.XtraTreeList
 {
@@ -30,6 +34,8 @@ namespace DevExpress.XtraTreeList
                 if (value != null) Selection.Add(value);
                 SelectionChanged?.Invoke(this, System.EventArgs.Empty);
                 FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                ScrollTo(value);
+                Invalidate();
             }
         }
 
@@ -63,11 +69,14 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        /// <summary>A binding list tells the tree of rows added, removed or moved: the nodes are made again; a changed row is painted again.</summary>
+        /// <summary>A binding list tells the tree of rows added, removed or moved: the nodes are made again; a changed row is filtered and painted again.</summary>
         void OnDataSourceListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged)
+            {
+                FilterRows();
                 Invalidate();
+            }
             else if (e.ListChangedType != ListChangedType.PropertyDescriptorAdded
                      && e.ListChangedType != ListChangedType.PropertyDescriptorDeleted
                      && e.ListChangedType != ListChangedType.PropertyDescriptorChanged)
@@ -96,7 +105,20 @@ namespace DevExpress.XtraTreeList
                     : node.ParentKey == null ? null : nodes.FirstOrDefault(n => Equals(n.Key, node.ParentKey));
                 (node.ParentNode == null ? roots : node.ParentNode.Nodes).Add(node);
             }
+            FilterRows();
             Invalidate();
+        }
+
+        /// <summary>Asks CustomRowFilter whether each data row's node is shown.</summary>
+        void FilterRows()
+        {
+            if (CustomRowFilter == null) return;
+            foreach (var node in nodes.Where(n => n.Data != null))
+            {
+                var filter = new CustomRowFilterEventArgs(node.Data);
+                CustomRowFilter(this, filter);
+                if (filter.Handled) node.Visible = filter.Visible;
+            }
         }
 
         /// <summary>Makes a node of each row, and of the rows in its ChildListFieldName list under it.</summary>
@@ -107,12 +129,6 @@ namespace DevExpress.XtraTreeList
                 var node = new TreeListNode(row, Value(row, KeyFieldName), Value(row, ParentFieldName));
                 nodes.Add(node);
                 if (parent != null) childOf[node] = parent;
-                if (CustomRowFilter != null)
-                {
-                    var filter = new CustomRowFilterEventArgs(row);
-                    CustomRowFilter(this, filter);
-                    if (filter.Handled) node.Visible = filter.Visible;
-                }
                 if (!string.IsNullOrEmpty(ChildListFieldName) && Value(row, ChildListFieldName) is IEnumerable children && !(children is string))
                     AddRows(children, node, childOf);
             }
@@ -192,7 +208,38 @@ namespace DevExpress.XtraTreeList
 
         public event CustomDrawRowEventHandler CustomDrawRow;
 
-        public TreeListHitInfo CalcHitInfo(Point point) => new TreeListHitInfo();
+        /// <summary>What is under the point: a node's cell, its expand button or state image, a column header or empty room.</summary>
+        public TreeListHitInfo CalcHitInfo(Point point)
+        {
+            var info = new TreeListHitInfo { HitInfoType = HitInfoType.None };
+            int rowsTop = RowsTop;
+            if (point.Y < rowsTop)
+            {
+                if (point.Y >= CaptionPixels) info.HitInfoType = HitInfoType.Column;
+                return info;
+            }
+            var shown = ShownNodes();
+            int index = topRow + (point.Y - rowsTop) / RowPixels;
+            var columns = ColumnBounds();
+            var hit = columns.FirstOrDefault(c => point.X >= c.Left && point.X < c.Left + c.Width);
+            if (index >= shown.Count || hit.Column == null)
+            {
+                info.HitInfoType = HitInfoType.Empty;
+                return info;
+            }
+            info.Node = shown[index];
+            info.Column = hit.Column;
+            info.HitInfoType = HitInfoType.Cell;
+            if (hit.Column == TreeColumn(columns))
+            {
+                var parts = TreeParts(info.Node, new Rectangle(hit.Left, rowsTop + (index - topRow) * RowPixels, hit.Width, RowPixels));
+                if (point.X < parts.Button.Right)
+                    info.HitInfoType = point.X >= parts.Button.Left && info.Node.Nodes.Any(n => n.Visible) ? HitInfoType.Button : HitInfoType.Row;
+                else if (parts.StateImage.Contains(point))
+                    info.HitInfoType = HitInfoType.StateImage;
+            }
+            return info;
+        }
 
         public void PostEditor()
         {
@@ -309,6 +356,260 @@ namespace DevExpress.XtraTreeList
         {
             base.OnCreateControl();
             Load?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        readonly VScrollBar scrollBar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+        int topRow;
+
+        public TreeList()
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            BackColor = SystemColors.Window;
+            Controls.Add(scrollBar);
+            scrollBar.ValueChanged += (s, e) => { topRow = scrollBar.Value; Invalidate(); };
+        }
+
+        int RowPixels => RowHeight > 0 ? RowHeight : Font.Height + 6;
+        int LevelPixels => TreeLevelWidth > 0 ? TreeLevelWidth : 18;
+        int CaptionPixels => OptionsView.ShowCaption && !string.IsNullOrEmpty(Caption) ? Appearance.Caption.Font.Height + 8 : 0;
+        int HeaderPixels => OptionsView.ShowColumns && ViewStyle != TreeListViewStyle.TreeView
+            ? ShownColumns().Select(c => (c.Caption ?? "").Split('\n').Length).DefaultIfEmpty(1).Max() * Font.Height + 6 : 0;
+        int RowsTop => CaptionPixels + HeaderPixels;
+        int PageRows => System.Math.Max(1, (ClientSize.Height - RowsTop) / RowPixels);
+
+        List<TreeListColumn> ShownColumns()
+        {
+            var shown = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex).ToList();
+            if (shown.Count == 0 && TreeViewColumn != null) shown.Add(TreeViewColumn);
+            return shown;
+        }
+
+        /// <summary>The shown columns with their left edges and widths, stretched or narrowed to the room there is.</summary>
+        List<(TreeListColumn Column, int Left, int Width)> ColumnBounds()
+        {
+            var columns = ShownColumns();
+            int room = ClientSize.Width - (scrollBar.Visible ? scrollBar.Width : 0);
+            int total = System.Math.Max(1, columns.Sum(c => c.Width));
+            var bounds = new List<(TreeListColumn, int, int)>();
+            int left = 0;
+            foreach (var column in columns)
+            {
+                int width = System.Math.Max(column.MinWidth, column.Width * room / total);
+                bounds.Add((column, left, width));
+                left += width;
+            }
+            return bounds;
+        }
+
+        /// <summary>The column that holds the tree's indents and expand buttons.</summary>
+        TreeListColumn TreeColumn(List<(TreeListColumn Column, int Left, int Width)> columns) =>
+            columns.Any(c => c.Column == TreeViewColumn) ? TreeViewColumn : columns.FirstOrDefault().Column;
+
+        /// <summary>The nodes shown, top to bottom: the visible nodes whose parents are visible and expanded.</summary>
+        List<TreeListNode> ShownNodes()
+        {
+            var shown = new List<TreeListNode>();
+            void Walk(TreeListNodes level)
+            {
+                foreach (var node in level.Where(n => n.Visible))
+                {
+                    shown.Add(node);
+                    if (node.Expanded) Walk(node.Nodes);
+                }
+            }
+            Walk(roots);
+            return shown;
+        }
+
+        /// <summary>A node's expand button (after its level's indent), its state image and the room left for its text, in the tree column's cell.</summary>
+        (Rectangle Button, Rectangle StateImage, int StateImageIndex, Rectangle Text) TreeParts(TreeListNode node, Rectangle cell)
+        {
+            var button = new Rectangle(cell.X + node.Level * LevelPixels, cell.Y, LevelPixels, cell.Height);
+            int x = button.Right, index = -1;
+            var state = Rectangle.Empty;
+            if (StateImageList is ImageList images && (index = GetNodeStateImageIndex(node)) >= 0 && index < images.Images.Count)
+            {
+                state = new Rectangle(x, cell.Y + (cell.Height - images.ImageSize.Height) / 2, images.ImageSize.Width, images.ImageSize.Height);
+                x = state.Right + 2;
+            }
+            return (button, state, index, new Rectangle(x, cell.Y, System.Math.Max(0, cell.Right - x), cell.Height));
+        }
+
+        void UpdateScrollBar(int shownCount)
+        {
+            int page = PageRows;
+            bool needed = shownCount > page;
+            topRow = needed ? System.Math.Max(0, System.Math.Min(topRow, shownCount - page)) : 0;
+            if (scrollBar.Visible != needed) scrollBar.Visible = needed;
+            if (!needed) return;
+            scrollBar.Maximum = shownCount - 1;
+            scrollBar.LargeChange = page;
+            if (scrollBar.Value != topRow) scrollBar.Value = topRow;
+        }
+
+        /// <summary>Scrolls the rows so that the node's row shows.</summary>
+        void ScrollTo(TreeListNode node)
+        {
+            var shown = ShownNodes();
+            int index = shown.IndexOf(node);
+            if (index < 0) return;
+            if (index < topRow) topRow = index;
+            else if (index >= topRow + PageRows) topRow = index - PageRows + 1;
+            UpdateScrollBar(shown.Count);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var cache = new GraphicsCache(e.Graphics);
+            e.Graphics.Clear(Appearance.Empty.BackColor.IsEmpty ? BackColor : Appearance.Empty.BackColor);
+            var shown = ShownNodes();
+            UpdateScrollBar(shown.Count);
+            var columns = ColumnBounds();
+            int width = columns.Count == 0 ? 0 : columns.Last().Left + columns.Last().Width;
+            int y = CaptionPixels;
+            if (y > 0)
+            {
+                cache.FillRectangle(SystemColors.Control, new Rectangle(0, 0, width, y));
+                Appearance.Caption.DrawString(cache, Caption.Trim(), new Rectangle(0, 4, width, y - 4));
+            }
+            int headerHeight = HeaderPixels;
+            if (headerHeight > 0)
+            {
+                foreach (var (column, left, columnWidth) in columns)
+                {
+                    var header = new Rectangle(left, y, columnWidth, headerHeight);
+                    cache.FillRectangle(SystemColors.Control, header);
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, header.X, header.Y, header.Width - 1, header.Height - 1);
+                    TextRenderer.DrawText(e.Graphics, string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption,
+                        column.AppearanceHeader.Options.UseFont ? column.AppearanceHeader.Font : Font, header, ForeColor,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+                }
+                y += headerHeight;
+            }
+            for (int i = topRow; i < shown.Count && y < ClientSize.Height; i++, y += RowPixels)
+                DrawRow(cache, shown[i], new Rectangle(0, y, width, RowPixels), columns);
+        }
+
+        /// <summary>Paints a node's row, focused or not; a CustomDrawRow handler may paint it itself.</summary>
+        void DrawRow(GraphicsCache cache, TreeListNode node, Rectangle bounds, List<(TreeListColumn Column, int Left, int Width)> columns)
+        {
+            bool focused = node == focusedNode && OptionsSelection.EnableAppearanceFocusedRow;
+            var row = focused ? Appearance.FocusedRow : Appearance.Row;
+            var back = !row.BackColor.IsEmpty ? row.BackColor : focused ? SystemColors.Highlight : BackColor;
+            var fore = !row.ForeColor.IsEmpty ? row.ForeColor : focused ? SystemColors.HighlightText : ForeColor;
+            var custom = new CustomDrawRowEventArgs(cache, bounds, new RowInfo(node), () => DrawCells(cache, node, bounds, columns, fore));
+            CustomDrawRow?.Invoke(this, custom);
+            if (custom.Handled) return;
+            cache.FillRectangle(back, bounds);
+            DrawCells(cache, node, bounds, columns, fore);
+            if (OptionsView.ShowHorzLines && ViewStyle != TreeListViewStyle.TreeView)
+                cache.Graphics.DrawLine(SystemPens.ControlLight, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
+        }
+
+        /// <summary>Paints each shown column's text of the node as its format gives it (numbers to the right), after a CustomDrawNodeCell handler has seen it.</summary>
+        void DrawCells(GraphicsCache cache, TreeListNode node, Rectangle bounds, List<(TreeListColumn Column, int Left, int Width)> columns, Color fore)
+        {
+            var treeColumn = TreeColumn(columns);
+            foreach (var (column, left, width) in columns)
+            {
+                var cell = new Rectangle(left, bounds.Y, width, bounds.Height);
+                if (column == treeColumn)
+                {
+                    var parts = TreeParts(node, cell);
+                    if (node.Nodes.Any(n => n.Visible))
+                    {
+                        var box = new Rectangle(parts.Button.X + (parts.Button.Width - 9) / 2, parts.Button.Y + (parts.Button.Height - 9) / 2, 8, 8);
+                        cache.Graphics.DrawRectangle(SystemPens.ControlDark, box);
+                        cache.Graphics.DrawLine(SystemPens.ControlText, box.X + 2, box.Y + 4, box.Right - 2, box.Y + 4);
+                        if (!node.Expanded) cache.Graphics.DrawLine(SystemPens.ControlText, box.X + 4, box.Y + 2, box.X + 4, box.Bottom - 2);
+                    }
+                    if (parts.StateImageIndex >= 0) cache.DrawImage(((ImageList)StateImageList).Images[parts.StateImageIndex], parts.StateImage);
+                    cell = parts.Text;
+                }
+                var value = node.GetValue(column);
+                var args = new CustomDrawNodeCellEventArgs(node, column, column.Format.GetDisplayText(value)) { Bounds = cell };
+                args.Appearance.Font = column.AppearanceCell.Options.UseFont ? column.AppearanceCell.Font : Font;
+                args.Appearance.ForeColor = fore;
+                args.Appearance.TextOptions.HAlignment = column.AppearanceCell.TextOptions.HAlignment != HorzAlignment.Default ? column.AppearanceCell.TextOptions.HAlignment
+                    : value is System.IConvertible number && number.GetTypeCode() >= System.TypeCode.SByte && number.GetTypeCode() <= System.TypeCode.Decimal ? HorzAlignment.Far : HorzAlignment.Near;
+                args.Appearance.TextOptions.VAlignment = VertAlignment.Center;
+                args.Appearance.TextOptions.WordWrap = WordWrap.NoWrap;
+                CustomDrawNodeCell?.Invoke(this, args);
+                if (args.Handled) continue;
+                if (!args.Appearance.BackColor.IsEmpty) cache.FillRectangle(args.Appearance.BackColor, cell);
+                args.Appearance.DrawString(cache, args.CellText, Rectangle.Inflate(cell, -2, 0));
+            }
+        }
+
+        /// <summary>A click on an expand button opens or closes the node; a click on a row focuses its node (a click on a cell is then told to RowCellClick).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            var hit = CalcHitInfo(e.Location);
+            if (hit.HitInfoType == HitInfoType.Button)
+            {
+                hit.Node.Expanded = !hit.Node.Expanded;
+                Invalidate();
+            }
+            else if (hit.Node != null)
+            {
+                FocusNodeByUser(hit.Node);
+                if (hit.HitInfoType == HitInfoType.Cell) RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, hit.Node, hit.Column));
+            }
+            Focus();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (e is HandledMouseEventArgs handled && handled.Handled || !scrollBar.Visible) return;
+            topRow = System.Math.Max(0, topRow - e.Delta / 120 * 3);
+            UpdateScrollBar(ShownNodes().Count);
+            Invalidate();
+        }
+
+        protected override bool IsInputKey(Keys keyData) =>
+            keyData is Keys.Up or Keys.Down or Keys.Left or Keys.Right or Keys.Home or Keys.End or Keys.PageUp or Keys.PageDown || base.IsInputKey(keyData);
+
+        /// <summary>Up, Down, Page Up, Page Down, Home and End move the focus along the shown rows; Right opens the focused node, Left closes it or goes to its parent.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            var shown = ShownNodes();
+            if (e.Handled || shown.Count == 0) return;
+            int index = shown.IndexOf(focusedNode);
+            bool hasChildren = focusedNode != null && focusedNode.Nodes.Any(n => n.Visible);
+            switch (e.KeyCode)
+            {
+                case Keys.Down: index++; break;
+                case Keys.Up: index = index < 0 ? 0 : index - 1; break;
+                case Keys.PageDown: index += PageRows; break;
+                case Keys.PageUp: index -= PageRows; break;
+                case Keys.Home: index = 0; break;
+                case Keys.End: index = shown.Count - 1; break;
+                case Keys.Right when hasChildren && !focusedNode.Expanded:
+                    focusedNode.Expanded = true;
+                    Invalidate();
+                    return;
+                case Keys.Left when hasChildren && focusedNode.Expanded:
+                    focusedNode.Expanded = false;
+                    Invalidate();
+                    return;
+                case Keys.Left when focusedNode?.ParentNode != null: index = shown.IndexOf(focusedNode.ParentNode); break;
+                default: return;
+            }
+            FocusNodeByUser(shown[System.Math.Max(0, System.Math.Min(shown.Count - 1, index))]);
+            e.Handled = true;
+        }
+
+        /// <summary>The user's click or key moves the focus to the node unless a BeforeFocusNode handler refuses it; the tree keeps the keyboard, whatever page its handlers showed.</summary>
+        void FocusNodeByUser(TreeListNode node)
+        {
+            if (node == focusedNode) return;
+            var before = new BeforeFocusNodeEventArgs(node);
+            BeforeFocusNode?.Invoke(this, before);
+            if (before.CanFocus) FocusedNode = node;
+            Focus();
         }
 
         /// <summary>Column layouts (visible, width, order) are kept under the path in the user's settings folder.</summary>

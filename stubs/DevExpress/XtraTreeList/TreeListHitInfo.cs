@@ -7,5 +7,6 @@ namespace DevExpress.XtraTreeList
     {
         public HitInfoType HitInfoType { get; set; }
         public TreeListNode Node { get; set; }
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
     }
 }

@@ -6,6 +6,11 @@ namespace DevExpress.XtraTreeList.ViewInfo
 {
     public class RowInfo
     {
+        internal RowInfo(TreeListNode node)
+        {
+            Node = node;
+        }
+
         public TreeListNode Node { get; }
         public AppearanceObject IndentAppearance { get; } = new AppearanceObject();
     }
