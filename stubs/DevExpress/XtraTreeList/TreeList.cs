@@ -373,7 +373,11 @@ namespace DevExpress.XtraTreeList
         int LevelPixels => TreeLevelWidth > 0 ? TreeLevelWidth : 18;
         int CaptionPixels => OptionsView.ShowCaption && !string.IsNullOrEmpty(Caption) ? Appearance.Caption.Font.Height + 8 : 0;
         int HeaderPixels => OptionsView.ShowColumns && ViewStyle != TreeListViewStyle.TreeView
-            ? ShownColumns().Select(c => (c.Caption ?? "").Split('\n').Length).DefaultIfEmpty(1).Max() * Font.Height + 6 : 0;
+            ? ColumnBounds().Select(c => TextRenderer.MeasureText(HeaderText(c.Column), HeaderFont(c.Column), new Size(c.Width, int.MaxValue), TextFormatFlags.WordBreak).Height).DefaultIfEmpty(Font.Height).Max() + 6 : 0;
+
+        static string HeaderText(TreeListColumn column) => string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
+
+        Font HeaderFont(TreeListColumn column) => column.AppearanceHeader.Options.UseFont ? column.AppearanceHeader.Font : Font;
         int RowsTop => CaptionPixels + HeaderPixels;
         int PageRows => System.Math.Max(1, (ClientSize.Height - RowsTop) / RowPixels);
 
@@ -480,8 +484,7 @@ namespace DevExpress.XtraTreeList
                     var header = new Rectangle(left, y, columnWidth, headerHeight);
                     cache.FillRectangle(SystemColors.Control, header);
                     e.Graphics.DrawRectangle(SystemPens.ControlDark, header.X, header.Y, header.Width - 1, header.Height - 1);
-                    TextRenderer.DrawText(e.Graphics, string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption,
-                        column.AppearanceHeader.Options.UseFont ? column.AppearanceHeader.Font : Font, header, ForeColor,
+                    TextRenderer.DrawText(e.Graphics, HeaderText(column), HeaderFont(column), header, ForeColor,
                         TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
                 }
                 y += headerHeight;

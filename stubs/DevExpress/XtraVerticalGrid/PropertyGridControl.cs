@@ -54,6 +54,11 @@ namespace DevExpress.XtraVerticalGrid
             filling = false;
         }
 
+        /// <summary>Its table shows the rows, so the vertical grid's own drawing is left out.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+        }
+
         /// <summary>Ends the edit in progress, writing its value to the object.</summary>
         public bool PostEditor() => view.EndEdit();
 

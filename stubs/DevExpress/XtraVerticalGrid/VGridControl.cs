@@ -1,12 +1,14 @@
-// Stand-in for DevExpress, which no registry serves: a vertical grid, each record a column and each row a field of the records in DataSource; it keeps its rows, reads cell values from the records by field name and saves and restores the row order as XML.
+// Stand-in for DevExpress, which no registry serves: a vertical grid, each record a column and each row a field of the records in DataSource; it keeps its rows, reads cell values from the records by field name, draws a line per shown row (category rows as headings, editor rows with their caption and each record's value as the row formats it), focuses the row clicked and saves and restores the row order as XML.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
@@ -18,10 +20,16 @@ namespace DevExpress.XtraVerticalGrid
         object dataSource;
         BaseRow focusedRow;
 
+        readonly VScrollBar scrollBar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+
         public VGridControl()
         {
             Rows = new VGridRows(this, null);
             RowsIterator = new VGridRowsIterator(this);
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            BackColor = SystemColors.Window;
+            Controls.Add(scrollBar);
+            scrollBar.ValueChanged += (s, e) => Invalidate();
         }
 
         public VGridRows Rows { get; }
@@ -65,6 +73,7 @@ namespace DevExpress.XtraVerticalGrid
                 if (focusedRow == value) return;
                 var old = focusedRow;
                 focusedRow = value;
+                Invalidate();
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(value, old));
             }
         }
@@ -135,13 +144,13 @@ namespace DevExpress.XtraVerticalGrid
             return index > 0 ? all[index - 1] : null;
         }
 
-        /// <summary>Moves the row before the destination, or into it as its first child when the destination is a category and before is false.</summary>
+        /// <summary>Moves the row before the destination, or into it as its last child when the destination is a category and before is false (so rows moved one by one keep their order), else after it.</summary>
         public void MoveRow(BaseRow source, BaseRow dest, bool moveBefore)
         {
             if (source == null || dest == null || source == dest) return;
             source.ParentRows?.Remove(source);
             if (!moveBefore && dest is CategoryRow)
-                dest.ChildRows.Insert(0, source);
+                dest.ChildRows.Add(source);
             else
             {
                 var rows = dest.ParentRows ?? Rows;
@@ -173,10 +182,152 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (effect == RowDragEffect.MoveChild || effect == RowDragEffect.MoveToEnd) MoveRow(row, dest, false);
             else if (effect == RowDragEffect.InsertBefore) MoveRow(row, dest, true);
+            else if (effect == RowDragEffect.InsertAfter && dest is CategoryRow && row != dest)
+            {
+                row.ParentRows?.Remove(row);
+                dest.ChildRows.Insert(0, row);
+            }
             else if (effect == RowDragEffect.InsertAfter) MoveRow(row, dest, false);
         }
 
-        public VGridHitInfo CalcHitInfo(System.Drawing.Point point) => new VGridHitInfo();
+        /// <summary>The row under the point, and the record whose value is there (-1 on a row's caption or a category).</summary>
+        public VGridHitInfo CalcHitInfo(System.Drawing.Point point)
+        {
+            int y = -(scrollBar.Visible ? scrollBar.Value : 0);
+            foreach (var (row, _) in ShownRows())
+            {
+                int height = HeightOf(row);
+                if (point.Y >= y && point.Y < y + height)
+                {
+                    int record = point.X < RowHeaderWidth || row is CategoryRow ? -1 : (point.X - RowHeaderWidth) / RecordWidth;
+                    return new VGridHitInfo(row, record < ShownRecords ? record : -1);
+                }
+                y += height;
+            }
+            return new VGridHitInfo(null, -1);
+        }
+
+        /// <summary>The text the row shows for the record: its value as the row's format gives it, or as its editor shows it when the row has no format; a grid without a data source shows each row's own value.</summary>
+        public string GetCellDisplayText(BaseRow row, int recordIndex)
+        {
+            var properties = row?.Properties;
+            if (properties == null) return "";
+            var value = dataSource == null ? properties.Value : GetCellValue(row, recordIndex);
+            return properties.Format.FormatType == FormatType.None && properties.RowEdit != null ? properties.RowEdit.GetDisplayText(value) : properties.Format.GetDisplayText(value);
+        }
+
+        /// <summary>A grid without a data source shows one record: its rows' own values.</summary>
+        int ShownRecords => dataSource == null ? 1 : RecordCount;
+
+        int HeightOf(BaseRow row) => row.Height > 0 ? row.Height : Font.Height + 6;
+
+        /// <summary>The rows shown, top to bottom, with their depth: visible rows under visible, expanded parents; root categories only when ShowRootCategories.</summary>
+        List<(BaseRow Row, int Level)> ShownRows()
+        {
+            var shown = new List<(BaseRow, int)>();
+            void Walk(VGridRows rows, int level)
+            {
+                foreach (BaseRow row in rows)
+                {
+                    if (!row.Visible) continue;
+                    bool hiddenRoot = row is CategoryRow && level == 0 && !OptionsView.ShowRootCategories;
+                    if (!hiddenRoot) shown.Add((row, level));
+                    if (row.Expanded) Walk(row.ChildRows, hiddenRoot ? level : level + 1);
+                }
+            }
+            Walk(Rows, 0);
+            return shown;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(BackColor);
+            var shown = ShownRows();
+            int total = shown.Sum(r => HeightOf(r.Row));
+            scrollBar.Visible = total > ClientSize.Height;
+            if (scrollBar.Visible)
+            {
+                scrollBar.Maximum = total;
+                scrollBar.LargeChange = Math.Max(1, ClientSize.Height);
+                scrollBar.SmallChange = Font.Height + 6;
+                if (scrollBar.Value > total - ClientSize.Height) scrollBar.Value = Math.Max(0, total - ClientSize.Height);
+            }
+            var fonts = new Dictionary<(FontStyle, float), Font>();
+            Font FontOf(AppearanceObject panel, AppearanceObject row, FontStyle style)
+            {
+                var key = (Font.Style | style | panel.FontStyleDelta | row.FontStyleDelta, Math.Max(1, Font.Size + panel.FontSizeDelta + row.FontSizeDelta));
+                if (!fonts.TryGetValue(key, out var font)) fonts[key] = font = new Font(Font.FontFamily, key.Item2, key.Item1);
+                return font;
+            }
+            int y = -(scrollBar.Visible ? scrollBar.Value : 0);
+            int width = RowHeaderWidth + ShownRecords * RecordWidth;
+            foreach (var (row, level) in shown)
+            {
+                var bounds = new Rectangle(0, y, width, HeightOf(row));
+                y += bounds.Height;
+                if (bounds.Bottom < 0 || bounds.Top > ClientSize.Height) continue;
+                var caption = new Rectangle(level * OptionsView.LevelIndent + 4, bounds.Y, RowHeaderWidth - level * OptionsView.LevelIndent - 6, bounds.Height);
+                if (row is CategoryRow)
+                {
+                    using (var back = new SolidBrush(Appearance.Category.BackColor.IsEmpty ? SystemColors.ControlLight : Appearance.Category.BackColor))
+                        e.Graphics.FillRectangle(back, bounds);
+                    caption.Width = bounds.Width - caption.X;
+                    DrawText(e.Graphics, row.Properties.Caption, FontOf(Appearance.Category, row.Appearance, FontStyle.Bold), caption, Appearance.Category.GetForeColor(), HorzAlignment.Near, false);
+                }
+                else
+                {
+                    bool focused = row == focusedRow && OptionsSelectionAndFocus.EnableAppearanceFocusedRow;
+                    var header = !row.Appearance.BackColor.IsEmpty ? row.Appearance.BackColor : Appearance.RowHeaderPanel.GetBackColor();
+                    using (var back = new SolidBrush(focused ? SystemColors.Highlight : header))
+                        e.Graphics.FillRectangle(back, 0, bounds.Y, RowHeaderWidth, bounds.Height);
+                    DrawText(e.Graphics, row.Properties.Caption, FontOf(Appearance.RowHeaderPanel, row.Appearance, FontStyle.Regular), caption,
+                        focused ? SystemColors.HighlightText : Appearance.RowHeaderPanel.GetForeColor(), HorzAlignment.Near, false);
+                    for (int record = 0; record < ShownRecords; record++)
+                    {
+                        var cell = new Rectangle(RowHeaderWidth + record * RecordWidth, bounds.Y, RecordWidth, bounds.Height);
+                        var appearance = new AppearanceObject();
+                        appearance.Assign(Appearance.RecordValue);
+                        if (!row.AppearanceCell.BackColor.IsEmpty) appearance.BackColor = row.AppearanceCell.BackColor;
+                        RaiseRecordCellStyle(new GetCustomRowCellStyleEventArgs(row, record, appearance));
+                        using (var back = new SolidBrush(appearance.BackColor.IsEmpty ? BackColor : appearance.BackColor))
+                            e.Graphics.FillRectangle(back, cell);
+                        var alignment = row.AppearanceCell.TextOptions.HAlignment != HorzAlignment.Default ? row.AppearanceCell.TextOptions.HAlignment : row.Appearance.TextOptions.HAlignment;
+                        DrawText(e.Graphics, GetCellDisplayText(row, record), FontOf(appearance, row.Appearance, FontStyle.Regular), Rectangle.Inflate(cell, -4, 0),
+                            appearance.GetForeColor(), alignment, bounds.Height > 2 * Font.Height + 6);
+                        e.Graphics.DrawLine(SystemPens.ControlLight, cell.X, cell.Y, cell.X, cell.Bottom);
+                    }
+                }
+                e.Graphics.DrawLine(SystemPens.ControlLight, 0, bounds.Bottom - 1, width, bounds.Bottom - 1);
+            }
+            foreach (var font in fonts.Values) font.Dispose();
+        }
+
+        /// <summary>One line, cut with an ellipsis, in the middle of the cell (from its left when too long); a tall row's text wraps from its top.</summary>
+        static void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, Color color, HorzAlignment alignment, bool wrap)
+        {
+            if (!wrap && TextRenderer.MeasureText(text, font).Width > bounds.Width) alignment = HorzAlignment.Near;
+            var flags = TextFormatFlags.NoPrefix | (wrap ? TextFormatFlags.WordBreak | TextFormatFlags.Top : TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis)
+                | (alignment == HorzAlignment.Far ? TextFormatFlags.Right : alignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+            TextRenderer.DrawText(graphics, text, font, wrap ? Rectangle.Inflate(bounds, 0, -2) : bounds, color, flags);
+        }
+
+        /// <summary>A click on a row focuses it, and the record clicked.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            var hit = CalcHitInfo(e.Location);
+            if (hit.Row == null) return;
+            FocusedRow = hit.Row;
+            if (hit.RecordIndex >= 0) FocusedRecord = hit.RecordIndex;
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (e is HandledMouseEventArgs handled && handled.Handled || !scrollBar.Visible) return;
+            scrollBar.Value = Math.Max(0, Math.Min(scrollBar.Maximum - scrollBar.LargeChange + 1, scrollBar.Value - e.Delta / 120 * scrollBar.SmallChange * 3));
+        }
 
         /// <summary>The layout is the tree of row names with their captions and visibility.</summary>
         public void SaveLayoutToStream(Stream stream) => LayoutDocument().Save(stream);
