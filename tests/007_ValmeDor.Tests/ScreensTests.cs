@@ -63,6 +63,42 @@ namespace ValmeDor.Tests
         }
 
         [Fact]
+        public void NavigationTreeSwitchesPagesByKeyAndClick()
+        {
+            UiThread.Run(() =>
+            {
+                var (_, form) = RunSampleShellTube();
+                var tree = form.exchNavTreeControl1.Controls.OfType<DevExpress.XtraTreeList.TreeList>().Single();
+                void Send(string handler, EventArgs args) => typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { args });
+
+                // The run leaves the fabrication results focused; the row below them is the bill of materials.
+                Send("OnKeyDown", new KeyEventArgs(Keys.Down));
+                Assert.Same(form.billOfMaterialsPage, form.billOfMaterialsPage.TabControl.SelectedTabPage);
+                // A click on the Nozzles row opens that input page.
+                var y = Enumerable.Range(0, tree.Height).First(i => (tree.GetDataRecordByNode(tree.CalcHitInfo(new System.Drawing.Point(40, i)).Node) as NavTreeNode)?.Text == "Nozzles");
+                Send("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, y, 0));
+                Assert.Same(form.nozzlesInputPage, form.nozzlesInputPage.TabControl.SelectedTabPage);
+            });
+        }
+
+        [Fact]
+        public void DesignComparisonGridShowsTheRowsFormattedValues()
+        {
+            UiThread.Run(() =>
+            {
+                RunSampleShellTube();
+                var mainWindow = IocContainer.MainWindow;
+                ((DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField("printComparisonReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow)).PerformClick();
+
+                var grid = mainWindow.MdiChildren.OfType<ShellTubeOutputForm>().Single().VGrid;
+                string Shown(string field) => grid.GetCellDisplayText(grid.Rows.GetRowByFieldName(field), 0);
+                Assert.Equal("AES", Shown("TemaType"));
+                // Numbers are shown as the caption operation formats them: whole pounds, thousands separated.
+                Assert.Matches(@"^\d{1,3}(,\d{3})+$", Shown("EmptyWtTotal"));
+            });
+        }
+
+        [Fact]
         public void NewShellTubeIsPricedWithItsBundleShellAndChannel()
         {
             UiThread.Run(() =>
