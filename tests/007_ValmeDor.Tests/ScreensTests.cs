@@ -91,10 +91,14 @@ namespace ValmeDor.Tests
                 ((DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField("printComparisonReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow)).PerformClick();
 
                 var grid = mainWindow.MdiChildren.OfType<ShellTubeOutputForm>().Single().VGrid;
-                string Shown(string field) => grid.GetCellDisplayText(grid.Rows.GetRowByFieldName(field), 0);
-                Assert.Equal("AES", Shown("TemaType"));
-                // Numbers are shown as the caption operation formats them: whole pounds, thousands separated.
-                Assert.Matches(@"^\d{1,3}(,\d{3})+$", Shown("EmptyWtTotal"));
+                string Shown(string field)
+                {
+                    var row = grid.Rows.GetRowByFieldName(field);
+                    return row.Properties.Caption + ": " + grid.GetCellDisplayText(row, 0);
+                }
+                Assert.Equal("TEMA Type: AES", Shown("TemaType"));
+                // The caption with its unit, the number as the caption operation formats it.
+                Assert.Matches(@"^Empty Weight Total \(lb\): \d{1,3}(,\d{3})+$", Shown("EmptyWtTotal"));
             });
         }
 

@@ -329,7 +329,7 @@ namespace DevExpress.XtraVerticalGrid
             scrollBar.Value = Math.Max(0, Math.Min(scrollBar.Maximum - scrollBar.LargeChange + 1, scrollBar.Value - e.Delta / 120 * scrollBar.SmallChange * 3));
         }
 
-        /// <summary>The layout is the tree of row names with their captions and visibility.</summary>
+        /// <summary>The layout is the tree of row names with their captions and visibility; restoring it puts the rows back in that order and visibility, and leaves the captions the program gives them.</summary>
         public void SaveLayoutToStream(Stream stream) => LayoutDocument().Save(stream);
         public void SaveLayoutToXml(string xmlFile) => LayoutDocument().Save(xmlFile);
         public void RestoreLayoutFromStream(Stream stream) => RestoreLayout(XDocument.Load(stream));
@@ -355,7 +355,6 @@ namespace DevExpress.XtraVerticalGrid
                     row.ParentRows?.Remove(row);
                     target.Add(row);
                     row.Visible = (bool?)child.Attribute("Visible") ?? true;
-                    row.Properties.Caption = (string)child.Attribute("Caption") ?? row.Properties.Caption;
                     restore(child, row.ChildRows);
                 }
             };
