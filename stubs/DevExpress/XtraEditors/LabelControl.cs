@@ -52,6 +52,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The default mode grows the label to its text, whatever size the designer gave it; None keeps its size.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (_autoSizeMode == LabelAutoSizeMode.Default) AutoSize = true;
+        }
+
         /// <summary>
         /// Any mode but None grows the label to its text.
         /// </summary>
