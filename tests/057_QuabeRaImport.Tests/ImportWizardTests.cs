@@ -102,7 +102,8 @@ namespace QuabeRa.Import.Tests
 
         /// <summary>
         /// Next on the welcome page, a file of customers chosen, and Next again bring the wizard to its column chooser,
-        /// shown over the page at no less than its designed 635 x 333.
+        /// shown over the page at no less than its designed 635 x 333, where the file column chosen in a member's row
+        /// becomes the row's value that the import reads.
         /// </summary>
         [Fact]
         public void NextStepsFromTheWelcomePageOverTheChosenFileToTheColumnChooser()
@@ -111,6 +112,7 @@ namespace QuabeRa.Import.Tests
             File.WriteAllText(file, "Name,City,Phone\r\nAda Lane,Leeds,0113 496 0000\r\nBo Kerr,York,01904 496 000\r\n");
             bool shown = false, welcomeShown = false;
             int width = 0, height = 0;
+            object chosen = null;
             OnImportWizard(wizard =>
             {
                 var next = All(wizard).OfType<Button>().Single(b => b.Text == "Next >");
@@ -125,10 +127,16 @@ namespace QuabeRa.Import.Tests
                 shown = chooser.Visible;
                 width = chooser.Width;
                 height = chooser.Height;
+                chooser.FocusedRow = chooser.Rows[1];
+                chooser.ShowEditor();
+                chooser.Controls.OfType<ComboBox>().Single().SelectedItem = "City";
+                chooser.CloseEditor();
+                chosen = chooser.Rows[1].Properties.Value;
             });
             Assert.True(welcomeShown);
             Assert.True(shown, "the column chooser is not the page shown");
             Assert.True(width >= 635 && height >= 333, $"the column chooser is laid out at {width} x {height}");
+            Assert.Equal("City", chosen);
         }
     }
 }

@@ -25,6 +25,9 @@ namespace DevExpress.XtraEditors
 
         public override string EditorTypeName => "CheckEdit";
 
+        /// <summary>The caption is set after the constructor shows the check mark, so the text is shown again once the control is made.</summary>
+        protected override void OnLoaded() => UpdateDisplayText();
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
 

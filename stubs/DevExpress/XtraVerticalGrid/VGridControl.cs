@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a vertical grid, each record a column and each row a field of the records in DataSource; it keeps its rows, reads cell values from the records by field name, draws a line per shown row (category rows as headings, editor rows with their caption and each record's value as the row formats it), focuses the row clicked and saves and restores the row order as XML.
+// Stand-in for DevExpress, which no registry serves: a vertical grid, each record a column and each row a field of the records in DataSource; it keeps its rows, reads cell values from the records by field name, draws a line per shown row (category rows as headings, editor rows with their caption and each record's value as the row formats it), focuses the row clicked, edits a value in place (a combo box row's items in a list, else a text box) and saves and restores the row order as XML.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -311,7 +311,7 @@ namespace DevExpress.XtraVerticalGrid
             TextRenderer.DrawText(graphics, text, font, wrap ? Rectangle.Inflate(bounds, 0, -2) : bounds, color, flags);
         }
 
-        /// <summary>A click on a row focuses it, and the record clicked.</summary>
+        /// <summary>A click on a row focuses it, and the record clicked; a click on a value opens its editor.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
@@ -320,6 +320,118 @@ namespace DevExpress.XtraVerticalGrid
             if (hit.Row == null) return;
             FocusedRow = hit.Row;
             if (hit.RecordIndex >= 0) FocusedRecord = hit.RecordIndex;
+            if (hit.RecordIndex >= 0 && e.Button == MouseButtons.Left) ShowEditor();
+        }
+
+        /// <summary>F2 or Enter opens the focused value's editor; a typed character opens it with that character.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Enter) ShowEditor();
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (char.IsControl(e.KeyChar) || editor != null) return;
+            ShowEditor();
+            if (editor == null) return;
+            editor.Text = e.KeyChar.ToString();
+            (editor as TextBox)?.Select(1, 0);
+            (editor as ComboBox)?.Select(1, 0);
+        }
+
+        protected override bool IsInputKey(Keys keyData) => keyData == Keys.Enter || base.IsInputKey(keyData);
+
+        Control editor;
+        BaseRow editedRow;
+        int editedRecord;
+
+        /// <summary>The focused row's value: its own without a data source, else the focused record's.</summary>
+        object EditedValue() => dataSource == null ? editedRow.Properties.Value : GetCellValue(editedRow, editedRecord);
+
+        /// <summary>Opens an editor over the focused row's value, unless the grid or row takes no edits or a ShowingEditor handler cancels: a list of the items of a combo box row's RowEdit, else a text box.</summary>
+        public void ShowEditor()
+        {
+            var row = focusedRow;
+            if (editor != null || row == null || row is CategoryRow || !OptionsBehavior.Editable || row.Properties.ReadOnly == true || !row.Properties.AllowEdit) return;
+            var showing = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, showing);
+            if (showing.Cancel) return;
+            editedRow = row;
+            editedRecord = dataSource == null ? 0 : FocusedRecord;
+            var value = EditedValue();
+            if (row.Properties.RowEdit is RepositoryItemComboBox combo)
+            {
+                var box = new ComboBox();
+                box.Items.AddRange(combo.Items.ToArray());
+                box.SelectedIndex = combo.Items.IndexOf(value);
+                if (box.SelectedIndex < 0) box.Text = Convert.ToString(value);
+                box.SelectionChangeCommitted += (s, e) => CloseEditor();
+                editor = box;
+            }
+            else editor = new TextBox { Text = Convert.ToString(value) };
+            int y = -(scrollBar.Visible ? scrollBar.Value : 0);
+            foreach (var (shown, _) in ShownRows().TakeWhile(r => r.Row != row)) y += HeightOf(shown);
+            editor.Bounds = new Rectangle(RowHeaderWidth + (dataSource == null ? 0 : editedRecord) * RecordWidth, y, RecordWidth, HeightOf(row));
+            editor.TextChanged += (s, e) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(row, editedRecord, (s as ComboBox)?.SelectedItem ?? ((Control)s).Text));
+            editor.KeyDown += (s, e) =>
+            {
+                EditorKeyDown?.Invoke(this, e);
+                if (e.Handled) return;
+                if (e.KeyCode == Keys.Enter) CloseEditor();
+                else if (e.KeyCode == Keys.Escape) HideEditor();
+            };
+            editor.Leave += (s, e) => CloseEditor();
+            Controls.Add(editor);
+            editor.Focus();
+        }
+
+        /// <summary>Takes the editor's value into the row (its own value without a data source, else the record's member) once ValidatingEditor lets it, raising CellValueChanged; a value that can't be taken raises InvalidValueException and keeps the editor open. False then.</summary>
+        public bool PostEditor()
+        {
+            if (editor == null) return true;
+            var old = EditedValue();
+            object value;
+            try
+            {
+                if (editor is ComboBox box && box.SelectedIndex >= 0) value = box.SelectedItem;
+                else if (old == null || old is string) value = old == null && editor.Text.Length == 0 ? null : editor.Text;
+                else value = TypeDescriptor.GetConverter(old).ConvertFromString(editor.Text);
+                var validating = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(value);
+                ValidatingEditor?.Invoke(this, validating);
+                if (!validating.Valid) throw new ArgumentException(validating.ErrorText ?? "Invalid value");
+                value = validating.Value;
+                if (Equals(value, old)) return true;
+                if (dataSource == null) editedRow.Properties.Value = value;
+                else SetCellValue(editedRow, editedRecord, value);
+            }
+            catch (Exception ex)
+            {
+                InvalidValueException?.Invoke(this, new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs(ex.Message, editor.Text) { Exception = ex });
+                return false;
+            }
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(editedRow, editedRecord, value));
+            Invalidate();
+            return true;
+        }
+
+        /// <summary>Posts the editor's value and closes it.</summary>
+        public void CloseEditor()
+        {
+            if (PostEditor()) HideEditor();
+        }
+
+        /// <summary>Closes the editor without taking its value.</summary>
+        void HideEditor()
+        {
+            var closed = editor;
+            if (closed == null) return;
+            editor = null;
+            bool focused = closed.ContainsFocus;
+            Controls.Remove(closed);
+            BeginInvoke(new Action(closed.Dispose));
+            if (focused) Focus();
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -390,20 +502,15 @@ namespace DevExpress.XtraVerticalGrid
 
         public void EndDataUpdate() => ResumeDrawing();
 
-        /// <summary>The stand-in edits no cells in place, so there is no editor value to post or close.</summary>
-        public void PostEditor() { }
-
-        public void CloseEditor() { }
-
         public event CellValueChangedEventHandler CellValueChanged;
         /// <summary>Raised while a cell's editor changes its value, before the value is posted.</summary>
         public event CellValueChangedEventHandler CellValueChanging;
         /// <summary>Raised with the old and new index when the focused record changes.</summary>
         public event DevExpress.XtraVerticalGrid.Events.IndexChangedEventHandler FocusedRecordChanged;
 
-        /// <summary>Posts the focused record's edited values to its data source object; the stand-in writes cells at once.</summary>
+        /// <summary>Posts the focused record's edited value to its data source object.</summary>
         public void UpdateFocusedRecord() => PostEditor();
-        /// <summary>The error text a row's editor was left with; the stand-in validates no editor, so it is always empty.</summary>
+        /// <summary>The error text a row's editor was left with; the stand-in keeps a value its editor could not post in the open editor, not in the row, so it is always empty.</summary>
         public string GetRowError(DevExpress.XtraVerticalGrid.Rows.RowProperties props) => string.Empty;
 
         public event KeyEventHandler EditorKeyDown;
