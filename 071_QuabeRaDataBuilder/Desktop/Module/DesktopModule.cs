@@ -1,7 +1,9 @@
 using System.Linq;
 using Brirera.Desktop.Builder;
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
 using DevExpress.Xpo;
+using QuabeRa.CodeParser.Builder;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Utils.Repository;
 
@@ -10,7 +12,7 @@ namespace Brirera.Desktop.Module
 	/// <summary>
 	/// The module of a designed application: on setup it builds the client assembly from the
 	/// designed forms (or takes the one beside the program) and brings its persistent classes into
-	/// the application.
+	/// the application; the forms' captions, navigation groups, editors and rules then go on those classes.
 	/// </summary>
 	public sealed class DesktopModule : ModuleBase
 	{
@@ -20,6 +22,13 @@ namespace Brirera.Desktop.Module
 			TypeRepository.GetItem<ISoftware>().ClassAssembly = assembly;
 			AdditionalBusinessClasses.AddRange(assembly.GetExportedTypes().Where(t => typeof(IXPSimpleObject).IsAssignableFrom(t)));
 			base.Setup(application);
+		}
+
+		public override void CustomizeTypesInfo(ITypesInfo typesInfo)
+		{
+			base.CustomizeTypesInfo(typesInfo);
+			foreach (var form in TypeRepository.GetItem<ISoftware>().Forms)
+				ClassAttributeBuilder.BuildObject(form, typesInfo);
 		}
 	}
 }

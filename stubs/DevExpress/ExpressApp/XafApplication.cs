@@ -62,8 +62,9 @@ namespace DevExpress.ExpressApp
         }
 
         /// <summary>
-        /// A detail view of the object with a property editor for each member that one is found for: the editor its
-        /// model names (ModelDefault "PropertyEditorType"), else the default editor registered for the member's type.
+        /// A detail view of the object with a property editor for each visible member (not marked Browsable or
+        /// VisibleInDetailView false) that one is found for: the editor its model names (ModelDefault "PropertyEditorType"),
+        /// else the default editor registered for the member's type.
         /// </summary>
         public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewID, bool isRoot, object obj)
         {
@@ -72,6 +73,8 @@ namespace DevExpress.ExpressApp
             {
                 foreach (DC.IMemberInfo member in typeInfo.Members)
                 {
+                    if (member.FindAttribute<System.ComponentModel.BrowsableAttribute>()?.Browsable == false || member.FindAttribute<DevExpress.Persistent.Base.VisibleInDetailViewAttribute>()?.Value == false)
+                        continue;
                     Editors.PropertyEditor editor = Editors.PropertyEditorTypes.Create(obj.GetType(), member);
                     if (editor == null)
                         continue;
@@ -139,11 +142,12 @@ namespace DevExpress.ExpressApp
             return editorType == null ? null : (ListEditor)Activator.CreateInstance(editorType);
         }
 
-        /// <summary>The business classes of the modules that the navigation shows: those marked DefaultClassOptions or NavigationItem;
+        /// <summary>The business classes of the modules that the navigation shows: those marked DefaultClassOptions or NavigationItem
+        /// (in their type info, where modules add attributes);
         /// then the items that the modules' own model differences (Model.DesignedDiffs.xafml) add.</summary>
         public IEnumerable<Model.IModelNavigationItem> NavigationItems =>
             Modules.SelectMany(m => m.AdditionalBusinessClasses.Concat(m.AdditionalExportedTypes)).Distinct()
-                .Where(t => t.IsDefined(typeof(DevExpress.Persistent.Base.DefaultClassOptionsAttribute), true) || t.IsDefined(typeof(DevExpress.Persistent.Base.NavigationItemAttribute), true))
+                .Where(t => XafTypesInfo.Instance.FindTypeInfo(t).FindAttribute<DevExpress.Persistent.Base.DefaultClassOptionsAttribute>() != null || XafTypesInfo.Instance.FindTypeInfo(t).FindAttribute<DevExpress.Persistent.Base.NavigationItemAttribute>() != null)
                 .Select(t => (Model.IModelNavigationItem)new Model.ModelNavigationItem(XafTypesInfo.Instance.FindTypeInfo(t)))
                 .Concat(Modules.Select(m => m.GetType().Assembly).Distinct().SelectMany(DevExpress.ExpressApp.Model.ModelNavigationItem.FromDesignedDiffs));
 
