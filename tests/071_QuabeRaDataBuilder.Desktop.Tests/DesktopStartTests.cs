@@ -11,10 +11,10 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// </summary>
     public class DesktopStartTests
     {
-        private static string Run(string folder)
+        private static string Run(string folder, string mode = "")
         {
             string program = new Uri(typeof(RuntimeStart).Assembly.CodeBase).LocalPath;
-            var start = new ProcessStartInfo("mono", "\"" + program + "\" \"" + folder + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + program + "\" \"" + folder + "\" " + mode)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -65,6 +65,24 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Assert.Contains("gantt stored: Design, Build; dependencies: Design -> Build", Output.Value);
         }
 
+        /// <summary>
+        /// Desktop's main window (its start behind the registration stop): the designed classes in its navigation; Customer's
+        /// list under the designed captions; a record opened from it, its name typed and saved; the list and the database then
+        /// hold the new name.
+        /// </summary>
+        [Fact]
+        public void ACustomerOpenedFromTheMainWindowsListIsRenamedAndSaved()
+        {
+            string output = Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "main-window");
+
+            Assert.Contains("navigation: Customer, Invoice", output);
+            Assert.Contains("columns: Name, Credit limit", output);
+            Assert.Contains("rows: Acme, 0; Globex, 0", output);
+            Assert.Contains("opened: Customer: Name, Credit limit", output);
+            Assert.Contains("list after save: Acme Trading, 0; Globex, 0", output);
+            Assert.Contains("stored: Acme Trading, Globex", output);
+        }
+
         /// <summary>A board opened with the Kanban module's helper on the runtime's object space: a card moved and saved.</summary>
         [Fact]
         public void AKanbanCardMovedOnItsBoardIsSavedInItsNewColumn()
@@ -86,7 +104,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         [Fact]
         public void ADashboardsDataSourceIsBuiltFromADesignedClass()
         {
-            Assert.Contains("dashboard shows: Sales Order (1)", Output.Value);
+            Assert.Contains("dashboard shows: Sales Orders (1)", Output.Value);
         }
 
         /// <summary>

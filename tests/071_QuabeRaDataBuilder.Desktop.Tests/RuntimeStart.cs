@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 using Brirera.Desktop;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Win;
 using DevExpress.Xpo;
 using DevExpress.XtraGantt;
 using DevExpress.XtraSpreadsheet;
@@ -57,7 +59,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// that stop: the application's setup compiles the designed classes and the form of one is
     /// shown; then each document module's job runs once through the module's own helper or controller with the
     /// runtime's object spaces and application (Gantt, Kanban, Spreadsheet, Dashboards, Word), and its result is read
-    /// back. What happens is printed for the test.
+    /// back. Run with "main-window", the designed forms are Customer and Invoice, and the main window is run instead
+    /// (EditInMainWindow). What happens is printed for the test.
     /// </summary>
     public static class RuntimeStart
     {
@@ -90,11 +93,26 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             // Documents open in windows of their own (in the multiple-document layout they would be children of the main
             // window, which the start does not reach behind the registration).
             software.SoftwareInterface = SoftwareObject.DocumentInterface.SingleDocumentSDI;
-            var form = new FormObject(software.Session) { Name = "Sales Order", Caption = "Sales Orders", FormType = FormObjectType.Grid, NavigationCategory = "Sales" };
-            form.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Order Number", PropertyCaption = "Order No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
-            software.Forms.Add(form);
-            foreach (var addon in new[] { SoftwareComponent.Dashboards, SoftwareComponent.Kanban, SoftwareComponent.Gantt })
-                software.Addons.Add(new SoftwareAddonObject(software.Session) { Addon = addon, IsEnabled = true });
+            bool mainWindow = args.Length > 1 && args[1] == "main-window";
+            if (mainWindow)
+            {
+                // Two designed classes, in the navigation category a new form gets.
+                var customer = new FormObject(software.Session) { Name = "Customer", Caption = "Customer", FormType = FormObjectType.Grid };
+                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Customer Name", PropertyCaption = "Name", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Credit Limit", PropertyCaption = "Credit limit", PropertyEditor = PropertyEditorType.CurrencyEditor, VisibleInList = true, VisibleInDetail = true });
+                var invoice = new FormObject(software.Session) { Name = "Invoice", Caption = "Invoice", FormType = FormObjectType.Grid };
+                invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Invoice Number", PropertyCaption = "Invoice No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                software.Forms.Add(customer);
+                software.Forms.Add(invoice);
+            }
+            else
+            {
+                var form = new FormObject(software.Session) { Name = "Sales Order", Caption = "Sales Orders", FormType = FormObjectType.Grid, NavigationCategory = "Sales" };
+                form.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Order Number", PropertyCaption = "Order No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                software.Forms.Add(form);
+                foreach (var addon in new[] { SoftwareComponent.Dashboards, SoftwareComponent.Kanban, SoftwareComponent.Gantt })
+                    software.Addons.Add(new SoftwareAddonObject(software.Session) { Addon = addon, IsEnabled = true });
+            }
             ((UnitOfWork)software.Session).CommitChanges();
 
             // The registration dialog is cancelled.
@@ -115,14 +133,16 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
 
             var application = DesktopApplication.Instance;
             application.SetupApplication();
+            if (mainWindow)
+                return EditInMainWindow(application);
             Console.WriteLine("title: " + application.Title);
             Console.WriteLine("modules: " + string.Join(", ", application.Modules.Select(m => m.GetType().FullName)));
             var type = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
             var order = application.ShowDetailView(type);
             Application.DoEvents();
-            var shown = application.ShowViewStrategy.Forms.Single();
-            var grid = shown.Controls.OfType<PropertyGrid>().Single();
-            Console.WriteLine("shown: " + grid.SelectedObject.GetType().FullName + (grid.SelectedObject == order ? " (the new object)" : ""));
+            var shown = (FrameForm)application.ShowViewStrategy.Forms.Single();
+            var current = shown.Frame.View.CurrentObject;
+            Console.WriteLine("shown: " + current.GetType().FullName + (current == order ? " (the new object)" : ""));
             Console.WriteLine("members: " + string.Join(", ", TypeDescriptor(order)));
             shown.Close();
 
@@ -162,6 +182,85 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Job("dashboard", () => RunDashboard(application, type));
             Job("word", () => RunWordMerge(application, type));
             return 0;
+        }
+
+        /// <summary>
+        /// Desktop's main window as its start runs it, with two customers stored: Customer chosen in its navigation, the
+        /// first row of its list opened with a double-click, the name typed and saved, the list read; then the stored names.
+        /// </summary>
+        private static int EditInMainWindow(DesktopApplication application)
+        {
+            var customer = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.Customer");
+            var name = customer.GetProperty("CustomerName");
+            using (var records = application.CreateObjectSpace(customer))
+            {
+                foreach (var value in new[] { "Acme", "Globex" })
+                    name.SetValue(records.CreateObject(customer), value);
+                records.CommitChanges();
+            }
+            Func<Form, DataGridView> grid = form => Find<DataGridView>(form).Single();
+            Func<DataGridView, string> rows = list => string.Join("; ", list.Rows.Cast<DataGridViewRow>().Select(r => string.Join(", ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
+            var steps = new Queue<Action<Form>>(new Action<Form>[]
+            {
+                main =>
+                {
+                    var navigation = Find<ListBox>(main).Single();
+                    var items = navigation.Items.Cast<ChoiceActionItem>().ToList();
+                    Console.WriteLine("navigation: " + string.Join(", ", items.Select(i => i.Caption)));
+                    navigation.SelectedItem = items.Single(i => i.Caption == "Customer");
+                },
+                main =>
+                {
+                    var list = grid(main);
+                    Console.WriteLine("columns: " + string.Join(", ", list.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
+                    Console.WriteLine("rows: " + rows(list));
+                    list.CurrentCell = list.Rows[0].Cells[0];
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                },
+                main =>
+                {
+                    var detail = (FrameForm)application.ShowViewStrategy.Forms.Last();
+                    var view = (DetailView)detail.Frame.View;
+                    Console.WriteLine("opened: " + detail.Text + ": " + string.Join(", ", ((DevExpress.XtraLayout.LayoutControl)view.Control).Items.Select(i => i.Text)));
+                    ((Control)view.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == "CustomerName").Control).Text = "Acme Trading";
+                    Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+                    detail.Close();
+                },
+                main =>
+                {
+                    Console.WriteLine("list after save: " + rows(grid(main)));
+                    main.Close();
+                },
+            });
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                var main = application.MainForm;
+                if (main == null || !main.Visible)
+                    return;
+                try
+                {
+                    steps.Dequeue()(main);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("main window failed: " + ex);
+                    steps.Clear();
+                    main.Close();
+                }
+                if (steps.Count == 0)
+                    timer.Stop();
+            };
+            timer.Start();
+            application.StartApplication();
+            using (var stored = application.CreateObjectSpace(customer))
+                Console.WriteLine("stored: " + string.Join(", ", stored.GetObjects(customer).Cast<object>().Select(c => name.GetValue(c))));
+            return 0;
+        }
+
+        private static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().SelectMany(Find<T>));
         }
 
         /// <summary>Runs one module's job; an error is printed, and the next job goes on.</summary>

@@ -97,7 +97,7 @@ namespace QuabeRa.Client.UI.Tests
                     navigation.ShowNavigationItemAction.DoExecute(navigation.ShowNavigationItemAction.Items.First(item => item.Id == "DashboardPanel_ListView"));
 
                 Assert.Equal(2, strategy.Forms.Count);
-                Assert.All(strategy.Forms, form => Assert.IsType<DashboardPanel>(form.Controls.OfType<System.Windows.Forms.PropertyGrid>().Single().SelectedObject));
+                Assert.All(strategy.Forms, form => Assert.IsType<DashboardPanel>(((DevExpress.ExpressApp.Win.FrameForm)form).Frame.View.CurrentObject));
                 Assert.Equal(1, client.Application.CreateObjectSpace().GetObjects(typeof(DashboardPanel)).Count);
             }
             finally

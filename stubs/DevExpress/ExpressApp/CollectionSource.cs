@@ -9,8 +9,7 @@ namespace DevExpress.ExpressApp
         {
             ObjectSpace = objectSpace;
             ObjectType = objectType;
-            foreach (object obj in objectSpace.CreateCollection(objectType, null, null))
-                Add(obj);
+            Reload();
         }
     }
 }

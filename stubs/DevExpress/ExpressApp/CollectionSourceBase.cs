@@ -24,6 +24,14 @@ namespace DevExpress.ExpressApp
 
         public IList Collection => TopReturnedObjects > 0 ? new ArrayList(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Cast<object>(List), TopReturnedObjects))) : List;
 
+        /// <summary>Reads the objects of the type from the object space again.</summary>
+        public void Reload()
+        {
+            List.Clear();
+            foreach (object obj in ObjectSpace.CreateCollection(ObjectType, null, null))
+                Add(obj);
+        }
+
         public void Add(object obj)
         {
             List.Add(obj);

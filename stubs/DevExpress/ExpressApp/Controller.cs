@@ -30,6 +30,9 @@ namespace DevExpress.ExpressApp
 
         private bool activated;
 
+        /// <summary>Whether the frame has activated the controller (its actions are offered).</summary>
+        internal bool IsActivated => activated;
+
         public event EventHandler Activated;
 
         public event EventHandler Deactivated;

@@ -43,7 +43,8 @@ namespace DevExpress.ExpressApp
         /// <summary>Makes the controls of the view's items.</summary>
         protected override void CreateControlsCore()
         {
-            var layout = new DevExpress.XtraLayout.LayoutControl { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true };
+            // Laid out at a width of its own, its editors then follow the width of the form that shows it.
+            var layout = new DevExpress.XtraLayout.LayoutControl { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true, Width = 600 };
             foreach (ViewItem item in Items)
             {
                 item.CreateControl();

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: holds a view and the controllers that work on it; setting a view
-// deactivates the controllers and activates again those whose targets the new view matches.
+// deactivates the view controllers and activates again those whose targets the new view matches (window controllers stay
+// active), then tells ViewChanged. Its template is the form that shows it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,12 +38,21 @@ namespace DevExpress.ExpressApp
 
         public void SetView(View view)
         {
-            foreach (Controller controller in controllers)
+            foreach (Controller controller in controllers.OfType<ViewController>())
                 controller.Deactivate();
             View = view;
             foreach (Controller controller in controllers)
                 controller.Activate();
             view?.CreateControls();
+            ViewChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public event EventHandler ViewChanged;
+
+        public void SetTemplate(IFrameTemplate template)
+        {
+            Template = template;
+            TemplateChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public View View { get; private set; }

@@ -1,7 +1,11 @@
-// Stand-in for DevExpress, which no registry serves: a view of a list of objects from a collection source.
+// Stand-in for DevExpress, which no registry serves: a view of a list of objects from a collection source, shown as a
+// read-only grid with a column for each visible member under the model's caption; the selected row is the current object.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp
@@ -9,6 +13,8 @@ namespace DevExpress.ExpressApp
     public class ListView : ObjectView
     {
         private object currentObject;
+        private DataGridView grid;
+        private List<IMemberInfo> columns;
 
         public ListView(string id, CollectionSourceBase collectionSource, Type objectType)
             : base(id, collectionSource?.ObjectSpace, objectType)
@@ -37,6 +43,54 @@ namespace DevExpress.ExpressApp
         {
             get { return currentObject; }
             set { currentObject = value; }
+        }
+
+        /// <summary>The members shown as columns: not marked Browsable or VisibleInListView false, of a type a cell shows.</summary>
+        private static bool IsColumn(IMemberInfo member)
+        {
+            Type type = Nullable.GetUnderlyingType(member.MemberType) ?? member.MemberType;
+            return member.FindAttribute<System.ComponentModel.BrowsableAttribute>()?.Browsable != false
+                && member.FindAttribute<DevExpress.Persistent.Base.VisibleInListViewAttribute>()?.Value != false
+                && (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
+                    || typeof(DevExpress.Xpo.IXPSimpleObject).IsAssignableFrom(type));
+        }
+
+        protected override void CreateControlsCore()
+        {
+            grid = new DataGridView
+            {
+                ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Dock = DockStyle.Fill,
+            };
+            columns = (ObjectTypeInfo as TypeInfo)?.Members.Where(IsColumn).ToList() ?? new List<IMemberInfo>();
+            foreach (IMemberInfo member in columns)
+                grid.Columns.Add(member.Name, new ModelMemberViewItem(member).Caption);
+            grid.SelectionChanged += (s, e) => currentObject = grid.CurrentRow?.Tag;
+            Control = grid;
+            FillRows();
+        }
+
+        /// <summary>Reads the objects again from the object space, refreshed, and shows them.</summary>
+        public void Refresh()
+        {
+            ObjectSpace?.Refresh();
+            CollectionSource?.Reload();
+            if (grid != null)
+                FillRows();
+        }
+
+        private void FillRows()
+        {
+            object current = currentObject;
+            grid.Rows.Clear();
+            foreach (object obj in CollectionSource?.Collection ?? new object[0])
+                grid.Rows[grid.Rows.Add(columns.Select(m => m.GetValue(obj)).ToArray())].Tag = obj;
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Tag == current);
+            if (row != null && grid.ColumnCount > 0)
+                grid.CurrentCell = row.Cells[0];
+            // The current object stays while it is listed, or while the list is empty.
+            currentObject = row != null ? row.Tag : grid.Rows.Count > 0 ? grid.CurrentRow?.Tag : current;
         }
     }
 }

@@ -55,7 +55,14 @@ namespace DevExpress.ExpressApp
 
         public bool IsRoot { get; set; } = true;
 
-        public string Caption { get; set; }
+        private string caption;
+
+        /// <summary>As set, else the caption of the objects' class.</summary>
+        public string Caption
+        {
+            get { return caption ?? (ObjectTypeInfo == null ? null : Utils.CaptionHelper.GetClassCaption(ObjectTypeInfo.Type)); }
+            set { caption = value; }
+        }
 
         public BoolList AllowNew { get; } = new BoolList();
 

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: the navigation item the application makes for a business class: its list view;
+// Stand-in for DevExpress, which no registry serves: the navigation item the application makes for a business class: its list view, under the class caption;
 // or an item of a module's model differences (Model.DesignedDiffs.xafml), with the id and caption written there and no view.
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +14,7 @@ namespace DevExpress.ExpressApp.Model
         {
             TypeInfo = typeInfo;
             Id = typeInfo.Type.Name + "_ListView";
-            Caption = typeInfo.Type.Name;
+            Caption = Utils.CaptionHelper.GetClassCaption(typeInfo.Type);
         }
 
         ModelNavigationItem(string id, string caption)

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: an XAF application with a WinForms main window.
+// Stand-in for DevExpress, which no registry serves: an XAF application with a WinForms main window (FrameForm).
 using System;
 using System.Windows.Forms;
 
@@ -22,12 +22,13 @@ namespace DevExpress.ExpressApp.Win
         }
 
 
-        /// <summary>Shows the splash screen, then runs the main window's message loop.</summary>
+        /// <summary>Shows the splash screen, makes the main window (with the modules' controllers) and its form, then runs the
+        /// form's message loop.</summary>
         public virtual void Start()
         {
             SplashScreen?.Start();
             string modelTitle = Model.RootNode.GetAttributeValue("Title");
-            MainForm = new Form { Text = Title ?? (string.IsNullOrEmpty(modelTitle) ? ApplicationName : modelTitle) };
+            MainForm = new FrameForm(CreateWindow(TemplateContext.ApplicationWindow, null, true)) { Text = Title ?? (string.IsNullOrEmpty(modelTitle) ? ApplicationName : modelTitle) };
             SplashScreen?.Stop();
             Application.Run(MainForm);
         }

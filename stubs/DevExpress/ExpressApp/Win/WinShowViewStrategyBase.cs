@@ -1,7 +1,9 @@
-// Stand-in for DevExpress, which no registry serves: shows a view in a form of its own: a detail view as a property grid of
-// its object, a list view as a grid of its objects; a popup window is modal, with OK and Cancel.
+// Stand-in for DevExpress, which no registry serves: shows a view chosen in the main window's navigation in the main window,
+// and any other view in a window of its own (with the modules' controllers) in a form (FrameForm); a list that a shown
+// view was opened from reads its objects again when that view's changes are saved. A popup window is modal, with OK and Cancel.
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DevExpress.ExpressApp.SystemModule;
 
 namespace DevExpress.ExpressApp.Win
 {
@@ -12,35 +14,34 @@ namespace DevExpress.ExpressApp.Win
         {
         }
 
-        /// <summary>The forms of the views shown, open or closed.</summary>
+        /// <summary>The forms of the views shown in windows of their own, open or closed.</summary>
         public List<Form> Forms { get; } = new List<Form>();
 
         protected override void ShowViewCore(ShowViewParameters parameters, ShowViewSource showViewSource)
         {
             View view = parameters.CreatedView;
-            var form = CreateForm(view);
+            Frame source = showViewSource.SourceFrame;
+            if (source is Window main && main.IsMain && main.Template != null
+                && showViewSource.SourceAction == main.GetController<ShowNavigationItemController>()?.ShowNavigationItemAction)
+            {
+                main.SetView(view);
+                return;
+            }
+            if (source?.View is ListView list && view.ObjectSpace != null && view.ObjectSpace != list.ObjectSpace)
+                view.ObjectSpace.Committed += (s, e) => list.Refresh();
+            Window window = Application.CreateWindow(TemplateContext.View, null, false);
+            window.SetView(view);
+            var form = new FrameForm(window);
             Forms.Add(form);
             form.Show();
-        }
-
-        private Form CreateForm(View view)
-        {
-            Control content;
-            if (view is ListView listView)
-                content = new DataGridView { DataSource = listView.CollectionSource?.List, ReadOnly = true };
-            else
-                content = new PropertyGrid { SelectedObject = view.CurrentObject };
-            content.Dock = DockStyle.Fill;
-            var form = new Form { Text = view.Caption ?? Application.Title };
-            form.Controls.Add(content);
-            form.FormClosed += (sender, e) => view.Dispose();
-            return form;
         }
 
         /// <summary>Shows the view in a modal window with OK and Cancel; OK runs okDelegate.</summary>
         public void ShowViewInPopupWindow(View view, System.Action okDelegate)
         {
-            using (var form = CreateForm(view))
+            var window = new Window(Application, TemplateContext.PopupWindow, new Controller[0]);
+            window.SetView(view);
+            using (var form = new FrameForm(window))
             {
                 var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
                 var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: an object space over an XPO unit of work, which it gets from
-// the handler it was given on first use.
+// the handler it was given on first use; Refresh reads its objects' stored values again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -118,6 +118,15 @@ namespace DevExpress.ExpressApp.Xpo
         {
             Session.RollbackTransaction();
             base.Rollback();
+        }
+
+        /// <summary>Drops the changes and reads the stored values of the objects the session holds again.</summary>
+        public override void Refresh()
+        {
+            Rollback();
+            foreach (object stored in Session.StoredObjects.Values.ToList())
+                Session.Reload(stored);
+            base.Refresh();
         }
 
         public override void Dispose()

@@ -8,6 +8,9 @@ namespace DevExpress.Persistent.Base
     {
         public VisibleInDetailViewAttribute(bool value)
         {
+            Value = value;
         }
+
+        public bool Value { get; }
     }
 }

@@ -1,0 +1,125 @@
+// Stand-in for DevExpress, which no registry serves: the form a window shows its frame in (the frame's template): the main
+// window's navigation items in a list on the left (choosing one runs the navigation action), the actions of the frame's
+// active controllers on a tool strip, and the controls of the frame's view; closing the form closes the window.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Templates;
+
+namespace DevExpress.ExpressApp.Win
+{
+    public class FrameForm : Form, IFrameTemplate
+    {
+        private readonly ToolStrip actions = new ToolStrip { Name = "actions" };
+        private readonly Panel content = new Panel { Dock = DockStyle.Fill };
+        private readonly SingleChoiceAction navigation;
+        private bool closed;
+
+        public FrameForm(Window window)
+        {
+            Frame = window;
+            Size = new Size(900, 600);
+            Controls.Add(content);
+            navigation = window.IsMain ? window.GetController<ShowNavigationItemController>()?.ShowNavigationItemAction : null;
+            if (navigation != null)
+            {
+                var list = new ListBox { Name = "navigation", Dock = DockStyle.Left, Width = 200, IntegralHeight = false, DisplayMember = "Caption" };
+                list.Items.AddRange(navigation.Items.Where(i => i.Active).ToArray());
+                list.SelectedIndexChanged += (s, e) =>
+                {
+                    if (list.SelectedItem is ChoiceActionItem item)
+                        navigation.DoExecute(item);
+                };
+                Controls.Add(list);
+            }
+            Controls.Add(actions);
+            window.ViewChanged += (s, e) => ShowFrameView();
+            window.Closed += (s, e) =>
+            {
+                if (!closed)
+                {
+                    closed = true;
+                    Close();
+                }
+            };
+            FormClosed += (s, e) =>
+            {
+                if (!closed)
+                {
+                    closed = true;
+                    window.Close();
+                }
+            };
+            window.SetTemplate(this);
+            ShowFrameView();
+        }
+
+        public Window Frame { get; }
+
+        /// <summary>Shows the frame's view and the actions its active controllers offer for it (one of each id).</summary>
+        private void ShowFrameView()
+        {
+            if (!Frame.IsMain && Frame.View != null)
+                Text = Frame.View.Caption;
+            content.Controls.Clear();
+            if (Frame.View?.Control is Control control)
+            {
+                control.Dock = DockStyle.Fill;
+                content.Controls.Add(control);
+            }
+            actions.Items.Clear();
+            foreach (ActionBase action in Frame.Controllers.Where(c => c.IsActivated && !(c is DialogController)).SelectMany(c => c.Actions)
+                         .Where(a => a.Active && a != navigation).GroupBy(a => a.Id).Select(g => g.First()))
+            {
+                ToolStripItem item = CreateItem(action);
+                if (item != null)
+                    actions.Items.Add(item);
+            }
+        }
+
+        private ToolStripItem CreateItem(ActionBase action)
+        {
+            string caption = action.Caption ?? action.Id;
+            switch (action)
+            {
+                case SimpleAction simple:
+                    return new ToolStripButton(caption, null, (s, e) =>
+                    {
+                        // A view the action asks for is shown from this window.
+                        EventHandler<ActionBaseEventArgs> show = (sender, args) =>
+                        {
+                            if (args.ShowViewParameters.CreatedView != null)
+                                Frame.Application.ShowViewStrategy.ShowView(args.ShowViewParameters, new ShowViewSource(Frame, simple));
+                        };
+                        simple.Executed += show;
+                        try
+                        {
+                            simple.DoExecute();
+                        }
+                        finally
+                        {
+                            simple.Executed -= show;
+                        }
+                    }) { Name = action.Id };
+                case SingleChoiceAction choice when choice.Items.Any(i => i.Active):
+                    var menu = new ToolStripDropDownButton(caption) { Name = action.Id };
+                    foreach (ChoiceActionItem choiceItem in choice.Items.Where(i => i.Active))
+                        menu.DropDownItems.Add(choiceItem.Caption, null, (s, e) => choice.DoExecute(choiceItem));
+                    return menu;
+                case SingleChoiceAction choice:
+                    return new ToolStripButton(caption, null, (s, e) => choice.DoExecute(null)) { Name = action.Id };
+                case PopupWindowShowAction popup:
+                    return new ToolStripButton(caption, null, (s, e) =>
+                    {
+                        Window window = popup.CreatePopupWindow();
+                        ((WinShowViewStrategyBase)Frame.Application.ShowViewStrategy).ShowViewInPopupWindow(window.View, () => popup.DoExecute(window));
+                    }) { Name = action.Id };
+                default:
+                    return null;
+            }
+        }
+    }
+}
