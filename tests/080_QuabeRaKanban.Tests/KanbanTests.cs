@@ -1,5 +1,7 @@
 using System.Linq;
+using System.Windows.Forms;
 using QuabeRa.Kanban.Controls;
+using QuabeRa.Kanban.Forms;
 using QuabeRa.Kanban.ViewModels;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Office.Tests;
@@ -42,6 +44,26 @@ namespace QuabeRa.Kanban.Tests
             var ship = stored.Cards.Single(c => c.Caption == "Ship");
             Assert.Equal("In Progress", ship.Status);
             Assert.Equal(0, stored.Cards.Single(c => c.Caption == "Write notes").RowIndex);
+        }
+
+        /// <summary>
+        /// The board window's ribbon shows its pages as tabs; a click on the File tab selects that page and shows its
+        /// buttons, without the hidden ones (the New group, and Layout, which only the runtime's boards show).
+        /// </summary>
+        [Fact]
+        public void AClickOnTheRibbonsFileTabShowsThatPagesButtons()
+        {
+            var board = NewBoard(QuabeRaOfficeDatabase.Open());
+            using (var form = new KanbanBoardForm(new KanbanViewModel(board)))
+            {
+                form.Show();
+                var tabs = form.Ribbon.Controls.OfType<TabControl>().Single();
+                Assert.Equal(new[] { "Home", "File" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                tabs.SelectedIndex = 1;
+                Assert.Equal("pageFile", form.Ribbon.SelectedPage.Name);
+                var buttons = tabs.SelectedTab.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>();
+                Assert.Equal(new[] { "Save", "Edit", "Delete", "Print", "Close" }, buttons.Where(b => b.Available && !(b is ToolStripSeparator)).Select(b => b.Text));
+            }
         }
 
         /// <summary>

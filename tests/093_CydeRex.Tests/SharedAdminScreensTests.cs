@@ -238,6 +238,36 @@ namespace CydeRex.UI.Tests
             Assert.Contains("item 000123456789 1.0 2.49 refund=True", output);
             Assert.Contains("item 000987654321 3 3 refund=False", output);
         }
+        static void CloseBrandsFromItsToolbar()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            Form host = null;
+            bool finished = false;
+            AnswerDialogs(f => f == host, () => finished);
+            try
+            {
+                host = Open(new BrandsStartArgs(), out var brands);
+                host.Show();
+                try { brands.OnRestoreUISettings(EventArgs.Empty); } catch (Exception ex) { LoadStops(ex); }
+                Pump(() => false, 1);
+                var toolbar = AllControls(brands).OfType<ToolStrip>().Single();
+                Console.WriteLine("toolbar: " + string.Join(", ", toolbar.Items.Cast<ToolStripItem>().Select(i => i.Text)));
+                toolbar.Items.Cast<ToolStripItem>().Single(i => i.Text == "Close").PerformClick();
+                Console.WriteLine("closed " + brands.IsClosed);
+                host.Dispose();
+            }
+            finally { finished = true; }
+        }
+
+        /// <summary>Brands' toolbar shows its bar's buttons in the bar's order; a click on Close reaches the screen's handler, which closes it.</summary>
+        [Fact]
+        public void AClickOnAToolbarButtonReachesTheScreensHandler()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, CloseBrandsFromItsToolbar, out _, out _);
+            Assert.Contains("toolbar: Close, New, Merge, Refresh, Only Show Unused, Load Items, Edit Items, Delete\n", output);
+            Assert.Contains("closed True", output);
+        }
+
         static void AddFiscalYear()
         {
             LogOn("Store", StoreType.ChainStore);

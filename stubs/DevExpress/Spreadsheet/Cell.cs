@@ -16,7 +16,11 @@ namespace DevExpress.Spreadsheet
         public string FormulaInvariant
         {
             get => Xl.HasFormula ? Xl.FormulaA1 : null;
-            set => Xl.FormulaA1 = value;
+            set
+            {
+                Xl.FormulaA1 = value;
+                Workbook.OnCellsChanged(Xl.Worksheet);
+            }
         }
 
         public int RowIndex => Xl.Address.RowNumber - 1;

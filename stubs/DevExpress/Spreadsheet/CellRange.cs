@@ -18,12 +18,17 @@ namespace DevExpress.Spreadsheet
         public CellValue Value
         {
             get => new CellValue(XlRange.FirstCell().Value);
-            set => XlRange.SetValue(value?.Xl ?? Blank.Value);
+            set
+            {
+                XlRange.SetValue(value?.Xl ?? Blank.Value);
+                Workbook.OnCellsChanged(XlRange.Worksheet);
+            }
         }
 
         public void SetValue(object value)
         {
             XlRange.SetValue(XLCellValue.FromObject(value));
+            Workbook.OnCellsChanged(XlRange.Worksheet);
         }
 
         public int RowCount => XlRange.RowCount();
@@ -39,6 +44,7 @@ namespace DevExpress.Spreadsheet
             if (pasteSpecial == PasteSpecial.All)
             {
                 XlRange.FirstCell().CopyFrom(source.XlRange);
+                Workbook.OnCellsChanged(XlRange.Worksheet);
                 return;
             }
             var target = XlRange.FirstCell();
@@ -51,6 +57,7 @@ namespace DevExpress.Spreadsheet
                 if (pasteSpecial.HasFlag(PasteSpecial.Formats)) to.Style = cell.Style;
                 if (pasteSpecial.HasFlag(PasteSpecial.Comments) && cell.HasComment) to.CreateComment().AddText(cell.GetComment().Text);
             }
+            Workbook.OnCellsChanged(XlRange.Worksheet);
         }
     }
 }

@@ -34,6 +34,16 @@ namespace DevExpress.Spreadsheet
         /// <summary>The workbook over a ClosedXML workbook.</summary>
         internal static Workbook Of(IXLWorkbook xl) => wrappers.TryGetValue(xl, out var workbook) ? workbook : null;
 
+        /// <summary>Raised when a value or formula is set through the cells and ranges of the workbook's sheets, so that
+        /// the control that shows it shows the cells again.</summary>
+        internal event EventHandler CellsChanged;
+
+        internal static void OnCellsChanged(IXLWorksheet sheet)
+        {
+            var workbook = Of(sheet.Workbook);
+            workbook?.CellsChanged?.Invoke(workbook, EventArgs.Empty);
+        }
+
         public StyleCollection Styles { get; } = new StyleCollection();
 
         private void Attach()

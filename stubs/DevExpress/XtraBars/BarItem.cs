@@ -38,8 +38,23 @@ namespace DevExpress.XtraBars
         public string Hint { get; set; }
         public bool VisibleInSearchMenu { get; set; } = true;
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
-        public BarItemVisibility Visibility { get; set; }
-        public bool Enabled { get; set; } = true;
+        BarItemVisibility visibility;
+        bool enabled = true;
+
+        public BarItemVisibility Visibility
+        {
+            get { return visibility; }
+            set { visibility = value; StateChanged?.Invoke(this, System.EventArgs.Empty); }
+        }
+
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; StateChanged?.Invoke(this, System.EventArgs.Empty); }
+        }
+
+        /// <summary>Lets the control that shows the item follow its visibility and enabled state.</summary>
+        internal event System.EventHandler StateChanged;
         public BarItemLinkAlignment Alignment { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
         public System.Guid CategoryGuid { get; set; }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress, which no registry serves: holds the bars, menus and items of a form.
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -7,18 +6,23 @@ namespace DevExpress.XtraBars
 {
     public class BarManager : Component, ISupportInitialize
     {
+        /// <summary>A dock control added to DockControls shows this manager's bars.</summary>
         public BarManager()
         {
+            DockControls.CollectionChanged += (sender, e) =>
+            {
+                foreach (BarDockControl dock in e.NewItems ?? new BarDockControl[0]) dock.Manager = this;
+            };
         }
 
-        public BarManager(IContainer container)
+        public BarManager(IContainer container) : this()
         {
             container?.Add(this);
         }
 
         public Control Form { get; set; }
         public BarItems Items { get; } = new BarItems();
-        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public System.Collections.ObjectModel.ObservableCollection<BarDockControl> DockControls { get; } = new System.Collections.ObjectModel.ObservableCollection<BarDockControl>();
         public int MaxItemId { get; set; }
         /// <summary>The images the items' ImageIndex refers to (an ImageList or image collection).</summary>
         public object Images { get; set; }

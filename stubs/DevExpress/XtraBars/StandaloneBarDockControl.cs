@@ -4,5 +4,10 @@ namespace DevExpress.XtraBars
     public class StandaloneBarDockControl : BarDockControl
     {
         public bool IsVertical { get; set; }
+
+        /// <summary>The bars standing here are those whose StandaloneBarDockControl this is.</summary>
+        protected override bool Holds(Bar bar) => bar.DockStyle == BarDockStyle.Standalone && bar.StandaloneBarDockControl == this;
+
+        protected override bool IsVerticalDock => IsVertical;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a spreadsheet editor that shows the active sheet's cells in a grid; an edit writes the cell's value into the workbook and marks it modified. Handlers may paint cell and row header backgrounds and fill the right-click menu.
+// Stand-in for DevExpress, which no registry serves: a spreadsheet editor that shows the active sheet's cells in a grid, read from the workbook as they are drawn and drawn again when a cell's value or formula is set; an edit writes the cell's value into the workbook and marks it modified. Handlers may paint cell and row header backgrounds and fill the right-click menu.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -10,16 +10,17 @@ namespace DevExpress.XtraSpreadsheet
     {
         private const int ShownRows = 100;
         private const int ShownColumns = 26;
-        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, VirtualMode = true };
         private readonly Workbook workbook = new Workbook();
-        private bool filling;
 
         public SpreadsheetControl()
         {
             for (int c = 0; c < ShownColumns; c++)
                 grid.Columns.Add(((char)('A' + c)).ToString(), ((char)('A' + c)).ToString());
             grid.RowCount = ShownRows;
-            grid.CellValueChanged += Grid_CellValueChanged;
+            grid.CellValueNeeded += Grid_CellValueNeeded;
+            grid.CellValuePushed += Grid_CellValuePushed;
+            workbook.CellsChanged += (sender, e) => Fill();
             grid.CellPainting += Grid_CellPainting;
             grid.CurrentCellChanged += (sender, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
             grid.CellMouseClick += Grid_CellMouseClick;
@@ -199,23 +200,21 @@ namespace DevExpress.XtraSpreadsheet
             workbook.SaveDocument(stream, format);
         }
 
+        /// <summary>Draws the cells again, which reads them from the workbook.</summary>
         private void Fill()
         {
-            filling = true;
-            Worksheet sheet = workbook.Worksheets.ActiveWorksheet;
-            for (int r = 0; r < ShownRows; r++)
-                for (int c = 0; c < ShownColumns; c++)
-                {
-                    CellValue value = sheet[r, c].Value;
-                    grid[c, r].Value = value.IsEmpty ? null : value.IsText ? (object)value.TextValue : value.NumericValue;
-                }
-            filling = false;
+            grid.Invalidate();
         }
 
-        private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void Grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (filling || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            workbook.Worksheets.ActiveWorksheet[e.RowIndex, e.ColumnIndex].SetValue(grid[e.ColumnIndex, e.RowIndex].Value);
+            CellValue value = ActiveWorksheet[e.RowIndex, e.ColumnIndex].Value;
+            e.Value = value.IsEmpty ? null : value.IsText ? (object)value.TextValue : value.NumericValue;
+        }
+
+        private void Grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            ActiveWorksheet[e.RowIndex, e.ColumnIndex].SetValue(e.Value);
             Modified = true;
         }
     }

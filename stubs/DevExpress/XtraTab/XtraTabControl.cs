@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a tab control on the WinForms TabControl; SelectedTabPage is its selected page, ShowTabHeader hides the headers, HeaderLocation is the alignment of the tabs.
+// Stand-in for DevExpress, which no registry serves: a tab control on the WinForms TabControl; SelectedTabPage is its selected page, ShowTabHeader hides the headers, HeaderLocation is the alignment of the tabs, headers at a side with horizontal text are drawn across.
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -55,7 +55,34 @@ namespace DevExpress.XtraTab
         }
 
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() => FitSideHeaders();
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            FitSideHeaders();
+        }
+
+        /// <summary>Headers at a side with horizontal text (HeaderOrientation Horizontal) are a line high each and as wide
+        /// as the widest caption, their text drawn across.</summary>
+        void FitSideHeaders()
+        {
+            if (HeaderOrientation != TabOrientation.Horizontal || (Alignment != TabAlignment.Left && Alignment != TabAlignment.Right)
+                || showTabHeader == DefaultBoolean.False) return;
+            SizeMode = TabSizeMode.Fixed;
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+            int width = 0;
+            foreach (TabPage page in TabPages) width = System.Math.Max(width, TextRenderer.MeasureText(page.Text, Font).Width + 12);
+            // At a side, the item's width runs along the edge and its height across it.
+            ItemSize = new Size(Font.Height + 8, width);
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index >= 0 && e.Index < TabPages.Count)
+                TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, e.Bounds, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            base.OnDrawItem(e);
+        }
 
         private XtraTabPage previousPage;
 

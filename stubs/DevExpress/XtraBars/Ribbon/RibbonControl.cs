@@ -1,9 +1,8 @@
-// Stand-in for DevExpress, which no registry serves: the ribbon at the top of a ribbon form: its application button icon; the groups of its first page shown as one tool strip whose entries click their items.
+// Stand-in for DevExpress, which no registry serves: the ribbon at the top of a ribbon form: its application button icon; its pages shown as tabs, each with its groups as one tool strip whose entries click their items.
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -39,7 +38,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
 
-        ToolStrip strip;
+        TabControl tabs;
 
         public void BeginInit()
         {
@@ -49,58 +48,44 @@ namespace DevExpress.XtraBars.Ribbon
         {
         }
 
-        /// <summary>Shows the first page once the ribbon is on screen: a group after another behind a separator, an
-        /// edit item as a text box that sets its EditValue, a static item as its caption (tags removed when it allows
-        /// HTML), a sub item as a drop-down of its items, any other item as a button; hidden items are left out.</summary>
+        /// <summary>Shows the pages once the ribbon is on screen.</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            ShowPage();
+            ShowPages();
         }
 
-        /// <summary>Shows the selected page, else the first page.</summary>
-        void ShowPage()
+        /// <summary>Shows the visible pages (the merged pages while a ribbon is merged) as tabs, the selected page's tab
+        /// chosen; a click on a tab selects its page. Each tab holds its page's visible groups as one tool strip, a group
+        /// after another behind a separator, hidden items left out (BarItemStrip makes the entries). The ribbon is as high
+        /// as the tab headers and the highest page.</summary>
+        void ShowPages()
         {
-            var page = SelectedPage ?? (Pages.Count > 0 ? Pages[0] : null);
-            if (page == null || strip != null) return;
-            strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
-            foreach (var group in page.Groups)
+            var pages = (MergedRibbon != null ? MergedPages : Pages).Where(p => p.Visible).ToList();
+            if (pages.Count == 0 || tabs != null) return;
+            tabs = new TabControl { Dock = DockStyle.Fill };
+            foreach (var page in pages)
             {
-                if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                foreach (var item in group.ItemLinks)
-                    if (item.Visibility != BarItemVisibility.Never) strip.Items.Add(CreateStripItem(item));
-            }
-            Controls.Add(strip);
-        }
-
-        static ToolStripItem CreateStripItem(BarItem item)
-        {
-            if (item is BarEditItem edit)
-            {
-                var box = new ToolStripTextBox { AutoSize = false, Width = edit.EditWidth > 0 ? edit.EditWidth : 100 };
-                box.TextChanged += (s, e) => edit.EditValue = box.Text;
-                return box;
-            }
-            if (item is BarStaticItem label)
-            {
-                Func<string> text = () => label.AllowHtmlText == DefaultBoolean.True ? Regex.Replace(label.Caption ?? "", "<[^>]*>", "") : label.Caption;
-                var stripLabel = new ToolStripLabel(text());
-                label.CaptionChanged += (s, e) => stripLabel.Text = text();
-                return stripLabel;
-            }
-            if (item is BarSubItem sub)
-            {
-                var menu = new ToolStripDropDownButton(sub.Caption);
-                foreach (var link in sub.LinksPersistInfo)
+                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
+                foreach (var group in page.Groups.Where(g => g.Visible))
                 {
-                    if (link.BeginGroup && menu.DropDownItems.Count > 0) menu.DropDownItems.Add(new ToolStripSeparator());
-                    var linked = link.Item;
-                    menu.DropDownItems.Add(linked.Caption, linked.ImageOptions.Image, (s, e) => linked.PerformClick());
+                    if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                    foreach (var item in group.ItemLinks)
+                        BarItemStrip.AddEntries(strip.Items, item, null, TextImageRelation.ImageAboveText);
                 }
-                return menu;
+                var tab = new TabPage(page.Text) { Tag = page };
+                tab.Controls.Add(strip);
+                tabs.TabPages.Add(tab);
             }
-            return new ToolStripButton(item.Caption, item.ImageOptions.Image, (s, e) => item.PerformClick()) { TextImageRelation = TextImageRelation.ImageAboveText };
+            tabs.SelectedIndex = Math.Max(0, pages.IndexOf(SelectedPage));
+            tabs.SelectedIndexChanged += (s, e) => selectedPage = (RibbonPage)tabs.SelectedTab?.Tag;
+            Controls.Add(tabs);
+            // The tab control places its headers (which DisplayRectangle leaves out) once it has its handle.
+            if (tabs.Handle == IntPtr.Zero) return;
+            int width = tabs.DisplayRectangle.Width;
+            Height += tabs.TabPages.Cast<TabPage>().Max(t => t.Controls[0].GetPreferredSize(new Size(width, 0)).Height) - tabs.DisplayRectangle.Height;
         }
+
         /// <summary>After a merge, this ribbon's pages and the merged ribbon's, by merge order; empty when nothing is merged.</summary>
         public RibbonPageCollection MergedPages { get; } = new RibbonPageCollection();
 
@@ -121,6 +106,8 @@ namespace DevExpress.XtraBars.Ribbon
                 MergedPages.Add(page);
                 if (page.Category != null && !MergedCategories.Contains(page.Category)) MergedCategories.Add(page.Category);
             }
+            // The merged ribbon shows its pages here, not in its own place.
+            ribbon.Visible = false;
             Merge?.Invoke(this, new RibbonMergeEventArgs(this, ribbon));
             RefreshPage();
         }
@@ -129,6 +116,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (MergedRibbon == null) return;
             if (SelectedPage != null && MergedRibbon.Pages.Contains(SelectedPage)) SelectedPage = null;
+            MergedRibbon.Visible = true;
             MergedRibbon = null;
             MergedPages.Clear();
             MergedCategories.Clear();
@@ -137,11 +125,10 @@ namespace DevExpress.XtraBars.Ribbon
 
         void RefreshPage()
         {
-            if (strip == null) return;
-            Controls.Remove(strip);
-            strip.Dispose();
-            strip = null;
-            ShowPage();
+            if (tabs == null) return;
+            tabs.Dispose();
+            tabs = null;
+            ShowPages();
         }
 
         public DevExpress.Utils.DefaultBoolean TransparentEditorsMode { get; set; }
@@ -150,12 +137,17 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowQatLocationSelector { get; set; }
         RibbonPage selectedPage;
 
-        /// <summary>The page set, else, as the ribbon selects its first page, the first visible page (of the merged pages
-        /// while a ribbon is merged).</summary>
+        /// <summary>The page set or chosen by its tab, else, as the ribbon selects its first page, the first visible page
+        /// (of the merged pages while a ribbon is merged). Setting it shows its tab.</summary>
         public DevExpress.XtraBars.Ribbon.RibbonPage SelectedPage
         {
             get { return selectedPage ?? (MergedRibbon != null ? MergedPages : Pages).FirstOrDefault(p => p.Visible); }
-            set { selectedPage = value; }
+            set
+            {
+                selectedPage = value;
+                var tab = tabs?.TabPages.Cast<TabPage>().FirstOrDefault(t => t.Tag == value);
+                if (tab != null) tabs.SelectedTab = tab;
+            }
         }
         public DevExpress.Utils.ImageCollection LargeImages { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle MdiMergeStyle { get; set; }
