@@ -50,6 +50,81 @@ namespace ValmeDor.Tests
             });
         }
 
+        /// <summary>The user's mouse and keyboard (xdotool), while the windows take their events.</summary>
+        private static void User(string xdotool)
+        {
+            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false }))
+                Pump(() => process.HasExited);
+        }
+
+        /// <summary>Takes the windows' events for a second, and then until the condition holds.</summary>
+        private static void Pump(System.Func<bool> until = null)
+        {
+            var deadline = System.DateTime.Now.AddSeconds(1);
+            while (System.DateTime.Now < deadline || until != null && !until())
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// The ribbon's New opens the new item's number in the grid, where the user types it, and a double click on
+        /// a number opens it too; the forms' titles follow the numbers. A click on a row focuses that item for
+        /// Duplicate, Copy and Paste.
+        /// </summary>
+        [Fact]
+        public void ItemsAreNumberedInTheGridAndRowCommandsActOnTheClickedRow()
+        {
+            UiThread.Run(() =>
+            {
+                var mainWindow = BehindLicenceStart.CreateMainWindow(null);
+                try
+                {
+                    mainWindow.Show();
+                    var exchangers = IocContainer.Project.ExchCollectionViewModel;
+                    var grid = Field<DevExpress.XtraGrid.GridControl>(mainWindow, "exchExpGridControl");
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(mainWindow, "exchExpGridView");
+                    var itemNo = view.VisibleColumns.ToList().IndexOf(Field<DevExpress.XtraGrid.Columns.GridColumn>(mainWindow, "colItemNo"));
+                    System.Drawing.Point Cell(int row)
+                    {
+                        var cell = grid.GetCellDisplayRectangle(itemNo, row, false);
+                        return grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    }
+                    // The keyboard goes to the window under the mouse (there is no window manager).
+                    User($"mousemove {Cell(0).X} {Cell(0).Y + 60}");
+                    Field<BarItem>(mainWindow, "newShellAndTubeBtn").PerformClick();
+                    User("type E-700");
+                    User("key Return");
+                    Field<BarItem>(mainWindow, "newAirCoolerBtn").PerformClick();
+                    User($"mousemove {Cell(1).X} {Cell(1).Y} click --repeat 2 1");
+                    User("type A-800");
+                    User("key Return");
+                    var forms = mainWindow.MdiChildren.OfType<ExchForm>().ToList();
+                    forms[0].Activate();
+                    Pump();
+                    forms[1].Activate();
+                    Pump();
+                    Assert.Equal(new[] { "E-700", "A-800" }, exchangers.Select(x => x.ItemNo));
+                    Assert.Equal(new[] { "E-700", "A-800" }, forms.Select(x => x.Text));
+
+                    User($"mousemove {Cell(1).X} {Cell(1).Y} click 1");
+                    Field<BarItem>(mainWindow, "duplicateExchBtn").PerformClick();
+                    Assert.Equal(new[] { "E-700", "A-800", "A-800 - Copy" }, exchangers.Select(x => x.ItemNo));
+
+                    User($"mousemove {Cell(1).X} {Cell(1).Y} click 1");
+                    Field<BarItem>(mainWindow, "copyItemBtn").PerformClick();
+                    User($"mousemove {Cell(0).X} {Cell(0).Y} click 1");
+                    Field<BarItem>(mainWindow, "pasteItemBtn").PerformClick();
+                    Assert.Equal(new[] { "E-700", "A-800 - Copy", "A-800", "A-800 - Copy" }, exchangers.Select(x => x.ItemNo));
+                }
+                finally
+                {
+                    mainWindow.Dispose();
+                }
+            });
+        }
+
         [Fact]
         public void DeleteRemovesTheFocusedRowsExchanger()
         {

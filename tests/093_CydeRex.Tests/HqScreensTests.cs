@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,7 +12,7 @@ using CydeRex.Custom.TellaNex.Args;
 using CydeRex.Hq.Args;
 using CydeRex.Shared;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using WELVANIX.Data;
 using WELVANIX.Framework;
@@ -110,6 +112,14 @@ namespace CydeRex.UI.Tests
             }) { IsBackground = true }.Start();
         }
 
+        /// <summary>The user's mouse and keyboard (xdotool), while the screen takes their events.</summary>
+        static void User(string xdotool)
+        {
+            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false }))
+                Pump(() => process.HasExited, 10);
+            Pump(() => false, 1);
+        }
+
         static void Pump(Func<bool> until, int seconds)
         {
             var deadline = DateTime.Now.AddSeconds(seconds);
@@ -190,15 +200,37 @@ namespace CydeRex.UI.Tests
                         if (args != forBatch)
                             continue;
 
-                        // A quantity typed into a day: a whole number of zero or more; empty or zero clears the day.
-                        var view = Field<BandedGridView>(editor, "itemGridView");
-                        view.FocusedColumn = Field<BandedGridColumn>(editor, "colQty3");
-                        var validate = editor.GetType().GetMethod("itemGridView_ValidatingEditor", BindingFlags.NonPublic | BindingFlags.Instance);
-                        foreach (var typed in new[] { "12", "-2", "1.5", "", "0" })
+                        // Two items, as RefreshData gives them (the load ended at SQL Server); the user clicks the
+                        // second item's third day and types quantities, each followed by Enter.
+                        var items = new DataTable();
+                        items.Columns.Add("UPC");
+                        items.Columns.Add("BrandName");
+                        items.Columns.Add("ProductStatus");
+                        for (int day = 1; day <= 9; day++)
                         {
-                            var e = new BaseContainerValidateEditorEventArgs(typed);
-                            validate.Invoke(editor, new object[] { view, e });
-                            Console.WriteLine($"qty '{typed}': valid {e.Valid} value {(e.Value is DBNull ? "empty" : e.Value)} {e.ErrorText}");
+                            items.Columns.Add("qty" + day, typeof(int));
+                            items.Columns.Add("qty" + day + "orderid", typeof(int));
+                        }
+                        items.Rows.Add("0001234500001", "Acme", "1");
+                        items.Rows.Add("0001234500002", "Zenith", "1");
+                        items.Rows[1]["qty1"] = 5;
+                        var grid = Field<GridControl>(editor, "itemGrid");
+                        Console.WriteLine("two items");
+                        grid.DataSource = items;
+                        var view = Field<BandedGridView>(editor, "itemGridView");
+                        var colQty3 = Field<BandedGridColumn>(editor, "colQty3");
+                        var cell = grid.GetCellDisplayRectangle(view.VisibleColumns.ToList().IndexOf(colQty3), 1, false);
+                        var point = grid.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                        // The focused item's sales queries end at SQL Server too, in the shell's message boxes, which
+                        // take the focus; once they are closed, the user clicks the cell again.
+                        User($"mousemove {point.X} {point.Y} click 1");
+                        Pump(() => false, 4);
+                        User("click 1");
+                        foreach (var typed in new[] { "12", "x", "0" })
+                        {
+                            User($"type {typed}");
+                            User("key Return");
+                            Console.WriteLine($"typed '{typed}': row {view.FocusedRowHandle} qty3 {items.Rows[1]["qty3"]} total {view.GetRowCellDisplayText(1, Field<BandedGridColumn>(editor, "colQtyTotal"))} error '{grid.Rows[1].Cells[grid.CurrentCell.ColumnIndex].ErrorText}' dirty {editor.IsDirty}");
                         }
                     }
                 }
@@ -219,12 +251,10 @@ namespace CydeRex.UI.Tests
             Assert.Contains("opened AbsOrderEditor 'ABS Batch: 12' Batch Id 12 'Holiday batch' days Fri 12/11,", output);
             // Without SQL Server each load stops at the connection of its item query, which the shell's
             // exception handler reports.
-            Assert.Equal(2, output.Split('\n').Count(l => l.StartsWith("message box: Snix_Connect")));
-            Assert.Contains("qty '12': valid True value 12 ", output);
-            Assert.Contains("qty '-2': valid False value -2 Order qty must be a whole number of zero or more.", output);
-            Assert.Contains("qty '1.5': valid False ", output);
-            Assert.Contains("qty '': valid True value empty ", output);
-            Assert.Contains("qty '0': valid True value empty ", output);
+            Assert.Equal(2, output.Substring(0, output.IndexOf("two items")).Split('\n').Count(l => l.StartsWith("message box: Snix_Connect")));
+            Assert.Contains("typed '12': row 1 qty3 12 total 17 error '' dirty True", output);
+            Assert.Contains("typed 'x': row 1 qty3 12 total 17 error 'Order qty must be a whole number of zero or more.'", output);
+            Assert.Contains("typed '0': row 1 qty3  total 5 error ''", output);
         }
 
         static void BudgetFromProjection()

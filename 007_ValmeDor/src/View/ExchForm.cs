@@ -155,6 +155,7 @@ namespace ValmeDor.View
 					return;
 				}
 				ExchViewModel.OutputUpdated -= ExchViewModel_OutputUpdated;
+				ExchViewModel.PropertyChanged -= ItemNoChanged;
 				ExchViewModel = null;
 			};
 
@@ -228,6 +229,12 @@ namespace ValmeDor.View
 			this.ConfigureOutputControls();
 		}
 
+		void ItemNoChanged(object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == nameof(this.ExchViewModel.ItemNo))
+				this.DataBindings["Text"].ReadValue();
+		}
+
 		void SplitterPositionChanged(object sender, PropertyChangedEventArgs e)
 		{
 			if (e.PropertyName == nameof(IocContainer.AppSettings.ExchSplitterPosition))
@@ -291,6 +298,9 @@ namespace ValmeDor.View
 			this.opEventGridControl.DataSource = this.ExchViewModel.OperatingEventsInput;
 
 			this.DataBindings.Add("Text", this.ExchViewModel, nameof(this.ExchViewModel.ItemNo), true);
+			// Mono's bindings do not follow PropertyChanged, so the title is read again when the number changes;
+			// an old title would be written back into ItemNo when another form is activated.
+			this.ExchViewModel.PropertyChanged += this.ItemNoChanged;
 			// Never: these bindings only read from the view model and project; the form never
 			// writes back.
 			this.DataBindings.Add(nameof(this.CurrencyUom), this.ExchViewModel, nameof(this.ExchViewModel.CurrencyUom) + "." + nameof(this.ExchViewModel.CurrencyUom.UnitOfMeasure), false, DataSourceUpdateMode.Never);

@@ -22,7 +22,6 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             AutoGenerateColumns = false;
-            ReadOnly = true;
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -62,9 +61,12 @@ namespace DevExpress.XtraGrid
         /// <summary>Raised once, when the grid is first created on screen.</summary>
         public event EventHandler Load;
 
+        /// <summary>A grid shown before it has data shows its view's columns as headers.</summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            if (Columns.Count == 0)
+                RefreshDataSource();
             Load?.Invoke(this, EventArgs.Empty);
         }
 
@@ -205,6 +207,25 @@ namespace DevExpress.XtraGrid
         {
             var view = MainView as GridView;
             var oldCount = _rows.Count;
+            _refilling = true;
+            try
+            {
+                FillRows(view);
+            }
+            finally
+            {
+                _refilling = false;
+            }
+            if (view == null)
+                return;
+            if (_rows.Count != oldCount)
+                view.RaiseRowCountChanged();
+            ShowFocusedCell(view);
+        }
+
+        private void FillRows(GridView view)
+        {
+            _editedRow = -1;
             Rows.Clear();
             Columns.Clear();
             _rows.Clear();
@@ -220,23 +241,29 @@ namespace DevExpress.XtraGrid
                 ColumnHeadersHeight = view.ColumnPanelRowHeight;
             }
 
+            var source = _dataSource is IListSource listSource ? listSource.GetList() : _dataSource;
+            var fields = source is IEnumerable && !(source is string) ? ListBindingHelper.GetListItemProperties(source) : null;
             foreach (var column in view.Columns.VisibleColumns)
             {
-                Columns.Add(new DataGridViewTextBoxColumn
-                {
-                    Name = column.Name ?? column.FieldName,
-                    HeaderText = column.Caption,
-                    Width = column.Width,
-                    MinimumWidth = Math.Max(2, column.MinWidth),
-                    SortMode = DataGridViewColumnSortMode.NotSortable,
-                    AutoSizeMode = view.OptionsView.ColumnAutoWidth && !column.OptionsColumn.FixedWidth
-                        ? DataGridViewAutoSizeColumnMode.Fill
-                        : DataGridViewAutoSizeColumnMode.None,
-                    Tag = column
-                });
+                PropertyDescriptor field = null;
+                var owner = fields;
+                foreach (var name in column.FieldName.Split('.'))
+                    owner = (field = owner?.Find(name, false)) == null ? null : TypeDescriptor.GetProperties(field.PropertyType);
+                var type = field?.PropertyType;
+                // A column of a bool field shows a check box, which a click toggles (see OnCellContentClick).
+                var gridColumn = type == typeof(bool) || type == typeof(bool?) ? new DataGridViewCheckBoxColumn { ReadOnly = true } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                gridColumn.Name = column.Name ?? column.FieldName;
+                gridColumn.HeaderText = column.Caption;
+                gridColumn.Width = column.Width;
+                gridColumn.MinimumWidth = Math.Max(2, column.MinWidth);
+                gridColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+                gridColumn.AutoSizeMode = view.OptionsView.ColumnAutoWidth && !column.OptionsColumn.FixedWidth
+                    ? DataGridViewAutoSizeColumnMode.Fill
+                    : DataGridViewAutoSizeColumnMode.None;
+                gridColumn.Tag = column;
+                Columns.Add(gridColumn);
             }
 
-            var source = _dataSource is IListSource listSource ? listSource.GetList() : _dataSource;
             if (source is IEnumerable items && !(source is string))
             {
                 foreach (var item in items)
@@ -244,17 +271,20 @@ namespace DevExpress.XtraGrid
                     _rows.Add(item);
                     var values = new object[view.Columns.VisibleColumns.Count];
                     for (int i = 0; i < values.Length; i++)
-                    {
-                        var column = view.Columns.VisibleColumns[i];
-                        values[i] = column.DisplayFormat.GetDisplayText(GetValue(item, column.FieldName));
-                    }
+                        values[i] = CellValue(i, item);
                     // A view whose columns are not added yet (the designer binds first) lists no cells.
                     if (values.Length > 0)
                         Rows.Add(values);
                 }
             }
-            if (_rows.Count != oldCount)
-                view.RaiseRowCountChanged();
+        }
+
+        /// <summary>What a cell shows of its row object: a check box's state, else the column's format of the value.</summary>
+        private object CellValue(int columnIndex, object item)
+        {
+            var column = (GridColumn)Columns[columnIndex].Tag;
+            var value = GetValue(item, column.FieldName);
+            return Columns[columnIndex] is DataGridViewCheckBoxColumn ? (object)true.Equals(value) : column.DisplayFormat.GetDisplayText(value);
         }
 
         internal object GetRowValue(int rowHandle, string fieldName)
@@ -262,11 +292,26 @@ namespace DevExpress.XtraGrid
             return rowHandle >= 0 && rowHandle < _rows.Count ? GetValue(_rows[rowHandle], fieldName) : null;
         }
 
-        private static object GetValue(object item, string fieldName)
+        private static object GetValue(object item, string fieldName) => Field(item, fieldName, out var owner)?.GetValue(owner);
+
+        /// <summary>The property of a row object's field and the object that has it; a field may be a path ("BaseRow.Visible").</summary>
+        internal static PropertyDescriptor Field(object item, string fieldName, out object owner)
         {
+            owner = item;
             if (item == null || string.IsNullOrEmpty(fieldName))
                 return null;
-            return TypeDescriptor.GetProperties(item)[fieldName]?.GetValue(item);
+            var property = TypeDescriptor.GetProperties(item)[fieldName];
+            if (property != null || !fieldName.Contains("."))
+                return property;
+            var names = fieldName.Split('.');
+            for (int i = 0; owner != null; i++)
+            {
+                property = TypeDescriptor.GetProperties(owner)[names[i]];
+                if (property == null || i == names.Length - 1)
+                    return property;
+                owner = property.GetValue(owner);
+            }
+            return null;
         }
 
         /// <summary>
@@ -278,10 +323,160 @@ namespace DevExpress.XtraGrid
             var column = e.ColumnIndex >= 0 && e.ColumnIndex < Columns.Count ? Columns[e.ColumnIndex].Tag as GridColumn : null;
             if (column != null && e.RowIndex >= 0 && e.RowIndex < _rows.Count)
             {
-                e.Value = column.DisplayFormat.GetDisplayText(GetValue(_rows[e.RowIndex], column.FieldName));
+                e.Value = CellValue(e.ColumnIndex, _rows[e.RowIndex]);
                 e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
+        }
+
+        private bool _refilling;
+        private bool _moving;
+        private int _editedRow = -1;
+        private bool _cancelling;
+        private string _editorText;
+
+        private GridColumn ColumnAt(int index) => index >= 0 && index < Columns.Count ? Columns[index].Tag as GridColumn : null;
+
+        /// <summary>The user's move of the current cell (a click, a key) focuses its row and column in the view.</summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (_refilling || _moving || CurrentCell == null || !(MainView is GridView view))
+                return;
+            _moving = true;
+            try
+            {
+                view.FocusedRowHandle = CurrentCell.RowIndex;
+                view.FocusedColumn = ColumnAt(CurrentCell.ColumnIndex);
+            }
+            finally
+            {
+                _moving = false;
+            }
+        }
+
+        /// <summary>Moves the current cell to the view's focused row and column (a hidden column leaves the current column).</summary>
+        internal void ShowFocusedCell(GridView view)
+        {
+            int row = view.FocusedRowHandle;
+            if (_refilling || _moving || row < 0 || row >= Rows.Count || Columns.Count == 0)
+                return;
+            int column = 0;
+            while (column < Columns.Count && Columns[column].Tag != view.FocusedColumn) column++;
+            if (column == Columns.Count)
+                column = CurrentCell?.ColumnIndex ?? 0;
+            _moving = true;
+            try
+            {
+                CurrentCell = Rows[row].Cells[column];
+            }
+            finally
+            {
+                _moving = false;
+            }
+        }
+
+        /// <summary>Opens the focused cell's editor, as F2 does.</summary>
+        internal void ShowEditor(GridView view)
+        {
+            ShowFocusedCell(view);
+            if (CurrentCell == null || IsCurrentCellInEditMode)
+                return;
+            Focus();
+            BeginEdit(true);
+        }
+
+        /// <summary>Takes the open editor's text into its row, as closing it would; the editor stays open.</summary>
+        internal void PostEditor()
+        {
+            if (!IsCurrentCellInEditMode || !(MainView is GridView view) || !(EditingControl is IDataGridViewEditingControl editor))
+                return;
+            var text = Convert.ToString(editor.GetEditingControlFormattedValue(DataGridViewDataErrorContexts.Commit));
+            if (text == _editorText)
+                return;
+            TakeEditorValue(view, CurrentCell.RowIndex, CurrentCell.ColumnIndex, text);
+            _editorText = text;
+        }
+
+        /// <summary>An editor opens where the view and column allow it and no ShowingEditor handler cancels.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (column == null || !(MainView is GridView view) || e.RowIndex < 0 || e.RowIndex >= _rows.Count || !view.RaiseShowingEditor(e.RowIndex, column))
+                e.Cancel = true;
+            else
+                _editorText = Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue);
+            base.OnCellBeginEdit(e);
+        }
+
+        /// <summary>
+        /// The value an editor leaves in its cell, when the user changed its text, goes into the row object through the view
+        /// (ValidatingEditor, then the value); a refused value leaves the row's value, and the cell shows the error text. A
+        /// cell always shows its row object's value.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            var column = ColumnAt(e.ColumnIndex);
+            if (_refilling || _cancelling || column == null || !(MainView is GridView view) || !IsCurrentCellInEditMode || CurrentCell.RowIndex != e.RowIndex
+                || CurrentCell.ColumnIndex != e.ColumnIndex || Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == _editorText)
+                return;
+            TakeEditorValue(view, e.RowIndex, e.ColumnIndex, Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+        }
+
+        private void TakeEditorValue(GridView view, int row, int column, object value)
+        {
+            var cell = Rows[row].Cells[column];
+            cell.ErrorText = view.TakeEditorValue(row, ColumnAt(column), value) ?? string.Empty;
+            if (cell.ErrorText.Length == 0)
+                _editedRow = row;
+        }
+
+        /// <summary>A click on a check box is its edit: where the editor may open, the other state is taken at once.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            var column = ColumnAt(e.ColumnIndex);
+            if (column == null || !(Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || !(MainView is GridView view) || e.RowIndex < 0 || e.RowIndex >= _rows.Count
+                || !view.RaiseShowingEditor(e.RowIndex, column))
+                return;
+            TakeEditorValue(view, e.RowIndex, e.ColumnIndex, !true.Equals(GetValue(_rows[e.RowIndex], column.FieldName)));
+            Rows[e.RowIndex].Cells[e.ColumnIndex].Value = CellValue(e.ColumnIndex, _rows[e.RowIndex]);
+        }
+
+        /// <summary>An edited row that is left goes to ValidateRow; a refused row shows the error text and takes the focus back.</summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            if (_refilling || e.RowIndex != _editedRow || !(MainView is GridView view))
+                return;
+            var error = view.RaiseValidateRow(e.RowIndex);
+            Rows[e.RowIndex].ErrorText = error ?? string.Empty;
+            if (error == null)
+                _editedRow = -1;
+            else if (IsHandleCreated)
+                BeginInvoke(new Action(() => view.FocusedRowHandle = e.RowIndex));
+        }
+
+        /// <summary>Enter in an open editor closes it, keeping the focused cell; Escape closes it leaving the row's value.</summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            const int WM_KEYDOWN = 0x100;
+            var key = (Keys)(int)m.WParam;
+            if (m.Msg == WM_KEYDOWN && (key == Keys.Enter || key == Keys.Escape) && IsCurrentCellInEditMode)
+            {
+                _cancelling = key == Keys.Escape;
+                try
+                {
+                    EndEdit();
+                }
+                finally
+                {
+                    _cancelling = false;
+                }
+                return true;
+            }
+            return base.ProcessKeyPreview(ref m);
         }
 
         /// <summary>

@@ -71,31 +71,48 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// </summary>
         internal void RaiseRowCountChanged()
         {
-            var previous = FocusedRowHandle;
             FocusedRowHandle = RowCount == 0 ? GridControl.InvalidRowHandle : FocusedRowHandle < 0 ? 0 : System.Math.Min(FocusedRowHandle, RowCount - 1);
-            if (FocusedRowHandle != previous)
-                RaiseFocusedRowChanged(previous, FocusedRowHandle);
             RowCountChanged?.Invoke(this, System.EventArgs.Empty);
         }
 
-        public int FocusedRowHandle { get; set; } = GridControl.InvalidRowHandle;
+        int focusedRowHandle = GridControl.InvalidRowHandle;
+
+        /// <summary>The row of the grid's current cell: the user's click or key moves it, and setting it moves the current cell (closing an open editor first).</summary>
+        public int FocusedRowHandle
+        {
+            get { return focusedRowHandle; }
+            set
+            {
+                if (focusedRowHandle == value) return;
+                GridControl?.EndEdit();
+                var previous = focusedRowHandle;
+                focusedRowHandle = value;
+                GridControl?.ShowFocusedCell(this);
+                RaiseFocusedRowChanged(previous, value);
+            }
+        }
+
         GridColumn focusedColumn;
 
+        /// <summary>The column of the grid's current cell, as FocusedRowHandle is its row.</summary>
         public GridColumn FocusedColumn
         {
             get { return focusedColumn; }
             set
             {
                 if (focusedColumn == value) return;
+                GridControl?.EndEdit();
                 var previous = focusedColumn;
                 focusedColumn = value;
+                GridControl?.ShowFocusedCell(this);
                 FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, value));
             }
         }
 
         readonly System.Collections.Generic.List<int> selectedRows = new System.Collections.Generic.List<int>();
 
-        public bool IsRowSelected(int rowHandle) => selectedRows.Contains(rowHandle);
+        /// <summary>With MultiSelect off, the focused row is the selected row; with it on, the rows selected are those SelectRow selected.</summary>
+        public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? selectedRows.Contains(rowHandle) : rowHandle == FocusedRowHandle && IsDataRow(rowHandle);
 
         public void SelectRow(int rowHandle)
         {
@@ -104,7 +121,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void UnselectRow(int rowHandle) => selectedRows.Remove(rowHandle);
 
-        public override int[] GetSelectedRows() => selectedRows.ToArray();
+        public override int[] GetSelectedRows() => OptionsSelection.MultiSelect ? selectedRows.ToArray() : IsDataRow(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
 
         /// <summary>The row and column under a point of the grid.</summary>
         public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(System.Drawing.Point point)
@@ -137,12 +154,70 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count) GridControl.InvalidateRow(rowHandle);
         }
 
-        public void ShowEditor()
+        /// <summary>Opens the editor of the focused cell, as typing or F2 in it does.</summary>
+        public void ShowEditor() => GridControl?.ShowEditor(this);
+
+        /// <summary>Puts the open editor's value into its row; the editor stays open.</summary>
+        public void PostEditor() => GridControl?.PostEditor();
+
+        /// <summary>
+        /// Whether the cell's editor may open: the view and the column allow editing, the field can be written, and no
+        /// ShowingEditor handler cancels.
+        /// </summary>
+        internal bool RaiseShowingEditor(int rowHandle, GridColumn column)
         {
+            var property = GridControl.Field(GetRow(rowHandle), column.FieldName, out _);
+            if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly || property == null || property.IsReadOnly)
+                return false;
+            var e = new System.ComponentModel.CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return !e.Cancel;
         }
 
-        public void PostEditor()
+        /// <summary>
+        /// The value typed into a cell's editor, as the editor closes: ValidatingEditor first; a valid value, converted to the
+        /// field's type, goes into the row with CellValueChanging and CellValueChanged. The error text when it is refused.
+        /// </summary>
+        internal string TakeEditorValue(int rowHandle, GridColumn column, object value)
         {
+            var e = new BaseContainerValidateEditorEventArgs(value);
+            ValidatingEditor?.Invoke(this, e);
+            if (!e.Valid)
+                return string.IsNullOrEmpty(e.ErrorText) ? "Invalid value" : e.ErrorText;
+            var property = GridControl.Field(GetRow(rowHandle), column.FieldName, out var owner);
+            object converted;
+            try
+            {
+                converted = ToFieldType(property, owner, e.Value);
+            }
+            catch (System.Exception ex) when (ex is System.FormatException || ex.InnerException is System.FormatException || ex is System.InvalidCastException || ex is System.OverflowException || ex is System.NotSupportedException)
+            {
+                return (ex.InnerException ?? ex).Message;
+            }
+            CellValueChanging?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(rowHandle, column, converted));
+            SetRowCellValue(rowHandle, column, converted);
+            return null;
+        }
+
+        /// <summary>A value in the type of the row's field: empty text or null is DBNull in a table row and null elsewhere; text is read in the current culture.</summary>
+        static object ToFieldType(System.ComponentModel.PropertyDescriptor property, object row, object value)
+        {
+            var type = System.Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            if (value == null || value is System.DBNull || (value as string) == string.Empty && type != typeof(string))
+                return row is System.Data.DataRowView ? System.DBNull.Value : null;
+            if (type.IsInstanceOfType(value) || type == typeof(object))
+                return value;
+            if (value is string text)
+                return System.ComponentModel.TypeDescriptor.GetConverter(type).ConvertFromString(null, System.Globalization.CultureInfo.CurrentCulture, text);
+            return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>The error text when a ValidateRow handler refuses the row, else null.</summary>
+        internal string RaiseValidateRow(int rowHandle)
+        {
+            var e = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
+            ValidateRow?.Invoke(this, e);
+            return e.Valid ? null : string.IsNullOrEmpty(e.ErrorText) ? "Invalid row" : e.ErrorText;
         }
 
         public GridColumnCollection Columns { get; }
@@ -244,7 +319,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
 
         public int DataRowCount => RowCount;
-        public int SelectedRowsCount => selectedRows.Count;
+        public int SelectedRowsCount => GetSelectedRows().Length;
 
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
@@ -673,7 +748,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { var row = GetRow(rowHandle); var property = row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(column.FieldName, false); property?.SetValue(row, value ?? System.DBNull.Value); RefreshRow(rowHandle); if (property != null) CellValueChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(rowHandle, column, value)); }
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { object row = null; var property = column == null ? null : GridControl.Field(GetRow(rowHandle), column.FieldName, out row); property?.SetValue(row, ToFieldType(property, row, value)); RefreshRow(rowHandle); if (property != null) CellValueChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(rowHandle, column, value)); }
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
         public void DeleteSelectedRows() { var rows = GetSelectedRows().OrderByDescending(h => h).Select(GetRow).ToList(); foreach (var row in rows) { if (row is System.Data.DataRowView view) view.Delete(); else if (GridControl?.DataSource is System.Collections.IList list && !list.IsReadOnly) list.Remove(row); } selectedRows.Clear(); GridControl?.RefreshDataSource(); }
         public System.Collections.DictionaryEntry GetRowSummaryItem(int rowHandle, GridColumn column) { decimal sum = 0; for (int i = 0; i < RowCount; i++) { var v = GetRowCellValue(i, column); if (v != null && !(v is System.DBNull)) sum += System.Convert.ToDecimal(v); } return new System.Collections.DictionaryEntry(column, sum); }
