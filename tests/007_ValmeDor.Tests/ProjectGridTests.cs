@@ -97,7 +97,6 @@ namespace ValmeDor.Tests
                     User("type E-700");
                     User("key Return");
                     Field<BarItem>(mainWindow, "newAirCoolerBtn").PerformClick();
-                    User($"mousemove {Cell(1).X} {Cell(1).Y} click --repeat 2 1");
                     User("type A-800");
                     User("key Return");
                     var forms = mainWindow.MdiChildren.OfType<ExchForm>().ToList();

@@ -1,5 +1,6 @@
-// Stand-in for DevExpress, which no registry serves: shows the MDI children of its form as the documents of its view: a child that opens is added as a document, an activated one becomes the active document and a closed one is removed.
+// Stand-in for DevExpress, which no registry serves: shows the MDI children of its form as the documents of its view: a child is added as a document when it joins the form, before it first activates, an activated one becomes the active document and a closed one is removed.
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -36,19 +37,30 @@ namespace DevExpress.XtraBars.Docking2010
         }
 
         public void BeginInit() { }
-        public void EndInit() { }
 
-        void OnMdiChildActivate(object sender, System.EventArgs e)
+        /// <summary>The form is an MDI container by now: its children are added as documents as they join it.</summary>
+        public void EndInit()
         {
-            var child = mdiParent.ActiveMdiChild;
-            if (child == null || View == null) return;
+            var client = mdiParent?.Controls.OfType<MdiClient>().FirstOrDefault();
+            if (client != null) client.ControlAdded += (s, e) => AddDocument(e.Control as Form);
+        }
+
+        BaseDocument AddDocument(Form child)
+        {
+            if (child == null || View == null) return null;
             var document = View.FindDocument(child);
             if (document == null)
             {
                 document = View.AddDocument(child);
                 child.FormClosed += (s, a) => View.RemoveDocument(child);
             }
-            View.ActivateDocument(document);
+            return document;
+        }
+
+        void OnMdiChildActivate(object sender, System.EventArgs e)
+        {
+            var document = AddDocument(mdiParent.ActiveMdiChild);
+            if (document != null) View.ActivateDocument(document);
         }
     }
 
