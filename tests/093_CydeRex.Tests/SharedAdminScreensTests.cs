@@ -58,12 +58,19 @@ namespace CydeRex.UI.Tests
             {
                 while (!done())
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => !isOwn(f) && f.IsHandleCreated && f.Visible))
+                    try
                     {
-                        if (answer != null && answer(box))
-                            continue;
-                        Console.WriteLine("  message box: " + box.Text + " | " + string.Join(" | ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t) && t != "OK")));
-                        box.BeginInvoke(new Action(box.Close));
+                        foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => !isOwn(f) && f.IsHandleCreated && f.Visible))
+                        {
+                            if (answer != null && answer(box))
+                                continue;
+                            Console.WriteLine("  message box: " + box.Text + " | " + string.Join(" | ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t) && t != "OK")));
+                            box.BeginInvoke(new Action(box.Close));
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The UI thread opened, filled or closed a form while this one looked: it looks again at the next round.
                     }
                     Thread.Sleep(200);
                 }
