@@ -93,9 +93,13 @@ namespace SgStoreService
             int index = _data.Receivers.FindIndex(r => r.ReceiveId == sent.ReceiveId);
             if (index < 0)
                 return new UpdateReceiveHeaderResponse { Status = Failed(NoReceiver(sent.ReceiveId)) };
-            // The handheld sends the header from its screen, without the supplier: the receiver keeps its own.
+            // The handheld sends the header from its screen, without the supplier, the PO number, the totals-only mark
+            // or the totals not typed there: the receiver keeps its own.
             sent.SupplierId = sent.SupplierId ?? _data.Receivers[index].SupplierId;
             sent.SupplierName = sent.SupplierName ?? _data.Receivers[index].SupplierName;
+            sent.PoNumber = sent.PoNumber ?? _data.Receivers[index].PoNumber;
+            sent.IsTotalsOnly = _data.Receivers[index].IsTotalsOnly;
+            sent.TotalCost = _data.Receivers[index].TotalCost;
             if (!string.IsNullOrEmpty(sent.InvoiceNumber) && _data.Receivers.Any(r => r.ReceiveId != sent.ReceiveId && r.SupplierId == sent.SupplierId && r.InvoiceNumber == sent.InvoiceNumber))
                 return new UpdateReceiveHeaderResponse { Wav = "error.wav", Status = Failed(string.Format("Invoice {0} of supplier {1} is already on file.", sent.InvoiceNumber, sent.SupplierId)) };
             sent.ReceiveDate = _data.Receivers[index].ReceiveDate;

@@ -120,6 +120,15 @@ namespace Receiving.Tests
                 var lines = WebRefHelper.InvoiceService.GetReceiveDetailList(new GetReceiveDetailListRequest { ReceiveId = id }).Items;
                 Assert.Equal(new[] { "0012345678905 46.00", "0001234500005 44.40" }, lines.Select(l => l.Upc + " " + l.ExtCost));
                 Assert.Equal(90.40m, WebRefHelper.InvoiceService.GetReceiveHeader(new GetReceiveHeaderRequest { ReceiveId = id }).ReceiveHeader.TotalCost);
+
+                // Receiver 13 was made from PO 4471 as totals-only: a new invoice number saved from the screen keeps both.
+                header = new ReceiveHeaderForm(13, new Department[0], new ReceivingChargeType[0], new ReceivingDealType[0]);
+                Call(header, "ReceiveHeaderForm_Load", header, EventArgs.Empty);
+                Field<TextBox>(header, "invoiceNumberTextbox").Text = "VD-401";
+                header.SaveDocument();
+                ReceiveHeaderDto saved = WebRefHelper.InvoiceService.GetReceiveHeader(new GetReceiveHeaderRequest { ReceiveId = 13 }).ReceiveHeader;
+                Assert.Equal("VD-401 4471 True 460.00", saved.InvoiceNumber + " " + saved.PoNumber + " " + saved.IsTotalsOnly + " " + saved.TotalCost);
+                Assert.Equal("Valley Dairy (t/o)", Field<TextBox>(header, "supplierNameTextbox").Text);
             }
         }
     }

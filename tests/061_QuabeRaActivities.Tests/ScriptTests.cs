@@ -76,6 +76,46 @@ namespace QuabeRa.Activities.Tests
         }
 
         [Fact]
+        public void AddBoolToTextCollectionAddsTrueAndFalse()
+        {
+            var values = new StringCollection();
+
+            Run("AddBoolsToTextCollection.xaml", values);
+
+            Assert.Equal("True;False", string.Join(";", values));
+        }
+
+        /// <summary>
+        /// Clear Query Parameters drops the query added before it, and leaves the multipart part added before it.
+        /// </summary>
+        [Fact]
+        public void ClearQueryParametersSendsTheNextCallWithoutItsQueryAndKeepsItsMultipartContent()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            using (var server = new HttpListener())
+            {
+                server.Prefixes.Add("http://localhost:" + port + "/api/");
+                server.Start();
+                var answered = Task.Run(() =>
+                {
+                    HttpListenerContext call = server.GetContext();
+                    string body = new StreamReader(call.Request.InputStream).ReadToEnd();
+                    byte[] reply = Encoding.UTF8.GetBytes(call.Request.RawUrl + " " + (call.Request.ContentType ?? "").Split(';')[0] + " " + body.Contains("box of nails"));
+                    call.Response.OutputStream.Write(reply, 0, reply.Length);
+                    call.Response.Close();
+                });
+
+                var outputs = Run("ClearQueryParameters.xaml", "http://localhost:" + port + "/api");
+                answered.Wait();
+
+                Assert.Equal("/api/items multipart/form-data True", outputs["ScriptOutput"]);
+            }
+        }
+
+        [Fact]
         public void ALoopRunsItsBodyOnceForEachTextInTheList()
         {
             var values = new StringCollection();

@@ -24,8 +24,7 @@ namespace QuabeRa.Activities.RestActivities
 		{
 			var svc = Service.Get(context);
 
-			// The call on the shared service clears its multipart content.
-			svc.ClearMultiPartContent();
+			svc.ClearQueryParameters();
 		}
 	}
 

@@ -19,7 +19,7 @@ namespace QuabeRa.Activities.VariableActivities
         public InArgument<StringCollection> Values { get; set; }
 
         [RequiredArgument]
-        public InArgument<DateTime> Value { get; set; }
+        public InArgument<bool> Value { get; set; }
 
         #endregion
 

@@ -36,6 +36,11 @@ namespace QuabeRa.Api.Services
             queryParameters.Add(new KeyValuePair<string, string>(name, value));
         }
 
+        public void ClearQueryParameters()
+        {
+            queryParameters.Clear();
+        }
+
         /// <summary>
         /// With form fields added, the next call sends them url-encoded instead of its body.
         /// </summary>
