@@ -139,6 +139,7 @@ namespace QuabeRa.Kanban.Modules
 
         protected override void OnDisposing()
         {
+            commands.Dispose();
             EventPublisher.UnregisterListener(this);
             base.OnDisposing();
         }
