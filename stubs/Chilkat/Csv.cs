@@ -1,114 +1,252 @@
-// Stand-in for Chilkat, which no registry serves: a CSV table. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a CSV table read from and written to a file or a string. It calls no
+// unlock of its own: 057's frmImport uses it without one, and the QuabeRa proxies reach it only behind their refused
+// Global.UnlockBundle. Cells may be quoted ("" inside quotes is a quote); HasColumnNames, set before loading, makes the
+// first line the column names; blank lines are skipped; rows and columns are counted from zero.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace Chilkat
 {
     public class Csv : IDisposable
     {
+        private List<string> names = new List<string>();
+        private List<List<string>> rows = new List<List<string>>();
+
         public void Dispose()
         {
         }
 
-        public dynamic AutoTrim { get; set; }
+        /// <summary>Cells are trimmed of surrounding whitespace as the data is parsed.</summary>
+        public bool AutoTrim { get; set; }
 
-        public dynamic Crlf { get; set; }
+        /// <summary>Saved lines end with CR LF when true, with LF alone when false.</summary>
+        public bool Crlf { get; set; } = true;
 
-        public dynamic DeleteColumn(params object[] args)
+        public string Delimiter { get; set; } = ",";
+
+        public bool HasColumnNames { get; set; }
+
+        private string Separator
         {
-            throw Unavailable.Member("Csv.DeleteColumn");
+            get { return string.IsNullOrEmpty(Delimiter) ? "," : Delimiter; }
         }
 
-        public dynamic DeleteColumnByName(params object[] args)
+        public string LastErrorText { get; private set; } = string.Empty;
+
+        public int NumColumns
         {
-            throw Unavailable.Member("Csv.DeleteColumnByName");
+            get { return Math.Max(names.Count, rows.Count == 0 ? 0 : rows.Max(r => r.Count)); }
         }
 
-        public dynamic DeleteRow(params object[] args)
+        public int NumRows
         {
-            throw Unavailable.Member("Csv.DeleteRow");
+            get { return rows.Count; }
         }
 
-        public dynamic Delimiter { get; set; }
-
-
-        public dynamic GetCell(params object[] args)
+        public bool LoadFile(string path)
         {
-            throw Unavailable.Member("Csv.GetCell");
+            try
+            {
+                return LoadFromString(File.ReadAllText(path));
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            {
+                LastErrorText = ex.Message;
+                return false;
+            }
         }
 
-        public dynamic GetCellByName(params object[] args)
+        public bool LoadFromString(string csvData)
         {
-            throw Unavailable.Member("Csv.GetCellByName");
+            string delimiter = Separator;
+            var records = new List<List<string>>();
+            var record = new List<string>();
+            var cell = new System.Text.StringBuilder();
+            bool quoted = false, lineHasText = false;
+            for (int i = 0; i < csvData.Length; i++)
+            {
+                char c = csvData[i];
+                if (quoted)
+                {
+                    if (c != '"') cell.Append(c);
+                    else if (i + 1 < csvData.Length && csvData[i + 1] == '"') cell.Append(csvData[++i]);
+                    else quoted = false;
+                }
+                else if (c == '"')
+                {
+                    quoted = lineHasText = true;
+                }
+                else if (string.CompareOrdinal(csvData, i, delimiter, 0, delimiter.Length) == 0)
+                {
+                    record.Add(Cell(cell));
+                    i += delimiter.Length - 1;
+                    lineHasText = true;
+                }
+                else if (c == '\r' || c == '\n')
+                {
+                    if (lineHasText || cell.Length > 0)
+                    {
+                        record.Add(Cell(cell));
+                        records.Add(record);
+                        record = new List<string>();
+                    }
+                    lineHasText = false;
+                }
+                else
+                {
+                    cell.Append(c);
+                }
+            }
+            if (lineHasText || cell.Length > 0)
+            {
+                record.Add(Cell(cell));
+                records.Add(record);
+            }
+
+            names = HasColumnNames && records.Count > 0 ? records[0] : new List<string>();
+            rows = HasColumnNames && records.Count > 0 ? records.Skip(1).ToList() : records;
+            return true;
         }
 
-        public dynamic GetColumnName(params object[] args)
+        private string Cell(System.Text.StringBuilder cell)
         {
-            throw Unavailable.Member("Csv.GetColumnName");
+            string value = cell.ToString();
+            cell.Clear();
+            return AutoTrim ? value.Trim() : value;
         }
 
-        public dynamic GetIndex(params object[] args)
+        public bool SaveFile(string path)
         {
-            throw Unavailable.Member("Csv.GetIndex");
+            try
+            {
+                File.WriteAllText(path, SaveToString());
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            {
+                LastErrorText = ex.Message;
+                return false;
+            }
         }
 
-        public dynamic HasColumnNames { get; set; }
-
-        public dynamic LastErrorText { get; set; }
-
-        public dynamic LoadFile(params object[] args)
+        public string SaveToString()
         {
-            throw Unavailable.Member("Csv.LoadFile");
+            var text = new System.Text.StringBuilder();
+            IEnumerable<List<string>> lines = HasColumnNames ? new[] { names }.Concat(rows) : rows;
+            foreach (List<string> line in lines)
+            {
+                text.Append(string.Join(Separator, line.Select(Quote))).Append(Crlf ? "\r\n" : "\n");
+            }
+            return text.ToString();
         }
 
-        public dynamic LoadFromString(params object[] args)
+        private string Quote(string value)
         {
-            throw Unavailable.Member("Csv.LoadFromString");
+            value = value ?? string.Empty;
+            if (value.Contains(Separator) || value.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0)
+            {
+                return "\"" + value.Replace("\"", "\"\"") + "\"";
+            }
+            return value;
         }
 
-        public dynamic NumColumns { get; set; }
-
-        public dynamic NumRows { get; set; }
-
-        public dynamic RowMatches(params object[] args)
+        public bool SaveLastError(string path)
         {
-            throw Unavailable.Member("Csv.RowMatches");
+            try
+            {
+                File.WriteAllText(path, LastErrorText);
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            {
+                return false;
+            }
         }
 
-        public dynamic SaveFile(params object[] args)
+        public string GetColumnName(int index)
         {
-            throw Unavailable.Member("Csv.SaveFile");
+            return index >= 0 && index < names.Count ? names[index] : null;
         }
 
-        public dynamic SaveLastError(params object[] args)
+        public bool SetColumnName(int index, string columnName)
         {
-            throw Unavailable.Member("Csv.SaveLastError");
+            if (index < 0) return false;
+            while (names.Count <= index) names.Add(string.Empty);
+            names[index] = columnName;
+            return true;
         }
 
-        public dynamic SaveToString(params object[] args)
+        /// <summary>The index of the named column, or -1 when no column has this name.</summary>
+        public int GetIndex(string columnName)
         {
-            throw Unavailable.Member("Csv.SaveToString");
+            return names.IndexOf(columnName);
         }
 
-        public dynamic SetCell(params object[] args)
+        public string GetCell(int row, int col)
         {
-            throw Unavailable.Member("Csv.SetCell");
+            if (row < 0 || row >= rows.Count || col < 0 || col >= NumColumns) return null;
+            return col < rows[row].Count ? rows[row][col] : string.Empty;
         }
 
-        public dynamic SetCellByName(params object[] args)
+        public string GetCellByName(int row, string columnName)
         {
-            throw Unavailable.Member("Csv.SetCellByName");
+            return GetCell(row, GetIndex(columnName));
         }
 
-        public dynamic SetColumnName(params object[] args)
+        public bool SetCell(int row, int col, string content)
         {
-            throw Unavailable.Member("Csv.SetColumnName");
+            if (row < 0 || col < 0) return false;
+            while (rows.Count <= row) rows.Add(new List<string>());
+            while (rows[row].Count <= col) rows[row].Add(string.Empty);
+            rows[row][col] = content;
+            return true;
         }
 
-        public dynamic SortByColumn(params object[] args)
+        public bool SetCellByName(int row, string columnName, string content)
         {
-            throw Unavailable.Member("Csv.SortByColumn");
+            return SetCell(row, GetIndex(columnName), content);
+        }
+
+        public bool DeleteColumn(int index)
+        {
+            if (index < 0 || index >= NumColumns) return false;
+            foreach (List<string> line in new[] { names }.Concat(rows).Where(line => index < line.Count))
+            {
+                line.RemoveAt(index);
+            }
+            return true;
+        }
+
+        public bool DeleteColumnByName(string columnName)
+        {
+            return DeleteColumn(GetIndex(columnName));
+        }
+
+        public bool DeleteRow(int index)
+        {
+            if (index < 0 || index >= rows.Count) return false;
+            rows.RemoveAt(index);
+            return true;
+        }
+
+        /// <summary>True when a cell of the row matches the pattern, where * stands for any text and ? for one character.</summary>
+        public bool RowMatches(int row, string matchPattern, bool caseSensitive)
+        {
+            if (row < 0 || row >= rows.Count) return false;
+            return rows[row].Any(cell => Wildcard.Matches(matchPattern, cell, caseSensitive));
+        }
+
+        /// <summary>Orders the rows by the named column's text; false when no column has this name.</summary>
+        public bool SortByColumn(string columnName, bool ascending, bool caseSensitive)
+        {
+            int index = GetIndex(columnName);
+            if (index < 0) return false;
+            StringComparer comparer = caseSensitive ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase;
+            Func<List<string>, string> key = line => index < line.Count ? line[index] : string.Empty;
+            rows = (ascending ? rows.OrderBy(key, comparer) : rows.OrderByDescending(key, comparer)).ToList();
+            return true;
         }
     }
 }

@@ -1,44 +1,84 @@
-// Stand-in for Chilkat, which no registry serves: a walk over a directory tree. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a walk over the files and subdirectories under BaseDir (and, with
+// Recurse, theirs), done with System.IO. The QuabeRa proxies reach it only behind their refused Global.UnlockBundle.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace Chilkat
 {
     public class DirTree : IDisposable
     {
+        private List<FileSystemInfo> entries = new List<FileSystemInfo>();
+        private int position;
+
         public void Dispose()
         {
         }
 
-        public dynamic AdvancePosition(params object[] args)
+        public string BaseDir { get; set; }
+
+        public bool Recurse { get; set; }
+
+        /// <summary>True once the walk has gone past its last entry (or found none).</summary>
+        public bool DoneIterating
         {
-            throw Unavailable.Member("DirTree.AdvancePosition");
+            get { return position >= entries.Count; }
         }
 
-        public dynamic BaseDir { get; set; }
-
-        public dynamic BeginIterate(params object[] args)
+        public string FullPath
         {
-            throw Unavailable.Member("DirTree.BeginIterate");
+            get { return DoneIterating ? null : entries[position].FullName; }
         }
 
-
-        public dynamic DoneIterating { get; set; }
-
-        public dynamic FileSize32 { get; set; }
-
-        public dynamic FullPath { get; set; }
-
-        public dynamic IsDirectory { get; set; }
-
-        public dynamic LastErrorText { get; set; }
-
-        public dynamic Recurse { get; set; }
-
-        public dynamic SaveLastError(params object[] args)
+        public bool IsDirectory
         {
-            throw Unavailable.Member("DirTree.SaveLastError");
+            get { return !DoneIterating && entries[position] is DirectoryInfo; }
+        }
+
+        public int FileSize32
+        {
+            get { return DoneIterating || IsDirectory ? 0 : (int)((FileInfo)entries[position]).Length; }
+        }
+
+        public string LastErrorText { get; private set; } = string.Empty;
+
+        /// <summary>Starts the walk at the first entry; false when BaseDir cannot be read.</summary>
+        public bool BeginIterate()
+        {
+            entries.Clear();
+            position = 0;
+            try
+            {
+                var directory = new DirectoryInfo(BaseDir);
+                entries = directory.EnumerateFileSystemInfos("*", Recurse ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).ToList();
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is System.Security.SecurityException)
+            {
+                LastErrorText = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>Moves to the next entry; false when there is none.</summary>
+        public bool AdvancePosition()
+        {
+            if (!DoneIterating) position++;
+            return !DoneIterating;
+        }
+
+        public bool SaveLastError(string path)
+        {
+            try
+            {
+                File.WriteAllText(path, LastErrorText);
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            {
+                return false;
+            }
         }
     }
 }

@@ -1,8 +1,9 @@
-// Stand-in for Chilkat, which no registry serves: file reading and writing. The uses through a FileItem sit behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to those members; the
-// properties keep what is set and the methods report that the library is not there. FileItem.WriteFile is static and
-// calls no unlock: the two whole-file writes it uses are done here with System.IO.
+// Stand-in for Chilkat, which no registry serves: file reading and writing, done with System.IO. The QuabeRa proxies
+// reach it only behind their refused Global.UnlockBundle, except FileItem's static whole-file calls, which make no
+// proxy. Appends go to the end of the file that the last open call opened, until FileClose.
 using System;
+using System.IO;
+using System.Text;
 
 namespace Chilkat
 {
@@ -10,94 +11,191 @@ namespace Chilkat
     {
         public void Dispose()
         {
+            FileClose();
         }
 
-        public dynamic AppendAnsi(params object[] args)
+        private FileStream handle;
+
+        /// <summary>Why the last open failed, empty after an open that succeeded.</summary>
+        public string FileOpenErrorMsg { get; private set; } = string.Empty;
+
+        public bool OpenForAppend(string path)
         {
-            throw Unavailable.Member("FileAccess.AppendAnsi");
+            return Open(path, FileMode.Append, System.IO.FileAccess.Write);
         }
 
-        public dynamic AppendText(params object[] args)
+        public bool OpenForRead(string path)
         {
-            throw Unavailable.Member("FileAccess.AppendText");
+            return Open(path, FileMode.Open, System.IO.FileAccess.Read);
         }
 
-        public dynamic DirCreate(params object[] args)
+        public bool OpenForReadWrite(string path)
         {
-            throw Unavailable.Member("FileAccess.DirCreate");
+            return Open(path, FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
         }
 
-
-        public dynamic FileClose(params object[] args)
+        public bool OpenForWrite(string path)
         {
-            throw Unavailable.Member("FileAccess.FileClose");
+            return Open(path, FileMode.Create, System.IO.FileAccess.Write);
         }
 
-        public dynamic FileCopy(params object[] args)
+        private bool Open(string path, FileMode mode, System.IO.FileAccess access)
         {
-            throw Unavailable.Member("FileAccess.FileCopy");
+            FileClose();
+            try
+            {
+                handle = new FileStream(path, mode, access, FileShare.ReadWrite | FileShare.Delete);
+                FileOpenErrorMsg = string.Empty;
+                return true;
+            }
+            catch (Exception ex) when (IsFileError(ex))
+            {
+                FileOpenErrorMsg = ex.Message;
+                return false;
+            }
         }
 
-        public dynamic FileDelete(params object[] args)
+        public void FileClose()
         {
-            throw Unavailable.Member("FileAccess.FileDelete");
+            handle?.Dispose();
+            handle = null;
         }
 
-        public dynamic FileOpenErrorMsg { get; set; }
-
-        public dynamic FileRename(params object[] args)
+        /// <summary>Writes the text at the end of the open file in the system's ANSI code page.</summary>
+        public bool AppendAnsi(string text)
         {
-            throw Unavailable.Member("FileAccess.FileRename");
+            return Append(Encoding.Default.GetBytes(text));
         }
 
-        public dynamic FileSize(params object[] args)
+        /// <summary>Writes the text at the end of the open file in the named charset, without a byte-order mark.</summary>
+        public bool AppendText(string str, string charset)
         {
-            throw Unavailable.Member("FileAccess.FileSize");
+            try
+            {
+                return Append(Encoding.GetEncoding(charset).GetBytes(str));
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
-        public dynamic GetFileTime(params object[] args)
+        private bool Append(byte[] data)
         {
-            throw Unavailable.Member("FileAccess.GetFileTime");
+            if (handle == null || !handle.CanWrite) return false;
+            try
+            {
+                handle.Seek(0, SeekOrigin.End);
+                handle.Write(data, 0, data.Length);
+                handle.Flush();
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
-        public dynamic OpenForAppend(params object[] args)
+        public bool DirCreate(string dirPath)
         {
-            throw Unavailable.Member("FileAccess.OpenForAppend");
+            return Try(() => Directory.CreateDirectory(dirPath));
         }
 
-        public dynamic OpenForRead(params object[] args)
+        /// <summary>Copies the file; with failIfExists an existing destination is left and false returned.</summary>
+        public bool FileCopy(string existingFilepath, string newFilepath, bool failIfExists)
         {
-            throw Unavailable.Member("FileAccess.OpenForRead");
+            return Try(() => File.Copy(existingFilepath, newFilepath, !failIfExists));
         }
 
-        public dynamic OpenForReadWrite(params object[] args)
+        public bool FileDelete(string filePath)
         {
-            throw Unavailable.Member("FileAccess.OpenForReadWrite");
+            return File.Exists(filePath) && Try(() => File.Delete(filePath));
         }
 
-        public dynamic OpenForWrite(params object[] args)
+        public bool FileRename(string existingFilepath, string newFilepath)
         {
-            throw Unavailable.Member("FileAccess.OpenForWrite");
+            return Try(() => File.Move(existingFilepath, newFilepath));
         }
 
-        public dynamic ReadBinaryToEncoded(params object[] args)
+        /// <summary>The file's size in bytes, or -1 when it cannot be read.</summary>
+        public int FileSize(string filePath)
         {
-            throw Unavailable.Member("FileAccess.ReadBinaryToEncoded");
+            return File.Exists(filePath) ? (int)new FileInfo(filePath).Length : -1;
         }
 
-        public dynamic ReadEntireFile(params object[] args)
+        /// <summary>The file's time (0: last written, 1: last read, 2: created), or null when there is no such file.</summary>
+        public CkDateTime GetFileTime(string path, int which)
         {
-            throw Unavailable.Member("FileAccess.ReadEntireFile");
+            if (!File.Exists(path)) return null;
+            var time = new CkDateTime();
+            time.SetFromDateTime(which == 1 ? File.GetLastAccessTimeUtc(path) : which == 2 ? File.GetCreationTimeUtc(path) : File.GetLastWriteTimeUtc(path));
+            return time;
         }
 
-        public dynamic ReadEntireTextFile(params object[] args)
+        /// <summary>The file's bytes as base64 or hex text, or decoded in the named charset; null when it cannot be read.</summary>
+        public string ReadBinaryToEncoded(string filePath, string encoding)
         {
-            throw Unavailable.Member("FileAccess.ReadEntireTextFile");
+            byte[] data = ReadEntireFile(filePath);
+            if (data == null) return null;
+            if (string.Equals(encoding, "base64", StringComparison.OrdinalIgnoreCase)) return Convert.ToBase64String(data);
+            if (string.Equals(encoding, "hex", StringComparison.OrdinalIgnoreCase)) return BitConverter.ToString(data).Replace("-", "");
+            try
+            {
+                return Encoding.GetEncoding(encoding).GetString(data);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
 
-        public dynamic TreeDelete(params object[] args)
+        public byte[] ReadEntireFile(string filePath)
         {
-            throw Unavailable.Member("FileAccess.TreeDelete");
+            try
+            {
+                return File.ReadAllBytes(filePath);
+            }
+            catch (Exception ex) when (IsFileError(ex))
+            {
+                return null;
+            }
+        }
+
+        /// <summary>The file's text in the named charset (a byte-order mark is followed); null when it cannot be read.</summary>
+        public string ReadEntireTextFile(string filePath, string charset)
+        {
+            try
+            {
+                return File.ReadAllText(filePath, Encoding.GetEncoding(charset));
+            }
+            catch (Exception ex) when (IsFileError(ex))
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Deletes the directory with all its files and subdirectories.</summary>
+        public bool TreeDelete(string path)
+        {
+            return Directory.Exists(path) && Try(() => Directory.Delete(path, true));
+        }
+
+        private static bool Try(Action action)
+        {
+            try
+            {
+                action();
+                return true;
+            }
+            catch (Exception ex) when (IsFileError(ex))
+            {
+                return false;
+            }
+        }
+
+        private static bool IsFileError(Exception ex)
+        {
+            return ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException;
         }
 
         /// <summary>Writes the bytes to the path (created or replaced); false when the file cannot be written.</summary>

@@ -1,86 +1,136 @@
-// Stand-in for Chilkat, which no registry serves: a JSON array. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a JSON array on Newtonsoft.Json (see JsonObject). Items are counted
+// from zero; setting or adding at an index past the end (or below zero) appends. The QuabeRa proxies reach it only
+// behind their refused Global.UnlockBundle.
 using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Chilkat
 {
     public class JsonArray : IDisposable
     {
+        internal JArray Node { get; private set; } = new JArray();
+
+        public JsonArray()
+        {
+        }
+
+        internal JsonArray(JArray node)
+        {
+            Node = node;
+        }
+
         public void Dispose()
         {
         }
 
-        public dynamic AddObjectCopyAt(params object[] args)
+        private JToken At(int index)
         {
-            throw Unavailable.Member("JsonArray.AddObjectCopyAt");
+            return index >= 0 && index < Node.Count ? Node[index] : null;
         }
 
-        public dynamic AppendArrayItems(params object[] args)
+        private bool Set(int index, JToken value)
         {
-            throw Unavailable.Member("JsonArray.AppendArrayItems");
+            if (value == null) return false;
+            if (index < 0 || index >= Node.Count) Node.Add(value);
+            else Node[index] = value;
+            return true;
         }
 
-        public dynamic ArrayAt(params object[] args)
+        public bool Load(string jsonArray)
         {
-            throw Unavailable.Member("JsonArray.ArrayAt");
+            try
+            {
+                var node = JsonObject.Parse(jsonArray) as JArray;
+                if (node == null) return false;
+                Node = node;
+                return true;
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
         }
 
-        public dynamic BoolAt(params object[] args)
+        public string Emit()
         {
-            throw Unavailable.Member("JsonArray.BoolAt");
+            return Node.ToString(Formatting.None);
         }
 
-        public dynamic DateAt(params object[] args)
+        public int Size
         {
-            throw Unavailable.Member("JsonArray.DateAt");
+            get { return Node.Count; }
         }
 
-        public dynamic Emit(params object[] args)
+        public string StringAt(int index)
         {
-            throw Unavailable.Member("JsonArray.Emit");
+            return JsonObject.Text(At(index));
         }
 
-        public dynamic IntAt(params object[] args)
+        public int IntAt(int index)
         {
-            throw Unavailable.Member("JsonArray.IntAt");
+            return JsonObject.To<int>(At(index));
         }
 
-        public dynamic Load(params object[] args)
+        public bool BoolAt(int index)
         {
-            throw Unavailable.Member("JsonArray.Load");
+            return JsonObject.To<bool>(At(index));
         }
 
-        public dynamic ObjectAt(params object[] args)
+        public bool DateAt(int index, CkDateTime dateTime)
         {
-            throw Unavailable.Member("JsonArray.ObjectAt");
+            return JsonObject.Date(At(index), dateTime);
         }
 
-        public dynamic SetBoolAt(params object[] args)
+        /// <summary>The object at the index, shared with this array; null when the item is no object.</summary>
+        public JsonObject ObjectAt(int index)
         {
-            throw Unavailable.Member("JsonArray.SetBoolAt");
+            var node = At(index) as JObject;
+            return node == null ? null : new JsonObject(node);
         }
 
-        public dynamic SetIntAt(params object[] args)
+        public JsonArray ArrayAt(int index)
         {
-            throw Unavailable.Member("JsonArray.SetIntAt");
+            var node = At(index) as JArray;
+            return node == null ? null : new JsonArray(node);
         }
 
-        public dynamic SetNumberAt(params object[] args)
+        /// <summary>Inserts a copy of the object before the item at the index.</summary>
+        public bool AddObjectCopyAt(int index, JsonObject jsonObj)
         {
-            throw Unavailable.Member("JsonArray.SetNumberAt");
+            if (index < 0 || index >= Node.Count) Node.Add(jsonObj.Node.DeepClone());
+            else Node.Insert(index, jsonObj.Node.DeepClone());
+            return true;
         }
 
-        public dynamic SetStringAt(params object[] args)
+        /// <summary>Appends copies of the other array's items.</summary>
+        public bool AppendArrayItems(JsonArray jarr)
         {
-            throw Unavailable.Member("JsonArray.SetStringAt");
+            foreach (JToken item in jarr.Node)
+            {
+                Node.Add(item.DeepClone());
+            }
+            return true;
         }
 
-        public dynamic Size { get; set; }
-
-        public dynamic StringAt(params object[] args)
+        public bool SetStringAt(int index, string value)
         {
-            throw Unavailable.Member("JsonArray.StringAt");
+            return Set(index, new JValue(value));
+        }
+
+        public bool SetBoolAt(int index, bool value)
+        {
+            return Set(index, new JValue(value));
+        }
+
+        public bool SetIntAt(int index, int value)
+        {
+            return Set(index, new JValue(value));
+        }
+
+        public bool SetNumberAt(int index, string numericStr)
+        {
+            return Set(index, JsonObject.Number(numericStr));
         }
     }
 }

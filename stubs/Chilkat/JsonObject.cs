@@ -1,124 +1,266 @@
-// Stand-in for Chilkat, which no registry serves: a JSON object. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a JSON object on Newtonsoft.Json. A path names members from this
+// object down, separated by '.' or '/', with an array's items by index ("items[0].name" or "/items/0/name"); updating a
+// path makes the objects it is missing. Members are added at an index, -1 or past the end adding them last. Text is kept
+// as written (dates are not read as dates). The QuabeRa proxies reach it only behind their refused Global.UnlockBundle.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Chilkat
 {
     public class JsonObject : IDisposable
     {
+        internal JObject Node { get; private set; } = new JObject();
+
+        public JsonObject()
+        {
+        }
+
+        internal JsonObject(JObject node)
+        {
+            Node = node;
+        }
+
         public void Dispose()
         {
         }
 
-        public dynamic AddBoolAt(params object[] args)
+        internal static JToken Parse(string json)
         {
-            throw Unavailable.Member("JsonObject.AddBoolAt");
+            using (var reader = new JsonTextReader(new StringReader(json ?? string.Empty)) { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal })
+            {
+                return JToken.Load(reader);
+            }
         }
 
-        public dynamic AddIntAt(params object[] args)
+        /// <summary>The number written in the text, or null when the text is no number.</summary>
+        internal static JToken Number(string numericStr)
         {
-            throw Unavailable.Member("JsonObject.AddIntAt");
+            try
+            {
+                JToken number = Parse(numericStr);
+                return number.Type == JTokenType.Integer || number.Type == JTokenType.Float ? number : null;
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
 
-        public dynamic AddNumberAt(params object[] args)
+        internal static string Text(JToken token)
         {
-            throw Unavailable.Member("JsonObject.AddNumberAt");
+            if (token == null || token.Type == JTokenType.Null) return null;
+            return token.Type == JTokenType.String ? (string)token : token.ToString(Formatting.None);
         }
 
-        public dynamic AddStringAt(params object[] args)
+        internal static T To<T>(JToken token)
         {
-            throw Unavailable.Member("JsonObject.AddStringAt");
+            try
+            {
+                return token == null ? default(T) : token.Value<T>();
+            }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
+            {
+                return default(T);
+            }
         }
 
-        public dynamic AppendArrayCopy(params object[] args)
+        /// <summary>Puts a date written as text (RFC 3339, RFC 822 ...) or as Unix seconds into the CkDateTime.</summary>
+        internal static bool Date(JToken token, CkDateTime date)
         {
-            throw Unavailable.Member("JsonObject.AppendArrayCopy");
+            if (token != null && token.Type == JTokenType.Integer) return date.SetFromUnixTime(false, (long)token);
+            return token != null && token.Type == JTokenType.String && date.SetFromRfc822((string)token);
         }
 
-        public dynamic AppendObjectCopy(params object[] args)
+        private static List<string> Steps(string path)
         {
-            throw Unavailable.Member("JsonObject.AppendObjectCopy");
+            return (path ?? string.Empty).Replace("[", ".").Replace("]", "").Split(new[] { '.', '/' }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
-        public dynamic ArrayOf(params object[] args)
+        private static JToken Step(JToken token, string step)
         {
-            throw Unavailable.Member("JsonObject.ArrayOf");
+            int index;
+            if (token is JObject) return ((JObject)token)[step];
+            var array = token as JArray;
+            return array != null && int.TryParse(step, out index) && index >= 0 && index < array.Count ? array[index] : null;
         }
 
-        public dynamic BoolOf(params object[] args)
+        private JToken Find(string path)
         {
-            throw Unavailable.Member("JsonObject.BoolOf");
+            JToken token = Node;
+            foreach (string step in Steps(path))
+            {
+                token = token == null ? null : Step(token, step);
+            }
+            return token;
         }
 
-        public dynamic DateOf(params object[] args)
+        private bool Update(string path, JToken value)
         {
-            throw Unavailable.Member("JsonObject.DateOf");
+            List<string> steps = Steps(path);
+            if (value == null || steps.Count == 0) return false;
+            JToken token = Node;
+            foreach (string step in steps.Take(steps.Count - 1))
+            {
+                var parent = token as JObject;
+                if (parent != null && (parent[step] == null || parent[step].Type == JTokenType.Null)) parent[step] = new JObject();
+                token = token == null ? null : Step(token, step);
+            }
+            int index;
+            var array = token as JArray;
+            if (token is JObject) ((JObject)token)[steps.Last()] = value;
+            else if (array != null && int.TryParse(steps.Last(), out index) && index >= 0 && index < array.Count) array[index] = value;
+            else return false;
+            return true;
         }
 
-        public dynamic Emit(params object[] args)
+        private bool Insert(int index, string name, JToken value)
         {
-            throw Unavailable.Member("JsonObject.Emit");
+            if (value == null) return false;
+            Node.Remove(name);
+            var properties = Node.Properties().ToList();
+            if (index < 0 || index >= properties.Count) Node.Add(new JProperty(name, value));
+            else properties[index].AddBeforeSelf(new JProperty(name, value));
+            return true;
         }
 
-        public dynamic IntOf(params object[] args)
+        public bool Load(string json)
         {
-            throw Unavailable.Member("JsonObject.IntOf");
+            try
+            {
+                var node = Parse(json) as JObject;
+                if (node == null) return false;
+                Node = node;
+                return true;
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
         }
 
-        public dynamic Load(params object[] args)
+        public bool LoadFile(string path)
         {
-            throw Unavailable.Member("JsonObject.Load");
+            try
+            {
+                return Load(File.ReadAllText(path));
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            {
+                return false;
+            }
         }
 
-        public dynamic LoadFile(params object[] args)
+        public string Emit()
         {
-            throw Unavailable.Member("JsonObject.LoadFile");
+            return Node.ToString(Formatting.None);
         }
 
-        public dynamic ObjectOf(params object[] args)
+        /// <summary>The value at the path as text (JSON text for an object or array), null when there is none.</summary>
+        public string StringOf(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.ObjectOf");
+            return Text(Find(jsonPath));
         }
 
-        public dynamic SetNullOf(params object[] args)
+        public int IntOf(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.SetNullOf");
+            return To<int>(Find(jsonPath));
         }
 
-        public dynamic SizeOfArray(params object[] args)
+        public bool BoolOf(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.SizeOfArray");
+            return To<bool>(Find(jsonPath));
         }
 
-        public dynamic StringOf(params object[] args)
+        public bool DateOf(string jsonPath, CkDateTime dateTime)
         {
-            throw Unavailable.Member("JsonObject.StringOf");
+            return Date(Find(jsonPath), dateTime);
         }
 
-        public dynamic UpdateBool(params object[] args)
+        /// <summary>The object at the path, shared with this one; null when there is none.</summary>
+        public JsonObject ObjectOf(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.UpdateBool");
+            var node = Find(jsonPath) as JObject;
+            return node == null ? null : new JsonObject(node);
         }
 
-        public dynamic UpdateInt(params object[] args)
+        /// <summary>The array at the path, shared with this object; null when there is none.</summary>
+        public JsonArray ArrayOf(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.UpdateInt");
+            var node = Find(jsonPath) as JArray;
+            return node == null ? null : new JsonArray(node);
         }
 
-        public dynamic UpdateNull(params object[] args)
+        /// <summary>The number of items of the array at the path, -1 when there is no array there.</summary>
+        public int SizeOfArray(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.UpdateNull");
+            var node = Find(jsonPath) as JArray;
+            return node == null ? -1 : node.Count;
         }
 
-        public dynamic UpdateNumber(params object[] args)
+        /// <summary>Makes the value at the path null; false when the path names nothing.</summary>
+        public bool SetNullOf(string jsonPath)
         {
-            throw Unavailable.Member("JsonObject.UpdateNumber");
+            return Find(jsonPath) != null && Update(jsonPath, JValue.CreateNull());
         }
 
-        public dynamic UpdateString(params object[] args)
+        public bool AddStringAt(int index, string name, string value)
         {
-            throw Unavailable.Member("JsonObject.UpdateString");
+            return Insert(index, name, new JValue(value));
+        }
+
+        /// <summary>Adds the number written in numericStr, unquoted; false when the text is no number.</summary>
+        public bool AddNumberAt(int index, string name, string numericStr)
+        {
+            return Insert(index, name, Number(numericStr));
+        }
+
+        public bool AddBoolAt(int index, string name, bool value)
+        {
+            return Insert(index, name, new JValue(value));
+        }
+
+        public bool AddIntAt(int index, string name, int value)
+        {
+            return Insert(index, name, new JValue(value));
+        }
+
+        public bool AppendObjectCopy(string name, JsonObject jsonObj)
+        {
+            return Insert(-1, name, jsonObj.Node.DeepClone());
+        }
+
+        public bool AppendArrayCopy(string name, JsonArray jarr)
+        {
+            return Insert(-1, name, jarr.Node.DeepClone());
+        }
+
+        public bool UpdateString(string jsonPath, string value)
+        {
+            return Update(jsonPath, new JValue(value));
+        }
+
+        public bool UpdateNumber(string jsonPath, string numericStr)
+        {
+            return Update(jsonPath, Number(numericStr));
+        }
+
+        public bool UpdateBool(string jsonPath, bool value)
+        {
+            return Update(jsonPath, new JValue(value));
+        }
+
+        public bool UpdateInt(string jsonPath, int value)
+        {
+            return Update(jsonPath, new JValue(value));
+        }
+
+        public bool UpdateNull(string jsonPath)
+        {
+            return Update(jsonPath, JValue.CreateNull());
         }
     }
 }

@@ -1,138 +1,226 @@
-// Stand-in for Chilkat, which no registry serves: an XML element tree. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: an element of an XML tree, on System.Xml.Linq. Each Xml object is a
+// handle on one element; several handles may share it. Loading replaces the handle's element with the document's root;
+// a tag path names child tags from this element down, separated by '/', the first child of each tag taken. The QuabeRa
+// proxies reach it only behind their refused Global.UnlockBundle.
 using System;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
 
 namespace Chilkat
 {
     public class Xml : IDisposable
     {
+        private XElement node;
+
+        public Xml()
+            : this(new XElement("root"))
+        {
+        }
+
+        private Xml(XElement node)
+        {
+            this.node = node;
+        }
+
+        private static Xml Wrap(XElement element)
+        {
+            return element == null ? null : new Xml(element);
+        }
+
         public void Dispose()
         {
         }
 
-        public dynamic AddOrUpdateAttribute(params object[] args)
+        public string Tag
         {
-            throw Unavailable.Member("Xml.AddOrUpdateAttribute");
+            get { return node.Name.LocalName; }
+            set { node.Name = value; }
         }
 
-        public dynamic AddOrUpdateAttributeI(params object[] args)
+        /// <summary>The element's own text, without its children's.</summary>
+        public string Content
         {
-            throw Unavailable.Member("Xml.AddOrUpdateAttributeI");
+            get { return string.Concat(node.Nodes().OfType<XText>().Select(t => t.Value)); }
+            set
+            {
+                node.Nodes().OfType<XText>().ToList().ForEach(t => t.Remove());
+                node.AddFirst(value);
+            }
         }
 
-        public dynamic Content { get; set; }
+        /// <summary>The charset named in the declaration that GetXml and SaveXml write (utf-8 when not set).</summary>
+        public string Encoding { get; set; }
 
-
-        public dynamic Encoding { get; set; }
-
-        public dynamic FindChild(params object[] args)
+        public int NumChildren
         {
-            throw Unavailable.Member("Xml.FindChild");
+            get { return node.Elements().Count(); }
         }
 
-        public dynamic GetAttrValue(params object[] args)
+        public bool LoadXml(string xmlData)
         {
-            throw Unavailable.Member("Xml.GetAttrValue");
+            try
+            {
+                return Replace(XDocument.Parse(xmlData).Root);
+            }
+            catch (XmlException)
+            {
+                return false;
+            }
         }
 
-        public dynamic GetChild(params object[] args)
+        public bool LoadXmlFile(string fileName)
         {
-            throw Unavailable.Member("Xml.GetChild");
+            try
+            {
+                return Replace(XDocument.Load(fileName).Root);
+            }
+            catch (Exception ex) when (ex is XmlException || ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            {
+                return false;
+            }
         }
 
-        public dynamic GetNthChildWithTag(params object[] args)
+        private bool Replace(XElement root)
         {
-            throw Unavailable.Member("Xml.GetNthChildWithTag");
+            if (node.Parent != null) node.ReplaceWith(root);
+            node = root;
+            return true;
         }
 
-        public dynamic GetParent(params object[] args)
+        public string GetXml()
         {
-            throw Unavailable.Member("Xml.GetParent");
+            return "<?xml version=\"1.0\" encoding=\"" + (Encoding ?? "utf-8") + "\"?>\r\n" + node.ToString() + "\r\n";
         }
 
-        public dynamic GetRoot(params object[] args)
+        public bool SaveXml(string fileName)
         {
-            throw Unavailable.Member("Xml.GetRoot");
+            try
+            {
+                File.WriteAllText(fileName, GetXml(), System.Text.Encoding.GetEncoding(Encoding ?? "utf-8"));
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            {
+                return false;
+            }
         }
 
-        public dynamic GetXml(params object[] args)
+        public Xml GetRoot()
         {
-            throw Unavailable.Member("Xml.GetXml");
+            return new Xml(node.AncestorsAndSelf().Last());
         }
 
-        public dynamic HasAttrWithValue(params object[] args)
+        public Xml GetParent()
         {
-            throw Unavailable.Member("Xml.HasAttrWithValue");
+            return Wrap(node.Parent);
         }
 
-        public dynamic HasAttribute(params object[] args)
+        public Xml GetChild(int index)
         {
-            throw Unavailable.Member("Xml.HasAttribute");
+            return Wrap(node.Elements().ElementAtOrDefault(index));
         }
 
-        public dynamic HasChildWithTag(params object[] args)
+        public Xml NewChild(string tagPath, string content)
         {
-            throw Unavailable.Member("Xml.HasChildWithTag");
+            var child = new XElement(tagPath, content);
+            node.Add(child);
+            return new Xml(child);
         }
 
-        public dynamic LoadXml(params object[] args)
+        public Xml FindChild(string tagPath)
         {
-            throw Unavailable.Member("Xml.LoadXml");
+            XElement found = node;
+            foreach (string tag in tagPath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                found = found?.Elements().FirstOrDefault(e => e.Name.LocalName == tag);
+            }
+            return found == node ? null : Wrap(found);
         }
 
-        public dynamic LoadXmlFile(params object[] args)
+        public int NumChildrenHavingTag(string tag)
         {
-            throw Unavailable.Member("Xml.LoadXmlFile");
+            return node.Elements().Count(e => e.Name.LocalName == tag);
         }
 
-        public dynamic NewChild(params object[] args)
+        public Xml GetNthChildWithTag(string tag, int n)
         {
-            throw Unavailable.Member("Xml.NewChild");
+            return Wrap(node.Elements().Where(e => e.Name.LocalName == tag).ElementAtOrDefault(n));
         }
 
-        public dynamic NumChildren { get; set; }
-
-        public dynamic NumChildrenHavingTag(params object[] args)
+        public bool HasChildWithTag(string tag)
         {
-            throw Unavailable.Member("Xml.NumChildrenHavingTag");
+            return NumChildrenHavingTag(tag) > 0;
         }
 
-        public dynamic RemoveAllAttributes(params object[] args)
+        public bool HasAttribute(string name)
         {
-            throw Unavailable.Member("Xml.RemoveAllAttributes");
+            return node.Attribute(name) != null;
         }
 
-        public dynamic RemoveAllChildren(params object[] args)
+        public bool HasAttrWithValue(string name, string attrValue)
         {
-            throw Unavailable.Member("Xml.RemoveAllChildren");
+            return (string)node.Attribute(name) == attrValue;
         }
 
-        public dynamic RemoveAttribute(params object[] args)
+        public string GetAttrValue(string name)
         {
-            throw Unavailable.Member("Xml.RemoveAttribute");
+            return (string)node.Attribute(name);
         }
 
-        public dynamic RemoveChild(params object[] args)
+        public bool AddOrUpdateAttribute(string name, string value)
         {
-            throw Unavailable.Member("Xml.RemoveChild");
+            node.SetAttributeValue(name, value);
+            return true;
         }
 
-        public dynamic RemoveChildWithContent(params object[] args)
+        public bool AddOrUpdateAttributeI(string name, int value)
         {
-            throw Unavailable.Member("Xml.RemoveChildWithContent");
+            node.SetAttributeValue(name, value);
+            return true;
         }
 
-        public dynamic SaveXml(params object[] args)
+        public bool RemoveAllAttributes()
         {
-            throw Unavailable.Member("Xml.SaveXml");
+            node.RemoveAttributes();
+            return true;
         }
 
-        public dynamic SearchForAttribute(params object[] args)
+        public bool RemoveAttribute(string name)
         {
-            throw Unavailable.Member("Xml.SearchForAttribute");
+            XAttribute attribute = node.Attribute(name);
+            attribute?.Remove();
+            return attribute != null;
         }
 
-        public dynamic Tag { get; set; }
+        public void RemoveAllChildren()
+        {
+            node.Elements().Remove();
+        }
+
+        /// <summary>Removes the children whose own text is the content given.</summary>
+        public void RemoveChildWithContent(string content)
+        {
+            node.Elements().Where(e => new Xml(e).Content == content).Remove();
+        }
+
+        /// <summary>Removes the first child with the tag.</summary>
+        public void RemoveChild(string tagPath)
+        {
+            node.Elements().FirstOrDefault(e => e.Name.LocalName == tagPath)?.Remove();
+        }
+
+        /// <summary>
+        /// The next element below this one, in document order after afterPtr (from the first when afterPtr is this
+        /// element or null), whose tag matches tag and whose attribute matches valuePattern (* and ? as wildcards).
+        /// </summary>
+        public Xml SearchForAttribute(Xml afterPtr, string tag, string attr, string valuePattern)
+        {
+            var below = node.Descendants().ToList();
+            int start = afterPtr == null || afterPtr.node == node ? 0 : below.IndexOf(afterPtr.node) + 1;
+            return Wrap(below.Skip(start).FirstOrDefault(e => Wildcard.Matches(tag, e.Name.LocalName)
+                && e.Attribute(attr) != null && Wildcard.Matches(valuePattern, e.Attribute(attr).Value)));
+        }
     }
 }

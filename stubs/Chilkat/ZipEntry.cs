@@ -1,17 +1,58 @@
-// Stand-in for Chilkat, which no registry serves: an entry of a zip archive. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: an entry of a zip archive (see Zip), extracted under a directory by
+// its name in the archive. The QuabeRa proxies reach it only behind their refused Global.UnlockBundle.
+using System;
+using System.IO;
+
 namespace Chilkat
 {
     public class ZipEntry
     {
-        public dynamic ExtractInto(params object[] args)
+        private readonly Zip zip;
+
+        internal ZipEntry(Zip zip, string fileName, bool isDirectory, DateTime modified, Func<byte[]> content)
         {
-            throw Unavailable.Member("ZipEntry.ExtractInto");
+            this.zip = zip;
+            FileName = fileName;
+            IsDirectory = isDirectory;
+            Modified = modified;
+            Content = content;
         }
 
-        public dynamic FileName { get; set; }
+        /// <summary>The entry's path in the archive, folders separated by '/' (a directory's ends with '/').</summary>
+        public string FileName { get; }
 
-        public dynamic IsDirectory { get; set; }
+        public bool IsDirectory { get; }
+
+        internal DateTime Modified { get; }
+
+        internal Func<byte[]> Content { get; }
+
+        internal string TargetPath(string dirPath)
+        {
+            return Path.Combine(dirPath, FileName.TrimEnd('/').Replace('/', Path.DirectorySeparatorChar));
+        }
+
+        /// <summary>Writes the entry under the directory (replacing a file there), with the folders of its name.</summary>
+        public bool ExtractInto(string dirPath)
+        {
+            try
+            {
+                string target = TargetPath(dirPath);
+                if (IsDirectory)
+                {
+                    Directory.CreateDirectory(target);
+                    return true;
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.WriteAllBytes(target, Content());
+                File.SetLastWriteTime(target, Modified);
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException || ex is ICSharpCode.SharpZipLib.SharpZipBaseException)
+            {
+                zip.Fail(ex);
+                return false;
+            }
+        }
     }
 }

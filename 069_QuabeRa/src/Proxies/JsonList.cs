@@ -194,13 +194,12 @@ namespace QuabeRa.Proxies
 		}
 
 		/// <summary>
-		/// Returns the current size of the array subtracted by 1 (to get last index).
+		/// Returns the current size of the array, the index after its last item.
 		/// </summary>
-		/// <returns>The last index of the array.</returns>
+		/// <returns>The index an appended item takes.</returns>
 		private int GetCurrentSize()
 		{
-			// A size of 3 gives 2. An empty array gives -1.
-			return this.Size - 1;
+			return this.Size;
 		}
 	}
 }
