@@ -494,7 +494,7 @@ namespace QuabeRa.Import
             // The blank first entry lets a field stay unmatched; a row with no value is skipped
             // while loading.
             this.cmboValues.Items.Add("");
-            for (int x = 0; x < csv.NumColumns - 1; x++)
+            for (int x = 0; x < csv.NumColumns; x++)
             {
                 cmboValues.Items.Add(csv.GetColumnName(x));
             }
@@ -548,14 +548,14 @@ namespace QuabeRa.Import
                 Items = new XPCollection(CollectionSource.ObjectSpace.Session, CollectionSource.ObjectTypeInfo.Type, false);
                 #region Items Loop
                 csv.HasColumnNames = chkColumnHeaders.Checked;
-                for (int x = 0; x < csv.NumRows - 1; x++)
+                for (int x = 0; x < csv.NumRows; x++)
                 {
                     // Integer percent of rows done, e.g. row 50 of 200 reports 25.
                     thdLoadData.ReportProgress(x * 100 / csv.NumRows);
                     // One new object per file row, created in the collection source's own session.
                     DevExpress.Xpo.IXPSimpleObject obj = (DevExpress.Xpo.IXPSimpleObject)CloneObject.CreateNewXpoObjectWithSession(info.ClassType, CollectionSource.ObjectSpace.Session);
                     #region Culomn Loop
-                    for (int y = 0; y < csv.NumColumns - 1; y++)
+                    for (int y = 0; y < csv.NumColumns; y++)
                     {
                         #region Columns Chooser Loop
                         for (int i = 0; i < vgridColumnChooser.Rows.Count; i++)

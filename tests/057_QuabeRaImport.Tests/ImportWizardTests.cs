@@ -118,8 +118,8 @@ namespace QuabeRa.Import.Tests
                 var next = All(wizard).OfType<Button>().Single(b => b.Text == "Next >");
                 welcomeShown = All(wizard).OfType<WelcomeWizardPage>().Single().Visible;
                 next.PerformClick();
-                // As the open dialog hands the file in; its columns are listed as the CSV reader, behind Chilkat's
-                // licence, would list them.
+                // As the open dialog hands the file in; its columns are listed as the CSV reader lists them (097's
+                // client test chooses the file in the dialog).
                 All(wizard).OfType<ButtonEdit>().Single().Text = file;
                 var chooser = All(wizard).OfType<VGridControl>().Single();
                 ((RepositoryItemComboBox)chooser.Rows[0].Properties.RowEdit).Items.AddRange(File.ReadLines(file).First().Split(','));

@@ -1,4 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraWizard;
+using QuabeRa.Import;
+using QuabeRa.Import.Controllers;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.CloneObject;
 using DevExpress.ExpressApp.SystemModule;
@@ -105,6 +114,138 @@ namespace QuabeRa.Client.UI.Tests
                 foreach (var form in strategy.Forms)
                     form.Close();
             }
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (System.Windows.Forms.Control inner in All(child)) yield return inner;
+            }
+        }
+
+        /// <summary>
+        /// Under Mono a WinForms synchronization context posts to the thread that made the first one, here the fixture's
+        /// start thread, which has ended; the wizard's workers report to the test's UI thread instead, as they do to the
+        /// client's one UI thread.
+        /// </summary>
+        private class UiThreadContext : SynchronizationContext
+        {
+            private readonly System.Windows.Forms.Control control;
+
+            public UiThreadContext(System.Windows.Forms.Control control)
+            {
+                this.control = control;
+            }
+
+            public override void Post(SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
+
+            public override void Send(SendOrPostCallback d, object state) => control.Invoke(d, state);
+        }
+
+        /// <summary>Lets the UI thread work until the condition holds.</summary>
+        private static void Until(Func<bool> condition, string what)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < deadline, what);
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Import... on the designed customers' list: Next, "..." and a CSV file chosen in the open dialog, its columns
+        /// chosen for the members in the mapping grid, Next through the loading, the preview and the saving, then
+        /// Finish: the list holds the file's three rows with their mapped values.
+        /// </summary>
+        [Fact]
+        public void TheImportWizardLoadsACsvFileIntoTheDesignedObjectsList()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "client-customers-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Name,City,Balance\r\nAda Lane,Leeds,10.50\r\nBo Kerr,York,20\r\nCy Moss,Hull,30.25\r\n");
+            ListView customers = null;
+            List<string> offered = null;
+            bool closed = false;
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    customers = OpenListView(typeof(Customer), out Window window);
+                    var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var wizard = System.Windows.Forms.Application.OpenForms.OfType<frmImport>().FirstOrDefault();
+                        if (wizard == null) return;
+                        timer.Stop();
+                        try
+                        {
+                            var pages = All(wizard).OfType<WizardControl>().Single();
+                            var next = All(wizard).OfType<System.Windows.Forms.Button>().Single(b => b.Parent.Parent == pages && b.Text == "Next >");
+                            next.PerformClick();
+
+                            // The open dialog, once shown, is handed the file and answered with Open.
+                            var dialogTimer = new System.Windows.Forms.Timer { Interval = 200 };
+                            dialogTimer.Tick += (ds, de) =>
+                            {
+                                var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f != wizard && f.Visible && f.Modal);
+                                if (dialog == null) return;
+                                dialogTimer.Stop();
+                                All(dialog).OfType<System.Windows.Forms.ComboBox>().First(c => c.Visible && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
+                                All(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                            };
+                            dialogTimer.Start();
+                            All(wizard).OfType<DevExpress.XtraEditors.ButtonEdit>().Single().Controls.OfType<System.Windows.Forms.Button>().Single().PerformClick();
+                            next.PerformClick();
+
+                            var chooser = All(wizard).OfType<VGridControl>().Single();
+                            offered = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)chooser.Rows[0].Properties.RowEdit).Items.Cast<string>().ToList();
+                            for (int i = 0; i < chooser.Rows.Count; i++)
+                            {
+                                chooser.FocusedRow = chooser.Rows[i];
+                                chooser.ShowEditor();
+                                chooser.Controls.OfType<System.Windows.Forms.ComboBox>().Single().SelectedItem = chooser.Rows[i].Properties.Caption;
+                                chooser.CloseEditor();
+                            }
+
+                            // Loading and saving each move the wizard on when their worker ends.
+                            SynchronizationContext.SetSynchronizationContext(new UiThreadContext(wizard));
+                            next.PerformClick();
+                            Until(() => pages.SelectedPage.Name == "pgViewData", "the rows were not loaded");
+                            next.PerformClick();
+                            Until(() => pages.SelectedPage is CompletionWizardPage, "the rows were not saved");
+                            Assert.Equal("Finish", next.Text);
+                            next.PerformClick();
+                            closed = !wizard.Visible;
+                        }
+                        catch (Exception ex)
+                        {
+                            error = ex;
+                            wizard.Close();
+                        }
+                    };
+                    timer.Start();
+                    window.GetController<ImportController>().Actions.OfType<SimpleAction>().Single(a => a.Id == "ImportAction").DoExecute();
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(90)), "the wizard did not close");
+            File.Delete(file);
+            Assert.Null(error);
+
+            Assert.Equal(new[] { "", "Name", "City", "Balance" }, offered);
+            Assert.True(closed, "Finish did not close the wizard");
+            Assert.Equal(new[] { "Ada Lane | Leeds | 10.50", "Bo Kerr | York | 20", "Cy Moss | Hull | 30.25" },
+                ((System.Windows.Forms.DataGridView)customers.Control).Rows.Cast<System.Windows.Forms.DataGridViewRow>()
+                    .Select(r => string.Join(" | ", r.Cells.Cast<System.Windows.Forms.DataGridViewCell>().Select(c => c.Value))));
         }
     }
 }

@@ -29,9 +29,21 @@ namespace QuabeRa.Client.UI.Tests
         public DashboardPanel(Session session) : base(session) { }
     }
 
+    /// <summary>Stands for the generated class of the designed object "Customer", whose records all users see.</summary>
+    public class Customer : XPObject
+    {
+        public Customer(Session session) : base(session) { }
+
+        public string Name { get; set; }
+
+        public string City { get; set; }
+
+        public decimal Balance { get; set; }
+    }
+
     /// <summary>
     /// The client of a designed software (CYSALINClient) started as Program.Main starts it, on a client database
-    /// that holds the designed software with two objects. Nothing in this revision generates the business
+    /// that holds the designed software with three objects. Nothing in this revision generates the business
     /// assembly of the designed objects: the test hands in its own classes as that generator would.
     /// </summary>
     public class ClientFixture : IDisposable
@@ -51,6 +63,7 @@ namespace QuabeRa.Client.UI.Tests
                 new BO(unit) { Software = software, BOName = "Work Order", Caption = "Orders", CustomObjectType = BO.ObjectTypes.Child,
                     GridViewType = BO.GridTypeButtons.Toogle, AutoColumn = false, ShowListAndDetail = true, ViewAll = false };
                 new BO(unit) { Software = software, BOName = "Dashboard Panel", CustomObjectType = BO.ObjectTypes.Child, DashBoard = true, AutoColumn = true };
+                new BO(unit) { Software = software, BOName = "Customer", CustomObjectType = BO.ObjectTypes.Child, AutoColumn = true, ViewAll = true };
                 unit.CommitChanges();
             }
             SoftwareSingleton.assembly = typeof(WorkOrder).Assembly;
@@ -83,7 +96,7 @@ namespace QuabeRa.Client.UI.Tests
             // (where it is not): it shows the load failure, answered above, and hands no assemblies on. The
             // generated classes are added to the client module as that list would have added them.
             ClientApplicationUI module = application.Modules.OfType<ClientApplicationUI>().Single();
-            module.AdditionalBusinessClasses.AddRange(new[] { typeof(WorkOrder), typeof(DashboardPanel) });
+            module.AdditionalBusinessClasses.AddRange(new[] { typeof(WorkOrder), typeof(DashboardPanel), typeof(Customer) });
 
             // Every list view runs ViewOwnerRecordsController, which reads the logged-on user and the
             // "Administrators" role. The client of this revision sets up no logon: the tests begin where a logon

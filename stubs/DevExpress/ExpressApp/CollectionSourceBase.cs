@@ -13,8 +13,8 @@ namespace DevExpress.ExpressApp
         /// <summary>The metadata of the objects' class.</summary>
         public DevExpress.ExpressApp.DC.ITypeInfo ObjectTypeInfo => ObjectType == null ? null : XafTypesInfo.Instance.FindTypeInfo(ObjectType);
 
-        /// <summary>The objects the list view shows.</summary>
-        public IList List { get; } = new ArrayList();
+        /// <summary>The objects the list view shows; it tells the view when objects are added or removed.</summary>
+        public IList List { get; } = new System.ComponentModel.BindingList<object>();
 
         /// <summary>The named conditions set on the source.</summary>
         public System.Collections.Generic.Dictionary<string, DevExpress.Data.Filtering.CriteriaOperator> Criteria { get; } = new System.Collections.Generic.Dictionary<string, DevExpress.Data.Filtering.CriteriaOperator>();

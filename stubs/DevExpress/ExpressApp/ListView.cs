@@ -69,6 +69,9 @@ namespace DevExpress.ExpressApp
             grid.SelectionChanged += (s, e) => currentObject = grid.CurrentRow?.Tag;
             Control = grid;
             FillRows();
+            // Objects added to the source (an import adds them from a worker thread) show at once.
+            if (CollectionSource?.List is System.ComponentModel.IBindingList list)
+                list.ListChanged += (s, e) => { if (grid.InvokeRequired) grid.BeginInvoke(new Action(FillRows)); else FillRows(); };
         }
 
         /// <summary>Reads the objects again from the object space, refreshed, and shows them.</summary>

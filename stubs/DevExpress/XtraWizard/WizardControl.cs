@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages; it fills its parent unless its Dock is set otherwise.
+// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages (Finish closes its form); it fills its parent unless its Dock is set otherwise.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -81,6 +81,9 @@ namespace DevExpress.XtraWizard
             {
                 var finish = new CancelEventArgs();
                 FinishClick?.Invoke(this, finish);
+                // Finish closes the wizard's form, unless its handler cancels or gives the form a result itself.
+                Form form = FindForm();
+                if (!finish.Cancel && form != null && form.DialogResult == DialogResult.None) form.Close();
                 return;
             }
             (step > 0 ? NextClick : PrevClick)?.Invoke(this, args);
