@@ -1,103 +1,184 @@
-// Stand-in for Chilkat, which no registry serves: an e-mail message. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: an e-mail message, held as a MimeKit MimeMessage: sender, bounce
+// address (the envelope sender), To/CC/BCC, subject, plain-text body, header fields and date; the mail-merge patterns
+// set on it are replaced in the subject and text when MailMan sends it. Reached behind the licence check (see Global).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using MimeKit;
+
 namespace Chilkat
 {
     public class Email
     {
-        public string Body { get; set; }
+        internal readonly MimeMessage Message;
+
+        private readonly Dictionary<string, string> replacements = new Dictionary<string, string>();
+
+        public Email()
+            : this(new MimeMessage())
+        {
+        }
+
+        internal Email(MimeMessage message)
+        {
+            Message = message;
+        }
+
+        /// <summary>The plain-text body (the HTML one when there is none); set, it becomes the plain-text body.</summary>
+        public string Body
+        {
+            get { return Message.TextBody ?? Message.HtmlBody ?? string.Empty; }
+            set { Message.Body = new TextPart("plain") { Text = value ?? string.Empty }; }
+        }
 
         public string BounceAddress { get; set; }
 
-        public string FromAddress { get; set; }
+        public string FromAddress
+        {
+            get { return Message.From.Mailboxes.FirstOrDefault()?.Address; }
+            set { From().Address = value ?? string.Empty; }
+        }
 
-        public string FromName { get; set; }
+        public string FromName
+        {
+            get { return Message.From.Mailboxes.FirstOrDefault()?.Name; }
+            set { From().Name = value; }
+        }
 
-        public string Subject { get; set; }
+        private MailboxAddress From()
+        {
+            MailboxAddress from = Message.From.Mailboxes.FirstOrDefault();
+            if (from == null)
+            {
+                from = new MailboxAddress(string.Empty, string.Empty);
+                Message.From.Add(from);
+            }
+            return from;
+        }
+
+        public string Subject
+        {
+            get { return Message.Subject; }
+            set { Message.Subject = value; }
+        }
 
         public int NumBcc
         {
-            get { throw Unavailable.Member("Email.NumBcc"); }
+            get { return Message.Bcc.Mailboxes.Count(); }
         }
 
         public int NumCC
         {
-            get { throw Unavailable.Member("Email.NumCC"); }
+            get { return Message.Cc.Mailboxes.Count(); }
         }
 
         public int NumTo
         {
-            get { throw Unavailable.Member("Email.NumTo"); }
+            get { return Message.To.Mailboxes.Count(); }
         }
 
-        public dynamic AddBcc(params object[] args)
+        public bool AddBcc(string friendlyName, string emailAddress)
         {
-            throw Unavailable.Member("Email.AddBcc");
+            Message.Bcc.Add(new MailboxAddress(friendlyName, emailAddress));
+            return true;
         }
 
-        public dynamic AddCC(params object[] args)
+        public bool AddCC(string friendlyName, string emailAddress)
         {
-            throw Unavailable.Member("Email.AddCC");
+            Message.Cc.Add(new MailboxAddress(friendlyName, emailAddress));
+            return true;
         }
 
-        public dynamic AddTo(params object[] args)
+        public bool AddTo(string friendlyName, string emailAddress)
         {
-            throw Unavailable.Member("Email.AddTo");
+            Message.To.Add(new MailboxAddress(friendlyName, emailAddress));
+            return true;
         }
 
-        public dynamic ClearBcc(params object[] args)
+        public void ClearBcc()
         {
-            throw Unavailable.Member("Email.ClearBcc");
+            Message.Bcc.Clear();
         }
 
-        public dynamic ClearCC(params object[] args)
+        public void ClearCC()
         {
-            throw Unavailable.Member("Email.ClearCC");
+            Message.Cc.Clear();
         }
 
-        public dynamic ClearTo(params object[] args)
+        public void ClearTo()
         {
-            throw Unavailable.Member("Email.ClearTo");
+            Message.To.Clear();
         }
 
-        public dynamic GetBccAddr(params object[] args)
+        public string GetBccAddr(int index)
         {
-            throw Unavailable.Member("Email.GetBccAddr");
+            return Message.Bcc.Mailboxes.ElementAtOrDefault(index)?.Address;
         }
 
-        public dynamic GetCcAddr(params object[] args)
+        public string GetCcAddr(int index)
         {
-            throw Unavailable.Member("Email.GetCcAddr");
+            return Message.Cc.Mailboxes.ElementAtOrDefault(index)?.Address;
         }
 
-        public dynamic GetPlainTextBody(params object[] args)
+        public string GetPlainTextBody()
         {
-            throw Unavailable.Member("Email.GetPlainTextBody");
+            return Message.TextBody;
         }
 
-        public dynamic GetToAddr(params object[] args)
+        public string GetToAddr(int index)
         {
-            throw Unavailable.Member("Email.GetToAddr");
+            return Message.To.Mailboxes.ElementAtOrDefault(index)?.Address;
         }
 
-        public dynamic HasPlainTextBody(params object[] args)
+        public bool HasPlainTextBody()
         {
-            throw Unavailable.Member("Email.HasPlainTextBody");
+            return Message.TextBody != null;
         }
 
-        public dynamic SetReplacePattern(params object[] args)
+        /// <summary>Each occurrence of the pattern in the subject and text is replaced by the value when the message is sent.</summary>
+        public bool SetReplacePattern(string pattern, string replaceString)
         {
-            throw Unavailable.Member("Email.SetReplacePattern");
+            replacements[pattern] = replaceString ?? string.Empty;
+            return true;
         }
 
-        public dynamic GetDt(params object[] args)
+        /// <summary>The message's Date.</summary>
+        public CkDateTime GetDt()
         {
-            throw Unavailable.Member("Email.GetDt");
+            var date = new CkDateTime();
+            date.SetFromDateTime(Message.Date.UtcDateTime);
+            return date;
         }
 
-        public dynamic GetHeaderField(params object[] args)
+        /// <summary>The header field's value, or null when the message has none of that name.</summary>
+        public string GetHeaderField(string fieldName)
         {
-            throw Unavailable.Member("Email.GetHeaderField");
+            return Message.Headers[fieldName];
+        }
+
+        /// <summary>The message as it is sent: a copy with the replace patterns applied, when any are set.</summary>
+        internal MimeMessage Merged()
+        {
+            if (replacements.Count == 0)
+            {
+                return Message;
+            }
+            var copy = new MemoryStream();
+            Message.WriteTo(copy);
+            copy.Position = 0;
+            MimeMessage merged = MimeMessage.Load(copy);
+            merged.Subject = Replace(merged.Subject);
+            foreach (TextPart text in merged.BodyParts.OfType<TextPart>())
+            {
+                text.Text = Replace(text.Text);
+            }
+            return merged;
+        }
+
+        private string Replace(string text)
+        {
+            return text == null ? null : replacements.Aggregate(text, (t, r) => t.Replace(r.Key, r.Value));
         }
     }
 }

@@ -1,20 +1,27 @@
-// Stand-in for Chilkat, which no registry serves: a set of e-mails read from a mailbox. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: the e-mails read from a mailbox (POP3 or IMAP), in order, sortable
+// by date. Reached behind the licence check (see Global), where it does its real work.
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Chilkat
 {
     public class EmailBundle
     {
-        public dynamic GetEmail(params object[] args)
+        internal List<Email> Emails = new List<Email>();
+
+        public Email GetEmail(int index)
         {
-            throw Unavailable.Member("EmailBundle.GetEmail");
+            return index >= 0 && index < Emails.Count ? Emails[index] : null;
         }
 
-        public dynamic MessageCount { get; set; }
-
-        public dynamic SortByDate(params object[] args)
+        public int MessageCount
         {
-            throw Unavailable.Member("EmailBundle.SortByDate");
+            get { return Emails.Count; }
+        }
+
+        public void SortByDate(bool ascending)
+        {
+            Emails = ascending ? Emails.OrderBy(e => e.Message.Date).ToList() : Emails.OrderByDescending(e => e.Message.Date).ToList();
         }
     }
 }

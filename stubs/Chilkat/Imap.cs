@@ -1,118 +1,322 @@
-// Stand-in for Chilkat, which no registry serves: an IMAP client. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: an IMAP client, handed to MailKit: connect, login, mailboxes
+// (select, create, rename, delete, close), searches in the server's own syntax, fetching (without marking them seen;
+// each fetched message carries its UID in a ckx-imap-uid header field, by which the flag and copy calls find it),
+// flags, copies, appends and expunge. LastResponse is the server's last reply line. Reached behind the licence check
+// (see Global), where it does its real work.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using MailKit;
+using MailKit.Net.Imap;
+
 namespace Chilkat
 {
     public class Imap
     {
-        public dynamic AppendMail(params object[] args)
+        private const string UidHeader = "ckx-imap-uid";
+
+        private readonly MemoryStream log = new MemoryStream();
+
+        private ImapClient client;
+
+        private IMailFolder selected;
+
+        public bool AppendMail(string mailbox, Email email)
         {
-            throw Unavailable.Member("Imap.AppendMail");
+            return Do(() => Folder(mailbox).Append(email.Message) != null, false);
         }
 
-        public dynamic CloseMailbox(params object[] args)
+        /// <summary>Closes the selected mailbox (IMAP CLOSE, which also expunges it).</summary>
+        public bool CloseMailbox(string mailbox)
         {
-            throw Unavailable.Member("Imap.CloseMailbox");
+            return Do(() =>
+            {
+                Selected().Close(true);
+                selected = null;
+                return true;
+            }, false);
         }
 
-        public dynamic Connect(params object[] args)
+        public bool Connect(string domainName)
         {
-            throw Unavailable.Member("Imap.Connect");
+            Disconnect();
+            log.SetLength(0);
+            client = new ImapClient(new ProtocolLogger(log, true));
+            try
+            {
+                MailConnection.Open(client, domainName, Port, Ssl, MailConnection.Proxy(SocksHostname, SocksPort, SocksVersion, SocksUsername,
+                    SocksPassword, HttpProxyHostname, HttpProxyPort, HttpProxyUsername, HttpProxyPassword), null, null);
+                return true;
+            }
+            catch (Exception e)
+            {
+                LastErrorText = e.Message;
+                Disconnect();
+                return false;
+            }
         }
 
-        public dynamic Copy(params object[] args)
+        public bool Copy(int msgId, bool bUid, string copyToMailbox)
         {
-            throw Unavailable.Member("Imap.Copy");
+            var set = new MessageSet { HasUids = bUid };
+            set.InsertId(msgId);
+            return CopyMultiple(set, copyToMailbox);
         }
 
-        public dynamic CopyMultiple(params object[] args)
+        public bool CopyMultiple(MessageSet messageSet, string copyToMailbox)
         {
-            throw Unavailable.Member("Imap.CopyMultiple");
+            return Do(() =>
+            {
+                Selected().CopyTo(Uids(messageSet), Folder(copyToMailbox));
+                return true;
+            }, false);
         }
 
-        public dynamic CreateMailbox(params object[] args)
+        public bool CreateMailbox(string mailbox)
         {
-            throw Unavailable.Member("Imap.CreateMailbox");
+            return Do(() => client.GetFolder(client.PersonalNamespaces[0]).Create(mailbox, true) != null, false);
         }
 
-        public dynamic DeleteMailbox(params object[] args)
+        public bool DeleteMailbox(string mailbox)
         {
-            throw Unavailable.Member("Imap.DeleteMailbox");
+            return Do(() =>
+            {
+                Folder(mailbox).Delete();
+                return true;
+            }, false);
         }
 
-        public dynamic Disconnect(params object[] args)
+        public bool Disconnect()
         {
-            throw Unavailable.Member("Imap.Disconnect");
+            if (client != null)
+            {
+                try
+                {
+                    client.Disconnect(true);
+                }
+                catch (Exception e)
+                {
+                    LastErrorText = e.Message;
+                }
+                client.Dispose();
+                client = null;
+            }
+            selected = null;
+            return true;
         }
 
-        public dynamic Expunge(params object[] args)
+        /// <summary>Removes the messages flagged Deleted from the selected mailbox.</summary>
+        public bool Expunge()
         {
-            throw Unavailable.Member("Imap.Expunge");
+            return Do(() =>
+            {
+                Selected().Expunge();
+                return true;
+            }, false);
         }
 
-        public dynamic FetchBundle(params object[] args)
+        public EmailBundle FetchBundle(MessageSet messageSet)
         {
-            throw Unavailable.Member("Imap.FetchBundle");
+            return Do(() =>
+            {
+                var bundle = new EmailBundle();
+                foreach (UniqueId uid in Uids(messageSet))
+                {
+                    var message = Selected().GetMessage(uid);
+                    message.Headers[UidHeader] = uid.Id.ToString();
+                    bundle.Emails.Add(new Email(message));
+                }
+                return bundle;
+            }, null);
         }
 
-        public dynamic GetMailFlag(params object[] args)
+        /// <summary>1 when the message has the flag, 0 when not, -1 when it cannot be read.</summary>
+        public int GetMailFlag(Email email, string flagName)
         {
-            throw Unavailable.Member("Imap.GetMailFlag");
+            return Do(() =>
+            {
+                IMessageSummary summary = Selected().Fetch(new[] { Uid(email) }, MessageSummaryItems.Flags).Single();
+                MessageFlags flag = Flag(flagName);
+                bool set = flag != MessageFlags.None ? summary.Flags.Value.HasFlag(flag) : summary.Keywords.Contains(flagName);
+                return set ? 1 : 0;
+            }, -1);
         }
 
-        public dynamic HttpProxyHostname { get; set; }
+        public string HttpProxyHostname { get; set; }
 
-        public dynamic HttpProxyPassword { get; set; }
+        public string HttpProxyPassword { get; set; }
 
-        public dynamic HttpProxyPort { get; set; }
+        public int HttpProxyPort { get; set; }
 
-        public dynamic HttpProxyUsername { get; set; }
+        public string HttpProxyUsername { get; set; }
 
-        public dynamic LastErrorText { get; set; }
+        public string LastErrorText { get; private set; } = string.Empty;
 
-        public dynamic LastResponse { get; set; }
-
-        public dynamic Login(params object[] args)
+        /// <summary>The server's last reply line.</summary>
+        public string LastResponse
         {
-            throw Unavailable.Member("Imap.Login");
+            get
+            {
+                return Encoding.UTF8.GetString(log.ToArray()).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries)
+                    .Where(l => l.StartsWith("S: ")).Select(l => l.Substring(3)).LastOrDefault() ?? string.Empty;
+            }
         }
 
-        public dynamic NumMessages { get; set; }
-
-        public dynamic Port { get; set; }
-
-        public dynamic RenameMailbox(params object[] args)
+        public bool Login(string login, string password)
         {
-            throw Unavailable.Member("Imap.RenameMailbox");
+            return Do(() =>
+            {
+                client.Authenticate(login, password ?? string.Empty);
+                return true;
+            }, false);
         }
 
-        public dynamic Search(params object[] args)
+        /// <summary>The count of messages in the selected mailbox.</summary>
+        public int NumMessages
         {
-            throw Unavailable.Member("Imap.Search");
+            get { return selected != null ? selected.Count : 0; }
         }
 
-        public dynamic SelectMailbox(params object[] args)
+        public int Port { get; set; } = 143;
+
+        public bool RenameMailbox(string fromMailbox, string toMailbox)
         {
-            throw Unavailable.Member("Imap.SelectMailbox");
+            return Do(() =>
+            {
+                IMailFolder folder = Folder(fromMailbox);
+                folder.Rename(folder.ParentFolder, toMailbox);
+                return true;
+            }, false);
         }
 
-        public dynamic SelectedMailbox { get; set; }
-
-        public dynamic SetMailFlag(params object[] args)
+        /// <summary>Searches the selected mailbox with criteria in the server's search syntax (e.g. "NOT SEEN").</summary>
+        public MessageSet Search(string criteria, bool bUid)
         {
-            throw Unavailable.Member("Imap.SetMailFlag");
+            return Do(() =>
+            {
+                IList<UniqueId> uids = ((ImapFolder)Selected()).Search(criteria).UniqueIds;
+                var set = new MessageSet { HasUids = bUid };
+                IEnumerable<int> ids = bUid ? uids.Select(u => (int)u.Id) : Selected().Fetch(uids, MessageSummaryItems.UniqueId).Select(s => s.Index + 1);
+                foreach (int id in ids)
+                {
+                    set.InsertId(id);
+                }
+                return set;
+            }, null);
         }
 
-        public dynamic SocksHostname { get; set; }
+        /// <summary>Opens the mailbox for reading and writing.</summary>
+        public bool SelectMailbox(string mailbox)
+        {
+            return Do(() =>
+            {
+                IMailFolder folder = Folder(mailbox);
+                folder.Open(FolderAccess.ReadWrite);
+                selected = folder;
+                return true;
+            }, false);
+        }
 
-        public dynamic SocksPassword { get; set; }
+        public string SelectedMailbox
+        {
+            get { return selected != null ? selected.FullName : string.Empty; }
+        }
 
-        public dynamic SocksPort { get; set; }
+        /// <summary>Sets (value 1) or clears (0) a flag (Seen, Answered, Flagged, Deleted, Draft, with or without '\') or a keyword.</summary>
+        public bool SetMailFlag(Email email, string flagName, int value)
+        {
+            return Do(() =>
+            {
+                UniqueId uid = Uid(email);
+                MessageFlags flag = Flag(flagName);
+                var keywords = new HashSet<string>();
+                if (flag == MessageFlags.None)
+                {
+                    keywords.Add(flagName);
+                }
+                if (value != 0)
+                {
+                    Selected().AddFlags(uid, flag, keywords, true);
+                }
+                else
+                {
+                    Selected().RemoveFlags(uid, flag, keywords, true);
+                }
+                return true;
+            }, false);
+        }
 
-        public dynamic SocksUsername { get; set; }
+        public string SocksHostname { get; set; }
 
-        public dynamic SocksVersion { get; set; }
+        public string SocksPassword { get; set; }
 
-        public dynamic Ssl { get; set; }
+        public int SocksPort { get; set; }
+
+        public string SocksUsername { get; set; }
+
+        public int SocksVersion { get; set; }
+
+        /// <summary>TLS from the start of the connection.</summary>
+        public bool Ssl { get; set; }
+
+        private IMailFolder Folder(string mailbox)
+        {
+            return string.Equals(mailbox, "INBOX", StringComparison.OrdinalIgnoreCase) ? client.Inbox : client.GetFolder(mailbox);
+        }
+
+        private IMailFolder Selected()
+        {
+            if (selected == null)
+            {
+                throw new InvalidOperationException("No mailbox is selected.");
+            }
+            return selected;
+        }
+
+        private IList<UniqueId> Uids(MessageSet messageSet)
+        {
+            return messageSet.HasUids
+                ? messageSet.Ids.Select(id => new UniqueId((uint)id)).ToList()
+                : Selected().Fetch(messageSet.Ids.Select(id => id - 1).ToList(), MessageSummaryItems.UniqueId).Select(s => s.UniqueId).ToList();
+        }
+
+        private static UniqueId Uid(Email email)
+        {
+            string uid = email.GetHeaderField(UidHeader);
+            if (uid == null)
+            {
+                throw new InvalidOperationException("The e-mail was not fetched from this server.");
+            }
+            return new UniqueId(uint.Parse(uid));
+        }
+
+        private static MessageFlags Flag(string flagName)
+        {
+            MessageFlags flag;
+            return Enum.TryParse(flagName.TrimStart('\\'), true, out flag) && flag != MessageFlags.UserDefined ? flag : MessageFlags.None;
+        }
+
+        /// <summary>Runs a call on the open connection; failed, with LastErrorText, when none is open or the call throws.</summary>
+        private T Do<T>(Func<T> call, T failed)
+        {
+            if (client == null)
+            {
+                LastErrorText = "Not connected to an IMAP server.";
+                return failed;
+            }
+            try
+            {
+                log.SetLength(0);
+                LastErrorText = string.Empty;
+                return call();
+            }
+            catch (Exception e)
+            {
+                LastErrorText = e.Message;
+                return failed;
+            }
+        }
     }
 }

@@ -1,13 +1,21 @@
-// Stand-in for Chilkat, which no registry serves: a set of message ids on an IMAP server. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a set of message ids in an IMAP mailbox, UIDs unless Imap.Search was
+// asked for sequence numbers. Reached behind the licence check (see Global), where it does its real work.
+using System.Collections.Generic;
+
 namespace Chilkat
 {
     public class MessageSet
     {
-        public dynamic InsertId(params object[] args)
+        internal readonly List<int> Ids = new List<int>();
+
+        internal bool HasUids = true;
+
+        public void InsertId(int id)
         {
-            throw Unavailable.Member("MessageSet.InsertId");
+            if (!Ids.Contains(id))
+            {
+                Ids.Add(id);
+            }
         }
     }
 }

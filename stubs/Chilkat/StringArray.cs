@@ -1,13 +1,17 @@
-// Stand-in for Chilkat, which no registry serves: a list of strings. Every use of Chilkat in this program sits behind
-// Global.UnlockBundle, which the stand-in refuses, so no caller gets past the licence check to these members; the
-// properties keep what is set and the methods report that the library is not there.
+// Stand-in for Chilkat, which no registry serves: a list of strings (the file-name patterns that Zip.SetExclusions
+// takes). The QuabeRa proxies reach it only behind their refused Global.UnlockBundle.
+using System.Collections.Generic;
+
 namespace Chilkat
 {
     public class StringArray
     {
-        public dynamic Append(params object[] args)
+        internal List<string> Items { get; } = new List<string>();
+
+        public bool Append(string str)
         {
-            throw Unavailable.Member("StringArray.Append");
+            Items.Add(str);
+            return true;
         }
     }
 }
