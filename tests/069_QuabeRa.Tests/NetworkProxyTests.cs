@@ -135,6 +135,7 @@ namespace QuabeRa.Core.Tests
                     proxy.Host = "localhost";
                     proxy.UserName = "ftpclerk";
                     proxy.Password = "ftpclerk-local";
+                    proxy.Port = 2121;
                     Assert.True(proxy.Connect());
                     Assert.True(proxy.CreateDirectory(folder));
                     Assert.True(proxy.ChangeDirectory(folder));

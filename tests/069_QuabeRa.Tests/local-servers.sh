@@ -1,6 +1,7 @@
 #!/bin/bash
 # Starts the local servers that the QuabeRa network proxies' tests (and tries) use, each with a made-up user:
-# - FTP: Debian's python3-pyftpdlib on 127.0.0.1:21, user ftpclerk (password ftpclerk-local), root /srv/ftpclerk.
+# - FTP: Debian's python3-pyftpdlib on 127.0.0.1:2121 (048's GetTlogs test starts its own on :21), user ftpclerk
+#   (password ftpclerk-local), root /srv/ftpclerk.
 # - IMAP and POP3: Debian's dovecot on 127.0.0.1:143 and :110, user mailclerk (password mailclerk-local), whose
 #   mailbox is /srv/mailclerk/Maildir.
 # - SMTP: a sink on 127.0.0.1:25 (Debian's python3-aiosmtpd, smtp-sink.py beside this file) that files every message
@@ -44,10 +45,10 @@ for pid in /run/ftpclerk.pid /run/smtp-sink.pid; do [ -f $pid ] && kill "$(cat $
 doveadm -c $CONF stop 2>/dev/null || true
 sleep 1
 dovecot -c $CONF
-setsid /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 21 -w -u ftpclerk -P ftpclerk-local -d /srv/ftpclerk \
+setsid /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -u ftpclerk -P ftpclerk-local -d /srv/ftpclerk \
   >/var/log/ftpclerk.log 2>&1 < /dev/null & echo $! > /run/ftpclerk.pid
 setsid /usr/bin/python3 "$HERE/smtp-sink.py" $CONF >/var/log/smtp-sink.log 2>&1 < /dev/null & echo $! > /run/smtp-sink.pid
 # Waits until the three kinds of server answer.
-for port in 21 25 110 143; do
+for port in 2121 25 110 143; do
   for i in $(seq 30); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 1; done
 done
