@@ -145,6 +145,8 @@ namespace QuabeRa.Core.Tests
 
                     Assert.Equal(2, proxy.GetDirectoryCount());
                     Assert.Equal(new[] { "aisle4.txt", "notes.txt" }, new[] { proxy.GetFileName(0), proxy.GetFileName(1) }.OrderBy(n => n));
+                    Assert.True(proxy.DownloadRemoteFile("aisle4.txt", local));
+                    Assert.Equal("aisle 4: 12 crates", File.ReadAllText(local));
                     Assert.True(proxy.DownloadRemoteFile("notes.txt", local));
                     Assert.Equal("größe", File.ReadAllText(local));
                     Assert.True(proxy.DeleteRemoteFile("notes.txt"));

@@ -42,6 +42,8 @@ protocol lda {
 }
 CONF
 for pid in /run/ftpclerk.pid /run/smtp-sink.pid; do [ -f $pid ] && kill "$(cat $pid)" 2>/dev/null || true; done
+# Also a dovecot that the package's own start left on the default configuration, which would hold the same ports.
+doveadm stop 2>/dev/null || true
 doveadm -c $CONF stop 2>/dev/null || true
 sleep 1
 dovecot -c $CONF

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -96,6 +97,15 @@ namespace QuabeRa.Utils.Extensions
         public static string FirstCharToUpper(this string value)
         {
             return string.IsNullOrEmpty(value) ? value : char.ToUpper(value[0]) + value.Substring(1);
+        }
+
+        /// <summary>
+        /// The date and time that the text gives, e.g. a timestamp "2024-05-01T09:30:00+02:00"; one with an offset
+        /// becomes this machine's local time.
+        /// </summary>
+        public static DateTime ToDateTime(this string value)
+        {
+            return DateTime.Parse(value, CultureInfo.InvariantCulture);
         }
     }
 }
