@@ -51,14 +51,14 @@ namespace ValmeDor.Tests
         }
 
         /// <summary>The user's mouse and keyboard (xdotool), while the windows take their events.</summary>
-        private static void User(string xdotool)
+        internal static void User(string xdotool)
         {
             using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false }))
                 Pump(() => process.HasExited);
         }
 
         /// <summary>Takes the windows' events for a second, and then until the condition holds.</summary>
-        private static void Pump(System.Func<bool> until = null)
+        internal static void Pump(System.Func<bool> until = null)
         {
             var deadline = System.DateTime.Now.AddSeconds(1);
             while (System.DateTime.Now < deadline || until != null && !until())
@@ -66,6 +66,32 @@ namespace ValmeDor.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Shows the main window and makes E-700 and A-800 with the ribbon's New, their numbers typed into the grid;
+        /// returns where the grid shows a row's number on the screen.
+        /// </summary>
+        private static System.Func<int, System.Drawing.Point> NewShellTubeAndAirCooler(MainWindow mainWindow)
+        {
+            mainWindow.Show();
+            var grid = Field<DevExpress.XtraGrid.GridControl>(mainWindow, "exchExpGridControl");
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(mainWindow, "exchExpGridView");
+            var itemNo = view.VisibleColumns.ToList().IndexOf(Field<DevExpress.XtraGrid.Columns.GridColumn>(mainWindow, "colItemNo"));
+            System.Drawing.Point Cell(int row)
+            {
+                var cell = grid.GetCellDisplayRectangle(itemNo, row, false);
+                return grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            }
+            // The keyboard goes to the window under the mouse (there is no window manager).
+            User($"mousemove {Cell(0).X} {Cell(0).Y + 60}");
+            Field<BarItem>(mainWindow, "newShellAndTubeBtn").PerformClick();
+            User("type E-700");
+            User("key Return");
+            Field<BarItem>(mainWindow, "newAirCoolerBtn").PerformClick();
+            User("type A-800");
+            User("key Return");
+            return Cell;
         }
 
         /// <summary>
@@ -81,24 +107,8 @@ namespace ValmeDor.Tests
                 var mainWindow = BehindLicenceStart.CreateMainWindow(null);
                 try
                 {
-                    mainWindow.Show();
+                    var Cell = NewShellTubeAndAirCooler(mainWindow);
                     var exchangers = IocContainer.Project.ExchCollectionViewModel;
-                    var grid = Field<DevExpress.XtraGrid.GridControl>(mainWindow, "exchExpGridControl");
-                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(mainWindow, "exchExpGridView");
-                    var itemNo = view.VisibleColumns.ToList().IndexOf(Field<DevExpress.XtraGrid.Columns.GridColumn>(mainWindow, "colItemNo"));
-                    System.Drawing.Point Cell(int row)
-                    {
-                        var cell = grid.GetCellDisplayRectangle(itemNo, row, false);
-                        return grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
-                    }
-                    // The keyboard goes to the window under the mouse (there is no window manager).
-                    User($"mousemove {Cell(0).X} {Cell(0).Y + 60}");
-                    Field<BarItem>(mainWindow, "newShellAndTubeBtn").PerformClick();
-                    User("type E-700");
-                    User("key Return");
-                    Field<BarItem>(mainWindow, "newAirCoolerBtn").PerformClick();
-                    User("type A-800");
-                    User("key Return");
                     var forms = mainWindow.MdiChildren.OfType<ExchForm>().ToList();
                     forms[0].Activate();
                     Pump();
@@ -116,6 +126,47 @@ namespace ValmeDor.Tests
                     User($"mousemove {Cell(0).X} {Cell(0).Y} click 1");
                     Field<BarItem>(mainWindow, "pasteItemBtn").PerformClick();
                     Assert.Equal(new[] { "E-700", "A-800 - Copy", "A-800", "A-800 - Copy" }, exchangers.Select(x => x.ItemNo));
+                }
+                finally
+                {
+                    mainWindow.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
+        /// After Delete closes the active item's form, a click on a row still brings that item's one form forward
+        /// (the view's active document is the form activated after the closed one).
+        /// </summary>
+        [Fact]
+        public void AfterDeleteAClickOnEachRowBringsItsOneFormForward()
+        {
+            UiThread.Run(() =>
+            {
+                var mainWindow = BehindLicenceStart.CreateMainWindow(null);
+                try
+                {
+                    var Cell = NewShellTubeAndAirCooler(mainWindow);
+                    var exchangers = IocContainer.Project.ExchCollectionViewModel;
+                    void Click(int row) => User($"mousemove {Cell(row).X} {Cell(row).Y} click 1");
+                    Click(1);
+                    Field<BarItem>(mainWindow, "duplicateExchBtn").PerformClick();
+                    Click(0);
+                    Field<BarItem>(mainWindow, "copyItemBtn").PerformClick();
+                    Click(2);
+                    Field<BarItem>(mainWindow, "pasteItemBtn").PerformClick();
+                    Assert.Equal(new[] { "E-700", "A-800", "A-800 - Copy", "E-700 - Copy" }, exchangers.Select(x => x.ItemNo));
+
+                    Click(3);
+                    Field<BarItem>(mainWindow, "deleteItemBtn").PerformClick();
+                    Pump();
+                    Assert.Equal(new[] { "E-700", "A-800", "A-800 - Copy" }, exchangers.Select(x => x.ItemNo));
+                    for (int row = 2; row >= 0; row--)
+                    {
+                        Click(row);
+                        Assert.Equal(3, mainWindow.MdiChildren.OfType<ExchForm>().Count());
+                        Assert.Equal(exchangers[row].Id, ((ExchForm)mainWindow.ActiveMdiChild).ExchId);
+                    }
                 }
                 finally
                 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -100,6 +101,72 @@ namespace ValmeDor.Tests
                 // The caption with its unit, the number as the caption operation formats it.
                 Assert.Matches(@"^Empty Weight Total \(lb\): \d{1,3}(,\d{3})+$", Shown("EmptyWtTotal"));
             });
+        }
+
+        /// <summary>
+        /// A click on the Service row's Visible box in the comparison's row list draws the Service row, with
+        /// each item's service, in the comparison grid.
+        /// </summary>
+        [Fact]
+        public void ARowTurnedOnInTheDesignComparisonIsDrawnWithEachItemsValue()
+        {
+            UiThread.Run(() =>
+            {
+                var (first, _) = RunSampleShellTube();
+                var mainWindow = IocContainer.MainWindow;
+                try
+                {
+                    // A second item as the ribbon's Duplicate makes it, each with its service, both run.
+                    IocContainer.ProjectController.InsertHeatExch(first, 1);
+                    var second = (ShellTubeViewModel)IocContainer.Project.ExchCollectionViewModel[1];
+                    first.Service = "Naphtha cooler";
+                    second.Service = "Gas oil cooler";
+                    BehindLicenceCheck.Run(first);
+                    BehindLicenceCheck.Run(second);
+                    mainWindow.Show();
+                    ((DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField("printComparisonReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow)).PerformClick();
+                    var form = mainWindow.MdiChildren.OfType<ShellTubeOutputForm>().Single();
+                    form.WindowState = FormWindowState.Maximized;
+                    ProjectGridTests.Pump();
+
+                    var grid = form.VGrid;
+                    var service = grid.Rows.GetRowByFieldName("Service");
+                    Assert.False(service.Visible);
+                    var rows = form.rowDisplayOptionItemsGridControl;
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)rows.MainView;
+                    var handle = Enumerable.Range(0, view.RowCount).Single(i => ((RowDisplayOptionItem)view.GetRow(i)).BaseRow == service);
+                    var box = rows.GetCellDisplayRectangle(view.VisibleColumns.ToList().FindIndex(x => x.FieldName == "BaseRow.Visible"), handle, false);
+                    var click = rows.PointToScreen(new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                    var shown = Screen(grid);
+                    ProjectGridTests.User($"mousemove {click.X} {click.Y} click 1");
+
+                    Assert.True(service.Visible);
+                    Assert.False(shown.SequenceEqual(Screen(grid)), "The grid is drawn as it was.");
+                    Assert.Contains(Enumerable.Range(0, grid.Height), y => grid.CalcHitInfo(new Point(5, y)).Row == service);
+                    Assert.Equal(new[] { "Naphtha cooler", "Gas oil cooler" }, Enumerable.Range(0, 2).Select(i => grid.GetCellDisplayText(service, i)));
+                }
+                finally
+                {
+                    // The main window's Dispose ends the message loop (Application.Exit); the pump takes that
+                    // before the next test's message boxes.
+                    mainWindow.Dispose();
+                    ProjectGridTests.Pump();
+                }
+            });
+        }
+
+        /// <summary>The control's pixels as the screen shows them.</summary>
+        private static byte[] Screen(Control control)
+        {
+            var bounds = Rectangle.Intersect(control.RectangleToScreen(control.ClientRectangle), System.Windows.Forms.Screen.PrimaryScreen.Bounds);
+            using (var bitmap = new Bitmap(bounds.Width, bounds.Height))
+            using (var stream = new MemoryStream())
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                return stream.ToArray();
+            }
         }
 
         [Fact]

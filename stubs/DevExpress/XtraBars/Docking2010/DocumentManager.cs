@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: shows the MDI children of its form as the documents of its view: a child is added as a document when it joins the form, before it first activates, an activated one becomes the active document and a closed one is removed.
+// Stand-in for DevExpress, which no registry serves: shows the MDI children of its form as the documents of its view: a child is added as a document when it joins the form, before it first activates, an activated one becomes the active document and a closed one is removed, the child activated after it becoming the active document.
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.ComponentModel;
@@ -52,7 +52,12 @@ namespace DevExpress.XtraBars.Docking2010
             if (document == null)
             {
                 document = View.AddDocument(child);
-                child.FormClosed += (s, a) => View.RemoveDocument(child);
+                child.FormClosed += (s, a) =>
+                {
+                    View.RemoveDocument(child);
+                    // Closing the active child activates the next one without MdiChildActivate under Mono: it becomes the active document.
+                    if (mdiParent.ActiveMdiChild != child) OnMdiChildActivate(s, a);
+                };
             }
             return document;
         }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a row of a vertical grid: its caption and field (Properties), children, appearance and visibility; they keep what is set.
+// Stand-in for DevExpress, which no registry serves: a row of a vertical grid: its caption and field (Properties), children, appearance and visibility; they keep what is set, and a row shown or hidden redraws its grid.
 using System.ComponentModel;
 using DevExpress.Utils;
 
@@ -14,7 +14,19 @@ namespace DevExpress.XtraVerticalGrid.Rows
         }
 
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
+        bool visible = true;
+
+        /// <summary>A row shown or hidden redraws its grid.</summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                if (visible == value) return;
+                visible = value;
+                Grid?.Invalidate();
+            }
+        }
         public object Tag { get; set; }
         public int Height { get; set; } = -1;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -24,6 +36,9 @@ namespace DevExpress.XtraVerticalGrid.Rows
         internal VGridRows ParentRows { get; set; }
 
         public BaseRow ParentRow => ParentRows == null ? null : ParentRowOf(ParentRows);
+
+        /// <summary>The grid the row is in, through its parent rows.</summary>
+        internal VGridControl Grid => ParentRows?.Grid ?? ParentRow?.Grid;
 
         public int Index => ParentRows?.IndexOf(this) ?? -1;
 
