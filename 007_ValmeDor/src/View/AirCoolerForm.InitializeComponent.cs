@@ -5,14 +5,10 @@ namespace ValmeDor.View
 {
     internal partial class AirCoolerForm
     {
-        /// <summary>The air cooler's input panel: the editors in one scrolling column on the bundle input page.</summary>
-        private FlowLayoutPanel airCoolerInputPanel;
-
         /// <summary>
         /// Creates the air cooler's editors (the form's layout file kept only their declarations):
-        /// each editor is captioned from its name and stacked in one scrolling panel on the bundle
-        /// input page; the nozzle and piping inputs fill the tubes input page and the options page.
-        /// The tab pages themselves come from ExchForm.
+        /// each editor is captioned from its name and stacked in a scrolling panel on the input page
+        /// of the navigation tree that it belongs to. The tab pages themselves come from ExchForm.
         /// </summary>
         private void InitializeComponent()
         {
@@ -345,110 +341,65 @@ namespace ValmeDor.View
             this.plenumTypeEdit.CaptionText = "Plenum Type";
             this.myLabelControl19 = new MyLabelControl();
             this.myLabelControl19.Name = "myLabelControl19";
-            this.airCoolerInputPanel = new FlowLayoutPanel { Name = "airCoolerInputPanel", Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Num Bays", this.numBaysCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Fans Per Bay", this.fansPerBayCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Air Recirc", this.priceAirRecircEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Heat Coil", this.priceHeatCoilEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Louver", this.priceLouverEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Struct", this.priceStructEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Bundle Lab", this.priceBundleLabEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Header Mat", this.priceHeaderMatEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Tube Mat", this.priceTubeMatEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Walkway Ladder", this.priceWalkwayLadderEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Per Exch", this.pricePerExchEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Exch Total", this.priceExchTotalEdit));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Alum", this.priceAlumEdit));
-            this.airCoolerInputPanel.Controls.Add(this.fanPerBayLbl);
-            this.airCoolerInputPanel.Controls.Add(this.motorPowerEdit);
-            this.airCoolerInputPanel.Controls.Add(this.bayWidthEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Price Currency", this.priceCurrencyEdit));
-            this.airCoolerInputPanel.Controls.Add(this.fanDiameterEdit);
-            this.airCoolerInputPanel.Controls.Add(this.insertPriceEdit);
-            this.airCoolerInputPanel.Controls.Add(this.tubeInternalLbl);
-            this.airCoolerInputPanel.Controls.Add(this.tubeOutsideDiameterEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Insert", this.tubeInsertCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Type", this.tubeTypeCB));
-            this.airCoolerInputPanel.Controls.Add(this.finDensityEdit);
-            this.airCoolerInputPanel.Controls.Add(this.finNominalHeightEdit);
-            this.airCoolerInputPanel.Controls.Add(this.highFinLabel);
-            this.airCoolerInputPanel.Controls.Add(this.tubePitchEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Fin Type", this.finTypeCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Count", this.tubeCountEdit));
-            this.airCoolerInputPanel.Controls.Add(this.tubeCountLbl);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Rows", this.tubeRowsCB));
-            this.airCoolerInputPanel.Controls.Add(this.tubeThicknessEdit);
-            this.airCoolerInputPanel.Controls.Add(this.tubeLengthEdit);
-            this.airCoolerInputPanel.Controls.Add(this.bareAreaEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Tubesht Joint", this.tubeTubeshtJointCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Design Remark", this.designRemarkTB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Num Ladders", this.numLaddersCB));
-            this.airCoolerInputPanel.Controls.Add(this.ladderslbl);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Walkways", this.walkwaysCB));
-            this.airCoolerInputPanel.Controls.Add(this.walkwayLbl);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Cost Esc", this.costEscTB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Bundles Per Bay", this.bundlesPerBayCB));
-            this.airCoolerInputPanel.Controls.Add(this.fanArrangementEdit);
-            this.airCoolerInputPanel.Controls.Add(this.fanBladeMaterialEdit);
-            this.airCoolerInputPanel.Controls.Add(this.maintenancePlatformTypeEdit);
-            this.airCoolerInputPanel.Controls.Add(this.mountingBeamRequirementEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Wall", this.tubeWallEdit));
-            this.airCoolerInputPanel.Controls.Add(this.bundleCoverEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tubepass Combo", this.tubepassComboEdit));
-            this.airCoolerInputPanel.Controls.Add(this.tubepassLabel);
-            this.airCoolerInputPanel.Controls.Add(this.mountingTypeEdit);
-            this.airCoolerInputPanel.Controls.Add(this.piperackCentersEdit);
-            this.airCoolerInputPanel.Controls.Add(this.structureHeightEdit);
-            this.airCoolerInputPanel.Controls.Add(this.strucHeightDescLabel);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Hole Grove Count", this.tubeHoleGroveCountEdit));
-            this.airCoolerInputPanel.Controls.Add(this.plenumHeightEdit);
-            this.airCoolerInputPanel.Controls.Add(this.supportStructureTypeEdit);
-            this.airCoolerInputPanel.Controls.Add(this.driverTypeEdit);
-            this.airCoolerInputPanel.Controls.Add(this.motorEnclosureType);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Insert Material", this.tubeInsertMaterialEdit));
-            this.airCoolerInputPanel.Controls.Add(this.insertMatLabel);
-            this.airCoolerInputPanel.Controls.Add(this.installationOptionsBtn2);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Freight Method", this.freightMethodCB));
-            this.airCoolerInputPanel.Controls.Add(this.airCoolerUnitTypeEdit);
-            this.airCoolerInputPanel.Controls.Add(this.landSpanEdit);
-            this.airCoolerInputPanel.Controls.Add(this.waterSpanEdit);
-            this.airCoolerInputPanel.Controls.Add(this.headerPlugTypeEdit);
-            this.airCoolerInputPanel.Controls.Add(this.headerBoxPWHTEdit);
-            this.airCoolerInputPanel.Controls.Add(this.headerWeldProcessEditor);
-            this.airCoolerInputPanel.Controls.Add(this.headerSurfaceTreatmentEditor);
-            this.airCoolerInputPanel.Controls.Add(this.corrosionAllowanceEdit);
-            this.airCoolerInputPanel.Controls.Add(this.headerBoxSplitCountEdit);
-            this.airCoolerInputPanel.Controls.Add(this.minTubesheetThicknessEdit);
-            this.airCoolerInputPanel.Controls.Add(this.designTempEdit);
-            this.airCoolerInputPanel.Controls.Add(this.designPressureEdit);
-            this.airCoolerInputPanel.Controls.Add(this.useXchangerSuiteMaterialsEdit);
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Mat Header", this.matHeaderCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Mat Tube", this.matTubeCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Tube Form", this.tubeFormCB));
-            this.airCoolerInputPanel.Controls.Add(CaptionedRow("Scope", this.scopeEdit));
-            this.airCoolerInputPanel.Controls.Add(this.bundleWidthEdit);
-            this.airCoolerInputPanel.Controls.Add(this.winterizationTypeEditor);
-            this.airCoolerInputPanel.Controls.Add(this.slopeRatioEdit);
-            this.airCoolerInputPanel.Controls.Add(this.bundleSlopeConfig);
-            this.airCoolerInputPanel.Controls.Add(this.plenumTypeEdit);
-            this.bundleInputPage.Controls.Add(this.airCoolerInputPanel);
+            // Each page the navigation tree shows holds its own editors: the unit on Heat Exchanger,
+            // the tubes, their materials and the header box on Bundle (the air cooler hides Tubes).
+            InputPanel(this.exchInputPage, this.airCoolerUnitTypeEdit, CaptionedRow("Scope", this.scopeEdit),
+                CaptionedRow("Num Bays", this.numBaysCB), this.bayWidthEdit, CaptionedRow("Bundles Per Bay", this.bundlesPerBayCB), this.bundleWidthEdit,
+                CaptionedRow(this.tubepassLabel, this.tubepassComboEdit), CaptionedRow(this.fanPerBayLbl, this.fansPerBayCB), this.fanDiameterEdit,
+                this.fanArrangementEdit, this.fanBladeMaterialEdit, this.driverTypeEdit, this.motorPowerEdit, this.motorEnclosureType,
+                this.plenumTypeEdit, this.plenumHeightEdit, this.supportStructureTypeEdit, this.structureHeightEdit, this.strucHeightDescLabel,
+                this.mountingTypeEdit, this.piperackCentersEdit, this.mountingBeamRequirementEdit, CaptionedRow(this.walkwayLbl, this.walkwaysCB),
+                CaptionedRow(this.ladderslbl, this.numLaddersCB), this.maintenancePlatformTypeEdit, this.bundleCoverEdit, this.bundleSlopeConfig,
+                this.slopeRatioEdit, this.winterizationTypeEditor);
+            InputPanel(this.bundleInputPage, CaptionedRow("Tube Rows", this.tubeRowsCB), CaptionedRow(this.tubeCountLbl, this.tubeCountEdit), this.bareAreaEdit,
+                CaptionedRow("Tube Type", this.tubeTypeCB), this.tubeOutsideDiameterEdit, this.tubeThicknessEdit, CaptionedRow("Tube Wall", this.tubeWallEdit),
+                this.tubeLengthEdit, this.tubePitchEdit, CaptionedRow("Tube Form", this.tubeFormCB), CaptionedRow("Mat Tube", this.matTubeCB),
+                CaptionedRow("Mat Header", this.matHeaderCB), this.useXchangerSuiteMaterialsEdit, this.highFinLabel, CaptionedRow("Fin Type", this.finTypeCB),
+                this.finDensityEdit, this.finNominalHeightEdit, this.tubeInternalLbl, CaptionedRow("Tube Insert", this.tubeInsertCB), this.insertPriceEdit,
+                CaptionedRow(this.insertMatLabel, this.tubeInsertMaterialEdit), CaptionedRow("Tube Tubesht Joint", this.tubeTubeshtJointCB),
+                CaptionedRow("Tube Hole Grove Count", this.tubeHoleGroveCountEdit), this.minTubesheetThicknessEdit, this.headerPlugTypeEdit, this.headerBoxSplitCountEdit);
+            InputPanel(this.designConditionInputPage, this.designPressureEdit, this.designTempEdit, this.corrosionAllowanceEdit,
+                this.headerBoxPWHTEdit, this.headerWeldProcessEditor, this.headerSurfaceTreatmentEditor);
+            InputPanel(this.optionsInputPage, CaptionedRow("Design Remark", this.designRemarkTB), CaptionedRow("Cost Esc", this.costEscTB),
+                CaptionedRow("Price Currency", this.priceCurrencyEdit), CaptionedRow("Price Exch Total", this.priceExchTotalEdit),
+                CaptionedRow("Price Per Exch", this.pricePerExchEdit), CaptionedRow("Price Tube Mat", this.priceTubeMatEdit),
+                CaptionedRow("Price Header Mat", this.priceHeaderMatEdit), CaptionedRow("Price Alum", this.priceAlumEdit),
+                CaptionedRow("Price Bundle Lab", this.priceBundleLabEdit), CaptionedRow("Price Struct", this.priceStructEdit),
+                CaptionedRow("Price Walkway Ladder", this.priceWalkwayLadderEdit), CaptionedRow("Price Louver", this.priceLouverEdit),
+                CaptionedRow("Price Heat Coil", this.priceHeatCoilEdit), CaptionedRow("Price Air Recirc", this.priceAirRecircEdit));
             this.nozzleInputControl2.Dock = DockStyle.Fill;
-            this.tubesInputTabPage.Controls.Add(this.nozzleInputControl2);
+            this.nozzlesInputPage.Controls.Add(this.nozzleInputControl2);
+            // The installation page: the freight inputs above the piping lines, as the shell and tube has them.
             this.pipingInputControl1.Dock = DockStyle.Fill;
-            this.optionsInputPage.Controls.Add(this.pipingInputControl1);
-            this.panelControl1.Dock = DockStyle.Bottom;
-            this.panelControl1.Height = 0;
-            this.designConditionInputPage.Controls.Add(this.panelControl1);
+            this.instCostInputPage.Controls.Add(this.pipingInputControl1);
+            var freight = InputPanel(this.instCostInputPage, this.installationOptionsBtn2, CaptionedRow("Freight Method", this.freightMethodCB), this.landSpanEdit, this.waterSpanEdit);
+            freight.Dock = DockStyle.Top;
+            freight.AutoSize = true;
             this.Name = "AirCoolerForm";
             this.Text = "Air Cooler";
             this.ResumeLayout(false);
         }
 
+        /// <summary>The rows in one scrolling column filling the page.</summary>
+        private static FlowLayoutPanel InputPanel(Control page, params Control[] rows)
+        {
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            panel.Controls.AddRange(rows);
+            page.Controls.Add(panel);
+            return panel;
+        }
+
         /// <summary>A caption and an editor side by side.</summary>
-        private static Control CaptionedRow(string caption, Control editor)
+        private static Control CaptionedRow(string caption, Control editor) => CaptionedRow(new Label { Text = caption }, editor);
+
+        /// <summary>A caption (the form's own label where it has one) and an editor side by side.</summary>
+        private static Control CaptionedRow(Label caption, Control editor)
         {
             var row = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0) };
-            row.Controls.Add(new Label { Text = caption, Width = 200, TextAlign = System.Drawing.ContentAlignment.MiddleLeft });
+            caption.MinimumSize = new System.Drawing.Size(200, editor.Height);
+            caption.Width = 200;
+            caption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            row.Controls.Add(caption);
             editor.Width = 150;
             row.Controls.Add(editor);
             return row;
