@@ -184,6 +184,55 @@ namespace QuabeRa.Automation.Tests
         }
 
         /// <summary>
+        /// A script of Text and Date Calculations called through the server's endpoint: its formulas in the criteria
+        /// language, with the parameters put in, give NAILS-3 and the day after 29 February 2024; a formula naming a
+        /// function the language lacks ends the script, and tracking records the evaluator's error.
+        /// </summary>
+        [Fact]
+        public void ATextAndADateCalculationEvaluateTheirFormulasInTheCriteriaLanguage()
+        {
+            string written = Path.Combine(directory, "calculated.txt"), key, fault = null;
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                var script = session.GetNewObject<ScheduledWorkflow>();
+                script.Name = "Label";
+                script.Xaml = Script("Calculations.xaml");
+                script.IsActive = true;
+                script.StartMode = StartMode.OneTime;
+                script.LastRun = DateTime.Now;
+                session.Save();
+                key = script.GetUniqueId();
+            }
+
+            Process process = StartServer();
+            try
+            {
+                var factory = new ChannelFactory<IAutomationCreation>(new BasicHttpBinding(), new EndpointAddress(serverSettings["BaseAddress"].Value + key));
+                factory.CreateChannel().Create(new Dictionary<string, object> { { "ScriptInput", "Concat(Upper('{Item}'),'-','{Qty}')" }, { "File", written } });
+                for (int i = 0; i < 150 && !File.Exists(written); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                factory.CreateChannel().Create(new Dictionary<string, object> { { "ScriptInput", "Shout('{Item}')" }, { "File", written + ".2" } });
+                factory.Close();
+                for (int i = 0; i < 150 && fault == null; i++)
+                {
+                    Thread.Sleep(100);
+                    using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+                        fault = session.GetObjects<AutomationTrackingObject>().Select(r => r.Data).FirstOrDefault(r => r.StartsWith("Fault in 'Text Calculation'"));
+                }
+            }
+            finally
+            {
+                StopServer(process);
+            }
+
+            Assert.Equal("NAILS-3 2024-03-01", File.ReadAllText(written));
+            Assert.Contains("Unknown function 'Shout'", fault);
+            Assert.False(File.Exists(written + ".2"));
+        }
+
+        /// <summary>
         /// The server runs every call of a script from one activity tree: a script whose loop moves the card it is
         /// named, called three times through the endpoint, moves each call's own card.
         /// </summary>

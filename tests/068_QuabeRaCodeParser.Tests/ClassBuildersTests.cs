@@ -125,6 +125,30 @@ namespace QuabeRa.CodeParser.Tests
             Assert.False(typeInfo.FindMember("Amount").FindAttribute<VisibleInListViewAttribute>().Value);
         }
 
+        /// <summary>
+        /// Calculated fields as the class builder writes them (PersistentAlias and a getter that evaluates the
+        /// calculation on the record): arithmetic on two fields, and text functions over a text and a number field.
+        /// </summary>
+        [Fact]
+        public void ACalculatedFieldEvaluatesItsCalculationOnTheRecord()
+        {
+            var builder = new ClassBuilder("OrderLine");
+            builder.AddProperty("Name", "System.String", "QuabeRa.Modules.Controls.StringPropertyEditorBrirera", "Label");
+            builder.AddProperty("Price", "System.Decimal", "QuabeRa.Modules.Controls.DecimalPropertyEditorBrirera", "Total");
+            builder.AddProperty("Qty", "System.Int32", "QuabeRa.Modules.Controls.IntegerPropertyEditorBrirera", "Total");
+            builder.AddCalcProperty("Total", "Decimal", "[Price] * [Qty]", "QuabeRa.Modules.Controls.DecimalPropertyEditorBrirera");
+            builder.AddCalcProperty("Label", "String", "Concat(Upper([Name]), '-', [Qty])", "QuabeRa.Modules.Controls.StringPropertyEditorBrirera");
+
+            var type = Compile("OrderLines", builder).GetType("QuabeRa.BusinessObjects.OrderLine");
+            var line = Activator.CreateInstance(type, new UnitOfWork());
+            type.GetProperty("Name").SetValue(line, "nails");
+            type.GetProperty("Price").SetValue(line, 2.5m);
+            type.GetProperty("Qty").SetValue(line, 4);
+
+            Assert.Equal(10m, type.GetProperty("Total").GetValue(line));
+            Assert.Equal("NAILS-4", type.GetProperty("Label").GetValue(line));
+        }
+
         [Fact]
         public void AWebsiteDatabaseTableCompilesIntoAnApiClass()
         {

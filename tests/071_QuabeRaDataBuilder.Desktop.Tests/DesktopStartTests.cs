@@ -119,5 +119,15 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Assert.Contains("QuabeRa.Word.Module.DesktopWordModule", output);
             Assert.Contains("word merged: Order A-100 is on its way.", output);
         }
+
+        /// <summary>
+        /// The Word documents list, under the Word module's filter of exactly its own class (IsExactType), shows the stored
+        /// document and not the mail-merge template, a document of a derived class.
+        /// </summary>
+        [Fact]
+        public void TheWordDocumentsListShowsItsDocumentsWithoutTheTemplates()
+        {
+            Assert.Contains("word documents: Meeting notes" + Environment.NewLine, Output.Value);
+        }
     }
 }

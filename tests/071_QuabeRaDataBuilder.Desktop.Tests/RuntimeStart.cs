@@ -49,6 +49,7 @@ using QuabeRa.Word.Controllers;
 using QuabeRa.Word.Forms;
 using SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject;
 using DocumentMergeObject = QuabeRa.Office.Word.DocumentMergeObject;
+using DocumentObject = QuabeRa.Office.Word.DocumentObject;
 
 namespace QuabeRa.DataBuilder.Desktop.Tests
 {
@@ -181,6 +182,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Job("spreadsheet", () => RunSpreadsheet(application));
             Job("dashboard", () => RunDashboard(application, type));
             Job("word", () => RunWordMerge(application, type));
+            Job("word documents", () => ShowWordDocuments(application));
             return 0;
         }
 
@@ -405,6 +407,24 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             controller.Actions.OfType<SimpleAction>().Single(a => a.Id == "RunMailMergeAction").DoExecute();
             Application.DoEvents();
             Console.WriteLine("word merged: " + Application.OpenForms.OfType<WordFileForm>().Single().Control.Text.Trim());
+        }
+
+        /// <summary>
+        /// The Word documents list opened as Desktop opens a list, with a document stored beside the mail-merge template
+        /// (a document of a derived class); the rows it shows are printed.
+        /// </summary>
+        private static void ShowWordDocuments(DesktopApplication application)
+        {
+            using (var objectSpace = application.CreateObjectSpace(typeof(DocumentObject)))
+            {
+                objectSpace.CreateObject<DocumentObject>().Name = "Meeting notes";
+                objectSpace.CommitChanges();
+            }
+            application.ShowListView(typeof(DocumentObject));
+            Application.DoEvents();
+            var list = (DevExpress.ExpressApp.ListView)((FrameForm)application.ShowViewStrategy.Forms.Last()).Frame.View;
+            var grid = (DataGridView)list.Control;
+            Console.WriteLine("word documents: " + string.Join("; ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue)));
         }
 
         private static string[] TypeDescriptor(object obj)

@@ -83,7 +83,7 @@ namespace QuabeRa.CodeParser.Builder
 
             CompilerResults results = provider.CompileAssemblyFromSource(compilerparams, code);
 
-            if (results.Errors.Count > 0)
+            if (results.Errors.HasErrors)
             {
                 var message = "Generated assembly failed. <br/>";
 

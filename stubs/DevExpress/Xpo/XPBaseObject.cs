@@ -113,6 +113,12 @@ namespace DevExpress.Xpo
             return expression?.Evaluate(this);
         }
 
+        /// <summary>The value of an expression in the criteria language for this object.</summary>
+        public object Evaluate(string expression)
+        {
+            return Evaluate(CriteriaOperator.Parse(expression));
+        }
+
         protected XPCollection<T> GetCollection<T>([CallerMemberName] string propertyName = null) where T : class
         {
             XPBaseCollection collection;

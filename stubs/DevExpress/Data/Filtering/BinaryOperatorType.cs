@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: the comparisons a BinaryOperator makes.
+// Stand-in for DevExpress, which no registry serves: the comparisons and arithmetic a BinaryOperator makes.
 namespace DevExpress.Data.Filtering
 {
     public enum BinaryOperatorType
@@ -9,6 +9,11 @@ namespace DevExpress.Data.Filtering
         Less,
         LessOrEqual,
         GreaterOrEqual,
-        Like
+        Like,
+        Plus,
+        Minus,
+        Multiply,
+        Divide,
+        Modulo
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: reads the criteria language into operators (comparisons, And/Or/Not, Is Null, Like, ? parameters, Collection[condition].Count()/Exists()).
+// Stand-in for DevExpress, which no registry serves: reads the criteria language into operators (comparisons, And/Or/Not, Is Null, Like, ? parameters, arithmetic + - * / %, #date# literals, the language's functions, Collection[condition].Count()/Exists()).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -8,13 +8,16 @@ namespace DevExpress.Data.Filtering
 {
     internal class CriteriaParser
     {
+        // Tokens: "'text" a string, "@name" a bracketed property, "#123" a number, "$2024-02-29" a date, else a word or sign.
         private readonly List<string> tokens = new List<string>();
         private readonly object[] parameters;
+        private readonly string text;
         private int position;
         private int parameterIndex;
 
         private CriteriaParser(string text, object[] parameters)
         {
+            this.text = text;
             this.parameters = parameters ?? new object[0];
             Tokenize(text);
         }
@@ -50,6 +53,14 @@ namespace DevExpress.Data.Filtering
                     tokens.Add(sb.ToString());
                     continue;
                 }
+                if (c == '#')
+                {
+                    int close = text.IndexOf('#', i + 1);
+                    if (close < 0) throw new ArgumentException("A date has no closing '#' in criteria: " + text);
+                    tokens.Add("$" + text.Substring(i + 1, close - i - 1));
+                    i = close + 1;
+                    continue;
+                }
                 if (c == '{')
                 {
                     // A Guid, written {xxxxxxxx-...}: read as its text, which compares equal to the Guid.
@@ -73,7 +84,7 @@ namespace DevExpress.Data.Filtering
                     i = end + 1;
                     continue;
                 }
-                if (c == ']' || c == '(' || c == ')' || c == '?' || c == ',') { tokens.Add(c.ToString()); i++; continue; }
+                if ("]()?,+-*/%".IndexOf(c) >= 0) { tokens.Add(c.ToString()); i++; continue; }
                 if ("=<>!&|".IndexOf(c) >= 0)
                 {
                     string two = i + 1 < text.Length ? text.Substring(i, 2) : null;
@@ -83,11 +94,11 @@ namespace DevExpress.Data.Filtering
                     continue;
                 }
                 int start = i;
-                while (i < text.Length && (char.IsLetterOrDigit(text[i]) || text[i] == '_' || text[i] == '.' || text[i] == '-' && i == start))
+                while (i < text.Length && (char.IsLetterOrDigit(text[i]) || text[i] == '_' || text[i] == '.'))
                     i++;
                 if (i == start) throw new ArgumentException("Unexpected '" + c + "' in criteria: " + text);
                 string word = text.Substring(start, i - start);
-                tokens.Add(char.IsDigit(word[0]) || word[0] == '-' ? "#" + word : word);
+                tokens.Add(char.IsDigit(word[0]) ? "#" + word : word);
             }
         }
 
@@ -130,7 +141,7 @@ namespace DevExpress.Data.Filtering
 
         private void Expect(string token)
         {
-            if (!Accept(token)) throw new ArgumentException("Expected '" + token + "' in criteria.");
+            if (!Accept(token)) throw new ArgumentException("Expected '" + token + "' in criteria: " + text);
         }
 
         private CriteriaOperator ParseOr()
@@ -158,7 +169,7 @@ namespace DevExpress.Data.Filtering
 
         private CriteriaOperator ParseComparison()
         {
-            CriteriaOperator left = ParseOperand();
+            CriteriaOperator left = ParseSum();
             if (Accept("is"))
             {
                 bool not = Accept("not");
@@ -166,7 +177,7 @@ namespace DevExpress.Data.Filtering
                 CriteriaOperator isNull = new UnaryOperator(UnaryOperatorType.IsNull, left);
                 return not ? new UnaryOperator(UnaryOperatorType.Not, isNull) : isNull;
             }
-            if (Accept("like")) return new BinaryOperator(left, ParseOperand(), BinaryOperatorType.Like);
+            if (Accept("like")) return new BinaryOperator(left, ParseSum(), BinaryOperatorType.Like);
             string op = Peek();
             BinaryOperatorType type;
             switch (op)
@@ -180,13 +191,47 @@ namespace DevExpress.Data.Filtering
                 default: return left;
             }
             position++;
-            return new BinaryOperator(left, ParseOperand(), type);
+            return new BinaryOperator(left, ParseSum(), type);
+        }
+
+        private CriteriaOperator ParseSum()
+        {
+            CriteriaOperator left = ParseProduct();
+            while (true)
+            {
+                if (Accept("+")) left = new BinaryOperator(left, ParseProduct(), BinaryOperatorType.Plus);
+                else if (Accept("-")) left = new BinaryOperator(left, ParseProduct(), BinaryOperatorType.Minus);
+                else return left;
+            }
+        }
+
+        private CriteriaOperator ParseProduct()
+        {
+            CriteriaOperator left = ParseSigned();
+            while (true)
+            {
+                if (Accept("*")) left = new BinaryOperator(left, ParseSigned(), BinaryOperatorType.Multiply);
+                else if (Accept("/")) left = new BinaryOperator(left, ParseSigned(), BinaryOperatorType.Divide);
+                else if (Accept("%")) left = new BinaryOperator(left, ParseSigned(), BinaryOperatorType.Modulo);
+                else return left;
+            }
+        }
+
+        private CriteriaOperator ParseSigned()
+        {
+            if (Accept("+")) return ParseSigned();
+            if (!Accept("-")) return ParseOperand();
+            CriteriaOperator operand = ParseSigned();
+            // A negative number stays a constant.
+            if (operand is OperandValue value && CriteriaOperator.IsNumber(value.Value))
+                return new OperandValue(BinaryOperator.Arithmetic(BinaryOperatorType.Minus, 0, value.Value));
+            return new UnaryOperator(UnaryOperatorType.Minus, operand);
         }
 
         private CriteriaOperator ParseOperand()
         {
             string token = Peek();
-            if (token == null) throw new ArgumentException("The criteria ends too early.");
+            if (token == null) throw new ArgumentException("The criteria ends too early: " + text);
             position++;
             if (token == "(")
             {
@@ -201,15 +246,12 @@ namespace DevExpress.Data.Filtering
             }
             if (token.StartsWith("'")) return new OperandValue(token.Substring(1));
             if (token.StartsWith("#")) return new OperandValue(ParseNumber(token.Substring(1)));
+            if (token.StartsWith("$")) return new OperandValue(DateTime.Parse(token.Substring(1), CultureInfo.InvariantCulture));
             if (string.Equals(token, "true", StringComparison.OrdinalIgnoreCase)) return new OperandValue(true);
             if (string.Equals(token, "false", StringComparison.OrdinalIgnoreCase)) return new OperandValue(false);
             if (string.Equals(token, "null", StringComparison.OrdinalIgnoreCase)) return new OperandValue(null);
-            if (string.Equals(token, "IsNull", StringComparison.OrdinalIgnoreCase) && Accept("("))
-            {
-                CriteriaOperator operand = ParseOperand();
-                Expect(")");
-                return new UnaryOperator(UnaryOperatorType.IsNull, operand);
-            }
+            if (!token.StartsWith("@") && char.IsLetter(token[0]) && Accept("("))
+                return ParseFunction(token);
             var property = new OperandProperty(token.StartsWith("@") ? token.Substring(1) : token);
             if (Accept("["))
             {
@@ -225,6 +267,24 @@ namespace DevExpress.Data.Filtering
                 return new AggregateOperand(property, condition, exists);
             }
             return property;
+        }
+
+        /// <summary>A function of the language, its name read and its opening bracket taken.</summary>
+        private CriteriaOperator ParseFunction(string name)
+        {
+            var operands = new List<CriteriaOperator>();
+            if (!Accept(")"))
+            {
+                do operands.Add(ParseOr());
+                while (Accept(","));
+                Expect(")");
+            }
+            if (string.Equals(name, "IsNull", StringComparison.OrdinalIgnoreCase) && operands.Count == 1)
+                return new UnaryOperator(UnaryOperatorType.IsNull, operands[0]);
+            FunctionOperatorType type;
+            if (!Enum.TryParse(name, true, out type))
+                throw new ArgumentException("Unknown function '" + name + "' in criteria: " + text);
+            return new FunctionOperator(type, operands.ToArray());
         }
 
         private static object ParseNumber(string text)
