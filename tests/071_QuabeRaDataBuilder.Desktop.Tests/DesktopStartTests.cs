@@ -33,6 +33,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>One start serves all the tests.</summary>
         private static readonly Lazy<string> Output = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N"))));
 
+        /// <summary>One start of the main window serves the tests that drive it.</summary>
+        private static readonly Lazy<string> MainWindowOutput = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "main-window"));
+
         [Fact]
         public void TheStartStopsAtTheBrandsRegistrationAndBehindItCompilesTheDesignedFormAndShowsIt()
         {
@@ -73,7 +76,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         [Fact]
         public void ACustomerOpenedFromTheMainWindowsListIsRenamedAndSaved()
         {
-            string output = Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "main-window");
+            string output = MainWindowOutput.Value;
 
             Assert.Contains("navigation: Customer, Invoice", output);
             Assert.Contains("columns: Name, Credit limit", output);
@@ -81,6 +84,28 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Assert.Contains("opened: Customer: Name, Credit limit", output);
             Assert.Contains("list after save: Acme Trading, 0; Globex, 0", output);
             Assert.Contains("stored: Acme Trading, Globex", output);
+        }
+
+        /// <summary>
+        /// The validation module's check on save, in the main window: a new customer, whose designed name is required and unique,
+        /// is refused with no name and with another's name, each time with the designed rule's message, and saved with its own.
+        /// </summary>
+        [Fact]
+        public void ADesignedClasssRulesRefuseASaveWithTheirMessages()
+        {
+            string output = MainWindowOutput.Value;
+
+            Assert.Contains("refused: Name is required." + Environment.NewLine, output);
+            Assert.Contains("refused: Name already exists!" + Environment.NewLine, output);
+            Assert.Contains("list after new: Acme Trading, 0; Globex, 0; Initech, 0", output);
+            Assert.Contains("stored: Acme Trading, Globex, Initech" + Environment.NewLine, output);
+        }
+
+        /// <summary>A new record of a designed form, made with New in the main window, shows the form's default values.</summary>
+        [Fact]
+        public void ANewRecordOfADesignedFormShowsTheFormsDefaultValues()
+        {
+            Assert.Contains("new invoice: Count 7, Label new", MainWindowOutput.Value);
         }
 
         /// <summary>A board opened with the Kanban module's helper on the runtime's object space: a card moved and saved.</summary>

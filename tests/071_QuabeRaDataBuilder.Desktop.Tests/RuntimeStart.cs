@@ -96,12 +96,18 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             bool mainWindow = args.Length > 1 && args[1] == "main-window";
             if (mainWindow)
             {
-                // Two designed classes, in the navigation category a new form gets.
+                // Two designed classes, in the navigation category a new form gets: a customer's name is required and unique;
+                // a new invoice's count and label have default values.
                 var customer = new FormObject(software.Session) { Name = "Customer", Caption = "Customer", FormType = FormObjectType.Grid };
-                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Customer Name", PropertyCaption = "Name", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Customer Name", PropertyCaption = "Name", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true,
+                    Rules = { new FormPropertyRuleObject(software.Session) { Required = true, RuleUnique = true } } });
                 customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Credit Limit", PropertyCaption = "Credit limit", PropertyEditor = PropertyEditorType.CurrencyEditor, VisibleInList = true, VisibleInDetail = true });
                 var invoice = new FormObject(software.Session) { Name = "Invoice", Caption = "Invoice", FormType = FormObjectType.Grid };
                 invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Invoice Number", PropertyCaption = "Invoice No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Count", PropertyCaption = "Count", PropertyEditor = PropertyEditorType.NumericEditor, VisibleInList = true, VisibleInDetail = true });
+                invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Label", PropertyCaption = "Label", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                invoice.DefaultPropertyValues.Add(new PropertyDefaultValueItem { PropertyName = "Count", PropertyValue = "7" });
+                invoice.DefaultPropertyValues.Add(new PropertyDefaultValueItem { PropertyName = "Label", PropertyValue = "new" });
                 software.Forms.Add(customer);
                 software.Forms.Add(invoice);
             }
@@ -186,7 +192,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
 
         /// <summary>
         /// Desktop's main window as its start runs it, with two customers stored: Customer chosen in its navigation, the
-        /// first row of its list opened with a double-click, the name typed and saved, the list read; then the stored names.
+        /// first row of its list opened with a double-click, the name typed and saved, the list read; a new customer saved with
+        /// no name, with another's name and with its own, and the messages of the refused saves; a new invoice's values; then
+        /// the stored names.
         /// </summary>
         private static int EditInMainWindow(DesktopApplication application)
         {
@@ -199,6 +207,29 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 records.CommitChanges();
             }
             Func<Form, DataGridView> grid = form => Find<DataGridView>(form).Single();
+            // The name typed in the new customer's window, then Save.
+            Action<string> saveNew = text =>
+            {
+                var detail = (FrameForm)application.ShowViewStrategy.Forms.Last();
+                ((Control)((DetailView)detail.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == "CustomerName").Control).Text = text;
+                Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            };
+            // The message box that a refused save shows is read and closed from a timer of its own (the steps' timer waits
+            // for its step, which waits for the box).
+            Action readMessage = () =>
+            {
+                var reader = new System.Windows.Forms.Timer { Interval = 300 };
+                reader.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    reader.Stop();
+                    Console.WriteLine("refused: " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                };
+                reader.Start();
+            };
             Func<DataGridView, string> rows = list => string.Join("; ", list.Rows.Cast<DataGridViewRow>().Select(r => string.Join(", ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
             var steps = new Queue<Action<Form>>(new Action<Form>[]
             {
@@ -229,6 +260,31 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 main =>
                 {
                     Console.WriteLine("list after save: " + rows(grid(main)));
+                    Find<ToolStrip>(main).Single().Items["New"].PerformClick();
+                },
+                main =>
+                {
+                    readMessage();
+                    saveNew("");
+                },
+                main =>
+                {
+                    readMessage();
+                    saveNew("Globex");
+                },
+                main =>
+                {
+                    saveNew("Initech");
+                    application.ShowViewStrategy.Forms.Last().Close();
+                    Console.WriteLine("list after new: " + rows(grid(main)));
+                    Find<ListBox>(main).Single().SelectedItem = Find<ListBox>(main).Single().Items.Cast<ChoiceActionItem>().Single(i => i.Caption == "Invoice");
+                },
+                main => Find<ToolStrip>(main).Single().Items["New"].PerformClick(),
+                main =>
+                {
+                    var view = (DetailView)((FrameForm)application.ShowViewStrategy.Forms.Last()).Frame.View;
+                    Console.WriteLine("new invoice: " + string.Join(", ", new[] { "Count", "Label" }.Select(p => p + " " + ((Control)view.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == p).Control).Text)));
+                    application.ShowViewStrategy.Forms.Last().Close();
                     main.Close();
                 },
             });

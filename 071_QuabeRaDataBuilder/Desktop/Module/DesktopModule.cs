@@ -16,6 +16,16 @@ namespace Brirera.Desktop.Module
 	/// </summary>
 	public sealed class DesktopModule : ModuleBase
 	{
+		/// <summary>
+		/// The rules that ClassAttributeBuilder puts on the designed classes are checked by XAF's validation modules, whose
+		/// files the designed classes are compiled against and ship with the runtime.
+		/// </summary>
+		public DesktopModule()
+		{
+			RequiredModuleTypes.Add(typeof(DevExpress.ExpressApp.Validation.ValidationModule));
+			RequiredModuleTypes.Add(typeof(DevExpress.ExpressApp.Validation.Win.ValidationWindowsFormsModule));
+		}
+
 		public override void Setup(XafApplication application)
 		{
 			var assembly = ClassAssemblyBuilder.GenerateAssembly();

@@ -1,6 +1,8 @@
 using DevExpress.Xpo;
+using QuabeRa.Core.Attributes;
 using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using QuabeRa.Data.Helper;
 using QuabeRa.Data.Interfaces;
@@ -69,6 +71,20 @@ namespace QuabeRa.Core.BusinessObjects
         protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             return SetPropertyValue(propertyName, ref field, value);
+        }
+
+        /// <summary>
+        /// A new object takes the default values that its class names (a designed form's, PropertyDefaultValueAttribute):
+        /// each text converted to its member's type; the member is the property name with spaces removed.
+        /// </summary>
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+            foreach (PropertyDefaultValueAttribute value in GetType().GetCustomAttributes(typeof(PropertyDefaultValueAttribute), true))
+            {
+                PropertyInfo property = GetType().GetProperty(value.PropertyName.Replace(" ", ""));
+                property?.SetValue(this, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(value.PropertyValue));
+            }
         }
 
         protected override void OnChanged(string propertyName, object oldValue, object newValue)

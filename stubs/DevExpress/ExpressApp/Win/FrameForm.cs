@@ -1,6 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: the form a window shows its frame in (the frame's template): the main
 // window's navigation items in a list on the left (choosing one runs the navigation action), the actions of the frame's
-// active controllers on a tool strip, and the controls of the frame's view; closing the form closes the window.
+// active controllers on a tool strip (a save that validation refuses shows the broken rules' messages), and the controls of
+// the frame's view; closing the form closes the window.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -98,6 +99,11 @@ namespace DevExpress.ExpressApp.Win
                         try
                         {
                             simple.DoExecute();
+                        }
+                        catch (DevExpress.Persistent.Validation.ValidationException ex)
+                        {
+                            // A save that validation refused: its rules' messages are shown.
+                            MessageBox.Show(this, ex.Message, "Validation", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         finally
                         {
