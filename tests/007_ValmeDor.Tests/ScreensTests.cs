@@ -22,7 +22,7 @@ namespace ValmeDor.Tests
         /// A made-up shell-and-tube, added as the ribbon's New button adds it, opened in its form
         /// and run behind the licence check.
         /// </summary>
-        private static (ShellTubeViewModel, View.ExchForm) RunSampleShellTube()
+        internal static (ShellTubeViewModel, View.ExchForm) RunSampleShellTube()
         {
             BehindLicenceStart.CreateMainWindow(null);
             var controller = IocContainer.ProjectController;
@@ -192,25 +192,32 @@ namespace ValmeDor.Tests
             });
         }
 
+        /// <summary>A made-up air cooler, added to the open project as the ribbon's New button adds it, and run behind the licence check.</summary>
+        internal static AirCoolerViewModel RunSampleAirCooler()
+        {
+            var viewModel = new AirCoolerViewModel();
+            IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Air Cooler");
+            viewModel.ItemNo = "A-201";
+            viewModel.DesPress = viewModel.DesTemp = 300;
+            viewModel.BayWidth = 10;
+            viewModel.TubeRows = 6;
+            viewModel.BareAreaPerExchanger = 1000;
+            viewModel.Tubes.OutsideDiameter = 1;
+            viewModel.Tubes.Thickness = 0.083;
+            viewModel.Tubes.Length = 20;
+            foreach (var nozzle in viewModel.Nozzles.Where(x => x.NominalSize == null))
+                nozzle.NominalSize = 6;
+            BehindLicenceCheck.Run(viewModel);
+            return viewModel;
+        }
+
         [Fact]
         public void NewAirCoolerIsPricedAndItsSettingPlanDrawn()
         {
             UiThread.Run(() =>
             {
                 BehindLicenceStart.CreateMainWindow(null);
-                var viewModel = new AirCoolerViewModel();
-                IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Air Cooler");
-                viewModel.ItemNo = "A-201";
-                viewModel.DesPress = viewModel.DesTemp = 300;
-                viewModel.BayWidth = 10;
-                viewModel.TubeRows = 6;
-                viewModel.BareAreaPerExchanger = 1000;
-                viewModel.Tubes.OutsideDiameter = 1;
-                viewModel.Tubes.Thickness = 0.083;
-                viewModel.Tubes.Length = 20;
-                foreach (var nozzle in viewModel.Nozzles.Where(x => x.NominalSize == null))
-                    nozzle.NominalSize = 6;
-                BehindLicenceCheck.Run(viewModel);
+                var viewModel = RunSampleAirCooler();
 
                 // Its default lines, left as they are, are the calc's own: none lacks a material.
                 Assert.True(viewModel.TotalPurchasePrice > 0, string.Join(" | ", viewModel.MessageList.Select(x => x.Message)));

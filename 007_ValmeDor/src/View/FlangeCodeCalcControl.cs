@@ -27,7 +27,7 @@ namespace ValmeDor.View
                     splitContainer1.Panel1.Controls.ClearAndDispose();
                     if (!(barEditItem1.EditValue is FlangeViewModel flange))
                         return;
-                    var editControl = new FlangeUserControl();
+                    var editControl = new FlangeUserControl { ExchViewModel = exchViewModel };
                     editControl.BindData(flange, exchViewModel);
                     splitContainer1.Panel1.Controls.AddWithDockStyleFill(editControl);
                 });

@@ -1,11 +1,11 @@
-// Stand-in for DevExpress, which no registry serves: a WinForms Label; with AllowHtmlString its bold and other tags are kept in Text and left out of what is shown; LineVisible draws a rule after the text.
+// Stand-in for DevExpress, which no registry serves: a WinForms Label; with AllowHtmlString its bold and other tags are kept in Text and left out of what is shown; LineVisible draws a rule after the text; a print link prints the shown text in the label's font and size.
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    public class LabelControl : Label
+    public class LabelControl : Label, DevExpress.XtraPrinting.IPrintable
     {
         public ImageAlignToText ImageAlignToText { get; set; }
         public IStyleController StyleController { get; set; }
@@ -110,5 +110,21 @@ namespace DevExpress.XtraEditors
         public LabelLineOrientation LineOrientation { get; set; }
 
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+
+        void DevExpress.XtraPrinting.IPrintable.CreateArea(string areaName, DevExpress.XtraPrinting.IBrickGraphics graph)
+        {
+            if (areaName == "Detail")
+                graph.DrawBrick(new DevExpress.XtraPrinting.TextBrick { Text = base.Text, Font = Font, ForeColor = ForeColor, Sides = DevExpress.XtraPrinting.BorderSide.None }, new System.Drawing.RectangleF(0, 0, Width, Height));
+        }
+
+        void DevExpress.XtraPrinting.IPrintable.Initialize(DevExpress.XtraPrinting.IPrintingSystem ps, DevExpress.XtraPrinting.ILink link) { }
+        void DevExpress.XtraPrinting.IPrintable.Finalize(DevExpress.XtraPrinting.IPrintingSystem ps, DevExpress.XtraPrinting.ILink link) { }
+        bool DevExpress.XtraPrinting.IPrintable.HasPropertyEditor() => false;
+        UserControl DevExpress.XtraPrinting.IPrintable.PropertyEditorControl => null;
+        bool DevExpress.XtraPrinting.IPrintable.CreatesIntersectedBricks => false;
+        bool DevExpress.XtraPrinting.IPrintable.SupportsHelp() => false;
+        void DevExpress.XtraPrinting.IPrintable.ShowHelp() { }
+        void DevExpress.XtraPrinting.IPrintable.AcceptChanges() { }
+        void DevExpress.XtraPrinting.IPrintable.RejectChanges() { }
     }
 }

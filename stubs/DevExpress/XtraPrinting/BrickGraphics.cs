@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: draws bricks onto a page; each area starts below the one before.
+// Stand-in for DevExpress, which no registry serves: draws bricks onto a page; each area starts below the one before,
+// and after a page break of the printing system the next brick starts a new page.
 using System;
 using System.Drawing;
 
@@ -6,7 +7,7 @@ namespace DevExpress.XtraPrinting
 {
     public class BrickGraphics : IBrickGraphics
     {
-        readonly Page page;
+        Page page;
         float areaTop;
         float areaBottom;
 
@@ -26,6 +27,13 @@ namespace DevExpress.XtraPrinting
 
         public Brick DrawBrick(Brick brick, RectangleF rect)
         {
+            if (PrintingSystem != null && PrintingSystem.PageBreakPending)
+            {
+                PrintingSystem.PageBreakPending = false;
+                page = new Page();
+                PrintingSystem.Pages.Add(page);
+                areaTop = areaBottom = 0;
+            }
             rect.Offset(0, areaTop);
             brick.Rect = rect;
             page.Bricks.Add(brick);

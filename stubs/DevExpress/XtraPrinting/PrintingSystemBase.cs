@@ -1,5 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: holds the pages that links and reports create. The stand-in does
-// no pagination: each created document is one page with every brick drawn into it.
+// no pagination of its own: a created document is one page with every brick drawn into it, up to a page break.
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -17,16 +17,20 @@ namespace DevExpress.XtraPrinting
         internal Page NewDocument()
         {
             Pages.Clear();
+            PageBreakPending = false;
             var page = new Page();
             Pages.Add(page);
             return page;
         }
 
-        /// <summary>Starts a new page at the given position; the stand-in's documents are one page, so it adds an empty page after it.</summary>
+        /// <summary>Ends the page being drawn: the next brick drawn starts a new page (the stand-in breaks where the drawing
+        /// has got to, whatever the position).</summary>
         public void InsertPageBreak(float position)
         {
-            Pages.Add(new Page());
+            PageBreakPending = true;
         }
+
+        internal bool PageBreakPending { get; set; }
         public LinkCollection Links { get; } = new LinkCollection();
     }
 }

@@ -44,8 +44,12 @@ namespace DevExpress.Snap.Core.API
 
         public void ExportDocument(string fileName, DevExpress.XtraRichEdit.DocumentFormat format)
         {
-            using (var file = File.Create(fileName))
-                SaveDocument(file, format);
+            // Written whole, so a format the stand-in refuses leaves no file behind.
+            using (var content = new MemoryStream())
+            {
+                SaveDocument(content, format);
+                File.WriteAllBytes(fileName, content.ToArray());
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: a rich-text document kept as formatted characters; it reads and
-// writes RTF (text, fonts, sizes, bold, italic, subscript, colours, paragraph spacing and alignment; table cells as tabs).
+// writes RTF (text, fonts, sizes, bold, italic, subscript, colours, paragraph spacing and alignment; table cells as tabs)
+// and writes the same as Word .docx (OpenXmlFormat) or as plain text.
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -151,10 +152,17 @@ namespace DevExpress.XtraRichEdit.API.Native
             return format == DocumentFormat.Rtf ? AppendRtfText(content) : AppendText(content);
         }
 
+        /// <summary>Writes RTF, plain text or Word (.docx); the stand-in writes no other format.</summary>
         public void SaveDocument(Stream stream, DocumentFormat format)
         {
-            var content = format == DocumentFormat.Rtf ? RtfText : Text;
-            var bytes = Encoding.Default.GetBytes(content);
+            if (format == DocumentFormat.OpenXml)
+            {
+                OpenXmlFormat.Write(this, stream);
+                return;
+            }
+            if (format != DocumentFormat.Rtf && format != DocumentFormat.PlainText)
+                throw new System.NotSupportedException("The rich-text stand-in writes RTF, plain text and Word (.docx) documents, not " + format + ".");
+            var bytes = Encoding.Default.GetBytes(format == DocumentFormat.Rtf ? RtfText : Text);
             stream.Write(bytes, 0, bytes.Length);
         }
 

@@ -72,7 +72,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             return rtf.ToString();
         }
 
-        static bool SameFormat(Glyph a, Glyph b)
+        internal static bool SameFormat(Glyph a, Glyph b)
         {
             return a.FontName == b.FontName && a.FontSize == b.FontSize && a.Bold == b.Bold && a.Italic == b.Italic
                 && a.Subscript == b.Subscript && a.ForeColor == b.ForeColor;
