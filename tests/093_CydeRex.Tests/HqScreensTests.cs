@@ -201,7 +201,7 @@ namespace CydeRex.UI.Tests
                             continue;
 
                         // Two items, as RefreshData gives them (the load ended at SQL Server); the user clicks the
-                        // second item's third day and types quantities, each followed by Enter.
+                        // second item's third day and types quantities, each followed by Enter; Tot is the cell the grid shows.
                         var items = new DataTable();
                         items.Columns.Add("UPC");
                         items.Columns.Add("BrandName");
@@ -230,7 +230,7 @@ namespace CydeRex.UI.Tests
                         {
                             User($"type {typed}");
                             User("key Return");
-                            Console.WriteLine($"typed '{typed}': row {view.FocusedRowHandle} qty3 {items.Rows[1]["qty3"]} total {view.GetRowCellDisplayText(1, Field<BandedGridColumn>(editor, "colQtyTotal"))} error '{grid.Rows[1].Cells[grid.CurrentCell.ColumnIndex].ErrorText}' dirty {editor.IsDirty}");
+                            Console.WriteLine($"typed '{typed}': row {view.FocusedRowHandle} qty3 {items.Rows[1]["qty3"]} total {grid.Rows[1].Cells[view.VisibleColumns.ToList().IndexOf(Field<BandedGridColumn>(editor, "colQtyTotal"))].FormattedValue} error '{grid.Rows[1].Cells[grid.CurrentCell.ColumnIndex].ErrorText}' dirty {editor.IsDirty}");
                         }
                     }
                 }

@@ -16,8 +16,8 @@ using Xunit;
 namespace CydeRex.UI.Tests
 {
     /// <summary>
-    /// Shared/ reports, imports, setup and administration, behind CS.exe's licence stop, made as
-    /// UIController.CreatePlugin makes them once its audit row is written. SQL Server is absent:
+    /// Shared/ reports, imports, setup and administration, and the bars and popups of screens beside them, behind
+    /// CS.exe's licence stop, made as UIController.CreatePlugin makes them once its audit row is written. SQL Server is absent:
     /// the connections ShellForm.ShowAtLogon sets up point at this machine, where none answers.
     /// </summary>
     public class SharedAdminScreensTests
@@ -273,6 +273,131 @@ namespace CydeRex.UI.Tests
             var output = ProgramRunner.RunBehindStart(Exe, CloseBrandsFromItsToolbar, out _, out _);
             Assert.Contains("toolbar: Close, New, Merge, Refresh, Only Show Unused, Load Items, Edit Items, Delete\n", output);
             Assert.Contains("closed True", output);
+        }
+
+        /// <summary>The user's mouse (xdotool), while the screen takes its events.</summary>
+        static void User(string xdotool)
+        {
+            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false }))
+                Pump(() => process.HasExited, 10);
+            Pump(() => false, 2);
+        }
+
+        /// <summary>A click on the centre of an area of a control.</summary>
+        static void Click(Control owner, System.Drawing.Rectangle area, string then = "")
+        {
+            var point = owner.PointToScreen(new System.Drawing.Point(area.X + area.Width / 2, area.Y + area.Height / 2));
+            User($"mousemove {point.X} {point.Y} click 1 {then}");
+        }
+
+        static void RefreshFromTheTopBar()
+        {
+            Application.ThreadException += (s, e) => LoadStops(e.Exception);
+            LogOn("Store", StoreType.ChainStore);
+            foreach (var name in new[] { "BackroomInquiry", "SgCrondEntries", "UnitOfMeasures" })
+            {
+                Form host = null;
+                bool finished = false;
+                AnswerDialogs(f => f == host, () => finished);
+                try
+                {
+                    host = Open(ArgsFor(UIController.RegisteredPluginModules.Values.Single(m => m.ModuleType.Name == name).StartArgsType), out var module);
+                    host.Show();
+                    try { module.OnRestoreUISettings(EventArgs.Empty); } catch (Exception ex) { LoadStops(ex); }
+                    Pump(() => false, 1);
+                    var entries = AllControls(Field<DevExpress.XtraBars.BarDockControl>(module, "barDockControlTop")).OfType<ToolStrip>()
+                        .SelectMany(s => s.Items.Cast<ToolStripItem>()).Where(i => i.Available && i.Text != "").ToList();
+                    Console.WriteLine(name + " bar: " + string.Join(", ", entries.Select(i => i.Text)));
+                    Console.WriteLine(name + " clicks Refresh");
+                    var refresh = entries.Single(i => i.Text == "Refresh");
+                    Click(refresh.Owner, refresh.Bounds);
+                    host.Dispose();
+                }
+                finally { finished = true; }
+            }
+        }
+
+        /// <summary>
+        /// Screens whose designers leave their bar dock controls' Dock to the manager show their bars at its four sides; a
+        /// user's click on Refresh reaches the screen's handler, whose load ends at the absent database.
+        /// </summary>
+        [Fact]
+        public void TheBarsOfScreensWithUndockedDockControlsShowAndTakeClicks()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, RefreshFromTheTopBar, out _, out _);
+            Console.WriteLine(output);
+            Assert.Contains("BackroomInquiry bar: Department, Reset, Supplier, Reset, Close, Refresh, Print, Zero Qty's\n", output);
+            Assert.Contains("SgCrondEntries bar: Close, New, Refresh, Delete\n", output);
+            Assert.Contains("UnitOfMeasures bar: Close, New, Refresh, Delete\n", output);
+            Assert.Matches(@"BackroomInquiry clicks Refresh\n(  .*\n)*  load stops: SqlException: .* at BackroomInquiry\.RefreshData\n", output);
+            // Scheduled Tasks reads its tasks from the application server's cron service, which is not started here.
+            Assert.Matches(@"SgCrondEntries clicks Refresh\n(  .*\n)*  load stops: WebException: .* at SgCronDSvc\.GetCronEntries\n", output);
+            Assert.Matches(@"UnitOfMeasures clicks Refresh\n(  .*\n)*  load stops: SqlException: .* at UnitOfMeasures\.RefreshData\n", output);
+        }
+
+        static void OpenThePopups()
+        {
+            Application.ThreadException += (s, e) => LoadStops(e.Exception);
+            LogOn("Store", StoreType.ChainStore);
+            Form host = null;
+            bool finished = false;
+            AnswerDialogs(f => f == host, () => finished);
+            try
+            {
+                host = Open(new CydeRex.Store.Args.StoreItemMaintStartArgs(), out var items);
+                host.Show();
+                try { items.OnRestoreUISettings(EventArgs.Empty); } catch (Exception ex) { LoadStops(ex); }
+                Pump(() => false, 1);
+                // Open Special drops down its menu; the user clicks its first lookup, just under the button.
+                var openSpecial = Field<Control>(items, "openSpecialButton");
+                Console.WriteLine("clicks Open Special");
+                Click(openSpecial, openSpecial.ClientRectangle, $"sleep 1 mousemove_relative -- {20 - openSpecial.Width / 2} {openSpecial.Height / 2 + 12} click 1");
+                host.Dispose();
+
+                // The head office's price batches assign stores.
+                typeof(App).GetProperty(nameof(App.InstanceType)).SetValue(App.Instance, InstanceType.HQ);
+                LogOn("Hq", StoreType.ChainHq);
+                host = Open(new PriceBatchStartArgs(1), out var batch);
+                host.Show();
+                try { batch.OnRestoreUISettings(EventArgs.Empty); } catch (Exception ex) { LoadStops(ex); }
+                Pump(() => false, 1);
+                Console.WriteLine("cost adjustment panel shown: " + Field<Control>(batch, "costAdjustmentContainer").Visible);
+                // Two stores, as the batch's load lists them (it ended at SQL Server).
+                var stores = (System.ComponentModel.BindingList<DisplayStore>)batch.GetType().GetProperty("_displayStores", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(batch);
+                stores.Add(new DisplayStore { StoreId = 1, City = "Springfield" });
+                stores.Add(new DisplayStore { StoreId = 2, City = "Shelbyville" });
+                var storesGrid = Field<DevExpress.XtraGrid.GridControl>(batch, "grdStores");
+                storesGrid.DataSource = stores;
+                var item = Field<DevExpress.XtraBars.BarItem>(batch, "storesBarButtonItem");
+                var button = AllControls(batch).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Tag == item);
+                var popup = Field<Control>(batch, "storesPopupControlContainer");
+                Click(button.Owner, button.Bounds);
+                var under = button.Owner.PointToScreen(new System.Drawing.Point(button.Bounds.Left, button.Bounds.Bottom));
+                Console.WriteLine($"stores popup shown: {popup.Visible} under its button: {popup.PointToScreen(System.Drawing.Point.Empty).Y == under.Y}");
+                // The user checks the first store's Assigned box, then clicks Stores again, which closes the popup.
+                var assigned = storesGrid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<object>(batch, "gcIsChecked")).Index;
+                Click(storesGrid, storesGrid.GetCellDisplayRectangle(assigned, 0, false));
+                Click(button.Owner, button.Bounds);
+                Console.WriteLine($"assigned {string.Join(",", stores.Select(x => x.IsAssigned))}; popup shown: {popup.Visible}; button: {button.Text}");
+                host.Dispose();
+            }
+            finally { finished = true; }
+        }
+
+        /// <summary>
+        /// HQ Price Batch's Stores button drops down its stores panel, whose closing runs the screen's CloseUp handler (the
+        /// button then counts the assigned stores), and the cost adjustment panel stays hidden until the code shows it; Store
+        /// Item Maintenance's Open Special drops down its menu of lookups, whose first one asks for the new items' dates.
+        /// </summary>
+        [Fact]
+        public void PopupPanelsAndMenusDropDownUnderTheirButtons()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, OpenThePopups, out _, out _);
+            Console.WriteLine(output);
+            Assert.Contains("cost adjustment panel shown: False", output);
+            Assert.Contains("stores popup shown: True under its button: True", output);
+            Assert.Contains("assigned True,False; popup shown: False; button: 1/2 stores", output);
+            Assert.Matches(@"clicks Open Special\n(  .*\n)*  message box: Open New Items", output);
         }
 
         static void AddFiscalYear()

@@ -229,16 +229,17 @@ namespace CydeRex.UI.Tests
             var batch = Show<CostBatch>(new CostBatchStartArgs(1), out Form form);
             using (form)
             {
-                // The detail lines as the batch's query gives them: current and new case cost and pack.
+                // The detail lines as the batch's query gives them: item, current and new case cost and pack.
                 var table = new DataTable();
-                table.Columns.Add("Upc", typeof(string));
+                table.Columns.Add("UPC", typeof(string));
+                table.Columns.Add("CurrentSKU", typeof(string));
                 table.Columns.Add("CurrentCost", typeof(decimal));
                 table.Columns.Add("CurrentPack", typeof(int));
                 table.Columns.Add("Cost", typeof(decimal));
                 table.Columns.Add("PackSize", typeof(int));
-                table.Rows.Add("0001234567890", 12.00m, 12, 10.00m, 10);   // 1.00 a unit both times
-                table.Rows.Add("0009876543210", 12.00m, 12, 13.20m, 12);   // 1.10 against 1.00
-                table.Rows.Add("0001111111111", 24.00m, 0, 20.00m, 1);     // a zero pack counts as one
+                table.Rows.Add("0001234567890", "", 12.00m, 12, 10.00m, 10);   // 1.00 a unit both times
+                table.Rows.Add("0009876543210", "", 12.00m, 12, 13.20m, 12);   // 1.10 against 1.00
+                table.Rows.Add("0001111111111", "", 24.00m, 0, 20.00m, 1);     // a zero pack counts as one
                 ((GridControl)Member(batch, "cbdGrid")).DataSource = table;
                 var view = (GridView)Member(batch, "cbdGridView");
                 var upDownSame = (GridColumn)Member(batch, "colUpDownSame");

@@ -27,6 +27,8 @@ namespace DevExpress.XtraBars
                 editor.EditValue = edit.EditValue;
                 editor.EditValueChanged += (s, e) => edit.EditValue = editor.EditValue;
                 edit.EditValueChanged += (s, e) => editor.EditValue = edit.EditValue;
+                // Mono's host sizes the editor to its preferred width, which is no wider than its minimum.
+                editor.MinimumSize = new System.Drawing.Size(editor.Width, 0);
                 entries.Add(Follow(new ToolStripControlHost(editor), item, null));
                 return;
             }
@@ -44,11 +46,36 @@ namespace DevExpress.XtraBars
                 entries.Add(Follow(menu, item, () => sub.Caption));
                 return;
             }
+            if (item is BarButtonItem dropping && (dropping.DropDownControl is PopupMenu || dropping.DropDownControl is PopupControlContainer)
+                && (dropping.ActAsDropDown || dropping.ButtonStyle == BarButtonStyle.DropDown))
+            {
+                entries.Add(Follow(DropDownEntry(dropping, relation), item, () => item.Caption));
+                return;
+            }
             var button = new ToolStripButton(item.Caption, item.ImageOptions.Image) { TextImageRelation = relation, Checked = IsChecked(item) };
             button.Click += (s, e) => Press(button, item);
             if (item is BarCheckItem check) check.CheckedChanged += (s, e) => button.Checked = IsChecked(item);
             else if (item is BarBaseButtonItem down) down.DownChanged += (s, e) => button.Checked = IsChecked(item);
             entries.Add(Follow(button, item, () => item.Caption));
+        }
+
+        /// <summary>A button that drops down a popup menu or panel: acting as a drop-down, a click opens it, else the button part
+        /// clicks the item and its arrow opens it. A menu lists its items as it opens; a panel shows under the entry, or
+        /// closes when it is open (PopupControlContainer.ToggleUnder).</summary>
+        static ToolStripItem DropDownEntry(BarButtonItem item, TextImageRelation relation)
+        {
+            ToolStripDropDownItem entry = item.ActAsDropDown ? new ToolStripDropDownButton(item.Caption, item.ImageOptions.Image)
+                : (ToolStripDropDownItem)new ToolStripSplitButton(item.Caption, item.ImageOptions.Image);
+            entry.TextImageRelation = relation;
+            if (entry is ToolStripSplitButton split) split.ButtonClick += (s, e) => Press(split, item);
+            if (item.DropDownControl is PopupMenu menu)
+            {
+                FillMenu(entry.DropDownItems, menu.LinksPersistInfo);
+                entry.DropDownOpening += (s, e) => FillMenu(entry.DropDownItems, menu.LinksPersistInfo);
+            }
+            else
+                entry.DropDownOpening += (s, e) => ((PopupControlContainer)item.DropDownControl).ToggleUnder(entry.Owner, entry.Bounds);
+            return entry;
         }
 
         /// <summary>Puts the links' items into a menu as it opens: a sub item as a sub-menu, the others as entries that

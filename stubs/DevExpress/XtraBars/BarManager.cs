@@ -1,17 +1,25 @@
 // Stand-in for DevExpress, which no registry serves: holds the bars, menus and items of a form.
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
     public class BarManager : Component, ISupportInitialize
     {
-        /// <summary>A dock control added to DockControls shows this manager's bars.</summary>
+        /// <summary>A dock control added to DockControls shows this manager's bars; the first four that are not standalone
+        /// and have no dock of their own dock to the top, bottom, left and right, in the order they are added.</summary>
         public BarManager()
         {
             DockControls.CollectionChanged += (sender, e) =>
             {
-                foreach (BarDockControl dock in e.NewItems ?? new BarDockControl[0]) dock.Manager = this;
+                foreach (BarDockControl dock in e.NewItems ?? new BarDockControl[0])
+                {
+                    dock.Manager = this;
+                    int edge = DockControls.Where(d => !(d is StandaloneBarDockControl)).ToList().IndexOf(dock);
+                    if (dock.Dock == DockStyle.None && edge >= 0 && edge < 4)
+                        dock.Dock = new[] { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right }[edge];
+                }
             };
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a context menu of bar items, shown as a WinForms ContextMenuStrip whose entries click the items.
+// Stand-in for DevExpress, which no registry serves: a context menu of bar items, shown as a WinForms ContextMenuStrip whose entries click the items, at a point or under the bar item or button that drops it down.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -20,16 +20,11 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
 
+        /// <summary>Shows the menu at the screen point: its items' entries, a sub item as a sub-menu (BarItemStrip.FillMenu).</summary>
         public void ShowPopup(Point screenPoint)
         {
             var menu = new ContextMenuStrip();
-            foreach (var link in LinksPersistInfo)
-            {
-                var item = link.Item;
-                if (item.Visibility == BarItemVisibility.Never) continue;
-                if (link.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(item.Caption, null, (s, e) => item.PerformClick());
-            }
+            BarItemStrip.FillMenu(menu.Items, LinksPersistInfo);
             menu.Show(screenPoint);
         }
 

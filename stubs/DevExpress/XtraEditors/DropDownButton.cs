@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a button with a drop-down menu; a click on it raises Click as a button does.
+// Stand-in for DevExpress, which no registry serves: a button with a drop-down; a click on it raises Click as a button does, then opens its popup menu or panel under it.
 namespace DevExpress.XtraEditors
 {
     public class DropDownButton : SimpleButton
@@ -6,5 +6,14 @@ namespace DevExpress.XtraEditors
         public object DropDownControl { get; set; }
         public object MenuManager { get; set; }
         public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            base.OnClick(e);
+            if (DropDownControl is DevExpress.XtraBars.PopupMenu menu)
+                menu.ShowPopup(PointToScreen(new System.Drawing.Point(0, Height)));
+            else if (DropDownControl is DevExpress.XtraBars.PopupControlContainer panel)
+                panel.ToggleUnder(this, ClientRectangle);
+        }
     }
 }

@@ -241,7 +241,8 @@ namespace DevExpress.XtraGrid
                 ColumnHeadersHeight = view.ColumnPanelRowHeight;
             }
 
-            var source = _dataSource is IListSource listSource ? listSource.GetList() : _dataSource;
+            // A data set's rows are those of the table its DataMember names.
+            var source = ListBindingHelper.GetList(_dataSource, DataMember ?? "");
             var fields = source is IEnumerable && !(source is string) ? ListBindingHelper.GetListItemProperties(source) : null;
             foreach (var column in view.Columns.VisibleColumns)
             {
@@ -271,7 +272,7 @@ namespace DevExpress.XtraGrid
                     _rows.Add(item);
                     var values = new object[view.Columns.VisibleColumns.Count];
                     for (int i = 0; i < values.Length; i++)
-                        values[i] = CellValue(i, item);
+                        values[i] = CellValue(i, _rows.Count - 1);
                     // A view whose columns are not added yet (the designer binds first) lists no cells.
                     if (values.Length > 0)
                         Rows.Add(values);
@@ -279,12 +280,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>What a cell shows of its row object: a check box's state, else the column's format of the value.</summary>
-        private object CellValue(int columnIndex, object item)
+        /// <summary>What a cell shows of its row: a check box's state, else the text the view gives the cell (an unbound
+        /// column's value from CustomUnboundColumnData, in the column's format, as CustomColumnDisplayText leaves it).</summary>
+        private object CellValue(int columnIndex, int row)
         {
             var column = (GridColumn)Columns[columnIndex].Tag;
-            var value = GetValue(item, column.FieldName);
-            return Columns[columnIndex] is DataGridViewCheckBoxColumn ? (object)true.Equals(value) : column.DisplayFormat.GetDisplayText(value);
+            var view = (GridView)MainView;
+            return Columns[columnIndex] is DataGridViewCheckBoxColumn ? (object)true.Equals(view.GetRowCellValue(row, column)) : view.GetRowCellDisplayText(row, column);
         }
 
         internal object GetRowValue(int rowHandle, string fieldName)
@@ -321,9 +323,9 @@ namespace DevExpress.XtraGrid
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             var column = e.ColumnIndex >= 0 && e.ColumnIndex < Columns.Count ? Columns[e.ColumnIndex].Tag as GridColumn : null;
-            if (column != null && e.RowIndex >= 0 && e.RowIndex < _rows.Count)
+            if (column != null && e.RowIndex >= 0 && e.RowIndex < _rows.Count && MainView is GridView)
             {
-                e.Value = CellValue(e.ColumnIndex, _rows[e.RowIndex]);
+                e.Value = CellValue(e.ColumnIndex, e.RowIndex);
                 e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
@@ -441,7 +443,7 @@ namespace DevExpress.XtraGrid
                 || !view.RaiseShowingEditor(e.RowIndex, column))
                 return;
             TakeEditorValue(view, e.RowIndex, e.ColumnIndex, !true.Equals(GetValue(_rows[e.RowIndex], column.FieldName)));
-            Rows[e.RowIndex].Cells[e.ColumnIndex].Value = CellValue(e.ColumnIndex, _rows[e.RowIndex]);
+            Rows[e.RowIndex].Cells[e.ColumnIndex].Value = CellValue(e.ColumnIndex, e.RowIndex);
         }
 
         /// <summary>An edited row that is left goes to ValidateRow; a refused row shows the error text and takes the focus back.</summary>
