@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: a view of a list of objects from a collection source, shown as a
-// read-only grid with a column for each visible member under the model's caption; the selected row is the current object.
+// read-only grid with a column for each visible member under the model's caption; the selected row is the current object, and
+// several rows may be selected. Objects deleted in the view's object space leave the list when it is saved.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,6 +46,11 @@ namespace DevExpress.ExpressApp
             set { currentObject = value; }
         }
 
+        /// <summary>The objects of the selected rows when several are selected, else the current object.</summary>
+        public override IList SelectedObjects => grid?.SelectedRows.Count > 1
+            ? grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => r.Tag).ToList()
+            : base.SelectedObjects;
+
         /// <summary>The members shown as columns: not marked Browsable or VisibleInListView false, of a type a cell shows.</summary>
         private static bool IsColumn(IMemberInfo member)
         {
@@ -60,7 +66,7 @@ namespace DevExpress.ExpressApp
             grid = new DataGridView
             {
                 ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = true,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Dock = DockStyle.Fill,
             };
             columns = (ObjectTypeInfo as TypeInfo)?.Members.Where(IsColumn).ToList() ?? new List<IMemberInfo>();
@@ -72,6 +78,13 @@ namespace DevExpress.ExpressApp
             // Objects added to the source (an import adds them from a worker thread) show at once.
             if (CollectionSource?.List is System.ComponentModel.IBindingList list)
                 list.ListChanged += (s, e) => { if (grid.InvokeRequired) grid.BeginInvoke(new Action(FillRows)); else FillRows(); };
+            // Objects deleted in the view's object space leave the list once it is saved.
+            if (ObjectSpace != null)
+                ObjectSpace.Committed += (s, e) =>
+                {
+                    foreach (object obj in CollectionSource.List.Cast<object>().Where(ObjectSpace.IsDeletedObject).ToList())
+                        CollectionSource.List.Remove(obj);
+                };
         }
 
         /// <summary>Reads the objects again from the object space, refreshed, and shows them.</summary>

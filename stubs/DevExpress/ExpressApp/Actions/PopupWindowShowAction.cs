@@ -1,5 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: an action that shows a view in a pop-up window (CustomizePopupWindowParams makes the view); accepting the
-// window runs Execute with the objects selected there.
+// Stand-in for DevExpress, which no registry serves: an action that shows a view in a pop-up window with the modules' controllers
+// (CustomizePopupWindowParams makes the view); accepting the window runs Execute with the objects selected there.
 using System;
 using DevExpress.Persistent.Base;
 
@@ -25,13 +25,13 @@ namespace DevExpress.ExpressApp.Actions
 
         public event PopupWindowShowActionExecuteEventHandler Execute;
 
-        /// <summary>Makes the pop-up window's view; the window is shown by the application's strategy.</summary>
+        /// <summary>Makes the pop-up window, with the modules' controllers, and its view; the window is shown by the application's strategy.</summary>
         public Window CreatePopupWindow()
         {
             XafApplication application = Controller?.Application;
             var args = new CustomizePopupWindowParamsEventArgs(application);
             CustomizePopupWindowParams?.Invoke(this, args);
-            var window = new Window(application, args.Context, Array.Empty<Controller>());
+            Window window = application.CreateWindow(args.Context, null, false);
             window.SetView(args.View);
             return window;
         }

@@ -115,7 +115,7 @@ namespace DevExpress.ExpressApp.Win
                     return new ToolStripButton(caption, null, (s, e) =>
                     {
                         Window window = popup.CreatePopupWindow();
-                        ((WinShowViewStrategyBase)Frame.Application.ShowViewStrategy).ShowViewInPopupWindow(window.View, () => popup.DoExecute(window));
+                        ((WinShowViewStrategyBase)Frame.Application.ShowViewStrategy).ShowPopupWindow(window, () => popup.DoExecute(window));
                     }) { Name = action.Id };
                 default:
                     return null;

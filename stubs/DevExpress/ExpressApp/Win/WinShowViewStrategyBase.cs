@@ -1,6 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: shows a view chosen in the main window's navigation in the main window,
 // and any other view in a window of its own (with the modules' controllers) in a form (FrameForm); a list that a shown
-// view was opened from reads its objects again when that view's changes are saved. A popup window is modal, with OK and Cancel.
+// view was opened from reads its objects again when that view's changes are saved. A popup window (with the modules'
+// controllers) is modal, with OK and Cancel.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.SystemModule;
@@ -36,11 +37,17 @@ namespace DevExpress.ExpressApp.Win
             form.Show();
         }
 
-        /// <summary>Shows the view in a modal window with OK and Cancel; OK runs okDelegate.</summary>
+        /// <summary>Shows the view in a modal pop-up window with the modules' controllers, and OK and Cancel; OK runs okDelegate.</summary>
         public void ShowViewInPopupWindow(View view, System.Action okDelegate)
         {
-            var window = new Window(Application, TemplateContext.PopupWindow, new Controller[0]);
+            Window window = Application.CreateWindow(TemplateContext.PopupWindow, null, false);
             window.SetView(view);
+            ShowPopupWindow(window, okDelegate);
+        }
+
+        /// <summary>Shows the window modally with OK and Cancel; OK runs okDelegate.</summary>
+        public void ShowPopupWindow(Window window, System.Action okDelegate)
+        {
             using (var form = new FrameForm(window))
             {
                 var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
