@@ -30,6 +30,9 @@ namespace PdfXtreme.UI.Modules
             Controls.Add(projectList);
             Controls.Add(buttons);
             RefreshProjects();
+            // The main window's Open Project reloads the view model's projects (ListViewModel.Refresh); the list shows
+            // them as they are then.
+            ((System.ComponentModel.IBindingList)viewModel.ViewModelObjects).ListChanged += (s, e) => RefreshProjects();
         }
 
         private IListViewModel ListViewModel => (IListViewModel)ViewModel;

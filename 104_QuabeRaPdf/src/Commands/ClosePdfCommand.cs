@@ -44,7 +44,7 @@ namespace QuabeRa.Pdf.Commands
 
         public override void Execute()
         { 
-
+            Control.Close();
         }
     }
 }

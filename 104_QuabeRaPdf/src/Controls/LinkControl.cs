@@ -30,6 +30,10 @@ namespace QuabeRa.Pdf.Controls
             Controls.Add(new LabelControl { Text = "Address:", Dock = DockStyle.Top });
             Controls.Add(captionEdit);
             Controls.Add(new LabelControl { Text = "Caption:", Dock = DockStyle.Top });
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
+            buttons.Controls.Add(new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel });
+            buttons.Controls.Add(new SimpleButton { Text = "OK", DialogResult = DialogResult.OK });
+            Controls.Add(buttons);
         }
 
         protected override void OnParentChanged(System.EventArgs e)

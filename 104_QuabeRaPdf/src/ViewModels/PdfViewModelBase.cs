@@ -13,6 +13,7 @@ using QuabeRa.Pdf.Helper;
 using QuabeRa.Pdf.Interfaces;
 using QuabeRa.Pdf.Services;
 using QuabeRa.Word.Forms;
+using QuabeRa.Utils.Events;
 
 namespace QuabeRa.Pdf.ViewModels
 {
@@ -193,6 +194,8 @@ namespace QuabeRa.Pdf.ViewModels
                 }
             }
             Pdf.SaveChanges();
+            // Lists and page links in other sessions take the saved name.
+            EventPublisher.SendEvent(new SaveObjectEvent(Pdf));
             // The change flags are reset only after SaveChanges returns.
             needSave = false;
             linkService.LinksChanged = false;

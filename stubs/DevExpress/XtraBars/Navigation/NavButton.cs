@@ -8,7 +8,18 @@ namespace DevExpress.XtraBars.Navigation
     {
         public NavButtonAlignment Alignment { get; set; }
 
-        public bool Visible { get; set; } = true;
+        /// <summary>A hidden button leaves its pane's strip.</summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                Pane?.Rebuild();
+            }
+        }
+
+        private bool visible = true;
 
         public NavigationPageImageOptions ImageOptions { get; } = new NavigationPageImageOptions();
 

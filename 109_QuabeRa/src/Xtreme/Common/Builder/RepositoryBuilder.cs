@@ -52,7 +52,7 @@ namespace QuabeRa.Xtreme.Common.Builder
             TypeRepository.Register<IKanbanBoardViewModel>(typeof(KanbanViewModel), false);
             TypeRepository.Register<IKanbanModule>(typeof(KanbanModule), false);
 
-            TypeRepository.Register<IPdfViewModel>(typeof(PdfViewModel), false);
+            TypeRepository.Register<IPdfViewModel>(typeof(PdfModuleViewModel), false);
             TypeRepository.Register<IPdfModule>(typeof(PdfModule), false);
 
             TypeRepository.Register<IWordModuleViewModel>(typeof(DocumentWordModuleViewModel), false);
