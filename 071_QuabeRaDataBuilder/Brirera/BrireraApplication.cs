@@ -4,6 +4,7 @@ using QuabeRa.Data.Providers;
 using QuabeRa.DataBuilder;
 using QuabeRa.DataBuilder.Forms;
 using QuabeRa.DataBuilder.Providers;
+using QuabeRa.ModuleBase.Services;
 using QuabeRa.Utils.Attributes;
 
 namespace Brirera
@@ -71,7 +72,10 @@ namespace Brirera
 		public override void StartApplication()
 		{
 			MainForm = new MainProjectForm(FileLocation, ProjectName);
-			System.Windows.Forms.Application.Run(MainForm);
+			// The alerts that the program sends (backup, restore, repair) show on the main window.
+			var context = new System.Windows.Forms.ApplicationContext(MainForm);
+			using (new MessageService(context))
+				System.Windows.Forms.Application.Run(context);
 		}
 
 		public override void Dispose()

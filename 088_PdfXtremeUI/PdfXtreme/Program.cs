@@ -9,6 +9,7 @@ using QuabeRa.Data.ConnectionManagers;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Data.Sessions;
 using QuabeRa.ModuleBase.Interfaces;
+using QuabeRa.ModuleBase.Services;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Xtreme.Common.BusinessObjects;
 using QuabeRa.Xtreme.Common.Configuration;
@@ -30,7 +31,10 @@ namespace PdfXtreme
             {
                 if (!new PdfSoftwareCheckup().CheckRegVersion())
                     return;
-                Application.Run(MainWindow());
+                // The alerts that the program sends (backup, restore, repair) show on the main window.
+                var context = new ApplicationContext(MainWindow());
+                using (new MessageService(context))
+                    Application.Run(context);
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brirera;
@@ -11,6 +12,7 @@ using QuabeRa.Data.Interfaces;
 using QuabeRa.DataBuilder.Forms;
 using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.ModuleBase.Controls;
+using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Repository;
 using Xunit;
 
@@ -47,6 +49,170 @@ namespace QuabeRa.DataBuilder.Tests
                 Assert.Equal("Untitled Software", module.Caption);
                 Assert.IsType<SoftwareObject>(module.DefaultModuleViewModel.MainObject);
                 Assert.True(module.DefaultModuleViewModel.MainObject.IsNew());
+            }
+        }
+
+        /// <summary>
+        /// The main window as the start runs it behind the licence check, on a thread of its own. While the test acts, a
+        /// watcher answers each other window that opens with the answer of the first function that takes it, else closes
+        /// it, and answers again a window still open a while later; the windows' texts are kept in <paramref name="seen"/>.
+        /// </summary>
+        private static MainProjectForm Start(List<string> seen, out Action stop, params Func<Form, bool>[] answers)
+        {
+            BrireraApplication.Instance.SetupApplication();
+            var program = new Thread(BrireraApplication.Instance.StartApplication);
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            Assert.True(WaitFor(() => BrireraApplication.Instance.MainForm is MainProjectForm shown && shown.IsHandleCreated && shown.Visible));
+            var form = (MainProjectForm)BrireraApplication.Instance.MainForm;
+            var answered = new Dictionary<Form, DateTime>();
+            bool watching = true;
+            var watcher = new Thread(() =>
+            {
+                while (watching)
+                {
+                    try
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(f => f != form && f.IsHandleCreated && f.Visible))
+                        {
+                            if (answered.TryGetValue(box, out DateTime at) && DateTime.Now < at.AddSeconds(3))
+                                continue;
+                            if (!answered.ContainsKey(box))
+                                seen.Add(box.Text);
+                            answered[box] = DateTime.Now;
+                            if (!answers.Any(answer => answer(box)))
+                                box.BeginInvoke(new Action(box.Close));
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The program's thread opened or closed a window while this one looked: it looks again.
+                    }
+                    Thread.Sleep(200);
+                }
+            });
+            watcher.Start();
+            stop = () =>
+            {
+                if (program.IsAlive && !form.IsDisposed)
+                    form.BeginInvoke(new Action(form.Close));
+                program.Join(30000);
+                watching = false;
+                watcher.Join();
+            };
+            return form;
+        }
+
+        /// <summary>Clicks the button of the window whose text is <paramref name="button"/>.</summary>
+        private static bool Click(Form window, string button)
+        {
+            var found = window.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+            if (found != null)
+                window.BeginInvoke(new Action(found.PerformClick));
+            return found != null;
+        }
+
+        private static bool Record(List<string> list, string text)
+        {
+            list.Add(text);
+            return true;
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            var deadline = DateTime.Now.AddSeconds(30);
+            while (!condition() && DateTime.Now < deadline)
+                Thread.Sleep(100);
+            return condition();
+        }
+
+        /// <summary>
+        /// Closing the window of a renamed project asks to save it: Cancel keeps the window open, Yes saves the project and
+        /// closes the window.
+        /// </summary>
+        [Fact]
+        public void ClosingTheWindowOfAChangedProjectAsksToSaveItFirst()
+        {
+            var seen = new List<string>();
+            string answer = "Cancel";
+            var form = Start(seen, out Action stop, box => box.Text == "Save Changes" && Click(box, answer));
+            try
+            {
+                string name = "Orders " + Guid.NewGuid().ToString("N");
+                var project = (SoftwareObject)form.ModuleContainer.Controls.OfType<SoftwareModule>().Single().DefaultModuleViewModel.MainObject;
+                form.Invoke(new Action(() => project.Name = name));
+
+                form.BeginInvoke(new Action(form.Close));
+                Assert.True(WaitFor(() => seen.Contains("Save Changes")));
+                Thread.Sleep(1000);
+                Assert.True(form.Visible);
+
+                seen.Clear();
+                answer = "Yes";
+                form.BeginInvoke(new Action(form.Close));
+                Assert.True(WaitFor(() => form.IsDisposed || !form.Visible));
+                Assert.Contains("Save Changes", seen);
+                using (var session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+                    Assert.Contains(name, new DevExpress.Xpo.XPCollection<SoftwareObject>(((IXpoSession)session).Session).Select(p => p.Name).ToList());
+            }
+            finally
+            {
+                stop();
+            }
+        }
+
+        /// <summary>
+        /// Backup to a chosen file, from the main window as the start runs it: the alert that the backup sends shows on
+        /// the window; a backup that can't be written shows the failure alert.
+        /// </summary>
+        [Fact]
+        public void ABackupShowsItsAlertOnTheMainWindow()
+        {
+            // The designer's database file is written with its first record.
+            using (var session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                new SoftwareObject(((IXpoSession)session).Session) { Name = "Backed up" };
+                session.Save();
+            }
+            var seen = new List<string>();
+            var alerts = new List<string>();
+            string target = null;
+            MainProjectForm form = null;
+            form = Start(seen, out Action stop, box => box.Text == "Save Changes" && Click(box, "No"),
+                box => box.Text == "Backup" && Record(alerts, (box.Owner == form ? "on the main window: " : "") + box.Controls[0].Text), box =>
+            {
+                // Mono's save dialog, through the fields its own controls are kept in; it saves only from a folder that
+                // exists, and it opens in the one it showed last.
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                var dialog = box.GetType().Name == "DialogForm" ? box.GetType().GetField("owner", flags).GetValue(box) as SaveFileDialog : null;
+                if (dialog == null || target == null)
+                    return false;
+                object Field(string name) => typeof(FileDialog).GetField(name, flags).GetValue(dialog);
+                box.BeginInvoke(new Action(() =>
+                {
+                    var view = Field("mwfFileView");
+                    view.GetType().GetMethod("ChangeDirectory", flags | BindingFlags.Public, null, new[] { typeof(object), typeof(string) }, null).Invoke(view, new object[] { null, Path.GetDirectoryName(target) });
+                    ((ComboBox)Field("fileNameComboBox")).Text = target;
+                    ((Button)Field("openSaveButton")).PerformClick();
+                }));
+                return true;
+            });
+            try
+            {
+                string file = Path.Combine(Path.GetTempPath(), "brirera-backup-" + Guid.NewGuid().ToString("N") + ".vdb6");
+                foreach (string path in new[] { file, Path.Combine(Path.GetTempPath(), new string('x', 300) + ".vdb6") })
+                {
+                    seen.Clear();
+                    target = path;
+                    form.BeginInvoke(new Action(() => EventPublisher.SendEvent(new QuabeRa.Data.Events.DatabaseBackupEvent())));
+                    Assert.True(WaitFor(() => seen.Contains("Backup")), string.Join(", ", seen));
+                }
+                Assert.Equal(new[] { "on the main window: Backup was completed successfully.", "on the main window: Backup was unsuccessful." }, alerts);
+                Assert.True(File.Exists(file));
+            }
+            finally
+            {
+                stop();
             }
         }
 

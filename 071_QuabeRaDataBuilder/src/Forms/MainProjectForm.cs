@@ -145,6 +145,12 @@ namespace QuabeRa.DataBuilder.Forms
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            // A project with unsaved changes asks to save them first; Cancel keeps the window open.
+            if (!this.viewModel.CheckClose())
+            {
+                e.Cancel = true;
+                return;
+            }
             // Unregistered before the base call so no further events reach a form that is closing.
             EventPublisher.UnregisterListener(this);
             base.OnFormClosing(e);
