@@ -36,6 +36,13 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>One start of the main window serves the tests that drive it.</summary>
         private static readonly Lazy<string> MainWindowOutput = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "main-window"));
 
+        /// <summary>A start on a project with each kind of designed field and form, and a second start on the same folder.</summary>
+        private static readonly Lazy<string[]> FieldsOutput = new Lazy<string[]>(() =>
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N"));
+            return new[] { Run(folder, "fields"), Run(folder, "fields") };
+        });
+
         [Fact]
         public void TheStartStopsAtTheBrandsRegistrationAndBehindItCompilesTheDesignedFormAndShowsIt()
         {
@@ -106,6 +113,47 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         public void ANewRecordOfADesignedFormShowsTheFormsDefaultValues()
         {
             Assert.Contains("new invoice: Count 7, Label new", MainWindowOutput.Value);
+        }
+
+        /// <summary>
+        /// Calculated fields in Desktop's windows: an order line's Total ([Price] * [Qty]) follows the values typed in its detail
+        /// view, there and in the list with its Label (Concat(Upper([Name]), '-', [Qty])); Qty changed and saved gives the new Total.
+        /// </summary>
+        [Fact]
+        public void ACalculatedFieldShowsItsCalculationOnTheRecordAndFollowsAChangeSaved()
+        {
+            string output = FieldsOutput.Value[0];
+
+            Assert.Contains("order line detail: Total 10.0,", output);
+            Assert.Contains("order lines: Name, Price, Qty, Total, Label: nails, 2.5, 4, 10.0, NAILS-4" + Environment.NewLine, output);
+            Assert.Contains("order line after save: Total 15.0" + Environment.NewLine, output);
+            Assert.Contains("order lines after save: Name, Price, Qty, Total, Label: nails, 2.5, 6, 15.0, NAILS-6" + Environment.NewLine, output);
+        }
+
+        /// <summary>
+        /// A sales order's Customer (a single lookup), Products (a multi lookup) and State (Open or Closed), picked in its detail
+        /// view and saved, are shown again when Desktop is started again.
+        /// </summary>
+        [Fact]
+        public void LookupsAndAStatePickedInADetailViewAreShownAgainAfterDesktopStartsAgain()
+        {
+            Assert.Contains("sales order picked: Globex, Nails; Bolts, Closed" + Environment.NewLine, FieldsOutput.Value[0]);
+            Assert.Contains("sales order again: A-100, Globex, Nails; Bolts, Closed" + Environment.NewLine, FieldsOutput.Value[1]);
+        }
+
+        /// <summary>
+        /// A designed form of each type that derives from a class of the runtime (Person, Organization, Task, Schedule, Word,
+        /// Spreadsheet, OAuth 1) compiles, and a record of it is saved and read back.
+        /// </summary>
+        [Fact]
+        public void AFormOfEachRuntimeClassTypeSavesARecord()
+        {
+            string output = FieldsOutput.Value[0];
+
+            foreach (var saved in new[] { "Person DevExpress.Persistent.BaseImpl.Person", "Organization DevExpress.Persistent.BaseImpl.Organization",
+                "Task DevExpress.Persistent.BaseImpl.Task", "Schedule QuabeRa.Core.BusinessObjects.TigerEventObjectBase", "Word QuabeRa.Office.Word.DocumentObject",
+                "Spreadsheet QuabeRa.Office.Spreadsheet.SpreadsheetObject", "OauthOne QuabeRa.Api.BusinessObjects.OauthOneAccount" })
+                Assert.Contains("saved: " + saved + " first" + Environment.NewLine, output);
         }
 
         /// <summary>A board opened with the Kanban module's helper on the runtime's object space: a card moved and saved.</summary>

@@ -61,7 +61,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// shown; then each document module's job runs once through the module's own helper or controller with the
     /// runtime's object spaces and application (Gantt, Kanban, Spreadsheet, Dashboards, Word), and its result is read
     /// back. Run with "main-window", the designed forms are Customer and Invoice, and the main window is run instead
-    /// (EditInMainWindow). What happens is printed for the test.
+    /// (EditInMainWindow); with "fields", the project holds each kind of field and form (DesignFields), whose records are
+    /// edited in Desktop's windows (EditFields), or, started again on the same folder, shown again (ShowFieldsAgain). What
+    /// happens is printed for the test.
     /// </summary>
     public static class RuntimeStart
     {
@@ -79,6 +81,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
             string brandFolder = Directory.CreateDirectory(Path.Combine(folder, "brand")).FullName;
             string testingPath = Path.Combine(folder, "testing", "TSbuilder.brirera");
+            // Started again, the project and its records are there.
+            bool again = File.Exists(testingPath);
             Directory.CreateDirectory(Path.GetDirectoryName(testingPath));
             Program.MapClasses();
 
@@ -86,16 +90,23 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             TypeRepository.GetItem<IConnectionManager>().SetConnection(brandFolder, config.BrandDatabaseName, string.Empty, config.Profile, true);
             using (var session = new UnitOfWork())
             {
-                new BrandSoftwareObject(session) { Name = "Sales", SoftwareTitle = "Sales Desk", ActivationSerial = "SALES-1" }.Save();
+                if (!again)
+                    new BrandSoftwareObject(session) { Name = "Sales", SoftwareTitle = "Sales Desk", ActivationSerial = "SALES-1" }.Save();
                 session.CommitChanges();
             }
-            DefaultConnectionManager.Instance.SetDefaultConnection(testingPath, true, config.Profile);
+            DefaultConnectionManager.Instance.SetDefaultConnection(testingPath, !again, config.Profile);
             var software = TypeRepository.GetItem<ISoftware>().Software;
             // Documents open in windows of their own (in the multiple-document layout they would be children of the main
             // window, which the start does not reach behind the registration).
             software.SoftwareInterface = SoftwareObject.DocumentInterface.SingleDocumentSDI;
             bool mainWindow = args.Length > 1 && args[1] == "main-window";
-            if (mainWindow)
+            bool fields = args.Length > 1 && args[1] == "fields";
+            if (again)
+            {
+            }
+            else if (fields)
+                DesignFields(software);
+            else if (mainWindow)
             {
                 // Two designed classes, in the navigation category a new form gets: a customer's name is required and unique;
                 // a new invoice's count and label have default values.
@@ -142,6 +153,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             application.SetupApplication();
             if (mainWindow)
                 return EditInMainWindow(application);
+            if (fields)
+                return again ? ShowFieldsAgain(application) : EditFields(application);
             Console.WriteLine("title: " + application.Title);
             Console.WriteLine("modules: " + string.Join(", ", application.Modules.Select(m => m.GetType().FullName)));
             var type = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
@@ -314,6 +327,151 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             using (var stored = application.CreateObjectSpace(customer))
                 Console.WriteLine("stored: " + string.Join(", ", stored.GetObjects(customer).Cast<object>().Select(c => name.GetValue(c))));
             return 0;
+        }
+
+        /// <summary>
+        /// The designer's project: Order Line with a calculated Total and Label; Sales Order with a lookup of a Customer, one
+        /// of several Products and a State of Open or Closed; a form of each type that derives from a class of the runtime.
+        /// </summary>
+        private static void DesignFields(SoftwareObject software)
+        {
+            var session = software.Session;
+            Func<string, FormObjectType, FormObject> form = (name, type) =>
+            {
+                var added = new FormObject(session) { Name = name, Caption = name, FormType = type };
+                software.Forms.Add(added);
+                return added;
+            };
+            Func<FormObject, string, PropertyEditorType, FormPropertyObject> field = (owner, name, editor) =>
+            {
+                var added = new FormPropertyObject(session) { PropertyName = name, PropertyCaption = name, PropertyEditor = editor, VisibleInList = true, VisibleInDetail = true };
+                owner.Properties.Add(added);
+                return added;
+            };
+            var line = form("Order Line", FormObjectType.Grid);
+            field(line, "Name", PropertyEditorType.TextEditor);
+            field(line, "Price", PropertyEditorType.DecimalEditor);
+            field(line, "Qty", PropertyEditorType.NumericEditor);
+            var total = field(line, "Total", PropertyEditorType.CalculationEditor);
+            total.CalcExpression = "[Price] * [Qty]";
+            total.PropertyType = CalcPropertyTypes.Decimal;
+            var label = field(line, "Label", PropertyEditorType.CalculationEditor);
+            label.CalcExpression = "Concat(Upper([Name]), '-', [Qty])";
+            label.PropertyType = CalcPropertyTypes.Text;
+            field(form("Customer", FormObjectType.Grid), "Name", PropertyEditorType.TextEditor).DefaultProperty = true;
+            field(form("Product", FormObjectType.Grid), "Name", PropertyEditorType.TextEditor).DefaultProperty = true;
+            var order = form("Sales Order", FormObjectType.Grid);
+            field(order, "Order Number", PropertyEditorType.TextEditor);
+            field(order, "Customer", PropertyEditorType.SingleLookupEditor);
+            field(order, "Product", PropertyEditorType.MultiLookupEditor).VisibleInList = false;
+            var state = field(order, "State", PropertyEditorType.StateEditor);
+            foreach (var item in new[] { "Open", "Closed" })
+                state.PropertyItems.Add(new FormPropertyItemObject(session) { Caption = item, ItemValue = item });
+            foreach (var type in new[] { FormObjectType.Person, FormObjectType.Organization, FormObjectType.Task, FormObjectType.Schedule, FormObjectType.Word, FormObjectType.Spreadsheet, FormObjectType.OauthOne })
+                field(form(type + " Form", type), "Note", PropertyEditorType.TextEditor);
+        }
+
+        /// <summary>
+        /// The records of the designed project, edited in the windows Desktop opens for them: customers and products stored;
+        /// a new order line typed in its detail view and saved, its calculated fields read there and in the list, its Qty
+        /// changed and saved; a new sales order's customer, products and state picked in its detail view and saved; a record of
+        /// each of the other forms saved.
+        /// </summary>
+        private static int EditFields(DesktopApplication application)
+        {
+            var classes = TypeRepository.GetItem<ISoftware>().ClassAssembly;
+            Func<string, Type> type = name => classes.GetType("QuabeRa.BusinessObjects." + name);
+            using (var records = application.CreateObjectSpace(type("Customer")))
+            {
+                foreach (var name in new[] { "Acme", "Globex" })
+                    type("Customer").GetProperty("Name").SetValue(records.CreateObject(type("Customer")), name);
+                foreach (var name in new[] { "Nails", "Screws", "Bolts" })
+                    type("Product").GetProperty("Name").SetValue(records.CreateObject(type("Product")), name);
+                records.CommitChanges();
+            }
+
+            var detail = ShowDetail(application, () => application.ShowDetailView(type("OrderLine")));
+            Editor(detail, "Name").Text = "nails";
+            Editor(detail, "Price").Text = "2.5";
+            Editor(detail, "Qty").Text = "4";
+            Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            Console.WriteLine("order line detail: Total " + Editor(detail, "Total").Text + ", Label " + Editor(detail, "Label").Text);
+            PrintList(application, type("OrderLine"), "order lines");
+            Editor(detail, "Qty").Text = "6";
+            Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            Console.WriteLine("order line after save: Total " + Editor(detail, "Total").Text);
+            PrintList(application, type("OrderLine"), "order lines after save");
+            detail.Close();
+
+            detail = ShowDetail(application, () => application.ShowDetailView(type("SalesOrder")));
+            Editor(detail, "OrderNumber").Text = "A-100";
+            Pick(Editor(detail, "Customer"), "Globex");
+            Pick(Editor(detail, "Product"), "Nails");
+            Pick(Editor(detail, "Product"), "Bolts");
+            var state = (DevExpress.XtraEditors.ImageComboBoxEdit)Editor(detail, "State");
+            state.EditValue = state.Properties.Items.Single(i => i.Description == "Closed").Value;
+            Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            Console.WriteLine("sales order picked: " + string.Join(", ", new[] { "Customer", "Product", "State" }.Select(p => Editor(detail, p).Text)));
+            detail.Close();
+
+            foreach (var form in new[] { "Person", "Organization", "Task", "Schedule", "Word", "Spreadsheet", "OauthOne" })
+            {
+                Job(form, () =>
+                {
+                    using (var records = application.CreateObjectSpace(type(form + "Form")))
+                    {
+                        type(form + "Form").GetProperty("Note").SetValue(records.CreateObject(type(form + "Form")), "first");
+                        records.CommitChanges();
+                    }
+                    using (var records = application.CreateObjectSpace(type(form + "Form")))
+                        Console.WriteLine("saved: " + form + " " + type(form + "Form").BaseType.FullName + " " + string.Join(", ", records.GetObjects(type(form + "Form")).Cast<object>().Select(r => type(form + "Form").GetProperty("Note").GetValue(r))));
+                });
+            }
+            return 0;
+        }
+
+        /// <summary>Desktop started again: the stored sales order opened from its list, and what its detail view shows.</summary>
+        private static int ShowFieldsAgain(DesktopApplication application)
+        {
+            var order = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
+            object key;
+            using (var records = application.CreateObjectSpace(order))
+                key = records.GetKeyValue(records.GetObjects(order).Cast<object>().Single());
+            var detail = ShowDetail(application, () => application.ShowDetailView(order, key));
+            Console.WriteLine("sales order again: " + string.Join(", ", new[] { "OrderNumber", "Customer", "Product", "State" }.Select(p => Editor(detail, p).Text)));
+            detail.Close();
+            return 0;
+        }
+
+        private static FrameForm ShowDetail(DesktopApplication application, Action show)
+        {
+            show();
+            Application.DoEvents();
+            return (FrameForm)application.ShowViewStrategy.Forms.Last();
+        }
+
+        private static Control Editor(FrameForm detail, string member)
+        {
+            return (Control)((DetailView)detail.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == member).Control;
+        }
+
+        /// <summary>A lookup's drop-down button pressed, and the named object chosen in the list it shows.</summary>
+        private static void Pick(Control lookup, string caption)
+        {
+            lookup.Controls.OfType<Button>().Single().PerformClick();
+            Field<ContextMenuStrip>(lookup).Items.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+        }
+
+        /// <summary>The list Desktop opens for a class, its rows printed, then closed.</summary>
+        private static void PrintList(DesktopApplication application, Type type, string title)
+        {
+            application.ShowListView(type);
+            Application.DoEvents();
+            var form = application.ShowViewStrategy.Forms.Last();
+            var grid = Find<DataGridView>(form).Single();
+            Console.WriteLine(title + ": " + string.Join(", ", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)) + ": "
+                + string.Join("; ", grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(", ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)))));
+            form.Close();
         }
 
         private static IEnumerable<T> Find<T>(Control parent) where T : Control

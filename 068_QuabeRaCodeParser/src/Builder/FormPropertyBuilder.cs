@@ -1,3 +1,4 @@
+using System.Linq;
 using QuabeRa.Core.Attributes;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
@@ -27,8 +28,23 @@ namespace QuabeRa.CodeParser.Builder
             var factory = TypeRepository.GetItem<IPropertyEditorFactory>();
             var editorType = factory.GetEditorType(property);
             var editor = property.PropertyEditor.GetAttribute<PropertyTypeAttribute>();
-            var memberType = property.PropertyEditor.GetAttribute<PropertyTypeAttribute>().EditorType.ToString();
             var name = GetConcatName(property.PropertyName);
+            // A calculated field has its result's type and evaluates its calculation on the record; a State field is an
+            // enum of its items; a lookup (no [PropertyType]) holds objects of the designed form its name names, as a
+            // relationship's member does.
+            if (property.PropertyEditor == PropertyEditorType.CalculationEditor)
+            {
+                return Statements.PropertyStatements.GetCalcCode(name, property.PropertyType.GetAttribute<PropertyTypeAttribute>().EditorType.Name, property.CalcExpression.Trim(), editorType);
+            }
+            if (property.PropertyEditor == PropertyEditorType.StateEditor)
+            {
+                return Statements.PropertyStatements.GetXpoPropertyEnumCode(name, editorType, property.PropertyItems.ToDictionary(i => GetConcatName(i.ItemValue), i => i.Caption));
+            }
+            if (property.PropertyEditor == PropertyEditorType.MultiLookupEditor)
+            {
+                return Statements.PropertyStatements.GetXpoLookupCollectionCode(name, editorType);
+            }
+            var memberType = editor?.EditorType.ToString() ?? name;
 
             // When another property's calculated expression contains this name, the property is
             // emitted with that dependent property's name. The match is a plain substring test, so
@@ -36,7 +52,7 @@ namespace QuabeRa.CodeParser.Builder
             foreach (var p in property.Form.Properties) {
                 if(!string.IsNullOrEmpty(p.CalcExpression) && p.CalcExpression.IndexOf(name) >= 0)
                 {
-                    if (editor.EditorType == typeof(string))
+                    if (editor?.EditorType == typeof(string))
                     {
                         // Hyperlink strings get size 200; other strings get -1 (unlimited).
                         if (property.PropertyEditor == PropertyEditorType.WebsiteEditor) {
@@ -51,7 +67,7 @@ namespace QuabeRa.CodeParser.Builder
                 }
             }                                    
 
-            if (editor.EditorType == typeof(string))
+            if (editor?.EditorType == typeof(string))
             {
                 if (property.PropertyEditor == PropertyEditorType.WebsiteEditor)
                 {

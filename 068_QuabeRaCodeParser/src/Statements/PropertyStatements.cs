@@ -386,6 +386,23 @@ namespace QuabeRa.CodeParser.Statements
             return property;
         }
         /// <summary>
+        /// A multi lookup: the objects of the class named by the property that this object holds, linked to it in a table
+        /// of its own (an association with no other end), so they stay when this object is deleted.
+        /// </summary>
+        public static string GetXpoLookupCollectionCode(string propertyName, string editor)
+        {
+            return String.Format(@" [Association]
+                   [ModelDefault(""PropertyEditorType"", ""{1}"")]
+                    public XPCollection<{0}> {0}
+                    {{
+                        get
+                        {{
+                            return GetCollection<{0}>(""{0}"");
+                        }}
+                    }}", propertyName, editor);
+        }
+
+        /// <summary>
         /// The expression is used both as the PersistentAlias and in Evaluate; the type must have a
         /// Convert.ToX method (such as Int32, Decimal or String), or the generated code will not
         /// compile.

@@ -131,6 +131,7 @@ namespace DevExpress.Xpo
             if (Owner != null && OwnerMember != null)
             {
                 XPMemberInfo other = OwnerMember.GetAssociatedMember();
+                LinkChanged(other);
                 if (other != null && other.IsCollection)
                     (other.GetValue(newObject) as XPBaseCollection)?.AddSilently(Owner);
                 else if (other != null && other.GetValue(newObject) != Owner)
@@ -147,12 +148,20 @@ namespace DevExpress.Xpo
             if (Owner != null && OwnerMember != null)
             {
                 XPMemberInfo other = OwnerMember.GetAssociatedMember();
+                LinkChanged(other);
                 if (other != null && other.IsCollection)
                     (other.GetValue(theObject) as XPBaseCollection)?.RemoveSilently(Owner);
                 else if (other != null && other.GetValue(theObject) == Owner)
                     other.SetValue(theObject, null);
             }
             return true;
+        }
+
+        /// <summary>The links of a collection with no reference at its other end are saved with its owner, which is then changed.</summary>
+        private void LinkChanged(XPMemberInfo other)
+        {
+            if (other == null || other.IsCollection)
+                Session.ObjectChanged(Owner);
         }
 
         int IList.Add(object value) { return BaseAdd(value); }

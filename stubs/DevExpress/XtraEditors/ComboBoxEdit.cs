@@ -1,6 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: a combo box; its value is one of its items, picked from a menu under it (ShowPopup, or its Combo button); SelectedIndexChanged follows the value.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
@@ -39,7 +40,9 @@ namespace DevExpress.XtraEditors
         public void ShowPopup()
         {
             var menu = new ContextMenuStrip();
-            foreach (var item in Properties.Items)
+            // An image combo box offers its items' values, each shown by its description.
+            var values = Properties is RepositoryItemImageComboBox image ? image.Items.Select(i => i.Value) : Properties.Items.Cast<object>();
+            foreach (var item in values)
             {
                 var value = item;
                 menu.Items.Add(Properties.GetDisplayText(value), null, (s, e) => EditValue = value);

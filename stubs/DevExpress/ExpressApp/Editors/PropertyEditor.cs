@@ -1,7 +1,9 @@
 // Stand-in for DevExpress, which no registry serves: a view item that shows and edits one member of the current object.
 // It reads the member's value into its control when the control is made, when the object changes and on Refresh, and
-// writes the control's value back to the member whenever the control's value changes.
+// writes the control's value back to the member whenever the control's value changes; it reads it again when the object tells of a change to the member that
+// it did not write (a calculated member's, after a member it is calculated from).
 using System;
+using System.ComponentModel;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 
@@ -33,6 +35,10 @@ namespace DevExpress.ExpressApp.Editors
         }
 
         private bool isValueReading;
+
+        private bool isValueWriting;
+
+        private INotifyPropertyChanged listened;
 
         public IModelMemberViewItem Model { get; }
 
@@ -88,8 +94,17 @@ namespace DevExpress.ExpressApp.Editors
 
         public void WriteValue()
         {
-            if (Control != null && CurrentObject != null && MemberInfo != null)
+            if (Control == null || CurrentObject == null || MemberInfo == null)
+                return;
+            isValueWriting = true;
+            try
+            {
                 WriteValueCore();
+            }
+            finally
+            {
+                isValueWriting = false;
+            }
         }
 
         /// <summary>The control's value, converted to the member's type.</summary>
@@ -122,7 +137,29 @@ namespace DevExpress.ExpressApp.Editors
         protected override void OnCurrentObjectChanged()
         {
             base.OnCurrentObjectChanged();
+            Listen(CurrentObject as INotifyPropertyChanged);
             ReadValue();
+        }
+
+        private void Listen(INotifyPropertyChanged obj)
+        {
+            if (listened != null)
+                listened.PropertyChanged -= OnObjectPropertyChanged;
+            listened = obj;
+            if (listened != null)
+                listened.PropertyChanged += OnObjectPropertyChanged;
+        }
+
+        private void OnObjectPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == PropertyName && !isValueWriting)
+                ReadValue();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Listen(null);
+            base.Dispose(disposing);
         }
 
         public override void Refresh()

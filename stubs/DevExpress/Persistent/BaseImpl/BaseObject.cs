@@ -1,6 +1,7 @@
-// Stand-in for DevExpress, which no registry serves: a persistent object with a Guid key that is set on creation.
+// Stand-in for DevExpress, which no registry serves: a persistent object with a Guid key that is set on creation; its properties are set with SetProperty.
 using System;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using DevExpress.Xpo;
 
 namespace DevExpress.Persistent.BaseImpl
@@ -20,6 +21,12 @@ namespace DevExpress.Persistent.BaseImpl
         public Guid Oid
         {
             get { return oid; }
+        }
+
+        /// <summary>Sets the field and tells of the change under the calling property's name.</summary>
+        protected bool SetProperty<T>(ref T propertyValueHolder, T newValue, [CallerMemberName] string propertyName = null)
+        {
+            return SetPropertyValue(propertyName, ref propertyValueHolder, newValue);
         }
 
         /// <summary>When a new object gets its key: on construction (the default) or when first saved.</summary>

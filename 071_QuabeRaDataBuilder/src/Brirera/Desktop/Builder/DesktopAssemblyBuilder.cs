@@ -150,6 +150,10 @@ namespace Brirera.Desktop.Builder
 			ab.AddUsingStatement("QuabeRa.Office.Kanban");
 			ab.AddUsingStatement("QuabeRa.Office.Gantt");
 			ab.AddUsingStatement("Newtonsoft.Json");
+			// Word and Spreadsheet forms derive from the document classes that Desktop's Word and Spreadsheet modules work
+			// with, not from QuabeRa.Core.BusinessObjects' classes of the same names.
+			ab.AddUsingStatement("DocumentObject = QuabeRa.Office.Word.DocumentObject");
+			ab.AddUsingStatement("SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject");
 
 			// Classes come from the software in the type repository, not from the software passed
 			// to the constructor.

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: the editor of a reference member: its value is an object, shown by its default property (XafDefaultProperty,
-// else ToString); the drop-down button lists the objects the lookup offers and a choice sets the value.
+// else ToString); the drop-down button lists the objects the lookup offers and a choice sets the value, or, where the value is a collection (a collection
+// member's), is added to it or taken out of it (the objects it holds are checked).
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -38,14 +39,34 @@ namespace DevExpress.ExpressApp.Win.Editors
             base.OnClickButton(buttonInfo);
             if (Properties.ReadOnly || DataSource == null)
                 return;
-            var menu = new ContextMenuStrip();
-            menu.Items.Add(string.Empty, null, (s, e) => EditValue = null);
+            var held = EditValue as IList;
+            menu = new ContextMenuStrip();
+            if (held == null)
+                menu.Items.Add(string.Empty, null, (s, e) => EditValue = null);
             foreach (object obj in DataSource())
             {
                 object choice = obj;
-                menu.Items.Add(Properties.GetDisplayText(choice), null, (s, e) => EditValue = choice);
+                var item = (ToolStripMenuItem)menu.Items.Add(Properties.GetDisplayText(choice), null, (s, e) => Choose(choice));
+                item.Checked = held != null && held.Contains(choice);
             }
             menu.Show(this, 0, Height);
+        }
+
+        /// <summary>The drop-down list last shown.</summary>
+        private ContextMenuStrip menu;
+
+        private void Choose(object choice)
+        {
+            if (!(EditValue is IList held))
+            {
+                EditValue = choice;
+                return;
+            }
+            if (held.Contains(choice))
+                held.Remove(choice);
+            else
+                held.Add(choice);
+            UpdateDisplayText();
         }
     }
 }

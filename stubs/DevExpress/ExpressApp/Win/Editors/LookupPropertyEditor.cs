@@ -1,5 +1,7 @@
-// Stand-in for DevExpress, which no registry serves: the property editor of reference members: a lookup of the member type's objects in the view's object space.
+// Stand-in for DevExpress, which no registry serves: the property editor of reference members: a lookup of the member type's objects in the view's object space
+// (of the element type's, for a collection member, whose objects the lookup adds and takes out).
 using System;
+using System.Collections;
 using System.Linq;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
@@ -23,7 +25,10 @@ namespace DevExpress.ExpressApp.Win.Editors
 
         protected override object CreateControlCore()
         {
-            return new LookupEdit { DataSource = () => objectSpace == null ? Enumerable.Empty<object>() : objectSpace.CreateCollection(GetUnderlyingType(), null, null).Cast<object>() };
+            Type type = GetUnderlyingType();
+            if (typeof(IList).IsAssignableFrom(type) && type.IsGenericType)
+                type = type.GetGenericArguments()[0];
+            return new LookupEdit { DataSource = () => objectSpace == null ? Enumerable.Empty<object>() : objectSpace.CreateCollection(type, null, null).Cast<object>() };
         }
 
         protected override RepositoryItem CreateRepositoryItem()
