@@ -199,8 +199,10 @@ namespace QuabeRa.DataBuilder.Tests
             });
             try
             {
-                string file = Path.Combine(Path.GetTempPath(), "brirera-backup-" + Guid.NewGuid().ToString("N") + ".vdb6");
-                foreach (string path in new[] { file, Path.Combine(Path.GetTempPath(), new string('x', 300) + ".vdb6") })
+                // A folder of its own: Mono's dialog opens the folder it showed last, in later tests too.
+                string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "brirera-backups")).FullName;
+                string file = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".vdb6");
+                foreach (string path in new[] { file, Path.Combine(folder, new string('x', 300) + ".vdb6") })
                 {
                     seen.Clear();
                     target = path;
