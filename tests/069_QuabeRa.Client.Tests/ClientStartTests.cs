@@ -40,6 +40,8 @@ namespace QuabeRa.Client.Tests
             Assert.False(thread.IsAlive, "the client did not end");
             Assert.Equal("CYSALINClient", title);
             Assert.True(File.Exists(Path.Combine(softwareFolder, "TSsoftware.CYSALIN")));
+            // A software without security asks for no logon: Admin is logged on.
+            Assert.Equal("Admin", DevExpress.ExpressApp.SecuritySystem.CurrentUserName);
         }
     }
 }

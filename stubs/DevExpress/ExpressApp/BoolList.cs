@@ -17,7 +17,10 @@ namespace DevExpress.ExpressApp
         public void SetItemValue(string key, bool value)
         {
             items[key] = value;
+            Changed?.Invoke(this, System.EventArgs.Empty);
         }
+
+        internal event System.EventHandler Changed;
 
         public static implicit operator bool(BoolList list) => list.ResultValue;
 

@@ -22,7 +22,17 @@ namespace DevExpress.ExpressApp
         /// <summary>At most this many objects are handed out (0: all).</summary>
         public int TopReturnedObjects { get; set; }
 
-        public IList Collection => TopReturnedObjects > 0 ? new ArrayList(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Cast<object>(List), TopReturnedObjects))) : List;
+        /// <summary>The objects that meet every named condition, at most TopReturnedObjects of them.</summary>
+        public IList Collection
+        {
+            get
+            {
+                if (TopReturnedObjects <= 0 && Criteria.Count == 0)
+                    return List;
+                var objects = System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<object>(List), o => System.Linq.Enumerable.All(Criteria.Values, c => DevExpress.Data.Filtering.CriteriaOperator.Fit(c, o)));
+                return new ArrayList(System.Linq.Enumerable.ToList(TopReturnedObjects > 0 ? System.Linq.Enumerable.Take(objects, TopReturnedObjects) : objects));
+            }
+        }
 
         /// <summary>Reads the objects of the type from the object space again.</summary>
         public void Reload()

@@ -12,6 +12,12 @@ namespace DevExpress.ExpressApp
         public Controller()
         {
             Active.SetItemValue("Controller", true);
+            // Switched off while active, the controller lets its view go at once (its actions are no longer offered).
+            Active.Changed += (s, e) =>
+            {
+                if (!Active.ResultValue)
+                    Deactivate();
+            };
         }
 
         public BoolList Active { get; } = new BoolList();

@@ -10,6 +10,12 @@ namespace DevExpress.ExpressApp
     {
         public static object CurrentUser { get; set; }
 
+        /// <summary>The key of the logged-on user; null while nobody is logged on.</summary>
+        public static object CurrentUserId => (CurrentUser as BaseObject)?.Oid;
+
+        /// <summary>The user name of the logged-on user; null while nobody is logged on.</summary>
+        public static string CurrentUserName => (CurrentUser as User)?.UserName;
+
         /// <summary>A role's Deny for the same permission type wins over an Allow.</summary>
         public static bool IsGranted(IPermission permission)
         {

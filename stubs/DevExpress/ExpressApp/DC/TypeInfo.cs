@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: the metadata of one type, read by reflection, with added attributes.
+// Stand-in for DevExpress, which no registry serves: the metadata of one type, read by reflection, with added attributes (also
+// those added to its class's XPO metadata, when refreshed).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -67,6 +68,11 @@ namespace DevExpress.ExpressApp.DC
 
         internal void Refresh()
         {
+            // Attributes are equal by value, so those declared on the class are not taken twice.
+            if (typeof(IXPSimpleObject).IsAssignableFrom(Type))
+                foreach (Attribute attribute in XafTypesInfo.XpoTypeInfoSource.XPDictionary.QueryClassInfo(Type).Attributes)
+                    if (!attributes.Contains(attribute))
+                        attributes.Add(attribute);
             if (members == null)
                 return;
             var names = new HashSet<string>(members.Select(m => m.Name));

@@ -38,12 +38,12 @@ namespace DevExpress.ExpressApp.DC
             return null;
         }
 
-        /// <summary>Re-reads the members of a type; attributes added at run time stay.</summary>
+        /// <summary>Re-reads the members of a type and takes the attributes added to its class in XAF's XPO dictionary; attributes
+        /// added at run time stay.</summary>
         public void RefreshInfo(Type type)
         {
-            TypeInfo info;
-            if (type != null && types.TryGetValue(type, out info))
-                info.Refresh();
+            if (type != null)
+                ((TypeInfo)FindTypeInfo(type)).Refresh();
         }
 
         public void RegisterEntity(Type type)

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: logon with a user name from the logon parameters.
+// Stand-in for DevExpress, which no registry serves: logon with the user name and password of the logon parameters.
 using System;
 using DevExpress.Data.Filtering;
 
@@ -15,8 +15,8 @@ namespace DevExpress.ExpressApp.Security
         public override object Authenticate(ObjectSpace objectSpace)
         {
             object user = objectSpace.FindObject(UserType, new BinaryOperator("UserName", LogonParameters.UserName), false);
-            if (user == null)
-                throw new InvalidOperationException("The user name is not known.");
+            if (user == null || !((DevExpress.Persistent.BaseImpl.User)user).ComparePassword(LogonParameters.Password))
+                throw new InvalidOperationException("The user name or password is not correct.");
             return user;
         }
     }

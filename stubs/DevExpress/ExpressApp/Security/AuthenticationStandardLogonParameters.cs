@@ -4,5 +4,7 @@ namespace DevExpress.ExpressApp.Security
     public class AuthenticationStandardLogonParameters
     {
         public string UserName { get; set; }
+
+        public string Password { get; set; }
     }
 }
