@@ -49,6 +49,7 @@ using QuabeRa.Word.Controllers;
 using QuabeRa.Word.Forms;
 using SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject;
 using DocumentMergeObject = QuabeRa.Office.Word.DocumentMergeObject;
+using DocumentObject = QuabeRa.Office.Word.DocumentObject;
 
 namespace QuabeRa.DataBuilder.Desktop.Tests
 {
@@ -60,7 +61,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// shown; then each document module's job runs once through the module's own helper or controller with the
     /// runtime's object spaces and application (Gantt, Kanban, Spreadsheet, Dashboards, Word), and its result is read
     /// back. Run with "main-window", the designed forms are Customer and Invoice, and the main window is run instead
-    /// (EditInMainWindow). What happens is printed for the test.
+    /// (EditInMainWindow); with "fields", the project holds each kind of field and form (DesignFields), whose records are
+    /// edited in Desktop's windows (EditFields), or, started again on the same folder, shown again (ShowFieldsAgain). What
+    /// happens is printed for the test.
     /// </summary>
     public static class RuntimeStart
     {
@@ -78,6 +81,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
             string brandFolder = Directory.CreateDirectory(Path.Combine(folder, "brand")).FullName;
             string testingPath = Path.Combine(folder, "testing", "TSbuilder.brirera");
+            // Started again, the project and its records are there.
+            bool again = File.Exists(testingPath);
             Directory.CreateDirectory(Path.GetDirectoryName(testingPath));
             Program.MapClasses();
 
@@ -85,23 +90,36 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             TypeRepository.GetItem<IConnectionManager>().SetConnection(brandFolder, config.BrandDatabaseName, string.Empty, config.Profile, true);
             using (var session = new UnitOfWork())
             {
-                new BrandSoftwareObject(session) { Name = "Sales", SoftwareTitle = "Sales Desk", ActivationSerial = "SALES-1" }.Save();
+                if (!again)
+                    new BrandSoftwareObject(session) { Name = "Sales", SoftwareTitle = "Sales Desk", ActivationSerial = "SALES-1" }.Save();
                 session.CommitChanges();
             }
-            DefaultConnectionManager.Instance.SetDefaultConnection(testingPath, true, config.Profile);
+            DefaultConnectionManager.Instance.SetDefaultConnection(testingPath, !again, config.Profile);
             var software = TypeRepository.GetItem<ISoftware>().Software;
             // Documents open in windows of their own (in the multiple-document layout they would be children of the main
             // window, which the start does not reach behind the registration).
             software.SoftwareInterface = SoftwareObject.DocumentInterface.SingleDocumentSDI;
             bool mainWindow = args.Length > 1 && args[1] == "main-window";
-            if (mainWindow)
+            bool fields = args.Length > 1 && args[1] == "fields";
+            if (again)
             {
-                // Two designed classes, in the navigation category a new form gets.
+            }
+            else if (fields)
+                DesignFields(software);
+            else if (mainWindow)
+            {
+                // Two designed classes, in the navigation category a new form gets: a customer's name is required and unique;
+                // a new invoice's count and label have default values.
                 var customer = new FormObject(software.Session) { Name = "Customer", Caption = "Customer", FormType = FormObjectType.Grid };
-                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Customer Name", PropertyCaption = "Name", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Customer Name", PropertyCaption = "Name", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true,
+                    Rules = { new FormPropertyRuleObject(software.Session) { Required = true, RuleUnique = true } } });
                 customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Credit Limit", PropertyCaption = "Credit limit", PropertyEditor = PropertyEditorType.CurrencyEditor, VisibleInList = true, VisibleInDetail = true });
                 var invoice = new FormObject(software.Session) { Name = "Invoice", Caption = "Invoice", FormType = FormObjectType.Grid };
                 invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Invoice Number", PropertyCaption = "Invoice No.", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Count", PropertyCaption = "Count", PropertyEditor = PropertyEditorType.NumericEditor, VisibleInList = true, VisibleInDetail = true });
+                invoice.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Label", PropertyCaption = "Label", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                invoice.DefaultPropertyValues.Add(new PropertyDefaultValueItem { PropertyName = "Count", PropertyValue = "7" });
+                invoice.DefaultPropertyValues.Add(new PropertyDefaultValueItem { PropertyName = "Label", PropertyValue = "new" });
                 software.Forms.Add(customer);
                 software.Forms.Add(invoice);
             }
@@ -135,6 +153,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             application.SetupApplication();
             if (mainWindow)
                 return EditInMainWindow(application);
+            if (fields)
+                return again ? ShowFieldsAgain(application) : EditFields(application);
             Console.WriteLine("title: " + application.Title);
             Console.WriteLine("modules: " + string.Join(", ", application.Modules.Select(m => m.GetType().FullName)));
             var type = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
@@ -181,12 +201,15 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Job("spreadsheet", () => RunSpreadsheet(application));
             Job("dashboard", () => RunDashboard(application, type));
             Job("word", () => RunWordMerge(application, type));
+            Job("word documents", () => ShowWordDocuments(application));
             return 0;
         }
 
         /// <summary>
         /// Desktop's main window as its start runs it, with two customers stored: Customer chosen in its navigation, the
-        /// first row of its list opened with a double-click, the name typed and saved, the list read; then the stored names.
+        /// first row of its list opened with a double-click, the name typed and saved, the list read; a new customer saved with
+        /// no name, with another's name and with its own, and the messages of the refused saves; a new invoice's values; then
+        /// the stored names.
         /// </summary>
         private static int EditInMainWindow(DesktopApplication application)
         {
@@ -199,6 +222,29 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 records.CommitChanges();
             }
             Func<Form, DataGridView> grid = form => Find<DataGridView>(form).Single();
+            // The name typed in the new customer's window, then Save.
+            Action<string> saveNew = text =>
+            {
+                var detail = (FrameForm)application.ShowViewStrategy.Forms.Last();
+                ((Control)((DetailView)detail.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == "CustomerName").Control).Text = text;
+                Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            };
+            // The message box that a refused save shows is read and closed from a timer of its own (the steps' timer waits
+            // for its step, which waits for the box).
+            Action readMessage = () =>
+            {
+                var reader = new System.Windows.Forms.Timer { Interval = 300 };
+                reader.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    reader.Stop();
+                    Console.WriteLine("refused: " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                };
+                reader.Start();
+            };
             Func<DataGridView, string> rows = list => string.Join("; ", list.Rows.Cast<DataGridViewRow>().Select(r => string.Join(", ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
             var steps = new Queue<Action<Form>>(new Action<Form>[]
             {
@@ -229,6 +275,31 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 main =>
                 {
                     Console.WriteLine("list after save: " + rows(grid(main)));
+                    Find<ToolStrip>(main).Single().Items["New"].PerformClick();
+                },
+                main =>
+                {
+                    readMessage();
+                    saveNew("");
+                },
+                main =>
+                {
+                    readMessage();
+                    saveNew("Globex");
+                },
+                main =>
+                {
+                    saveNew("Initech");
+                    application.ShowViewStrategy.Forms.Last().Close();
+                    Console.WriteLine("list after new: " + rows(grid(main)));
+                    Find<ListBox>(main).Single().SelectedItem = Find<ListBox>(main).Single().Items.Cast<ChoiceActionItem>().Single(i => i.Caption == "Invoice");
+                },
+                main => Find<ToolStrip>(main).Single().Items["New"].PerformClick(),
+                main =>
+                {
+                    var view = (DetailView)((FrameForm)application.ShowViewStrategy.Forms.Last()).Frame.View;
+                    Console.WriteLine("new invoice: " + string.Join(", ", new[] { "Count", "Label" }.Select(p => p + " " + ((Control)view.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == p).Control).Text)));
+                    application.ShowViewStrategy.Forms.Last().Close();
                     main.Close();
                 },
             });
@@ -256,6 +327,151 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             using (var stored = application.CreateObjectSpace(customer))
                 Console.WriteLine("stored: " + string.Join(", ", stored.GetObjects(customer).Cast<object>().Select(c => name.GetValue(c))));
             return 0;
+        }
+
+        /// <summary>
+        /// The designer's project: Order Line with a calculated Total and Label; Sales Order with a lookup of a Customer, one
+        /// of several Products and a State of Open or Closed; a form of each type that derives from a class of the runtime.
+        /// </summary>
+        private static void DesignFields(SoftwareObject software)
+        {
+            var session = software.Session;
+            Func<string, FormObjectType, FormObject> form = (name, type) =>
+            {
+                var added = new FormObject(session) { Name = name, Caption = name, FormType = type };
+                software.Forms.Add(added);
+                return added;
+            };
+            Func<FormObject, string, PropertyEditorType, FormPropertyObject> field = (owner, name, editor) =>
+            {
+                var added = new FormPropertyObject(session) { PropertyName = name, PropertyCaption = name, PropertyEditor = editor, VisibleInList = true, VisibleInDetail = true };
+                owner.Properties.Add(added);
+                return added;
+            };
+            var line = form("Order Line", FormObjectType.Grid);
+            field(line, "Name", PropertyEditorType.TextEditor);
+            field(line, "Price", PropertyEditorType.DecimalEditor);
+            field(line, "Qty", PropertyEditorType.NumericEditor);
+            var total = field(line, "Total", PropertyEditorType.CalculationEditor);
+            total.CalcExpression = "[Price] * [Qty]";
+            total.PropertyType = CalcPropertyTypes.Decimal;
+            var label = field(line, "Label", PropertyEditorType.CalculationEditor);
+            label.CalcExpression = "Concat(Upper([Name]), '-', [Qty])";
+            label.PropertyType = CalcPropertyTypes.Text;
+            field(form("Customer", FormObjectType.Grid), "Name", PropertyEditorType.TextEditor).DefaultProperty = true;
+            field(form("Product", FormObjectType.Grid), "Name", PropertyEditorType.TextEditor).DefaultProperty = true;
+            var order = form("Sales Order", FormObjectType.Grid);
+            field(order, "Order Number", PropertyEditorType.TextEditor);
+            field(order, "Customer", PropertyEditorType.SingleLookupEditor);
+            field(order, "Product", PropertyEditorType.MultiLookupEditor).VisibleInList = false;
+            var state = field(order, "State", PropertyEditorType.StateEditor);
+            foreach (var item in new[] { "Open", "Closed" })
+                state.PropertyItems.Add(new FormPropertyItemObject(session) { Caption = item, ItemValue = item });
+            foreach (var type in new[] { FormObjectType.Person, FormObjectType.Organization, FormObjectType.Task, FormObjectType.Schedule, FormObjectType.Word, FormObjectType.Spreadsheet, FormObjectType.OauthOne })
+                field(form(type + " Form", type), "Note", PropertyEditorType.TextEditor);
+        }
+
+        /// <summary>
+        /// The records of the designed project, edited in the windows Desktop opens for them: customers and products stored;
+        /// a new order line typed in its detail view and saved, its calculated fields read there and in the list, its Qty
+        /// changed and saved; a new sales order's customer, products and state picked in its detail view and saved; a record of
+        /// each of the other forms saved.
+        /// </summary>
+        private static int EditFields(DesktopApplication application)
+        {
+            var classes = TypeRepository.GetItem<ISoftware>().ClassAssembly;
+            Func<string, Type> type = name => classes.GetType("QuabeRa.BusinessObjects." + name);
+            using (var records = application.CreateObjectSpace(type("Customer")))
+            {
+                foreach (var name in new[] { "Acme", "Globex" })
+                    type("Customer").GetProperty("Name").SetValue(records.CreateObject(type("Customer")), name);
+                foreach (var name in new[] { "Nails", "Screws", "Bolts" })
+                    type("Product").GetProperty("Name").SetValue(records.CreateObject(type("Product")), name);
+                records.CommitChanges();
+            }
+
+            var detail = ShowDetail(application, () => application.ShowDetailView(type("OrderLine")));
+            Editor(detail, "Name").Text = "nails";
+            Editor(detail, "Price").Text = "2.5";
+            Editor(detail, "Qty").Text = "4";
+            Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            Console.WriteLine("order line detail: Total " + Editor(detail, "Total").Text + ", Label " + Editor(detail, "Label").Text);
+            PrintList(application, type("OrderLine"), "order lines");
+            Editor(detail, "Qty").Text = "6";
+            Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            Console.WriteLine("order line after save: Total " + Editor(detail, "Total").Text);
+            PrintList(application, type("OrderLine"), "order lines after save");
+            detail.Close();
+
+            detail = ShowDetail(application, () => application.ShowDetailView(type("SalesOrder")));
+            Editor(detail, "OrderNumber").Text = "A-100";
+            Pick(Editor(detail, "Customer"), "Globex");
+            Pick(Editor(detail, "Product"), "Nails");
+            Pick(Editor(detail, "Product"), "Bolts");
+            var state = (DevExpress.XtraEditors.ImageComboBoxEdit)Editor(detail, "State");
+            state.EditValue = state.Properties.Items.Single(i => i.Description == "Closed").Value;
+            Find<ToolStrip>(detail).Single().Items["Save"].PerformClick();
+            Console.WriteLine("sales order picked: " + string.Join(", ", new[] { "Customer", "Product", "State" }.Select(p => Editor(detail, p).Text)));
+            detail.Close();
+
+            foreach (var form in new[] { "Person", "Organization", "Task", "Schedule", "Word", "Spreadsheet", "OauthOne" })
+            {
+                Job(form, () =>
+                {
+                    using (var records = application.CreateObjectSpace(type(form + "Form")))
+                    {
+                        type(form + "Form").GetProperty("Note").SetValue(records.CreateObject(type(form + "Form")), "first");
+                        records.CommitChanges();
+                    }
+                    using (var records = application.CreateObjectSpace(type(form + "Form")))
+                        Console.WriteLine("saved: " + form + " " + type(form + "Form").BaseType.FullName + " " + string.Join(", ", records.GetObjects(type(form + "Form")).Cast<object>().Select(r => type(form + "Form").GetProperty("Note").GetValue(r))));
+                });
+            }
+            return 0;
+        }
+
+        /// <summary>Desktop started again: the stored sales order opened from its list, and what its detail view shows.</summary>
+        private static int ShowFieldsAgain(DesktopApplication application)
+        {
+            var order = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
+            object key;
+            using (var records = application.CreateObjectSpace(order))
+                key = records.GetKeyValue(records.GetObjects(order).Cast<object>().Single());
+            var detail = ShowDetail(application, () => application.ShowDetailView(order, key));
+            Console.WriteLine("sales order again: " + string.Join(", ", new[] { "OrderNumber", "Customer", "Product", "State" }.Select(p => Editor(detail, p).Text)));
+            detail.Close();
+            return 0;
+        }
+
+        private static FrameForm ShowDetail(DesktopApplication application, Action show)
+        {
+            show();
+            Application.DoEvents();
+            return (FrameForm)application.ShowViewStrategy.Forms.Last();
+        }
+
+        private static Control Editor(FrameForm detail, string member)
+        {
+            return (Control)((DetailView)detail.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == member).Control;
+        }
+
+        /// <summary>A lookup's drop-down button pressed, and the named object chosen in the list it shows.</summary>
+        private static void Pick(Control lookup, string caption)
+        {
+            lookup.Controls.OfType<Button>().Single().PerformClick();
+            Field<ContextMenuStrip>(lookup).Items.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+        }
+
+        /// <summary>The list Desktop opens for a class, its rows printed, then closed.</summary>
+        private static void PrintList(DesktopApplication application, Type type, string title)
+        {
+            application.ShowListView(type);
+            Application.DoEvents();
+            var form = application.ShowViewStrategy.Forms.Last();
+            var grid = Find<DataGridView>(form).Single();
+            Console.WriteLine(title + ": " + string.Join(", ", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)) + ": "
+                + string.Join("; ", grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(", ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)))));
+            form.Close();
         }
 
         private static IEnumerable<T> Find<T>(Control parent) where T : Control
@@ -405,6 +621,24 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             controller.Actions.OfType<SimpleAction>().Single(a => a.Id == "RunMailMergeAction").DoExecute();
             Application.DoEvents();
             Console.WriteLine("word merged: " + Application.OpenForms.OfType<WordFileForm>().Single().Control.Text.Trim());
+        }
+
+        /// <summary>
+        /// The Word documents list opened as Desktop opens a list, with a document stored beside the mail-merge template
+        /// (a document of a derived class); the rows it shows are printed.
+        /// </summary>
+        private static void ShowWordDocuments(DesktopApplication application)
+        {
+            using (var objectSpace = application.CreateObjectSpace(typeof(DocumentObject)))
+            {
+                objectSpace.CreateObject<DocumentObject>().Name = "Meeting notes";
+                objectSpace.CommitChanges();
+            }
+            application.ShowListView(typeof(DocumentObject));
+            Application.DoEvents();
+            var list = (DevExpress.ExpressApp.ListView)((FrameForm)application.ShowViewStrategy.Forms.Last()).Frame.View;
+            var grid = (DataGridView)list.Control;
+            Console.WriteLine("word documents: " + string.Join("; ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue)));
         }
 
         private static string[] TypeDescriptor(object obj)
