@@ -86,6 +86,7 @@ namespace Brirera.Desktop
 			Modules.Add(new QuabeRa.Word.Module.DesktopWordModule());
 			AddComponentModules();
 			ObjectSpaceProvider = new DataPersistentObjectSpaceProvider(new AutoCreateConnectionProvider(Config));
+			NonPersistentObjectSpaceProvider = new QuabeRa.Core.Providers.TigerObjectSpaceProvider(DevExpress.ExpressApp.XafTypesInfo.Instance, null, ObjectSpaceProvider);
 			Setup();
 			// The designed classes are the types that a dashboard's object data source offers.
 			foreach (Type type in TypeRepository.GetItem<ISoftware>().ClassAssembly?.GetTypes() ?? Type.EmptyTypes)

@@ -201,10 +201,20 @@ namespace QuabeRa.DataBuilder
 		#region IApplicationObjectSpace
 
 		/// <summary>
-		/// One provider serves every type.
+		/// The provider of the non-persistent classes (XAF's domain components: the designed REST and web API classes), whose
+		/// object spaces hand the persistent types on to ObjectSpaceProvider's; none where the program sets none. It is not
+		/// among ObjectSpaceProviders: a script's sequence (063's BaseSequenceActivity) would take it there, and the scripts'
+		/// record activities need the persistent IMainObjectSpace.
+		/// </summary>
+		public IObjectSpaceProvider NonPersistentObjectSpaceProvider { get; protected set; }
+
+		/// <summary>
+		/// A non-persistent class opens in an object space of NonPersistentObjectSpaceProvider, any other in one of ObjectSpaceProvider.
 		/// </summary>
 		public IObjectSpace CreateObjectSpace(Type type)
 		{
+			if (NonPersistentObjectSpaceProvider != null && type != null && type.IsDefined(typeof(DevExpress.ExpressApp.DC.DomainComponentAttribute), true))
+				return NonPersistentObjectSpaceProvider.CreateObjectSpace();
 			return CreateObjectSpace();
 		}
 

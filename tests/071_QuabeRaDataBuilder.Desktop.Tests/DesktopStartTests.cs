@@ -36,6 +36,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>One start of the main window serves the tests that drive it.</summary>
         private static readonly Lazy<string> MainWindowOutput = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "main-window"));
 
+        /// <summary>One start of the main window serves the tests of the modules' actions clicked there.</summary>
+        private static readonly Lazy<string> ActionsOutput = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "actions"));
+
         [Fact]
         public void TheStartStopsAtTheBrandsRegistrationAndBehindItCompilesTheDesignedFormAndShowsIt()
         {
@@ -153,6 +156,65 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         public void TheWordDocumentsListShowsItsDocumentsWithoutTheTemplates()
         {
             Assert.Contains("word documents: Meeting notes" + Environment.NewLine, Output.Value);
+        }
+
+        /// <summary>
+        /// The Customer list offers the Word module's Document Templates (the query that counts a class's templates gives an int, as
+        /// VistaDB does); the template chosen merges the selected customer into a letter.
+        /// </summary>
+        [Fact]
+        public void TheCustomerListsDocumentTemplatesMergeTheCustomerIntoALetter()
+        {
+            string output = ActionsOutput.Value;
+
+            Assert.Contains("customer actions: Import..., Document Templates,", output);
+            Assert.Contains("letter: Welcome letter: Dear Acme, welcome.", output);
+        }
+
+        /// <summary>
+        /// Import... on the Customer list opens the import wizard, whose reading of the chosen file stops at the Chilkat proxy's
+        /// licence check; behind it, the file's column is mapped to the customer's name and its rows are imported into the list.
+        /// </summary>
+        [Fact]
+        public void ImportOnTheCustomerListStopsAtTheLicenceCheckAndBehindItImportsTheFilesRows()
+        {
+            string output = ActionsOutput.Value;
+
+            Assert.Contains("import read failed: Proxy licensing failed" + Environment.NewLine + "import page: Loading File Contents", output);
+            Assert.Contains("import fields: CustomerName" + Environment.NewLine, output);
+            Assert.Contains("import page: Import wizard completion", output);
+            Assert.Contains("customers after import: Acme, Initech, Umbrella", output);
+        }
+
+        /// <summary>A designed REST class's list and form open in 069's non-persistent object space; its Actions choice runs the form's action script.</summary>
+        [Fact]
+        public void ARestClasssListAndFormOpenAndItsActionRunsItsScript()
+        {
+            string output = ActionsOutput.Value;
+
+            Assert.Contains("ticket list: Ticket;", output);
+            Assert.Contains("ticket form: Ticket in TigerObjectSpace; Actions,", output);
+            Assert.Contains("ticket escalated", output);
+        }
+
+        /// <summary>
+        /// Designer on a dashboard of the list opens the dashboard designer (the list's window, a ribbon form, brought to its first
+        /// page), whose ribbon chooses the customers as its data source and saves; a double-click opens the viewer over them.
+        /// </summary>
+        [Fact]
+        public void DesignerOnADashboardOpensTheDesignerAndADoubleClickTheViewer()
+        {
+            string output = ActionsOutput.Value;
+
+            Assert.Contains("designer: Sales overview; the list's ribbon page: Home", output);
+            Assert.Contains("viewer: Sales overview shows Customer (3)" + Environment.NewLine, output);
+        }
+
+        /// <summary>Edit on the Word documents list opens the chosen document.</summary>
+        [Fact]
+        public void EditOnTheWordDocumentsListOpensTheDocument()
+        {
+            Assert.Contains("word edit: DocumentObject Meeting notes", ActionsOutput.Value);
         }
     }
 }

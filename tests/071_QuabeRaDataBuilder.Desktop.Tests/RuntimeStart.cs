@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Brirera.Desktop;
 using DevExpress.ExpressApp;
@@ -95,7 +96,20 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             // window, which the start does not reach behind the registration).
             software.SoftwareInterface = SoftwareObject.DocumentInterface.SingleDocumentSDI;
             bool mainWindow = args.Length > 1 && args[1] == "main-window";
-            if (mainWindow)
+            bool actions = args.Length > 1 && args[1] == "actions";
+            if (actions)
+            {
+                // A designed class and a REST class whose action script writes a line; the automation and dashboard add-ons.
+                var customer = new FormObject(software.Session) { Name = "Customer", Caption = "Customer", FormType = FormObjectType.Grid };
+                customer.Properties.Add(new FormPropertyObject(software.Session) { PropertyName = "Customer Name", PropertyCaption = "Name", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                software.Forms.Add(customer);
+                var ticket = new RestFormObject(software.Session) { Name = "Ticket", Caption = "Tickets" };
+                ticket.Properties.Add(new RestFormPropertyObject(software.Session) { PropertyName = "Subject", PropertyCaption = "Subject", PropertyEditor = PropertyEditorType.TextEditor, VisibleInList = true, VisibleInDetail = true });
+                ticket.ActionScripts.Add(new RestFormActionScriptObject(software.Session) { Caption = "Escalate", Xaml = EscalateScript });
+                foreach (var addon in new[] { SoftwareComponent.Dashboards, SoftwareComponent.Automation })
+                    software.Addons.Add(new SoftwareAddonObject(software.Session) { Addon = addon, IsEnabled = true });
+            }
+            else if (mainWindow)
             {
                 // Two designed classes, in the navigation category a new form gets: a customer's name is required and unique;
                 // a new invoice's count and label have default values.
@@ -142,6 +156,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             application.SetupApplication();
             if (mainWindow)
                 return EditInMainWindow(application);
+            if (actions)
+                return RunActions(application);
             Console.WriteLine("title: " + application.Title);
             Console.WriteLine("modules: " + string.Join(", ", application.Modules.Select(m => m.GetType().FullName)));
             var type = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
@@ -314,6 +330,202 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             using (var stored = application.CreateObjectSpace(customer))
                 Console.WriteLine("stored: " + string.Join(", ", stored.GetObjects(customer).Cast<object>().Select(c => name.GetValue(c))));
             return 0;
+        }
+
+        /// <summary>The action script of the REST class Ticket: it writes a line, which the test reads.</summary>
+        private const string EscalateScript = "<Activity x:Class=\"Escalate\" xmlns=\"http://schemas.microsoft.com/netfx/2009/xaml/activities\" xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\">"
+            + "<x:Members><x:Property Name=\"ScriptInput\" Type=\"InArgument(x:Object)\" /><x:Property Name=\"ScriptOutput\" Type=\"OutArgument(x:String)\" /></x:Members>"
+            + "<WriteLine Text=\"ticket escalated\" /></Activity>";
+
+        /// <summary>
+        /// The actions of the modules Desktop loads, clicked on the tool strips of its windows, with a customer, a letter template for
+        /// customers, a dashboard and a Word document stored: on the Customer list Document Templates, then Import... with a
+        /// made-up CSV file (its reading stops at the Chilkat licence; behind it, the file's content handed to the wizard as its
+        /// reading would have, its column mapped and the rows imported); a REST class's list and form, and its Actions; Designer
+        /// on the dashboard (an object data source chosen, saved) and its viewer with a double-click; Edit on the Word document.
+        /// </summary>
+        private static int RunActions(DesktopApplication application)
+        {
+            var classes = TypeRepository.GetItem<ISoftware>().ClassAssembly;
+            var customer = classes.GetType("QuabeRa.BusinessObjects.Customer");
+            var ticket = classes.GetType("QuabeRa.BusinessObjects.Ticket");
+            using (var records = application.CreateObjectSpace(customer))
+            {
+                customer.GetProperty("CustomerName").SetValue(records.CreateObject(customer), "Acme");
+                var template = records.CreateObject<DocumentMergeObject>();
+                template.Name = "Welcome letter";
+                template.DataObject = customer;
+                template.Content = @"{\rtf1\ansi Dear {\field{\*\fldinst MERGEFIELD CustomerName}{\fldrslt <<CustomerName>>}}, welcome.\par}";
+                records.CreateObject<DocumentObject>().Name = "Meeting notes";
+                records.CreateObject<DashboardDefinition>().Name = "Sales overview";
+                records.CommitChanges();
+            }
+            string csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(csv, "Name\nInitech\nUmbrella\n");
+            // The wizard reads the file on a task of its own, which nothing waits for: its fault is read when it is collected.
+            TaskScheduler.UnobservedTaskException += (s, e) => Console.WriteLine("import read failed: " + e.Exception.InnerException?.Message);
+            Func<Form, ToolStrip> tools = form => Find<ToolStrip>(form).First(t => t.Name == "actions");
+            Func<Form, string> toolNames = form => string.Join(", ", tools(form).Items.Cast<ToolStripItem>().Select(i => i.Text));
+            Func<FrameForm> shown = () => (FrameForm)application.ShowViewStrategy.Forms.Last(f => f.Visible);
+            Func<Form, string> rows = form => string.Join(", ", Find<DataGridView>(form).Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue));
+            var steps = new Queue<Action<Form>>(new Action<Form>[]
+            {
+                main =>
+                {
+                    var navigation = Find<ListBox>(main).Single();
+                    navigation.SelectedItem = navigation.Items.Cast<ChoiceActionItem>().Single(i => i.Caption == "Customer");
+                },
+                main =>
+                {
+                    Console.WriteLine("customer actions: " + toolNames(main));
+                    Answer<TemplatesForm>(form =>
+                    {
+                        form.Controls.OfType<DevExpress.XtraEditors.ListBoxControl>().Single().SelectedIndex = 0;
+                        form.DialogResult = DialogResult.OK;
+                    });
+                    tools(main).Items["RunMailMergeAction"].PerformClick();
+                },
+                main =>
+                {
+                    var letter = Application.OpenForms.OfType<WordFileForm>().Single();
+                    Console.WriteLine("letter: " + letter.Text + ": " + letter.Control.Text.Trim());
+                    letter.Close();
+                    Answer<QuabeRa.Modules.Controls.Importing.ImportWizard>(wizard => ImportBehindTheLicence(wizard, csv));
+                    tools(main).Items["ImportAction"].PerformClick();
+                    Console.WriteLine("customers after import: " + rows(main));
+                },
+                main =>
+                {
+                    application.ShowListView(ticket);
+                    Console.WriteLine("ticket list: " + shown().Text + "; " + toolNames(shown()));
+                    shown().Close();
+                    application.ShowDetailView(ticket);
+                    var form = shown();
+                    Console.WriteLine("ticket form: " + form.Text + " in " + form.Frame.View.ObjectSpace.GetType().Name + "; " + toolNames(form));
+                    ((ToolStripDropDownButton)tools(form).Items["RestActionScriptOptions"]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Escalate").PerformClick();
+                    form.Close();
+                },
+                main =>
+                {
+                    application.ShowListView(typeof(DashboardDefinition));
+                    var list = shown();
+                    tools(list).Items["EditDashboardDocumentData"].PerformClick();
+                    var designer = Application.OpenForms.OfType<DashboardDesignerForm>().Single();
+                    Console.WriteLine("designer: " + designer.Text + "; the list's ribbon page: " + list.Ribbon.SelectedPage.Text);
+                    Answer<ObjectDataSelectionForm>(form =>
+                    {
+                        var types = form.Controls.OfType<CheckedListBox>().Single();
+                        types.SetItemChecked(types.Items.Cast<TypeWrapper>().ToList().FindIndex(w => w.Type == customer), true);
+                        form.DialogResult = DialogResult.OK;
+                    });
+                    designer.Ribbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "iSelectObjectDatasource").PerformClick();
+                },
+                main =>
+                {
+                    // Save and Close, enabled once the designer's dashboard has changed.
+                    var designer = Application.OpenForms.OfType<DashboardDesignerForm>().Single();
+                    designer.Ribbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Name == "iSaveClose").PerformClick();
+                    var grid = Find<DataGridView>(shown()).Single();
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                    var viewer = Application.OpenForms.OfType<DashboardViewerForm>().Single();
+                    Console.WriteLine("viewer: " + viewer.Text + " shows " + string.Join(", ", Find<DashboardViewerControl>(viewer).Single().ShownItems)
+                        + (Application.OpenForms.OfType<DashboardDesignerForm>().Any() ? " (the designer still open)" : ""));
+                },
+                main =>
+                {
+                    application.ShowListView(typeof(DocumentObject));
+                    tools(shown()).Items["EditWordDocumentData"].PerformClick();
+                    var detail = (DetailView)shown().Frame.View;
+                    Console.WriteLine("word edit: " + detail.CurrentObject.GetType().Name + " " + ((DocumentObject)detail.CurrentObject).Name);
+                    main.Close();
+                },
+            });
+            var timer = new System.Windows.Forms.Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                var main = application.MainForm;
+                if (main == null || !main.Visible)
+                    return;
+                // A step waits for the modal dialogs it opens, which are answered on timers of their own.
+                timer.Stop();
+                try
+                {
+                    steps.Dequeue()(main);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("actions failed: " + ex);
+                    steps.Clear();
+                    main.Close();
+                }
+                if (steps.Count > 0)
+                    timer.Start();
+            };
+            timer.Start();
+            application.StartApplication();
+            return 0;
+        }
+
+        /// <summary>
+        /// The import wizard: Next, the file's name typed, Next; once its reading has stopped, the file's content is handed to the
+        /// wizard's helper as its reading gives it, the Name column chosen for the customer's name, and the wizard stepped to Finish.
+        /// </summary>
+        private static void ImportBehindTheLicence(QuabeRa.Modules.Controls.Importing.ImportWizard wizard, string csv)
+        {
+            var pages = Find<DevExpress.XtraWizard.WizardControl>(wizard).Single();
+            var next = Find<Button>(wizard).Single(b => b.Text == "Next >");
+            next.PerformClick();
+            Find<DevExpress.XtraEditors.ButtonEdit>(wizard).Single().Text = csv;
+            next.PerformClick();
+            var behind = new Queue<Action>(new Action[]
+            {
+                () =>
+                {
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    Console.WriteLine("import page: " + pages.SelectedPage.Text);
+                    var helper = Field<QuabeRa.Core.Helper.ImportHelper>(wizard);
+                    var content = new System.Data.DataTable();
+                    content.Columns.Add("Name");
+                    foreach (string line in File.ReadAllLines(csv).Skip(1))
+                        content.Rows.Add(line);
+                    typeof(QuabeRa.Core.Helper.ImportHelper).GetField("columns", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(helper, new List<string> { "Name" });
+                    typeof(QuabeRa.Core.Helper.ImportHelper).GetField("fileContent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(helper, content);
+                    Find<DevExpress.XtraGrid.GridControl>(wizard).Single(g => g.Name == "gridFileContent").DataSource = content;
+                    pages.SetNextPage();
+                    next.PerformClick();
+                    var fields = Find<DevExpress.XtraVerticalGrid.VGridControl>(wizard).Single().Rows;
+                    Console.WriteLine("import fields: " + string.Join(", ", fields.Cast<DevExpress.XtraVerticalGrid.Rows.BaseRow>().Select(r => r.Properties.Caption)));
+                    fields[0].Properties.Value = "Name";
+                    next.PerformClick();
+                },
+                () => next.PerformClick(),
+                () =>
+                {
+                    Console.WriteLine("import page: " + pages.SelectedPage.Text);
+                    Find<Button>(wizard).Single(b => b.Text == "Finish").PerformClick();
+                },
+            });
+            // Each page that loads or saves moves on by itself once its task is done.
+            var wait = new System.Windows.Forms.Timer { Interval = 2500 };
+            wait.Tick += (s, e) =>
+            {
+                wait.Stop();
+                try
+                {
+                    behind.Dequeue()();
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("import failed: " + ex);
+                    wizard.Close();
+                    return;
+                }
+                if (behind.Count > 0)
+                    wait.Start();
+            };
+            wait.Start();
         }
 
         private static IEnumerable<T> Find<T>(Control parent) where T : Control

@@ -341,6 +341,25 @@ namespace QuabeRa.Modules.Controls.Importing
             importHelper.Dispose();
         }
 
+        /// <summary>
+        /// The import template's settings that the pages have no field for: its name and
+        /// description (the template is saved with the records), and whether cells that cannot
+        /// be read are passed over and the records of an earlier import updated.
+        /// </summary>
+        private void RunImportButton_Click(object sender, EventArgs e)
+        {
+            using (var settings = new XtraForm { Text = "Settings", StartPosition = FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(360, 150) })
+            {
+                var grid = new DevExpress.XtraVerticalGrid.PropertyGridControl { Dock = DockStyle.Fill };
+                foreach (var field in new[] { "Name", "Description", "ByPassErrors", "UpdateRecords" })
+                    grid.Rows.Add(new DevExpress.XtraVerticalGrid.Rows.EditorRow(field) { Properties = { Caption = field } });
+                grid.SelectedObject = importHelper.Template;
+                settings.Controls.Add(grid);
+                settings.Controls.Add(new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom });
+                settings.ShowDialog(this);
+            }
+        }
+
         private void wizardControl1_CustomizeCommandButtons(object sender, CustomizeCommandButtonsEventArgs e)
         {
             // The extra button is shown only on the file loading page, placed at the left edge

@@ -47,6 +47,8 @@ namespace DevExpress.ExpressApp
 
         public event EventHandler Disposed;
 
+        public event EventHandler Reloaded;
+
         public virtual object CreateObject(Type type)
         {
             object obj = CreateObjectCore(type);
@@ -196,6 +198,7 @@ namespace DevExpress.ExpressApp
         public virtual void Refresh()
         {
             modifiedObjects.Clear();
+            Reloaded?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void Dispose()

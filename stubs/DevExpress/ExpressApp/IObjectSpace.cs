@@ -33,6 +33,9 @@ namespace DevExpress.ExpressApp
 
         event EventHandler Disposed;
 
+        /// <summary>Raised when Refresh has read the objects again, so that the views over them read them too.</summary>
+        event EventHandler Reloaded;
+
         object CreateObject(Type type);
 
         T CreateObject<T>();

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress, which no registry serves: a view of a list of objects from a collection source, shown as a
 // read-only grid with a column for each visible member under the model's caption; the selected row is the current object, and
-// several rows may be selected. Objects deleted in the view's object space leave the list when it is saved.
+// several rows may be selected. Objects deleted in the view's object space leave the list when it is saved; the list reads
+// its objects again when its object space is refreshed.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +22,9 @@ namespace DevExpress.ExpressApp
             : base(id, collectionSource?.ObjectSpace, objectType)
         {
             CollectionSource = collectionSource;
+            // The list reads its objects again when its object space is refreshed (after an import, or a save elsewhere).
+            if (ObjectSpace != null)
+                ObjectSpace.Reloaded += (s, e) => Reload();
         }
 
         public CollectionSourceBase CollectionSource { get; }
@@ -90,9 +94,16 @@ namespace DevExpress.ExpressApp
         /// <summary>Reads the objects again from the object space, refreshed, and shows them.</summary>
         public void Refresh()
         {
-            ObjectSpace?.Refresh();
+            if (ObjectSpace != null)
+                ObjectSpace.Refresh();
+            else
+                Reload();
+        }
+
+        private void Reload()
+        {
             CollectionSource?.Reload();
-            if (grid != null)
+            if (grid != null && !grid.IsDisposed)
                 FillRows();
         }
 

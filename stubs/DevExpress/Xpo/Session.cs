@@ -243,6 +243,18 @@ namespace DevExpress.Xpo
             DeleteNow(theObject);
         }
 
+        public void Save(ICollection objects)
+        {
+            foreach (object item in objects.Cast<object>().ToList())
+                Save(item);
+        }
+
+        /// <summary>Forgets the changes kept for the next commit, as a rollback does.</summary>
+        public void DropChanges()
+        {
+            RollbackTransaction();
+        }
+
         public void Delete(ICollection objects)
         {
             foreach (object item in objects.Cast<object>().ToList())

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: a session that keeps new, changed and deleted objects until CommitChanges.
+// Stand-in for DevExpress, which no registry serves: a session that keeps new, changed and deleted objects until CommitChanges
+// (or an asynchronous commit, which tells its callback when it has ended).
 namespace DevExpress.Xpo
 {
     public class UnitOfWork : Session
@@ -36,6 +37,30 @@ namespace DevExpress.Xpo
         {
             Flush();
             OnAfterCommitTransaction();
+        }
+
+        /// <summary>Commits after the caller's handler has returned (on its thread, where it has a message loop, else on the
+        /// thread pool), then tells the callback the error or null.</summary>
+        public void CommitChangesAsync(AsyncCommitCallback callback)
+        {
+            System.Threading.SendOrPostCallback commit = state =>
+            {
+                System.Exception error = null;
+                try
+                {
+                    CommitChanges();
+                }
+                catch (System.Exception ex)
+                {
+                    error = ex;
+                }
+                callback?.Invoke(error);
+            };
+            var context = System.Threading.SynchronizationContext.Current;
+            if (context != null)
+                context.Post(commit, null);
+            else
+                System.Threading.ThreadPool.QueueUserWorkItem(state => commit(state));
         }
     }
 }

@@ -18,5 +18,11 @@ namespace DevExpress.XtraEditors
             get { return form.Icon; }
             set { form.Icon = value; }
         }
+
+        public bool ShowIcon
+        {
+            get { return form.ShowIcon; }
+            set { form.ShowIcon = value; }
+        }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraWizard
         public new string Text { get; set; }
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
+        public bool AllowCancel { get; set; } = true;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages (Finish closes its form); it fills its parent unless its Dock is set otherwise.
+// Stand-in for DevExpress, which no registry serves: a wizard: one page shown at a time, with Back, Next and Finish buttons that step through its pages (Finish closes its form) and the buttons the code adds, placed as each page is shown; it fills its parent unless its Dock is set otherwise.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -34,6 +34,7 @@ namespace DevExpress.XtraWizard
         public string PreviousText { get => back.Text; set => back.Text = value; }
         public string FinishText { get; set; } = "Finish";
         public WizardStyle WizardStyle { get; set; }
+        public WizardImageOptions ImageOptions { get; } = new WizardImageOptions();
 
         /// <summary>Moves to the page after the selected one, as Next does, without the button's event.</summary>
         public void SetNextPage()
@@ -63,7 +64,20 @@ namespace DevExpress.XtraWizard
                 back.Enabled = index > 0;
                 next.Text = index == Pages.Count - 1 ? FinishText : "Next >";
                 SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(previous, value));
+                if (IsHandleCreated) OnCustomizeCommandButtons();
             }
+        }
+
+        /// <summary>The buttons are placed once the wizard is on screen, and again as each page is shown.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            OnCustomizeCommandButtons();
+        }
+
+        void OnCustomizeCommandButtons()
+        {
+            CustomizeCommandButtons?.Invoke(this, new CustomizeCommandButtonsEventArgs(selectedPage, new WizardButton(back)));
         }
 
         public event WizardPageChangingEventHandler SelectedPageChanging;
@@ -72,6 +86,15 @@ namespace DevExpress.XtraWizard
         public event CancelEventHandler CancelClick;
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
+        public event WizardCustomizeCommandButtonsEventHandler CustomizeCommandButtons;
+
+        /// <summary>Puts a button of the code's (WizardButton) on the button bar, hidden.</summary>
+        internal Button AddCommandButton(Button button)
+        {
+            button.Visible = false;
+            buttons.Controls.Add(button);
+            return button;
+        }
 
         void MoveBy(int step)
         {

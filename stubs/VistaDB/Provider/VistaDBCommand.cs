@@ -1,4 +1,4 @@
-// Stand-in for VistaDB, which no registry serves: runs SQL on a VistaDBConnection through SQLite; VistaDB's sp_rename becomes SQLite's ALTER TABLE ... RENAME TO, and renaming a table that is not there raises VistaDB's error 126.
+// Stand-in for VistaDB, which no registry serves: runs SQL on a VistaDBConnection through SQLite; VistaDB's sp_rename becomes SQLite's ALTER TABLE ... RENAME TO, and renaming a table that is not there raises VistaDB's error 126; a query's COUNT gives an int, as VistaDB's does (SQLite's is a long).
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -8,6 +8,8 @@ namespace VistaDB.Provider
 {
     public class VistaDBCommand : DbCommand
     {
+        private static readonly Regex Count = new Regex(@"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase);
+
         private static readonly Regex Rename = new Regex(@"^\s*sp_rename\s+'([^']+)'\s*,\s*'([^']+)'\s*;?\s*$", RegexOptions.IgnoreCase);
 
         private readonly VistaDBParameterCollection parameters = new VistaDBParameterCollection();
@@ -69,7 +71,8 @@ namespace VistaDB.Provider
             {
                 try
                 {
-                    return VistaDBConnection.Run(() => command.ExecuteScalar());
+                    object result = VistaDBConnection.Run(() => command.ExecuteScalar());
+                    return result is long count && Count.IsMatch(CommandText ?? "") ? (object)(int)count : result;
                 }
                 catch (VistaDB.Diagnostic.VistaDBException ex) when (Rename.IsMatch(CommandText ?? "") && ex.Message.Contains("no such table"))
                 {

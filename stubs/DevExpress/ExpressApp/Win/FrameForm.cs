@@ -1,7 +1,8 @@
 // Stand-in for DevExpress, which no registry serves: the form a window shows its frame in (the frame's template): the main
 // window's navigation items in a list on the left (choosing one runs the navigation action), the actions of the frame's
 // active controllers on a tool strip (a save that validation refuses shows the broken rules' messages), and the controls of
-// the frame's view; closing the form closes the window.
+// the frame's view; closing the form closes the window. It is a ribbon form, as XAF's window templates are; its ribbon (a
+// Home page, which code that selects the template's first ribbon page finds) is not shown: the actions stay on the tool strip.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -12,7 +13,7 @@ using DevExpress.ExpressApp.Templates;
 
 namespace DevExpress.ExpressApp.Win
 {
-    public class FrameForm : Form, IFrameTemplate
+    public class FrameForm : DevExpress.XtraBars.Ribbon.RibbonForm, IFrameTemplate
     {
         private readonly ToolStrip actions = new ToolStrip { Name = "actions" };
         private readonly Panel content = new Panel { Dock = DockStyle.Fill };
@@ -22,6 +23,7 @@ namespace DevExpress.ExpressApp.Win
         public FrameForm(Window window)
         {
             Frame = window;
+            Ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl { Pages = { new DevExpress.XtraBars.Ribbon.RibbonPage { Text = "Home" } } };
             Size = new Size(900, 600);
             Controls.Add(content);
             navigation = window.IsMain ? window.GetController<ShowNavigationItemController>()?.ShowNavigationItemAction : null;

@@ -29,6 +29,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected virtual string ViewName => "GridView";
 
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        /// <summary>The height of a master row's detail, kept as set (the stand-in shows no details).</summary>
+        public int DetailHeight { get; set; }
 
         /// <summary>The column that takes the width the others leave.</summary>
         public GridColumn AutoFillColumn { get; set; }
