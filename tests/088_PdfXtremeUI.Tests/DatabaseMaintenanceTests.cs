@@ -6,11 +6,13 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using PdfXtreme.UI;
 using PdfXtreme.UI.BusinessObjects;
 using QuabeRa.Data;
 using QuabeRa.Data.Events;
 using QuabeRa.Utils.Events;
 using Xunit;
+using MainViewModel = QuabeRa.Xtreme.Common.ViewModels.MainViewModel;
 
 namespace PdfXtreme.UI.Tests
 {
@@ -18,7 +20,7 @@ namespace PdfXtreme.UI.Tests
     {
         /// <summary>
         /// The ribbon's backup, restore and repair commands (the events MainForm sends): a backup is written to the chosen
-        /// file; a project added later is gone once the restore, staged from that file, and the repair finish on the next
+        /// file, with an alert on the main window; a project added later is gone once the restore, staged from that file, and the repair finish on the next
         /// start, each reported as completed.
         /// </summary>
         [Fact]
@@ -27,7 +29,7 @@ namespace PdfXtreme.UI.Tests
             string kept = "Kept " + Guid.NewGuid().ToString("N"), later = "Later " + Guid.NewGuid().ToString("N");
             string backup = Path.Combine(Path.GetTempPath(), "pdfxtreme-backup-" + Guid.NewGuid().ToString("N") + ".bak");
             var messages = new List<string>();
-            List<string> names = null;
+            List<string> names = null, alerts = null;
             Exception error = null;
             var thread = new Thread(() =>
             {
@@ -38,8 +40,14 @@ namespace PdfXtreme.UI.Tests
                     timer.Start();
                     using (PdfXtreme.Program.OpenDatabase())
                     {
-                        Save(kept);
-                        EventPublisher.SendEvent(new DatabaseBackupEvent());
+                        // The backup's alert shows on the editor's window of the project.
+                        using (var main = new EditorWindow(Save(kept).ToString()))
+                        {
+                            main.Show();
+                            EventPublisher.SendEvent(new DatabaseBackupEvent());
+                            alerts = Application.OpenForms.Cast<Form>().Where(f => f.Owner == main).Select(f => f.Text + ": " + f.Controls[0].Text).ToList();
+                            main.Main.Dispose();
+                        }
                         Assert.True(File.Exists(backup));
                         Save(later);
                         EventPublisher.SendEvent(new DatabaseRestoreEvent());
@@ -59,16 +67,25 @@ namespace PdfXtreme.UI.Tests
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "backup, restore and repair did not end");
             Assert.Null(error);
+            Assert.Equal(new[] { "Backup: Backup was completed successfully." }, alerts);
             Assert.Equal(new[] { "Database restore was completed successfully", "Repair was completed successfully" }, messages.ToArray());
             Assert.Contains(kept, names);
             Assert.DoesNotContain(later, names);
         }
 
-        private static void Save(string name)
+        // The editor's main window, with its main view model in reach.
+        private class EditorWindow : PdfMainForm
+        {
+            public EditorWindow(string id) : base(id) { }
+            public MainViewModel Main => viewModel;
+        }
+
+        private static Guid Save(string name)
         {
             var session = DefaultConnectionManager.Instance.GetSession();
-            new MainPdfObject(session) { Name = name };
+            var project = new MainPdfObject(session) { Name = name };
             session.CommitChanges();
+            return project.Oid;
         }
 
         /// <summary>File dialogs get the backup's name; message boxes are read and closed.</summary>

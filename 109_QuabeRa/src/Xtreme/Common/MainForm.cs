@@ -44,6 +44,7 @@ namespace QuabeRa.Xtreme.Common
         IMainForm,
         IEventListener<ShowWaitFormEvent>,
         IEventListener<CloseWaitFormEvent>,
+        IEventListener<ShowNotificationEvent>,
         ISupportTransitions,
         IAlertForm
     {
@@ -74,9 +75,10 @@ namespace QuabeRa.Xtreme.Common
 
         protected override void Dispose(bool disposing)
         {
-            // Unregistering by form also happens in OnClosed; doing it again here covers forms
-            // disposed without being closed.
+            // Unregistering by form also happens in OnClosed (and from the events in OnClosing); doing
+            // it again here covers forms disposed without being closed.
             WindowRepository.Unregister(this);
+            EventPublisher.UnregisterListener(this);
 
             if (disposing && (components != null))
             {
@@ -913,6 +915,15 @@ namespace QuabeRa.Xtreme.Common
         void IEventListener<CloseWaitFormEvent>.Handle(CloseWaitFormEvent message)
         {
             this.CloseOverlayForm();
+        }
+
+        /// <summary>
+        /// Notifications published anywhere in the application (the database service's backup and restore) show as alerts
+        /// on this window.
+        /// </summary>
+        void IEventListener<ShowNotificationEvent>.Handle(ShowNotificationEvent message)
+        {
+            this.ShowAlert(message);
         }
 
         protected override void OnClosing(CancelEventArgs e)
