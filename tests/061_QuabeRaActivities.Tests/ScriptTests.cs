@@ -51,28 +51,10 @@ namespace QuabeRa.Activities.Tests
         [Fact]
         public void ARestCallSendsTheScriptsHeaderAndTextBodyAndReturnsTheReply()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            using (var server = new HttpListener())
-            {
-                server.Prefixes.Add("http://localhost:" + port + "/api/");
-                server.Start();
-                var answered = Task.Run(() =>
-                {
-                    HttpListenerContext call = server.GetContext();
-                    string body = new StreamReader(call.Request.InputStream).ReadToEnd();
-                    byte[] reply = Encoding.UTF8.GetBytes(call.Request.HttpMethod + " " + call.Request.Url.AbsolutePath + " " + call.Request.Headers["X-Script"] + " " + body);
-                    call.Response.OutputStream.Write(reply, 0, reply.Length);
-                    call.Response.Close();
-                });
+            var output = RunAgainstLocalServer("RestCall.xaml", (request, body) =>
+                request.HttpMethod + " " + request.Url.AbsolutePath + " " + request.Headers["X-Script"] + " " + body);
 
-                var outputs = Run("RestCall.xaml", "http://localhost:" + port + "/api");
-                answered.Wait();
-
-                Assert.Equal("POST /api/orders made-up hello rest", outputs["ScriptOutput"]);
-            }
+            Assert.Equal("POST /api/orders made-up hello rest", output);
         }
 
         [Fact]
@@ -91,6 +73,17 @@ namespace QuabeRa.Activities.Tests
         [Fact]
         public void ClearQueryParametersSendsTheNextCallWithoutItsQueryAndKeepsItsMultipartContent()
         {
+            var output = RunAgainstLocalServer("ClearQueryParameters.xaml", (request, body) =>
+                request.RawUrl + " " + (request.ContentType ?? "").Split(';')[0] + " " + body.Contains("box of nails"));
+
+            Assert.Equal("/api/items multipart/form-data True", output);
+        }
+
+        /// <summary>
+        /// Runs a script given the address of a local server under /api, which answers its one call with the reply made of the request and its body.
+        /// </summary>
+        private static object RunAgainstLocalServer(string script, Func<HttpListenerRequest, string, string> answer)
+        {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -103,15 +96,14 @@ namespace QuabeRa.Activities.Tests
                 {
                     HttpListenerContext call = server.GetContext();
                     string body = new StreamReader(call.Request.InputStream).ReadToEnd();
-                    byte[] reply = Encoding.UTF8.GetBytes(call.Request.RawUrl + " " + (call.Request.ContentType ?? "").Split(';')[0] + " " + body.Contains("box of nails"));
+                    byte[] reply = Encoding.UTF8.GetBytes(answer(call.Request, body));
                     call.Response.OutputStream.Write(reply, 0, reply.Length);
                     call.Response.Close();
                 });
 
-                var outputs = Run("ClearQueryParameters.xaml", "http://localhost:" + port + "/api");
+                var outputs = Run(script, "http://localhost:" + port + "/api");
                 answered.Wait();
-
-                Assert.Equal("/api/items multipart/form-data True", outputs["ScriptOutput"]);
+                return outputs["ScriptOutput"];
             }
         }
 
