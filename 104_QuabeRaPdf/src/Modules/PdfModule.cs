@@ -24,6 +24,7 @@ namespace QuabeRa.Pdf.Modules
 
         public PdfModule(IPdfViewModel viewModel) : base(viewModel)
         {
+            Caption = "PDF";
         }
 
         public RibbonControl Ribbon { get; private set; }
