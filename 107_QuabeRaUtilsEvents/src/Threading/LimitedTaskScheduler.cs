@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -18,8 +17,6 @@ namespace QuabeRa.Utils.Threading
 
         public LimitedTaskScheduler(int maximumConcurrencyLevel)
         {
-            if (maximumConcurrencyLevel < 1)
-                throw new ArgumentOutOfRangeException(nameof(maximumConcurrencyLevel));
             this.maximumConcurrencyLevel = maximumConcurrencyLevel;
         }
 

@@ -46,7 +46,7 @@ namespace DevExpress.ExpressApp.Win
         }
 
         /// <summary>Shows the window modally with OK and Cancel; OK runs okDelegate.</summary>
-        public void ShowPopupWindow(Window window, System.Action okDelegate)
+        internal void ShowPopupWindow(Window window, System.Action okDelegate)
         {
             using (var form = new FrameForm(window))
             {

@@ -26,14 +26,16 @@ namespace DevExpress.Persistent.Validation
             string operand = OperandValue ?? "";
             if (string.IsNullOrEmpty(value))
                 return null;
-            (bool holds, string verb) = OperatorType switch
+            bool holds;
+            string verb;
+            switch (OperatorType)
             {
-                StringComparisonType.Contains => (value.Contains(operand), "contain"),
-                StringComparisonType.EndsWith => (value.EndsWith(operand, StringComparison.Ordinal), "end with"),
-                StringComparisonType.Equals => (value == operand, "equal"),
-                StringComparisonType.NotEquals => (value != operand, "not equal"),
-                _ => (value.StartsWith(operand, StringComparison.Ordinal), "start with"),
-            };
+                case StringComparisonType.Contains: holds = value.Contains(operand); verb = "contain"; break;
+                case StringComparisonType.EndsWith: holds = value.EndsWith(operand, StringComparison.Ordinal); verb = "end with"; break;
+                case StringComparisonType.Equals: holds = value == operand; verb = "equal"; break;
+                case StringComparisonType.NotEquals: holds = value != operand; verb = "not equal"; break;
+                default: holds = value.StartsWith(operand, StringComparison.Ordinal); verb = "start with"; break;
+            }
             return holds ? null : Message(string.Format("{0} must {1} \"{2}\".", Caption(member), verb, operand));
         }
     }

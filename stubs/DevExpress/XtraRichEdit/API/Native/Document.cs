@@ -1,6 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: a rich-text document kept as formatted characters; it reads and
 // writes RTF (text, fonts, sizes, bold, italic, subscript, colours, paragraph spacing and alignment; table cells as tabs)
-// and writes the same as Word .docx (OpenXmlFormat) or as plain text.
+// and writes the same as Word .docx (OpenXmlFormat), HTML, MHT (HtmlFormat) or plain text.
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -152,17 +152,20 @@ namespace DevExpress.XtraRichEdit.API.Native
             return format == DocumentFormat.Rtf ? AppendRtfText(content) : AppendText(content);
         }
 
-        /// <summary>Writes RTF, plain text or Word (.docx); the stand-in writes no other format.</summary>
+        /// <summary>Writes RTF, plain text, HTML, MHT or Word (.docx); the stand-in writes no other format.</summary>
         public void SaveDocument(Stream stream, DocumentFormat format)
         {
-            if (format == DocumentFormat.OpenXml)
+            string content;
+            switch (format)
             {
-                OpenXmlFormat.Write(this, stream);
-                return;
+                case DocumentFormat.OpenXml: OpenXmlFormat.Write(this, stream); return;
+                case DocumentFormat.Rtf: content = RtfText; break;
+                case DocumentFormat.PlainText: content = Text; break;
+                case DocumentFormat.Html: content = HtmlFormat.Write(Text); break;
+                case DocumentFormat.Mht: content = HtmlFormat.WriteMht(Text); break;
+                default: throw new System.NotSupportedException("The rich-text stand-in writes RTF, plain text, HTML, MHT and Word (.docx) documents, not " + format + ".");
             }
-            if (format != DocumentFormat.Rtf && format != DocumentFormat.PlainText)
-                throw new System.NotSupportedException("The rich-text stand-in writes RTF, plain text and Word (.docx) documents, not " + format + ".");
-            var bytes = Encoding.Default.GetBytes(format == DocumentFormat.Rtf ? RtfText : Text);
+            var bytes = Encoding.Default.GetBytes(content);
             stream.Write(bytes, 0, bytes.Length);
         }
 
