@@ -1,11 +1,15 @@
-// Stand-in for Chilkat, which no registry serves: a CSV table read from and written to a file or a string. It calls no
-// unlock of its own: 057's frmImport uses it without one, and the QuabeRa proxies reach it only behind their refused
-// Global.UnlockBundle. Cells may be quoted ("" inside quotes is a quote); HasColumnNames, set before loading, makes the
-// first line the column names; blank lines are skipped; rows and columns are counted from zero.
+// Stand-in for Chilkat, which no registry serves: a CSV table read from and written to a file or a string, the text
+// parsed and written by CsvHelper. It calls no unlock of its own: 057's frmImport uses it without one, and the QuabeRa
+// proxies reach it only behind their refused Global.UnlockBundle. Cells may be quoted ("" inside quotes is a quote);
+// HasColumnNames, set before loading, makes the first line the column names; blank lines are skipped; rows and columns
+// are counted from zero.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using CsvHelper;
+using CsvHelper.Configuration;
 
 namespace Chilkat
 {
@@ -51,7 +55,7 @@ namespace Chilkat
             {
                 return LoadFromString(File.ReadAllText(path));
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex))
             {
                 LastErrorText = ex.Message;
                 return false;
@@ -60,61 +64,26 @@ namespace Chilkat
 
         public bool LoadFromString(string csvData)
         {
-            string delimiter = Separator;
             var records = new List<List<string>>();
-            var record = new List<string>();
-            var cell = new System.Text.StringBuilder();
-            bool quoted = false, lineHasText = false;
-            for (int i = 0; i < csvData.Length; i++)
+            var configuration = new CsvConfiguration(CultureInfo.InvariantCulture)
             {
-                char c = csvData[i];
-                if (quoted)
-                {
-                    if (c != '"') cell.Append(c);
-                    else if (i + 1 < csvData.Length && csvData[i + 1] == '"') cell.Append(csvData[++i]);
-                    else quoted = false;
-                }
-                else if (c == '"')
-                {
-                    quoted = lineHasText = true;
-                }
-                else if (string.CompareOrdinal(csvData, i, delimiter, 0, delimiter.Length) == 0)
-                {
-                    record.Add(Cell(cell));
-                    i += delimiter.Length - 1;
-                    lineHasText = true;
-                }
-                else if (c == '\r' || c == '\n')
-                {
-                    if (lineHasText || cell.Length > 0)
-                    {
-                        record.Add(Cell(cell));
-                        records.Add(record);
-                        record = new List<string>();
-                    }
-                    lineHasText = false;
-                }
-                else
-                {
-                    cell.Append(c);
-                }
-            }
-            if (lineHasText || cell.Length > 0)
+                Delimiter = Separator,
+                TrimOptions = AutoTrim ? TrimOptions.Trim | TrimOptions.InsideQuotes : TrimOptions.None,
+                WhiteSpaceChars = new[] { ' ', '\t' }.Except(Separator).ToArray(),
+                IgnoreBlankLines = true,
+                BadDataFound = null,
+            };
+            using (var parser = new CsvParser(new StringReader(csvData), configuration))
             {
-                record.Add(Cell(cell));
-                records.Add(record);
+                while (parser.Read())
+                {
+                    records.Add(parser.Record.ToList());
+                }
             }
 
             names = HasColumnNames && records.Count > 0 ? records[0] : new List<string>();
             rows = HasColumnNames && records.Count > 0 ? records.Skip(1).ToList() : records;
             return true;
-        }
-
-        private string Cell(System.Text.StringBuilder cell)
-        {
-            string value = cell.ToString();
-            cell.Clear();
-            return AutoTrim ? value.Trim() : value;
         }
 
         public bool SaveFile(string path)
@@ -124,7 +93,7 @@ namespace Chilkat
                 File.WriteAllText(path, SaveToString());
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex))
             {
                 LastErrorText = ex.Message;
                 return false;
@@ -133,23 +102,22 @@ namespace Chilkat
 
         public string SaveToString()
         {
-            var text = new System.Text.StringBuilder();
-            IEnumerable<List<string>> lines = HasColumnNames ? new[] { names }.Concat(rows) : rows;
-            foreach (List<string> line in lines)
+            var configuration = new CsvConfiguration(CultureInfo.InvariantCulture)
             {
-                text.Append(string.Join(Separator, line.Select(Quote))).Append(Crlf ? "\r\n" : "\n");
+                Delimiter = Separator,
+                NewLine = Crlf ? "\r\n" : "\n",
+                ShouldQuote = args => args.Field.Contains(Separator) || args.Field.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0,
+            };
+            var text = new StringWriter();
+            using (var writer = new CsvWriter(text, configuration))
+            {
+                foreach (List<string> line in HasColumnNames ? new[] { names }.Concat(rows) : rows)
+                {
+                    line.ForEach(cell => writer.WriteField(cell ?? string.Empty));
+                    writer.NextRecord();
+                }
             }
             return text.ToString();
-        }
-
-        private string Quote(string value)
-        {
-            value = value ?? string.Empty;
-            if (value.Contains(Separator) || value.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0)
-            {
-                return "\"" + value.Replace("\"", "\"\"") + "\"";
-            }
-            return value;
         }
 
         public bool SaveLastError(string path)
@@ -159,7 +127,7 @@ namespace Chilkat
                 File.WriteAllText(path, LastErrorText);
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex))
             {
                 return false;
             }

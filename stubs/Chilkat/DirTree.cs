@@ -54,7 +54,7 @@ namespace Chilkat
                 entries = directory.EnumerateFileSystemInfos("*", Recurse ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).ToList();
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is System.Security.SecurityException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex) || ex is System.Security.SecurityException)
             {
                 LastErrorText = ex.Message;
                 return false;
@@ -75,7 +75,7 @@ namespace Chilkat
                 File.WriteAllText(path, LastErrorText);
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex))
             {
                 return false;
             }

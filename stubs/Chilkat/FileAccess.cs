@@ -193,7 +193,7 @@ namespace Chilkat
             }
         }
 
-        private static bool IsFileError(Exception ex)
+        internal static bool IsFileError(Exception ex)
         {
             return ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException;
         }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using FluentFTP;
@@ -74,7 +73,8 @@ namespace Chilkat
         {
             return Do(() =>
             {
-                var files = client.GetListing(client.GetWorkingDirectory()).Where(i => i.Type == FtpObjectType.File && Matches(i.Name, remotePattern)).ToList();
+                var files = client.GetListing(client.GetWorkingDirectory())
+                    .Where(i => i.Type == FtpObjectType.File && Wildcard.Matches(string.IsNullOrEmpty(remotePattern) ? "*" : remotePattern, i.Name)).ToList();
                 files.ForEach(f => client.DeleteFile(f.FullName));
                 return files.Count;
             }, -1);
@@ -178,7 +178,7 @@ namespace Chilkat
         public string GetXmlDirListing(string pattern)
         {
             return Do(() => new XElement("remoteDir", client.GetListing(client.GetWorkingDirectory())
-                .Where(i => Matches(i.Name, pattern))
+                .Where(i => Wildcard.Matches(string.IsNullOrEmpty(pattern) ? "*" : pattern, i.Name))
                 .Select(i => new XElement(i.Type == FtpObjectType.Directory ? "dir" : "file",
                     new XElement("name", i.Name), new XElement("size", i.Size), new XElement("lastModified", i.Modified.ToString("s"))))).ToString(), null);
         }
@@ -201,7 +201,8 @@ namespace Chilkat
             return Do(() =>
             {
                 Directory.CreateDirectory(localDir);
-                var files = client.GetListing(client.GetWorkingDirectory()).Where(i => i.Type == FtpObjectType.File && Matches(i.Name, remotePattern)).ToList();
+                var files = client.GetListing(client.GetWorkingDirectory())
+                    .Where(i => i.Type == FtpObjectType.File && Wildcard.Matches(string.IsNullOrEmpty(remotePattern) ? "*" : remotePattern, i.Name)).ToList();
                 return files.Count(f => client.DownloadFile(Path.Combine(localDir, f.Name), f.FullName, FtpLocalExists.Overwrite) == FtpStatus.Success);
             }, -1);
         }
@@ -344,13 +345,8 @@ namespace Chilkat
 
         private List<FtpListItem> Listing()
         {
-            return listing ?? (listing = client.GetListing(client.GetWorkingDirectory()).Where(i => Matches(i.Name, ListPattern)).ToList());
-        }
-
-        private static bool Matches(string name, string pattern)
-        {
-            string expression = "^" + Regex.Escape(string.IsNullOrEmpty(pattern) ? "*" : pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
-            return Regex.IsMatch(name, expression, RegexOptions.IgnoreCase);
+            return listing ?? (listing = client.GetListing(client.GetWorkingDirectory())
+                .Where(i => Wildcard.Matches(string.IsNullOrEmpty(ListPattern) ? "*" : ListPattern, i.Name)).ToList());
         }
 
         private FtpReply Reply(FtpReply reply)

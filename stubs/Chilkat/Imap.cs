@@ -60,7 +60,7 @@ namespace Chilkat
 
         public bool Copy(int msgId, bool bUid, string copyToMailbox)
         {
-            var set = new MessageSet { HasUids = bUid };
+            var set = new MessageSet();
             set.InsertId(msgId);
             return CopyMultiple(set, copyToMailbox);
         }
@@ -191,17 +191,15 @@ namespace Chilkat
             }, false);
         }
 
-        /// <summary>Searches the selected mailbox with criteria in the server's search syntax (e.g. "NOT SEEN").</summary>
+        /// <summary>Searches the selected mailbox with criteria in the server's search syntax (e.g. "NOT SEEN"); the set holds UIDs.</summary>
         public MessageSet Search(string criteria, bool bUid)
         {
             return Do(() =>
             {
-                IList<UniqueId> uids = ((ImapFolder)Selected()).Search(criteria).UniqueIds;
-                var set = new MessageSet { HasUids = bUid };
-                IEnumerable<int> ids = bUid ? uids.Select(u => (int)u.Id) : Selected().Fetch(uids, MessageSummaryItems.UniqueId).Select(s => s.Index + 1);
-                foreach (int id in ids)
+                var set = new MessageSet();
+                foreach (UniqueId uid in ((ImapFolder)Selected()).Search(criteria).UniqueIds)
                 {
-                    set.InsertId(id);
+                    set.InsertId((int)uid.Id);
                 }
                 return set;
             }, null);
@@ -275,11 +273,9 @@ namespace Chilkat
             return selected;
         }
 
-        private IList<UniqueId> Uids(MessageSet messageSet)
+        private static IList<UniqueId> Uids(MessageSet messageSet)
         {
-            return messageSet.HasUids
-                ? messageSet.Ids.Select(id => new UniqueId((uint)id)).ToList()
-                : Selected().Fetch(messageSet.Ids.Select(id => id - 1).ToList(), MessageSummaryItems.UniqueId).Select(s => s.UniqueId).ToList();
+            return messageSet.Ids.Select(id => new UniqueId((uint)id)).ToList();
         }
 
         private static UniqueId Uid(Email email)

@@ -148,7 +148,7 @@ namespace Chilkat
             {
                 return Load(File.ReadAllText(path));
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex))
             {
                 return false;
             }

@@ -1,5 +1,5 @@
-// Stand-in for Chilkat, which no registry serves: a set of message ids in an IMAP mailbox, UIDs unless Imap.Search was
-// asked for sequence numbers. Reached behind the licence check (see Global), where it does its real work.
+// Stand-in for Chilkat, which no registry serves: a set of message UIDs in an IMAP mailbox. Reached behind the licence
+// check (see Global), where it does its real work.
 using System.Collections.Generic;
 
 namespace Chilkat
@@ -7,8 +7,6 @@ namespace Chilkat
     public class MessageSet
     {
         internal readonly List<int> Ids = new List<int>();
-
-        internal bool HasUids = true;
 
         public void InsertId(int id)
         {

@@ -1,5 +1,6 @@
 // Stand-in for Chilkat, which no registry serves: a list of strings (the file-name patterns that Zip.SetExclusions
-// takes). The QuabeRa proxies reach it only behind their refused Global.UnlockBundle.
+// takes, the POP3 UIDLs that MailMan.GetUidls gives and MailMan.DeleteMultiple takes). The QuabeRa proxies reach it only
+// behind their refused Global.UnlockBundle.
 using System.Collections.Generic;
 
 namespace Chilkat

@@ -76,7 +76,7 @@ namespace Chilkat
             {
                 return Replace(XDocument.Load(fileName).Root);
             }
-            catch (Exception ex) when (ex is XmlException || ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            catch (Exception ex) when (ex is XmlException || FileAccess.IsFileError(ex))
             {
                 return false;
             }
@@ -101,7 +101,7 @@ namespace Chilkat
                 File.WriteAllText(fileName, GetXml(), System.Text.Encoding.GetEncoding(Encoding ?? "utf-8"));
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex))
             {
                 return false;
             }

@@ -170,7 +170,7 @@ namespace Chilkat
                 }
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException || ex is SharpZip.ZipException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex) || ex is SharpZip.ZipException)
             {
                 LastErrorText = ex.Message;
                 return false;
@@ -207,7 +207,7 @@ namespace Chilkat
                 File.WriteAllBytes(FileName, archive.ToArray());
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException || ex is SharpZip.ZipException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex) || ex is SharpZip.ZipException)
             {
                 LastErrorText = ex.Message;
                 return false;

@@ -48,7 +48,7 @@ namespace Chilkat
                 File.SetLastWriteTime(target, Modified);
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException || ex is ICSharpCode.SharpZipLib.SharpZipBaseException)
+            catch (Exception ex) when (FileAccess.IsFileError(ex) || ex is ICSharpCode.SharpZipLib.SharpZipBaseException)
             {
                 zip.Fail(ex);
                 return false;

@@ -4,8 +4,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Text;
 using System.Threading.Tasks;
 using MailKit;
@@ -18,23 +16,16 @@ namespace QuabeRa.Core.Tests
 {
     /// <summary>
     /// The HTTP, FTP and mail proxies behind the Chilkat licence check, which refuses, so each proxy is made without its
-    /// constructor (FormatterServices.GetUninitializedObject) and given the fields its constructor sets. They work against
-    /// the local servers that tests/069_QuabeRa.Tests/local-servers.sh starts (made-up users ftpclerk and mailclerk).
+    /// constructor (ProxyTests.Behind) and given the fields its constructor sets. They work against the local servers
+    /// that tests/069_QuabeRa.Tests/local-servers.sh starts (made-up users ftpclerk and mailclerk).
     /// </summary>
     public class NetworkProxyTests
     {
         private const string Mailbox = "mailclerk@localhost";
 
-        private static T BehindTheLicenceCheck<T>(string field, object value)
-        {
-            var proxy = (T)FormatterServices.GetUninitializedObject(typeof(T));
-            typeof(T).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(proxy, value);
-            return proxy;
-        }
-
         private static EmailMessage Message(Chilkat.Email email)
         {
-            return BehindTheLicenceCheck<EmailMessage>("email", email);
+            return ProxyTests.Behind<EmailMessage>("email", email);
         }
 
         /// <summary>Puts a message into mailclerk's mailbox through the local SMTP server.</summary>
@@ -89,7 +80,7 @@ namespace QuabeRa.Core.Tests
                         call.Response.Close();
                     }
                 });
-                var http = BehindTheLicenceCheck<HttpItem>("http", new Chilkat.Http());
+                var http = ProxyTests.Behind<HttpItem>("http", new Chilkat.Http());
                 http.CookieDirectory = "memory";
                 http.SaveCookies = true;
                 http.SendCookies = true;
@@ -128,7 +119,7 @@ namespace QuabeRa.Core.Tests
             string folder = "count-" + Guid.NewGuid().ToString("N");
             string local = Path.Combine(Path.GetTempPath(), folder + ".txt");
             File.WriteAllText(local, "aisle 4: 12 crates");
-            using (var proxy = BehindTheLicenceCheck<FtpItem>("ftp", ftp))
+            using (var proxy = ProxyTests.Behind<FtpItem>("ftp", ftp))
             {
                 try
                 {
@@ -166,7 +157,7 @@ namespace QuabeRa.Core.Tests
         public void TheSmtpProxySendsAMessageThatArrivesWithItsRecipientsSubjectAndBody()
         {
             string subject = "Stock count " + Guid.NewGuid().ToString("N");
-            var smtp = BehindTheLicenceCheck<SmtpAccount>("account", new Chilkat.MailMan());
+            var smtp = ProxyTests.Behind<SmtpAccount>("account", new Chilkat.MailMan());
             smtp.Host = "localhost";
             smtp.Port = 25;
             smtp.UserName = "mailclerk";
@@ -205,7 +196,7 @@ namespace QuabeRa.Core.Tests
             string subject = "Delivery " + Guid.NewGuid().ToString("N");
             Deliver(subject);
             var account = new Chilkat.MailMan();
-            var pop3 = BehindTheLicenceCheck<Pop3Account>("account", account);
+            var pop3 = ProxyTests.Behind<Pop3Account>("account", account);
             pop3.Host = "localhost";
             pop3.UserName = "mailclerk";
             pop3.Password = "mailclerk-local";
@@ -235,7 +226,7 @@ namespace QuabeRa.Core.Tests
             string kept = "Kept-" + Guid.NewGuid().ToString("N");
             Deliver(subject);
             var account = new Chilkat.Imap();
-            var imap = BehindTheLicenceCheck<ImapAccount>("account", account);
+            var imap = ProxyTests.Behind<ImapAccount>("account", account);
             imap.Host = "localhost";
             imap.Username = "mailclerk";
             imap.Password = "mailclerk-local";

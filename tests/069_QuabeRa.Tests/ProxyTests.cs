@@ -23,7 +23,7 @@ namespace QuabeRa.Core.Tests
             Directory.Delete(folder, true);
         }
 
-        private static T Behind<T>(params object[] fieldsAndValues)
+        internal static T Behind<T>(params object[] fieldsAndValues)
         {
             Assert.Equal("Proxy licensing failed", Assert.Throws<Exception>(() => ProxyHelper.SetLicensing()).Message);
             var proxy = (T)FormatterServices.GetUninitializedObject(typeof(T));
