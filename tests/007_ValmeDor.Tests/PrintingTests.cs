@@ -47,7 +47,7 @@ namespace ValmeDor.Tests
                     finally { form.Close(); }
                 };
                 timer.Start();
-                ((DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(IocContainer.MainWindow)).PerformClick();
+                ProjectGridTests.Field<DevExpress.XtraBars.BarItem>(IocContainer.MainWindow, button).PerformClick();
             }
             error?.Throw();
             return pages;
@@ -126,7 +126,7 @@ namespace ValmeDor.Tests
                     }
                 };
                 timer.Start();
-                ((DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField("shellTubeQuotationExportBtn", flags).GetValue(IocContainer.MainWindow)).PerformClick();
+                ProjectGridTests.Field<DevExpress.XtraBars.BarItem>(IocContainer.MainWindow, "shellTubeQuotationExportBtn").PerformClick();
             }
             return shown;
         }

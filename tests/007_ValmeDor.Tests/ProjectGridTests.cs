@@ -28,7 +28,7 @@ namespace ValmeDor.Tests
             return mainWindow;
         }
 
-        private static T Field<T>(MainWindow mainWindow, string name) =>
+        internal static T Field<T>(MainWindow mainWindow, string name) =>
             (T)typeof(MainWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow);
 
         [Fact]

@@ -124,7 +124,7 @@ namespace ValmeDor.Tests
                     BehindLicenceCheck.Run(first);
                     BehindLicenceCheck.Run(second);
                     mainWindow.Show();
-                    ((DevExpress.XtraBars.BarItem)typeof(MainWindow).GetField("printComparisonReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow)).PerformClick();
+                    ProjectGridTests.Field<DevExpress.XtraBars.BarItem>(mainWindow, "printComparisonReport").PerformClick();
                     var form = mainWindow.MdiChildren.OfType<ShellTubeOutputForm>().Single();
                     form.WindowState = FormWindowState.Maximized;
                     ProjectGridTests.Pump();

@@ -112,12 +112,12 @@ namespace CydeRex.UI.Tests
             }) { IsBackground = true }.Start();
         }
 
-        /// <summary>The user's mouse and keyboard (xdotool), while the screen takes their events.</summary>
-        static void User(string xdotool)
+        /// <summary>The user's mouse and keyboard (xdotool), while the screen takes their events, and for some seconds after.</summary>
+        internal static void User(string xdotool, int pauseSeconds = 1)
         {
             using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false }))
                 Pump(() => process.HasExited, 10);
-            Pump(() => false, 1);
+            Pump(() => false, pauseSeconds);
         }
 
         static void Pump(Func<bool> until, int seconds)

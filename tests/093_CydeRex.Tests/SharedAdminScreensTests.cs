@@ -275,19 +275,11 @@ namespace CydeRex.UI.Tests
             Assert.Contains("closed True", output);
         }
 
-        /// <summary>The user's mouse (xdotool), while the screen takes its events.</summary>
-        static void User(string xdotool)
-        {
-            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false }))
-                Pump(() => process.HasExited, 10);
-            Pump(() => false, 2);
-        }
-
         /// <summary>A click on the centre of an area of a control.</summary>
         static void Click(Control owner, System.Drawing.Rectangle area, string then = "")
         {
             var point = owner.PointToScreen(new System.Drawing.Point(area.X + area.Width / 2, area.Y + area.Height / 2));
-            User($"mousemove {point.X} {point.Y} click 1 {then}");
+            HqScreensTests.User($"mousemove {point.X} {point.Y} click 1 {then}", 2);
         }
 
         static void RefreshFromTheTopBar()
