@@ -27,7 +27,7 @@ namespace PdfXtreme.UI.Tests
     public class AddPdfDocumentTests
     {
         // The editor's main window, with its main view model in reach.
-        private class EditorWindow : PdfMainForm
+        internal class EditorWindow : PdfMainForm
         {
             public EditorWindow(string id) : base(id) { }
             public MainViewModel Main => viewModel;
@@ -140,7 +140,7 @@ namespace PdfXtreme.UI.Tests
             Assert.NotEmpty(board.StatusCategories);
         }
 
-        private static IEnumerable<Control> AllControls(Control parent)
+        internal static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

@@ -6,13 +6,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Xpo;
-using PdfXtreme.UI;
 using PdfXtreme.UI.BusinessObjects;
 using QuabeRa.Data;
 using QuabeRa.Data.Events;
 using QuabeRa.Utils.Events;
 using Xunit;
-using MainViewModel = QuabeRa.Xtreme.Common.ViewModels.MainViewModel;
 
 namespace PdfXtreme.UI.Tests
 {
@@ -41,7 +39,7 @@ namespace PdfXtreme.UI.Tests
                     using (PdfXtreme.Program.OpenDatabase())
                     {
                         // The backup's alert shows on the editor's window of the project.
-                        using (var main = new EditorWindow(Save(kept).ToString()))
+                        using (var main = new AddPdfDocumentTests.EditorWindow(Save(kept).ToString()))
                         {
                             main.Show();
                             EventPublisher.SendEvent(new DatabaseBackupEvent());
@@ -71,13 +69,6 @@ namespace PdfXtreme.UI.Tests
             Assert.Equal(new[] { "Database restore was completed successfully", "Repair was completed successfully" }, messages.ToArray());
             Assert.Contains(kept, names);
             Assert.DoesNotContain(later, names);
-        }
-
-        // The editor's main window, with its main view model in reach.
-        private class EditorWindow : PdfMainForm
-        {
-            public EditorWindow(string id) : base(id) { }
-            public MainViewModel Main => viewModel;
         }
 
         private static Guid Save(string name)

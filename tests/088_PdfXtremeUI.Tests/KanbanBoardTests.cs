@@ -1,24 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using PdfXtreme.UI.BusinessObjects;
 using PdfXtreme.UI.ViewModels;
-using QuabeRa.Data;
 using QuabeRa.Kanban.Modules;
 using QuabeRa.ModuleBase.Documents.Controls;
-using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Enums;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Pdf.Commands;
-using QuabeRa.Pdf.ViewModels;
-using UglyToad.PdfPig.Content;
-using UglyToad.PdfPig.Writer;
 using Xunit;
-using MainViewModel = QuabeRa.Xtreme.Common.ViewModels.MainViewModel;
 
 namespace PdfXtreme.UI.Tests
 {
@@ -26,72 +17,26 @@ namespace PdfXtreme.UI.Tests
     [Collection("Project database")]
     public class KanbanBoardTests
     {
-        private class EditorWindow : PdfMainForm
-        {
-            public EditorWindow(string id) : base(id) { }
-            public MainViewModel Main => viewModel;
-        }
-
         /// <summary>
         /// Runs the steps on the editor's shown main window over a new two-page project. A timer answers the dialogs as the
         /// user would: the name dialog with the next of the names, a card's dialog with OK, a message box with Yes (its
         /// caption kept in the questions).
         /// </summary>
-        private static void OnEditor(Queue<string> names, List<string> questions, Action<EditorWindow, MainModuleViewModel> steps)
+        private static void OnEditor(Queue<string> names, List<string> questions, Action<PdfModuleTests.EditorWindow, MainModuleViewModel> steps)
         {
-            Exception error = null;
-            var thread = new Thread(() =>
+            PdfModuleTests.OnEditor("Site Works " + Guid.NewGuid().ToString("N"), PdfModuleTests.Pages("Scope", "Plan"), dialog =>
             {
-                try
+                if (dialog.GetType().Name == "MessageBoxForm")
                 {
-                    using (PdfXtreme.Program.OpenDatabase())
-                    {
-                        var builder = new PdfDocumentBuilder();
-                        var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
-                        builder.AddPage(PageSize.A4).AddText("Scope", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
-                        builder.AddPage(PageSize.A4).AddText("Plan", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
-                        var session = DefaultConnectionManager.Instance.GetSession();
-                        var project = new MainPdfObject(session) { Name = "Site Works " + Guid.NewGuid().ToString("N"), Content = builder.Build() };
-                        session.CommitChanges();
-
-                        using (var form = new EditorWindow(project.Oid.ToString()))
-                        {
-                            form.Show();
-                            var editor = (MainModuleViewModel)((ISupportViewModel)form.Main.DefaultModule).ViewModel;
-                            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                            timer.Tick += (s, e) =>
-                            {
-                                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
-                                {
-                                    if (dialog.GetType().Name == "MessageBoxForm")
-                                    {
-                                        questions.Add(dialog.Text);
-                                        dialog.Controls.OfType<Button>().Single(b => b.Text.Contains("Yes")).PerformClick();
-                                        continue;
-                                    }
-                                    var nameDialog = AllControls(dialog).OfType<DocumentNameDialog>().FirstOrDefault();
-                                    if (nameDialog != null)
-                                        nameDialog.DocumentName = names.Dequeue();
-                                    AllControls(dialog).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
-                                }
-                            };
-                            timer.Start();
-                            steps(form, editor);
-                            timer.Stop();
-                            ((IDisposable)typeof(PdfDocumentViewModel).GetField("documentService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Dispose();
-                            form.Main.Dispose();
-                        }
-                    }
+                    questions.Add(dialog.Text);
+                    dialog.Controls.OfType<Button>().Single(b => b.Text.Contains("Yes")).PerformClick();
+                    return;
                 }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the editor did not end");
-            Assert.Null(error);
+                var nameDialog = AddPdfDocumentTests.AllControls(dialog).OfType<DocumentNameDialog>().FirstOrDefault();
+                if (nameDialog != null)
+                    nameDialog.DocumentName = names.Dequeue();
+                AddPdfDocumentTests.AllControls(dialog).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+            }, steps);
         }
 
         private static void Click(KanbanModule board, string item) => board.Ribbon.Items.Cast<BarItem>().Single(i => i.Name == item).PerformClick();
@@ -155,16 +100,6 @@ namespace PdfXtreme.UI.Tests
 
             Assert.Equal(new[] { "Punch list", "Snag board" }, opened);
             Assert.Equal(new[] { "1 Punch list", "2 Snag board" }, reopened);
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (var inner in AllControls(child))
-                    yield return inner;
-            }
         }
     }
 }

@@ -21,7 +21,6 @@ using QuabeRa.Pdf.ViewModels;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Writer;
 using Xunit;
-using MainViewModel = QuabeRa.Xtreme.Common.ViewModels.MainViewModel;
 
 namespace PdfXtreme.UI.Tests
 {
@@ -31,14 +30,14 @@ namespace PdfXtreme.UI.Tests
     [Collection("Project database")]
     public class PdfModuleTests
     {
-        private class EditorWindow : PdfMainForm
+        // The editor's window, which also opens its project list.
+        internal class EditorWindow : AddPdfDocumentTests.EditorWindow
         {
             public EditorWindow(string id) : base(id) { }
-            public MainViewModel Main => viewModel;
             public void ShowProjects() => OpenProjectList();
         }
 
-        private static byte[] Pages(params string[] texts)
+        internal static byte[] Pages(params string[] texts)
         {
             var builder = new PdfDocumentBuilder();
             var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
@@ -54,6 +53,33 @@ namespace PdfXtreme.UI.Tests
         /// </summary>
         private static void OnEditor(string name, Queue<string> files, Action<EditorWindow, MainModuleViewModel> steps)
         {
+            OnEditor(name, Pages("Scope"), dialog =>
+            {
+                var buttons = AddPdfDocumentTests.AllControls(dialog).OfType<Button>().ToList();
+                var fileName = AddPdfDocumentTests.AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (fileName != null)
+                {
+                    fileName.Text = files.Dequeue();
+                    buttons.First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+                }
+                else if (dialog.GetType().Name == "MessageBoxForm")
+                    dialog.Controls.OfType<Button>().First().PerformClick();
+                else if (buttons.Any(b => b.DialogResult == DialogResult.OK))
+                {
+                    var names = AddPdfDocumentTests.AllControls(dialog).OfType<DocumentNameDialog>().FirstOrDefault();
+                    if (names != null)
+                        names.DocumentName = "Annex";
+                    buttons.First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }
+            }, steps);
+        }
+
+        /// <summary>
+        /// Runs the steps on the editor's shown window over a new project of the given content; a timer hands each dialog
+        /// shown over it to the answer.
+        /// </summary>
+        internal static void OnEditor(string name, byte[] content, Action<Form> answer, Action<EditorWindow, MainModuleViewModel> steps)
+        {
             Exception error = null;
             var thread = new Thread(() =>
             {
@@ -62,7 +88,7 @@ namespace PdfXtreme.UI.Tests
                     using (PdfXtreme.Program.OpenDatabase())
                     {
                         var session = DefaultConnectionManager.Instance.GetSession();
-                        var project = new MainPdfObject(session) { Name = name, Content = Pages("Scope") };
+                        var project = new MainPdfObject(session) { Name = name, Content = content };
                         session.CommitChanges();
 
                         using (var form = new EditorWindow(project.Oid.ToString()))
@@ -73,24 +99,7 @@ namespace PdfXtreme.UI.Tests
                             timer.Tick += (s, e) =>
                             {
                                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
-                                {
-                                    var buttons = AllControls(dialog).OfType<Button>().ToList();
-                                    var fileName = AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                                    if (fileName != null)
-                                    {
-                                        fileName.Text = files.Dequeue();
-                                        buttons.First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
-                                    }
-                                    else if (dialog.GetType().Name == "MessageBoxForm")
-                                        dialog.Controls.OfType<Button>().First().PerformClick();
-                                    else if (buttons.Any(b => b.DialogResult == DialogResult.OK))
-                                    {
-                                        var names = AllControls(dialog).OfType<DocumentNameDialog>().FirstOrDefault();
-                                        if (names != null)
-                                            names.DocumentName = "Annex";
-                                        buttons.First(b => b.DialogResult == DialogResult.OK).PerformClick();
-                                    }
-                                }
+                                    answer(dialog);
                             };
                             timer.Start();
                             steps(form, editor);
@@ -193,21 +202,11 @@ namespace PdfXtreme.UI.Tests
                 editor.Save();
                 form.ShowProjects();
                 form.ImportFile();
-                var projects = AllControls((Control)form.Main.SelectedModule).OfType<ListBox>().Single();
+                var projects = AddPdfDocumentTests.AllControls((Control)form.Main.SelectedModule).OfType<ListBox>().Single();
                 listed.AddRange(projects.Items.Cast<object>().Select(projects.GetItemText).Where(n => n.StartsWith(name)));
             });
 
             Assert.Equal(new[] { name, name + " renamed" }, listed.OrderBy(n => n));
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (var inner in AllControls(child))
-                    yield return inner;
-            }
         }
     }
 }
