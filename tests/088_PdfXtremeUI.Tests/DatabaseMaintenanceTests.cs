@@ -43,7 +43,10 @@ namespace PdfXtreme.UI.Tests
                         {
                             main.Show();
                             EventPublisher.SendEvent(new DatabaseBackupEvent());
-                            alerts = Application.OpenForms.Cast<Form>().Where(f => f.Owner == main).Select(f => f.Text + ": " + f.Controls[0].Text).ToList();
+                            var shown = Application.OpenForms.Cast<Form>().Where(f => f.Owner == main).ToList();
+                            alerts = shown.Select(f => f.Text + ": " + f.Controls[0].Text).ToList();
+                            // The alerts are closed as the user would, so no later test's dialog answers meet them.
+                            shown.ForEach(f => f.Close());
                             main.Main.Dispose();
                         }
                         Assert.True(File.Exists(backup));
