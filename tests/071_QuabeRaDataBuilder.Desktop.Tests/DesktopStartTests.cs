@@ -30,8 +30,17 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             }
         }
 
+        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N"));
+
         /// <summary>One start serves all the tests.</summary>
-        private static readonly Lazy<string> Output = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N"))));
+        private static readonly Lazy<string> Output = new Lazy<string>(() => Run(Folder));
+
+        /// <summary>Desktop started again on the folder of that start, once it has run.</summary>
+        private static readonly Lazy<string> AgainOutput = new Lazy<string>(() =>
+        {
+            _ = Output.Value;
+            return Run(Folder);
+        });
 
         /// <summary>One start of the main window serves the tests that drive it.</summary>
         private static readonly Lazy<string> MainWindowOutput = new Lazy<string>(() => Run(Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N")), "main-window"));
@@ -69,13 +78,14 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         }
 
         /// <summary>
-        /// The runtime's object spaces hold the units of work that the project's task lists add to: two tasks and a
-        /// dependency between them, added on the Gantt form of a project in one, are read back from another.
+        /// New on the Gantt projects list opens the Gantt window, where three tasks are added and saved; the list shows the project,
+        /// and its row opened shows the three tasks again, also after Desktop is started again.
         /// </summary>
         [Fact]
-        public void AGanttProjectsTasksAndDependencyAddedOnItsFormAreSavedAndReadBack()
+        public void NewOnTheGanttListOpensTheGanttWindowAndItsRowTheSavedTasks()
         {
-            Assert.Contains("gantt stored: Design, Build; dependencies: Design -> Build", Output.Value);
+            Assert.Contains("gantt opened list: Release" + Environment.NewLine + "gantt opened: Design, Build, Ship" + Environment.NewLine, Output.Value);
+            Assert.Contains("gantt again list: Release" + Environment.NewLine + "gantt again: Design, Build, Ship" + Environment.NewLine, AgainOutput.Value);
         }
 
         /// <summary>
@@ -159,11 +169,12 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 Assert.Contains("saved: " + saved + " first" + Environment.NewLine, output);
         }
 
-        /// <summary>A board opened with the Kanban module's helper on the runtime's object space: a card moved and saved.</summary>
+        /// <summary>New on the Kanban boards list opens the board window, where a card is added and saved; the board's row opened shows the card again, also after a new start.</summary>
         [Fact]
-        public void AKanbanCardMovedOnItsBoardIsSavedInItsNewColumn()
+        public void NewOnTheKanbanListOpensTheBoardAndItsRowTheSavedCard()
         {
-            Assert.Contains("kanban stored: Ship in In Progress, Write notes in Not Started", Output.Value);
+            Assert.Contains("kanban opened list: Release" + Environment.NewLine + "kanban opened: Write notes" + Environment.NewLine, Output.Value);
+            Assert.Contains("kanban again list: Release" + Environment.NewLine + "kanban again: Write notes" + Environment.NewLine, AgainOutput.Value);
         }
 
         /// <summary>A sheet opened with the Spreadsheet module's helper: its formula, saved, computes when read back.</summary>

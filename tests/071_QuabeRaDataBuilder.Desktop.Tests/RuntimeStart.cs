@@ -63,8 +63,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// runtime's object spaces and application (Gantt, Kanban, Spreadsheet, Dashboards, Word), and its result is read
     /// back. Run with "main-window", the designed forms are Customer and Invoice, and the main window is run instead
     /// (EditInMainWindow); with "fields", the project holds each kind of field and form (DesignFields), whose records are
-    /// edited in Desktop's windows (EditFields), or, started again on the same folder, shown again (ShowFieldsAgain). What
-    /// happens is printed for the test.
+    /// edited in Desktop's windows (EditFields), or, started again on the same folder, shown again (ShowFieldsAgain); started
+    /// again with no mode, the Gantt project and the board are opened again from their lists. What happens is printed for the test.
     /// </summary>
     public static class RuntimeStart
     {
@@ -171,6 +171,12 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 return again ? ShowFieldsAgain(application) : EditFields(application);
             if (actions)
                 return RunActions(application);
+            if (again)
+            {
+                Job("gantt again", () => ShowGanttTasks(application, "gantt again"));
+                Job("kanban again", () => ShowKanbanCards(application, "kanban again"));
+                return 0;
+            }
             Console.WriteLine("title: " + application.Title);
             Console.WriteLine("modules: " + string.Join(", ", application.Modules.Select(m => m.GetType().FullName)));
             var type = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
@@ -182,30 +188,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Console.WriteLine("members: " + string.Join(", ", TypeDescriptor(order)));
             shown.Close();
 
-            // A Gantt project in the runtime's object space, opened with the Gantt module's helper: two tasks added
-            // through the form's view model, a dependency drawn between them on its chart, saved by the view model.
-            var objectSpace = application.CreateObjectSpace(typeof(GanttProjectObject));
-            var project = objectSpace.CreateObject<MainGanttObject>();
-            project.Name = "Release";
-            GanttHelper.ShowDesigner(project, objectSpace, application);
-            Application.DoEvents();
-            var ganttForm = Application.OpenForms.OfType<GanttForm>().Single();
-            var viewModel = (XafGanttViewModel)typeof(GanttForm).GetProperty("GanttViewModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ganttForm);
-            viewModel.AddTask();
-            viewModel.AddTask();
-            var tasks = ((IGanttProject)project).Tasks;
-            tasks[0].Name = "Design";
-            tasks[1].Name = "Build";
-            ((IList)((GanttControl)viewModel.Control).DependencySource).Add(new GanttDependencyObject(project.Session) { Predecessor = tasks[0].ObjectId, Successor = tasks[1].ObjectId });
-            viewModel.Save();
-            ganttForm.Close();
-            using (var stored = application.CreateObjectSpace(typeof(GanttProjectObject)))
-            {
-                var storedProject = stored.GetObjects(typeof(MainGanttObject)).Cast<IGanttProject>().Single();
-                Func<string, string> taskName = id => storedProject.Tasks.Single(t => t.ObjectId == id).Name;
-                Console.WriteLine("gantt stored: " + string.Join(", ", storedProject.Tasks.Select(t => t.Name)) + "; dependencies: "
-                    + string.Join(", ", storedProject.Dependencies.Select(d => taskName(d.Predecessor) + " -> " + taskName(d.Successor))));
-            }
+            Job("gantt", () => RunGantt(application));
 
             // A record of the designed class, whose data the dashboard and the mail merge use.
             using (var records = application.CreateObjectSpace(type))
@@ -734,22 +717,72 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             return owner.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(owner)).OfType<T>().First();
         }
 
-        /// <summary>A board opened with the Kanban module's helper: a card moved to the next column, saved by the view model.</summary>
+        /// <summary>
+        /// The list Desktop opens for a class: New clicked on its tool strip, or its rows' names printed and the first row opened
+        /// with a double-click.
+        /// </summary>
+        private static void OnList(DesktopApplication application, Type type, string rowsTitle = null)
+        {
+            application.ShowListView(type);
+            Application.DoEvents();
+            var list = application.ShowViewStrategy.Forms.Last();
+            var grid = Find<DataGridView>(list).Single();
+            if (rowsTitle == null)
+                Find<ToolStrip>(list).First(t => t.Name == "actions").Items["New"].PerformClick();
+            else
+            {
+                Console.WriteLine(rowsTitle + ": " + string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue)));
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>New on the Gantt projects list: in the Gantt window it opens, three tasks added, the project named and saved.</summary>
+        private static void RunGantt(DesktopApplication application)
+        {
+            OnList(application, typeof(GanttProjectObject));
+            var ganttForm = Application.OpenForms.OfType<GanttForm>().Single();
+            var viewModel = (XafGanttViewModel)typeof(GanttForm).GetProperty("GanttViewModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ganttForm);
+            foreach (var name in new[] { "Design", "Build", "Ship" })
+            {
+                viewModel.AddTask();
+                viewModel.Project.Tasks.Last().Name = name;
+            }
+            viewModel.Project.Name = "Release";
+            viewModel.Save();
+            ganttForm.Close();
+            ShowGanttTasks(application, "gantt opened");
+        }
+
+        /// <summary>The Gantt projects list: its rows, and the tasks the Gantt window shows for the first row opened.</summary>
+        private static void ShowGanttTasks(DesktopApplication application, string title)
+        {
+            OnList(application, typeof(GanttProjectObject), title + " list");
+            var chart = Find<GanttControl>(Application.OpenForms.OfType<GanttForm>().Single()).Single();
+            Console.WriteLine(title + ": " + string.Join(", ", chart.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((IGanttTask)chart.GetDataRecordByNode(n)).Name)));
+        }
+
+        /// <summary>New on the Kanban boards list: on the board window it opens, a card added, the board named and saved.</summary>
         private static void RunKanban(DesktopApplication application)
         {
-            var objectSpace = application.CreateObjectSpace(typeof(KanbanBoard));
-            var board = objectSpace.CreateObject<MainKanbanBoard>();
-            board.Name = "Release";
-            board.Cards.Add(new KanbanCard(board.Session) { Caption = "Write notes", StatusIndex = 0, RowIndex = 0 });
-            board.Cards.Add(new KanbanCard(board.Session) { Caption = "Ship", StatusIndex = 0, RowIndex = 1 });
-            KanbanHelper.ShowDesigner(board, objectSpace, application);
-            Application.DoEvents();
-            var viewModel = Field<KanbanViewModel>(Application.OpenForms.OfType<KanbanBoardForm>().Single());
-            ((KanbanBoardControl)viewModel.Control).MoveCard(board.Cards.Single(c => c.Caption == "Ship"), 1, 0);
+            OnList(application, typeof(KanbanBoard));
+            var boardForm = Application.OpenForms.OfType<KanbanBoardForm>().Single();
+            var viewModel = Field<KanbanViewModel>(boardForm);
+            viewModel.Project.Name = "Release";
+            viewModel.Project.Cards.Add(new KanbanCard(viewModel.Project.Session) { Caption = "Write notes", StatusIndex = 0, RowIndex = 0 });
             viewModel.Save();
-            using (var stored = application.CreateObjectSpace(typeof(KanbanBoard)))
-                Console.WriteLine("kanban stored: " + string.Join(", ", stored.GetObjects(typeof(MainKanbanBoard)).Cast<KanbanBoard>().Single().Cards
-                    .OrderBy(c => c.Caption).Select(c => c.Caption + " in " + c.Status)));
+            // Closing asks whether to save, so the saved board's window is only disposed.
+            boardForm.Dispose();
+            ShowKanbanCards(application, "kanban opened");
+        }
+
+        /// <summary>The Kanban boards list: the cards the board window shows for its first row opened.</summary>
+        private static void ShowKanbanCards(DesktopApplication application, string title)
+        {
+            OnList(application, typeof(KanbanBoard), title + " list");
+            var board = Application.OpenForms.OfType<KanbanBoardForm>().Single();
+            Console.WriteLine(title + ": " + string.Join(", ", Find<ListBox>(Find<KanbanBoardControl>(board).Single()).SelectMany(c => c.Items.Cast<object>())));
         }
 
         /// <summary>A sheet opened with the Spreadsheet module's helper: a formula entered on its control, saved by the view model.</summary>
