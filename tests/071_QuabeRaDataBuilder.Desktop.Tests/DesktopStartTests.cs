@@ -264,5 +264,34 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         {
             Assert.Contains("word edit: DocumentObject Meeting notes", ActionsOutput.Value);
         }
+
+        /// <summary>A start that opens Word and spreadsheet windows from their lists, and a second start on the same folder.</summary>
+        private static readonly Lazy<string[]> DocumentsOutput = new Lazy<string[]>(() =>
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "desktop-tests-" + Guid.NewGuid().ToString("N"));
+            return new[] { Run(folder, "documents"), Run(folder, "documents") };
+        });
+
+        /// <summary>
+        /// New on the Word documents list opens the document's window (the Word module in a module container, its ribbon merged);
+        /// a paragraph typed there is saved with the name asked for, and opened from the list after Desktop starts again. Close
+        /// on the changed document asks to save: Cancel keeps the window, No closes it without saving.
+        /// </summary>
+        [Fact]
+        public void AWordDocumentTypedInItsWindowFromTheListIsSavedAndOpenedAgainAndCloseAsksFirst()
+        {
+            Assert.Contains("word after Save: open" + Environment.NewLine + "word asks: Do you want to save changes?" + Environment.NewLine
+                + "word after Close, Cancel: open" + Environment.NewLine + "word asks: Do you want to save changes?" + Environment.NewLine
+                + "word after Close, No: closed" + Environment.NewLine, DocumentsOutput.Value[0]);
+            Assert.Contains("word again: Site diary: Site meeting 2 March: tiles ordered, grout short by two bags." + Environment.NewLine, DocumentsOutput.Value[1]);
+        }
+
+        /// <summary>Close on a sheet opened from the spreadsheet list closes its window; on a changed sheet it asks first, and Cancel keeps it.</summary>
+        [Fact]
+        public void CloseOnASheetFromTheListClosesItsWindowAndOnAChangedSheetAsksFirst()
+        {
+            Assert.Contains("sheet after Close: closed" + Environment.NewLine + "sheet asks: Do you want to save changes?" + Environment.NewLine
+                + "sheet after Close, Cancel: open" + Environment.NewLine, DocumentsOutput.Value[0]);
+        }
     }
 }

@@ -63,8 +63,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
     /// runtime's object spaces and application (Gantt, Kanban, Spreadsheet, Dashboards, Word), and its result is read
     /// back. Run with "main-window", the designed forms are Customer and Invoice, and the main window is run instead
     /// (EditInMainWindow); with "fields", the project holds each kind of field and form (DesignFields), whose records are
-    /// edited in Desktop's windows (EditFields), or, started again on the same folder, shown again (ShowFieldsAgain). What
-    /// happens is printed for the test.
+    /// edited in Desktop's windows (EditFields), or, started again on the same folder, shown again (ShowFieldsAgain); with
+    /// "documents", Word and spreadsheet windows are opened from their lists, edited and closed, and, started again, the Word
+    /// document is opened again (EditDocuments). What happens is printed for the test.
     /// </summary>
     public static class RuntimeStart
     {
@@ -103,6 +104,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             bool mainWindow = args.Length > 1 && args[1] == "main-window";
             bool fields = args.Length > 1 && args[1] == "fields";
             bool actions = args.Length > 1 && args[1] == "actions";
+            bool documents = args.Length > 1 && args[1] == "documents";
             if (again)
             {
             }
@@ -171,6 +173,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 return again ? ShowFieldsAgain(application) : EditFields(application);
             if (actions)
                 return RunActions(application);
+            if (documents)
+                return EditDocuments(application, again);
             Console.WriteLine("title: " + application.Title);
             Console.WriteLine("modules: " + string.Join(", ", application.Modules.Select(m => m.GetType().FullName)));
             var type = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.SalesOrder");
@@ -708,16 +712,16 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         }
 
         /// <summary>
-        /// Answers the first visible dialog of type T on the UI thread's own message loop (a modal dialog's), giving up
-        /// after a minute so that no dialog stays unanswered.
+        /// Answers the first visible dialog of type T (of those that which picks, if given) on the UI thread's own message
+        /// loop (a modal dialog's), giving up after a minute so that no dialog stays unanswered.
         /// </summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
+        private static void Answer<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             var until = DateTime.Now.AddSeconds(60);
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
                 if (dialog == null && DateTime.Now < until)
                     return;
                 timer.Stop();
@@ -857,6 +861,92 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         {
             return System.ComponentModel.TypeDescriptor.GetProperties(obj).Cast<System.ComponentModel.PropertyDescriptor>()
                 .Where(p => p.ComponentType == obj.GetType()).Select(p => p.Name).ToArray();
+        }
+
+        /// <summary>
+        /// Word and spreadsheet windows opened from their lists by the Word and Spreadsheet modules' list controllers: New on the
+        /// Word documents list, a paragraph typed with the keyboard (the editor clicked, then the characters' keys), Save, the name given in the
+        /// details it asks for; a sentence more typed, Close answered Cancel, then No. A stored sheet opened from its list and
+        /// closed; opened again, a cell changed, Close answered Cancel. Started again, the Word document opened from its list.
+        /// </summary>
+        private static int EditDocuments(DesktopApplication application, bool again)
+        {
+            Func<Type, Form> list = type =>
+            {
+                application.ShowListView(type);
+                Application.DoEvents();
+                return application.ShowViewStrategy.Forms.Last();
+            };
+            Action<Form> openFirst = form =>
+            {
+                var grid = Find<DataGridView>(form).Single();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                Application.DoEvents();
+            };
+            Func<Form> word = () => Application.OpenForms.Cast<Form>().Single(f => Find<DevExpress.XtraRichEdit.RichEditControl>(f).Any());
+            if (again)
+            {
+                openFirst(list(typeof(DocumentObject)));
+                Console.WriteLine("word again: " + word().Text + ": " + Find<DevExpress.XtraRichEdit.RichEditControl>(word()).Single().Text.Trim());
+                return 0;
+            }
+            // The editor clicked at its start, then the text's keys typed (the messages of a click and of characters).
+            Action<Control, string> type = (control, text) =>
+            {
+                var message = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                control.Focus();
+                foreach (var mouse in new[] { 0x0201, 0x0202 })
+                    message.Invoke(control, new object[] { Message.Create(control.Handle, mouse, (IntPtr)(mouse == 0x0201 ? 1 : 0), (IntPtr)0x50005) });
+                foreach (char key in text)
+                    message.Invoke(control, new object[] { Message.Create(control.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+                Application.DoEvents();
+            };
+            // A ribbon button of the window, clicked; a message box it asks first answered with the button named.
+            Action<string, Form, string, string> click = (label, form, caption, answer) =>
+            {
+                if (answer != null)
+                    Answer<Form>(box =>
+                    {
+                        Console.WriteLine(label + " asks: " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        Find<Button>(box).Single(b => b.Text == answer).PerformClick();
+                    }, box => box.GetType().Name == "MessageBoxForm");
+                Find<ToolStrip>(form).Where(t => t.Visible).SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick();
+                Application.DoEvents();
+                Console.WriteLine(label + " after " + caption + (answer == null ? "" : ", " + answer) + ": " + (form.Visible ? "open" : "closed"));
+            };
+            using (var records = application.CreateObjectSpace(typeof(SpreadsheetObject)))
+            {
+                records.CreateObject<SpreadsheetObject>().Name = "Budget";
+                records.CommitChanges();
+            }
+            Job("word", () =>
+            {
+                Find<ToolStrip>(list(typeof(DocumentObject))).First(t => t.Name == "actions").Items["New"].PerformClick();
+                Application.DoEvents();
+                var document = word();
+                type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Site meeting 2 March: tiles ordered, grout short by two bags.");
+                Answer<FrameForm>(details =>
+                {
+                    Editor(details, "Name").Text = "Site diary";
+                    Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
+                }, details => details.Modal);
+                click("word", document, "Save", null);
+                type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Grout delivered. ");
+                click("word", document, "Close", "Cancel");
+                click("word", document, "Close", "No");
+            });
+            Job("spreadsheet", () =>
+            {
+                var sheets = list(typeof(SpreadsheetObject));
+                openFirst(sheets);
+                click("sheet", Application.OpenForms.OfType<SpreadsheetForm>().Single(), "Close", null);
+                openFirst(sheets);
+                var sheet = Application.OpenForms.OfType<SpreadsheetForm>().Single();
+                Find<DataGridView>(sheet).Single()[0, 0].Value = "5";
+                click("sheet", sheet, "Close", "Cancel");
+            });
+            return 0;
         }
     }
 }

@@ -4,16 +4,19 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraSpreadsheet;
 using QuabeRa.Commands;
 using QuabeRa.Commands.Interfaces;
+using QuabeRa.ModuleBase.Events;
 using QuabeRa.Spreadsheet.Commands;
 using QuabeRa.Spreadsheet.Interfaces;
+using QuabeRa.Utils.Events;
 
 namespace QuabeRa.Spreadsheet.Forms
 {
     /// <summary>
     /// The spreadsheet designer window: the workbook control of the view model under a ribbon with
-    /// the module's New, Save, Edit, Delete and Close commands. Closing asks the view model first.
+    /// the module's New, Save, Edit, Delete and Close commands; Close (the view model's CloseModuleEvent) closes it.
+    /// Closing asks the view model first.
     /// </summary>
-    public class SpreadsheetForm : RibbonForm
+    public class SpreadsheetForm : RibbonForm, IEventListener<CloseModuleEvent>
     {
         private readonly ISpreadsheetModuleViewModel viewModel;
         private readonly CommandManager commandManager;
@@ -39,6 +42,13 @@ namespace QuabeRa.Spreadsheet.Forms
             Bind(group, new DeleteCommand(viewModel));
             Bind(group, new CloseCommand(viewModel));
             Text = viewModel.GetName();
+            EventPublisher.RegisterListener(this);
+        }
+
+        void IEventListener<CloseModuleEvent>.Handle(CloseModuleEvent message)
+        {
+            if (message.ViewModel == viewModel)
+                Close();
         }
 
         private void Bind(RibbonPageGroup group, ICommand command)
@@ -58,6 +68,7 @@ namespace QuabeRa.Spreadsheet.Forms
 
         protected override void Dispose(bool disposing)
         {
+            EventPublisher.UnregisterListener(this);
             if (disposing)
             {
                 commandManager.Dispose();

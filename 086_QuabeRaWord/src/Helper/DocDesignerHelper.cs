@@ -34,8 +34,7 @@ namespace QuabeRa.Word.Helper
             else if (data is DocumentObject document && !TypeRepository.GetItem<IApplication>().IsFormOpen(document.Name))
             {
                 var module = new WordModule(new XafDocumentViewModel(document, objectSpace, application)) { Dock = DockStyle.Fill };
-                var designer = new XtraForm { Text = document.Name, Size = new System.Drawing.Size(1000, 700) };
-                designer.Controls.Add(module);
+                var designer = new WordModuleForm(module) { Text = document.Name, Size = new System.Drawing.Size(1000, 700) };
                 Show(designer, application);
             }
         }
