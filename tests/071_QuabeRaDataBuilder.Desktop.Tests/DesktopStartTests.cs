@@ -264,5 +264,17 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         {
             Assert.Contains("word edit: DocumentObject Meeting notes", ActionsOutput.Value);
         }
+
+        /// <summary>
+        /// A designed form's Date field typed key by key: 2027-03-02, saved, is stored with no error on the way and shown when
+        /// Desktop starts again; 2027-13-45, which is no date, typed and saved leaves the date as it was.
+        /// </summary>
+        [Fact]
+        public void ADateTypedKeyByKeyIsSavedAndATextThatIsNoDateLeavesIt()
+        {
+            Assert.Contains("delivery stored after 2027-03-02: 2027-03-02" + Environment.NewLine, FieldsOutput.Value[0]);
+            Assert.Contains("delivery stored after 2027-13-45: 2027-03-02" + Environment.NewLine, FieldsOutput.Value[0]);
+            Assert.Contains("delivery again: " + new DateTime(2027, 3, 2) + Environment.NewLine, FieldsOutput.Value[1]);
+        }
     }
 }

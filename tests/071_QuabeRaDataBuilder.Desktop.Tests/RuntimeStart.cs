@@ -385,6 +385,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 state.PropertyItems.Add(new FormPropertyItemObject(session) { Caption = item, ItemValue = item });
             foreach (var type in new[] { FormObjectType.Person, FormObjectType.Organization, FormObjectType.Task, FormObjectType.Schedule, FormObjectType.Word, FormObjectType.Spreadsheet, FormObjectType.OauthOne })
                 field(form(type + " Form", type), "Note", PropertyEditorType.TextEditor);
+            field(form("Delivery", FormObjectType.Grid), "Due", PropertyEditorType.DateEditor);
         }
 
         /// <summary>
@@ -443,6 +444,20 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                         Console.WriteLine("saved: " + form + " " + type(form + "Form").BaseType.FullName + " " + string.Join(", ", records.GetObjects(type(form + "Form")).Cast<object>().Select(r => type(form + "Form").GetProperty("Note").GetValue(r))));
                 });
             }
+
+            // A new delivery's Due date typed key by key over its text and saved, then a text that is no date; the stored dates.
+            Job("delivery", () =>
+            {
+                var delivery = ShowDetail(application, () => application.ShowDetailView(type("Delivery")));
+                foreach (var text in new[] { "2027-03-02", "2027-13-45" })
+                {
+                    for (int keys = 1; keys <= text.Length; keys++)
+                        Editor(delivery, "Due").Text = text.Substring(0, keys);
+                    Find<ToolStrip>(delivery).Single().Items["Save"].PerformClick();
+                    using (var records = application.CreateObjectSpace(type("Delivery")))
+                        Console.WriteLine("delivery stored after " + text + ": " + string.Join(", ", records.GetObjects(type("Delivery")).Cast<object>().Select(r => ((DateTime)type("Delivery").GetProperty("Due").GetValue(r)).ToString("yyyy-MM-dd"))));
+                }
+            });
             return 0;
         }
 
@@ -456,6 +471,11 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             var detail = ShowDetail(application, () => application.ShowDetailView(order, key));
             Console.WriteLine("sales order again: " + string.Join(", ", new[] { "OrderNumber", "Customer", "Product", "State" }.Select(p => Editor(detail, p).Text)));
             detail.Close();
+            var delivery = TypeRepository.GetItem<ISoftware>().ClassAssembly.GetType("QuabeRa.BusinessObjects.Delivery");
+            using (var records = application.CreateObjectSpace(delivery))
+                key = records.GetKeyValue(records.GetObjects(delivery).Cast<object>().Single());
+            detail = ShowDetail(application, () => application.ShowDetailView(delivery, key));
+            Console.WriteLine("delivery again: " + Editor(detail, "Due").Text);
             return 0;
         }
 

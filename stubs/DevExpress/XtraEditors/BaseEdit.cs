@@ -96,9 +96,12 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(e);
             if (!constructed || updatingText) return;
             typing = true;
-            try { EditValue = Text; }
+            try { EditValue = TypedValue(Text); }
             finally { typing = false; }
         }
+
+        /// <summary>The value that a typed text gives: the text itself here.</summary>
+        protected virtual object TypedValue(string text) => text;
 
         private BorderStyles borderStyle;
 

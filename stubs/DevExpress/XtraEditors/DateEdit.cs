@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: a date editor; its value is a DateTime.
 using System.ComponentModel;
+using System.Globalization;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
@@ -25,5 +26,9 @@ namespace DevExpress.XtraEditors
             get { return EditValue is System.DateTime d ? d : System.DateTime.TryParse(EditValue as string, out d) ? d : System.DateTime.MinValue; }
             set { EditValue = value; }
         }
+
+        /// <summary>A typed text becomes the value once it reads as a date in one of the culture's patterns; until then the value stays. An emptied text clears it.</summary>
+        protected override object TypedValue(string text) => text.Length == 0 ? null
+            : System.DateTime.TryParseExact(text, CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(), CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out var date) ? date : EditValue;
     }
 }
