@@ -63,7 +63,7 @@ namespace QuabeRa.Client.UI.Tests
         public void ADashboardObjectOffersNoNewDeleteOrClone()
         {
             Assert.Contains("dashboard new, delete, clone: False, False, False", client.First);
-            Assert.Contains("work order clone: True", client.First);
+            Assert.Contains("customer clone: True", client.First);
         }
 
         [Fact]
@@ -102,6 +102,28 @@ namespace QuabeRa.Client.UI.Tests
             Assert.Contains("contacts: Adam\n", client.First);
             Assert.Contains("contacts: Clara\n", client.Clerk);
             Assert.Contains("contacts: Adam; Clara\n", client.Again);
+        }
+
+        /// <summary>
+        /// Clone... on customer "Acme Ltd" opens a new customer with its name and city; saved, the list shows it twice, also
+        /// after the client is started again. Work Order, not cloneable, offers no Clone... on its list.
+        /// </summary>
+        [Fact]
+        public void CloneOnACustomerOpensANewCustomerWithItsValuesAndWorkOrdersOfferNoClone()
+        {
+            Assert.Contains("clone: new True; Name=Acme Ltd, City=Bristol\n", client.First);
+            Assert.Contains("Acme Ltd | Bristol; Acme Ltd | Bristol\n", client.First);
+            Assert.Contains("Acme Ltd | Bristol; Acme Ltd | Bristol\n", client.Again);
+            Assert.Contains("work order clone offered: False", client.First);
+        }
+
+        /// <summary>A work order deleted from its list is purged when the main window closes: after a new start the database
+        /// holds no row of it.</summary>
+        [Fact]
+        public void AWorkOrderDeletedFromItsListIsPurgedWhenTheClientCloses()
+        {
+            Assert.Contains("work orders: Paint hall\n", client.First);
+            Assert.Contains("work order rows, deleted ones too: 0\n", client.Again);
         }
     }
 }

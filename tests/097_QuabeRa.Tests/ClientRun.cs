@@ -37,7 +37,7 @@ namespace QuabeRa.Client.UI.Tests
     /// Runs in a process of its own. "design" designs a software in the designer (Customer: Name, City; Work Order: Title;
     /// Contact, a person form; Dashboard Panel), builds its client assembly with the designer's DesktopAssemblyBuilder and
     /// writes the client database its installer leaves (the same objects, Contact's records seen by their owners only,
-    /// security on).
+    /// Work Order not cloneable, security on).
     /// "admin", "clerk" and "again" start CYSALINClient as its Program.Main does, from an installed copy of the program's
     /// folder, log on in its logon window and work in its main window. What happens is printed for the test.
     /// </summary>
@@ -98,7 +98,7 @@ namespace QuabeRa.Client.UI.Tests
                 var client = new Software(unit) { AuditTrail = true, Security = true };
                 new BO(unit) { Software = client, BOName = "Customer", Caption = "Customer", NavigationCategory = "Sales", CustomObjectType = BO.ObjectTypes.Child, AutoColumn = true, ViewAll = true, NewItemList = true, Clonable = true };
                 new BO(unit) { Software = client, BOName = "Work Order", Caption = "Orders", NavigationCategory = "Work", CustomObjectType = BO.ObjectTypes.Child,
-                    GridViewType = BO.GridTypeButtons.Toogle, AutoColumn = false, ShowListAndDetail = true, ViewAll = true, NewItemList = true, Clonable = true };
+                    GridViewType = BO.GridTypeButtons.Toogle, AutoColumn = false, ShowListAndDetail = true, ViewAll = true, NewItemList = true, Clonable = false };
                 new BO(unit) { Software = client, BOName = "Contact", Caption = "Contact", NavigationCategory = "Sales", CustomObjectType = BO.ObjectTypes.Child, AutoColumn = true, ViewAll = false, NewItemList = true, Clonable = true };
                 new BO(unit) { Software = client, BOName = "Dashboard Panel", Caption = "Dashboard Panel", NavigationCategory = "Home", CustomObjectType = BO.ObjectTypes.Child, DashBoard = true, AutoColumn = true };
                 unit.CommitChanges();
@@ -121,7 +121,9 @@ namespace QuabeRa.Client.UI.Tests
 
         /// <summary>
         /// Admin logs on; the main window's navigation; the client module's settings of the designed classes; a customer
-        /// added and saved; Import and Mail Merge on the customers' list; a contact; the dashboard object's navigation item.
+        /// added and saved; Import and Mail Merge on the customers' list; a contact; the dashboard object's navigation item;
+        /// a customer added and cloned (Clone... on its row, the copy's window printed and saved); a work order added and
+        /// deleted from its list.
         /// </summary>
         private static IEnumerable<Func<bool>> FirstStart()
         {
@@ -147,6 +149,28 @@ namespace QuabeRa.Client.UI.Tests
             {
                 Console.WriteLine("contacts: " + Rows(main, "FirstName"));
                 DashboardFromNavigation(main);
+                Choose(main, "Customer");
+            });
+            yield return NewRecord("Name=Acme Ltd", "City=Bristol");
+            yield return InMainWindow(main =>
+            {
+                Pick(main, "Name", "Acme Ltd");
+                Find<ToolStrip>(main).Single().Items["CloneObject"].PerformClick();
+                var clone = Shown<FrameForm>();
+                Console.WriteLine("clone: new " + clone.Frame.View.ObjectSpace.IsNewObject(clone.Frame.View.CurrentObject) + "; "
+                    + string.Join(", ", ((DetailView)clone.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Select(e => e.PropertyName + "=" + ((Control)e.Control).Text)));
+                Find<ToolStrip>(clone).Single().Items["Save"].PerformClick();
+                clone.Close();
+                Console.WriteLine("customers after clone: " + Rows(main));
+                Choose(main, "Work Order");
+            });
+            yield return NewRecord("Title=Paint hall");
+            yield return InMainWindow(main =>
+            {
+                Console.WriteLine("work order clone offered: " + Find<ToolStrip>(main).Single().Items.ContainsKey("CloneObject"));
+                Console.WriteLine("work orders: " + Rows(main, "Title"));
+                Pick(main, "Title", "Paint hall");
+                Find<ToolStrip>(main).Single().Items["Delete"].PerformClick();
                 main.Close();
             });
         }
@@ -169,7 +193,8 @@ namespace QuabeRa.Client.UI.Tests
             });
         }
 
-        /// <summary>Admin again: the customers and contacts saved before.</summary>
+        /// <summary>Admin again: the customers and contacts saved before; the work order rows the database holds, those marked
+        /// deleted too.</summary>
         private static IEnumerable<Func<bool>> StartAgain()
         {
             yield return LogOn("Admin", "");
@@ -182,6 +207,8 @@ namespace QuabeRa.Client.UI.Tests
             yield return InMainWindow(main =>
             {
                 Console.WriteLine("contacts: " + Rows(main, "FirstName"));
+                Session session = main.Frame.Application.CreateObjectSpace().Session;
+                Console.WriteLine("work order rows, deleted ones too: " + session.GetObjects(session.GetClassInfo(Designed(main.Frame.Application, "WorkOrder")), null, null, 0, true, true).Count);
                 main.Close();
             });
         }
@@ -201,8 +228,8 @@ namespace QuabeRa.Client.UI.Tests
             Console.WriteLine("master-detail: " + orders.MasterDetailMode + ", " + panels.MasterDetailMode);
             Console.WriteLine("dashboard new, delete, clone: " + (bool)window.GetController<WinNewObjectViewController>().NewObjectAction.Active + ", "
                 + (bool)window.GetController<DeleteObjectsViewController>().DeleteAction.Active + ", " + (bool)window.GetController<CloneObjectViewController>().CloneObjectAction.Active);
-            window.SetView(application.CreateListView(application.CreateObjectSpace(), workOrder, true));
-            Console.WriteLine("work order clone: " + (bool)window.GetController<CloneObjectViewController>().CloneObjectAction.Active);
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), Designed(application, "Customer"), true));
+            Console.WriteLine("customer clone: " + (bool)window.GetController<CloneObjectViewController>().CloneObjectAction.Active);
         }
 
         /// <summary>The dashboard object's navigation item, chosen twice, shows its one record each time (in a window of its own
@@ -248,6 +275,13 @@ namespace QuabeRa.Client.UI.Tests
                 step(main);
                 return true;
             };
+        }
+
+        /// <summary>Makes the main window's row whose cell in the column shows the value the current one.</summary>
+        private static void Pick(FrameForm main, string column, string value)
+        {
+            var grid = Find<DataGridView>(main).Single();
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value).Cells[0];
         }
 
         private static ListBox Navigation(FrameForm main) => Find<ListBox>(main).Single(l => l.Name == "navigation");

@@ -163,11 +163,17 @@ namespace DevExpress.ExpressApp
         /// <summary>A window with the modules' controllers; the main window when isMain.</summary>
         public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain)
         {
-            var window = new Window(this, context, controllers ?? CreateControllers());
+            Window window = CreateWindowCore(context, controllers ?? CreateControllers());
             if (isMain)
                 MainWindow = window;
             window.SetView(null);
             return window;
+        }
+
+        /// <summary>The window of this kind of application; a plain one here.</summary>
+        protected virtual Window CreateWindowCore(TemplateContext context, ICollection<Controller> controllers)
+        {
+            return new Window(this, context, controllers);
         }
 
         /// <summary>A detail view of the object in an object space of its own type.</summary>

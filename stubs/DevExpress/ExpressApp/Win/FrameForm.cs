@@ -48,6 +48,8 @@ namespace DevExpress.ExpressApp.Win
                     Close();
                 }
             };
+            // A WinWindow tells its Closing handlers, which may keep the form open.
+            FormClosing += (s, e) => (window as WinWindow)?.OnClosing(e);
             FormClosed += (s, e) =>
             {
                 if (!closed)

@@ -25,6 +25,12 @@ namespace DevExpress.ExpressApp.Win
             return new WinShowViewStrategyBase(this);
         }
 
+        /// <summary>Its windows are WinWindows, which tell when their form is closing.</summary>
+        protected override Window CreateWindowCore(TemplateContext context, System.Collections.Generic.ICollection<Controller> controllers)
+        {
+            return new WinWindow(this, context, controllers);
+        }
+
 
         /// <summary>Logs the user on, shows the splash screen, makes the main window (with the modules' controllers) and its form,
         /// then runs the form's message loop. A logon cancelled ends the start.</summary>
