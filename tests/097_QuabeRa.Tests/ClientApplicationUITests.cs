@@ -103,5 +103,18 @@ namespace QuabeRa.Client.UI.Tests
             Assert.Contains("contacts: Clara\n", client.Clerk);
             Assert.Contains("contacts: Adam; Clara\n", client.Again);
         }
+
+        /// <summary>
+        /// The designed classes' list settings as the main window shows the lists: Customer's grid columns fill the width;
+        /// Work Order's (AutoColumn off, ShowListAndDetail, Toogle) shows its records as cards, each field's caption and its
+        /// value at the column's own width, with the chosen card's detail beside them, following the card clicked.
+        /// </summary>
+        [Fact]
+        public void TheListsDrawThroughTheirClassesAutoColumnShowListAndDetailAndGridSettings()
+        {
+            Assert.Contains("customer list: columns Fill, Fill; cards ; detail none\n", client.First);
+            Assert.Contains("work order list: columns ; cards Title: Fix roof (100) / Title: Paint door (100); detail Fix roof; "
+                + "second clicked: columns ; cards Title: Fix roof (100) / Title: Paint door (100); detail Paint door\n", client.First);
+        }
     }
 }

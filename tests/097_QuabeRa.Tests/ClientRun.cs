@@ -142,6 +142,7 @@ namespace QuabeRa.Client.UI.Tests
                 Console.WriteLine("customers after import: " + Rows(main));
                 Choose(main, "Contact");
             });
+            yield return InMainWindow(ListSettings);
             yield return NewRecord("FirstName=Adam");
             yield return InMainWindow(main =>
             {
@@ -434,6 +435,34 @@ namespace QuabeRa.Client.UI.Tests
         private static IEnumerable<T> Find<T>(Control parent) where T : Control
         {
             return parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().SelectMany(Find<T>));
+        }
+
+        /// <summary>The main window's lists of Customer (AutoColumn on, Grid) and Work Order (AutoColumn off, ShowListAndDetail,
+        /// Toogle), two work orders added; on Work Order's the second card is clicked. Contact's list is left shown.</summary>
+        private static void ListSettings(FrameForm main)
+        {
+            IObjectSpace space = main.Frame.Application.CreateObjectSpace();
+            foreach (string title in new[] { "Fix roof", "Paint door" })
+                Designed(main.Frame.Application, "WorkOrder").GetProperty("Title").SetValue(space.CreateObject(Designed(main.Frame.Application, "WorkOrder")), title);
+            space.CommitChanges();
+            Choose(main, "Customer");
+            Console.WriteLine("customer list: " + ListShown(main));
+            Choose(main, "Work Order");
+            string first = ListShown(main);
+            foreach (Control second in Find<FlowLayoutPanel>(main).SelectMany(f => f.Controls.Cast<Control>()).Skip(1).Take(1))
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(second, new object[] { EventArgs.Empty });
+            Console.WriteLine("work order list: " + first + "; second clicked: " + ListShown(main));
+            Choose(main, "Contact");
+        }
+
+        /// <summary>The main window's list: its grid's columns' size modes, its cards (each field's caption, value and width),
+        /// and the text editors of the detail beside it.</summary>
+        private static string ListShown(FrameForm main)
+        {
+            var split = Find<SplitContainer>(main).SingleOrDefault();
+            return "columns " + string.Join(", ", Find<DataGridView>(main).SelectMany(g => g.Columns.Cast<DataGridViewColumn>()).Select(c => c.InheritedAutoSizeMode))
+                + "; cards " + string.Join(" / ", Find<FlowLayoutPanel>(main).SelectMany(f => f.Controls.Cast<Control>()).Select(card => string.Join(" ", card.Controls.Cast<Control>().Select(l => l.Text + (l.AutoSize ? "" : " (" + l.Width + ")")))))
+                + "; detail " + (split == null ? "none" : string.Join(", ", Find<TextBox>(split.Panel2).Select(t => t.Text)));
         }
     }
 }

@@ -128,7 +128,7 @@ namespace DevExpress.ExpressApp
 
         public ListView CreateListView(string listViewId, CollectionSourceBase collectionSource, bool isRoot)
         {
-            var view = new ListView(listViewId, collectionSource, collectionSource.ObjectType) { IsRoot = isRoot, Editor = CreateListEditor(collectionSource.ObjectType) };
+            var view = new ListView(listViewId, collectionSource, collectionSource.ObjectType) { IsRoot = isRoot, Editor = CreateListEditor(collectionSource.ObjectType), Application = this };
             ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
             return view;
         }
@@ -183,7 +183,7 @@ namespace DevExpress.ExpressApp
 
         public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot)
         {
-            var view = new ListView(null, new CollectionSource(objectSpace, objectType), objectType) { IsRoot = isRoot, Editor = CreateListEditor(objectType) };
+            var view = new ListView(null, new CollectionSource(objectSpace, objectType), objectType) { IsRoot = isRoot, Editor = CreateListEditor(objectType), Application = this };
             ViewCreated?.Invoke(this, new ViewCreatedEventArgs(view));
             return view;
         }

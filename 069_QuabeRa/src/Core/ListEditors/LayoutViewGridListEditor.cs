@@ -1,4 +1,6 @@
 using DevExpress.ExpressApp.Win.Editors;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Layout;
 
 namespace QuabeRa.Core.ListEditors
 {
@@ -8,5 +10,7 @@ namespace QuabeRa.Core.ListEditors
     /// </summary>
     public class LayoutViewGridListEditor : GridListEditor
     {
+        /// <summary>The records shown as cards, a card per record with each field's caption and value.</summary>
+        public override ColumnView MainView { get; } = new LayoutView();
     }
 }
