@@ -122,8 +122,8 @@ namespace QuabeRa.Client.UI.Tests
         [Fact]
         public void AWorkOrderDeletedFromItsListIsPurgedWhenTheClientCloses()
         {
-            Assert.Contains("work orders: Paint hall\n", client.First);
-            Assert.Contains("work order rows, deleted ones too: 0\n", client.Again);
+            Assert.Contains("work orders: Fix roof; Paint door; Paint hall\n", client.First);
+            Assert.Contains("Paint hall rows, deleted ones too: 0\n", client.Again);
         }
 
         /// <summary>

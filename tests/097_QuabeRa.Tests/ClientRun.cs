@@ -169,8 +169,8 @@ namespace QuabeRa.Client.UI.Tests
             yield return InMainWindow(main =>
             {
                 Console.WriteLine("work order clone offered: " + Find<ToolStrip>(main).Single().Items.ContainsKey("CloneObject"));
-                Console.WriteLine("work orders: " + Rows(main, "Title"));
-                Pick(main, "Title", "Paint hall");
+                Console.WriteLine("work orders: " + string.Join("; ", Cards(main).Select(card => card.Controls[1].Text)));
+                Click(Cards(main).Single(card => card.Controls[1].Text == "Paint hall"));
                 Find<ToolStrip>(main).Single().Items["Delete"].PerformClick();
                 main.Close();
             });
@@ -194,8 +194,8 @@ namespace QuabeRa.Client.UI.Tests
             });
         }
 
-        /// <summary>Admin again: the customers and contacts saved before; the work order rows the database holds, those marked
-        /// deleted too.</summary>
+        /// <summary>Admin again: the customers and contacts saved before; the rows of work order Paint hall that the database holds,
+        /// those marked deleted too.</summary>
         private static IEnumerable<Func<bool>> StartAgain()
         {
             yield return LogOn("Admin", "");
@@ -209,7 +209,8 @@ namespace QuabeRa.Client.UI.Tests
             {
                 Console.WriteLine("contacts: " + Rows(main, "FirstName"));
                 Session session = main.Frame.Application.CreateObjectSpace().Session;
-                Console.WriteLine("work order rows, deleted ones too: " + session.GetObjects(session.GetClassInfo(Designed(main.Frame.Application, "WorkOrder")), null, null, 0, true, true).Count);
+                Console.WriteLine("Paint hall rows, deleted ones too: " + session.GetObjects(session.GetClassInfo(Designed(main.Frame.Application, "WorkOrder")), null, null, 0, true, true)
+                    .Cast<object>().Count(o => (string)o.GetType().GetProperty("Title").GetValue(o) == "Paint hall"));
                 main.Close();
             });
         }
@@ -483,11 +484,16 @@ namespace QuabeRa.Client.UI.Tests
             Console.WriteLine("customer list: " + ListShown(main));
             Choose(main, "Work Order");
             string first = ListShown(main);
-            foreach (Control second in Find<FlowLayoutPanel>(main).SelectMany(f => f.Controls.Cast<Control>()).Skip(1).Take(1))
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(second, new object[] { EventArgs.Empty });
+            Click(Cards(main)[1]);
             Console.WriteLine("work order list: " + first + "; second clicked: " + ListShown(main));
             Choose(main, "Contact");
         }
+
+        /// <summary>The cards of the main window's list.</summary>
+        private static List<Control> Cards(FrameForm main) => Find<FlowLayoutPanel>(main).SelectMany(f => f.Controls.Cast<Control>()).ToList();
+
+        /// <summary>A click on the control, as the mouse gives it.</summary>
+        private static void Click(Control control) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 
         /// <summary>The main window's list: its grid's columns' size modes, its cards (each field's caption, value and width),
         /// and the text editors of the detail beside it.</summary>
@@ -495,7 +501,7 @@ namespace QuabeRa.Client.UI.Tests
         {
             var split = Find<SplitContainer>(main).SingleOrDefault();
             return "columns " + string.Join(", ", Find<DataGridView>(main).SelectMany(g => g.Columns.Cast<DataGridViewColumn>()).Select(c => c.InheritedAutoSizeMode))
-                + "; cards " + string.Join(" / ", Find<FlowLayoutPanel>(main).SelectMany(f => f.Controls.Cast<Control>()).Select(card => string.Join(" ", card.Controls.Cast<Control>().Select(l => l.Text + (l.AutoSize ? "" : " (" + l.Width + ")")))))
+                + "; cards " + string.Join(" / ", Cards(main).Select(card => string.Join(" ", card.Controls.Cast<Control>().Select(l => l.Text + (l.AutoSize ? "" : " (" + l.Width + ")")))))
                 + "; detail " + (split == null ? "none" : string.Join(", ", Find<TextBox>(split.Panel2).Select(t => t.Text)));
         }
     }
