@@ -82,15 +82,20 @@ namespace QuabeRa.Client.UI.Tests
         }
 
         /// <summary>
-        /// Import... on the customers' list loads a CSV chosen in the open dialog, maps its columns and lists its records
-        /// after Finish; Mail Merge is not offered there, as the designed class carries no mail merge attribute.
+        /// Import... on the customers' list loads a CSV chosen in the open dialog, maps its columns, shows its records on the
+        /// preview page and lists them after Finish; the list's Save, disabled before, is enabled then and keeps them for the
+        /// next start; Mail Merge is not offered there, as the designed class carries no mail merge attribute.
         /// </summary>
         [Fact]
         public void TheImportWizardLoadsACsvFileIntoTheCustomersListWhereMailMergeIsNotOffered()
         {
             Assert.Contains("import offers: , Name, City", client.First);
             Assert.Contains("import finished: True", client.First);
+            Assert.Contains("import preview: Name, City: Bo Kerr | York; Cy Moss | Hull", client.First);
             Assert.Contains("customers after import: Ada Lane | Leeds; Bo Kerr | York; Cy Moss | Hull", client.First);
+            Assert.Contains("list save: before import False, after import True", client.First);
+            Assert.Contains("list save after saving: False", client.First);
+            Assert.Contains("customers: Ada Lane | Leeds; Bo Kerr | York; Cy Moss | Hull", client.Again);
             Assert.Contains("mail merge offered: False", client.First);
         }
 

@@ -121,7 +121,8 @@ namespace QuabeRa.Client.UI.Tests
 
         /// <summary>
         /// Admin logs on; the main window's navigation; the client module's settings of the designed classes; a customer
-        /// added and saved; Import and Mail Merge on the customers' list; a contact; the dashboard object's navigation item.
+        /// added and saved; Import (its preview page, then the list's Save) and Mail Merge on the customers' list; a contact; the
+        /// dashboard object's navigation item.
         /// </summary>
         private static IEnumerable<Func<bool>> FirstStart()
         {
@@ -138,8 +139,13 @@ namespace QuabeRa.Client.UI.Tests
             {
                 Console.WriteLine("customers: " + Rows(main));
                 Console.WriteLine("mail merge offered: " + Find<ToolStrip>(main).Single().Items.ContainsKey("RunMailMerge"));
+                ToolStripItem save = Find<ToolStrip>(main).Single().Items["Save"];
+                bool? saveBefore = save?.Enabled;
                 Import(main);
                 Console.WriteLine("customers after import: " + Rows(main));
+                Console.WriteLine("list save: before import " + saveBefore + ", after import " + save?.Enabled);
+                save?.PerformClick();
+                Console.WriteLine("list save after saving: " + save?.Enabled);
                 Choose(main, "Contact");
             });
             yield return NewRecord("FirstName=Adam");
@@ -258,10 +264,10 @@ namespace QuabeRa.Client.UI.Tests
             navigation.SelectedItem = navigation.Items.Cast<ChoiceActionItem>().Single(i => i.Caption == caption);
         }
 
-        /// <summary>The list's rows, each its cells (or the named column's), as the main window's grid shows them.</summary>
-        private static string Rows(FrameForm main, string column = null)
+        /// <summary>The list's rows, each its cells (or the named column's), as the window's grid shows them.</summary>
+        private static string Rows(Control window, string column = null)
         {
-            var grid = Find<DataGridView>(main).Single();
+            var grid = Find<DataGridView>(window).Single();
             return string.Join("; ", grid.Rows.Cast<DataGridViewRow>().Select(r => column != null ? Convert.ToString(r.Cells[column].FormattedValue)
                 : string.Join(" | ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)).Trim(' ', '|')));
         }
@@ -344,6 +350,8 @@ namespace QuabeRa.Client.UI.Tests
                     // Loading and saving each move the wizard on when their worker ends.
                     next.PerformClick();
                     Until(() => pages.SelectedPage.Name == "pgViewData", "the rows were not loaded");
+                    Console.WriteLine("import preview: " + string.Join(", ", Find<DataGridView>(wizard).Single().Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText))
+                        + ": " + Rows(wizard));
                     next.PerformClick();
                     Until(() => pages.SelectedPage is CompletionWizardPage, "the rows were not saved");
                     next.PerformClick();

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: a WinForms DataGridView that shows its DataSource through the main GridView's visible columns and raises the view's custom-draw events while it paints.
+// Stand-in for DevExpress, which no registry serves: a WinForms DataGridView that shows its DataSource through the main GridView's visible columns (a
+// column for each field when the view has none) and raises the view's custom-draw events while it paints.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -179,6 +180,9 @@ namespace DevExpress.XtraGrid
                 if (BindingListOf(_dataSource) is IBindingList oldList) oldList.ListChanged -= OnDataSourceListChanged;
                 _dataSource = value;
                 if (BindingListOf(_dataSource) is IBindingList newList) newList.ListChanged += OnDataSourceListChanged;
+                // A view without columns of its own gets a column for each field of the data source.
+                if (value != null && MainView is GridView view && view.Columns.Count == 0)
+                    view.PopulateColumns();
                 RefreshDataSource();
             }
         }

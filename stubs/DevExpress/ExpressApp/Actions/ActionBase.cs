@@ -23,6 +23,9 @@ namespace DevExpress.ExpressApp.Actions
 
         public BoolList Active { get; } = new BoolList();
 
+        /// <summary>While any switch is off, the action is shown greyed and takes no clicks.</summary>
+        public BoolList Enabled { get; } = new BoolList();
+
         public string Caption { get; set; }
 
         public string ToolTip { get; set; }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: the form a window shows its frame in (the frame's template): the main
 // window's navigation items in a list on the left (choosing one runs the navigation action), the actions of the frame's
-// active controllers on a tool strip (a save that validation refuses shows the broken rules' messages), and the controls of
+// active controllers on a tool strip (greyed while disabled; a save that validation refuses shows the broken rules' messages), and the controls of
 // the frame's view; closing the form closes the window. It is a ribbon form, as XAF's window templates are; its ribbon (a
 // Home page, which code that selects the template's first ribbon page finds) is not shown: the actions stay on the tool strip.
 using System;
@@ -74,14 +74,31 @@ namespace DevExpress.ExpressApp.Win
                 content.Controls.Add(control);
             }
             actions.Items.Clear();
+            unfollow?.Invoke();
+            unfollow = null;
             foreach (ActionBase action in Frame.Controllers.Where(c => c.IsActivated && !(c is DialogController)).SelectMany(c => c.Actions)
                          .Where(a => a.Active && a != navigation).GroupBy(a => a.Id).Select(g => g.First()))
             {
                 ToolStripItem item = CreateItem(action);
-                if (item != null)
-                    actions.Items.Add(item);
+                if (item == null)
+                    continue;
+                actions.Items.Add(item);
+                // The item is greyed while the action is disabled (switched from a worker thread too, as an import does).
+                item.Enabled = action.Enabled;
+                EventHandler follow = (s, e) =>
+                {
+                    if (actions.InvokeRequired)
+                        actions.BeginInvoke(new Action(() => item.Enabled = action.Enabled));
+                    else
+                        item.Enabled = action.Enabled;
+                };
+                action.Enabled.Changed += follow;
+                unfollow += () => action.Enabled.Changed -= follow;
             }
         }
+
+        /// <summary>Stops the shown items following their actions' Enabled switches.</summary>
+        private Action unfollow;
 
         private ToolStripItem CreateItem(ActionBase action)
         {

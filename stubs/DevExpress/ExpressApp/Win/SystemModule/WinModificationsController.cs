@@ -1,4 +1,4 @@
-// Stand-in for DevExpress, which no registry serves: a WinForms view's save actions: Save and Close, Save and New.
+// Stand-in for DevExpress, which no registry serves: a WinForms view's save actions: Save and Close, Save and New (a detail view's).
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.SystemModule;
 
@@ -19,6 +19,14 @@ namespace DevExpress.ExpressApp.Win.SystemModule
         }
 
         public SimpleAction SaveAndCloseAction { get; }
+
+        /// <summary>Save and Close and Save and New are a detail view's.</summary>
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            SaveAndCloseAction.Active["DetailView"] = View is DetailView;
+            SaveAndNewAction.Active["DetailView"] = View is DetailView;
+        }
 
         public SimpleAction SaveAndNewAction { get; }
     }

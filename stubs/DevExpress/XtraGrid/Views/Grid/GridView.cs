@@ -643,7 +643,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string GetDisplayTextByColumnValue(GridColumn column, object value) =>
             column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column.DisplayFormat.GetDisplayText(value);
 
-        /// <summary>Makes a column for each field of the data source (a table's columns, or a row object's properties), replacing the columns there were.</summary>
+        /// <summary>Makes a column for each browsable field of the data source (a table's columns, or a row object's properties), replacing the columns there were.</summary>
         public void PopulateColumns()
         {
             var source = GridControl?.DataSource;
@@ -657,7 +657,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns.Clear();
             var columns = new System.Collections.Generic.List<GridColumn>();
             foreach (System.ComponentModel.PropertyDescriptor property in properties)
-                columns.Add(new GridColumn { Name = "col" + property.Name, FieldName = property.Name, Caption = property.DisplayName, Visible = true, VisibleIndex = columns.Count });
+                if (property.IsBrowsable)
+                    columns.Add(new GridColumn { Name = "col" + property.Name, FieldName = property.Name, Caption = property.DisplayName, Visible = true, VisibleIndex = columns.Count });
             Columns.AddRange(columns.ToArray());
             _layoutChanged = true;
             EndUpdate();
