@@ -301,7 +301,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         [Fact]
         public void CloseOnASheetFromTheListClosesItsWindowAndOnAChangedSheetAsksFirst()
         {
-            Assert.Contains("sheet after Close: closed" + Environment.NewLine + "sheet asks: Do you want to save changes?" + Environment.NewLine
+            Assert.Contains("sheet after Close: closed" + Environment.NewLine + "sheets: Budget" + Environment.NewLine + "sheet asks: Do you want to save changes?" + Environment.NewLine
                 + "sheet after Close, Cancel: open" + Environment.NewLine, DocumentsOutput.Value[0]);
         }
 

@@ -920,23 +920,10 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// </summary>
         private static int EditDocuments(DesktopApplication application, bool again)
         {
-            Func<Type, Form> list = type =>
-            {
-                application.ShowListView(type);
-                Application.DoEvents();
-                return application.ShowViewStrategy.Forms.Last();
-            };
-            Action<Form> openFirst = form =>
-            {
-                var grid = Find<DataGridView>(form).Single();
-                grid.CurrentCell = grid.Rows[0].Cells[0];
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
-                Application.DoEvents();
-            };
             Func<Form> word = () => Application.OpenForms.Cast<Form>().Single(f => Find<DevExpress.XtraRichEdit.RichEditControl>(f).Any());
             if (again)
             {
-                openFirst(list(typeof(DocumentObject)));
+                OnList(application, typeof(DocumentObject), "word again list");
                 Console.WriteLine("word again: " + word().Text + ": " + Find<DevExpress.XtraRichEdit.RichEditControl>(word()).Single().Text.Trim());
                 return 0;
             }
@@ -971,8 +958,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             }
             Job("word", () =>
             {
-                Find<ToolStrip>(list(typeof(DocumentObject))).First(t => t.Name == "actions").Items["New"].PerformClick();
-                Application.DoEvents();
+                OnList(application, typeof(DocumentObject));
                 var document = word();
                 type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Site meeting 2 March: tiles ordered, grout short by two bags.");
                 Answer<FrameForm>(details =>
@@ -987,10 +973,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             });
             Job("spreadsheet", () =>
             {
-                var sheets = list(typeof(SpreadsheetObject));
-                openFirst(sheets);
+                OnList(application, typeof(SpreadsheetObject), "sheets");
                 click("sheet", Application.OpenForms.OfType<SpreadsheetForm>().Single(), "Close", null);
-                openFirst(sheets);
+                OnList(application, typeof(SpreadsheetObject), "sheets");
                 var sheet = Application.OpenForms.OfType<SpreadsheetForm>().Single();
                 Find<DataGridView>(sheet).Single()[0, 0].Value = "5";
                 click("sheet", sheet, "Close", "Cancel");
