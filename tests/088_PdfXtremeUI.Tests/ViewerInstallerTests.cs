@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -52,7 +53,7 @@ namespace PdfXtreme.UI.Tests
                                 else
                                 {
                                     // The code's own error box: its caption and text kept, then closed (not saved).
-                                    shown.Add(dialog.Text + ": " + string.Join(" ", AllControls(dialog).Select(c => c.Text)));
+                                    shown.Add(dialog.Text + ": " + ShareRun.Text(dialog));
                                     dialog.Close();
                                 }
                             }
@@ -88,7 +89,41 @@ namespace PdfXtreme.UI.Tests
             // The setup itself needs the native setup-authoring library beside the exe, absent here: the
             // build stops there with its error shown, and no setup is saved.
             Assert.Single(shown);
-            Assert.StartsWith("Error", shown[0]);
+            Assert.StartsWith("Error: LoadLibrary", shown[0]);
+            Assert.False(File.Exists(target));
+
+            // A project whose brand has no icon, shared from the main window's navigation in a process of its own beside
+            // PdfXtreme.exe (ShareRun), on its own project database: the program's icon.ico goes into the build folder,
+            // beside the project database copy (holding the brand) and desktop.xml (naming the project), and the share
+            // stops at the same error of the setup-authoring library, then the share's own "Sharing" box.
+            string folder = Path.Combine(Path.GetTempPath(), "share-" + Guid.NewGuid().ToString("N"));
+            string program = new Uri(typeof(ShareRun).Assembly.CodeBase).LocalPath;
+            var start = new ProcessStartInfo("mono", "\"" + program + "\" \"" + target + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = Path.GetDirectoryName(program),
+            };
+            start.EnvironmentVariables["HOME"] = folder;
+            start.EnvironmentVariables["XDG_DATA_HOME"] = folder;
+            string output;
+            using (var process = Process.Start(start))
+            {
+                var errors = process.StandardError.ReadToEndAsync();
+                output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(120000), "the share did not end");
+                output += errors.Result;
+            }
+            var build = Assert.Single(Directory.GetDirectories(folder, "builder*", SearchOption.AllDirectories));
+            Assert.True(File.Exists(Path.Combine(build, "icon.ico")), output);
+            Assert.Equal("Brand Viewer", XtremeSoftwareObject.GetBrand(Path.Combine(build, new PXtremeConfiguration().DatabaseName)).SoftwareTitle);
+            string project = output.Split('\n').Single(l => l.StartsWith("project: ")).Substring(9).Trim();
+            Assert.Equal(project, ConfigurationBase.Deserialize<PXtremeConfiguration>(Path.Combine(build, SoftwareConfiguration.FileName)).Id);
+            var boxes = output.Split('\n').Where(l => l.StartsWith("shown: ")).Select(l => l.Substring(7)).ToList();
+            Assert.True(boxes.Count == 2, output);
+            Assert.Equal(shown[0], boxes[0]);
+            Assert.StartsWith("Sharing", boxes[1]);
             Assert.False(File.Exists(target));
         }
 
