@@ -78,13 +78,13 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         }
 
         /// <summary>
-        /// New on the Gantt projects list opens the Gantt window, where three tasks are added and saved; the list shows the project,
-        /// and its row opened shows the three tasks again, also after Desktop is started again.
+        /// New on the Gantt projects list opens the Gantt window, where three tasks are added and saved; that list shows the project
+        /// as soon as the window closes, and its row opened shows the three tasks again, also after Desktop is started again.
         /// </summary>
         [Fact]
         public void NewOnTheGanttListOpensTheGanttWindowAndItsRowTheSavedTasks()
         {
-            Assert.Contains("gantt opened list: Release" + Environment.NewLine + "gantt opened: Design, Build, Ship" + Environment.NewLine, Output.Value);
+            Assert.Contains("gantt list after Close: Release" + Environment.NewLine + "gantt opened list: Release" + Environment.NewLine + "gantt opened: Design, Build, Ship" + Environment.NewLine, Output.Value);
             Assert.Contains("gantt again list: Release" + Environment.NewLine + "gantt again: Design, Build, Ship" + Environment.NewLine, AgainOutput.Value);
         }
 
@@ -169,29 +169,29 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 Assert.Contains("saved: " + saved + " first" + Environment.NewLine, output);
         }
 
-        /// <summary>New on the Kanban boards list opens the board window, where a card is added and saved; the board's row opened shows the card again, also after a new start.</summary>
+        /// <summary>New on the Kanban boards list opens the board window, where a card is added and saved; that list shows the board as soon as the window closes, and its row opened shows the card again, also after a new start.</summary>
         [Fact]
         public void NewOnTheKanbanListOpensTheBoardAndItsRowTheSavedCard()
         {
-            Assert.Contains("kanban opened list: Release" + Environment.NewLine + "kanban opened: Write notes" + Environment.NewLine, Output.Value);
+            Assert.Contains("kanban list after Close: Release" + Environment.NewLine + "kanban opened list: Release" + Environment.NewLine + "kanban opened: Write notes" + Environment.NewLine, Output.Value);
             Assert.Contains("kanban again list: Release" + Environment.NewLine + "kanban again: Write notes" + Environment.NewLine, AgainOutput.Value);
         }
 
-        /// <summary>A sheet opened with the Spreadsheet module's helper: its formula, saved, computes when read back.</summary>
+        /// <summary>A sheet made with New on the Spreadsheet documents list: that list shows it as soon as its window closes; its formula, saved, computes when read back.</summary>
         [Fact]
         public void ASheetsFormulaSavedInTheRuntimeIsComputedWhenReadBack()
         {
-            Assert.Contains("sheet stored: A3 A1*A2 = 42", Output.Value);
+            Assert.Contains("sheet list after Close: Quote" + Environment.NewLine + "sheet stored: A3 A1*A2 = 42", Output.Value);
         }
 
         /// <summary>
-        /// A dashboard opened with the Dashboards module's helper takes the designed class as its object data source; the
-        /// viewer of the stored dashboard shows that source with the class's one record.
+        /// A dashboard made with New on the Dashboards list takes the designed class as its object data source; that list shows
+        /// it as soon as the designer closes; the viewer of the stored dashboard shows that source with the class's one record.
         /// </summary>
         [Fact]
         public void ADashboardsDataSourceIsBuiltFromADesignedClass()
         {
-            Assert.Contains("dashboard shows: Sales Orders (1)", Output.Value);
+            Assert.Contains("dashboard list after Close: Orders" + Environment.NewLine + "dashboard shows: Sales Orders (1)", Output.Value);
         }
 
         /// <summary>
@@ -285,8 +285,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
 
         /// <summary>
         /// New on the Word documents list opens the document's window (the Word module in a module container, its ribbon merged);
-        /// a paragraph typed there is saved with the name asked for, and opened from the list after Desktop starts again. Close
-        /// on the changed document asks to save: Cancel keeps the window, No closes it without saving.
+        /// a paragraph typed there is saved with the name asked for, shown by that list as soon as the window closes, and opened from
+        /// the list after Desktop starts again, where Delete on its window takes it from the list at once. Close on the changed
+        /// document asks to save: Cancel keeps the window, No closes it without saving.
         /// </summary>
         [Fact]
         public void AWordDocumentTypedInItsWindowFromTheListIsSavedAndOpenedAgainAndCloseAsksFirst()
@@ -294,7 +295,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Assert.Contains("word after Save: open" + Environment.NewLine + "word asks: Do you want to save changes?" + Environment.NewLine
                 + "word after Close, Cancel: open" + Environment.NewLine + "word asks: Do you want to save changes?" + Environment.NewLine
                 + "word after Close, No: closed" + Environment.NewLine, DocumentsOutput.Value[0]);
-            Assert.Contains("word again: Site diary: Site meeting 2 March: tiles ordered, grout short by two bags." + Environment.NewLine, DocumentsOutput.Value[1]);
+            Assert.Contains("word list after Close: Site diary" + Environment.NewLine, DocumentsOutput.Value[0]);
+            Assert.Contains("word again: Site diary: Site meeting 2 March: tiles ordered, grout short by two bags." + Environment.NewLine
+                + "word list after Delete: " + Environment.NewLine, DocumentsOutput.Value[1]);
         }
 
         /// <summary>Close on a sheet opened from the spreadsheet list closes its window; on a changed sheet it asks first, and Cancel keeps it.</summary>

@@ -18,7 +18,6 @@ using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Dashboard.Controls;
 using QuabeRa.Dashboard.Forms;
-using QuabeRa.Dashboard.Helper;
 using QuabeRa.Dashboard.Interfaces;
 using QuabeRa.Dashboard.ViewModels;
 using QuabeRa.Data;
@@ -37,7 +36,6 @@ using QuabeRa.Office.Kanban;
 using QuabeRa.Office.Spreadsheet;
 using QuabeRa.Office.Word;
 using QuabeRa.Spreadsheet.Forms;
-using QuabeRa.Spreadsheet.Helper;
 using QuabeRa.Spreadsheet.Interfaces;
 using QuabeRa.Spreadsheet.ViewModels;
 using QuabeRa.Utils.Repository;
@@ -739,9 +737,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
 
         /// <summary>
         /// The list Desktop opens for a class: New clicked on its tool strip, or its rows' names printed and the first row opened
-        /// with a double-click.
+        /// with a double-click. The list's window is given back.
         /// </summary>
-        private static void OnList(DesktopApplication application, Type type, string rowsTitle = null)
+        private static Form OnList(DesktopApplication application, Type type, string rowsTitle = null)
         {
             application.ShowListView(type);
             Application.DoEvents();
@@ -751,17 +749,24 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 Find<ToolStrip>(list).First(t => t.Name == "actions").Items["New"].PerformClick();
             else
             {
-                Console.WriteLine(rowsTitle + ": " + string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue)));
+                Console.WriteLine(rowsTitle + ": " + Names(list));
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
             }
             Application.DoEvents();
+            return list;
         }
 
-        /// <summary>New on the Gantt projects list: in the Gantt window it opens, three tasks added, the project named and saved.</summary>
+        /// <summary>The names in the rows of a list's window.</summary>
+        private static string Names(Form list)
+        {
+            return string.Join(", ", Find<DataGridView>(list).Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue));
+        }
+
+        /// <summary>New on the Gantt projects list: in the Gantt window it opens, three tasks added, the project named and saved; the window closed, the list's rows.</summary>
         private static void RunGantt(DesktopApplication application)
         {
-            OnList(application, typeof(GanttProjectObject));
+            var list = OnList(application, typeof(GanttProjectObject));
             var ganttForm = Application.OpenForms.OfType<GanttForm>().Single();
             var viewModel = (XafGanttViewModel)typeof(GanttForm).GetProperty("GanttViewModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ganttForm);
             foreach (var name in new[] { "Design", "Build", "Ship" })
@@ -772,6 +777,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             viewModel.Project.Name = "Release";
             viewModel.Save();
             ganttForm.Close();
+            Console.WriteLine("gantt list after Close: " + Names(list));
             ShowGanttTasks(application, "gantt opened");
         }
 
@@ -783,10 +789,10 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Console.WriteLine(title + ": " + string.Join(", ", chart.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((IGanttTask)chart.GetDataRecordByNode(n)).Name)));
         }
 
-        /// <summary>New on the Kanban boards list: on the board window it opens, a card added, the board named and saved.</summary>
+        /// <summary>New on the Kanban boards list: on the board window it opens, a card added, the board named and saved; the window closed, the list's rows.</summary>
         private static void RunKanban(DesktopApplication application)
         {
-            OnList(application, typeof(KanbanBoard));
+            var list = OnList(application, typeof(KanbanBoard));
             var boardForm = Application.OpenForms.OfType<KanbanBoardForm>().Single();
             var viewModel = Field<KanbanViewModel>(boardForm);
             viewModel.Project.Name = "Release";
@@ -794,6 +800,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             viewModel.Save();
             // Closing asks whether to save, so the saved board's window is only disposed.
             boardForm.Dispose();
+            Console.WriteLine("kanban list after Close: " + Names(list));
             ShowKanbanCards(application, "kanban opened");
         }
 
@@ -805,21 +812,25 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             Console.WriteLine(title + ": " + string.Join(", ", Find<ListBox>(Find<KanbanBoardControl>(board).Single()).SelectMany(c => c.Items.Cast<object>())));
         }
 
-        /// <summary>A sheet opened with the Spreadsheet module's helper: a formula entered on its control, saved by the view model.</summary>
+        /// <summary>
+        /// New on the Spreadsheet documents list: in the sheet's window it opens, a formula entered on its control, the sheet
+        /// named and saved by the view model; the window closed, the list's rows.
+        /// </summary>
         private static void RunSpreadsheet(DesktopApplication application)
         {
-            var objectSpace = application.CreateObjectSpace(typeof(SpreadsheetObject));
-            var sheet = objectSpace.CreateObject<SpreadsheetObject>();
-            sheet.Name = "Quote";
-            SpreadsheetHelper.ShowDesigner(sheet, objectSpace, application);
-            Application.DoEvents();
-            var viewModel = Field<ISpreadsheetModuleViewModel>(Application.OpenForms.OfType<SpreadsheetForm>().Single());
+            var list = OnList(application, typeof(SpreadsheetObject));
+            var sheetForm = Application.OpenForms.OfType<SpreadsheetForm>().Single();
+            var viewModel = Field<ISpreadsheetModuleViewModel>(sheetForm);
+            ((SpreadsheetViewModel)viewModel).Spreadsheet.Name = "Quote";
             var cells = viewModel.SpreadsheetControl.ActiveWorksheet.Cells;
             cells["A1"].SetValue(6);
             cells["A2"].SetValue(7);
             cells["A3"].FormulaInvariant = "=A1*A2";
             viewModel.SpreadsheetControl.Modified = true;
             viewModel.Save();
+            // Close asks whether to save even straight after the save, so the saved sheet's window is only disposed.
+            sheetForm.Dispose();
+            Console.WriteLine("sheet list after Close: " + Names(list));
             using (var stored = application.CreateObjectSpace(typeof(SpreadsheetObject)))
             {
                 var reopened = new SpreadsheetViewModel(stored.GetObjects(typeof(SpreadsheetObject)).Cast<SpreadsheetObject>().Single()) { SpreadsheetControl = new SpreadsheetControl() };
@@ -829,17 +840,16 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         }
 
         /// <summary>
-        /// A dashboard opened with the Dashboards module's helper: the designed class chosen as its object data source,
-        /// saved; the viewer opened on the stored dashboard shows that class's records.
+        /// New on the Dashboards list: in the designer it opens, the designed class chosen as the dashboard's object data source,
+        /// the dashboard named and saved; the designer closed, the list's rows; the viewer opened on the stored dashboard shows
+        /// that class's records.
         /// </summary>
         private static void RunDashboard(DesktopApplication application, Type designed)
         {
-            var objectSpace = application.CreateObjectSpace(typeof(DashboardDefinition));
-            var dashboard = objectSpace.CreateObject<DashboardDefinition>();
-            dashboard.Name = "Orders";
-            DashboardHelper.ShowDesigner(objectSpace, dashboard);
-            Application.DoEvents();
-            var viewModel = Field<IDashboardDesignerViewModel>(Application.OpenForms.OfType<DashboardDesignerForm>().Single());
+            var dashboards = OnList(application, typeof(DashboardDefinition));
+            var designer = Application.OpenForms.OfType<DashboardDesignerForm>().Single();
+            var viewModel = Field<IDashboardDesignerViewModel>(designer);
+            ((DashboardDesignerViewModel)viewModel).ViewModelObject.Name = "Orders";
             Answer<ObjectDataSelectionForm>(form =>
             {
                 var list = form.Controls.OfType<CheckedListBox>().Single();
@@ -848,6 +858,8 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             });
             ((DashboardDesignerViewModel)viewModel).SelectObjectSource();
             viewModel.Save();
+            designer.Close();
+            Console.WriteLine("dashboard list after Close: " + Names(dashboards));
             using (var stored = application.CreateObjectSpace(typeof(DashboardDefinition)))
             {
                 var viewer = new DashboardViewerViewModel(stored.GetObjects(typeof(DashboardDefinition)).Cast<DashboardDefinition>().Single());
@@ -915,16 +927,21 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>
         /// Word and spreadsheet windows opened from their lists by the Word and Spreadsheet modules' list controllers: New on the
         /// Word documents list, a paragraph typed with the keyboard (the editor clicked, then the characters' keys), Save, the name given in the
-        /// details it asks for; a sentence more typed, Close answered Cancel, then No. A stored sheet opened from its list and
-        /// closed; opened again, a cell changed, Close answered Cancel. Started again, the Word document opened from its list.
+        /// details it asks for; a sentence more typed, Close answered Cancel, then No; the list's rows. A stored sheet opened from its list and
+        /// closed; opened again, a cell changed, Close answered Cancel. Started again, the Word document opened from its list,
+        /// deleted on its window, and the list's rows.
         /// </summary>
         private static int EditDocuments(DesktopApplication application, bool again)
         {
             Func<Form> word = () => Application.OpenForms.Cast<Form>().Single(f => Find<DevExpress.XtraRichEdit.RichEditControl>(f).Any());
             if (again)
             {
-                OnList(application, typeof(DocumentObject), "word again list");
+                var list = OnList(application, typeof(DocumentObject), "word again list");
                 Console.WriteLine("word again: " + word().Text + ": " + Find<DevExpress.XtraRichEdit.RichEditControl>(word()).Single().Text.Trim());
+                // Delete on the document's window, its question answered Yes.
+                Answer<Form>(box => Find<Button>(box).Single(b => b.Text == "Yes").PerformClick(), box => box.GetType().Name == "MessageBoxForm");
+                Find<ToolStrip>(word()).SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "Delete").PerformClick();
+                Console.WriteLine("word list after Delete: " + Names(list));
                 return 0;
             }
             // The editor clicked at its start, then the text's keys typed (the messages of a click and of characters).
@@ -958,7 +975,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             }
             Job("word", () =>
             {
-                OnList(application, typeof(DocumentObject));
+                var list = OnList(application, typeof(DocumentObject));
                 var document = word();
                 type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Site meeting 2 March: tiles ordered, grout short by two bags.");
                 Answer<FrameForm>(details =>
@@ -970,6 +987,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Grout delivered. ");
                 click("word", document, "Close", "Cancel");
                 click("word", document, "Close", "No");
+                Console.WriteLine("word list after Close: " + Names(list));
             });
             Job("spreadsheet", () =>
             {

@@ -14,10 +14,12 @@ using QuabeRa.ModuleBase.Controls;
 using QuabeRa.ModuleBase.ViewModels;
 using QuabeRa.Office.Dashboard;
 using QuabeRa.Office.Dashboard.Interfaces;
+using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Interfaces;
 using QuabeRa.Data.Attributes;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
 
 namespace QuabeRa.Dashboard.ViewModels
@@ -81,6 +83,7 @@ namespace QuabeRa.Dashboard.ViewModels
 			// otherwise the stored layout would be stale.
 			UpdateTemplateXml();
 			base.Save();
+			EventPublisher.SendEvent(new SaveObjectEvent(DashboardObject));
 		}
 		public void SaveAndClose()
 		{

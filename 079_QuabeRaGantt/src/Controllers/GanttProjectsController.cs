@@ -1,17 +1,20 @@
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.SystemModule;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Gantt.Helper;
 using QuabeRa.Office.Gantt;
+using QuabeRa.Utils.Events;
+using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 
 namespace QuabeRa.Gantt.Controllers
 {
     /// <summary>
     /// Controller for Gantt project list views: opens new and selected projects in the Gantt designer instead of the
-    /// default detail view.
+    /// default detail view, and refreshes the list when projects are saved elsewhere.
     /// </summary>
-    public class GanttProjectsController : ViewController
+    public class GanttProjectsController : ViewController, IEventListener<SaveObjectEvent>
     {
         private NewObjectViewController newObjectViewController;
         private ListViewProcessCurrentObjectController processCurrentObjectController;
@@ -37,6 +40,8 @@ namespace QuabeRa.Gantt.Controllers
             {
                 processCurrentObjectController.CustomProcessSelectedItem += processCurrentObjectController_CustomProcessSelectedItem;
             }
+            // Registered only while active; unregistered in OnDeactivated.
+            EventPublisher.RegisterListener(this);
         }
 
         protected override void OnDeactivated()
@@ -52,6 +57,7 @@ namespace QuabeRa.Gantt.Controllers
                 processCurrentObjectController.CustomProcessSelectedItem -= processCurrentObjectController_CustomProcessSelectedItem;
                 processCurrentObjectController = null;
             }
+            EventPublisher.UnregisterListener(this);
         }
 
         private void newObjectViewController_ObjectCreating(object sender, ObjectCreatingEventArgs e)
@@ -76,6 +82,15 @@ namespace QuabeRa.Gantt.Controllers
                 // The designer edits the project fetched again into a new object space, not the list's instance.
                 IObjectSpace objectSpace = TypeRepository.GetItem<IApplicationObjectSpace>().CreateObjectSpace(View.ObjectTypeInfo.Type);
                 GanttHelper.ShowDesigner((GanttProjectObject)objectSpace.GetObject(View.CurrentObject), objectSpace, Application);
+            }
+        }
+
+        public void Handle(SaveObjectEvent message)
+        {
+            // Saves of the target type or a derived one, made in the designer's own object space, refresh the list.
+            if (message.ObjectType == TargetObjectType || message.ObjectType.InheritsOrImplements(TargetObjectType))
+            {
+                ObjectSpace.Refresh();
             }
         }
     }

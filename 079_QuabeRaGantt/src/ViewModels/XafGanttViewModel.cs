@@ -1,12 +1,14 @@
 using DevExpress.ExpressApp;
 using DevExpress.XtraGantt.Scheduling;
 using DevExpress.XtraTreeList.Nodes;
+using QuabeRa.Data.Events;
 using QuabeRa.Gantt.Interfaces;
 using QuabeRa.Gantt.Services;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Gantt;
 using QuabeRa.Office.Gantt.Interfaces;
 using QuabeRa.Office.Interfaces;
+using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 
@@ -42,6 +44,7 @@ namespace QuabeRa.Gantt.ViewModels
                 Edit();
             }
             base.Save();
+            EventPublisher.SendEvent(new SaveObjectEvent(Project));
         }
         public override bool Edit()
         {

@@ -7,6 +7,7 @@ using QuabeRa.Capture.Models;
 using QuabeRa.Capture.Services;
 using QuabeRa.Core.Events;
 using QuabeRa.Utils.Extensions;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Kanban.Controls;
 using QuabeRa.Kanban.Interfaces;
@@ -231,6 +232,7 @@ namespace QuabeRa.Kanban.ViewModels
 			}
 
 			this.Project.SaveChanges(true);
+			EventPublisher.SendEvent(new SaveObjectEvent(Project));
 			this.control.RefreshView();
 		}
 

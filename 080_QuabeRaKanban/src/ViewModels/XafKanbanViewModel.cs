@@ -1,11 +1,13 @@
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Model;
 using System.Windows.Forms;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Kanban.Helper;
 using QuabeRa.Modules.Kanban.Forms;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Office.Kanban;
+using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Extensions;
 using QuabeRa.Utils.Repository;
 
@@ -57,6 +59,7 @@ namespace QuabeRa.Kanban.ViewModels
             }
 
             Project.SaveChanges(true);
+            EventPublisher.SendEvent(new SaveObjectEvent(Project));
         }
 
         public override bool Edit()

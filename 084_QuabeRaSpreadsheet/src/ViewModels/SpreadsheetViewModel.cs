@@ -10,6 +10,7 @@ using QuabeRa.Spreadsheet.Services;
 using QuabeRa.Utils.Extensions;
 using System.Windows.Forms;
 using System;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Utils.Events;
 using QuabeRa.ModuleBase.Events;
@@ -134,6 +135,7 @@ namespace QuabeRa.Spreadsheet.ViewModels
             // stores the current content.
             ViewModelObject.SaveChanges(true);
             isModified = false;
+            EventPublisher.SendEvent(new SaveObjectEvent(ViewModelObject));
         }
 
         public virtual void New() { }
@@ -181,6 +183,7 @@ namespace QuabeRa.Spreadsheet.ViewModels
             {
                 ((IDatabaseObject)ViewModelObject).DeleteObject();
                 ((IDatabaseObject)ViewModelObject).SaveChanges(true);
+                EventPublisher.SendEvent(new DeletedObjectEvent(ViewModelObject));
 
                 // Closes the module only after the delete has been saved.
                 EventPublisher.SendEvent(new CloseModuleEvent(this));

@@ -13,7 +13,9 @@ using QuabeRa.Word.Editors;
 using QuabeRa.Word.Helper;
 using QuabeRa.Word.Services;
 using QuabeRa.Utils.Extensions;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils.Events;
 
 namespace QuabeRa.Word.ViewModels
 {
@@ -108,6 +110,7 @@ namespace QuabeRa.Word.ViewModels
             Document.Content = richEditControl.RtfText;            
             base.Save();
             richEditControl.Modified = false;
+            EventPublisher.SendEvent(new SaveObjectEvent(DocumentData));
         }
         public override void Delete()
         {

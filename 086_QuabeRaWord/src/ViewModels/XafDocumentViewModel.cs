@@ -6,12 +6,14 @@ using DevExpress.Persistent.Base;
 using DevExpress.XtraEditors;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.ModuleBase.Controls;
+using QuabeRa.Data.Events;
 using QuabeRa.Data.Interfaces;
 using QuabeRa.Office.Word;
 using QuabeRa.Word.Interfaces;
 using QuabeRa.Word.Services;
 using QuabeRa.ModuleBase.Interfaces;
 using DevExpress.Utils.MVVM;
+using QuabeRa.Utils.Events;
 using QuabeRa.Utils.Repository;
 using QuabeRa.Utils.Extensions;
 using DevExpress.Xpo;
@@ -71,6 +73,7 @@ namespace QuabeRa.Word.ViewModels
             {
                 Document.DeleteObject();
                 objectSpace.CommitChanges();
+                EventPublisher.SendEvent(new DeletedObjectEvent(Document));
             }
         }
         public override bool Edit()
