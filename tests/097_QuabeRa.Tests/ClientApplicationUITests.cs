@@ -19,10 +19,10 @@ namespace QuabeRa.Client.UI.Tests
         [Fact]
         public void TheLogonWindowTakesAdminAndTheNavigationListsTheDesignedClasses()
         {
-            Assert.Contains("built: QuabeRa.BusinessObjects.Customer, QuabeRa.BusinessObjects.WorkOrder, QuabeRa.BusinessObjects.Contact, QuabeRa.BusinessObjects.DashboardPanel", client.Design);
+            Assert.Contains("built: QuabeRa.BusinessObjects.Customer, QuabeRa.BusinessObjects.WorkOrder, QuabeRa.BusinessObjects.Contact, QuabeRa.BusinessObjects.DashboardPanel, QuabeRa.BusinessObjects.Site", client.Design);
             Assert.Contains("logon window: Log On - CYSALINClient: Welcome! Please enter your user name and password below., User Name:, Password:", client.First);
             Assert.Contains("main window: CYSALINClient; user: Admin", client.First);
-            Assert.Contains("navigation: Customer, Work Order, Contact, Dashboard Panel", client.First);
+            Assert.Contains("navigation: Customer, Work Order, Contact, Dashboard Panel, Site", client.First);
         }
 
         /// <summary>A wrong password is refused and the logon window asks again.</summary>
@@ -72,13 +72,16 @@ namespace QuabeRa.Client.UI.Tests
             Assert.Contains("dashboard shown: DetailView of DashboardPanel, DetailView of DashboardPanel; stored: 1", client.First);
         }
 
-        /// <summary>A customer added with New on the main window's list, its name and city typed and saved, is listed, and
-        /// again after the client is started again.</summary>
+        /// <summary>A customer added with New on the main window's list, its name and city typed and saved with Save and New
+        /// (its window's buttons read their captions), which shows a new empty customer in the same window, that one typed and
+        /// saved too: both are listed, and again after the client is started again.</summary>
         [Fact]
         public void ACustomerAddedAndSavedIsListedAgainAfterTheClientIsStartedAgain()
         {
-            Assert.Contains("customers: Ada Lane | Leeds\n", client.First);
-            Assert.Contains("customers: Ada Lane | Leeds", client.Again);
+            Assert.Contains("record buttons: Save and Close, Save and New, Reset View Settings\n", client.First);
+            Assert.Contains("save and new: same window True; new Customer True; Name=, City=\n", client.First);
+            Assert.Contains("customers: Ada Lane | Leeds; Di Vale | Derby\n", client.First);
+            Assert.Contains("customers: Ada Lane | Leeds; Di Vale | Derby", client.Again);
         }
 
         /// <summary>
@@ -92,10 +95,10 @@ namespace QuabeRa.Client.UI.Tests
             Assert.Contains("import offers: , Name, City", client.First);
             Assert.Contains("import finished: True", client.First);
             Assert.Contains("import preview: Name, City: Bo Kerr | York; Cy Moss | Hull", client.First);
-            Assert.Contains("customers after import: Ada Lane | Leeds; Bo Kerr | York; Cy Moss | Hull", client.First);
+            Assert.Contains("customers after import: Ada Lane | Leeds; Di Vale | Derby; Bo Kerr | York; Cy Moss | Hull", client.First);
             Assert.Contains("list save: before import False, after import True", client.First);
             Assert.Contains("list save after saving: False", client.First);
-            Assert.Contains("customers: Ada Lane | Leeds; Bo Kerr | York; Cy Moss | Hull", client.Again);
+            Assert.Contains("customers: Ada Lane | Leeds; Di Vale | Derby; Bo Kerr | York; Cy Moss | Hull", client.Again);
             Assert.Contains("mail merge offered: False", client.First);
         }
 
@@ -127,14 +130,16 @@ namespace QuabeRa.Client.UI.Tests
         [Fact]
         public void AWorkOrderDeletedFromItsListIsPurgedWhenTheClientCloses()
         {
-            Assert.Contains("work orders: Fix roof; Paint door; Paint hall\n", client.First);
+            Assert.Contains("work orders: Fix roofs; Paint door; Paint hall\n", client.First);
             Assert.Contains("Paint hall rows, deleted ones too: 0\n", client.Again);
         }
 
         /// <summary>
         /// The designed classes' list settings as the main window shows the lists: Customer's grid columns fill the width;
         /// Work Order's (AutoColumn off, ShowListAndDetail, Toogle) shows its records as cards, each field's caption and its
-        /// value at the column's own width, with the chosen card's detail beside them, following the card clicked.
+        /// value at the column's own width, with the chosen card's detail beside them, following the card clicked; a card
+        /// double-clicked opens its record's window, and the value saved there shows on the card and in the detail beside it.
+        /// Site's (Toogle alone) shows cards without a detail; its card double-clicked opens its record's window likewise.
         /// </summary>
         [Fact]
         public void TheListsDrawThroughTheirClassesAutoColumnShowListAndDetailAndGridSettings()
@@ -142,6 +147,8 @@ namespace QuabeRa.Client.UI.Tests
             Assert.Contains("customer list: columns Fill, Fill; cards ; detail none\n", client.First);
             Assert.Contains("work order list: columns ; cards Title: Fix roof (100) / Title: Paint door (100); detail Fix roof; "
                 + "second clicked: columns ; cards Title: Fix roof (100) / Title: Paint door (100); detail Paint door\n", client.First);
+            Assert.Contains("work order opened: DetailView Title=Fix roof; saved: columns ; cards Title: Fix roofs (100) / Title: Paint door (100); detail Fix roofs\n", client.First);
+            Assert.Contains("site opened: DetailView Address=North yard; saved: columns ; cards Address: South yard (100); detail none\n", client.First);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace QuabeRa.Client.UI.Tests
 {
     /// <summary>
     /// Runs in a process of its own. "design" designs a software in the designer (Customer: Name, City; Work Order: Title;
-    /// Contact, a person form; Dashboard Panel), builds its client assembly with the designer's DesktopAssemblyBuilder and
+    /// Contact, a person form; Dashboard Panel; Site: Address), builds its client assembly with the designer's DesktopAssemblyBuilder and
     /// writes the client database its installer leaves (the same objects, Contact's records seen by their owners only,
     /// Work Order not cloneable, security on).
     /// "admin", "clerk" and "again" start CYSALINClient as its Program.Main does, from an installed copy of the program's
@@ -88,6 +88,7 @@ namespace QuabeRa.Client.UI.Tests
             form("Work Order", FormObjectType.Grid, new[] { "Title" });
             form("Contact", FormObjectType.Person, new string[0]);
             form("Dashboard Panel", FormObjectType.Grid, new[] { "Heading" });
+            form("Site", FormObjectType.Grid, new[] { "Address" });
             ((UnitOfWork)software.Session).CommitChanges();
             Assembly classes = new DesktopAssemblyBuilder(software, Path.Combine(folder, "build")).BuildAssembly();
             Console.WriteLine("built: " + string.Join(", ", classes.GetExportedTypes().Select(t => t.FullName)));
@@ -101,6 +102,7 @@ namespace QuabeRa.Client.UI.Tests
                     GridViewType = BO.GridTypeButtons.Toogle, AutoColumn = false, ShowListAndDetail = true, ViewAll = true, NewItemList = true, Clonable = false };
                 new BO(unit) { Software = client, BOName = "Contact", Caption = "Contact", NavigationCategory = "Sales", CustomObjectType = BO.ObjectTypes.Child, AutoColumn = true, ViewAll = false, NewItemList = true, Clonable = true };
                 new BO(unit) { Software = client, BOName = "Dashboard Panel", Caption = "Dashboard Panel", NavigationCategory = "Home", CustomObjectType = BO.ObjectTypes.Child, DashBoard = true, AutoColumn = true };
+                new BO(unit) { Software = client, BOName = "Site", Caption = "Site", NavigationCategory = "Work", CustomObjectType = BO.ObjectTypes.Child, GridViewType = BO.GridTypeButtons.Toogle, ViewAll = true };
                 unit.CommitChanges();
             }
             Console.Out.Flush();
@@ -121,7 +123,7 @@ namespace QuabeRa.Client.UI.Tests
 
         /// <summary>
         /// Admin logs on; the main window's navigation; the client module's settings of the designed classes; a customer
-        /// added and saved; Import (its preview page, then the list's Save) and Mail Merge on the customers' list; a contact; the
+        /// added and saved with Save and New, and the new one it shows saved; Import (its preview page, then the list's Save) and Mail Merge on the customers' list; a contact; the
         /// dashboard object's navigation item; a customer added and cloned (Clone... on its row, the copy's window printed and
         /// saved); a work order added and deleted from its list.
         /// </summary>
@@ -135,7 +137,7 @@ namespace QuabeRa.Client.UI.Tests
                 DesignedClassSettings(main.Frame.Application);
                 Choose(main, "Customer");
             });
-            yield return NewRecord("Name=Ada Lane", "City=Leeds");
+            yield return NewRecord("Name=Ada Lane", "City=Leeds", "SaveAndNew", "Name=Di Vale", "City=Derby");
             yield return InMainWindow(main =>
             {
                 Console.WriteLine("customers: " + Rows(main));
@@ -163,8 +165,7 @@ namespace QuabeRa.Client.UI.Tests
                 Pick(main, "Name", "Acme Ltd");
                 Find<ToolStrip>(main).Single().Items["CloneObject"].PerformClick();
                 var clone = Shown<FrameForm>();
-                Console.WriteLine("clone: new " + clone.Frame.View.ObjectSpace.IsNewObject(clone.Frame.View.CurrentObject) + "; "
-                    + string.Join(", ", ((DetailView)clone.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Select(e => e.PropertyName + "=" + ((Control)e.Control).Text)));
+                Console.WriteLine("clone: new " + clone.Frame.View.ObjectSpace.IsNewObject(clone.Frame.View.CurrentObject) + "; " + Editors(clone));
                 Find<ToolStrip>(clone).Single().Items["Save"].PerformClick();
                 clone.Close();
                 Console.WriteLine("customers after clone: " + Rows(main));
@@ -308,7 +309,8 @@ namespace QuabeRa.Client.UI.Tests
         }
 
         /// <summary>New on the main window's list; in the record's window the values are typed into their editors, then
-        /// Save, and the window is closed.</summary>
+        /// Save, and the window is closed. At "SaveAndNew" among the values, the window's buttons are printed and Save and New
+        /// clicked; the record the window shows then is printed, and the values after it are typed into it.</summary>
         private static Func<bool> NewRecord(params string[] values)
         {
             bool asked = false;
@@ -325,18 +327,32 @@ namespace QuabeRa.Client.UI.Tests
                     asked = true;
                     return false;
                 }
-                if (main == null || main.Frame.IsMain || !(main.Frame.View is DetailView view))
+                if (main == null || main.Frame.IsMain || !(main.Frame.View is DetailView))
                     return false;
                 foreach (string value in values)
                 {
-                    string[] pair = value.Split('=');
-                    ((Control)view.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == pair[0]).Control).Text = pair[1];
+                    ToolStripItemCollection items = Find<ToolStrip>(main).Single().Items;
+                    if (value != "SaveAndNew")
+                        Editor(main, value.Split('=')[0]).Text = value.Split('=')[1];
+                    else
+                    {
+                        Console.WriteLine("record buttons: " + string.Join(", ", new[] { "SaveAndClose", "SaveAndNew", "ResetViewSettings" }.Select(id => items[id]?.Text)));
+                        items["SaveAndNew"].PerformClick();
+                        Console.WriteLine("save and new: same window " + (Shown<FrameForm>() == main) + "; new " + main.Frame.View.CurrentObject.GetType().Name + " "
+                            + main.Frame.View.ObjectSpace.IsNewObject(main.Frame.View.CurrentObject) + "; " + Editors(main));
+                    }
                 }
                 Find<ToolStrip>(main).Single().Items["Save"].PerformClick();
                 main.Close();
                 return true;
             };
         }
+
+        /// <summary>The editor of the member in the window's detail view.</summary>
+        private static Control Editor(FrameForm window, string member) => (Control)((DetailView)window.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(e => e.PropertyName == member).Control;
+
+        /// <summary>The window's detail view's editors, each its member and text.</summary>
+        private static string Editors(FrameForm window) => string.Join(", ", ((DetailView)window.Frame.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Select(e => e.PropertyName + "=" + ((Control)e.Control).Text));
 
         /// <summary>
         /// Import... on the list: Next, "..." and a CSV file chosen in the open dialog, its columns chosen for the members
@@ -479,13 +495,15 @@ namespace QuabeRa.Client.UI.Tests
             return parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().SelectMany(Find<T>));
         }
 
-        /// <summary>The main window's lists of Customer (AutoColumn on, Grid) and Work Order (AutoColumn off, ShowListAndDetail,
-        /// Toogle), two work orders added; on Work Order's the second card is clicked. Contact's list is left shown.</summary>
+        /// <summary>The main window's lists of Customer (AutoColumn on, Grid), Work Order (AutoColumn off, ShowListAndDetail,
+        /// Toogle) and Site (Toogle), two work orders and a site added; on Work Order's the second card is clicked, then the
+        /// first card and the site's are opened and changed. Contact's list is left shown.</summary>
         private static void ListSettings(FrameForm main)
         {
             IObjectSpace space = main.Frame.Application.CreateObjectSpace();
             foreach (string title in new[] { "Fix roof", "Paint door" })
                 Designed(main.Frame.Application, "WorkOrder").GetProperty("Title").SetValue(space.CreateObject(Designed(main.Frame.Application, "WorkOrder")), title);
+            Designed(main.Frame.Application, "Site").GetProperty("Address").SetValue(space.CreateObject(Designed(main.Frame.Application, "Site")), "North yard");
             space.CommitChanges();
             Choose(main, "Customer");
             Console.WriteLine("customer list: " + ListShown(main));
@@ -493,14 +511,33 @@ namespace QuabeRa.Client.UI.Tests
             string first = ListShown(main);
             Click(Cards(main)[1]);
             Console.WriteLine("work order list: " + first + "; second clicked: " + ListShown(main));
+            Console.WriteLine("work order opened: " + OpenCard(main, 0, "Title=Fix roofs") + "; saved: " + ListShown(main));
+            Choose(main, "Site");
+            Console.WriteLine("site opened: " + OpenCard(main, 0, "Address=South yard") + "; saved: " + ListShown(main));
             Choose(main, "Contact");
+        }
+
+        /// <summary>Double-clicks the card's value (a click, then a double-click, as the mouse gives them); in the record's window
+        /// that opens, the value is typed into its editor, then Save, and the window is closed. Returns what the window showed.</summary>
+        private static string OpenCard(FrameForm main, int card, string value)
+        {
+            Click(Cards(main)[card].Controls[1]);
+            Click(Cards(main)[card].Controls[1], "OnDoubleClick");
+            FrameForm window = Shown<FrameForm>();
+            if (window == main)
+                return "no window";
+            string shown = window.Frame.View.GetType().Name + " " + Editors(window);
+            Editor(window, value.Split('=')[0]).Text = value.Split('=')[1];
+            Find<ToolStrip>(window).Single().Items["Save"].PerformClick();
+            window.Close();
+            return shown;
         }
 
         /// <summary>The cards of the main window's list.</summary>
         private static List<Control> Cards(FrameForm main) => Find<FlowLayoutPanel>(main).SelectMany(f => f.Controls.Cast<Control>()).ToList();
 
-        /// <summary>A click on the control, as the mouse gives it.</summary>
-        private static void Click(Control control) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        /// <summary>A click (or the mouse event named) on the control, as the mouse gives it.</summary>
+        private static void Click(Control control, string mouse = "OnClick") => typeof(Control).GetMethod(mouse, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 
         /// <summary>The main window's list: its grid's columns' size modes, its cards (each field's caption, value and width),
         /// and the text editors of the detail beside it.</summary>

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress, which no registry serves: a view of a list of objects from a collection source, shown as a
 // read-only grid with a column for each visible member under the model's caption (its columns fill the width as its editor's
 // grid view says), or as cards when its editor's main view is a card view; the selected row or card is the current object, and
-// several rows may be selected. In ListViewAndDetailView mode the current object's detail view shows beside the list. Objects
+// several rows may be selected; a row or card double-clicked is opened (ProcessSelectedItem). In ListViewAndDetailView mode the
+// current object's detail view shows beside the list, made again (its values read again) each time the list is shown. Objects
 // deleted in the view's object space leave the list when it is saved; the list reads its objects again when its object space
 // is refreshed.
 using System;
@@ -53,6 +54,9 @@ namespace DevExpress.ExpressApp
                 MasterDetailMode = (MasterDetailMode)mode;
         }
 
+        /// <summary>Raised when a row or card is double-clicked, its object then the current one.</summary>
+        internal event EventHandler ProcessSelectedItem;
+
         public override object CurrentObject
         {
             get { return currentObject; }
@@ -86,6 +90,7 @@ namespace DevExpress.ExpressApp
             foreach (IMemberInfo member in columns)
                 grid.Columns.Add(member.Name, new ModelMemberViewItem(member).Caption);
             grid.SelectionChanged += (s, e) => { currentObject = grid.CurrentRow?.Tag; ShowCurrent(); };
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) ProcessSelectedItem?.Invoke(this, EventArgs.Empty); };
             Control shown = grid;
             if ((Editor as Win.Editors.GridListEditor)?.MainView is DevExpress.XtraGrid.Views.Layout.LayoutView)
             {
@@ -152,7 +157,7 @@ namespace DevExpress.ExpressApp
         private bool AutoWidth => (Editor as Win.Editors.GridListEditor)?.GridView.OptionsView.ColumnAutoWidth != false;
 
         /// <summary>A card per row with each column's caption and value, the value at the column's own width, or the card
-        /// filling the list's width when the columns fill it; clicking a card makes its row the current one.</summary>
+        /// filling the list's width when the columns fill it; clicking a card makes its row the current one, double-clicking opens it.</summary>
         private void FillCards()
         {
             if (cards == null)
@@ -167,13 +172,17 @@ namespace DevExpress.ExpressApp
                 card.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
                 card.ColumnStyles.Add(AutoWidth ? new ColumnStyle(SizeType.Percent, 100) : new ColumnStyle(SizeType.Absolute, grid.Columns.Cast<DataGridViewColumn>().Max(c => c.Width) + 6));
                 EventHandler click = (s, e) => { if (grid.ColumnCount > 0) grid.CurrentCell = row.Cells[0]; };
+                EventHandler open = (s, e) => { click(s, e); ProcessSelectedItem?.Invoke(this, EventArgs.Empty); };
                 card.Click += click;
+                card.DoubleClick += open;
                 foreach (DataGridViewColumn column in grid.Columns)
                 {
                     var caption = new Label { Text = column.HeaderText + ":", AutoSize = true };
                     var value = new Label { Text = Convert.ToString(row.Cells[column.Index].FormattedValue), Width = column.Width, AutoEllipsis = true, Anchor = AutoWidth ? AnchorStyles.Left | AnchorStyles.Right : AnchorStyles.Left };
                     caption.Click += click;
                     value.Click += click;
+                    caption.DoubleClick += open;
+                    value.DoubleClick += open;
                     card.Controls.Add(caption);
                     card.Controls.Add(value);
                 }
@@ -197,7 +206,7 @@ namespace DevExpress.ExpressApp
                 card.BackColor = current ? SystemColors.Highlight : SystemColors.Window;
                 card.ForeColor = current ? SystemColors.HighlightText : SystemColors.WindowText;
             }
-            if (split == null || detailView?.CurrentObject == currentObject)
+            if (split == null)
                 return;
             foreach (Control control in split.Panel2.Controls.Cast<Control>().ToList())
                 control.Dispose();

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress, which no registry serves: the XAF controller that opens a list view's current object (a double-click
-// on its row): a handler of CustomProcessSelectedItem may open it its own way, else its detail view is shown.
+// on its row or card): a handler of CustomProcessSelectedItem may open it its own way, else its detail view is shown.
 using System;
 
 namespace DevExpress.ExpressApp.SystemModule
@@ -23,12 +23,8 @@ namespace DevExpress.ExpressApp.SystemModule
         protected override void OnViewControlsCreated()
         {
             base.OnViewControlsCreated();
-            if (View.Control is System.Windows.Forms.DataGridView grid)
-                grid.CellDoubleClick += (s, e) =>
-                {
-                    if (e.RowIndex >= 0)
-                        ProcessCurrentObject();
-                };
+            if (View is ListView list)
+                list.ProcessSelectedItem += (s, e) => ProcessCurrentObject();
         }
 
         private void ProcessCurrentObject()

@@ -7,7 +7,7 @@ namespace DevExpress.ExpressApp.SystemModule
     {
         public ResetViewSettingsController()
         {
-            ResetViewSettingsAction = new SimpleAction(this, "ResetViewSettings", "View");
+            ResetViewSettingsAction = new SimpleAction(this, "ResetViewSettings", "View") { Caption = "Reset View Settings" };
             ResetViewSettingsAction.Execute += (s, e) => ObjectSpace?.Refresh();
         }
 

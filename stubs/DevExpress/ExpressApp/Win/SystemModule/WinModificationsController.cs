@@ -1,4 +1,5 @@
-// Stand-in for DevExpress, which no registry serves: a WinForms view's save actions: Save and Close, Save and New (a detail view's).
+// Stand-in for DevExpress, which no registry serves: a WinForms view's save actions: Save and Close, Save and New (a detail view's;
+// it then shows a new object of the view's class in the same window, in the same object space).
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.SystemModule;
 
@@ -8,14 +9,18 @@ namespace DevExpress.ExpressApp.Win.SystemModule
     {
         public WinModificationsController()
         {
-            SaveAndCloseAction = new SimpleAction(this, "SaveAndClose", "Save");
-            SaveAndNewAction = new SimpleAction(this, "SaveAndNew", "Save");
+            SaveAndCloseAction = new SimpleAction(this, "SaveAndClose", "Save") { Caption = "Save and Close" };
+            SaveAndNewAction = new SimpleAction(this, "SaveAndNew", "Save") { Caption = "Save and New" };
             SaveAndCloseAction.Execute += (s, e) =>
             {
                 ObjectSpace?.CommitChanges();
                 (Frame as Window)?.Close();
             };
-            SaveAndNewAction.Execute += (s, e) => ObjectSpace?.CommitChanges();
+            SaveAndNewAction.Execute += (s, e) =>
+            {
+                ObjectSpace.CommitChanges();
+                Frame.SetView(Application.CreateDetailView(ObjectSpace, ObjectSpace.CreateObject(View.ObjectTypeInfo.Type), true));
+            };
         }
 
         public SimpleAction SaveAndCloseAction { get; }
