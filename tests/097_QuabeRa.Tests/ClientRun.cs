@@ -35,9 +35,9 @@ namespace QuabeRa.Client.UI.Tests
 {
     /// <summary>
     /// Runs in a process of its own. "design" designs a software in the designer (Customer: Name, City; Work Order: Title;
-    /// Contact, a person form; Dashboard Panel; Site: Address), builds its client assembly with the designer's DesktopAssemblyBuilder and
-    /// writes the client database its installer leaves (the same objects, Contact's records seen by their owners only,
-    /// Work Order not cloneable, security on).
+    /// Contact, a person form; Dashboard Panel; Site: Address), builds its client assembly with the designer's
+    /// DesktopAssemblyBuilder and writes the client database its installer leaves (the same objects, Contact's records seen by
+    /// their owners only, Work Order not cloneable, Work Order and Site as cards, security on).
     /// "admin", "clerk" and "again" start CYSALINClient as its Program.Main does, from an installed copy of the program's
     /// folder, log on in its logon window and work in its main window. What happens is printed for the test.
     /// </summary>
@@ -123,9 +123,9 @@ namespace QuabeRa.Client.UI.Tests
 
         /// <summary>
         /// Admin logs on; the main window's navigation; the client module's settings of the designed classes; a customer
-        /// added and saved with Save and New, and the new one it shows saved; Import (its preview page, then the list's Save) and Mail Merge on the customers' list; a contact; the
-        /// dashboard object's navigation item; a customer added and cloned (Clone... on its row, the copy's window printed and
-        /// saved); a work order added and deleted from its list.
+        /// added and saved with Save and New, and the new one it shows saved; Import (its preview page, then the list's Save) and
+        /// Mail Merge on the customers' list; a contact; the dashboard object's navigation item; a customer added and cloned
+        /// (Clone... on its row, the copy's window printed and saved); a work order added and deleted from its list.
         /// </summary>
         private static IEnumerable<Func<bool>> FirstStart()
         {
@@ -331,11 +331,11 @@ namespace QuabeRa.Client.UI.Tests
                     return false;
                 foreach (string value in values)
                 {
-                    ToolStripItemCollection items = Find<ToolStrip>(main).Single().Items;
                     if (value != "SaveAndNew")
                         Editor(main, value.Split('=')[0]).Text = value.Split('=')[1];
                     else
                     {
+                        ToolStripItemCollection items = Find<ToolStrip>(main).Single().Items;
                         Console.WriteLine("record buttons: " + string.Join(", ", new[] { "SaveAndClose", "SaveAndNew", "ResetViewSettings" }.Select(id => items[id]?.Text)));
                         items["SaveAndNew"].PerformClick();
                         Console.WriteLine("save and new: same window " + (Shown<FrameForm>() == main) + "; new " + main.Frame.View.CurrentObject.GetType().Name + " "
