@@ -130,7 +130,7 @@ namespace QuabeRa.Client.UI.Tests
         [Fact]
         public void AWorkOrderDeletedFromItsListIsPurgedWhenTheClientCloses()
         {
-            Assert.Contains("work orders: Fix roofs; Paint door; Paint hall\n", client.First);
+            Assert.Contains("work orders: Fix roof; Paint doors; Paint hall\n", client.First);
             Assert.Contains("Paint hall rows, deleted ones too: 0\n", client.Again);
         }
 
@@ -147,7 +147,7 @@ namespace QuabeRa.Client.UI.Tests
             Assert.Contains("customer list: columns Fill, Fill; cards ; detail none\n", client.First);
             Assert.Contains("work order list: columns ; cards Title: Fix roof (100) / Title: Paint door (100); detail Fix roof; "
                 + "second clicked: columns ; cards Title: Fix roof (100) / Title: Paint door (100); detail Paint door\n", client.First);
-            Assert.Contains("work order opened: DetailView Title=Fix roof; saved: columns ; cards Title: Fix roofs (100) / Title: Paint door (100); detail Fix roofs\n", client.First);
+            Assert.Contains("work order opened: DetailView Title=Paint door; saved: columns ; cards Title: Fix roof (100) / Title: Paint doors (100); detail Paint doors\n", client.First);
             Assert.Contains("site opened: DetailView Address=North yard; saved: columns ; cards Address: South yard (100); detail none\n", client.First);
         }
     }

@@ -497,7 +497,7 @@ namespace QuabeRa.Client.UI.Tests
 
         /// <summary>The main window's lists of Customer (AutoColumn on, Grid), Work Order (AutoColumn off, ShowListAndDetail,
         /// Toogle) and Site (Toogle), two work orders and a site added; on Work Order's the second card is clicked, then the
-        /// first card and the site's are opened and changed. Contact's list is left shown.</summary>
+        /// second card and the site's are opened and changed. Contact's list is left shown.</summary>
         private static void ListSettings(FrameForm main)
         {
             IObjectSpace space = main.Frame.Application.CreateObjectSpace();
@@ -511,7 +511,7 @@ namespace QuabeRa.Client.UI.Tests
             string first = ListShown(main);
             Click(Cards(main)[1]);
             Console.WriteLine("work order list: " + first + "; second clicked: " + ListShown(main));
-            Console.WriteLine("work order opened: " + OpenCard(main, 0, "Title=Fix roofs") + "; saved: " + ListShown(main));
+            Console.WriteLine("work order opened: " + OpenCard(main, 1, "Title=Paint doors") + "; saved: " + ListShown(main));
             Choose(main, "Site");
             Console.WriteLine("site opened: " + OpenCard(main, 0, "Address=South yard") + "; saved: " + ListShown(main));
             Choose(main, "Contact");

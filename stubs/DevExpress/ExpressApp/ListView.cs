@@ -134,7 +134,10 @@ namespace DevExpress.ExpressApp
 
         private void Reload()
         {
+            // The list refills one object at a time; the current object is the one chosen before, once it is listed again.
+            object current = currentObject;
             CollectionSource?.Reload();
+            currentObject = current;
             if (grid != null && !grid.IsDisposed)
                 FillRows();
         }
