@@ -14,7 +14,7 @@ namespace DevExpress.ExpressApp
 {
     public abstract class BaseObjectSpace : IObjectSpace
     {
-        private readonly List<object> modifiedObjects = new List<object>();
+        protected readonly List<object> modifiedObjects = new List<object>();
 
         protected BaseObjectSpace(ITypesInfo typesInfo)
         {

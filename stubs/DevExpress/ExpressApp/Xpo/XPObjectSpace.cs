@@ -1,5 +1,6 @@
 // Stand-in for DevExpress, which no registry serves: an object space over an XPO unit of work, which it gets from
-// the handler it was given on first use; Refresh reads its objects' stored values again.
+// the handler it was given on first use; a commit of that unit of work empties its modified list; Refresh reads its
+// objects' stored values again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +29,11 @@ namespace DevExpress.ExpressApp.Xpo
             get
             {
                 if (session == null)
+                {
                     session = createUnitOfWork();
+                    // A commit of the session, also one its objects make themselves, leaves no modified objects.
+                    session.AfterCommitTransaction += (sender, e) => modifiedObjects.Clear();
+                }
                 return session;
             }
         }
