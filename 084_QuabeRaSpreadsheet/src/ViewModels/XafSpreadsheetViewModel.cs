@@ -40,7 +40,7 @@ namespace QuabeRa.Spreadsheet.ViewModels
             var item = TypeRepository.GetItem<IApplicationObjectSpace>();
             var obj = item.CreateObjectSpace(Spreadsheet.GetType());
             var newSheet = obj.CreateObject(Spreadsheet.GetType());
-            SpreadsheetHelper.ShowDesigner(newSheet);
+            SpreadsheetHelper.ShowDesigner(newSheet, obj, application);
         }
         public override bool QueryCanClose()
         {
