@@ -286,23 +286,32 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>
         /// New on the Word documents list opens the document's window (the Word module in a module container, its ribbon merged);
         /// a paragraph typed there is saved with the name asked for, and opened from the list after Desktop starts again. Close
-        /// on the changed document asks to save: Cancel keeps the window, No closes it without saving.
+        /// straight after the Save closes it; on the document opened again and changed, Close asks to save: Cancel keeps the
+        /// window, No closes it without saving.
         /// </summary>
         [Fact]
         public void AWordDocumentTypedInItsWindowFromTheListIsSavedAndOpenedAgainAndCloseAsksFirst()
         {
-            Assert.Contains("word after Save: open" + Environment.NewLine + "word asks: Do you want to save changes?" + Environment.NewLine
+            Assert.Contains("word after Save: open" + Environment.NewLine + "word after Close: closed" + Environment.NewLine + "word list: Site diary" + Environment.NewLine
+                + "word asks: Do you want to save changes?" + Environment.NewLine
                 + "word after Close, Cancel: open" + Environment.NewLine + "word asks: Do you want to save changes?" + Environment.NewLine
                 + "word after Close, No: closed" + Environment.NewLine, DocumentsOutput.Value[0]);
             Assert.Contains("word again: Site diary: Site meeting 2 March: tiles ordered, grout short by two bags." + Environment.NewLine, DocumentsOutput.Value[1]);
         }
 
-        /// <summary>Close on a sheet opened from the spreadsheet list closes its window; on a changed sheet it asks first, and Cancel keeps it.</summary>
+        /// <summary>
+        /// Close on a sheet opened from the spreadsheet list closes its window; on a changed sheet it asks first, and Cancel keeps it.
+        /// New on that window opens a second, empty sheet, whose cell typed is saved under the name asked for and listed after a
+        /// new start; changed after its Save, it asks on Close, and Close straight after a Save closes it.
+        /// </summary>
         [Fact]
         public void CloseOnASheetFromTheListClosesItsWindowAndOnAChangedSheetAsksFirst()
         {
             Assert.Contains("sheet after Close: closed" + Environment.NewLine + "sheets: Budget" + Environment.NewLine + "sheet asks: Do you want to save changes?" + Environment.NewLine
-                + "sheet after Close, Cancel: open" + Environment.NewLine, DocumentsOutput.Value[0]);
+                + "sheet after Close, Cancel: open" + Environment.NewLine + "sheet after New: open" + Environment.NewLine + "new sheet: empty" + Environment.NewLine
+                + "new sheet after Save: open" + Environment.NewLine + "new sheet asks: Do you want to save changes?" + Environment.NewLine + "new sheet after Close, Cancel: open" + Environment.NewLine
+                + "new sheet after Save: open" + Environment.NewLine + "new sheet after Close: closed" + Environment.NewLine, DocumentsOutput.Value[0]);
+            Assert.Contains("sheets again: Budget, Forecast" + Environment.NewLine + "sheet again: Forecast A1 12" + Environment.NewLine, DocumentsOutput.Value[1]);
         }
 
         /// <summary>

@@ -915,8 +915,10 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>
         /// Word and spreadsheet windows opened from their lists by the Word and Spreadsheet modules' list controllers: New on the
         /// Word documents list, a paragraph typed with the keyboard (the editor clicked, then the characters' keys), Save, the name given in the
-        /// details it asks for; a sentence more typed, Close answered Cancel, then No. A stored sheet opened from its list and
-        /// closed; opened again, a cell changed, Close answered Cancel. Started again, the Word document opened from its list.
+        /// details it asks for, Close; opened again from the list, a sentence more typed, Close answered Cancel, then No. A stored
+        /// sheet opened from its list and closed; opened again, a cell changed, Close answered Cancel; New on its window, a cell
+        /// of the new sheet typed, Save with the name asked for; another cell typed, Close answered Cancel, Save, Close. Started
+        /// again, the Word document and the sheets listed and opened, the new sheet's cell read back.
         /// </summary>
         private static int EditDocuments(DesktopApplication application, bool again)
         {
@@ -925,6 +927,15 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             {
                 OnList(application, typeof(DocumentObject), "word again list");
                 Console.WriteLine("word again: " + word().Text + ": " + Find<DevExpress.XtraRichEdit.RichEditControl>(word()).Single().Text.Trim());
+                Job("sheets again", () =>
+                {
+                    OnList(application, typeof(SpreadsheetObject), "sheets again");
+                    using (var stored = application.CreateObjectSpace(typeof(SpreadsheetObject)))
+                    {
+                        var forecast = new SpreadsheetViewModel(stored.GetObjects(typeof(SpreadsheetObject)).Cast<SpreadsheetObject>().Single(s => s.Name == "Forecast")) { SpreadsheetControl = new SpreadsheetControl() };
+                        Console.WriteLine("sheet again: Forecast A1 " + forecast.SpreadsheetControl.ActiveWorksheet.Cells["A1"].Value);
+                    }
+                });
                 return 0;
             }
             // The editor clicked at its start, then the text's keys typed (the messages of a click and of characters).
@@ -967,6 +978,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                     Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
                 }, details => details.Modal);
                 click("word", document, "Save", null);
+                click("word", document, "Close", null);
+                OnList(application, typeof(DocumentObject), "word list");
+                document = word();
                 type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Grout delivered. ");
                 click("word", document, "Close", "Cancel");
                 click("word", document, "Close", "No");
@@ -979,6 +993,21 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 var sheet = Application.OpenForms.OfType<SpreadsheetForm>().Single();
                 Find<DataGridView>(sheet).Single()[0, 0].Value = "5";
                 click("sheet", sheet, "Close", "Cancel");
+                click("sheet", sheet, "New", null);
+                var added = Application.OpenForms.OfType<SpreadsheetForm>().Single(f => f != sheet);
+                var cells = Find<DataGridView>(added).Single();
+                Console.WriteLine("new sheet: " + (cells.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).All(c => string.IsNullOrEmpty(Convert.ToString(c.Value))) ? "empty" : "not empty"));
+                cells[0, 0].Value = "12";
+                Answer<FrameForm>(details =>
+                {
+                    Editor(details, "Name").Text = "Forecast";
+                    Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
+                }, details => details.Modal);
+                click("new sheet", added, "Save", null);
+                cells[1, 0].Value = "30";
+                click("new sheet", added, "Close", "Cancel");
+                click("new sheet", added, "Save", null);
+                click("new sheet", added, "Close", null);
             });
             return 0;
         }
