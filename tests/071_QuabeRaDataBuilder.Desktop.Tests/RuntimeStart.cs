@@ -828,8 +828,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             cells["A3"].FormulaInvariant = "=A1*A2";
             viewModel.SpreadsheetControl.Modified = true;
             viewModel.Save();
-            // Close asks whether to save even straight after the save, so the saved sheet's window is only disposed.
-            sheetForm.Dispose();
+            sheetForm.Close();
             Console.WriteLine("sheet list after Close: " + Names(list));
             using (var stored = application.CreateObjectSpace(typeof(SpreadsheetObject)))
             {
@@ -927,9 +926,11 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         /// <summary>
         /// Word and spreadsheet windows opened from their lists by the Word and Spreadsheet modules' list controllers: New on the
         /// Word documents list, a paragraph typed with the keyboard (the editor clicked, then the characters' keys), Save, the name given in the
-        /// details it asks for; a sentence more typed, Close answered Cancel, then No; the list's rows. A stored sheet opened from its list and
-        /// closed; opened again, a cell changed, Close answered Cancel. Started again, the Word document opened from its list,
-        /// deleted on its window, and the list's rows.
+        /// details it asks for, Close, the list's rows; opened again from the list, a sentence more typed, Close answered Cancel,
+        /// then No. A stored sheet opened from its list and closed; opened again, a cell changed, Close answered Cancel; New on its
+        /// window, a cell of the new sheet typed, Save with the name asked for; another cell typed, Close answered Cancel, Save,
+        /// Close. Started again, the Word document opened from its list, deleted on its window, and the list's rows; the sheets
+        /// listed and opened, the new sheet's cell read back.
         /// </summary>
         private static int EditDocuments(DesktopApplication application, bool again)
         {
@@ -942,6 +943,15 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 Answer<Form>(box => Find<Button>(box).Single(b => b.Text == "Yes").PerformClick(), box => box.GetType().Name == "MessageBoxForm");
                 Find<ToolStrip>(word()).SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "Delete").PerformClick();
                 Console.WriteLine("word list after Delete: " + Names(list));
+                Job("sheets again", () =>
+                {
+                    OnList(application, typeof(SpreadsheetObject), "sheets again");
+                    using (var stored = application.CreateObjectSpace(typeof(SpreadsheetObject)))
+                    {
+                        var forecast = new SpreadsheetViewModel(stored.GetObjects(typeof(SpreadsheetObject)).Cast<SpreadsheetObject>().Single(s => s.Name == "Forecast")) { SpreadsheetControl = new SpreadsheetControl() };
+                        Console.WriteLine("sheet again: Forecast A1 " + forecast.SpreadsheetControl.ActiveWorksheet.Cells["A1"].Value);
+                    }
+                });
                 return 0;
             }
             // The editor clicked at its start, then the text's keys typed (the messages of a click and of characters).
@@ -984,10 +994,13 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                     Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
                 }, details => details.Modal);
                 click("word", document, "Save", null);
+                click("word", document, "Close", null);
+                Console.WriteLine("word list after Close: " + Names(list));
+                OnList(application, typeof(DocumentObject), "word list");
+                document = word();
                 type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Grout delivered. ");
                 click("word", document, "Close", "Cancel");
                 click("word", document, "Close", "No");
-                Console.WriteLine("word list after Close: " + Names(list));
             });
             Job("spreadsheet", () =>
             {
@@ -997,6 +1010,21 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 var sheet = Application.OpenForms.OfType<SpreadsheetForm>().Single();
                 Find<DataGridView>(sheet).Single()[0, 0].Value = "5";
                 click("sheet", sheet, "Close", "Cancel");
+                click("sheet", sheet, "New", null);
+                var added = Application.OpenForms.OfType<SpreadsheetForm>().Single(f => f != sheet);
+                var cells = Find<DataGridView>(added).Single();
+                Console.WriteLine("new sheet: " + (cells.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).All(c => string.IsNullOrEmpty(Convert.ToString(c.Value))) ? "empty" : "not empty"));
+                cells[0, 0].Value = "12";
+                Answer<FrameForm>(details =>
+                {
+                    Editor(details, "Name").Text = "Forecast";
+                    Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
+                }, details => details.Modal);
+                click("new sheet", added, "Save", null);
+                cells[1, 0].Value = "30";
+                click("new sheet", added, "Close", "Cancel");
+                click("new sheet", added, "Save", null);
+                click("new sheet", added, "Close", null);
             });
             return 0;
         }
