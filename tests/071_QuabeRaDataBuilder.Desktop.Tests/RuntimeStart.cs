@@ -798,8 +798,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             viewModel.Project.Name = "Release";
             viewModel.Project.Cards.Add(new KanbanCard(viewModel.Project.Session) { Caption = "Write notes", StatusIndex = 0, RowIndex = 0 });
             viewModel.Save();
-            // Closing asks whether to save, so the saved board's window is only disposed.
-            boardForm.Dispose();
+            boardForm.Close();
             Console.WriteLine("kanban list after Close: " + Names(list));
             ShowKanbanCards(application, "kanban opened");
         }
@@ -978,6 +977,12 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 Application.DoEvents();
                 Console.WriteLine(label + " after " + caption + (answer == null ? "" : ", " + answer) + ": " + (form.Visible ? "open" : "closed"));
             };
+            // The name a Save asks for in the details popup, given and confirmed.
+            Action<string> named = name => Answer<FrameForm>(details =>
+            {
+                Editor(details, "Name").Text = name;
+                Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
+            }, details => details.Modal);
             using (var records = application.CreateObjectSpace(typeof(SpreadsheetObject)))
             {
                 records.CreateObject<SpreadsheetObject>().Name = "Budget";
@@ -988,11 +993,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 var list = OnList(application, typeof(DocumentObject));
                 var document = word();
                 type(Find<DevExpress.XtraRichEdit.RichEditControl>(document).Single(), "Site meeting 2 March: tiles ordered, grout short by two bags.");
-                Answer<FrameForm>(details =>
-                {
-                    Editor(details, "Name").Text = "Site diary";
-                    Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
-                }, details => details.Modal);
+                named("Site diary");
                 click("word", document, "Save", null);
                 click("word", document, "Close", null);
                 Console.WriteLine("word list after Close: " + Names(list));
@@ -1015,11 +1016,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                 var cells = Find<DataGridView>(added).Single();
                 Console.WriteLine("new sheet: " + (cells.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).All(c => string.IsNullOrEmpty(Convert.ToString(c.Value))) ? "empty" : "not empty"));
                 cells[0, 0].Value = "12";
-                Answer<FrameForm>(details =>
-                {
-                    Editor(details, "Name").Text = "Forecast";
-                    Find<Button>(details).Single(b => b.Text == "OK").PerformClick();
-                }, details => details.Modal);
+                named("Forecast");
                 click("new sheet", added, "Save", null);
                 cells[1, 0].Value = "30";
                 click("new sheet", added, "Close", "Cancel");
