@@ -34,11 +34,13 @@ namespace ValmeDor.DataMapping
                 LaborHours = 0.0,
             });
 
+            bool highFinsRowAdded = false;
             if (airCooler.Bundle.Tubes.Type == TubeType.Corrugated)
             {
                 // A null HighFins counts as not included.
                 if (airCooler.Bundle.HighFins?.IncludeInEstimate ?? false)
                 {
+                    highFinsRowAdded = true;
                     var highFinActivities = airCooler.Bundle.Activities
                         .Where(x => x.Parts.Contains(airCooler.Bundle.HighFins));
 
@@ -52,20 +54,19 @@ namespace ValmeDor.DataMapping
                 }
             }
 
-            // Bundle labour excludes activities that touch HighFins even when the tube type is not
-            // corrugated and no High Fins row was added. Bundle.HighFins must be non-null here,
-            // because its price is read on the next item without a null check.
+            // Bundle labour excludes activities that touch HighFins only when a High Fins row was
+            // added. HighFins is read below only in that case.
             var bundleActivities = airCooler.Bundle.Activities.Where(
-                x => x.Parts.Contains(airCooler.Bundle.HighFins));
+                x => highFinsRowAdded && x.Parts.Contains(airCooler.Bundle.HighFins));
 
-            // Material is the bundle total minus tubes and high fins, so each cost appears once in
+            // Material is the bundle total minus tubes and listed high fins, so each cost appears once in
             // the Total. For example, 50000 − 20000 − 5000 = 25000.
             fabricationCostItems.Add(new FabricationCostItemViewModel
             {
                 Name = "Bundle (except tubes)",
                 MaterialCost = airCooler.Bundle.MaterialPricePerUnitInEstimate -
                     airCooler.Bundle.Tubes.PriceTotalInEstimate -
-                    airCooler.Bundle.HighFins.PriceTotalInEstimate,
+                    (highFinsRowAdded ? airCooler.Bundle.HighFins.PriceTotalInEstimate : 0),
                 LaborCost = airCooler.Bundle.LaborPriceTotal - bundleActivities.Sum(x => x.Price),
                 LaborHours = airCooler.Bundle.LaborHoursTotal - bundleActivities.Sum(x => x.LaborHours)
             });
