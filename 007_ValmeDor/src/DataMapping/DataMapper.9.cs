@@ -94,7 +94,7 @@ namespace ValmeDor.DataMapping
 
                          // The factor is derived back from the event's total emissions and total
                          // weight. Total emissions are copied as they are.
-                         exchViewModel.EmissionsItemViewModels.Add(new EmissionsItemViewModel() { GroupName = EmissionsItemCategory.ExchangerAndUsers.Description(), GroupNumber = (int)EmissionsItemCategory.ExchangerAndUsers, UsDescription = $"{partEvent.PartName.ToUpper()} REPLACEMENT: TOTAL COUNT = {partEvent.PartTotalCount}", MetricDescription = $"{partEvent.PartName.ToUpper()} REPLACEMENT: TOTAL COUNT = {partEvent.PartTotalCount}", EmissionsFactorQuantity = partEvent.TotalWeight, EmissionsFactorType = EmissionsFactorType.Always, EmissionsFactor = partEvent.TotalEmissions / partEvent.TotalWeight, TotalEmissions = partEvent.TotalEmissions });
+                         exchViewModel.EmissionsItemViewModels.Add(new EmissionsItemViewModel() { GroupName = EmissionsItemCategory.ExchangerAndUsers.Description(), GroupNumber = (int)EmissionsItemCategory.ExchangerAndUsers, UsDescription = $"{partEvent.PartName.ToUpper()} REPLACEMENT: TOTAL COUNT = {partEvent.PartTotalCount}", MetricDescription = $"{partEvent.PartName.ToUpper()} REPLACEMENT: TOTAL COUNT = {partEvent.PartTotalCount}", EmissionsFactorQuantity = partEvent.TotalWeight, EmissionsFactorType = EmissionsFactorType.Always, EmissionsFactor = partEvent.TotalWeight == 0 ? 0 : partEvent.TotalEmissions / partEvent.TotalWeight, TotalEmissions = partEvent.TotalEmissions });
 
                     }
 
