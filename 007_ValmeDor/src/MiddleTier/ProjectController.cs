@@ -65,10 +65,12 @@ namespace ValmeDor.MiddleTier
 
       try
       {
-        // If exchViewModel is null this throws NullReferenceException, even though the form call
-        // above skips null.
-        exchViewModel.CalcStatus = "Calculations complete";
-        exchViewModel.IsInputRevised = false;
+        // A null exchViewModel is skipped here too, as in the form call above.
+        if (exchViewModel != null)
+        {
+          exchViewModel.CalcStatus = "Calculations complete";
+          exchViewModel.IsInputRevised = false;
+        }
         this.MainWindow.ShowDialog();
       }
       finally
