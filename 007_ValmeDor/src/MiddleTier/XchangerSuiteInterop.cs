@@ -523,7 +523,7 @@ namespace ValmeDor.MiddleTier
                             var noAdmin = new ProcessStartInfo
                             {
                                 FileName = _regToolPath,
-                                Arguments = "/R /S " + Path.GetDirectoryName(_xsVersion.DllPath),
+                                Arguments = "/R /S \"" + Path.GetDirectoryName(_xsVersion.DllPath) + "\"",
                                 Verb = "runas"
                             };
                             try
@@ -541,7 +541,7 @@ namespace ValmeDor.MiddleTier
                                 var admin = new ProcessStartInfo
                                 {
                                     FileName = _regToolPath,
-                                    Arguments = "/R /S " + Path.GetDirectoryName(_xsVersion.DllPath)
+                                    Arguments = "/R /S \"" + Path.GetDirectoryName(_xsVersion.DllPath) + "\""
                                 };
                                 try
                                 {
@@ -616,7 +616,7 @@ namespace ValmeDor.MiddleTier
             }
 
             // The view model type must match the unit type in the file. A mismatch marks the file
-            // invalid and stops the load.
+            // invalid and skips the type-specific load.
             if (ExchViewModel is ShellTubeViewModel)
             {
                 if (!IsShellTube)
@@ -625,11 +625,12 @@ namespace ValmeDor.MiddleTier
                     Logger.Warn(warning);
                     MessageBoxService.ShowWarning(warning);
                     _xsFileValid = false;
-                    return;
                 }
-
-                Logger.Info("Loading Shell and tube data from {0}", HtriFileNoPath);
-                LoadShellAndTubeData();
+                else
+                {
+                    Logger.Info("Loading Shell and tube data from {0}", HtriFileNoPath);
+                    LoadShellAndTubeData();
+                }
             }
 
             if (ExchViewModel is AirCoolerViewModel)
@@ -640,11 +641,12 @@ namespace ValmeDor.MiddleTier
                     Logger.Warn(warning);
                     MessageBoxService.ShowWarning(warning);
                     _xsFileValid = false;
-                    return;
                 }
-
-                Logger.Info($"Loading air cooler data from {HtriFileNoPath} Air Cooler Service {_hxServiceIndex}");
-                LoadAirCoolerData();
+                else
+                {
+                    Logger.Info($"Loading air cooler data from {HtriFileNoPath} Air Cooler Service {_hxServiceIndex}");
+                    LoadAirCoolerData();
+                }
             }
 
             // Runs after the type-specific load so it includes the messages added there.
@@ -1546,7 +1548,7 @@ namespace ValmeDor.MiddleTier
             else
             {
                 // Any other enhancement name becomes Custom with a message. The weight is scaled
-                // by 12 only when the suite gives one.
+                // by 12 for US projects or 1000 otherwise, only when the suite gives one.
                 var message = new MessageViewModel
                 {
                     Message = "Xchanger Suite is specified with " + enhType + " tubes.",
@@ -1558,7 +1560,7 @@ namespace ValmeDor.MiddleTier
                 ExchViewModel.Tubes.XsProperties.Type = ExchViewModel.Tubes.Type;
                 if (GetHtriDoubleNullable(3547) != null)
                 {
-                    ExchViewModel.Tubes.WeightPerLengthInput = GetHtriDoubleNullable(3547) * 12;
+                    ExchViewModel.Tubes.WeightPerLengthInput = GetHtriDoubleNullable(3547) * (ProjectUnitSet == UomRepository.US ? 12 : 1000);
                     ExchViewModel.Tubes.XsProperties.WeightPerLengthInput = ExchViewModel.Tubes.WeightPerLengthInput;
                 }
             }
