@@ -1112,9 +1112,8 @@ namespace ValmeDor.Repository
             MaterialViewModel titanium2 = new MaterialViewModel();
             titanium2.Name = "Titanium Gr. 2";
             titanium2.TubeThickness = 0.065;
-            // These codes are taken as listed. Code 20 sits between 319 and 321 and is matched
-            // like any other entry.
-            titanium2.XchangerSuiteMaterialCodeList = new List<int> { 60, 318, 319, 20, 321, 322, 323 };
+            // These codes are taken as listed, and each is matched like any other entry.
+            titanium2.XchangerSuiteMaterialCodeList = new List<int> { 60, 318, 319, 320, 321, 322, 323 };
             titanium2.WeldedTubeCost = 7.2;
             titanium2.SeamlessTubeCost = 12.07;
             titanium2.PlatePriceSheet.BasePricePerLb = 15.5;
