@@ -40,6 +40,13 @@ namespace ValmeDor.Repository
                     if (StreamCache.TryGetValue(a.Name, out _))
                         StreamCache.Remove(a.Name);
                 };
+                watcher.Deleted += (s, a) => StreamCache.Remove(a.Name);
+                watcher.Created += (s, a) => StreamCache.Remove(a.Name);
+                watcher.Renamed += (s, a) =>
+                {
+                    StreamCache.Remove(a.OldName);
+                    StreamCache.Remove(a.Name);
+                };
             }
             catch { }
         }
@@ -57,16 +64,15 @@ namespace ValmeDor.Repository
             if (fileName == null)
                 return null;
 
-            // The same MemoryStream instance is handed to every caller, so its position is
-            // wherever the previous reader left it.
+            // Each caller gets its own copy of the cached MemoryStream, positioned at the start.
             if (fileName != null && StreamCache.TryGetValue(fileName, out Stream result))
-                return result;
+                return new MemoryStream(((MemoryStream)result).ToArray());
 
             try
             {
                 // Copying into memory releases the file handle at once, so the template can be
                 // edited while its contents stay cached.
-                using (FileStream file = new FileStream(Path.Combine(FileDirectory, fileName), FileMode.Open))
+                using (FileStream file = new FileStream(Path.Combine(FileDirectory, fileName), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     result = new MemoryStream();
                     file.CopyTo(result);
@@ -74,7 +80,7 @@ namespace ValmeDor.Repository
                     StreamCache.Add(fileName, result);
                 }
 
-                return result;
+                return new MemoryStream(((MemoryStream)result).ToArray());
             }
             catch
             {
