@@ -38,7 +38,8 @@ namespace ValmeDor.Repository
 
         public void Reset()
         {
-            Entity = GetDefault();
+            _entity = GetDefault();
+            _isLoaded = true;
             SaveToDisk();
         }
 
