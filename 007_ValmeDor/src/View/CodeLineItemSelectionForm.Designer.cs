@@ -110,7 +110,7 @@ namespace ValmeDor.View
             // cancelBtn
             // 
             this.cancelBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.cancelBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.cancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelBtn.Location = new System.Drawing.Point(945, 570);
             this.cancelBtn.Name = "cancelBtn";
             this.cancelBtn.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.True;
@@ -211,7 +211,7 @@ namespace ValmeDor.View
             this.Appearance.Options.UseBackColor = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.acceptBtn;
+            this.CancelButton = this.cancelBtn;
             this.ClientSize = new System.Drawing.Size(1032, 605);
             this.Controls.Add(this.splitContainerControl1);
             this.Controls.Add(this.cancelBtn);

@@ -435,7 +435,7 @@ namespace ValmeDor.View
             this.AutoScroll = true;
             this.AutoScrollMargin = new System.Drawing.Size(0, 6);
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this.CancelButton = this.okBtn;
+            this.CancelButton = this.cancelBtn;
             this.ClientSize = new System.Drawing.Size(986, 798);
             this.Controls.Add(this.importBtn);
             this.Controls.Add(this.exportBtn);
