@@ -397,7 +397,7 @@ namespace ValmeDor.View
 
                 // Focus jumps to the fabrication summary only the first time its results become
                 // visible with valid input, not on every output update.
-                if (!wereFabResultsVisible && isInputValid)
+                if (!wereFabResultsVisible && areFabResultsVisible)
                 {
                     treeList1.FocusedNode = treeList1.FindNodeByKeyID(fabricationCostSummaryResultElement.Id);
                 }
