@@ -206,6 +206,7 @@ namespace ValmeDor.View {
             } catch { }
             // The auto-show choice is saved to settings so the next report starts with it.
             IocContainer.AppSettings.AutoShowReportCategories = autoShowReportCategoriesBtn.Down;
+            base.OnFormClosing(e);
 
         }
 
