@@ -139,10 +139,11 @@ namespace ValmeDor.View {
                 currencyComboBox.Items.AddRange(allCurrency);
                 currencyEditItem.DataBindings.Add("EditValue", _activeMatSetBindingSource, "Currency", false, DataSourceUpdateMode.OnPropertyChanged);
                 // Both casts assume the old and new values are Currency. A null old value, such as
-                // on the first assignment, would fault the message formatting.
+                // on the first assignment, shows no message.
                 currencyComboBox.EditValueChanged += (s, a) => {
                     var oldCurrency = (s as BaseEdit).OldEditValue as Currency;
                     var newCurrency2 = (s as BaseEdit).EditValue as Currency;
+                    if (oldCurrency == null) { return; }
                     MessageBoxService.ShowWarning("The material costs were converted using the programs default exchange rates:" +
                         string.Format("\n\n{0}: {1}", oldCurrency.Name, oldCurrency.ConvRateFromUSD) +
                         string.Format("\n{0}: {1}", newCurrency2.Name, newCurrency2.ConvRateFromUSD));
