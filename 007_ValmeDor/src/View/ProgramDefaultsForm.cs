@@ -58,10 +58,11 @@ namespace ValmeDor.View
                 var dlg = new FolderSelectDialog();
                 if ( dlg.ShowDialog() )
                 {
-                    // Only the clone changes here; the folder is saved on OK and used after a
+                    // Only the bound settings change here; the folder is saved on OK and used after a
                     // restart.
-                    settings.UserDefinedConfigurationDirectory = dlg.FileName;
-                    SetEditValues(settings, sharedSettings);
+                    var boundSettings = _appSettingsBindingSource.DataSource as AppSettings;
+                    boundSettings.UserDefinedConfigurationDirectory = dlg.FileName;
+                    SetEditValues(boundSettings, _sharedAppSettingsBindingSource.DataSource as SharedAppSettings);
 
                 }
             };
