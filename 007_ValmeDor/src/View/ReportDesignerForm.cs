@@ -31,25 +31,24 @@ namespace ValmeDor.View
             Cursor.Current = Cursors.WaitCursor;
             InitializeComponent();
 
-            // The stored report holds the whole template as bytes in Snap format.
-            var reportStream = new MemoryStream(report.SnapFile);
-            snapControl1.LoadDocument(reportStream, SnapDocumentFormat.Snap);
-            Cursor.Current = Cursors.Default;
-
             // This handler runs on every later load as well, so reset and opening a file also get
             // the data sources attached and the title set again.
             snapControl1.DocumentLoaded += (sender, args) =>
             {
-                // Expects the loaded template to declare at least one data source; the given data
-                // sources are attached only when the first one has nothing bound, so a template
-                // that already carries data keeps it.
-                if (snapControl1.Document.DataSources[0].DataSource == null)
+                // The given data sources are attached when the template declares none or the
+                // first one has nothing bound, so a template that already carries data keeps it.
+                if (snapControl1.Document.DataSources.Count == 0 || snapControl1.Document.DataSources[0].DataSource == null)
                 {
                     ReportServer.AddDocumentDataSources(snapControl1.Document, datasources);
                 }
 
                 this.Text = report.Name + " " + report.Description;
             };
+
+            // The stored report holds the whole template as bytes in Snap format.
+            var reportStream = new MemoryStream(report.SnapFile);
+            snapControl1.LoadDocument(reportStream, SnapDocumentFormat.Snap);
+            Cursor.Current = Cursors.Default;
 
             this.snapControl1.DocumentClosing += (sender, args) =>
             {
