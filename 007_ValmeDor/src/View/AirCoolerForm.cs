@@ -191,12 +191,12 @@ namespace ValmeDor.View
 
             slopeRatioEdit.BindData(nameof(AirCoolerViewModel.BundleSlopeRatioInput), nameof(AirCoolerViewModel.BundleSlopeRatioUom), exchViewModel);
 
-            // Water span only applies when ocean shipping is not the sole method; the handler
+            // Water span only applies when freight goes over water, not by truck; the handler
             // reads the view model rather than the combo, so it relies on the binding below having
             // pushed the new value first.
             freightMethodCB.SelectedValueChanged += (s, a) =>
             {
-                waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.Barge.Description();
+                waterSpanEdit.Enabled = ExchViewModel.Installation.FreightMethodInput != FreightType.Truck.Description();
             };
             Bind(freightMethodCB, ExchViewModel.Installation, nameof(InstallationScopeViewModel.FreightMethodInput));
             // Items are added after binding; the freight method value is compared as a description

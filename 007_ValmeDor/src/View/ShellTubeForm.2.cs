@@ -117,12 +117,12 @@ namespace ValmeDor.View
             // further down.
             string[] heatTreatReqs = { HeatTreatmentRequirement.No.Description(), HeatTreatmentRequirement.Yes.Description(), HeatTreatmentRequirement.Program.Description() };
 
-            // The water span only applies when freight is not by barge alone. Both truck/rail and
-            // both modes leave it enabled. The handler is attached before the binding and the
+            // The water span only applies when freight goes over water. Barge and
+            // marine vessel leave it enabled, truck disables it. The handler is attached before the binding and the
             // items, so a value set while binding can already run it.
             freightMethodCB.SelectedValueChanged += (s, a) =>
                 {
-                    this.waterSpanEdit.Enabled = (ExchViewModel.Installation.FreightMethodInput != FreightType.Barge.Description());
+                    this.waterSpanEdit.Enabled = (ExchViewModel.Installation.FreightMethodInput != FreightType.Truck.Description());
                 };
 
             // The binding is made before the three freight choices are added, so any value already
