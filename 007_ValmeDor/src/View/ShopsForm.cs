@@ -257,7 +257,7 @@ namespace ValmeDor.View
 
             var airCoolerShopConfigurationId = IocContainer.ShopRepository.Entity.FirstOrDefault(x => x.Id == IocContainer.Project.ShopViewModelInput?.Id)?.AirCoolerShopConfigurationID;
 
-            if (airCoolerShopConfigurationId != null && IocContainer.Project.BackupShopViewModelOutput != null)
+            if (airCoolerShopConfigurationId != null && IocContainer.Project.ShopViewModelInput != null)
             {
                 IocContainer.Project.ShopViewModelInput.AirCoolerShopConfigurationID = airCoolerShopConfigurationId;
             }
