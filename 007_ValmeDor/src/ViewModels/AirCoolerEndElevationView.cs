@@ -399,15 +399,6 @@ namespace ValmeDor.ViewModels
             l2.LeftX = -l2.WidthExcludingDucts / 2;
             l2.RightX = l2.WidthExcludingDucts / 2;
 
-                if (l2.IsHotAirRecirculationUnit)
-                {
-                    l2.LeftX -= l2.SideDuctWidth;
-                    if (l2.IsRecirculationTwoSides)
-                    {
-                        l2.RightX += l2.SideDuctWidth;
-                    }
-                }
-
 
             if (l2.IsHotAirRecirculationUnit)
             {
@@ -424,6 +415,15 @@ namespace ValmeDor.ViewModels
                 // intake is drawn standing upright.
                 l2.IntakeLouverHeight = airCooler.ExternalHotAirRecirculationAssembly.IntakeLouvers?.FrameLength ?? 0;
                 l2.IntakeLouverWidth = airCooler.ExternalHotAirRecirculationAssembly.IntakeLouvers?.FrameWidth ?? 0;
+            }
+
+            if (l2.IsHotAirRecirculationUnit)
+            {
+                l2.LeftX -= l2.SideDuctWidth;
+                if (l2.IsRecirculationTwoSides)
+                {
+                    l2.RightX += l2.SideDuctWidth;
+                }
             }
 
             // At least one bundle slot is always laid out, even when BundlesPerBay is 0 or
@@ -516,7 +516,7 @@ namespace ValmeDor.ViewModels
         private void SetInducedDraftElevations(AirCoolerEndElevationLayout l)
         {
             // Induced draft stacks upward: coil, then bundle, then plenum, then fan ring on top.
-            // The upper-plenum and louver-frame elevations are left unset here.
+            // The upper plenum and louver frame sit on the bundle top, as for forced draft.
             l.HeatingCoilBottomY = l.BaseY + l.LegHeight;
             l.HeatingCoilTopY = l.HeatingCoilBottomY + l.HeatingCoilBundleFrameHeight;
 
@@ -529,6 +529,12 @@ namespace ValmeDor.ViewModels
 
             l.FanRingBottomY = l.PlenumTopY;
             l.FanRingTopY = l.FanRingBottomY + l.FanRingHeight;
+
+            l.UpperPlenumBottomY = l.BundleTopY;
+            l.UpperPlenumTopY = l.UpperPlenumBottomY + l.HotAirRecirculationTopPlenumHeight;
+
+            l.LouverFrameBottomY = l.UpperPlenumTopY;
+            l.LouverFrameTopY = l.LouverFrameBottomY + l.LouverFrameHeight;
         }
 
         private void DrawHeatingCoilBundleFrameIfRequired(AirCoolerEndElevationLayout l)
