@@ -56,7 +56,7 @@ namespace ValmeDor.ViewModels
 			{
 				Position =
 				{
-					x = 4.5 + (0.5 * width) * viewScale,
+					x = 4.5 + (0.5 * length) * viewScale,
 					y = 4.0
 				},
 				Scale = viewScale,
