@@ -157,9 +157,8 @@ namespace ValmeDor.ViewModels
                 });
             }
 
-            // Unlike the optional reads above, this dereferences Plenum directly, so a null plenum
-            // throws here even though PlenumHeight tolerated it.
-            l.PlenumLength = airCooler.Structure.Plenum.Length ?? 0;
+            // As with PlenumHeight, a missing plenum is tolerated here and gives a zero length.
+            l.PlenumLength = airCooler.Structure.Plenum?.Length ?? 0;
             l.PlenumLeftX = -l.PlenumLength / 2;
             l.PlenumRightX = l.PlenumLength / 2;
 
