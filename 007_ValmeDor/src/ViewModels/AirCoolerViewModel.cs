@@ -960,7 +960,7 @@ namespace ValmeDor.ViewModels
         public UomController AirCoolerCurrencyUom { get; } = new UomController(UomGroup.Currency,
             new[]
             {
-                nameof(PriceMatHeader), nameof(PriceBundleLabor), nameof(PriceAluminum),
+                nameof(PriceBundleLessTubes), nameof(PriceMatHeader), nameof(PriceBundleLabor), nameof(PriceAluminum),
                 nameof(PriceStructure), nameof(PriceAirRecirculation), nameof(PriceLouverAtTopOrBottom),
                 nameof(PriceHeatingCoil), nameof(PriceWalkwaysAndLadders)
             });
