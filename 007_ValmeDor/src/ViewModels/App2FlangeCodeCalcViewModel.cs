@@ -878,9 +878,9 @@ namespace ValmeDor.ViewModels
             // Bolt design load for gasket operating condition (W_m1)
             // W_m1 = H_p + H
 
-            doc.AddEq($"Hd = PI/4 * G² * P");
-            doc.AddEq($"   = PI/4 * {G}² * {P}");
-            doc.AddEq($"   = {nameof(H)}");
+            doc.AddEq($"HD = PI/4 * B² * P");
+            doc.AddEq($"   = PI/4 * {B}² * {P}");
+            doc.AddEq($"   = {nameof(HD)}");
             doc.AddWhiteSpace(10);
 
             doc.AddEq($"HT = H - HD");
