@@ -264,7 +264,7 @@ namespace ValmeDor.ViewModels
 		public UomController WeightPerAreaUom { get; } = new UomController(UomGroup.WeightPerAreaLarge,
 			nameof(TrayUnitWeightOutput), nameof(TrayUnitWeightInput), nameof(TrayUnitWeightCalc));
 		[JsonIgnore]
-		public UomController PriceUom { get; } = new UomController(UomGroup.Price,
+		public UomController PriceUom { get; } = new UomController(UomGroup.PricePerArea,
 			nameof(TrayUnitPriceCalc), nameof(TrayUnitPriceInput), nameof(TrayUnitPriceOutput));
 		[JsonIgnore]
 		public UomController SupportWeightUom { get; } = new UomController(UomGroup.Weight,
