@@ -149,15 +149,15 @@ namespace ValmeDor.ViewModels
             {
                 rtf.AddSemiboldLine("Maximum allowable internal pressure based on inside diameter - UG-32");
                 rtf.AddLine("P = (2 * S * E * ts) / (Di + 0.2 * ts)");
-                // The numerator substitutes MinimumThickness while the denominator uses ts,
-                // although the formula shows ts in both places.
-                rtf.AddLine($"  = (2 * {DesignStress.S()} * {JointEfficiency} * {MinimumThickness.S()}) / ({Di.S()} + 0.2 * {ts.S()})");
+                // The numerator and the denominator both substitute ts,
+                // as the formula shows.
+                rtf.AddLine($"  = (2 * {DesignStress.S()} * {JointEfficiency} * {ts.S()}) / ({Di.S()} + 0.2 * {ts.S()})");
             }
             else
             {
                 rtf.AddSemiboldLine("Maximum allowable internal pressure based on outside diameter - Appendix 1-4");
                 rtf.AddLine("P = (2 * S * E * ts) / (Do - 1.8 * ts)");
-                rtf.AddLine($"  = (2 * {DesignStress.S()} * {JointEfficiency} * {MinimumThickness.S()}) / ({Do.S()} - 1.8 * {ts.S()})");
+                rtf.AddLine($"  = (2 * {DesignStress.S()} * {JointEfficiency} * {ts.S()}) / ({Do.S()} - 1.8 * {ts.S()})");
             }
             rtf.AddLine("  = " + UomV(nameof(MAWP)));
             // If either value is null this is false, so the red "insufficient" branch is printed.
