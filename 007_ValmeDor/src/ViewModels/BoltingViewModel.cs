@@ -26,7 +26,7 @@ namespace ValmeDor.ViewModels
                 // included.
                 if (value.Equals(_diameterInput)) return;
                 _diameterInput = value;
-                OnPropertyChanged(nameof(DiameterInput));
+                OnPropertyChanged(true, nameof(DiameterInput));
             }
         }
 

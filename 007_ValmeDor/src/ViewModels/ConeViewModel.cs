@@ -132,9 +132,9 @@ namespace ValmeDor.ViewModels
         public double? HalfApexAngleDegreesCalc
         {
             get { return _halfApexAngleDegreesCalc; }
-            // This calculated value goes through SetInput, so setting it is reported like a user
-            // entry.
-            set { SetInput(ref _halfApexAngleDegreesCalc, value, nameof(HalfApexAngleDegreesCalc)); }
+            // This calculated value goes through SetOutput, so setting it is reported as an
+            // output.
+            set { SetOutput(ref _halfApexAngleDegreesCalc, value); }
         }
         private double? _halfApexAngleDegreesCalc;
 

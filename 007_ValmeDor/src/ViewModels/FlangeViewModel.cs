@@ -134,8 +134,8 @@ namespace ValmeDor.ViewModels
             {
                 if (value.Equals(_weldSizeInput)) return;
                 _weldSizeInput = value;
-                // This input notifies without the input flag, unlike the other input setters here.
-                OnPropertyChanged(nameof(WeldSizeInput));
+                // This input notifies with the input flag, like the other input setters here.
+                OnPropertyChanged(true, nameof(WeldSizeInput));
             }
         }
         private double? _weldSizeInput;
@@ -191,9 +191,9 @@ namespace ValmeDor.ViewModels
         public double? RingFlangeClearanceCalc
         {
             get { return ringFlangeClearanceCalc; }
-            // This calculated value goes through SetInput, so setting it is reported like a user
-            // entry.
-            set { SetInput(ref ringFlangeClearanceCalc, value, nameof(RingFlangeClearanceCalc)); }
+            // This calculated value goes through SetOutput, so setting it is reported as an
+            // output.
+            set { SetOutput(ref ringFlangeClearanceCalc, value); }
         }
         private double? ringFlangeClearanceCalc;
 
