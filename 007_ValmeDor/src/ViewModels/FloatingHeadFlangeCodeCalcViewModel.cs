@@ -737,8 +737,8 @@ namespace ValmeDor.ViewModels
 
             docServer.AddWhiteSpace(10);
 
-            docServer.AddEq($"Mo_int_gsk = Abs( Mg_int_op )");
-            docServer.AddEq($"           = Abs( {MG_internal_op}");
+            docServer.AddEq($"Mo_int_gsk = Abs( Mg_int_gsk )");
+            docServer.AddEq($"           = Abs( {Mg_internal_gsk} )");
             docServer.AddEq($"           = {nameof(Mo_internal_gsk)}");
 
             docServer.AddWhiteSpace(10);
