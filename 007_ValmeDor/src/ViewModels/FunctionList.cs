@@ -36,15 +36,14 @@ namespace ValmeDor.ViewModels
         }
 
         /// <summary>
-        /// The lookup is by Name. It stops at the first incoming field that has no match here, so
-        /// the fields after it keep their old text.
+        /// The lookup is by Name. An incoming field that has no match here is skipped.
         /// </summary>
         public void UpdateUomText(FieldsList fields)
         {
             foreach (var item in fields)
             {
                 var listItem = this.FirstOrDefault(x => x.Name == item.Name);
-                if (listItem == null) return;
+                if (listItem == null) continue;
                 listItem.UomText = item.UomText;
             }
         }
