@@ -425,7 +425,8 @@ namespace ValmeDor.ViewModels
                     // 05-Mar-24 14-30.eom". Name is used as it is, so characters that are invalid
                     // in a file name make the save fail.
                     string filename = Path.Combine(_materialsDirectory, $"{matSet.Name} {matSet.Date.ToString("dd-MMM-yy HH-mm")}.eom");
-                    if (File.Exists(filename))
+                    string oldFile = string.IsNullOrEmpty(matSet.FileName) ? null : Path.Combine(_materialsDirectory, matSet.FileName);
+                    if (File.Exists(filename) && !string.Equals(filename, oldFile, StringComparison.OrdinalIgnoreCase))
                     {
                         // On a clash the seconds are added. If that name also exists,
                         // File.CreateText overwrites it.
@@ -435,6 +436,12 @@ namespace ValmeDor.ViewModels
                     using (TextWriter writer = File.CreateText(filename))
                     {
                         JsonTransformer.Serialize(writer, matSet);
+                    }
+
+                    // The set's previous file is removed so that only one file holds it.
+                    if (oldFile != null && !string.Equals(filename, oldFile, StringComparison.OrdinalIgnoreCase) && File.Exists(oldFile))
+                    {
+                        File.Delete(oldFile);
                     }
 
                     // Stores the full path. Path.Combine in the delete keeps an absolute path
