@@ -20,18 +20,37 @@ namespace ValmeDor.ViewModels
 
         public void CompareProjects(string fileName1, string fileName2)
         {
-            // Events stay disabled while both files load; they are only turned back on in the
-            // finally of the comparison overload.
+            // Events stay disabled while both files load; they are turned back on in the
+            // finally of the comparison overload, or straight away if loading fails.
             PropertyChangedSettings.DisableEvents();
-            ProjectViewModel project1 = ProjectController.GetProjectViewModelFromFile(fileName1);
-            ProjectViewModel project2 = ProjectController.GetProjectViewModelFromFile(fileName2);
+            ProjectViewModel project1;
+            ProjectViewModel project2;
+            try
+            {
+                project1 = ProjectController.GetProjectViewModelFromFile(fileName1);
+                project2 = ProjectController.GetProjectViewModelFromFile(fileName2);
+            }
+            catch
+            {
+                PropertyChangedSettings.EnableEvents();
+                throw;
+            }
             CompareProjects(project1, project2);
         }
 
         public void CompareProjectToActiveProject(string fileName)
         {
             PropertyChangedSettings.DisableEvents();
-            ProjectViewModel project1 = ProjectController.GetProjectViewModelFromFile(fileName);
+            ProjectViewModel project1;
+            try
+            {
+                project1 = ProjectController.GetProjectViewModelFromFile(fileName);
+            }
+            catch
+            {
+                PropertyChangedSettings.EnableEvents();
+                throw;
+            }
             // The active project is passed first, so its units and currency become the ones the
             // file project is converted to.
             CompareProjects(IocContainer.Project, project1);
