@@ -330,7 +330,7 @@ namespace ValmeDor.ViewModels
                 {
                     IsInputRevised = true;
                 }
-                _shopViewModelInput = value.Clone();
+                _shopViewModelInput = value?.Clone();
 
                 ResetFabricationProcessViewModels();
 
@@ -749,10 +749,16 @@ namespace ValmeDor.ViewModels
 
                 LogTime(@"GetProjectViewModel - before deseralize<projectViewModel>", sw);
 
-                var projectViewModel = JsonTransformer.Deserialize<ProjectViewModel>(reader);
-
-                PropertyChangedSettings.AllowRevisedInputEvents = true;
-                PropertyChangedSettings.AllowEvents = true;
+                ProjectViewModel projectViewModel;
+                try
+                {
+                    projectViewModel = JsonTransformer.Deserialize<ProjectViewModel>(reader);
+                }
+                finally
+                {
+                    PropertyChangedSettings.AllowRevisedInputEvents = true;
+                    PropertyChangedSettings.AllowEvents = true;
+                }
                 if (projectViewModel != null)
                 {
                     projectViewModel.FileName = fileName;
