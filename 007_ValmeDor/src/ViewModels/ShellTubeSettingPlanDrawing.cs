@@ -66,8 +66,8 @@ namespace ValmeDor.ViewModels
         public void CreateEntities(ShellTube shellTube)
         {
             ShellID = shellTube.ShellAssembly.ShellInsideDiameter;
-            // The kettle diameter is kept only for TemaShellType.P.
-            KettleID = shellTube.TemaShell == TemaShellType.P ? shellTube.ShellAssembly.KettleInsideDiameter : (double?)null;
+            // The kettle diameter is kept only for TemaShellType.K.
+            KettleID = shellTube.TemaShell == TemaShellType.K ? shellTube.ShellAssembly.KettleInsideDiameter : (double?)null;
             TubeLength = shellTube.Bundle.Tubes.StraightLength;
 
             // Any axial front-channel nozzle shifts the side view right by 0.3.
