@@ -385,7 +385,7 @@ namespace ValmeDor.ViewModels
             // the same size would otherwise be drawn twice.
             cylinders = cylinders
                 .GroupBy(x => x.OutsideDiameter)
-                .Select(x => x.FirstOrDefault())
+                .Select(x => x.FirstOrDefault(c => c == shellTube.ShellAssembly.Cylinder) ?? x.FirstOrDefault())
                 .ToList();
 
             foreach (var cylinder in cylinders)
