@@ -187,7 +187,7 @@ namespace ValmeDor.ViewModels
             detailedViewScale = 0.12 / Scale;
             // Places the section a fixed 2.3 page units below the drawing origin, whatever the
             // model scale.
-            lugsDetailedViewYPos = -2.3 / Scale + Position.y;
+            lugsDetailedViewYPos = -2.3 / Scale;
 
             //shell
             radius = 2;

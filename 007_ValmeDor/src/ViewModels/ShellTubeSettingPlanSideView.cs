@@ -7,7 +7,7 @@ namespace ValmeDor.ViewModels {
 		public double SaddleDetailYPos
 		{
 			// This divides by Scale, so a Scale of zero gives an infinite position.
-			get { return -2.1 / Scale + Position.y; }
+			get { return -2.1 / Scale; }
 		}
 		public double OverallDimYPos { get { return Position.y + 1.85; } }
 		public double HeadDimYPos { get { return Position.y + 1.65; } }
