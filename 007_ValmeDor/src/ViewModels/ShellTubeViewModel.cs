@@ -162,6 +162,8 @@ namespace ValmeDor.ViewModels
                 // type, so they are refreshed here.
                 RaisePropertyChanged(nameof(TubeCountHint));
                 RaisePropertyChanged(nameof(IsFixedTubesheet));
+                RaisePropertyChanged(nameof(IsMaterialsValid));
+                RaisePropertyChanged(nameof(IsRearChannelTypeEnabled));
             }
         }
 
