@@ -124,7 +124,7 @@ namespace ValmeDor.ViewModels
             }
             catch
             {
-                return;
+                throw;
             }
             finally
             {
@@ -156,9 +156,18 @@ namespace ValmeDor.ViewModels
             if (result == DialogResult.OK)
             {
                 this.ComparisonProjectViewModel.FileName = saveFileDialog.FileName;
-                // By this point Project has been restored to the previous project, so it is that
-                // project's file name that gets written here.
-                IocContainer.ProjectController.WriteJsonFile(IocContainer.Project.FileName);
+                // By this point Project has been restored to the previous project, so the
+                // comparison project is made active while it is written.
+                ProjectViewModel previousProj = IocContainer.Project;
+                IocContainer.Project = this.ComparisonProjectViewModel;
+                try
+                {
+                    IocContainer.ProjectController.WriteJsonFile(IocContainer.Project.FileName);
+                }
+                finally
+                {
+                    IocContainer.Project = previousProj;
+                }
 
                 ProcessStartInfo processInfo = new ProcessStartInfo(Application.ExecutablePath);
                 processInfo.Arguments = "\"" + saveFileDialog.FileName + "\"";
