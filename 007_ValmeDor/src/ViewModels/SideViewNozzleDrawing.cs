@@ -258,7 +258,7 @@ namespace ValmeDor.ViewModels
 
                 // Without a forging, the flange starts above the hub. With a forging, the forging
                 // already reaches the flange face.
-                var HubTop = Nozzle.NozzleForging != null ? (heightAboveVessel + ReinforcingPadThickness) : (heightAboveVessel + ReinforcingPadThickness + Nozzle.Flange.HubLength);
+                var HubTop = Nozzle.NozzleForging != null ? (heightAboveVessel + ReinforcingPadThickness) : (heightAboveVessel + ReinforcingPadThickness + (Nozzle.Flange.HubLength ?? 0));
 
                 DPolyline tick1;
 
@@ -377,9 +377,8 @@ namespace ValmeDor.ViewModels
                         view.Offset(0, loc.RefDistance ?? 0);
                         Circles.AddRange(view.Circles);
 
-                        // This adds all of Circles again each pass, including circles added by
-                        // earlier passes, so they build up as duplicates in Entities.
-                        Entities.AddRange(Circles);
+                        // Only this pass's circles are added to Entities.
+                        Entities.AddRange(view.Circles);
 
                     }
                 }
