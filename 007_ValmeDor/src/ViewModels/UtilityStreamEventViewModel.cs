@@ -70,12 +70,12 @@ namespace ValmeDor.ViewModels
         public double? InitialCostPerDutyOutput { get; set; }
 
         /// <summary>
-        /// This controller is bound to the recurring-cost properties, not the initial-cost ones, so
-        /// InitialCostPerDutyInput and InitialCostPerDutyOutput are not converted by it.
+        /// This controller is bound to the initial-cost properties, so
+        /// InitialCostPerDutyInput and InitialCostPerDutyOutput are converted by it.
         /// </summary>
         [JsonIgnore]
-        public UomController InitialCostPerDutyUom { get; } = new(UomGroup.EnergyUnitPrice,
-            nameof(RecurringCostPerEnergyInput), nameof(RecurringCostPerEnergyOutput));
+        public UomController InitialCostPerDutyUom { get; } = new(UomGroup.CostPerDuty,
+            nameof(InitialCostPerDutyInput), nameof(InitialCostPerDutyOutput));
 
         public double? InitialEmissionsPerDutyInput
         {
