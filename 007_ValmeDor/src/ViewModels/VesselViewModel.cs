@@ -317,7 +317,11 @@ namespace ValmeDor.ViewModels
         public bool IsStaticHeadAddedToDesignPressure
         {
             get => this._addLiquidStaticHeadToDesignPressureInput;
-            set => this.SetInput(ref this._addLiquidStaticHeadToDesignPressureInput, value);
+            set
+            {
+                this.SetInput(ref this._addLiquidStaticHeadToDesignPressureInput, value);
+                this.RaisePropertyChanged(nameof(this.IsDesignConditionValid));
+            }
         }
 
         [Display(Name = "Specific gravity", Description = "The ratio of the density of the liquid to the density of water.  The value is used to calculate the liquid static head.")]
@@ -341,7 +345,11 @@ namespace ValmeDor.ViewModels
         public bool IsOperatingLiquidStaticHeadEstimatedFull
         {
             get => this._isVesselFullOfLiquidInput;
-            set => this.SetInput(ref this._isVesselFullOfLiquidInput, value);
+            set
+            {
+                this.SetInput(ref this._isVesselFullOfLiquidInput, value);
+                this.RaisePropertyChanged(nameof(this.IsDesignConditionValid));
+            }
         }
 
         public string NitrogenBlanketed
