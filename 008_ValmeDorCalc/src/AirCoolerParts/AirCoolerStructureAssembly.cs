@@ -99,6 +99,25 @@ namespace ValmeDor.Calc.AirCoolerParts
                     SupportStructure,
                 });
             }
+            if (this.Louvers == null)
+            {
+                this.Louvers = new Louvers()
+                {
+                    Id = "bundle_louvers",
+                    Name = "Louvers",
+                    AirCoolerLouverLocation = AirCoolerLouverLocation.Outlet,
+                };
+            }
+            if (this.LouverActuator == null)
+            {
+                this.LouverActuator = new LouverActuator()
+                {
+                    Id = "bundle_louver_actuator",
+                    Name = "Louver Actuator",
+                    PartCountPerExch = 0,
+                    AirCoolerLouverLocation = AirCoolerLouverLocation.Outlet,
+                };
+            }
             if (_airCooler.WinterizationType == WinterizationType.LouversWithActuator
             || _airCooler.WinterizationType == WinterizationType.LouversWithActuatorAndHeatingCoil
             || _airCooler.WinterizationType == WinterizationType.Louvers
