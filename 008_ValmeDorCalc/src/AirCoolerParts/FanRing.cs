@@ -25,9 +25,9 @@ namespace ValmeDor.Calc.AirCoolerParts
             SetUserDefinedProperties();
             //Model as a cylinder circle part
             var perimeter = Math.PI * Fan.OutsideDiameter;
-            // The fixed 24 in height is used here, so HeightInput changes only the displayed
-            // dimensions and not the weight.
-            var surfaceArea = perimeter * 24;//2 ft tall
+            // The ring height (HeightInput, else the 24 in default) is used here, so it drives
+            // both the displayed dimensions and the weight.
+            var surfaceArea = perimeter * Height;//2 ft tall by default
             // A 120 in fan gives pi*120*24, about 9048 in^2, times 0.04, which is about 362 lb.
             WeightFinishedSingleCalc = surfaceArea * WeightPerCircumferencialLength;
             WeightRoughSingleCalc = WeightFinishedSingle;
