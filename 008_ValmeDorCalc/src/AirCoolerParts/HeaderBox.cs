@@ -526,7 +526,7 @@ namespace ValmeDor.Calc.AirCoolerParts
 			// thickness, times the weld run length.
 			var topBotWeight = (0.5 * FormatExtensions.Square(TopBottomPlate.Thickness)) * (4 * TopBottomPlateLongSpan);
 
-			var endPlateWeight = ((FormatExtensions.Square(EndPlate.Thickness)) * (4 * LargestVerticalSpan + 4 * TopBottomPlateShortSpan));
+			var endPlateWeight = ((0.5 * FormatExtensions.Square(EndPlate.Thickness)) * (4 * LargestVerticalSpan + 4 * TopBottomPlateShortSpan));
 
 			var passPartitionPlateWeight = (0.5 * FormatExtensions.Square(PassPartitionPlates.Thickness)) * (2 * PassPartitionPlates.Length) * PassPartitionPlates.QuantityPerHeaderBox;
 			var staystPlateWeight = (0.5 * FormatExtensions.Square(PerforatedStayPlates.Thickness)) * (2 * PerforatedStayPlates.Length) * PerforatedStayPlates.QuantityPerHeaderBox;
