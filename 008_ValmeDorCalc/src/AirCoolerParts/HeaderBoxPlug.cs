@@ -115,8 +115,8 @@ namespace ValmeDor.Calc.AirCoolerParts
                                     ) ?? 0;
             // A null compressor size makes the sum null, and the weight then falls back to 0.
             WeightFinishedSingleCalc = ((0.866 * HexSize.Square()) * _hexHeadThickness +
-                                        (0.7853981633974483 * ThreadDiameter.Square()) * PlugSheet.Thickness -
-                                        InnerCompressorThickness +
+                                        (0.7853981633974483 * ThreadDiameter.Square()) * (PlugSheet.Thickness -
+                                        InnerCompressorThickness) +
                                         (0.7853981633974483 * InnerCompressorDiameter.Square()) *
                                         InnerCompressorThickness) * Material.Density ?? 0;
          }
@@ -128,14 +128,12 @@ namespace ValmeDor.Calc.AirCoolerParts
          {
             // The ScaledFactor multiplier is 2 for shoulder plugs and 4 for two-part plugs.
             CostCalcPerExch =
-               (WeightRoughPerExch * (Material.ForgingCost * 2 + 2.0 * Material.ScaledFactor) *
-               Material.Density) ?? 0;
+               (WeightRoughPerExch * (Material.ForgingCost * 2 + 2.0 * Material.ScaledFactor)) ?? 0;
          }
          else
          {
             CostCalcPerExch =
-               (WeightRoughPerExch * (Material.ForgingCost * 2 + 4.0 * Material.ScaledFactor) *
-               Material.Density) ?? 0;
+               (WeightRoughPerExch * (Material.ForgingCost * 2 + 4.0 * Material.ScaledFactor)) ?? 0;
          }
       }
    }
