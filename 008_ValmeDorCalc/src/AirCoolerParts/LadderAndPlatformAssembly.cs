@@ -292,7 +292,7 @@ namespace ValmeDor.Calc.AirCoolerParts
                                 _airCooler.Messages.Design.Add(
                                     $"Consider using a tube length less than {lowestLength.ToFtAndMeter()} to avoid the need for horizontal mounting beams");
                             }
-                            else if (multiple > 1.25)
+                            else if (multiple < 1.25)
                             {
                                 var highestLength = PipeRackCentersFeet * 1.25;
                                 _airCooler.Messages.Design.Add(
