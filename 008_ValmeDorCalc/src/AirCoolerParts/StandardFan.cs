@@ -69,7 +69,7 @@ namespace ValmeDor.Calc.AirCoolerParts
 
                 new(8, 4, 167, 2592),
                 new(8, 5, 185, 2916),
-                new(8, 6, 252, 3456),
+                new(8, 6, 202, 3456),
                 new(8, 7, 219, 3955.5),
                 new(8, 8, 236, 4374),
 
