@@ -130,7 +130,7 @@ namespace ValmeDor.Calc
             }
             else if (HeaderBox.VerticalSpanCount >= 3)
             {
-                Sm_short_plate = P * h / (2 * t1) * (3 - (6 + K * (5 - alpha * alpha)) / (1 + 2 * K));
+                Sm_short_plate = P * h / (2 * t1) * (3 - (6 + K * (11 - alpha * alpha)) / (3 + 5 * K));
                 Sm_long_plate = P * H / (2 * t2 * e);
                 Sm_stay_plate = P * h / (2 * t3 * E_stiff) * (6 + K * (11 - alpha * alpha)) / (3 + 5 * K);
 
