@@ -390,6 +390,7 @@ namespace ValmeDor.Calc
                         return;
 
                     Bolting.GetNextLargestBolt();
+                    continue;
                 }
 
                 double num31 = (Am ?? 0) + _additionalRequiredBoltAreaForPcc;
@@ -651,7 +652,7 @@ namespace ValmeDor.Calc
 
         private SizeFlangeResult SizeThicknessUntilAcceptable()
         {
-            IsOverStressed = true;
+            CalcFlangeStress();
 
             // Thickness grows in steps of 1, and each time a step passes, it is backed off and the
             // step is halved, down to 1/16. This gives the first passing thickness to 1/16.
@@ -751,7 +752,7 @@ namespace ValmeDor.Calc
             if (IsWithoutHub)
             {
                 AR = 0.5 * (ShapeConstants.A - Flange.B_Cor);
-                I = NullMath.Pow(Flange.B_Cor, 3) * NullMath.Log(ShapeConstants.K) / 24;
+                I = Flange.B_Cor * NullMath.Pow(t, 3) * NullMath.Log(ShapeConstants.K) / 24;
                 Ip = AR * NullMath.Pow(t, 3) * (1 / 3.0 - 0.21 * t / AR * (1 - NullMath.Pow(t / AR, 4) / 12));
                 return;
             }
@@ -951,8 +952,8 @@ namespace ValmeDor.Calc
                 {
                     // Under external pressure the arms are taken relative to hG, and the gasket
                     // moment uses hG rather than (C−G)/2.
-                    Mo = NullMath.Abs((HD * (hD - hG) + HT * (hT - hG) + Moe) * Fsr);
-                    Mg = Wg * hG * Fsr;
+                    Mo = NullMath.Abs(((HD * (hD - hG) + HT * (hT - hG)) * Bsc + Moe) * Fsr);
+                    Mg = Wg * hG * Bsc * Fsr;
                 }
                 Ma = Mg;
 
