@@ -133,11 +133,11 @@ namespace ValmeDor.Calc
 
                 double? VL_range3 = -0.0213643 - 0.0763597 / Xg + 0.10299 / Xh + 0.725776 / (Xg * Xg)
                     - 0.160603 / (Xh * Xh) + 0.0918061 / (Xg * Xh) + 0.472277 / (Xg * Xg * Xg)
-                    + 0.087353 / (Xh * Xh * Xh) + 0.527487 / (Xg * Xg * Xh) - 0.980209 / (Xg * Xg * Xh);
+                    + 0.087353 / (Xh * Xh * Xh) + 0.527487 / (Xg * Xh * Xh) - 0.980209 / (Xg * Xg * Xh);
 
                 double? VL_range4 = 0.00796687 - 0.220518 / Xg + 0.0602652 / Xh + 0.619818 / (Xg * Xg)
                     - 0.223212 / (Xh * Xh) + 0.42192 / (Xg * Xh) + 0.0950195 / (Xg * Xg * Xg)
-                    + 0.209813 / (Xh * Xh * Xh) - 0.158821 / (Xg * Xg * Xh) + 0.242056 / (Xg * Xg * Xh);
+                    + 0.209813 / (Xh * Xh * Xh) - 0.158821 / (Xg * Xh * Xh) + 0.242056 / (Xg * Xg * Xh);
 
                 VL = isRange1 ? VL_range1
                     : isRange2 ? VL_range2
