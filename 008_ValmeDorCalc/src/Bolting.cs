@@ -229,9 +229,10 @@ namespace ValmeDor.Calc
             }
             else
             {
-                // A bolt not in the table gets fitted formulas. RadDistRr is not set here and is
+                // A bolt not in the table gets fitted formulas. RadDistRr is cleared here and is
                 // filled in from the diameter at the end of the method.
                 RootArea = 0.8114 * _diameter * _diameter - 0.5095 * _diameter + 0.6324;
+                RadDistRr = null;
                 RadDistRh = 1.2619 * _diameter - 0.2798;
                 EdgeDistE = 0.9286 * _diameter - 0.0402;
                 TemaMinBoltSpacingB = 2.0595 * _diameter - 0.0238;
