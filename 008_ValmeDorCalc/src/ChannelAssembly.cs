@@ -469,8 +469,8 @@ namespace ValmeDor.Calc
             // start of the datum is added rather than the end subtracted.
             var datumOffset = OptimizerMath.RoundEighthUp(RearCylinder.DatumStart + minCoverOffset); 
 
-            // This is the smaller of the largest input distance and the rounded datum offset.
-            var refDistanceForLeftOfCenterline = OptimizerMath.Min(radiaNozzleCalc.SelectMany(x => x.Nozzle.NozzleLocations).Max(y => OptimizerMath.Abs(y.RefDistanceInput)), datumOffset);
+            // This is the larger of the largest input distance and the rounded datum offset.
+            var refDistanceForLeftOfCenterline = OptimizerMath.Max(radiaNozzleCalc.SelectMany(x => x.Nozzle.NozzleLocations).Max(y => OptimizerMath.Abs(y.RefDistanceInput)), datumOffset);
             var _offsetValidation = axialNozzleCalc.Max(x => x.RequiredEndOffset);
             // Radial nozzles can only extend the rear cylinder beyond the length set above.
             RearCylinder.LengthCalc = OptimizerMath.Max(_offsetValidation + refDistanceForLeftOfCenterline - RearCylinder.DatumStart, RearCylinder.LengthCalc); //cylinders will be increased for radial nozzles
