@@ -84,9 +84,9 @@ namespace ValmeDor.Calc
                 nozzle.InsulationThickness = nozzle.Service == NozzleService.Auxiliary ? 0 : InsulationThickness ?? 2;
                 nozzle.SecondaryNozzleSize = NozzleConnectionForProjection;
 
-                // Only boots or domes that had a flange end become caps. Every other nozzle is set
-                // to a flange end, including a boot or dome that already had a cap.
-                if ((nozzle.IsBoot || nozzle.IsDome) && nozzle.NozzleEndType == NozzleEndType.Flange)
+                // Boots or domes that had a flange or cap end become caps. Every other nozzle is set
+                // to a flange end.
+                if ((nozzle.IsBoot || nozzle.IsDome) && (nozzle.NozzleEndType == NozzleEndType.Flange || nozzle.NozzleEndType == NozzleEndType.Cap))
                     nozzle.NozzleEndType = NozzleEndType.Cap;
                 else
                     nozzle.NozzleEndType = NozzleEndType.Flange;
