@@ -53,11 +53,11 @@ namespace ValmeDor.Calc.Entities
         internal double? tube_total_weight { get { return Bundle?.Tubes?.WeightFinishedPerExch; } }
        
         /// <summary>
-        /// ShellAssembly is dereferenced without a null check, so a Bundle that has no
-        /// ShellAssembly throws here instead of returning null.
+        /// ShellAssembly is read with a null check, so a Bundle that has no
+        /// ShellAssembly returns null here.
         /// </summary>
         [Length][Display(Description = "The inside diameter of the shell or kettle port.")] 
-        internal double? shell_inside_diameter { get { return Bundle?.ShellAssembly.ShellInsideDiameter; } }
+        internal double? shell_inside_diameter { get { return Bundle?.ShellAssembly?.ShellInsideDiameter; } }
        
         /// <summary>
         /// Falls back to zero when there is no front tubesheet, so the rolling formula still
