@@ -46,9 +46,7 @@ namespace ValmeDor.Calc.Entities
         [Display(Description = "The length of the bolt hole.")]
         internal double? bolt_hole_length
         {
-            // Returns the bolt count from PartCountPerExch, the same source as bolt_hole_count,
-            // even though it is labeled as a length.
-            get { return Flange?.Bolting?.PartCountPerExch; }
+            get { return Flange?.Thickness; }
         }
 
         [Length]

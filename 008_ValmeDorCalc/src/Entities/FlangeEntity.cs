@@ -44,7 +44,7 @@ namespace ValmeDor.Calc.Entities
         {
             get
             {
-                return Flange?.Bolting?.PartCountPerExch;
+                return Flange?.Thickness;
             }
         }
 
