@@ -25,9 +25,8 @@ namespace ValmeDor.Calc.Entities
         [Length]
         internal double? ladder_length
         {
-            // Unlike the walkways there is no null check here, so a missing Part throws instead of
-            // returning null.
-            get { return Part.LengthFeet * 12; }
+            // Like the walkways, a missing Part returns null.
+            get { return Part?.LengthFeet * 12; }
         }
     }
 }
