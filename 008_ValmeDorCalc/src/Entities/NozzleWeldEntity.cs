@@ -79,7 +79,7 @@ namespace ValmeDor.Calc.Entities
     /// </summary>
     [Length]
     [Display(Description = "The inside diameter of the nozzle neck.")]
-    internal double? neck_inside_diameter => this.Nozzle?.Neck?.BaseOutsideDiameter;
+    internal double? neck_inside_diameter => this.Nozzle?.Neck?.BaseOutsideDiameter - 2 * this.Nozzle?.Neck?.Thickness;
 
     /// <summary>
     /// Gets the Thickness of the nozzle neck.
