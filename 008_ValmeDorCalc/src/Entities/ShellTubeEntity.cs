@@ -74,14 +74,14 @@ namespace ValmeDor.Calc.Entities
     /// <summary>
     /// Gets the length of the straight portion of the tube.
     /// </summary>
-    [Area]
+    [Length]
     [Display(Description = "The length of the straight portion of the tube.")]
     internal double? tube_length => this.ShellTube?.Bundle.Tubes.StraightLength;
 
     /// <summary>
     /// Gets the total weight of all pressure parts that receive PWHT.
     /// </summary>
-    [Area]
+    [Weight]
     [Display(Description = "The total weight of components to be heat treated.")]
     internal double? heat_treatment_weight => this.ShellTube?.PrimaryAssembly?.HeatTreatmentWeight;
 
