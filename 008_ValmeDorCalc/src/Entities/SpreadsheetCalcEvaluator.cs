@@ -35,9 +35,8 @@ namespace ValmeDor.Calc.Entities
             var entities = GetAllEntities(airCooler, airCooler.ShopSite.AirCoolerShopConfiguration);
 
             // Calcs whose entity ID no longer appears among the current entities are collected for
-            // removal. A calc with a null Entity would throw here, so that case is only safe if
-            // such calcs never reach this point.
-            var spreadsheetCalcList = airCooler.SpreadsheetCalcWorkbook.SpreadsheetCalcList.Where(x => !entities.Exists(y => y.ID == x.Entity.ID)).ToList();
+            // removal. Calcs with a null Entity are skipped here and collected by the query below.
+            var spreadsheetCalcList = airCooler.SpreadsheetCalcWorkbook.SpreadsheetCalcList.Where(x => x.Entity != null && !entities.Exists(y => y.ID == x.Entity.ID)).ToList();
 
             // remove part spreadhseets that don't have masters (which would be disabled parts in the BOM)
             spreadsheetCalcList.AddRange(airCooler.SpreadsheetCalcWorkbook.SpreadsheetCalcList.Where(x => x.Entity is IPartEntity && x.SpreadsheetItems.Count == 0));
@@ -178,9 +177,9 @@ namespace ValmeDor.Calc.Entities
                 calc.UpdateValues(worksheet);
 
                 // If spreadsheet is linked to an existing part, apply the values from the spreadsheet (at this point the spreadhsheet is correcting broken links and recalculating)
-                double weightInternalMultiplier = calc.Entity.FormulaUnitSystem == FormulaUnitSystem.SI ? 1 : 2.20462;
-                // SI calcs already return weight in kg. Other unit systems return lb, converted
-                // here with 2.20462, so 10 lb is stored as 22.0462.
+                double weightInternalMultiplier = calc.Entity.FormulaUnitSystem == FormulaUnitSystem.SI ? 2.20462 : 1;
+                // Weights are stored in lb. SI calcs return kg, converted here with 2.20462, so
+                // 10 kg is stored as 22.0462; other unit systems already return lb.
                 if (calc.Entity is IPartEntity partEntity)
                 {
                     // Part entities use only the first SpreadsheetItem. The initializer removes
