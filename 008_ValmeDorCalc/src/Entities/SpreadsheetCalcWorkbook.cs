@@ -316,10 +316,10 @@ namespace ValmeDor.Calc.Entities
                 defaultWorksheet.Cells[0, 0].Font.Bold = true;
                 defaultWorksheet.Cells[0, 0].Value = "Calculation results for " + spreadsheetCalc.Entity.GetSingleEntityDescription().ToLower();
 
-                // In SI mode the weight formulas get the factor 0.45400477613024487 and in
+                // In SI mode the weight formulas get the factor 0.45359237 and in
                 // imperial mode 1.0. Cost always uses convRateFromUSD.
-                string weightSingleCostConversion = formulaEngine.ConvertFormula(si, spreadsheetCalc.Entity, partEntity.FinishedWeightSingleFormula(), si ? 0.45400477613024487 : 1.0);
-                string roughWeightSingleCostConversion = formulaEngine.ConvertFormula(si, spreadsheetCalc.Entity, partEntity.RoughWeightSingleFormula(), si ? 0.45400477613024487 : 1.0);
+                string weightSingleCostConversion = formulaEngine.ConvertFormula(si, spreadsheetCalc.Entity, partEntity.FinishedWeightSingleFormula(), si ? 0.45359237 : 1.0);
+                string roughWeightSingleCostConversion = formulaEngine.ConvertFormula(si, spreadsheetCalc.Entity, partEntity.RoughWeightSingleFormula(), si ? 0.45359237 : 1.0);
                 string costSingleConversion = formulaEngine.ConvertFormula(si, spreadsheetCalc.Entity, partEntity.CostSingleFormula(), convRateFromUSD);
 
                 defaultWorksheet.Cells[1, 0].Value = "Finished weight [" + unitName + "]";
