@@ -27,9 +27,8 @@ namespace ValmeDor.Calc.Entities
         [Display(Description = "The outside diameter of the ring.")]
         internal double? outside_diameter
         {
-            // Reads Ring.InsideDiameter, so it currently returns the same value as
-            // inside_diameter.
-            get { return Ring?.InsideDiameter; }
+            // The inside diameter plus twice the radial depth of the ring.
+            get { return inside_diameter + 2 * depth; }
         }
 
         [Length]
