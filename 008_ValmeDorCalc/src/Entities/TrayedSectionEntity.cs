@@ -16,7 +16,6 @@ namespace ValmeDor.Calc.Entities
         [Length]
         [Display(Description = "The diameter of the trayed section.")]
         internal double? tray_diameter => TrayedSection?.TrayDiameter;
-        [Length]
         [Display(Description = "The total number of trays in the tray section.")]
         internal double? tray_count => TrayedSection?.TrayCount;
         [Weight]
