@@ -48,10 +48,10 @@ namespace ValmeDor.Calc.Entities
 
         [Length]
         [Display(Description = "The height from the bottom of the structure to the bottom of the tube bundle side frame")]
-        internal double? structure_height => (AirCooler?.Structure.HeightFeet) * 12.0;
+        internal double? structure_height => (AirCooler?.Structure?.HeightFeet) * 12.0;
 
         [Display(Description = "Specifies if the support stucture columns are shared with adjacent bays.")]
-        internal bool? is_shared_support_structure => AirCooler?.Structure.SupportStructure?.SupportStructureType == SupportStructureType.Shared;
+        internal bool? is_shared_support_structure => AirCooler?.Structure?.SupportStructure?.SupportStructureType == SupportStructureType.Shared;
 
         internal AirCooler AirCooler { get; set; }
 
