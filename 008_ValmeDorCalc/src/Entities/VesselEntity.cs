@@ -54,7 +54,7 @@ namespace ValmeDor.Calc.Entities
             }
         }
 
-        [Area]
+        [Weight]
         [Display(Description = "The total weight of components to be heat treated.")]
         internal double? heat_treatment_weight
         {
