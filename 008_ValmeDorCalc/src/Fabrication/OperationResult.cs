@@ -19,9 +19,9 @@ namespace ValmeDor.Calc.Fabrication
             get
             {
                 // Enforces a floor of MinimumValue per unit. With a minimum of 2, a quantity of 3
-                // and a value of 0.5, 1.5 is below 2, so the result is 6. A null formula value
+                // and a value of 0.5, 0.5 is below 2, so the result is 6. A null formula value
                 // counts as 0.
-                return Operation.MinimumValue > Quantity * FormulaResult.Value.GetValueOrDefault() ? (double)Operation.MinimumValue * Quantity : Quantity * FormulaResult.Value.GetValueOrDefault();
+                return Operation.MinimumValue > FormulaResult.Value.GetValueOrDefault() ? (double)Operation.MinimumValue * Quantity : Quantity * FormulaResult.Value.GetValueOrDefault();
             }
         }
         /// <summary>
