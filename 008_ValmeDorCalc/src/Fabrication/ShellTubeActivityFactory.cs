@@ -512,9 +512,8 @@ namespace ValmeDor.Calc.Fabrication
                         {
                             Repad = repad, PFactorGroup = GetPNumberGroup(repad.Pnumber)
                         };
-                        // This reads the per-exchanger count with Value, so a repad without a
-                        // count throws rather than defaulting to 1 as other parts do.
-                        CreateActivity(entity, operation, repad, null, repad.PartCountPerExch.Value);
+                        // A repad without a per-exchanger count defaults to 1, as other parts do.
+                        CreateActivity(entity, operation, repad, null, repad.PartCountPerExch ?? 1);
                     }
 
                     #endregion
