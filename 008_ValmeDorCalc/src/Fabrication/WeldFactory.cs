@@ -172,7 +172,7 @@ namespace ValmeDor.Calc.Fabrication
                 }
 
                 EllipticalHead ellipicalHead = parts.OfType<EllipticalHead>().FirstOrDefault();
-                if (ellipicalHead != null)
+                if (ellipicalHead != null && parts.Exists(x => x is Flange))
                 {
                     CodePart cylinderPart = parts.FirstOrDefault(x => x != ellipicalHead);
 
