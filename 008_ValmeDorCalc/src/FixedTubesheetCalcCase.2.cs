@@ -353,7 +353,7 @@ namespace ValmeDor.Calc
                 if (sigma_s_m < 0.0)
                 {
                     // The axial compression calc is built once for this case object and reused on
-                    // later runs and by the cone check below.
+                    // later runs. The cone check below builds its own.
                     if (this.ShellAxialCompressionCalc == null) 
                     {
                         this.ShellAxialCompressionCalc = new ExternalPressureCodeCalc() { Temperature = this.Ts, t = this.ts };
@@ -379,13 +379,10 @@ namespace ValmeDor.Calc
 
                 if (sigma_eccS_m < 0.0)
                 {
-                    if (this.ShellAxialCompressionCalc == null)
-                    {
-                        this.ShellAxialCompressionCalc = new ExternalPressureCodeCalc() { Temperature = this.Ts, t = this.tecc };
-                        ShellAxialCompressionCalc.RunAxialCompressionCalcs(TC.ShellCone);
-                    }
+                    ExternalPressureCodeCalc coneAxialCompressionCalc = new ExternalPressureCodeCalc() { Temperature = this.Ts, t = this.tecc };
+                    coneAxialCompressionCalc.RunAxialCompressionCalcs(TC.ShellCone);
 
-                    Secc_b = ShellAxialCompressionCalc.B;
+                    Secc_b = coneAxialCompressionCalc.B;
                     sigma_eccS_m_buckling_allowed = Secc_b;
                     sigma_eccS_m_buckling = sigma_eccS_m;
 
