@@ -251,7 +251,7 @@ namespace ValmeDor.Calc
         private void CalcEffectiveDimensionsandLigamentEfficiencies()
         {
             tc = TC.tc - ChannelCorrosionAllowance;
-            ts = TC.ts - ChannelCorrosionAllowance;
+            ts = TC.ts - ShellCorrosionAllowance;
             // h is reduced by both the tube-side ct and the shell allowance, because the plate it
             // describes is exposed on both faces.
             h = TC.h - ct - ShellCorrosionAllowance;
@@ -271,9 +271,8 @@ namespace ValmeDor.Calc
                 Decc_S = TC.Decc_S + 2 * ShellCorrosionAllowance;
                 tecc = TC.tecc - ShellCorrosionAllowance;
                 ts_L = TC.ts_L - ShellCorrosionAllowance;
-                // Ds_L subtracts a single allowance, unlike the diameter lines above that add 2 *
-                // allowance.
-                Ds_L = TC.Ds_L - ShellCorrosionAllowance;
+                // Ds_L adds 2 * allowance, like the diameter lines above.
+                Ds_L = TC.Ds_L + 2 * ShellCorrosionAllowance;
             }
 
             // Configuration d is the one case not treated as integral (see IsIntegralTubesheet),
