@@ -107,7 +107,7 @@ namespace ValmeDor.Calc
                 ts_L = LargeShellCylinder?.Thickness;
                 Ds_L = LargeShellCylinder?.InsideDiameter;
                 Ls = ShellCylinder?.Length;
-                vs_L = ShellCylinder?.GetPoissonRatio();
+                vs_L = LargeShellCylinder?.GetPoissonRatio();
                 vecc = ShellCone?.GetPoissonRatio();
             }
 
