@@ -83,7 +83,7 @@ namespace ValmeDor.Calc {
         }
         // For ring flanges, the cylinder runs through the ring and hub, less half the gap between
         // the cylinder and flange bores.
-        return (Thickness + HubLength) - ((CylinderInsideDiameter - InsideDiameter) / 2);
+        return (Thickness + HubLength) - ((InsideDiameter - CylinderInsideDiameter) / 2);
       }
     }
     public double? AxialLength => ThicknessAtGasketFace + HubLength.GetValueOrDefault(0);
@@ -392,8 +392,8 @@ namespace ValmeDor.Calc {
           HubLengthCalc = _ansiFlange.Y_SlipOn - ThicknessCalc;
           g1Cor = ((_ansiFlange.X_HubDiameter.Value - B_Cor.Value) / 2.0);
           // Ring-type standard flanges bore out to 1% over the cylinder size. For example, (24 +
-          // 0.5)·1.01 = 24.745.
-          InsideDiameter = (CylinderInsideDiameter + g0New) * 1.01;
+          // 2·0.25)·1.01 = 24.745.
+          InsideDiameter = (CylinderInsideDiameter + (2.0 * g0New)) * 1.01;
         }
         else {
           throw new System.ComponentModel.InvalidEnumArgumentException("Unsupported flange type");
