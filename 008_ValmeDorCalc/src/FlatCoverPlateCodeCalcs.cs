@@ -111,6 +111,7 @@ namespace ValmeDor.Calc
             this.DeflectionAllowed = (DesignForDeflection) ? OptimizerMath.Max(0.03, Cover.ChanNomDiameter * 0.00125) : (double?)null;
             CalcUG34();
             CalcDeflectionThickness();
+            if (DeflectionAllowed != null) CalcDeflectionActual();
             if (Cover.LiningMinimumThickness == null)
             {
                 // Unlined: groove depth and corrosion allowance overlap, so only the larger is
