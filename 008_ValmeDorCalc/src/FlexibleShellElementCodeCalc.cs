@@ -183,7 +183,7 @@ namespace ValmeDor.Calc
             C3_a = Ea / Es;
             C1_b = OptimizerMath.Max(lb / (OptimizerMath.Sqrt(b * tb)), 0.4);
             C2_b = to / tb;
-            C3_b = Eb / Es;
+            C3_b = Eb / Eo;
             // The curve fits for C4..C7 switch form at a thickness ratio of 1. Below 1 they are in
             // powers of 1/C2, and at or above 1 they are quadratics in C2.
             if (C2_a < 1)
@@ -318,7 +318,7 @@ namespace ValmeDor.Calc
                 );
 
             var m_fromMin = m1;
-            var m_toMax = (m2 - m1) / (r_t_value2 - r_t_value1);
+            var m_toMax = r_t_value2 == r_t_value1 ? 0 : (m2 - m1) / (r_t_value2 - r_t_value1);
 
             // Linear in r/t. For r/t = 4 in the 3..6 bracket, the result is m(3) + (m(6) - m(3)) /
             // 3 * 1.
