@@ -46,6 +46,7 @@ namespace ValmeDor.Calc
 
         public void CalculateThickness()
         {
+            IsMomentDoubled = false;
             if (FloatingHeadBackingRing.FloatingHeadBackingRingType == FloatingHeadBackingRingType.Z)
             {
                 IsMomentDoubled = false;
