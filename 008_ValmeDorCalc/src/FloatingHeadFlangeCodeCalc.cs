@@ -429,14 +429,15 @@ namespace ValmeDor.Calc
             }
             // Fixed-point iteration: the thickness feeds back into Bsc (through T_corroded) and
             // into the edge distance, so recompute until two passes differ by less than 1/32, with
-            // at most 200 recursive passes. iterationCount is never reset here, so the cap counts
-            // across every CalcThickness call on this instance.
+            // at most 200 recursive passes. iterationCount is reset once iterating ends, so each
+            // outer CalcThickness call gets its own cap.
             if ((OptimizerMath.Abs(previousThickness - FloatingHeadFlange.Thickness) >= 0.03125) && iterationCount < 200)
             {
                 iterationCount = iterationCount + 1;
                 CalcThickness();
                 return;
             }
+            iterationCount = 0;
             FloatingHeadFlange.ThicknessCalc = OptimizerMath.RoundSixteenth(FloatingHeadFlange.ThicknessCalc);
             CalcBoltConetration();
             CalcRequiredThickness();
