@@ -117,7 +117,7 @@ namespace ValmeDor.Calc
             // diameters grow by twice the allowance. For example, Ds 1000 with an allowance of 3
             // gives 1006.
             tc = TC.tc - ChannelCorrosionAllowance;
-            ts = TC.ts - ChannelCorrosionAllowance;
+            ts = TC.ts - ShellCorrosionAllowance;
             // The tubesheet thickness loses both the tubesheet corrosion ct and the shell-side
             // allowance. Lt loses 2·ct and L gains 2·cs, because each tubesheet face is affected.
             h = TC.h - ct - ShellCorrosionAllowance;
