@@ -118,9 +118,9 @@ namespace ValmeDor.Calc
         /// ANSI flanges are described by nominal size and class, while others are described by
         /// their bore and outside diameter.
         /// </summary>
-        public override string MetricFinishedDimensions => !Nozzle.Flange.IsAnsiFlange ? $"{BaseOutsideDiameter.ToMm()} O.D. x {InsideDiameter.ToMm()} I.D. " + Lining.ShortDescription : DnFlangeDimensions;
+        public override string MetricFinishedDimensions => !Nozzle.Flange.IsAnsiFlange ? $"{BaseOutsideDiameter.ToMm()} O.D. x {InsideDiameter.ToMm()} I.D. " + Lining?.ShortDescription : DnFlangeDimensions;
 
-        public override string UsFinishedDimensions => !Nozzle.Flange.IsAnsiFlange ? $"{BaseOutsideDiameter.ToInch()} O.D. x {InsideDiameter.ToInch()} I.D. " + Lining.ShortDescription : AnsiFlangeDimensions;
+        public override string UsFinishedDimensions => !Nozzle.Flange.IsAnsiFlange ? $"{BaseOutsideDiameter.ToInch()} O.D. x {InsideDiameter.ToInch()} I.D. " + Lining?.ShortDescription : AnsiFlangeDimensions;
 
         string AnsiFlangeDimensions => $"{Nozzle.NominalSize} NPS {Nozzle.Flange.FlangeDesign.Description()}";
 
