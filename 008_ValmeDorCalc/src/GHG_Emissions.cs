@@ -80,7 +80,7 @@ namespace ValmeDor.Calc
                     {
                         EmissionsFactorType = EmissionsFactorType.Area,
                         Emissions_Factor = heatExchanger.PlantSite.Paint_CO2e_Area_Factor,
-                        Emissions_Factor_Quantity = airCooler.Bundle.GetBundleHeaderBoxSurfaceArea() * airCooler.Bundle.BundlesPerBay * airCooler.ExchCount / 144 * heatExchanger.ExchCount,
+                        Emissions_Factor_Quantity = airCooler.Bundle.GetBundleHeaderBoxSurfaceArea() * airCooler.Bundle.BundlesPerBay / 144 * heatExchanger.ExchCount,
                         UsDescription = "PAINTING: HEADERS",
                         MetricDescrption = "PAINTING: HEADERS",
                         EmissionsItemCategory = EmissionsItemCategory.HeatExchanger
