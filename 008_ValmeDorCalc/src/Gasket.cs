@@ -370,8 +370,8 @@ namespace ValmeDor.Calc
                     this.w_Calculated = 0.125;
                     this.Messages.Code.Add("Gasket seating width w is required for facing " + this.Sketch.Description().ToLower() + ".  A value of0.125 inch (3.175 mm) was used for the code calculations.");
                     }
-                this.b0_Calc = this.w / 4;
-                this.b0_Equation = "w / 4";
+                this.b0_Calc = this.w / 8;
+                this.b0_Equation = "w / 8";
                 }
             // The test is reversed from the 2025 method, so a null b0 lands on the b = b0 branch
             // here and b stays null.
