@@ -110,7 +110,7 @@ namespace ValmeDor.Calc
             PierWidth = Math.Ceiling((SaddleA + 6) * 2) / 24;
             // Pier thickness is at least a tenth of the total pier height, where FootingDepth is
             // in inches. The result is rounded up the same way.
-            var pierThicknessByPipe = Math.Ceiling(0.1 * (PierHeightAboveGrade + PlantSite.FootingDepth / 12) * 2) / 24;
+            var pierThicknessByPipe = Math.Ceiling(0.1 * (PierHeightAboveGrade + PlantSite.FootingDepth / 12) * 12 * 2) / 24;
             var pierThicknessByH = Math.Ceiling((SaddleF + 4) * 2) / 24;
 
             PierThickness = Math.Max(pierThicknessByPipe, pierThicknessByH);
