@@ -68,7 +68,7 @@ namespace ValmeDor.Calc.Installation
             {
                 HeatExchanger.Installation.Freight.FreightType = FreightType.MarineVessel;
                 if (endCity == startCity) {
-                    HeatExchanger.Installation.Freight.FreightType = FreightType.MarineVessel;
+                    HeatExchanger.Installation.Freight.FreightType = FreightType.Truck;
                 }
 
                 if (endCity == "EUROPE" && startCity == "ITALY")
