@@ -106,7 +106,7 @@ namespace ValmeDor.Calc.Installation
         /// <summary>
         /// Hours
         /// </summary>
-        public double EngineeringProcurementHoursPerShellOrBay { get; set; } = 60;
+        public double EngineeringProcurementHoursPerShellOrBay { get; set; } = DefaultEngineeringProcurementHoursPerShellOrBay;
 
         /// <summary>
         /// Hours
@@ -278,6 +278,7 @@ namespace ValmeDor.Calc.Installation
                 InsulationAndPaint,
                 FoundationAndStructure,
                 Instrumentation,
+                Electrical,
                 EquipmentSetting,
                 EngineeringAndProcurement
             };
