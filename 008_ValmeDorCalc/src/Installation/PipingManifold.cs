@@ -77,7 +77,7 @@ namespace ValmeDor.Calc.Installation
                 if (ManifoldNPS != BranchNPS) {
                     var manifoldReducer = AddPart(NewConcentricReducer(OptimizerMath.Max(ManifoldNPS, BranchNPS), OptimizerMath.Min(ManifoldNPS, BranchNPS), AssemblyCount*2));
                     PipeJoints.Add(NewWeldedJoint(manifoldReducer, AssemblyCount*2, true, true));
-                    ManifoldTotalStraightLength -= (manifoldReducer.FlowLengthFeet     / 12) * 2;
+                    ManifoldTotalStraightLength -= (manifoldReducer.FlowLengthFeet     * 12) * 2;
                 }
                 var elbow = AddPart(NewElbow(BranchNPS, AssemblyCount*2));
                 PipeJoints.Add(NewWeldedJoint(elbow, AssemblyCount * 2, true, true));
