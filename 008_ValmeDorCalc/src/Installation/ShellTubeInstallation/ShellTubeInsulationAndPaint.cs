@@ -72,7 +72,7 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
 				CostCalcSingle = insulationCost * 0.21 * PlantSite.BulkMaterialFactor,
 				EmissionsFactorType = Enums.EmissionsFactorType.Volume,
 				Emissions_Factor_Input = PlantSite.Insulation_CO2e_Volume_Factor,
-				Emissions_Factor_Quantity_Input = insulationThickness * area / 1278.0
+				Emissions_Factor_Quantity_Input = insulationThickness * area / 1728.0
 			});
 			#endregion insulation installation item
 
