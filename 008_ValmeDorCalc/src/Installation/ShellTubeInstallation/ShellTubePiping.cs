@@ -312,7 +312,7 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
                     else if (shellTube.TemaShell == TemaShellType.X || shellTube.TemaShell == TemaShellType.K)
                     {
                         pipeline.Manifold.ChildManifold.BranchSpacing =
-                            shellTube.Bundle.Tubes.StraightLength / (pipeline.Manifold.BranchCount + 1);
+                            shellTube.Bundle.Tubes.StraightLength / (pipeline.Manifold.ChildManifold.BranchCount + 1);
                     }
                     else
                     {
