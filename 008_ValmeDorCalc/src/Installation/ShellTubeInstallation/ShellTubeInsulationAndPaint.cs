@@ -19,9 +19,8 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
 
 		private void AddInsulationDetails(List<Part> parts, double? insulationThickness)
 		{
-			// A null thickness is not <= 0, so it does not return here, and costs and quantities
-			// are then added as null.
-			if (insulationThickness <= 0)
+			// A null, zero or negative thickness returns here, so no insulation parts are added.
+			if (insulationThickness == null || insulationThickness <= 0)
 				return;
 
 			foreach (var part in parts)

@@ -23,9 +23,8 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
 
         private void AddInsulationDetails(List<Part> parts, double? insulationThickness)
         {
-            // A null thickness does not return here, so parts are still added with null costs and
-            // quantities; only a positive-value check stops zero or negative thickness.
-            if (insulationThickness <= 0 && insulationThickness != null) return;
+            // A null, zero or negative thickness returns here, so no insulation parts are added.
+            if (insulationThickness == null || insulationThickness <= 0) return;
 
 
             foreach (var part in parts)
