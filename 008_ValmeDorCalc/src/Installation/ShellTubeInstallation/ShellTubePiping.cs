@@ -317,13 +317,13 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
                     else
                     {
                         pipeline.Manifold.ChildManifold.BranchSpacing =
-                            shellTube.ShellAssembly.Cylinder.BaseOutsideDiameter.GetValueOrDefault();
+                            shellTube.ShellAssembly.Cylinder?.BaseOutsideDiameter ?? 0;
                     }
                 }
                 else
                 {
                     pipeline.Manifold.ChildManifold.BranchSpacing =
-                        shellTube.ShellAssembly.Cylinder.BaseOutsideDiameter.GetValueOrDefault();
+                        shellTube.ShellAssembly.Cylinder?.BaseOutsideDiameter ?? 0;
 
                     if (pipeline.Nozzles.Sum(x => x.QuantityPerExch) == 2)
                     {

@@ -236,16 +236,16 @@ namespace ValmeDor.Calc.Installation.ShellTubeInstallation
                     {
                         // Nozzles are spread evenly along the tube length. For example, 3 branches
                         // over 240 gives a spacing of 60.
-                        p.Manifold.ChildManifold.BranchSpacing = Exch.Bundle.Tubes.StraightLength / (p.Manifold.BranchCount + 1);
+                        p.Manifold.ChildManifold.BranchSpacing = Exch.Bundle.Tubes.StraightLength / (p.Manifold.ChildManifold.BranchCount + 1);
                     }
                     else
                     {
-                        p.Manifold.ChildManifold.BranchSpacing = Exch.ShellAssembly.Cylinder.BaseOutsideDiameter ?? default;
+                        p.Manifold.ChildManifold.BranchSpacing = Exch.ShellAssembly.Cylinder?.BaseOutsideDiameter ?? default;
                     }
                 }
                 else
                 {
-                    p.Manifold.ChildManifold.BranchSpacing = Exch.ShellAssembly.Cylinder.BaseOutsideDiameter ?? default;
+                    p.Manifold.ChildManifold.BranchSpacing = Exch.ShellAssembly.Cylinder?.BaseOutsideDiameter ?? default;
                     // A channel with exactly two nozzles gets two bends per branch.
                     if (p.Nozzles.Sum(x => x.QuantityPerExch) == 2)
                     {
