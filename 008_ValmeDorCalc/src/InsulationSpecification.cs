@@ -154,7 +154,7 @@ namespace ValmeDor.Calc
             HotInsulationRows.Add(new InsulationTableRow() { NominalSize = 36, InsulationThickness = 5.5, MaxTemp = 1000 });
             HotInsulationRows.Add(new InsulationTableRow() { NominalSize = 48, InsulationThickness = 5.5, MaxTemp = 1000 });
 
-            // Highest band in the table. Above this temperature the lookup finds no rows.
+            // Highest band in the table. Higher temperatures are looked up in this band.
             HotInsulationRows.Add(new InsulationTableRow() { NominalSize = 2, InsulationThickness = 3, MaxTemp = 1100 });
             HotInsulationRows.Add(new InsulationTableRow() { NominalSize = 3, InsulationThickness = 3.5, MaxTemp = 1100 });
             HotInsulationRows.Add(new InsulationTableRow() { NominalSize = 4, InsulationThickness = 3.5, MaxTemp = 1100 });
@@ -206,19 +206,19 @@ namespace ValmeDor.Calc
             {
                 return 0; // не надо никакой изоляции
             }
-            // Sizes are clamped to 0.5..36. Anything above 36 is looked up as 36, so the 48 rows
-            // only matter as larger candidates and never lower the result. Sizes under 2 fall to
+            // Sizes are clamped to 0.5..48. Anything above 48 is looked up as 48, the largest
+            // size in the table. Sizes under 2 fall to
             // the size 2 rows.
-            double nomSize = OptimizerMath.Max((double)OptimizerMath.Min(nominalSize, 36), 0.5);
-            // Temperatures are clamped to 140..1250, but the highest band in the table is 1100. A
-            // temperature above 1100 matches no row at all.
-            double temp = OptimizerMath.Max((double)OptimizerMath.Min(operatingTemp, 1250), 140);
+            double nomSize = OptimizerMath.Max((double)OptimizerMath.Min(nominalSize, 48), 0.5);
+            // Temperatures are clamped to 140..1100, the highest band in the table. A
+            // temperature above 1100 is looked up in the 1100 band.
+            double temp = OptimizerMath.Max((double)OptimizerMath.Min(operatingTemp, 1100), 140);
             // Each row means "up to MaxTemp, for sizes up to NominalSize", so both filters use >=.
             // Row order in the list does not affect the result, since only the minimum is taken.
             IEnumerable<InsulationTableRow> query = HotInsulationRows.Where(x => x.NominalSize >= nomSize && x.MaxTemp >= temp);
             // Min over an empty sequence of nullable values yields null instead of throwing.
-            // GetValueOrDefault then turns that into 0. So for temperatures above 1100 the method
-            // returns 0, the same value as for "no insulation needed".
+            // GetValueOrDefault then turns that into 0. With the clamps above, every input
+            // matches at least one row.
             return query.Min(x => x.InsulationThickness).GetValueOrDefault();
 
         }
