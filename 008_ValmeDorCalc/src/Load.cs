@@ -125,7 +125,7 @@ namespace ValmeDor.Calc
     /// </summary>
     public enum UHX_Stationary_Tubesheet_Configs
     {
-        [System.ComponentModel.Description("Configuration a: Tubesheet Integral With Shell and Gasketed With Channel, Extended as a Flange.")]
+        [System.ComponentModel.Description("Configuration a: Tubesheet Integral With Shell and Channel.")]
         a = 0,
 
         [System.ComponentModel.Description("Configuration b: Tubesheet Integral With Shell and Gasketed With Channel, Extended as a Flange.")]
