@@ -136,7 +136,7 @@ namespace ValmeDor.Calc
                     // a density of 0.03 gives 1000 * 0.5 * 0.03 = 15. An AxialLength of zero makes
                     // this a division by zero.
                     location.ElementOperatingLiquidWeightNew = ((part as IInternalVolume).InternalVolumeSinglePartCorroded * location.ElementOperatingLiquidHeight / (part as IAxialLength).AxialLength) * part.OperatingLiquidDensity;
-                    location.ElementOperatingLiquidCgHeight = location.ElementOperatingLiquidWeightNew / 2;
+                    location.ElementOperatingLiquidCgHeight = location.ElementOperatingLiquidHeight / 2;
 
                     location.CalculateDimensions(cylinder);
                     // Wind height is the element's midpoint plus the elevation of the support base
@@ -147,7 +147,7 @@ namespace ValmeDor.Calc
                 }
                 else if (part is EllipticalHead head)
                 {
-                    location.ElementOperatingLiquidHeight = OptimizerMath.Max(0,OptimizerMath.Max(part.OperatingLiquidHeight - part.DatumStart, (part as IAxialLength).AxialLength));
+                    location.ElementOperatingLiquidHeight = OptimizerMath.Max(0,OptimizerMath.Min(part.OperatingLiquidHeight - part.DatumStart, (part as IAxialLength).AxialLength));
                     // For a head, any positive liquid height counts the whole corroded head volume
                     // as full.
                     location.ElementOperatingLiquidWeightNew = location.ElementOperatingLiquidHeight > 0 ? (part as IInternalVolume).InternalVolumeSinglePartCorroded * part.OperatingLiquidDensity : 0;
@@ -197,7 +197,7 @@ namespace ValmeDor.Calc
                 {
                     location.ElementOperatingLiquidHeight = OptimizerMath.Max(0,OptimizerMath.Min(part.OperatingLiquidHeight - part.DatumStart, (part as IAxialLength).AxialLength));
                     location.ElementOperatingLiquidWeightNew = ((part as IInternalVolume).InternalVolumeSinglePartCorroded * location.ElementOperatingLiquidHeight / (part as IAxialLength).AxialLength) * part.OperatingLiquidDensity;
-                    location.ElementOperatingLiquidCgHeight = location.ElementOperatingLiquidWeightNew / 2;
+                    location.ElementOperatingLiquidCgHeight = location.ElementOperatingLiquidHeight / 2;
 
                     // A cone takes its seam dimensions from the part it connects to, not from the
                     // cone itself.
@@ -210,7 +210,7 @@ namespace ValmeDor.Calc
                 {
                     location.ElementOperatingLiquidHeight = OptimizerMath.Max(0,OptimizerMath.Min(part.OperatingLiquidHeight - part.DatumStart, (part as IAxialLength).AxialLength));
                     location.ElementOperatingLiquidWeightNew = ((part as IInternalVolume).InternalVolumeSinglePartCorroded * location.ElementOperatingLiquidHeight / (part as IAxialLength).AxialLength) * part.OperatingLiquidDensity;
-                    location.ElementOperatingLiquidCgHeight = location.ElementOperatingLiquidWeightNew / 2;
+                    location.ElementOperatingLiquidCgHeight = location.ElementOperatingLiquidHeight / 2;
 
                     location.ElementWindHeight = SupportBaseElevationAboveSeaLevel.GetValueOrDefault() + ((part.y_Start + part.y_End) / 2);
                     location.ElementWindArea = (part as IWindAndEarthquakeLoadPart)?.ProjectedWindArea;
@@ -271,7 +271,7 @@ namespace ValmeDor.Calc
                 location.ElementWindPressure = OptimizerMath.Abs(Vessel.ExternalLoads.DesignWindPressure);
                 // Dividing by 144 converts an area in square inches to square feet, so that a
                 // pressure per square foot gives a force in lbf.
-                location.ElementWindLoad = (location.ElementWindPressure * location.ElementWindArea) / 144; // in-to-lbf
+                location.ElementWindLoad = (location.ElementWindPressure * location.ElementWindArea * WindLoadFactorInput) / 144; // in-to-lbf
 
                 // weight
                 location.TotalElementEmptyWeightNew = (part.WeightFinishedSingle * AdditionalComponentWeightFactor)
@@ -392,6 +392,7 @@ namespace ValmeDor.Calc
             // for each load combination case
             foreach (var loadCase in LoadCases)
             {
+                loadCase.Results.Clear();
                 // for each element calculate the stress that is included in total longitudinal stress
                 foreach (var eachLocation in LongitudinalStressLocations)
                 {
