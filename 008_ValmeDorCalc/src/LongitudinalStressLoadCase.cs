@@ -163,7 +163,7 @@ namespace ValmeDor.Calc {
                 new LongitudinalStressLoadCase() {
                     PressureLoadType = PressureLoadTypes.InternalPressure,
                     LiquidLoadType = WeightLoadTypes.Operating,
-                    WindLoadType = LoadTypes.BendingAndVerticalForce,
+                    SeismicLoadType = LoadTypes.BendingAndVerticalForce,
                     IsCorroded = false,
                 },
                 new LongitudinalStressLoadCase() {
