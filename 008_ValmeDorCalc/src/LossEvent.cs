@@ -40,8 +40,8 @@ namespace ValmeDor.Calc
         /// </summary>
         internal override void Calculate(HeatExchanger heatExchanger)
         {
-            // An invalid period is only reported. The calculation still runs, so a zero period on
-            // a repeating event divides by zero below.
+            // An invalid period is reported. A repeating event with such a period is then counted
+            // once.
             if (Period <= 0)
                 heatExchanger.Messages.InvalidInput.Add($"Period of {Period} is invalid.  Revise the period for {Name}.");
 
@@ -51,9 +51,8 @@ namespace ValmeDor.Calc
 
             // Counts the event at the start plus one for each full period after it. For example,
             // 10 years with a 3-year period gives 1 + 3.33, truncated to 4. Convert.ToInt16 throws
-            // OverflowException when the count is above 32767 or is infinite, as it is with a zero
-            // period.
-            EventCount = Convert.ToInt16(IsRepeating ? Math.Truncate(1 + DurationYears / Period) : 1);
+            // OverflowException when the count is above 32767.
+            EventCount = Convert.ToInt16(IsRepeating && Period > 0 ? Math.Truncate(1 + DurationYears / Period) : 1);
             // A clamped duration of zero would still count one occurrence, so a start after the
             // evaluation period is forced to zero occurrences here.
             if (heatExchanger.EvaluationPeriodYears < StartDelay) EventCount = 0;
