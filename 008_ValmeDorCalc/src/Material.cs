@@ -442,11 +442,13 @@ namespace ValmeDor.Calc
             SmallPipeCost = ScaledFactor * SmallPipeCost;
             SmallElbowCost = ScaledFactor * SmallElbowCost;
 
-            // The blind-flange and equal-barrel sheets are not scaled by this method.
+            // All flange and plate price sheets are scaled by this method.
             SlipOnFlangePriceSheet?.ScalePrices(ScaledFactor);
             WeldNeckFlangePriceSheet?.ScalePrices(ScaledFactor);
             LongWeldNeckPriceSheet?.ScalePrices(ScaledFactor);
             HeavyBarrelPriceSheet?.ScalePrices(ScaledFactor);
+            EqualBarrelFlangePriceSheet?.ScalePrices(ScaledFactor);
+            BlindFlangePriceSheet?.ScalePrices(ScaledFactor);
             PlatePriceSheet?.ScalePrices(ScaledFactor);
 
             SmallTeeCost = ScaledFactor * SmallTeeCost;
