@@ -49,10 +49,10 @@ namespace ValmeDor.Calc
             if (scopeMatches.Count == 1)
                 return scopeMatches.First();
 
-            // First throws if several thickness ranges remain and none has the material's product
-            // form.
+            // If several thickness ranges remain and none has the material's product form, null is
+            // returned.
             if (scopeMatches.GroupBy(x => x.Size_Thickness).ToList().Count > 1)
-                return scopeMatches.First(x => x.Product_Form == matItem?.Product_Form);
+                return scopeMatches.FirstOrDefault(x => x.Product_Form == matItem?.Product_Form);
 
             return null;
         }
@@ -582,9 +582,8 @@ namespace ValmeDor.Calc
             }
 
             i--;
-            // The lower value is missing, so the row below it is used. When i is 0 this reads
-            // index -1 and throws.
-            if (minProp == 0 && maxProp != 0)
+            // The lower value is missing, so the row below it is used, provided it exists.
+            if (minProp == 0 && maxProp != 0 && i > 0)
             {
                 minTemp = array[i - 1, 0];
                 minProp = array[i - 1, 1];
