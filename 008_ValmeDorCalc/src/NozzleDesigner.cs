@@ -155,7 +155,7 @@ namespace ValmeDor.Calc
 
             // Any one of these conditions replaces the pipe neck with a long weld neck forging.
             // Every later barrel step relies on the forging created here.
-            if (this.Nozzle.Repad?.Thickness > ShopConfiguration.RepadMaximumThicknessRatio * this.Nozzle.WeldedParentPart?.Thickness ||
+            if (this.Nozzle.Repad?.Thickness > (ShopConfiguration?.RepadMaximumThicknessRatio ?? 1.5) * this.Nozzle.WeldedParentPart?.Thickness ||
                 this.Calc.IsAdequatelyReinforced == false ||
                 this.Nozzle.NeckCylinder.IsThicknessOutsideB36 ||
                 this.Nozzle.NominalSize < 2.5 && this.Nozzle.HeatExch.DesignSmallNozzlesAsLWN ||
@@ -279,9 +279,9 @@ namespace ValmeDor.Calc
             this.Calc.CalcAreas();
 
             // The loop stops on whichever comes first: a held thickness, an adequate small-opening
-            // check, or the pad reaching t × RepadMaximumThicknessRatio. Each step adds 1/16 and
-            // then snaps up to a common plate size.
-            while (this.Nozzle.Repad.ThicknessHold == null && this.Calc.IsAdequatelyReinforcedSmallOpening == false && this.Nozzle.Repad.ThicknessCalc < this.Calc.t * ShopConfiguration.RepadMaximumThicknessRatio)
+            // check, or the pad reaching t × RepadMaximumThicknessRatio (1.5 when no shop
+            // configuration is set). Each step adds 1/16 and then snaps up to a common plate size.
+            while (this.Nozzle.Repad.ThicknessHold == null && this.Calc.IsAdequatelyReinforcedSmallOpening == false && this.Nozzle.Repad.ThicknessCalc < this.Calc.t * (ShopConfiguration?.RepadMaximumThicknessRatio ?? 1.5))
             {
                 this.Nozzle.Repad.ThicknessCalc = (this.Nozzle.Repad.ThicknessCalc + .0625);
                 this.Nozzle.Repad.ThicknessCalc = PlateHelpers.CommonPlateThickness(this.Nozzle.Repad.ThicknessCalc);
@@ -433,6 +433,7 @@ namespace ValmeDor.Calc
                 SetupPipeCylinder();
             }
 
+            this.Nozzle.Neck = this.Nozzle.NeckCylinder;
             var guessNeckThickness = this.Calc.CalcMinimumNozzleNeckNominalThickness();
 
             if (this.Calc.Tv == null)
@@ -596,7 +597,7 @@ namespace ValmeDor.Calc
                 // A neck thicker than t × NozzleMaximumThicknessRatio is rejected and the minimum
                 // is restored. The guess holds the last inadequate thickness, not the one that
                 // passed.
-                if (guessNeckThickness > this.Calc.t * ShopConfiguration.NozzleMaximumThicknessRatio)
+                if (guessNeckThickness > this.Calc.t * (ShopConfiguration?.NozzleMaximumThicknessRatio ?? 3))
                 {
                     this.Nozzle.Neck.ThicknessInternalHold = currentNeckThickness;
                     this.Calc.CalcAreas();
