@@ -238,11 +238,11 @@ namespace ValmeDor.Calc
             }
             else if (Nozzle.ParentPart is DishedOnlyHead hd)
             {
-                CAv = hd.OutsideCorrosionAllowanceForCodeCalcs;
+                CAv = hd.InsideCorrosionAllowanceForCodeCalcs;
                 IDv_new = hd.InsideRadiusForCodeCalcs * 2;
                 IDv_cor = hd.InsideRadiusForCodeCalcs * 2 + 2 * CAv;
                 Tv = hd.Thickness;
-                t = Tv - CAv;
+                t = Tv - CAv - hd.OutsideCorrosionAllowanceForCodeCalcs;
                 K1 = GetK1(Nozzle.WeldedParentPart);
                 tr = (P * K1 * IDv_cor) / (2 * Svo * E - 0.2 * P);
                 Et = t - tr;
