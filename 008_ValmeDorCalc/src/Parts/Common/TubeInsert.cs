@@ -101,6 +101,7 @@ namespace ValmeDor.Calc.Parts.Common
 
                 ThicknessInput = part.ThicknessInput;
                 WidthInput = part.WidthInput;
+                CostPerFootInput = part.CostPerFootInput;
             }
         }
 
