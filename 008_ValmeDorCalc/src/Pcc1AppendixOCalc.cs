@@ -380,11 +380,12 @@ namespace ValmeDor.Calc
                 Messages.Add($"Assembly bolt stress exceeds allowable flange rotation limit (PCC-1 O-10). Increase flange thickness or stiffness (e.g., thicker flange or hub).");
             }
 
-            // When nothing was evaluable, this message stays in the local list only and is not
+            // When nothing was evaluable, this message is added to the local list and also
             // forwarded to the caller's collection.
             if (Pass_AllAppendixOChecks == null)
             {
                 Messages.Add($"ASME PCC-1 Appendix O joint component approach could not be evaluated for {FlangeName}. Check for missing or invalid input.");
+                messages.Code.Add(Messages[Messages.Count - 1]);
             }
             else
             {
