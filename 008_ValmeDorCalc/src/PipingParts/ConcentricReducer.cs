@@ -83,16 +83,18 @@ namespace ValmeDor.Calc.PipingParts
             CalcThickness();
             Pipe shellConeSmallEnd = new Pipe(this.Material, null, NominalSizeSmallEnd, DesignPress, 
                 this.DesignTemp.GetValueOrDefault(), 1, CorrosionAllowance, HeatExch);
-            // OutsideDiameterSmallEnd is read from the new Pipe before CalcOutsidediam runs on it.
-            OutsideDiameterSmallEnd = shellConeSmallEnd.OutsideDiameter;
+            // OutsideDiameterSmallEnd is read from the new Pipe after CalcOutsidediam runs on it.
             shellConeSmallEnd.CalcOutsidediam();
+            OutsideDiameterSmallEnd = shellConeSmallEnd.OutsideDiameter;
 
-            // These are squared diameters rather than areas; the π/4 factor is applied in the
-            // weight line.
-            double areaLargeEnd = OutsideDiameter * OutsideDiameter;
-            // The inner term uses the large-end OD and thickness, so the weight is that of a
-            // straight large-end tube of the same length.
-            double? areaSmallEnd = (OutsideDiameter - 2 * Thickness) * (OutsideDiameter - 2 * Thickness);
+            // These are mean squared diameters over the cone rather than areas; the π/4 factor is
+            // applied in the weight line.
+            double areaLargeEnd = (OutsideDiameter * OutsideDiameter + OutsideDiameter * OutsideDiameterSmallEnd
+                + OutsideDiameterSmallEnd * OutsideDiameterSmallEnd) / 3;
+            // The inner term uses both end ODs less the wall, so the weight follows the taper.
+            double? innerLarge = OutsideDiameter - 2 * Thickness;
+            double? innerSmall = OutsideDiameterSmallEnd - 2 * Thickness;
+            double? areaSmallEnd = (innerLarge * innerLarge + innerLarge * innerSmall + innerSmall * innerSmall) / 3;
             double? areaNetRing = areaLargeEnd - areaSmallEnd;
 
             // The weight is null if Thickness or Density is null. WeightRoughSingleCalc is left
