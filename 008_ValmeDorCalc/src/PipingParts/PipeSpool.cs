@@ -164,9 +164,8 @@ namespace ValmeDor.Calc.PipingParts
                 // Hours are the contract cost over a 52.0 divisor. For example, a cost of 520
                 // gives 10 labor hours.
                 this.PaintLaborHours = _paintContractCost / 52.0;
-                // PlantSite.BulkMaterialFactor is applied twice in this product, so it acts as its
-                // square.
-                this.PaintMaterialCost = _paintContractCost * 0.41 * PlantSite.BulkMaterialFactor * EscalationFactors.PaintMaterial * PlantSite.BulkMaterialFactor;
+                // PlantSite.BulkMaterialFactor is applied once in this product.
+                this.PaintMaterialCost = _paintContractCost * 0.41 * PlantSite.BulkMaterialFactor * EscalationFactors.PaintMaterial;
                 this.Assembly.Parts.Add(new Part
                 {
                     Name = "Pipe Paint",
