@@ -192,7 +192,7 @@ namespace ValmeDor.Calc
                     var suggestedMaterial = RefData.CodeMaterialListForDiv1.FirstOrDefault(x => x.material_id == suggestedMaterialId);
                     // Only the P-numbers are compared. A different line item in the same P-number
                     // group raises no message.
-                    if(userMaterial.P_No != suggestedMaterial.P_No)
+                    if(userMaterial != null && suggestedMaterial != null && userMaterial.P_No != suggestedMaterial.P_No)
                     {
                         this.Messages.Code.Add("The user specified code line item " + userMaterial.MaterialSpec + ", P-number: " + userMaterial.P_No + " is not consistent with " + this.Material.Name + ", P-number: " + suggestedMaterial.P_No + " for " + this.Name + ".  Confirm that specified material and code line item are correct.");
                         // Once set here, this flag is never cleared in this method.
