@@ -1160,7 +1160,7 @@ namespace ValmeDor.Calc
                 if (this.shellTube.FrontHeadLocation == EnumsCalc.FrontHeadLocation.Bottom)
                 {
                     frontNozzleLocation = FrontNozzleLocations
-                        .SelectMany(x => x.Nozzle.NozzleLocations).OrderByDescending(y => y.RefDistance)
+                        .OrderByDescending(y => y.RefDistance)
                         .FirstOrDefault();
 
                     // With the front head at the bottom, the lugs go above the last front nozzle:
@@ -1175,7 +1175,7 @@ namespace ValmeDor.Calc
                 else
                 {
                     var rearNozzleLocation = RearNozzleLocations
-                        .SelectMany(x => x.Nozzle.NozzleLocations).OrderBy(y => y.RefDistance)
+                        .OrderBy(y => y.RefDistance)
                         .FirstOrDefault();
 
                     // With the front head on top, this mirrors the bottom-head rule, measured back
@@ -1211,7 +1211,7 @@ namespace ValmeDor.Calc
             {
                 // For a removable kettle bundle, the saddle positions are moved out by the stub or
                 // head end and by the kettle length past the weir.
-                FrontSaddle.RefDistanceCalc = FrontSaddle.RefDistanceCalc + OptimizerMath.RoundEighthNearest(FrontKettleStub?.DatumEnd ?? FrontKettleHead?.DatumEnd + 12);
+                FrontSaddle.RefDistanceCalc = FrontSaddle.RefDistanceCalc + OptimizerMath.RoundEighthNearest(FrontKettleStub?.DatumEnd ?? FrontKettleHead?.DatumEnd + 12 ?? FrontKettleCone?.DatumEnd);
                 RearSaddle.RefDistanceCalc = OptimizerMath.RoundEighthNearest((KettleLengthAfterWeirOrBundle + CoverEllipticalHead?.AxialLength / 2).GetValueOrDefault()) + RearSaddle.RefDistanceCalc;
             }
 
