@@ -316,6 +316,9 @@ namespace ValmeDor.Calc
             OverallLength = axialLength + ChannelAssembly.FrontAxialNozzleMaxHeight + ChannelAssembly.RearAxialNozzleMaxHeight + ShellAssembly.AxialNozzleMaxHeight
             + ((Bundle.TubesheetType == TubesheetType.Separate ? Bundle.DoubleTubesheetGap : 0) * (IsFixedTubesheet ? 2 : 1));
 
+            Foundation = null;
+            CalcFoundation();
+
             FrontHeadLength = ChannelAssembly.FrontChannelAssemblyLength + (PrimaryAssembly.FrontChannelGasket?.AxialLength ?? 0);
 
             RearHeadLength = ChannelAssembly.RearChannelAssemblyLength + (PrimaryAssembly.RearChannelGasket?.AxialLength ?? 0);
@@ -691,7 +694,7 @@ namespace ValmeDor.Calc
             {
                 Foundation = new VerticalVesselFoundationAndStructure
                 {
-                    VesselOperatingWeight = EmptyWeightPerExch ?? 0,
+                    VesselOperatingWeight = HydrotestWeightPerExch ?? 0,
                     PlantSite = PlantSite,
                     //Seems to be a hard-coded value for slip-on flanges in the Excel optimizer sheet
                     VesselDiameter = ShellAssembly.Cylinder.BaseOutsideDiameter + 4,
