@@ -57,8 +57,8 @@ namespace ValmeDor.Calc
 
         internal override void Calculate(HeatExchanger heatExchanger)
         {
-            // A zero or negative period only adds a warning; the event count below is still
-            // computed from it.
+            // A zero or negative period adds a warning; a repeating event with such a period is
+            // then counted once.
             if (EventPeriod <= 0) heatExchanger.Messages.Warning.Add($"Period of {EventPeriod} is invalid.  Revise the period for {Name}.");
 
             DurationYears = Math.Max(heatExchanger.EvaluationPeriodYears - StartDelay, 0);
@@ -66,7 +66,7 @@ namespace ValmeDor.Calc
             // Counts the occurrence at the start delay plus one per full period after it, e.g. 10
             // years left with a 4 year period gives truncate(1 + 2.5) = 3. Convert.ToInt16 throws
             // above 32767.
-            EventCount = Convert.ToInt16(RepeatEvent ? Math.Truncate(1 + DurationYears / EventPeriod) : 1);
+            EventCount = Convert.ToInt16(RepeatEvent && EventPeriod > 0 ? Math.Truncate(1 + DurationYears / EventPeriod) : 1);
             // An event that starts after the evaluation period ends never occurs, even when it
             // does not repeat.
             if (heatExchanger.EvaluationPeriodYears < StartDelay) EventCount = 0;
