@@ -211,7 +211,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             else if (IsFromSmallDiameter)
                 return SmallOutsideDiameter + .5 * distance / AxialLength * (LargeOutsideDiameter - SmallOutsideDiameter);
             else
-                return LargeOutsideDiameter - .5 * distance / AxialLength * (SmallOutsideDiameter - LargeOutsideDiameter);
+                return LargeOutsideDiameter + .5 * distance / AxialLength * (SmallOutsideDiameter - LargeOutsideDiameter);
         }
 
 
