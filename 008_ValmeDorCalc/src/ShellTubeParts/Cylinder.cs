@@ -115,7 +115,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         #region Calculated Properties
 
         //For rolled cans, this is the X-section plate size
-        public double? PlateOrderWrapLength => OptimizerMath.RoundEighthUp(Math.PI * (BaseOutsideDiameter + Thickness) + ShopConfiguration.PlateWrapAdder);
+        public double? PlateOrderWrapLength => OptimizerMath.RoundEighthUp(Math.PI * (BaseOutsideDiameter - Thickness) + ShopConfiguration.PlateWrapAdder);
         public double? OrderTotalLength => Length + AdditonalOrderLength + (ProductForm == ProductForm.Plate ? ShopConfiguration.PlateLengthAdder : ShopConfiguration.PipeLengthAdder);
 
 
