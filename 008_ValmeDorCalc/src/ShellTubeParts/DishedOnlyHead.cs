@@ -72,11 +72,11 @@ namespace ValmeDor.Calc.ShellTubeParts
 
         public override string UsFinishedDimensions => (SphereInsideRadius.ToInch(-1) + 
                                     " Radius x " + Thickness.ToInch(-1) + " THK." + 
-                                    Lining.ShortDescription);
+                                    Lining?.ShortDescription);
 
         public override string MetricFinishedDimensions => (SphereInsideRadius.ToMm(0) +
                                     " Radius x " + Thickness.ToMm(0) + " THK." + 
-                                    Lining.ShortDescription);
+                                    Lining?.ShortDescription);
 
         public override ProductForm ProductFormCalc => ProductForm.Plate;
         

@@ -89,8 +89,8 @@ namespace ValmeDor.Calc.ShellTubeParts{
 
         // Calculated
 
-        public override string MetricFinishedDimensions { get { return OutsideDiameter.ToMm() + " O.D. x " + (InsideDiameter.ToMm()) + " I.D. x " + (Thickness.ToMm()) + " THK." + (Lining.ShortDescription); } }
-        public override string UsFinishedDimensions { get { return OutsideDiameter.ToInch() + " O.D. x " + (InsideDiameter.ToInch()) + " I.D. x " + (Thickness.ToInch()) + " THK." + (Lining.ShortDescription); } }
+        public override string MetricFinishedDimensions { get { return OutsideDiameter.ToMm() + " O.D. x " + (InsideDiameter.ToMm()) + " I.D. x " + (Thickness.ToMm()) + " THK." + (Lining?.ShortDescription); } }
+        public override string UsFinishedDimensions { get { return OutsideDiameter.ToInch() + " O.D. x " + (InsideDiameter.ToInch()) + " I.D. x " + (Thickness.ToInch()) + " THK." + (Lining?.ShortDescription); } }
 
         internal override void SetUserDefinedProperties()
         {
