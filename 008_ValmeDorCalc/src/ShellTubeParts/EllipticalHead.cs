@@ -265,7 +265,7 @@ namespace ValmeDor.Calc.ShellTubeParts
         /// </summary>
         public double? h_new => InsideDiameter / (2 * Ddiv2h);
 
-        public double? h_cor => (InsideDiameter - InsideCorrosionAllowanceForCodeCalcs) / (2 * Ddiv2h);
+        public double? h_cor => (InsideDiameter + (2 * InsideCorrosionAllowanceForCodeCalcs)) / (2 * Ddiv2h);
         public double? Ddiv2h => FormedHeadType == FormedHeadType.Elliptical ? 2 : 1;
 
         public double? OutsideCrownRadius { get; private set; }
