@@ -250,7 +250,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             // FlatFaceWithFullFaceGasket's numeric value also takes this branch; the low turn is
             // cut to 0.25 below the channel nominal diameter and the high turn out to the gasket
             // OD.
-            if ((int)Flange.Facing == (int)Enums.FlangeFacing.FlatFaceWithFullFaceGasket)
+            if ((int?)Flange?.Facing == (int)Enums.FlangeFacing.FlatFaceWithFullFaceGasket)
             {
                 RecessDiamLow = ChanNomDiameter - 0.25;
 
@@ -262,7 +262,7 @@ namespace ValmeDor.Calc.ShellTubeParts
 
             // For a raised face there is no low recess: its depth is forced to zero, so after this
             // call AxialLength and BoltHoleDrillLength use only the flange recess depth.
-            if (Flange.Facing == Enums.FlangeFacing.RaisedFace)
+            if (Flange?.Facing == Enums.FlangeFacing.RaisedFace)
             {
                 RecessDiamLow = 0;
                 RecessDepthLow = 0;
