@@ -205,7 +205,7 @@ namespace ValmeDor.Calc.ShellTubeParts
                     DesignPress = this.DesignPress,
                     DesignTemp = this.DesignTemp,
                     Material = this.Material,
-                    Lining = this.Lining.Clone(),
+                    Lining = this.Lining?.Clone() ?? new Lining(),
                     CorrosionAllowance = CorrosionAllowance,
                     HeatExch = this.HeatExch,
                     TemaClass = this.ShellCylinder.TemaClass,
