@@ -145,7 +145,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             double? d7 = d3 - d6;
             // Rough forging volume uses the oversized diameters and thickness, matching
             // PurchasedRing.
-            double? volumeOfBase = d7 * (Thickness + 2 * oversizing) * Math.PI / 4;
+            double? volumeOfBase = d7 * (Thickness + MatingFlangeTurnDepth + 2 * oversizing) * Math.PI / 4;
             // Finished volume is the full annulus less the turned cone and the bolt holes.
             double? volumeOfRing = volumeOfRawBaseCylinderPart - volumeOfCone - volumeOfBoltHoles;
             MachiningVolume = volumeOfBase - volumeOfRing - volumeOfBoltHoles;
