@@ -212,7 +212,7 @@ namespace ValmeDor.Calc.ShellTubeParts{
             // the bore, and applied twice to thickness. With a = 0.25, OD 40, ID 30,
             // MaximumThickness 3, this gives (40.25² − 29.75²) × 3.5 × π/4.
             var insideVolume = ((OutsideDiameter + a) * (OutsideDiameter + a) - (InsideDiameter - a) * (InsideDiameter - a)) * (MaximumThickness + 2 * a) * Math.PI / 4;
-            var totalVolume = outsideVolume + volRecess;
+            var totalVolume = outsideVolume - volRecess;
             var finishedVolume = totalVolume - volHolesDeduct;
             // Hole volume is subtracted again here after finishedVolume already had it removed, so
             // the holes count twice against the rough volume.
