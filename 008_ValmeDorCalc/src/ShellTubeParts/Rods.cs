@@ -169,9 +169,9 @@ namespace ValmeDor.Calc.ShellTubeParts
         internal override void CalcWeight()
         {
             SetUserDefinedProperties();
-            // Bundle.TransverseBaffles is dereferenced here even though the next lines treat it as
-            // possibly null.
-            Material = Bundle.TransverseBaffles.Material;
+            // Material follows the transverse baffles when present; otherwise the current material
+            // is kept.
+            Material = Bundle.TransverseBaffles?.Material ?? Material;
             LengthCalc = Bundle.Tubes.StraightLength - (Bundle.TransverseBaffles?.CentralSpacing ?? 0) * 2;
             // Four clearances plus 3, e.g. a clearance of 0.125 gives a height of 3.5.
             HeightCalc = Tema.BaffleToShellClearance(Bundle.ShellAssembly.ShellInsideDiameter) * 4 + 3;
