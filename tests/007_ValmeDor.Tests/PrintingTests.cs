@@ -73,7 +73,7 @@ namespace ValmeDor.Tests
                     var pages = PrintPreview("printEstimateResults", "Fabrication Data", "Bill of Materials");
                     Assert.Equal(4, pages.Count);
                     Assert.Equal("Fabrication Summary for E-101", pages[0][0]);
-                    Assert.Contains(pages[0], x => x == "97,232");
+                    Assert.Contains(pages[0], x => x == "95,773");
                     Assert.Contains(pages[1], x => x.StartsWith("FRONT TUBESHEET: "));
                     Assert.Equal("Fabrication Summary for A-201", pages[2][0]);
                     Assert.Contains(pages[3], x => x.StartsWith("TUBES: 191 PCS. "));

@@ -477,9 +477,10 @@ namespace ValmeDor.Calc.ShellTubeParts
             if (!this.ShellTube.IsFloatingHead)
                 this.IncludeFloatingHeadSupport = false;
           
-            // _miscSupportBaffles is only ever added to in this class, so every call to
-            // CalcBaffleSpacing, including the recursive retries, raises PartCountPerExch again.
+            // _miscSupportBaffles is recounted on every call to CalcBaffleSpacing, including the
+            // recursive retries.
             // The span counts read here are the ones left by the previous layout pass.
+            this._miscSupportBaffles = 0;
             if (this.IncludeInletVibrationSupport)
                 this._miscSupportBaffles += this.InletSpanCount.GetValueOrDefault();
             if (this.IncludeOutletVibrationSupport)
@@ -497,6 +498,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 this.FirstBaffleDistanceCalc = new double?();
                 this.CentralSpacingInput = new double?();
+                this.FullSupportUnderNozzleRefDistances.Clear();
+                this.BaffleLocations.Clear();
                 double baffleStart = this.BaffleStart;
                 double totalLengthForBaffles = this._totalLengthForBaffles;
                 double? nullable2;
@@ -725,8 +728,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                                 nullable14 = new double?(num13 + nullable4.GetValueOrDefault());
                             nullable2 = nullable14;
                             // If no vibration-support spacing applies, the fallback Max of the two
-                            // minimums is not added to BaffleStart, unlike the E and F branches.
-                            this.FirstBaffleDistanceCalc = new double?(nullable2.HasValue ? nullable2.GetValueOrDefault() : OptimizerMath.Max(this.MinFrontBaffleSpace, this.MinRearBaffleSpace));
+                            // minimums is added to BaffleStart, as in the E and F branches.
+                            this.FirstBaffleDistanceCalc = new double?(nullable2.HasValue ? nullable2.GetValueOrDefault() : num13 + OptimizerMath.Max(this.MinFrontBaffleSpace, this.MinRearBaffleSpace));
                         }
                         if (this.TemaShell == TemaShellType.F)
                         {
