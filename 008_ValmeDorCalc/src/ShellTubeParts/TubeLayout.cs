@@ -128,7 +128,7 @@ namespace ValmeDor.Calc.ShellTubeParts
          var outerBaffleDiamater = ShellTube.Bundle.TransverseBaffles.OutsideDiameter;
 
          if (ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldAndExpand 
-            || ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldAndExpand)
+            || ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldOnly)
          {
             // miniumum tube weld size
             TubeEndWeldSize = 0.125;
