@@ -206,7 +206,7 @@ namespace ValmeDor.Calc
             CodeCalc.Calc_t_Req();
 
             // Input overrides calculated.
-            if (this.RingThickness != null && this.RingDepth != null)
+            if (this.RingThicknessInput != null && this.RingDepthInput != null)
             {
                 CodeCalc.Calculate();
             }
