@@ -110,17 +110,17 @@ namespace ValmeDor.Calc
                         return RCB7_21[0, 2];
                 }
 
-                // Stops at the first row whose upper bound exceeds the OD and uses the row before
-                // it. An OD exactly equal to a bound stays in the lower row.
+                // Stops at the first row whose upper bound is at or above the OD and uses that row.
+                // An OD exactly equal to a bound stays in that row.
                 for (int i = 1; i < RCB7_21.GetLength(0); i++)
                 {
                     //handle all block
-                    if (RCB7_21[i, 1] > tubeOD)
+                    if (RCB7_21[i, 1] >= tubeOD)
                     {
                         if (!standardFit)
-                            return RCB7_21[i - 1, 3];
+                            return RCB7_21[i, 3];
                         else
-                            return RCB7_21[i - 1, 2];
+                            return RCB7_21[i, 2];
                     }
                 }
 
