@@ -77,7 +77,7 @@ namespace ValmeDor.Calc
             }
 
             tc = TC.tc - ChannelCorrosionAllowance;
-            ts = TC.ts - ChannelCorrosionAllowance;
+            ts = TC.ts - ShellCorrosionAllowance;
             // Corrosion thins the tubesheet, the shell and the channel walls, while the diameters
             // grow by twice the allowance. For example, with an allowance of 0.125, a Ds of 40
             // becomes 40.25.
