@@ -601,11 +601,11 @@ namespace ValmeDor.Calc
                     {
                         // The cap is set once, the first time bending passes: the larger of h + 4
                         // and h times the allowed increase factor. After that, growth stops once h
-                        // is past the cap and shear passes for all cases.
+                        // is past the cap and shear passes for this case.
                         if (_maxTubesheetThicknessAllowed == null && c.IsSigmaOK)
                             _maxTubesheetThicknessAllowed = OptimizerMath.Max(h + 4, h * MaximumTubesheetThicknessIncreaseBeyondBendingThickness);
                             
-                        if(h > _maxTubesheetThicknessAllowed && IsTau_OK)
+                        if(h > _maxTubesheetThicknessAllowed && c.IsTau_OK)
                             break;
 
                         // A non-positive L means the tubesheets have used up the tube length, so

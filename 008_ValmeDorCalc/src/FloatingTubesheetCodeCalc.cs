@@ -343,7 +343,7 @@ namespace ValmeDor.Calc
                         // Past the cap, growth stops only if shear passes, so other failing
                         // stresses are left to be reported rather than thickening the plate
                         // without bound.
-                        if (h > _maxTubesheetThicknessAllowed && IsTau_OK)
+                        if (h > _maxTubesheetThicknessAllowed && tubesheetCalcCase.IsTau_OK)
                             break;
 
                         // L is the tube span left between the tubesheets. At zero or below, more

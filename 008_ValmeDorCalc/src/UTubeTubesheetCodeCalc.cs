@@ -338,7 +338,7 @@ namespace ValmeDor.Calc
                         }
 
                         // Check that thickness is within acceptable limits
-                        if (h > _maxTubesheetThicknessAllowed && IsTau_OK)
+                        if (h > _maxTubesheetThicknessAllowed && calcCase.IsTau_OK)
                         {
                             break;
                         }
