@@ -36,7 +36,7 @@ namespace ValmeDor.Calc
 
             // Same counting rule as part replacement: one event at the start delay plus one per
             // full period left.
-            EventCount = Convert.ToInt16(RepeatEvent ? Math.Truncate(1 + DurationYears / EventPeriod) : 1);
+            EventCount = Convert.ToInt16(RepeatEvent && EventPeriod > 0 ? Math.Truncate(1 + DurationYears / EventPeriod) : 1);
             if (heatExchanger.EvaluationPeriodYears < StartDelay) EventCount = 0;
 
             // Cost is per occurrence, so the total is cost times the count, and 0 when the event
