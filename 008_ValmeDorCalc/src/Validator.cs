@@ -479,9 +479,9 @@ namespace ValmeDor.Calc
                 }
             }
 
-            // Fail test execution.
+            // A tube pass count of -999 is reported as invalid input.
             if (shellTube.Bundle.Tubepasses == -999)
-                throw new Exception("test exception");
+                messages.InvalidInput.Add("The number of tubepasses is invalid.");
 
             // UnionWith adds the API 660 messages as a set union with the existing design
             // messages.
