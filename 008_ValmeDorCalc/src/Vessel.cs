@@ -113,10 +113,8 @@ namespace ValmeDor.Calc
 
             UpdatePartDatumValues();
             CalculateCenterOfGravity();
-            // The foundation is sized from the centre of gravity computed just above, and support
-            // locations are set afterwards, so the centre of gravity is recomputed once they
-            // exist.
-            CalcFoundation();
+            // Support locations are set after the centre of gravity computed just above, so the
+            // centre of gravity is recomputed once they exist.
             Assembly.CalculateSupportLocations();
             CalculateCenterOfGravity();
 
@@ -161,6 +159,9 @@ namespace ValmeDor.Calc
                 TanToTanLength += nhEllipse.StraightFlange;
             if (Assembly.FarHead is EllipticalHead fhEllipse)
                 TanToTanLength += fhEllipse.StraightFlange;
+
+            // The foundation is sized once OverallLength is known.
+            CalcFoundation();
 
             var factory = new ShellTubeActivityFactory(this);
             factory.GenerateActivities();
@@ -403,7 +404,7 @@ namespace ValmeDor.Calc
             {
                 Foundation = new VerticalVesselFoundationAndStructure
                 {
-                    VesselOperatingWeight = EmptyWeightPerExch.GetValueOrDefault(0),
+                    VesselOperatingWeight = HydrotestWeightPerExch.GetValueOrDefault(0),
                     PlantSite = PlantSite,
                     VesselDiameter = Assembly.Cylinder.BaseOutsideDiameter + 4,
                     VesselHeight = OverallLength.GetValueOrDefault(),
