@@ -363,6 +363,7 @@ namespace ValmeDor.Calc
                         Cylinder shellSection_Cylinder = new Cylinder()
                         {
                             LengthCalc = section.LengthInput / shellSection.CylinderCount,
+                            InsulationThickness = section.InsulationThickness,
                             Id = $"shell_{shellSectionCount}_{cylinderCount}",
                             Name = $"{section.Name} #{cylinderCount}",
                             AddRadiographyInformativeMessage = false,
@@ -875,7 +876,7 @@ namespace ValmeDor.Calc
             cover.Lining = this.Lining.Clone();
             cover.PurchaseTwoParts = false;
             cover.Tubepasses = 1;
-            cover.IsLocatedOnNearHead = true;
+            cover.IsLocatedOnNearHead = cover == this.NearCoverPlate;
             cover.Flange = flange;
             // The cover plate code check reuses the flange bolt and gasket loads, so the flange
             // must be calculated first.
