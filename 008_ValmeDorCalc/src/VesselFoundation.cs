@@ -118,8 +118,8 @@ namespace ValmeDor.Calc
                         Emissions_Factor_Input = PlantSite.Rebar_CO2e_Factor
                     }
                 );
-            // Rebar is the only activity billed at the steel worker rate. Fabricated structural
-            // steel below uses the laborer rate.
+            // Rebar and the fabricated structural steel below are billed at the steel worker
+            // rate.
             Activities.Add(
                 new InstallationActivity()
                 {
@@ -222,7 +222,7 @@ namespace ValmeDor.Calc
                     {
                         Name = "Fabricated Structural Steel",
                         TotalLaborHours = StructuralSteelHours / PlantSite.ProductivityFactor * AssemblyCount,
-                        LaborRate = PlantSite.LaborerRate,
+                        LaborRate = PlantSite.SteelWorkerRate,
                         TotalCount = AssemblyCount
                     }
                 );
