@@ -178,8 +178,8 @@ namespace ValmeDor.Calc
             double? c;
 
             // With no shear the principal stresses are longS and circS. The largest magnitude
-            // among them and their difference is returned, and ties fall through to the
-            // difference.
+            // among them and their difference is returned. A tie that includes circS returns
+            // circS, and other ties fall through to the difference.
             if (shearS == 0)
             {
                 // From http://www.mathalino.com/reviewer/mechanics-and-strength-of-materials/combined-normal-and-shearing-stress#Example02
@@ -190,7 +190,7 @@ namespace ValmeDor.Calc
                     return longS;
                 }
 
-                if (OptimizerMath.Abs(circS) > OptimizerMath.Max(OptimizerMath.Abs(longS), OptimizerMath.Abs(circS - longS)))
+                if (OptimizerMath.Abs(circS) >= OptimizerMath.Max(OptimizerMath.Abs(longS), OptimizerMath.Abs(circS - longS)))
                 {
                     return circS;
                 }
