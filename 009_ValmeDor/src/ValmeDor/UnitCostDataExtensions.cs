@@ -5,8 +5,8 @@ namespace ValmeDor
     public static class UnitCostDataExtensions
     {
         /// <summary>
-        /// A NaN value is first written as null through SetValue. The SetDouble call below then
-        /// runs for every value, NaN included.
+        /// A NaN value is written as null through SetValue. The SetDouble call below
+        /// runs only for values that are not NaN.
         /// </summary>
         public static void SetDoubleNaN(this UnitCostData unit_cost, UnitCostKey key, double value)
         {
@@ -14,7 +14,10 @@ namespace ValmeDor
             {
                 unit_cost.SetValue(key, null);
             }
-            unit_cost.SetDouble((short)key, value);
+            else
+            {
+                unit_cost.SetDouble((short)key, value);
+            }
         }
     }
 }
