@@ -86,7 +86,7 @@ namespace ValmeDor.Controls
             // Double value but mismatch on precision
             if (double.TryParse(evvotix, out double doubleEvvotix) &&
                 double.TryParse(exchanger, out double doubleExchanger) &&
-                (Math.Abs(doubleEvvotix - doubleExchanger) / doubleExchanger < 0.00001))
+                (Math.Abs(doubleEvvotix - doubleExchanger) / Math.Abs(doubleExchanger) < 0.00001))
             {
                 SetMatchingColor(edit);
             }
