@@ -128,7 +128,7 @@ namespace ValmeDor.Controls
 
             if (!IsOnScreen(this))
             {
-                StartPosition = FormStartPosition.CenterParent;
+                CenterToParent();
             }
         }
 
