@@ -118,6 +118,7 @@ namespace ValmeDor.Controls
             SuspendLayout();
             MouseWheelRedirector.Attach(label);
             MouseWheelRedirector.Attach(this);
+            ResumeLayout();
         }
 
         public void BindData(string fieldName, string nullValueFieldName, object datasource)
