@@ -131,6 +131,7 @@ namespace ValmeDor.Controls
             Refresh();
             // Stays off until focus returns, when OnGotFocus turns it back on.
             CausesValidation = false;
+            base.OnLostFocus(e);
             
         }
 
