@@ -29,7 +29,7 @@ namespace ValmeDor.Controls {
 		}.Do( c => c.AppearanceCell.Options.UseTextOptions = true ).Do( c => c.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far ).Do( c => c.AppearanceCell.TextOptions.Trimming = Trimming.None );
 
 		readonly GridColumn _uomColumn = new GridColumn {
-			Caption = "uom", VisibleIndex = 0, FieldName = "Units", Width = 50,
+			Caption = "uom", VisibleIndex = 2, FieldName = "Units", Width = 50,
 		};
 
 		bool _showUomWithValue;
