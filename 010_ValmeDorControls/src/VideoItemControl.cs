@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.VisualBasic.Devices;
@@ -107,9 +109,9 @@ namespace ValmeDor.Controls
             try
             {
                 Uri uri = new Uri(VideoThumbnailImageUrl);
-                // Cache name is the last URL path segment with a prefix, so two URLs ending in the
-                // same file name share one cache entry.
-                string cachedImagePath = Path.Combine(_imageCacheDirectory, $"ExchOptThumbnail{uri.Segments[uri.Segments.Length - 1]}");
+                // Cache name is a hash of the full URL plus the last URL path segment with a prefix,
+                // so two URLs ending in the same file name keep separate cache entries.
+                string cachedImagePath = Path.Combine(_imageCacheDirectory, $"ExchOptThumbnail{UrlHash(uri)}{uri.Segments[uri.Segments.Length - 1]}");
 
             	try
 				{
@@ -148,6 +150,14 @@ namespace ValmeDor.Controls
             catch
             {
                 VideoThumbnailImage = null;
+            }
+        }
+
+        private static string UrlHash(Uri uri)
+        {
+            using (SHA256 sha = SHA256.Create())
+            {
+                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(uri.AbsoluteUri))).Replace("-", "");
             }
         }
 
