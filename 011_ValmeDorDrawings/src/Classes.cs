@@ -268,31 +268,38 @@ namespace ValmeDor.Drawings
         }
 
         /// <summary>
-        /// Only the centre is mirrored across the x axis; radius and angles stay the same.
+        /// Turns the centre 180°, (x, y) becomes (-x, -y), and turns the angles by π; radius stays the same.
         /// </summary>
         public void Rotate180()
         {
+            this.x *= -1;
             this.y *= -1;
+            startAngleRadians += System.Math.PI;
+            endAngleRadians += System.Math.PI;
         }
 
         /// <summary>
         /// Turns the centre 90° anticlockwise, (x, y) becomes (-y, x); the start and end angles are
-        /// not turned.
+        /// turned by π/2.
         /// </summary>
         public void Rotate90()
         {
             double temp = this.x;
             this.x = -this.y;
             this.y = temp;
+            startAngleRadians += System.Math.PI / 2;
+            endAngleRadians += System.Math.PI / 2;
         }
         /// <summary>
-        /// Turns the centre 90° clockwise, (x, y) becomes (y, -x); the angles are left as they are.
+        /// Turns the centre 90° clockwise, (x, y) becomes (y, -x); the angles are turned by 3π/2.
         /// </summary>
         public void Rotate270()
         {
             double temp = this.x;
             this.x = this.y;
             this.y = -temp;
+            startAngleRadians += 3 * System.Math.PI / 2;
+            endAngleRadians += 3 * System.Math.PI / 2;
         }
 
         public void ScaleThenOffset(double x, double y, double scale, DPoint insertPosition)
