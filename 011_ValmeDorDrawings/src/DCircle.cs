@@ -26,8 +26,9 @@ namespace ValmeDor.Drawings
 
         public void Rotate180()
         {
-            // Only y is negated, which mirrors about the x axis rather than turning by 180
+            // Half turn: both coordinates are negated, turning by 180
             // degrees.
+            x = -x;
             y = -y;
         }
 

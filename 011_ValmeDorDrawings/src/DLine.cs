@@ -62,7 +62,9 @@ namespace ValmeDor.Drawings
 
         public void Rotate180()
         {
-            // Mirrors about the x axis like DCircle.Rotate180.
+            // Half turn like DCircle.Rotate180: both coordinates are negated.
+            x1 = -x1;
+            x2 = -x2;
             y1 = -y1;
             y2 = -y2;
         }
