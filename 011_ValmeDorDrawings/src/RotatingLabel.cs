@@ -114,7 +114,7 @@ namespace ValmeDor.Drawings
                     new Point3D(x, -0.01 + y - line_start_distance - line_length, 0))
                     );
 
-                // Top alignment at half the box height below the line end places the top of the
+                // Top alignment 0.025 below the line end places the top of the
                 // text 0.025 inside the box. This holds because the box is 0.05 taller than the
                 // text.
                 entities.Add(new DxfText
@@ -123,7 +123,7 @@ namespace ValmeDor.Drawings
                     Height = DrawingOptions.Style.DimensionTextHeight,
                     WidthFactor = DrawingOptions.Style.DimensionTextXScale,
                     Rotation = 0,
-                    AlignmentPoint2 = new Point3D(x, -0.01 + y - line_start_distance - line_length - background_height/2, 0),
+                    AlignmentPoint2 = new Point3D(x, -0.01 + y - line_start_distance - line_length - 0.025, 0),
                     HorizontalAlignment = TextHorizontalAlignment.Middle,
                     VerticalAlignment = TextVerticalAlignment.Top
                 });
@@ -153,7 +153,7 @@ namespace ValmeDor.Drawings
                     Height = DrawingOptions.Style.DimensionTextHeight,
                     WidthFactor = DrawingOptions.Style.DimensionTextXScale,
                     Rotation = 0,
-                    AlignmentPoint2 = new Point3D(x, 0.01 + y + line_start_distance + line_length + background_height/2 , 0),
+                    AlignmentPoint2 = new Point3D(x, 0.01 + y + line_start_distance + line_length + 0.025 , 0),
                     HorizontalAlignment = TextHorizontalAlignment.Middle,
                     VerticalAlignment = TextVerticalAlignment.Bottom
                 });
