@@ -112,6 +112,10 @@ namespace ValmeDor.Units
                 // the controller's items.
                 return _usUnitsDropDownItems;
             }
+            if (_usUnitsDropDownItems == null)
+            {
+                return null;
+            }
             var tmp = new List<double>();
             foreach (var item in _usUnitsDropDownItems)
             {
