@@ -190,13 +190,13 @@ namespace ValmeDor.Units
                 new UnitOfMeasure("kg-CO2e/kWh", "", new List<UomSystem>() { SI, MKH }, UomGroup.emissions_factor_electricity),
 
                 //miles, 
-                new UnitOfMeasure("mi", "", US, UomGroup.freight_span, 0.6213712),
+                new UnitOfMeasure("mi", "", US, UomGroup.freight_span, 1.609344),
 
                 //kilometers
                 new UnitOfMeasure("km", "", new List<UomSystem>() { SI, MKH }, UomGroup.freight_span),
 
                 //ton-mi, 
-                new UnitOfMeasure("ton-mi", "", US, UomGroup.freight_span_weight, 0.6115513263976613),
+                new UnitOfMeasure("ton-mi", "", US, UomGroup.freight_span_weight, 1/0.6115513263976613),
 
                 //tonne-km
                 new UnitOfMeasure("tonne-km", "", new List<UomSystem>() { SI, MKH }, UomGroup.freight_span_weight),
@@ -350,7 +350,7 @@ namespace ValmeDor.Units
                 new UnitOfMeasure("currency/m³", "", UomGroup.Plant_Marginal_Production_Volume, 1, 0, defaultCurrency),
 
                 new UnitOfMeasure("currency/day", "", new List<UomSystem>() { US, SI, MKH }, UomGroup.Production_Loss, 1, 0, defaultCurrency),
-                new UnitOfMeasure("currency/hour", "", UomGroup.Production_Loss, 1/24.0, 0, defaultCurrency),
+                new UnitOfMeasure("currency/hour", "", UomGroup.Production_Loss, 24.0, 0, defaultCurrency),
 
                 new UnitOfMeasure("days", "", new List<UomSystem>() { US, SI, MKH }, UomGroup.Production_Loss_Time, 1),
                 new UnitOfMeasure("hours", "", UomGroup.Production_Loss_Time, 1/24.0),
@@ -376,7 +376,7 @@ namespace ValmeDor.Units
                 new UnitOfMeasure("in³", "", US, UomGroup.Flange_d, 16387.064),
 
                 new UnitOfMeasure("mm⁴", "", new List<UomSystem>() { SI, MKH }, UomGroup.moment_of_inertia, 1),
-                new UnitOfMeasure("in⁴", "", US, UomGroup.moment_of_inertia, 41.62314256),
+                new UnitOfMeasure("in⁴", "", US, UomGroup.moment_of_inertia, 416231.4256),
 
                 new UnitOfMeasure("mm/mm", "", new List<UomSystem>() { SI, MKH }, UomGroup.slope, 1),
                 new UnitOfMeasure("in/in", "", US, UomGroup.slope, 1),
