@@ -101,6 +101,7 @@ namespace ValmeDor.ViewModels
             var r = document.AppendText("\n");
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.FontSize = size;
+            document.EndUpdateCharacters(cp);
         }
 
         public void AddLine(string text)
@@ -113,6 +114,7 @@ namespace ValmeDor.ViewModels
             var r = document.AppendText(text + "\n");
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.FontName = "Segoe UI";
+            document.EndUpdateCharacters(cp);
         }
         
         /// <summary>
@@ -194,6 +196,7 @@ namespace ValmeDor.ViewModels
             var r = document.AppendText(text);
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.ForeColor = Color.Red;
+            document.EndUpdateCharacters(cp);
         }
         /// <summary>
         /// The whole formatted line is red. Percent symbols are not parsed here, so %x% stays
@@ -204,18 +207,21 @@ namespace ValmeDor.ViewModels
             var r = document.AppendText(formattable.ToString(CodeCalcViewModelPropertyFormatter) + "\n");
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.ForeColor = Color.Red;
+            document.EndUpdateCharacters(cp);
         }
         public void AddRedLine(string text)
         {
             var r = document.AppendText(text + "\n");
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.ForeColor = Color.Red;
+            document.EndUpdateCharacters(cp);
         }
         public void AddGreenText(string text)
         {
             var r = document.AppendText(text);
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.ForeColor = Color.Green;
+            document.EndUpdateCharacters(cp);
         }
 
         public void AddPressureCheck(double? designPressure, double? MAWP, string pressureName)
@@ -257,9 +263,11 @@ namespace ValmeDor.ViewModels
             CharacterProperties cp = document.BeginUpdateCharacters(r);
             cp.FontName = "Segoe UI Semibold";
             cp.ForeColor = Color.FromArgb(0x00, 0x00, 0x00);
+            document.EndUpdateCharacters(cp);
 
             ParagraphProperties pp = document.BeginUpdateParagraphs(r);
             pp.SpacingAfter = 14f;
+            document.EndUpdateParagraphs(pp);
         }
         public void AddBoldLine(string text)
         {
@@ -268,9 +276,11 @@ namespace ValmeDor.ViewModels
             cp.Bold = true;
             cp.ForeColor = Color.FromArgb(30, 30, 30);
             cp.FontName = "Segoe UI";
+            document.EndUpdateCharacters(cp);
 
             ParagraphProperties pp = document.BeginUpdateParagraphs(r);
             pp.SpacingAfter = 14f;
+            document.EndUpdateParagraphs(pp);
         }
 
         /// <summary>
@@ -371,23 +381,14 @@ namespace ValmeDor.ViewModels
                 }
             }
 
-            for (int i = 0; i < n / 2; i++)
+            for (int i = 0; i < values.Count() - n; i++)
             {
-                for (int j = 0; j < values.ElementAt(i).Count(); j++)
-                {
-                    var r = t.Cell(i, j).Range;
-                    document.InsertSingleLineText(r.Start, values.ElementAt(i).ElementAt(j));
-                }
-            }
-
-            for (int i = 0; i < n / 2; i++)
-            {
-                for (int j = 0; j < values.ElementAt(i).Count(); j++)
+                for (int j = 0; j < values.ElementAt(i + n).Count(); j++)
                 {
                     // The right half starts after the middle column. For m = 5, m/2 + 1 = 3, so
                     // values go to columns 3 and 4.
                     var r = t.Cell(i, j + m / 2 + 1).Range;
-                    document.InsertSingleLineText(r.Start, values.ElementAt(i).ElementAt(j));
+                    document.InsertSingleLineText(r.Start, values.ElementAt(i + n).ElementAt(j));
                 }
             }
 
@@ -439,6 +440,7 @@ namespace ValmeDor.ViewModels
                     {
                         ParagraphProperties pp = document.BeginUpdateParagraphs(range);
                         pp.Alignment = ParagraphAlignment.Center;
+                        document.EndUpdateParagraphs(pp);
                     }
                     else
                     {
