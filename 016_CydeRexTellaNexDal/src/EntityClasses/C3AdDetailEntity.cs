@@ -459,15 +459,18 @@ namespace CydeRex.TellaNex.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncC3AdHeader(IEntity2 relatedEntity)
 		{
-			// The old header is detached first, which also clears AdId and signals it. Without
-			// this, the old header would keep its property-changed handler pointing at this
-			// detail.
-			DesetupSyncC3AdHeader(true, true);
-			_c3AdHeader = (C3AdHeaderEntity)relatedEntity;
-			// The final true marks the header as the PK side, so after the header is saved its
-			// AdId flows into this detail's AdId. No header property names are listed for
-			// mirroring, which is why OnC3AdHeaderPropertyChanged has no cases.
-			this.PerformSetupSyncRelatedEntity( _c3AdHeader, new PropertyChangedEventHandler( OnC3AdHeaderPropertyChanged ), "C3AdHeader", C3AdDetailEntity.Relations.C3AdHeaderEntityUsingAdId, true, new string[] {  } );
+			if(_c3AdHeader!=relatedEntity)
+			{
+				// The old header is detached first, which also clears AdId and signals it. Without
+				// this, the old header would keep its property-changed handler pointing at this
+				// detail.
+				DesetupSyncC3AdHeader(true, true);
+				_c3AdHeader = (C3AdHeaderEntity)relatedEntity;
+				// The final true marks the header as the PK side, so after the header is saved its
+				// AdId flows into this detail's AdId. No header property names are listed for
+				// mirroring, which is why OnC3AdHeaderPropertyChanged has no cases.
+				this.PerformSetupSyncRelatedEntity( _c3AdHeader, new PropertyChangedEventHandler( OnC3AdHeaderPropertyChanged ), "C3AdHeader", C3AdDetailEntity.Relations.C3AdHeaderEntityUsingAdId, true, new string[] {  } );
+			}
 		}
 		
 

@@ -608,13 +608,16 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncBatchTypeMaster(IEntity2 relatedEntity)
 		{
-			// Any previous batch type is unhooked first, with its link signalled and the FK reset,
-			// so its property-changed handler never stays attached alongside the new one.
-			DesetupSyncBatchTypeMaster(true, true);
-			_batchTypeMaster = (BatchTypeMasterEntity)relatedEntity;
-			// The batch type's property changes are forwarded through
-			// OnBatchTypeMasterPropertyChanged while this link exists.
-			base.PerformSetupSyncRelatedEntity( _batchTypeMaster, new PropertyChangedEventHandler( OnBatchTypeMasterPropertyChanged ), "BatchTypeMaster", Relations.BatchTypeMasterEntityUsingBatchType, true, new string[] {  } );
+			if(_batchTypeMaster!=relatedEntity)
+			{
+				// Any previous batch type is unhooked first, with its link signalled and the FK reset,
+				// so its property-changed handler never stays attached alongside the new one.
+				DesetupSyncBatchTypeMaster(true, true);
+				_batchTypeMaster = (BatchTypeMasterEntity)relatedEntity;
+				// The batch type's property changes are forwarded through
+				// OnBatchTypeMasterPropertyChanged while this link exists.
+				base.PerformSetupSyncRelatedEntity( _batchTypeMaster, new PropertyChangedEventHandler( OnBatchTypeMasterPropertyChanged ), "BatchTypeMaster", Relations.BatchTypeMasterEntityUsingBatchType, true, new string[] {  } );
+			}
 		}
 
 		/// <summary> Handles property changed events of an related entity and forwards these events to OnPropertyChanged</summary>

@@ -536,13 +536,16 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncBatch(IEntity2 relatedEntity)
 		{
-			// Detaches any earlier Batch first, signalling it and resetting BatchId and StoreId,
-			// so an old Batch never keeps this line in its collection alongside the new one.
-			DesetupSyncBatch(true, true);
-			// The cast throws InvalidCastException if the related entity is not a BatchEntity; a
-			// null relatedEntity just leaves _batch null.
-			_batch = (BatchEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _batch, new PropertyChangedEventHandler( OnBatchPropertyChanged ), "Batch", Relations.BatchEntityUsingBatchIdStoreId, true, new string[] {  } );
+			if(_batch!=relatedEntity)
+			{
+				// Detaches any earlier Batch first, signalling it and resetting BatchId and StoreId,
+				// so an old Batch never keeps this line in its collection alongside the new one.
+				DesetupSyncBatch(true, true);
+				// The cast throws InvalidCastException if the related entity is not a BatchEntity; a
+				// null relatedEntity just leaves _batch null.
+				_batch = (BatchEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _batch, new PropertyChangedEventHandler( OnBatchPropertyChanged ), "Batch", Relations.BatchEntityUsingBatchIdStoreId, true, new string[] {  } );
+			}
 		}
 
 
@@ -574,9 +577,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncBatchReasonCodeMaster(IEntity2 relatedEntity)
 		{
-			DesetupSyncBatchReasonCodeMaster(true, true);
-			_batchReasonCodeMaster = (BatchReasonCodeMasterEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _batchReasonCodeMaster, new PropertyChangedEventHandler( OnBatchReasonCodeMasterPropertyChanged ), "BatchReasonCodeMaster", Relations.BatchReasonCodeMasterEntityUsingReasonCode, true, new string[] {  } );
+			if(_batchReasonCodeMaster!=relatedEntity)
+			{
+				DesetupSyncBatchReasonCodeMaster(true, true);
+				_batchReasonCodeMaster = (BatchReasonCodeMasterEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _batchReasonCodeMaster, new PropertyChangedEventHandler( OnBatchReasonCodeMasterPropertyChanged ), "BatchReasonCodeMaster", Relations.BatchReasonCodeMasterEntityUsingReasonCode, true, new string[] {  } );
+			}
 		}
 
 
@@ -606,9 +612,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncDepartment(IEntity2 relatedEntity)
 		{
-			DesetupSyncDepartment(true, true);
-			_department = (DepartmentEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _department, new PropertyChangedEventHandler( OnDepartmentPropertyChanged ), "Department", Relations.DepartmentEntityUsingDepartmentId, true, new string[] {  } );
+			if(_department!=relatedEntity)
+			{
+				DesetupSyncDepartment(true, true);
+				_department = (DepartmentEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _department, new PropertyChangedEventHandler( OnDepartmentPropertyChanged ), "Department", Relations.DepartmentEntityUsingDepartmentId, true, new string[] {  } );
+			}
 		}
 
 
@@ -638,9 +647,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncProduct(IEntity2 relatedEntity)
 		{
-			DesetupSyncProduct(true, true);
-			_product = (ProductEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", Relations.ProductEntityUsingUpc, true, new string[] {  } );
+			if(_product!=relatedEntity)
+			{
+				DesetupSyncProduct(true, true);
+				_product = (ProductEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", Relations.ProductEntityUsingUpc, true, new string[] {  } );
+			}
 		}
 
 

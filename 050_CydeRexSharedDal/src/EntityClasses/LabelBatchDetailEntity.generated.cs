@@ -120,13 +120,16 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncLabelBatchHeader(IEntity2 relatedEntity)
 		{
-			// The previous header is always unlinked first and its foreign key field reset, so
-			// this entity never stays subscribed to two headers.
-			DesetupSyncLabelBatchHeader(true, true);
-			_labelBatchHeader = (LabelBatchHeaderEntity)relatedEntity;
-			// The empty array means no header fields are copied onto this entity when the header
-			// changes.
-			base.PerformSetupSyncRelatedEntity( _labelBatchHeader, new PropertyChangedEventHandler( OnLabelBatchHeaderPropertyChanged ), "LabelBatchHeader", LabelBatchDetailEntity.Relations.LabelBatchHeaderEntityUsingLabelBatchId, true, new string[] {  } );
+			if(_labelBatchHeader!=relatedEntity)
+			{
+				// The previous header is unlinked first and its foreign key field reset, so
+				// this entity never stays subscribed to two headers.
+				DesetupSyncLabelBatchHeader(true, true);
+				_labelBatchHeader = (LabelBatchHeaderEntity)relatedEntity;
+				// The empty array means no header fields are copied onto this entity when the header
+				// changes.
+				base.PerformSetupSyncRelatedEntity( _labelBatchHeader, new PropertyChangedEventHandler( OnLabelBatchHeaderPropertyChanged ), "LabelBatchHeader", LabelBatchDetailEntity.Relations.LabelBatchHeaderEntityUsingLabelBatchId, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>
@@ -157,10 +160,13 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncProduct(IEntity2 relatedEntity)
 		{
-			// The old product is always unlinked before the new one is attached.
-			DesetupSyncProduct(true, true);
-			_product = (ProductEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", LabelBatchDetailEntity.Relations.ProductEntityUsingUpc, true, new string[] {  } );
+			if(_product!=relatedEntity)
+			{
+				// The old product is unlinked before the new one is attached.
+				DesetupSyncProduct(true, true);
+				_product = (ProductEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", LabelBatchDetailEntity.Relations.ProductEntityUsingUpc, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>

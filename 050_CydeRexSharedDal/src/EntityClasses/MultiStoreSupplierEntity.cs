@@ -544,14 +544,17 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncProduct(IEntity2 relatedEntity)
 		{
-			// The current related entity is always unlinked first, with the related entity
-			// signalled and the FK fields reset, so an entity never stays subscribed to two
-			// products at once.
-			DesetupSyncProduct(true, true);
-			_product = (ProductEntity)relatedEntity;
-			// The empty string array means no fields of the related entity are copied into this
-			// entity beyond the relation's own key sync.
-			base.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", MultiStoreSupplierEntity.Relations.ProductEntityUsingUpc, true, new string[] {  } );
+			if(_product!=relatedEntity)
+			{
+				// The current related entity is unlinked first, with the related entity
+				// signalled and the FK fields reset, so an entity never stays subscribed to two
+				// products at once.
+				DesetupSyncProduct(true, true);
+				_product = (ProductEntity)relatedEntity;
+				// The empty string array means no fields of the related entity are copied into this
+				// entity beyond the relation's own key sync.
+				base.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", MultiStoreSupplierEntity.Relations.ProductEntityUsingUpc, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Desetups the sync logic for member _product</summary>
@@ -571,9 +574,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncStoreConfig(IEntity2 relatedEntity)
 		{
-			DesetupSyncStoreConfig(true, true);
-			_storeConfig = (StoreConfigEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _storeConfig, new PropertyChangedEventHandler( OnStoreConfigPropertyChanged ), "StoreConfig", MultiStoreSupplierEntity.Relations.StoreConfigEntityUsingStoreId, true, new string[] {  } );
+			if(_storeConfig!=relatedEntity)
+			{
+				DesetupSyncStoreConfig(true, true);
+				_storeConfig = (StoreConfigEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _storeConfig, new PropertyChangedEventHandler( OnStoreConfigPropertyChanged ), "StoreConfig", MultiStoreSupplierEntity.Relations.StoreConfigEntityUsingStoreId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Desetups the sync logic for member _storeConfig</summary>
@@ -589,9 +595,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncSupplier(IEntity2 relatedEntity)
 		{
-			DesetupSyncSupplier(true, true);
-			_supplier = (SupplierEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _supplier, new PropertyChangedEventHandler( OnSupplierPropertyChanged ), "Supplier", MultiStoreSupplierEntity.Relations.SupplierEntityUsingSupplierId, true, new string[] {  } );
+			if(_supplier!=relatedEntity)
+			{
+				DesetupSyncSupplier(true, true);
+				_supplier = (SupplierEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _supplier, new PropertyChangedEventHandler( OnSupplierPropertyChanged ), "Supplier", MultiStoreSupplierEntity.Relations.SupplierEntityUsingSupplierId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Desetups the sync logic for member _supplier</summary>
@@ -607,9 +616,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncSupplierProduct(IEntity2 relatedEntity)
 		{
-			DesetupSyncSupplierProduct(true, true);
-			_supplierProduct = (SupplierProductEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _supplierProduct, new PropertyChangedEventHandler( OnSupplierProductPropertyChanged ), "SupplierProduct", MultiStoreSupplierEntity.Relations.SupplierProductEntityUsingSupplierIdUpc, true, new string[] {  } );
+			if(_supplierProduct!=relatedEntity)
+			{
+				DesetupSyncSupplierProduct(true, true);
+				_supplierProduct = (SupplierProductEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _supplierProduct, new PropertyChangedEventHandler( OnSupplierProductPropertyChanged ), "SupplierProduct", MultiStoreSupplierEntity.Relations.SupplierProductEntityUsingSupplierIdUpc, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Desetups the sync logic for member _supplierProduct</summary>

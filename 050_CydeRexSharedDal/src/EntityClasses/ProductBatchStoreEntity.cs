@@ -345,11 +345,14 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncProductBatchHeader(IEntity2 relatedEntity)
 		{
-			// The old header is detached first so its property-changed handler is removed and it
-			// is told about the unlink. The new header is then attached.
-			DesetupSyncProductBatchHeader(true, true);
-			_productBatchHeader = (ProductBatchHeaderEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _productBatchHeader, new PropertyChangedEventHandler( OnProductBatchHeaderPropertyChanged ), "ProductBatchHeader", ProductBatchStoreEntity.Relations.ProductBatchHeaderEntityUsingBatchId, true, new string[] {  } );
+			if(_productBatchHeader!=relatedEntity)
+			{
+				// The old header is detached first so its property-changed handler is removed and it
+				// is told about the unlink. The new header is then attached.
+				DesetupSyncProductBatchHeader(true, true);
+				_productBatchHeader = (ProductBatchHeaderEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _productBatchHeader, new PropertyChangedEventHandler( OnProductBatchHeaderPropertyChanged ), "ProductBatchHeader", ProductBatchStoreEntity.Relations.ProductBatchHeaderEntityUsingBatchId, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>

@@ -368,11 +368,14 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary> setups the sync logic for member _product</summary>
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityName</param>
 		private void SetupSyncProduct(IEntity2 relatedEntity)
-		{	
-			DesetupSyncProduct(true, true);
+		{
+			if(_product!=relatedEntity)
+			{
+				DesetupSyncProduct(true, true);
 				
-			_product = (ProductEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", CydeRex.Shared.Dal.RelationClasses.StaticProductSignRelations.ProductEntityUsingUpcStatic, true, new string[] {  } );
+				_product = (ProductEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity( _product, new PropertyChangedEventHandler( OnProductPropertyChanged ), "Product", CydeRex.Shared.Dal.RelationClasses.StaticProductSignRelations.ProductEntityUsingUpcStatic, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Gets all relations of this entity, with the specified type. Useful for preventing cycles when traversing and persisting graphs.</summary>

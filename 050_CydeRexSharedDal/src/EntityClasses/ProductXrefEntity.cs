@@ -429,14 +429,17 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityCore</param>
 		private void SetupSyncShipTypeMaster(IEntity2 relatedEntity)
 		{
-			// Any previous ShipTypeMaster is detached first, with its FK field reset, so that this
-			// entity never stays subscribed to two masters at once.
-			DesetupSyncShipTypeMaster(true, true);
-			_shipTypeMaster = (ShipTypeMasterEntity)relatedEntity;
-			// The new master is hooked up for change notification. Its ShipType is synced into
-			// this entity's FK field by the framework using the ShipTypeMasterEntityUsingShipType
-			// relation.
-			base.PerformSetupSyncRelatedEntity( _shipTypeMaster, new PropertyChangedEventHandler( OnShipTypeMasterPropertyChanged ), "ShipTypeMaster", Relations.ShipTypeMasterEntityUsingShipType, true, new string[] {  } );
+			if(_shipTypeMaster!=relatedEntity)
+			{
+				// Any previous ShipTypeMaster is detached first, with its FK field reset, so that this
+				// entity never stays subscribed to two masters at once.
+				DesetupSyncShipTypeMaster(true, true);
+				_shipTypeMaster = (ShipTypeMasterEntity)relatedEntity;
+				// The new master is hooked up for change notification. Its ShipType is synced into
+				// this entity's FK field by the framework using the ShipTypeMasterEntityUsingShipType
+				// relation.
+				base.PerformSetupSyncRelatedEntity( _shipTypeMaster, new PropertyChangedEventHandler( OnShipTypeMasterPropertyChanged ), "ShipTypeMaster", Relations.ShipTypeMasterEntityUsingShipType, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Handles property changed events of related entities in a typesafe manner, and calls the specific method</summary>

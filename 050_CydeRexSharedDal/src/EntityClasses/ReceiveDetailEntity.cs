@@ -763,14 +763,17 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncReceiveHeader(IEntity2 relatedEntity)
 		{
-			// Any previous header is detached first, with both a signal and a key reset, so a line
-			// never stays registered with two headers. This also runs when the new header is the
-			// same object as the old one.
-			DesetupSyncReceiveHeader(true, true);
-			_receiveHeader = (ReceiveHeaderEntity)relatedEntity;
-			// The empty string array means no header property is mirrored into this line. This
-			// matches OnReceiveHeaderPropertyChanged, which acts on nothing.
-			this.PerformSetupSyncRelatedEntity( _receiveHeader, new PropertyChangedEventHandler( OnReceiveHeaderPropertyChanged ), "ReceiveHeader", ReceiveDetailEntity.Relations.ReceiveHeaderEntityUsingReceiveId, true, new string[] {  } );
+			if(_receiveHeader!=relatedEntity)
+			{
+				// Any previous header is detached first, with both a signal and a key reset, so a line
+				// never stays registered with two headers. Setting the same header object again
+				// does nothing.
+				DesetupSyncReceiveHeader(true, true);
+				_receiveHeader = (ReceiveHeaderEntity)relatedEntity;
+				// The empty string array means no header property is mirrored into this line. This
+				// matches OnReceiveHeaderPropertyChanged, which acts on nothing.
+				this.PerformSetupSyncRelatedEntity( _receiveHeader, new PropertyChangedEventHandler( OnReceiveHeaderPropertyChanged ), "ReceiveHeader", ReceiveDetailEntity.Relations.ReceiveHeaderEntityUsingReceiveId, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>

@@ -254,12 +254,15 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncReceivingDocStatus(IEntity2 relatedEntity)
 		{
-			// The old related entity is desynced first, signalling it and resetting the FK field,
-			// and only then is the new one stored. If the field were assigned first, the desync
-			// would detach the new entity instead of the old one.
-			DesetupSyncReceivingDocStatus(true, true);
-			_receivingDocStatus = (ReceivingDocStatusEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _receivingDocStatus, new PropertyChangedEventHandler( OnReceivingDocStatusPropertyChanged ), "ReceivingDocStatus", Relations.ReceivingDocStatusEntityUsingDocStatus, true, new string[] {  } );
+			if(_receivingDocStatus!=relatedEntity)
+			{
+				// The old related entity is desynced first, signalling it and resetting the FK field,
+				// and only then is the new one stored. If the field were assigned first, the desync
+				// would detach the new entity instead of the old one.
+				DesetupSyncReceivingDocStatus(true, true);
+				_receivingDocStatus = (ReceivingDocStatusEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _receivingDocStatus, new PropertyChangedEventHandler( OnReceivingDocStatusPropertyChanged ), "ReceivingDocStatus", Relations.ReceivingDocStatusEntityUsingDocStatus, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change notifications which are sent by the counterpart ReceivingDocStatusEntity which is related to this entity through a relation of type 1:1 </summary>
@@ -287,11 +290,14 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncReceivingDocType(IEntity2 relatedEntity)
 		{
-			// The same order applies as for the status relation: release the old document type
-			// before storing the new one.
-			DesetupSyncReceivingDocType(true, true);
-			_receivingDocType = (ReceivingDocTypeEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _receivingDocType, new PropertyChangedEventHandler( OnReceivingDocTypePropertyChanged ), "ReceivingDocType", Relations.ReceivingDocTypeEntityUsingDocType, true, new string[] {  } );
+			if(_receivingDocType!=relatedEntity)
+			{
+				// The same order applies as for the status relation: release the old document type
+				// before storing the new one.
+				DesetupSyncReceivingDocType(true, true);
+				_receivingDocType = (ReceivingDocTypeEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _receivingDocType, new PropertyChangedEventHandler( OnReceivingDocTypePropertyChanged ), "ReceivingDocType", Relations.ReceivingDocTypeEntityUsingDocType, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change notifications which are sent by the counterpart ReceivingDocTypeEntity which is related to this entity through a relation of type 1:1 </summary>
@@ -318,10 +324,13 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncSupplier(IEntity2 relatedEntity)
 		{
-			// The same order applies: release the old supplier before storing the new one.
-			DesetupSyncSupplier(true, true);
-			_supplier = (SupplierEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _supplier, new PropertyChangedEventHandler( OnSupplierPropertyChanged ), "Supplier", Relations.SupplierEntityUsingSupplierId, true, new string[] {  } );
+			if(_supplier!=relatedEntity)
+			{
+				// The same order applies: release the old supplier before storing the new one.
+				DesetupSyncSupplier(true, true);
+				_supplier = (SupplierEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _supplier, new PropertyChangedEventHandler( OnSupplierPropertyChanged ), "Supplier", Relations.SupplierEntityUsingSupplierId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change notifications which are sent by the counterpart SupplierEntity which is related to this entity through a relation of type 1:1 </summary>

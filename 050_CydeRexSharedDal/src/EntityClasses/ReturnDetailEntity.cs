@@ -708,14 +708,17 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary>Sets up the sync logic for member _receiveHeader.</summary>
 		private void SetupSyncReceiveHeader(SD.LLBLGen.Pro.ORMSupportClasses.IEntity2 relatedEntity)
 		{
-			// Any earlier header is always unlinked first, signalling it and resetting ReceiveId,
-			// before the new one is stored. Passing null therefore leaves the entity with no
-			// header.
-			DesetupSyncReceiveHeader(true, true);
-			_receiveHeader = (ReceiveHeaderEntity)relatedEntity;
-			// Links to the new header and subscribes to its property changes; the empty array
-			// means no header properties are mirrored onto this entity.
-			this.PerformSetupSyncRelatedEntity(_receiveHeader, new System.ComponentModel.PropertyChangedEventHandler(OnReceiveHeaderPropertyChanged), "ReceiveHeader", ReturnDetailEntity.Relations.ReceiveHeaderEntityUsingReceiveId, true, new string[] {  } );
+			if(_receiveHeader!=relatedEntity)
+			{
+				// Any earlier header is unlinked first, signalling it and resetting ReceiveId,
+				// before the new one is stored. Passing null therefore leaves the entity with no
+				// header.
+				DesetupSyncReceiveHeader(true, true);
+				_receiveHeader = (ReceiveHeaderEntity)relatedEntity;
+				// Links to the new header and subscribes to its property changes; the empty array
+				// means no header properties are mirrored onto this entity.
+				this.PerformSetupSyncRelatedEntity(_receiveHeader, new System.ComponentModel.PropertyChangedEventHandler(OnReceiveHeaderPropertyChanged), "ReceiveHeader", ReturnDetailEntity.Relations.ReceiveHeaderEntityUsingReceiveId, true, new string[] {  } );
+			}
 		}
 		
 		

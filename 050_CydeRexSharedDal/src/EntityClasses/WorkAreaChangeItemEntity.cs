@@ -473,9 +473,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncWorkArea(IEntity2 relatedEntity)
 		{
-			DesetupSyncWorkArea(true, true);
-			_workArea = (WorkAreaEntity)relatedEntity;
-			PerformSetupSyncRelatedEntity( _workArea, new PropertyChangedEventHandler( OnWorkAreaPropertyChanged ), "WorkArea", Relations.WorkAreaEntityUsingWaId, true, new string[] {  } );
+			if(_workArea!=relatedEntity)
+			{
+				DesetupSyncWorkArea(true, true);
+				_workArea = (WorkAreaEntity)relatedEntity;
+				PerformSetupSyncRelatedEntity( _workArea, new PropertyChangedEventHandler( OnWorkAreaPropertyChanged ), "WorkArea", Relations.WorkAreaEntityUsingWaId, true, new string[] {  } );
+			}
 		}
 
 

@@ -524,11 +524,14 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncWorkArea(IEntity2 relatedEntity)
 		{
-			// The previous WorkArea is detached first, with its FK fields reset, so this row is
-			// never registered on two WorkArea entities at once.
-			DesetupSyncWorkArea(true, true);
-			_workArea = (WorkAreaEntity)relatedEntity;
-			PerformSetupSyncRelatedEntity( _workArea, new PropertyChangedEventHandler( OnWorkAreaPropertyChanged ), "WorkArea", WorkAreaChangeItemStoreEntity.Relations.WorkAreaEntityUsingWaId, true, new string[] {  } );
+			if(_workArea!=relatedEntity)
+			{
+				// The previous WorkArea is detached first, with its FK fields reset, so this row is
+				// never registered on two WorkArea entities at once.
+				DesetupSyncWorkArea(true, true);
+				_workArea = (WorkAreaEntity)relatedEntity;
+				PerformSetupSyncRelatedEntity( _workArea, new PropertyChangedEventHandler( OnWorkAreaPropertyChanged ), "WorkArea", WorkAreaChangeItemStoreEntity.Relations.WorkAreaEntityUsingWaId, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Event handler for eventual property changed events in related entity WorkArea</summary>
@@ -558,11 +561,14 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncWorkAreaChangeItem(IEntity2 relatedEntity)
 		{
-			// The previous change item is detached first, with both key fields reset, before the
-			// new one is attached and its key values copied in.
-			DesetupSyncWorkAreaChangeItem(true, true);
-			_workAreaChangeItem = (WorkAreaChangeItemEntity)relatedEntity;
-			PerformSetupSyncRelatedEntity( _workAreaChangeItem, new PropertyChangedEventHandler( OnWorkAreaChangeItemPropertyChanged ), "WorkAreaChangeItem", WorkAreaChangeItemStoreEntity.Relations.WorkAreaChangeItemEntityUsingWaIdWaChangeItemRowId, true, new string[] {  } );
+			if(_workAreaChangeItem!=relatedEntity)
+			{
+				// The previous change item is detached first, with both key fields reset, before the
+				// new one is attached and its key values copied in.
+				DesetupSyncWorkAreaChangeItem(true, true);
+				_workAreaChangeItem = (WorkAreaChangeItemEntity)relatedEntity;
+				PerformSetupSyncRelatedEntity( _workAreaChangeItem, new PropertyChangedEventHandler( OnWorkAreaChangeItemPropertyChanged ), "WorkAreaChangeItem", WorkAreaChangeItemStoreEntity.Relations.WorkAreaChangeItemEntityUsingWaIdWaChangeItemRowId, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Event handler for eventual property changed events in related entity WorkAreaChangeItem</summary>

@@ -396,9 +396,12 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncWorkArea(IEntity2 relatedEntity)
 		{
-			DesetupSyncWorkArea(true, true);
-			_workArea = (WorkAreaEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _workArea, new PropertyChangedEventHandler( OnWorkAreaPropertyChanged ), "WorkArea", WorkAreaNewAllowanceEntity.Relations.WorkAreaEntityUsingWaId, true, new string[] {  } );
+			if(_workArea!=relatedEntity)
+			{
+				DesetupSyncWorkArea(true, true);
+				_workArea = (WorkAreaEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _workArea, new PropertyChangedEventHandler( OnWorkAreaPropertyChanged ), "WorkArea", WorkAreaNewAllowanceEntity.Relations.WorkAreaEntityUsingWaId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change notifications which are forwarded by to this entity by a (sub)type field.</summary>
