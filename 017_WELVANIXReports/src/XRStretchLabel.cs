@@ -56,7 +56,7 @@ namespace WELVANIX.Reports
             else
             {
                 g.PageUnit = GraphicsUnit.Millimeter;
-                mul = 25.4f;
+                mul = 10;
             }
 
 
