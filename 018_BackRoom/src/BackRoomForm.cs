@@ -976,9 +976,9 @@ namespace BackRoom
             SetWait("Saving data...");
 
             UpdateQtyOnHandRequest req = new UpdateQtyOnHandRequest();
-            // The UPC is taken from the entry box, not the label. If the box was edited after
-            // loading, the update goes to whatever the box now holds.
-            req.Upc = this.itemTextBox.Text;
+            // The UPC is taken from the label of the loaded item, with the display dashes removed,
+            // so edits to the entry box do not redirect the update.
+            req.Upc = this.upcLabel.Text.Replace("-", "");
 
             // Both parses throw on non-numeric text. Pack must be a whole number, since the shown
             // code formats it with "n0" and has no thousands separator until a pack reaches 1000,
@@ -1026,9 +1026,9 @@ namespace BackRoom
             ResponseStatus resp = WebRefHelper.ItemService.UpdateQtyOnHand(req);
             this.SetReady(resp.Message);
 
-            // The display and cache take the requested units whatever the response says, so a
-            // failed update still shows the new count.
-            this.SetCurrentOnHandQty(req.Units);
+            // The display and cache take the requested units only when the update succeeded.
+            if (resp.Successful)
+                this.SetCurrentOnHandQty(req.Units);
             Utils.FocusTextbox(this.qtyOnHandTextbox);
         }
 
