@@ -1,3 +1,4 @@
+using System.Linq;
 using ValmeDor.Calc.Enums;
 using ValmeDor.ViewModels;
 using Xunit;
@@ -51,6 +52,49 @@ namespace ValmeDor.Tests
                 Assert.Equal(floating, shellTube.Bundle.FloatingHeadCoverMaterial != null);
                 // A new item's defaults (the API 660 requirement among them) are all known values.
                 Assert.DoesNotContain(shellTube.Messages.Design, x => x.Contains("is unknown"));
+            });
+        }
+
+        /// <summary>
+        /// A high-fin air cooler's fin material has no row of its own in the fabrication costs,
+        /// so it stays in the bundle row and the Total holds it.
+        /// </summary>
+        [Fact]
+        public void HighFinAirCoolerKeepsItsFinCostInTheFabricationTotal()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var viewModel = ScreensTests.RunSampleAirCooler();
+                viewModel.Tubes.Type = TubeType.HighFin.Description();
+                BehindLicenceCheck.Run(viewModel);
+
+                var bundle = viewModel.FabricationCostItemViewModels.Single(x => x.Name == "Bundle (except tubes)");
+                Assert.True(viewModel.PriceAluminum > 0, string.Join(" | ", viewModel.MessageList.Select(x => x.Message)));
+                Assert.Equal((double)(viewModel.PriceBundleLessTubes + viewModel.PriceAluminum), (double)bundle.MaterialCost, 6);
+            });
+        }
+
+        /// <summary>
+        /// A bundle replacement that falls after the evaluation period has no events and no
+        /// weight; its emissions row is still mapped with a factor of 0.
+        /// </summary>
+        [Fact]
+        public void PartReplacementWithoutEventsHasAFiniteEmissionsFactor()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = ScreensTests.RunSampleShellTube();
+                IocContainer.Project.IncludeOperatingCost = true;
+                viewModel.AddNewReplaceShellTubePartEvent();
+                var replacement = viewModel.OperatingEventsInput.OfType<ReplaceShellTubePartEventViewModel>().Single();
+                replacement.PartName = "Bundle";
+                replacement.StartDelay = 1000;
+
+                BehindLicenceCheck.Run(viewModel);
+
+                var row = Assert.Single(viewModel.EmissionsItemViewModels, x => x.UsDescription.StartsWith("BUNDLE REPLACEMENT"));
+                Assert.Equal(0, row.EmissionsFactor);
             });
         }
     }
