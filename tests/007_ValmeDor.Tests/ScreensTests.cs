@@ -458,5 +458,101 @@ namespace ValmeDor.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// The code-material dialog as a part's material editor opens it: the user moves to another
+        /// row, then leaves with Escape; the material passed in stays.
+        /// </summary>
+        [Fact]
+        public void EscapeOnTheCodeMaterialDialogKeepsTheMaterialItOpenedWith()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.StartProgram();
+                var materials = CodeMaterials.CodeMaterialListForDiv1WithNullMaterial;
+                var given = (int?)materials[1].material_id;
+                using (var form = new CodeLineItemSelectionForm())
+                {
+                    form.BindToMaterial(given);
+                    form.Show();
+                    Application.DoEvents();
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(CodeLineItemSelectionForm).GetField("materialsGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    view.FocusedRowHandle = 3;
+                    Assert.NotEqual(given, (int?)materials[3].material_id);
+
+                    typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Keys.Escape });
+
+                    Assert.Equal(given, form.CodeMaterialId);
+                }
+            });
+        }
+
+        [Fact]
+        public void ReportDesignerOpensWithTheTemplatesDataAndTitle()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var quotation = new PurchaseQuotationViewModel { Number = "PQ-8" };
+                var report = IocContainer.ReportRepository.GetReport(ReportTypes.PurchaseQuotation);
+                // As the ribbon's purchase-quotation template button opens the designer, with no
+                // document loaded again.
+                using (var designer = new ReportDesignerForm(report, ReportServer.GetPurchaseQuotationDatasources(quotation)))
+                {
+                    Assert.Equal(report.Name + " " + report.Description, designer.Text);
+                    Assert.Same(quotation, ((IEnumerable<PurchaseQuotationViewModel>)Assert.Single(designer.snapControl1.Document.DataSources).DataSource).Single());
+                    Assert.Contains("Number PQ-8", designer.snapControl1.Document.Text);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The freight method chosen on the shell-and-tube form: the water span is open for barge
+        /// freight and closed for truck freight, whose estimate has no water leg.
+        /// </summary>
+        [Fact]
+        public void WaterSpanIsOpenForFreightOverWater()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, form) = RunSampleShellTube();
+                var combo = ((ShellTubeForm)form).freightMethodCB;
+                var waterSpan = (Control)typeof(ShellTubeForm).GetField("waterSpanEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                void Choose(string freight)
+                {
+                    // The combo's binding puts the choice into the installation; leaving the combo
+                    // validates it.
+                    viewModel.Installation.FreightMethodInput = freight;
+                    typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+                }
+
+                Choose("Barge");
+                Assert.True(waterSpan.Enabled);
+                Choose("Truck");
+                Assert.False(waterSpan.Enabled);
+            });
+        }
+
+        /// <summary>
+        /// A priced air cooler whose project currency is switched: every fabrication price of the
+        /// air cooler is converted, the bundle's among them.
+        /// </summary>
+        [Fact]
+        public void AirCoolerPricesAllFollowTheProjectCurrency()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var viewModel = RunSampleAirCooler();
+                var bundle = viewModel.PriceBundleLessTubes;
+                var structure = viewModel.PriceStructure;
+                Assert.True(bundle > 0 && structure > 0, $"bundle {bundle}, structure {structure}");
+
+                IocContainer.Project.Currency = Repository.CurrencyRepository.GetCurrencyByName("EUR");
+
+                Assert.NotEqual(structure, viewModel.PriceStructure);
+                Assert.Equal((bundle / structure).Value, (viewModel.PriceBundleLessTubes / viewModel.PriceStructure).Value, 6);
+            });
+        }
     }
 }
