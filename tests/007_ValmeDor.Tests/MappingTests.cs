@@ -97,5 +97,32 @@ namespace ValmeDor.Tests
                 Assert.Equal(0, row.EmissionsFactor);
             });
         }
+
+        /// <summary>
+        /// A utility event's costs typed in SI units reach the calculation in US units, each
+        /// converted once by its own unit: 1000 currency/MW is 292.9 currency/(MM Btu/hr), 10
+        /// currency/GJ is 10.55 currency/MM Btu.
+        /// </summary>
+        [Fact]
+        public void UtilityEventCostsReachTheCalculationInUsUnits()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                IocContainer.Project.UomSystem = Units.UomRepository.SI;
+                var viewModel = new ShellTubeViewModel();
+                IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Shell and Tube");
+                viewModel.AddNewUtilityStreamEvent();
+                var utilityEvent = viewModel.OperatingEventsInput.OfType<UtilityStreamEventViewModel>().Single();
+                utilityEvent.InitialCostPerDutyInput = 1000;
+                utilityEvent.RecurringCostPerEnergyInput = 10;
+
+                var shellTube = BehindLicenceCheck.MapShellTube(viewModel);
+
+                var mapped = shellTube.OperatingEvents.OfType<Calc.UtilityStreamEvent>().Single();
+                Assert.Equal(292.9, mapped.InitialCostPerMMBtuPerHour.Value, 1);
+                Assert.Equal(10.55, mapped.RecurringCostPerMMBtu.Value, 2);
+            });
+        }
     }
 }

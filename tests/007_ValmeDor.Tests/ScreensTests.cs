@@ -554,5 +554,20 @@ namespace ValmeDor.Tests
                 Assert.Equal((bundle / structure).Value, (viewModel.PriceBundleLessTubes / viewModel.PriceStructure).Value, 6);
             });
         }
+
+        [Fact]
+        public void KettleSettingPlanShowsTheKettleDiameterInItsSize()
+        {
+            UiThread.Run(() =>
+            {
+                var (viewModel, _) = RunSampleShellTube();
+                viewModel.TemaShell = "K";
+                viewModel.KettleDiam = 42;
+                BehindLicenceCheck.Run(viewModel);
+
+                var drawing = Assert.IsType<ShellTubeSettingPlanDrawing>(Assert.Single(viewModel.SettingPlanDrawingViewModels));
+                Assert.Equal("24 / 42 x 240", drawing.TemaSize);
+            });
+        }
     }
 }
