@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using ValmeDor.Calc.Enums;
 using ValmeDor.Calc.ShellTubeParts;
 using Xunit;
 
@@ -103,6 +104,51 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(150 * 12.125 / 19910, calc.tr.Value, 6);
             double required = calc.d.Value * calc.tr.Value * calc.F.Value + 2 * calc.tn.Value * calc.tr.Value * calc.F.Value * (1 - calc.fr1.Value);
             Assert.Equal(required, calc.A_req.Value, 9);
+        }
+
+        /// <summary>
+        /// Appendix 13 header box with two partition plates (4 passes over 4 rows, three vertical
+        /// spans h): the pressure on the tubesheet and plugsheet over the three spans, 3·P·h per
+        /// unit length, is carried by the top and bottom plates, 2·t1·Sm, and the two partitions,
+        /// 2·t3·E·Sm_stay.
+        /// </summary>
+        [Fact]
+        public void App13HeaderWithThreeSpansCarriesThePressureLoad()
+        {
+            var airCooler = ReadmeExample.BuildAirCooler();
+            airCooler.Bundle.Tubepasses = 4;
+            BehindLicenceCheck.Run(airCooler);
+
+            var calc = airCooler.Bundle.Headers.Single(x => x.VerticalSpanCount == 3).HotCorrodedHeaderCodeCalc;
+            double carried = 2 * calc.t1.Value * calc.Sm_short_plate.Value + 2 * calc.t3.Value * calc.E_stiff * calc.Sm_stay_plate.Value;
+            Assert.Equal(3 * calc.P.Value * calc.h.Value, carried, 6);
+        }
+
+        /// <summary>
+        /// UHX-13.5.1 and UHX-14.5.1: the corroded shell thickness ts loses the shell corrosion
+        /// allowance (0.125 in) and the channel thickness tc the channel allowance (0.0625 in),
+        /// for a fixed tubesheet and for the stationary tubesheet of a floating head.
+        /// </summary>
+        [Fact]
+        public void TubesheetCasesCorrodeShellAndChannelByTheirOwnAllowance()
+        {
+            var fixedTubesheet = ReadmeExample.BuildShellTube();
+            fixedTubesheet.TemaFront = TemaFrontType.B;
+            fixedTubesheet.TemaRear = TemaRearType.M;
+            fixedTubesheet.ChannelAssembly.CorrosionAllowance = 0.0625;
+            BehindLicenceCheck.Run(fixedTubesheet);
+            var floatingHead = ReadmeExample.BuildShellTube();
+            floatingHead.ChannelAssembly.CorrosionAllowance = 0.0625;
+            BehindLicenceCheck.Run(floatingHead);
+
+            var fixedCalc = fixedTubesheet.Bundle.FixedTubesheetCodeCalc;
+            var floatingCalc = floatingHead.Bundle.FloatingTubesheetCodeCalcForFrontTubesheet;
+            Assert.Contains(fixedCalc.TubesheetCalcCases, x => x.IsCorrodded);
+            Assert.Contains(floatingCalc.TubesheetCalcCases, x => x.IsCorrodded);
+            Assert.All(fixedCalc.TubesheetCalcCases.Where(x => x.IsCorrodded), x => Assert.Equal(fixedCalc.ts.Value - 0.125, x.ts.Value, 9));
+            Assert.All(fixedCalc.TubesheetCalcCases.Where(x => x.IsCorrodded), x => Assert.Equal(fixedCalc.tc.Value - 0.0625, x.tc.Value, 9));
+            Assert.All(floatingCalc.TubesheetCalcCases.Where(x => x.IsCorrodded), x => Assert.Equal(floatingCalc.ts.Value - 0.125, x.ts.Value, 9));
+            Assert.All(floatingCalc.TubesheetCalcCases.Where(x => x.IsCorrodded), x => Assert.Equal(floatingCalc.tc.Value - 0.0625, x.tc.Value, 9));
         }
     }
 }

@@ -121,5 +121,22 @@ namespace ValmeDor.Calc.Tests
             Assert.True(thickShell.WeightFinishedTotal > thinShell.WeightFinishedTotal);
             Assert.True(thick.EmptyWeightTotal > thin.EmptyWeightTotal);
         }
+
+        [Fact]
+        public void HeaderPaintingEmissionsCountEachExchangerOnce()
+        {
+            // Painted headers (surface treatment 3) on two air coolers in parallel: the painted
+            // area is the header area of each bundle, times bundles per bay, times two exchangers.
+            var airCooler = ReadmeExample.BuildAirCooler();
+            airCooler.ExchInParallel = 2;
+            airCooler.Bundle.HeaderBoxSurfaceTeatmentProcessNumber = 3;
+            BehindLicenceCheck.Run(airCooler);
+            airCooler.GHG_Emissions.CalculateEmissions(airCooler);
+
+            var painting = airCooler.GHG_Emissions.FabricationEmissionsItems.Single(x => x.UsDescription == "PAINTING: HEADERS");
+            double area = airCooler.Bundle.GetBundleHeaderBoxSurfaceArea().Value * airCooler.Bundle.BundlesPerBay / 144;
+            Assert.Equal(2, airCooler.ExchCount);
+            Assert.Equal(area * 2, painting.Emissions_Factor_Quantity.Value, 6);
+        }
     }
 }
