@@ -138,5 +138,43 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(2, airCooler.ExchCount);
             Assert.Equal(area * 2, painting.Emissions_Factor_Quantity.Value, 6);
         }
+
+        [Fact]
+        public void AirCoolerPartsKeepTheirWeightsThroughTheSpreadsheets()
+        {
+            // The default part spreadsheets return each part's own weight in lb, the unit weights
+            // are kept in, so evaluating them leaves the weight as it was.
+            var airCooler = ReadmeExample.BuildAirCooler();
+            BehindLicenceCheck.Run(airCooler);
+            var tubes = airCooler.Bundle.Tubes;
+            Assert.True(tubes.IsWeightSpreadsheetCalcEnabled);
+            Assert.InRange(tubes.WeightFinishedSingle.Value / tubes.WeightFinishedSingleCalc.Value, 0.999, 1.001);
+        }
+
+        [Fact]
+        public void ConstructionOverheadIsAShareOfEveryDirectCost()
+        {
+            var airCooler = ReadmeExample.BuildAirCooler();
+            BehindLicenceCheck.Run(airCooler);
+            var installation = airCooler.Installation;
+            Assert.True(installation.Electrical.TotalCost > 0);
+
+            double direct = new Installation.InstallationSummaryItem[] { installation.Piping, installation.InsulationAndPaint, installation.FoundationAndStructure,
+                installation.Instrumentation, installation.Electrical, installation.EquipmentSetting, installation.EngineeringAndProcurement }
+                .Sum(x => x.TotalCost) ?? 0;
+            Assert.Equal(direct * installation.ConstructionOverheadFraction, installation.ConstructionOverhead.TotalCost.Value, 6);
+        }
+
+        [Fact]
+        public void FreightBetweenSitesOfOneNameGoesByTruck()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.PlantSite.Name = "Houston";
+            shellTube.ShopSite.Name = "Houston";
+            BehindLicenceCheck.Run(shellTube);
+
+            Assert.Equal(FreightType.Truck, shellTube.Installation.Freight.FreightType);
+            Assert.DoesNotContain(shellTube.Installation.Freight.InstallationAssembly.Parts, x => x.Name == "Marine Vessel Freight");
+        }
     }
 }

@@ -45,5 +45,17 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(1, condition.Value);
             Assert.True(engine.Evaluate("5", false).IsError);
         }
+
+        [Fact]
+        public void AnOperationsMinimumIsAFloorForEachUnit()
+        {
+            // Three identical welds of 0.67 hours each under a minimum of 2 hours per weld.
+            var engine = new FormulaEngine();
+            engine.AddParameters(new Dictionary<string, object> { { "weld_length", 67 } });
+            var operation = new Operation { LaborFormula = "0.01*weld_length", MinimumValue = 2 };
+            var result = new OperationResult { Operation = operation, FormulaResult = engine.Evaluate(operation, true), Quantity = 3 };
+
+            Assert.Equal(6, result.Value, 9);
+        }
     }
 }
