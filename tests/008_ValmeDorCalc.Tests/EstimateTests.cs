@@ -176,5 +176,87 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(FreightType.Truck, shellTube.Installation.Freight.FreightType);
             Assert.DoesNotContain(shellTube.Installation.Freight.InstallationAssembly.Parts, x => x.Name == "Marine Vessel Freight");
         }
+
+        [Fact]
+        public void FloatingHeadRingsWeighTheirShapes()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            BehindLicenceCheck.Run(shellTube);
+            const double quarterPi = Math.PI / 4;
+
+            // The floating head flange is its ring less the face recess and the bolt holes.
+            var flange = shellTube.Parts.OfType<FloatingHeadFlange>().Single();
+            double ring = (flange.OutsideDiameter.Value * flange.OutsideDiameter.Value - flange.InsideDiameter.Value * flange.InsideDiameter.Value) * quarterPi * flange.MaximumThickness.Value;
+            double recess = (flange.RecessDiameter.Value * flange.RecessDiameter.Value - flange.InsideDiameter.Value * flange.InsideDiameter.Value) * quarterPi * flange.RecessDepth.Value;
+            double holes = flange.Bolting.HoleDiameter * flange.Bolting.HoleDiameter * quarterPi * flange.Bolting.PartCountPerExch.Value * flange.BoltHoleLength.Value;
+            Assert.True(recess > 0);
+            Assert.Equal((ring - recess - holes) * flange.Material.Density, flange.WeightFinishedSingle.Value, 6);
+
+            // The backing ring's rough weight is the ring it is bought as.
+            var backingRing = shellTube.Parts.OfType<FloatingHeadBackingRing>().Single();
+            var purchased = backingRing.PurchasedRing;
+            double purchasedVolume = (purchased.OutsideDiameter.Value * purchased.OutsideDiameter.Value - purchased.InsideDiameter.Value * purchased.InsideDiameter.Value) * quarterPi * purchased.Thickness.Value;
+            Assert.Equal(purchasedVolume * backingRing.Material.Density, backingRing.WeightRoughSingle.Value, 6);
+        }
+
+        [Fact]
+        public void ShellPlateIsRolledToItsMeanDiameter()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            BehindLicenceCheck.Run(shellTube);
+
+            // The order width is the mean circumference plus the shop's wrap adder, rounded up to
+            // an eighth.
+            var shell = shellTube.Parts.OfType<Cylinder>().Single(x => x.Name == "Shell cylinder");
+            Assert.Equal(ProductForm.Plate, shell.ProductForm);
+            double meanCircumference = Math.PI * (shell.InsideDiameter.Value + shell.Thickness.Value);
+            Assert.InRange(shell.PlateOrderWrapLength.Value - meanCircumference - shell.ShopConfiguration.PlateWrapAdder, 0, 0.125);
+        }
+
+        [Fact]
+        public void SupportBafflesAreCountedOnce()
+        {
+            // Vibration supports under both nozzles and a floating head support, each counted once
+            // beside the baffles, though the tubesheet calc lays the baffles out too.
+            var shellTube = ReadmeExample.BuildShellTube();
+            var baffles = shellTube.Bundle.TransverseBaffles;
+            baffles.IncludeInletVibrationSupport = true;
+            baffles.IncludeOutletVibrationSupport = true;
+            baffles.IncludeFloatingHeadSupport = true;
+            BehindLicenceCheck.Run(shellTube);
+
+            Assert.True(baffles.InletSpanCount > 0);
+            Assert.Equal(baffles.BaffleLocations.Count + baffles.InletSpanCount + baffles.OutletSpanCount + 1 + baffles.NTIWSupportBaffleCount, baffles.PartCountPerExch);
+        }
+
+        [Fact]
+        public void StrengthWeldedOnlyTubesTakeTheWeldOffTheTubeLimit()
+        {
+            var expanded = ReadmeExample.BuildShellTube();
+            var weldedAndExpanded = ReadmeExample.BuildShellTube();
+            weldedAndExpanded.Bundle.Tubes.JointType = TubeJointType.StrengthWeldAndExpand;
+            var weldedOnly = ReadmeExample.BuildShellTube();
+            weldedOnly.Bundle.Tubes.JointType = TubeJointType.StrengthWeldOnly;
+            BehindLicenceCheck.Run(expanded);
+            BehindLicenceCheck.Run(weldedAndExpanded);
+            BehindLicenceCheck.Run(weldedOnly);
+
+            Assert.True(weldedOnly.Bundle.TubeLayout.OuterTubeLimitMax < expanded.Bundle.TubeLayout.OuterTubeLimitMax);
+            Assert.Equal(weldedAndExpanded.Bundle.TubeLayout.OuterTubeLimitMax, weldedOnly.Bundle.TubeLayout.OuterTubeLimitMax);
+        }
+
+        [Fact]
+        public void ShortTubesOnAPipeRackNeedMountingBeams()
+        {
+            // 30 ft tubes on 30 ft pipe rack centers, below the 1.25 times that lines the columns up
+            // with the rack.
+            var airCooler = ReadmeExample.BuildAirCooler();
+            airCooler.LadderAndWalkwayAssembly.MountingType = MountingType.PipeRack;
+            airCooler.LadderAndWalkwayAssembly.PipeRackCentersFeet = 30;
+            BehindLicenceCheck.Run(airCooler);
+
+            Assert.Equal(HorizontalMountingBeamRequirement.ProvidedByOthers, airCooler.LadderAndWalkwayAssembly.MountingBeamRequirement);
+            Assert.Contains(airCooler.Messages.Design, x => x.StartsWith("Consider using the tube length greater than"));
+        }
     }
 }
