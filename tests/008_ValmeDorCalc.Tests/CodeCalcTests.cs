@@ -150,5 +150,47 @@ namespace ValmeDor.Calc.Tests
             Assert.All(floatingCalc.TubesheetCalcCases.Where(x => x.IsCorrodded), x => Assert.Equal(floatingCalc.ts.Value - 0.125, x.ts.Value, 9));
             Assert.All(floatingCalc.TubesheetCalcCases.Where(x => x.IsCorrodded), x => Assert.Equal(floatingCalc.tc.Value - 0.0625, x.tc.Value, 9));
         }
+
+        /// <summary>
+        /// The standard longitudinal stress set checks each combination once, and internal
+        /// pressure with seismic bending in new condition is one of them.
+        /// </summary>
+        [Fact]
+        public void DefaultLongitudinalLoadCasesAreEachCheckedOnce()
+        {
+            var cases = LongitudinalStressLoadCase.GetDefaultLoadCases();
+
+            var keys = cases.Select(x => (x.PressureLoadType, x.LiquidLoadType, x.WindLoadType, x.SeismicLoadType, x.IsCorroded)).ToList();
+            Assert.Equal(keys.Count, keys.Distinct().Count());
+            Assert.Contains(cases, x => x.PressureLoadType == PressureLoadTypes.InternalPressure && x.LiquidLoadType == WeightLoadTypes.Operating
+                                        && x.SeismicLoadType == LoadTypes.BendingAndVerticalForce && !x.IsCorroded);
+        }
+
+        /// <summary>
+        /// TEMA RCB-7.21 for 1 in tubes: standard fit hole 1.012 in, close fit 1.010 in.
+        /// </summary>
+        [Fact]
+        public void TubesheetHoleFollowsRcb721()
+        {
+            Assert.Equal(1.012, Tema.TubesheetHoleDiameter(1.0, true), 9);
+            Assert.Equal(1.010, Tema.TubesheetHoleDiameter(1.0, false), 9);
+        }
+
+        /// <summary>
+        /// Calculating a vertical vessel again leaves one longitudinal stress result per location
+        /// in each load case.
+        /// </summary>
+        [Fact]
+        public void RecalculatedVerticalVesselKeepsOneResultPerLocation()
+        {
+            var vessel = ReadmeExample.BuildVessel();
+            vessel.IsOrientationHorizontal = false;
+            BehindLicenceCheck.Run(vessel);
+            BehindLicenceCheck.Run(vessel);
+
+            var analysis = vessel.Assembly.LongitudinalStressAnalysis;
+            Assert.NotEmpty(analysis.LoadCases);
+            Assert.All(analysis.LoadCases, x => Assert.Equal(analysis.LongitudinalStressLocations.Count, x.Results.Count));
+        }
     }
 }

@@ -258,5 +258,59 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(HorizontalMountingBeamRequirement.ProvidedByOthers, airCooler.LadderAndWalkwayAssembly.MountingBeamRequirement);
             Assert.Contains(airCooler.Messages.Design, x => x.StartsWith("Consider using the tube length greater than"));
         }
+
+        /// <summary>
+        /// A repeating event whose period is left at zero is reported and counted once; the
+        /// operating cost is still worked out.
+        /// </summary>
+        [Fact]
+        public void RepeatingEventsWithoutPeriodAreCountedOnce()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.IncludeOperatingCost = true;
+            shellTube.EvaluationPeriodYears = 20;
+            var loss = new LossEvent { Name = "Cleaning outage", IsRepeating = true, OfflineDays = 2, CostPerDay = 5000 };
+            var userEvent = new UserDefinedEvent { Name = "Inspection", RepeatEvent = true, EventCost = 3000 };
+            shellTube.OperatingEvents.Add(loss);
+            shellTube.OperatingEvents.Add(userEvent);
+            BehindLicenceCheck.Run(shellTube);
+
+            Assert.Contains("Period of 0 is invalid.  Revise the period for Cleaning outage.", shellTube.Messages.InvalidInput);
+            Assert.Contains("Period of 0 is invalid.  Revise the period for Inspection.", shellTube.Messages.InvalidInput);
+            Assert.Equal(1, loss.EventCount);
+            Assert.Equal(1, userEvent.EventCount);
+            Assert.Equal(2 * 5000 + 3000, shellTube.OperatingCost.Value, 6);
+        }
+
+        /// <summary>
+        /// The piers are sized from the finished unit: its overall length, and a thickness of at
+        /// least a tenth of the pier height, here 20 ft above grade plus the 3 ft footing depth.
+        /// </summary>
+        [Fact]
+        public void FoundationsAreSizedFromTheFinishedUnit()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.HeightAboveGrade = 20 * 12;
+            BehindLicenceCheck.Run(shellTube);
+            var pier = Assert.IsType<HorizontalVesselFoundation>(shellTube.Foundation);
+            Assert.Equal(shellTube.OverallLength.Value, pier.OverallLength, 6);
+            Assert.True(pier.PierThickness >= 0.1 * (20 + 3), pier.PierThickness.ToString());
+
+            var vessel = ReadmeExample.BuildVessel();
+            BehindLicenceCheck.Run(vessel);
+            var vesselPier = Assert.IsType<HorizontalVesselFoundation>(vessel.Foundation);
+            Assert.Equal(vessel.OverallLength.Value, vesselPier.OverallLength, 6);
+        }
+
+        /// <summary>
+        /// Hot insulation at the ends of the table: a 48 in pipe at 900 °F takes the size-48 row
+        /// (5 in), and a 6 in pipe at 1200 °F takes the highest band (4 in).
+        /// </summary>
+        [Fact]
+        public void HotInsulationCoversTheEndsOfTheTable()
+        {
+            Assert.Equal(5, InsulationSpecification.GetInsulationThickness(48, 900));
+            Assert.Equal(4, InsulationSpecification.GetInsulationThickness(6, 1200));
+        }
     }
 }
