@@ -33,4 +33,17 @@ public class OutputGridControlTests
         Assert.All(bricks.Where(b => b.Text.StartsWith("Total") || b.Text.StartsWith("98,765")), b => Assert.True(b.Font.Bold));
         Assert.False(bricks[0].Font.Bold);
     }
+
+    [Fact]
+    public void PrintLink_PrintsTheUnitsColumnAfterTheValue()
+    {
+        var grid = new OutputGridControl();
+        grid.DataSource = new List<OutputViewItem> { new OutputViewItem("Shell weight", 1234.5678, "lb", 2) };
+        var link = new PrintableComponentLink { Component = grid };
+
+        link.CreateDocument();
+
+        var row = link.PrintingSystem.Pages[0].Bricks.OfType<TextBrick>().OrderBy(b => b.Rect.Left).Select(b => b.Text).ToArray();
+        Assert.Equal(new[] { "Shell weight", "1,234.57", "lb" }, row);
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ValmeDor.Units;
 using Xunit;
 
@@ -97,6 +98,28 @@ namespace ValmeDor.Units.Tests
         public void ASystemOtherThanTheThreeSharedOnesIsRefused()
         {
             Assert.Throws<InvalidOperationException>(() => UomRepository.GetUnitOfMeasure(UomGroup.Length, new UomSystem("Imperial"), null));
+        }
+
+        [Fact]
+        public void ACostPerDayAndAMomentOfInertiaConvertIntoTheOtherUnitsOfTheirGroups()
+        {
+            var usd = new Currency("USD - US Dollar", 1, "USD");
+            var costPerTime = new UomController("CostPerTime", UomGroup.BatchVolumeCost);
+            var perHour = UomRepository.GetUnitOfMeasuresList(UomGroup.BatchVolumeCost, usd).Single(u => u.DisplayText == "currency/hour");
+            var momentOfInertia = new UomController(UomGroup.MomentOfInertia, "I", "IP", "KAB", "KCD");
+
+            Assert.Equal(10.0, costPerTime.ConvertValue(240, perHour).Value, 9);
+            Assert.Equal(416231.4256, momentOfInertia.ConvertValue(1, UomRepository.GetUnitOfMeasure(UomGroup.MomentOfInertia, UomRepository.SI, null)).Value, 4);
+        }
+
+        [Fact]
+        public void AControllerWithoutDropDownItemsOffersNoneInSiUnits()
+        {
+            var controller = Linked(new Values { Pressure = 150 }, UomGroup.Pressure, nameof(Values.Pressure));
+
+            controller.SetUomSystem(new UnitConversionArgs(UomRepository.SI, null));
+
+            Assert.Null(controller.DropDownItems());
         }
     }
 }

@@ -73,4 +73,21 @@ public class RtfDocumentServerTests
         Assert.Equal("Design pressure\tP\t150", lines[4]);
         Assert.Equal("Radius\tR\t12", lines[5]);
     }
+
+    [Fact]
+    public void AddDoubleWideTable_PutsTheFirstHalfOfTheRowsOnTheLeftAndTheRestOnTheRight()
+    {
+        var (server, calc) = TwoEquationReport();
+        var rows = new[] { new[] { "P", "150" }, new[] { "T", "300" }, new[] { "R", "12" }, new[] { "S", "20000" }, new[] { "E", "1" } };
+
+        var table = server.AddDoubleWideTable(rows);
+
+        Assert.Equal(3, table.Rows.Count);
+        var link = server.GetPrintLink();
+        link.CreateDocument();
+        var lines = link.PrintingSystem.Pages[0].Bricks.OfType<TextBrick>().Select(b => b.Text).ToList();
+        Assert.Equal("P\t150\t\tS\t20000", lines[4]);
+        Assert.Equal("T\t300\t\tE\t1", lines[5]);
+        Assert.Equal("R\t12\t\t\t", lines[6]);
+    }
 }

@@ -50,5 +50,26 @@ namespace BackRoom.Tests
                 Assert.Equal("12.00u (1.0cs)", Field<Label>(form, "currentOnHandLabel").Text);
             }
         }
+
+        [Fact]
+        public void ASaveGoesToTheLoadedItemWhenAnotherUpcIsTypedButNotLoaded()
+        {
+            using (var store = new StoreServiceStandIn())
+            {
+                WebRefHelper.ItemService.Url = store.Url("Item");
+                Func<string, int> onHand = upc => WebRefHelper.ItemService.GetItem(new GetItemRequest { Upc = upc }).Item.OnHandQuantity;
+                var form = new BackRoomForm();
+                form.SetUpc("0012345678905");
+
+                Field<TextBox>(form, "itemTextBox").Text = "0001234500005";
+                Field<TextBox>(form, "qtyOnHandTextbox").Text = "1";
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Field<Button>(form, "plusCaseButton"), new object[] { EventArgs.Empty });
+
+                // 30 + 1 case of 12 on the loaded item; the typed one keeps its 18.
+                Assert.Equal(42, onHand("0012345678905"));
+                Assert.Equal(18, onHand("0001234500005"));
+            }
+        }
     }
 }
