@@ -93,6 +93,17 @@ namespace DbSetup
 		}
 
 		/// <summary>
+		/// Ends a non-empty folder path with a backslash so a file name can follow it directly.
+		/// </summary>
+		private static string DirPath(string value)
+		{
+			var text = value ?? "";
+			if (text.Length > 0 && !text.EndsWith("\\"))
+				text += "\\";
+			return text;
+		}
+
+		/// <summary>
 		/// Escapes for the usual Windows argument parsing: an embedded quote becomes \" and a
 		/// trailing backslash is doubled so it cannot escape the closing quote. For example,
 		/// C:\dir\ becomes "C:\dir\\".
@@ -116,9 +127,9 @@ namespace DbSetup
 
 			var cmd =	$"CREATE DATABASE [{SqlName(name)}]\r\n "
 						+ $"ON  PRIMARY \r\n"
-						+ $"( NAME = N'{SqlText(name)}', FILENAME = N'{SqlText(txtDataPath.Text)}{SqlText(name)}.mdf' , SIZE = {size}MB , FILEGROWTH = 1024MB )\r\n "
+						+ $"( NAME = N'{SqlText(name)}', FILENAME = N'{SqlText(DirPath(txtDataPath.Text))}{SqlText(name)}.mdf' , SIZE = {size}MB , FILEGROWTH = 1024MB )\r\n "
 						+ $"LOG ON \r\n"
-						+ $"( NAME = N'{SqlText(name)}_log', FILENAME = N'{SqlText(txtLogPath.Text)}{SqlText(name)}_log.ldf' , SIZE = 1024MB , FILEGROWTH = 1024MB )";
+						+ $"( NAME = N'{SqlText(name)}_log', FILENAME = N'{SqlText(DirPath(txtLogPath.Text))}{SqlText(name)}_log.ldf' , SIZE = 1024MB , FILEGROWTH = 1024MB )";
 
 			try
 			{
@@ -838,7 +849,12 @@ SELECT @default_log_path as [LogPath]"
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
-				var size = int.Parse(txtAppSize.Text);
+				int size;
+				if (!int.TryParse(txtAppSize.Text, out size))
+				{
+					MessageBox.Show("Enter Size (MB)", "Missing Data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
 				var success = CreateDb(txtAppDbName.Text, size, cbAppRecovery.Text);
 				if (!success)
 				{
@@ -886,7 +902,12 @@ SELECT @default_log_path as [LogPath]"
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
-				var size = int.Parse(txtDwSize.Text);
+				int size;
+				if (!int.TryParse(txtDwSize.Text, out size))
+				{
+					MessageBox.Show("Enter Size (MB)", "Missing Data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
 				var success = CreateDb(txtDwDbName.Text, size, cbDwRecovery.Text);
 				if (!success)
 				{
@@ -921,7 +942,12 @@ SELECT @default_log_path as [LogPath]"
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
-				var size = int.Parse(txtInvoiceSize.Text);
+				int size;
+				if (!int.TryParse(txtInvoiceSize.Text, out size))
+				{
+					MessageBox.Show("Enter Size (MB)", "Missing Data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
 				var success = CreateDb(txtInvoiceDbName.Text, size, cbInvoiceRecovery.Text);
 				if (!success)
 				{
