@@ -228,9 +228,12 @@ namespace AceGetTlogs
             catch (Exception ex)
             {
                 Serilog.Log.Error(ex, "error opening sftp session");
+                session?.Dispose();
                 return;
             }
 
+            using (session)
+            {
             string fileMask = "eamj*.db*";
             var files = session.EnumerateRemoteFiles(remotePath, fileMask, EnumerationOptions.None);
 
@@ -239,7 +242,7 @@ namespace AceGetTlogs
             {
                 var fi = new FileInfo(file.Name);
 
-                string localPath = Path.Combine(destFolder, $"{fi.Name}");
+                string localPath = Path.Combine(destFolder, $"{Path.GetFileNameWithoutExtension(fi.Name)}.{storeNumber:g0}{Path.GetExtension(fi.Name)}");
                 if (File.Exists(localPath))
                 {
                     // ignore existing local file
@@ -274,6 +277,7 @@ namespace AceGetTlogs
             }
 
             Serilog.Log.Debug("{count} new tlogs downloaded", filesDownloaded);
+            }
         }
 
         private static bool CreateDirIfNotExists(Session session, string dir)
