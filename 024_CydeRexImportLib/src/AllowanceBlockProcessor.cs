@@ -70,11 +70,10 @@ namespace CydeRex.ImportLib
             {
                 AllBlocks.Add(a);
 
-                // The key joins supplier, start date, end date, description and host key with '_'
-                // and is split back apart by the Process methods, so an underscore inside
-                // SupplierId or Description shifts every later part and breaks the parse. Blocks
+                // The key joins supplier, start date, end date, description and host key with the
+                // U+001F unit separator and is split back apart by the Process methods. Blocks
                 // with the same key land in one batch.
-                string key = String.Format("{0}_{1:yyyy/MM/dd}_{2:yyyy/MM/dd}_{3}_{4}", a.SupplierId,
+                string key = String.Format("{0}\u001F{1:yyyy/MM/dd}\u001F{2:yyyy/MM/dd}\u001F{3}\u001F{4}", a.SupplierId,
                                                                                          a.StartDate,
                                                                                          a.EndDate,
                                                                                          a.Description,
@@ -113,7 +112,7 @@ namespace CydeRex.ImportLib
 
 			// The parts come from the constructor's key format; keys[4] is the host key, which can
 			// be empty.
-			string[] keys = key.Split("_".ToCharArray());
+			string[] keys = key.Split("\u001F".ToCharArray());
 			string supplierId = keys[0];
 			// The dates were written as yyyy/MM/dd, so DateTime.Parse reads them back under the
 			// current culture, as do the other two Process methods.
@@ -483,7 +482,7 @@ namespace CydeRex.ImportLib
 		{
 			AllowanceBlockResult status = new AllowanceBlockResult();
 
-			string[] keys = key.Split("_".ToCharArray());
+			string[] keys = key.Split("\u001F".ToCharArray());
 			string supplierId = keys[0];
 			DateTime start = DateTime.Parse(keys[1]);
 			DateTime end = DateTime.Parse(keys[2]);
@@ -771,7 +770,7 @@ namespace CydeRex.ImportLib
 		{
 			AllowanceBlockResult status = new AllowanceBlockResult();
 
-			string[] keys = key.Split("_".ToCharArray());
+			string[] keys = key.Split("\u001F".ToCharArray());
 			string supplierId = keys[0];
 			DateTime start = DateTime.Parse(keys[1]);
 			DateTime end = DateTime.Parse(keys[2]);

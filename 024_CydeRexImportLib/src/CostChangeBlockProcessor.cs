@@ -87,8 +87,8 @@ namespace CydeRex.ImportLib
             {
                 // The key is the supplier id, an underscore, then the effective date as MM/dd/yyyy
                 // with no time part. For example, supplier 42 gives "42_" followed by the date.
-                // The Process methods split on "_" and parse the date back, so records on the same
-                // calendar day share a block whatever their time of day.
+                // The Process methods split at the last "_" and parse the date back, so records on
+                // the same calendar day share a block whatever their time of day.
                 string key = string.Format("{0}_{1:MM/dd/yyyy}", cc.SupplierId, cc.EffDate);
                 switch (cc.Action)
                 {
@@ -134,7 +134,7 @@ namespace CydeRex.ImportLib
             OnBlockProgress(new ImportProgressEventArgs() { Message = string.Format("Cost Change Additions Key={0} Count={1:n0}", key, list.Count), Task = ImportEventTask.CostChangeProcess });
             // fields[0] is the supplier id and fields[1] is the date text written by the
             // constructor's key format.
-            string[] fields = key.Split("_".ToCharArray());
+            string[] fields = { key.Substring(0, key.LastIndexOf('_')), key.Substring(key.LastIndexOf('_') + 1) };
             string supplierId = fields[0];
             DateTime startDate = DateTime.Parse(fields[1]);
             // This description is how an existing header is found again on a later run. The
@@ -472,7 +472,7 @@ namespace CydeRex.ImportLib
             // and unchanged items are removed from the batch.
             CostChangeBlockResult res = new CostChangeBlockResult();
             OnBlockProgress(new ImportProgressEventArgs() { Message = string.Format("Cost Change Additions Key={0} Count={1:n0}", key, list.Count), Task = ImportEventTask.CostChangeProcess });
-            string[] fields = key.Split("_".ToCharArray());
+            string[] fields = { key.Substring(0, key.LastIndexOf('_')), key.Substring(key.LastIndexOf('_') + 1) };
             string supplierId = fields[0];
             DateTime startDate = DateTime.Parse(fields[1]);
             string batchDescr = CalculateDescription(supplierId, startDate, Options.DescriptionPrefix);
@@ -810,7 +810,7 @@ namespace CydeRex.ImportLib
         {
             // Removes detail lines only. The header stays even if it ends up empty.
             CostChangeBlockResult res = new CostChangeBlockResult();
-            string[] fields = key.Split("_".ToCharArray());
+            string[] fields = { key.Substring(0, key.LastIndexOf('_')), key.Substring(key.LastIndexOf('_') + 1) };
             string supplierId = fields[0];
             DateTime startDate = DateTime.Parse(fields[1]);
             // Must build the same description as the add paths, or the batch is not found.
