@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using CydeRex.Shared.Dal.EntityClasses;
@@ -136,7 +137,7 @@ namespace CydeRex.ImportLib
             // constructor's key format.
             string[] fields = { key.Substring(0, key.LastIndexOf('_')), key.Substring(key.LastIndexOf('_') + 1) };
             string supplierId = fields[0];
-            DateTime startDate = DateTime.Parse(fields[1]);
+            DateTime startDate = DateTime.ParseExact(fields[1], "MM/dd/yyyy", CultureInfo.CurrentCulture);
             // This description is how an existing header is found again on a later run. The
             // supplier and date must produce the same text each time, or a second header is
             // created.
@@ -474,7 +475,7 @@ namespace CydeRex.ImportLib
             OnBlockProgress(new ImportProgressEventArgs() { Message = string.Format("Cost Change Additions Key={0} Count={1:n0}", key, list.Count), Task = ImportEventTask.CostChangeProcess });
             string[] fields = { key.Substring(0, key.LastIndexOf('_')), key.Substring(key.LastIndexOf('_') + 1) };
             string supplierId = fields[0];
-            DateTime startDate = DateTime.Parse(fields[1]);
+            DateTime startDate = DateTime.ParseExact(fields[1], "MM/dd/yyyy", CultureInfo.CurrentCulture);
             string batchDescr = CalculateDescription(supplierId, startDate, Options.DescriptionPrefix);
 
             //
@@ -812,7 +813,7 @@ namespace CydeRex.ImportLib
             CostChangeBlockResult res = new CostChangeBlockResult();
             string[] fields = { key.Substring(0, key.LastIndexOf('_')), key.Substring(key.LastIndexOf('_') + 1) };
             string supplierId = fields[0];
-            DateTime startDate = DateTime.Parse(fields[1]);
+            DateTime startDate = DateTime.ParseExact(fields[1], "MM/dd/yyyy", CultureInfo.CurrentCulture);
             // Must build the same description as the add paths, or the batch is not found.
             string batchDescr = CalculateDescription(supplierId, startDate, Options.DescriptionPrefix);
 
