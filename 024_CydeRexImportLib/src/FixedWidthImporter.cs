@@ -112,9 +112,9 @@ namespace CydeRex.ImportLib {
 					StringBuilder skipReason = new StringBuilder();
 					if (ImportFormat.Options.SkipOptions != null && ImportFormat.Options.SkipOptions.Count > 0) {
 						foreach (var so in ImportFormat.Options.SkipOptions) {
-							// Plain Substring throws if the line is shorter than Start + Length.
-							// The field mappings below use SafeSubstring instead.
-							var input = line.Substring(so.Start, so.Length).Trim();
+							// SafeSubstring is used so a line shorter than Start + Length does not throw,
+							// as in the field mappings below.
+							var input = line.SafeSubstring(so.Start, so.Length).Trim();
 							var target = so.SkipValue.Trim();
 							switch (so.CompareType) {
 								case SkipOptionCompareType.Equals:
@@ -134,7 +134,7 @@ namespace CydeRex.ImportLib {
 								skipReason.AppendFormat("Skip Line Reason: {1} [Value {0}: {2}] (", so.CompareType, so.SkipReason, so.SkipValue);
 								if (so.SkipOutput != null && so.SkipOutput.Count > 0) {
 									foreach (var o in so.SkipOutput) {
-										string s = line.Substring(o.Start, o.Length);
+										string s = line.SafeSubstring(o.Start, o.Length);
 										skipReason.AppendFormat("{0}: {1} |", o.Description, s.Trim());
 									}
 								}
