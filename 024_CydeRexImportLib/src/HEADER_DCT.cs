@@ -56,10 +56,9 @@ namespace CydeRex.ImportLib
             // Strips the statement prefix and every ");" anywhere in the line, not just the
             // trailing one, so a value that contains ");" loses those characters too.
             var lnData = ln.Replace("INSERT INTO HEADER_DCT VALUES(", "").Replace(");", "");
-            // Splits on every comma with no regard for quotes, so a quoted value that contains a
-            // comma shifts all later fields by one. Fewer than 23 pieces makes the indexing below
-            // throw ArgumentOutOfRangeException.
-            var aryData = lnData.Split(",".ToCharArray()).Select(x => x.Trim()).ToList();
+            // Splits on commas that are outside single quotes, so a quoted value may contain a
+            // comma. Fewer than 23 pieces makes the indexing below throw ArgumentOutOfRangeException.
+            var aryData = SplitFields(lnData).Select(x => x.Trim()).ToList();
 
             // Removes all single quotes, including any inside the value, then trims the space that
             // sat inside the quotes. For example ' ABC ' becomes ABC.
@@ -87,6 +86,27 @@ namespace CydeRex.ImportLib
             H22_SystemSpecificCommand = aryData[21].Replace("'", "").Trim();
             H23_DictionaryRevision = aryData[22].Replace("'", "").Trim();
 
+        }
+
+        private static List<string> SplitFields(string data)
+        {
+            var fields = new List<string>();
+            var current = new StringBuilder();
+            var inQuotes = false;
+            foreach (var c in data)
+            {
+                if (c == '\'')
+                    inQuotes = !inQuotes;
+                if (c == ',' && !inQuotes)
+                {
+                    fields.Add(current.ToString());
+                    current.Length = 0;
+                }
+                else
+                    current.Append(c);
+            }
+            fields.Add(current.ToString());
+            return fields;
         }
 
         public override string ToString()
