@@ -168,21 +168,23 @@ namespace CydeRex.ImportLib
             foreach (LaborClockItemBlock block in items)
                 laborClockItem.ShiftLengthMins += block.ShiftLength;
 
+            SqlTransaction tx = null;
+
             // Write out labor clock item
             try
             {               
                 // The select, then insert or update, runs under RepeatableRead so the row read
                 // stays locked until commit, keeping the existence check and the write consistent.
-                this.Adapter.StartTransaction(System.Data.IsolationLevel.RepeatableRead, "ProcessLaborClockItemBlock");
+                tx = Cn.BeginTransaction(System.Data.IsolationLevel.RepeatableRead, "ProcessLaborClockItemBlock");
                              
                 // The parameter names here must match the poco property names, since Dapper binds
                 // them from the object by name.
                 LaborClockItemPoco lciPoco = Cn.Query<LaborClockItemPoco>("SELECT * FROM LaborClockItem WHERE LaborDepartmentId = @LaborDepartmentId AND StoreId = @StoreId AND ShiftDate = @ShiftDate AND PayCodeName = @PayCodeName",
-                                laborClockItem).FirstOrDefault();
+                                laborClockItem, tx).FirstOrDefault();
 
                 if (lciPoco == null)
                 {
-                    Cn.Execute("INSERT INTO LaborClockItem (LaborDepartmentId,StoreId,ShiftDate,ShiftLengthMins,PayCodeName) VALUES(@LaborDepartmentId,@StoreId,@ShiftDate,@ShiftLengthMins,@PayCodeName)", laborClockItem);
+                    Cn.Execute("INSERT INTO LaborClockItem (LaborDepartmentId,StoreId,ShiftDate,ShiftLengthMins,PayCodeName) VALUES(@LaborDepartmentId,@StoreId,@ShiftDate,@ShiftLengthMins,@PayCodeName)", laborClockItem, tx);
                     result.Added = true;
                 }
                 else
@@ -190,18 +192,19 @@ namespace CydeRex.ImportLib
                     // An existing total is replaced, not added to, so importing the same day again
                     // overwrites the stored minutes.
                     Cn.Execute("UPDATE LaborClockItem SET ShiftLengthMins = @ShiftLengthMins WHERE LaborDepartmentId = @LaborDepartmentId AND StoreId = @StoreId AND ShiftDate = @ShiftDate AND PayCodeName = @PayCodeName",
-                              laborClockItem);
+                              laborClockItem, tx);
 
                     result.Updated = true;
                 }
 
-                this.Adapter.Commit();
+                tx.Commit();
             }
             catch (Exception ex)
             {
                 // On any failure the transaction is rolled back and the group is reported as
                 // skipped, so one bad group does not stop the rest of the import.
-                this.Adapter.Rollback();
+                if (tx != null)
+                    tx.Rollback();
 
                 result.Warnings.Add(new ImportWarningEventArgs()
                 {
