@@ -36,7 +36,7 @@ namespace CydeRex.ImportLib
         public Dictionary<string, int> LaborClockMap { get; set; }
 
         /// <summary>
-        /// Dictionary of labor clock item blocks, keyed by Labor Department, Shift Date and Pay Code
+        /// Dictionary of labor clock item blocks, keyed by Labor Department, Store, Shift Date and Pay Code
         /// </summary>
         public Dictionary<string, List<LaborClockItemBlock>> ClockItems;
 
@@ -83,10 +83,10 @@ namespace CydeRex.ImportLib
                 if (!this.LaborClockMap.ContainsKey(block.ClockCode))
                     continue;
                 
-                // Blocks are grouped by department, two-digit shift date and trimmed pay code,
-                // e.g. "12_03/05/24_REG". Clock codes that map to one department share a group,
-                // and store is not part of the key.
-                string key = string.Format("{0}_{1:MM/dd/yy}_{2}", this.LaborClockMap[block.ClockCode], block.ShiftDate,block.PayCodeName.Trim());
+                // Blocks are grouped by department, store, two-digit shift date and trimmed pay
+                // code, e.g. "12_5_03/05/24_REG". Clock codes that map to one department share a
+                // group.
+                string key = string.Format("{0}_{1}_{2:MM/dd/yy}_{3}", this.LaborClockMap[block.ClockCode], block.StoreId, block.ShiftDate,block.PayCodeName.Trim());
 
                 if (this.ClockItems.ContainsKey(key))
                     this.ClockItems[key].Add(block);
@@ -156,8 +156,8 @@ namespace CydeRex.ImportLib
 
             LaborClockItemPoco laborClockItem = new LaborClockItemPoco();
 
-            // Department, date, store and pay code all come from the first item. A group mixing
-            // stores is stored under the first item's store only.
+            // Department, date, store and pay code all come from the first item; the group shares
+            // them.
             laborClockItem.LaborDepartmentId = this.LaborClockMap[items[0].ClockCode];
             laborClockItem.ShiftDate = items[0].ShiftDate;
             laborClockItem.StoreId = items[0].StoreId;

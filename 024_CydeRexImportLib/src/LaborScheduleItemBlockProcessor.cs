@@ -35,7 +35,7 @@ namespace CydeRex.ImportLib
         public Dictionary<int, int> LaborScheduleMap { get; set; }
 
         /// <summary>
-        /// Dictionary of labor schedule item blocks, keyed by Labor Department and Shift Date
+        /// Dictionary of labor schedule item blocks, keyed by Labor Department, Store and Shift Date
         /// </summary>
         public Dictionary<string, List<LaborScheduleItemBlock>> ScheduleItems;
 
@@ -82,10 +82,10 @@ namespace CydeRex.ImportLib
                 if (!this.LaborScheduleMap.ContainsKey(block.ScheduleCode))
                     continue;
                 
-                // Blocks are grouped by department and two-digit shift date only, e.g.
-                // "7_03/05/24". Different schedule codes and stores for the same department and
+                // Blocks are grouped by department, store and two-digit shift date, e.g.
+                // "7_12_03/05/24". Different schedule codes for the same department, store and
                 // day are merged.
-                string key = string.Format("{0:g0}_{1:MM/dd/yy}", this.LaborScheduleMap[block.ScheduleCode], block.ShiftDate);
+                string key = string.Format("{0:g0}_{1}_{2:MM/dd/yy}", this.LaborScheduleMap[block.ScheduleCode], block.StoreId, block.ShiftDate);
 
                 if (this.ScheduleItems.ContainsKey(key))
                     this.ScheduleItems[key].Add(block);
@@ -153,8 +153,8 @@ namespace CydeRex.ImportLib
 
             LaborScheduleItemPoco laborSchedItem = new LaborScheduleItemPoco();
 
-            // Department, date and store are taken from the first item. Other items add only their
-            // minutes, even when their store differs.
+            // Department, date and store are taken from the first item, which the group shares.
+            // Other items add only their minutes.
             laborSchedItem.LaborDepartmentId = this.LaborScheduleMap[items[0].ScheduleCode];
             laborSchedItem.ShiftDate = items[0].ShiftDate;
             laborSchedItem.StoreId = items[0].StoreId;
@@ -164,18 +164,19 @@ namespace CydeRex.ImportLib
                 laborSchedItem.ShiftLengthMins += block.ShiftLength;
 
             // Write out labor schedule item
+            SqlTransaction tx = null;
             try
             {               
                 // RepeatableRead holds the lock on the row read until commit, so the existence
                 // check and the insert or update act on the same state.
-                this.Adapter.StartTransaction(System.Data.IsolationLevel.RepeatableRead, "ProcessLaborScheduleItemBlock");
+                tx = Cn.BeginTransaction(System.Data.IsolationLevel.RepeatableRead, "ProcessLaborScheduleItemBlock");
                              
                 LaborScheduleItemPoco lciPoco = Cn.Query<LaborScheduleItemPoco>("SELECT * FROM LaborScheduleItem WHERE LaborDepartmentId = @LaborDepartmentId AND StoreId = @StoreId AND ShiftDate = @ShiftDate",
-                                laborSchedItem).FirstOrDefault();
+                                laborSchedItem, tx).FirstOrDefault();
 
                 if (lciPoco == null)
                 {
-                    Cn.Execute("INSERT INTO LaborScheduleItem (LaborDepartmentId,StoreId,ShiftDate,ShiftLengthMins) VALUES(@LaborDepartmentId,@StoreId,@ShiftDate,@ShiftLengthMins)", laborSchedItem);
+                    Cn.Execute("INSERT INTO LaborScheduleItem (LaborDepartmentId,StoreId,ShiftDate,ShiftLengthMins) VALUES(@LaborDepartmentId,@StoreId,@ShiftDate,@ShiftLengthMins)", laborSchedItem, tx);
                     result.Added = true;
                 }
                 else
@@ -183,18 +184,19 @@ namespace CydeRex.ImportLib
                     // The stored total is overwritten with this import's sum and not accumulated,
                     // so re-running a day replaces it.
                     Cn.Execute("UPDATE LaborScheduleItem SET ShiftLengthMins = @ShiftLengthMins WHERE LaborDepartmentId = @LaborDepartmentId AND StoreId = @StoreId AND ShiftDate = @ShiftDate",
-                              laborSchedItem);
+                              laborSchedItem, tx);
 
                     result.Updated = true;
                 }
 
-                this.Adapter.Commit();
+                tx.Commit();
             }
             catch (Exception ex)
             {
                 // Any exception rolls back and marks the group skipped with a warning, letting
                 // other groups continue.
-                this.Adapter.Rollback();
+                if (tx != null)
+                    tx.Rollback();
 
                 result.Warnings.Add(new ImportWarningEventArgs()
                 {
