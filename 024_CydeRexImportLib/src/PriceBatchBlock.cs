@@ -101,9 +101,17 @@ namespace CydeRex.ImportLib
 
                 case "priceamt":
                     if (String.IsNullOrWhiteSpace(value)) return;
-                    // Parse throws on text that is still not a number after cleaning, instead of
-                    // adding a validation error.
-                    PriceAmt = decimal.Parse(BlockUtils.CleanDecimal(value));
+                    // Text that is still not a number after cleaning is recorded as a validation
+                    // error.
+                    decimal dVal = 0;
+                    VALID = decimal.TryParse(BlockUtils.CleanDecimal(value), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dVal);
+                    if (!VALID)
+                    {
+                        ValidationErrors.Add(
+                            String.Format("Invalid Price: '{0}'", value));
+                    }
+                    else
+                        PriceAmt = dVal;
                     break;
 
                 case "pricemult":
