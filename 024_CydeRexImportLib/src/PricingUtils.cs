@@ -500,10 +500,9 @@ WHERE pbh.StartDate = '{1:MM/dd/yyyy}' AND pbh.EndDate IS NULL", upc, allowance.
             // This is simpler to do as a string. Here we use the regional setting to grab the decimal point 
             string valueToRoundString = string.Format("{0:n2}", valueToRound);
 
-            // The search uses the UI culture's decimal separator, while the formatting above uses
-            // the current culture, so these two must agree for the digit split to land on the
-            // cents.
-            int indexOfDecimalPoint = valueToRoundString.IndexOf(CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
+            // The search uses the current culture's decimal separator, the same culture the
+            // formatting above uses, so the digit split lands on the cents.
+            int indexOfDecimalPoint = valueToRoundString.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             // This is the second digit after the decimal point, the pennies.
             short existingPennies = short.Parse(valueToRoundString.Substring(indexOfDecimalPoint + 2));
