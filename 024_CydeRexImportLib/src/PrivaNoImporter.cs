@@ -120,7 +120,7 @@ namespace CydeRex.ImportLib
                             lastHeader = new HEADER_DCT();
                             lastHeader.Fill(aLine);
                         }
-                        else
+                        else if (lastHeader != null)
                         {
                             // Every detail statement is kept in full, including CREATE TABLE,
                             // which is otherwise ignored.
@@ -143,7 +143,7 @@ namespace CydeRex.ImportLib
                             }
                         }
                         // Model the classic C++ getline behavior
-                        while (sr.Peek() >= 0 && sr.Peek() != 13)
+                        while (sr.Peek() >= 0 && char.IsWhiteSpace((char)sr.Peek()))
                         {
                             sr.Read();
                         }
