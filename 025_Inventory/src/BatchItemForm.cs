@@ -554,7 +554,11 @@ namespace Inventory
 		public void RefreshData()
 		{
 			string newPrice = (string) Utils.GetCachedObject("manualPrice");
-			if (newPrice != null) lblUnitPrice.Text = newPrice;
+			if (newPrice != null)
+			{
+				Utils.SetCachedObject("manualPrice", null);
+				lblUnitPrice.Text = newPrice;
+			}
 			
 			// may be back from the price modification screen - check for a upc from a picklist, or from the backend
 
@@ -899,6 +903,7 @@ namespace Inventory
 						}
 						else
 						{
+							_rowId = Guid.Empty;
 							// if reclaim only, don't allow more non-reclaimable items
 							if (UIManager.OnlyReclaim && lblSMI.Text.Trim().ToUpper() != "Y")
 							{
@@ -1219,7 +1224,7 @@ namespace Inventory
 				using (SqlCommand cmd = new SqlCommand())
 				{				
 					// This deletes by the row id from the last lookup or insert. For an item never
-					// saved, that id is whatever was left from before.
+					// saved, that id is empty and matches no row.
 					cmd.CommandText = "delete from BatchItem where batchId = @batchId and storeid=@storeId and rowId=@rowId";
 
 					cmd.Parameters.Add("@batchId", UIManager.CurrentBatchId);
