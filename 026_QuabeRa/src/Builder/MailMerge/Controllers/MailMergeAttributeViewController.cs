@@ -50,7 +50,11 @@ namespace QuabeRa.Builder.MailMerge.Controllers
             {
                 // Only an exact MailMergeAttribute counts, so an attribute type derived from it
                 // does not keep the merge command visible.
-                if (attrib.GetType() == typeof(MailMergeAttribute)) return;
+                if (attrib.GetType() == typeof(MailMergeAttribute))
+                {
+                    Frame.GetController<RunMailMergeViewController>().Active.SetItemValue("", true);
+                    return;
+                }
             }
 
             // If we get here, we didn't find the attribute
