@@ -186,8 +186,8 @@ namespace QuabeRa.Builder.MailMerge
         {
             if (value != null || value is String)
             {
-                Type objectType = value.GetType();
-                return objectType.Name;
+                Type objectType = (Type)value;
+                return objectType.AssemblyQualifiedName;
             }
             return null;
         }
