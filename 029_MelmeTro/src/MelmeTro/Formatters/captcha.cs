@@ -69,16 +69,18 @@ public class captcha : SingleValueNotNullFormatter, RSBFormatter {
         // until the text measures no wider than 140 pixels. If it never fits, fontSize reaches
         // zero and the Font constructor throws.
         float fontSize = rect.Height + 1;
-        Font font;
+        Font font = null;
 
         do {
             fontSize--;
+            if (font != null) font.Dispose();
             font = new Font("Verdana", fontSize, FontStyle.Bold);
             size = gfx.MeasureString(nn, font);
         } while (size.Width > rect.Width);
 
         // The path is built five points above the size that fit, so the text can run past the
         // width before warping.
+        font.Dispose();
         font = new Font("Verdana", fontSize + 5, FontStyle.Bold);
 
         StringFormat format = new StringFormat();
@@ -123,9 +125,14 @@ public class captcha : SingleValueNotNullFormatter, RSBFormatter {
 
         // Without a file name nothing is saved and the caller gets an exception.
         if (fn.Equals("")) {
+            bmp.Dispose();
             throw new RSBException("Captcha", "To use Captcha outside of web context, please provide a filename");
         } else {
-            bmp.Save(fn, ImageFormat.Jpeg);
+            try {
+                bmp.Save(fn, ImageFormat.Jpeg);
+            } finally {
+                bmp.Dispose();
+            }
         }
         // The image only reaches the file; the formatter output is always empty.
         string val = "";
