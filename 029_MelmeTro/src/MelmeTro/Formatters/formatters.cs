@@ -971,7 +971,10 @@ namespace MelmeTro.Formatters
 			// The upper bound of Random.Next is exclusive, so the default of 100 yields 0 to 99. A
 			// range of 0 always yields 0, and a negative range makes Next throw
 			// ArgumentOutOfRangeException.
-			return i.l(generator.Next(0, range));
+			lock (generator)
+			{
+				return i.l(generator.Next(0, range));
+			}
 		}
 
 		/// <summary>

@@ -28,10 +28,12 @@ namespace MelmeTro.Formatters {
 
             string returnVal = "";
 
-            for(int x = 0; x < count; x++) {
-                if(x % 2 == 0) returnVal += (char)(48 + random.Next(10));
-                else if(x % 3 == 0) returnVal += (char)(65 + random.Next(26));
-                else returnVal += (char)(97 + random.Next(26));
+            lock (random) {
+                for(int x = 0; x < count; x++) {
+                    if(x % 2 == 0) returnVal += (char)(48 + random.Next(10));
+                    else if(x % 3 == 0) returnVal += (char)(65 + random.Next(26));
+                    else returnVal += (char)(97 + random.Next(26));
+                }
             }
 
             return returnVal;
