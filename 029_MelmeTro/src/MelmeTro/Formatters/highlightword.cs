@@ -19,7 +19,7 @@ namespace MelmeTro.Formatters
 			// An empty keyword returns the text unchanged rather than wrapping empty matches.
 			if ( U.NU(param[0]) ) return aval;
 
-			string sSubstrToReplace_WithPreamble = "<span style='background-color:FFFF00'>" + param[0] + "</span>";
+			string sSubstrToReplace_WithPreamble = "<span style='background-color:#FFFF00'>" + param[0] + "</span>";
 			// The keyword is passed through U.Ng before it goes into the pattern, and the \b
 			// anchors limit matches to whole words.
 			string sSubstrToReplace = @"\b" + U.Ng(param[0]) + @"\b";
