@@ -128,14 +128,27 @@ namespace MelmeTro.Formatters
                             res--;
                             value += ".";
                             double fraction = number % 1.0;
-                            fraction = RoundTo(decimals, fraction);
                             // This caps the number of digits at whichever is smaller: the
                             // positions left or the requested decimals.
                             int digits = Math.Min(res, decimals);
+                            fraction = RoundTo(Math.Min(digits, 15), fraction);
+                            if (fraction >= 1.0)
+                            {
+                                // The carry goes into the whole part; if that gains a digit, it
+                                // takes one of the digit positions.
+                                fraction -= 1.0;
+                                whole++;
+                                if (ToText(whole).Length > value.Length - 1)
+                                {
+                                    digits--;
+                                }
+                                value = ToText(whole) + (digits > 0 ? "." : "");
+                            }
                             // Adding 1.0 before scaling keeps leading zeros, which Substring(1)
                             // then removes. For example, a fraction of 0.05 with 2 digits gives
-                            // 105, shown as "05". Casting to long truncates instead of rounding.
-                            result = sign + value + ToText(ToLong((fraction + 1.0) * Math.Pow(10.0, (double) digits))).Substring(1);
+                            // 105, shown as "05". The scaled value is rounded before the cast, so
+                            // 0.15 gives "15" and not "14".
+                            result = sign + value + ToText(ToLong(Math.Round((fraction + 1.0) * Math.Pow(10.0, (double) digits)))).Substring(1);
                         }
                     }
                 }
