@@ -50,10 +50,15 @@ namespace MelmeTro.Formatters {
 				char c = pattern[i];
 				switch (c) {
 					case '_':					
-						b.Append(".+");
+						b.Append(".");
 						break;
 					default:
-						b.Append(c);						
+						if ((c == '^' && i == 0 && !startsWithPercent) || (c == '$' && i == pattern.Length - 1 && !endsWithPercent)) {
+							b.Append(c);
+						}
+						else {
+							b.Append(Regex.Escape(c.ToString()));
+						}
 						break;
 				}
 			}
