@@ -35,7 +35,7 @@ namespace MelmeTro.Formatters {
 
 				/// <value>Retrieve indices of the opening and closing tag brackets</value>
 				tagStart = str.IndexOf('<');
-				tagEnd = str.IndexOf('>');
+				tagEnd = str.IndexOf('>', tagStart + 1);
 
 				/// <value>parse the aval, remove the HTML tags if any</value>
 				while (tagStart >= 0 && tagEnd > 0 && tagEnd > tagStart){
@@ -43,7 +43,7 @@ namespace MelmeTro.Formatters {
 
 					str = left + wl.N(str, tagEnd + 1);
 					tagStart = str.IndexOf('<');
-					tagEnd = str.IndexOf('>');
+					tagEnd = str.IndexOf('>', tagStart + 1);
 				}
 			}
 			return str;
