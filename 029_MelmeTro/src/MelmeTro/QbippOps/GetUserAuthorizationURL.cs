@@ -33,10 +33,10 @@ namespace MelmeTro.QbippOps {
 			if(Jr.NU(ctx.GetInput("oauth_client_id")) || Jr.NU(ctx.GetInput("oauth_client_secret"))) throw new JE("An OAuth Client ID and OAuth Client Secret must be specified.");
 
 			ctx.SetOutput("url", authorizationURL);
-			// The request token and its secret go to "authtoken" and "authkey"; Auth reads them
-			// back from "token" and "secret_key".
-			ctx.SetOutput("authtoken", OAuthContext.GetToken());
-			ctx.SetOutput("authkey", OAuthContext.GetTokenSecret());
+			// The request token and its secret go to "token" and "secret_key", where Auth reads
+			// them back.
+			ctx.SetOutput("token", OAuthContext.GetToken());
+			ctx.SetOutput("secret_key", OAuthContext.GetTokenSecret());
 
 			ctx.PushItem();
 		}
