@@ -295,7 +295,11 @@ public class TextReader : Base, IEXMLpEvents {
     // Reaching two levels above the aggregate's start depth means the entry enclosing the
     // aggregate has closed, so the pending aggregate is flushed here.
     if (this.isAggregate && this.depth < (this.aggregateStartDepth - 1)) {
-      var xml = this.SerializeXML(this.aggregateChildren, "");
+      var xml = this.SerializeXML(this.aggregateChildren, "  ");
+
+      if (!Jr.NU(xml)) {
+        xml = "<" + this.aggregateColumn + "Aggregate>\r\n" + xml + "</" + this.aggregateColumn + "Aggregate>";
+      }
       this.rootManyTags.Add(new Base.ix(this.GetColumn(this.aggregateColumn + "Aggregate"), xml, this.refName));
 
       this.aggregateDepth = 0;
@@ -355,8 +359,11 @@ public class TextReader : Base, IEXMLpEvents {
     try {
       if (ex == null) {
         if (!Jr.NU(pushOnAggregate)) {
-          chunkCount = chunkCount + 1;
-          rowsPushed = rowsPushed + 1;
+          var underLimit = rowsPushed != this.limit;
+          if (underLimit) {
+            chunkCount = chunkCount + 1;
+            rowsPushed = rowsPushed + 1;
+          }
 
           int lineNum = 1;
           // rowsPushed and chunkCount go up once per entry, not per line, so the limit and the
@@ -424,7 +431,7 @@ public class TextReader : Base, IEXMLpEvents {
             }
 
             // If this is an invalid row or TypeLine items do not get pushed.
-            if ((rowsPushed != this.limit) && pushLine) {
+            if (underLimit && pushLine) {
               // This must be done last. If we are not pushing line items then 
               // the LineId that gets pushed back will muddle the data.
               if (!linePushed) {
@@ -696,7 +703,7 @@ public class UpdateObject : Base, RSBOperation {
 
     // The current record is read first so that its fields can be merged into the full update body
     // that is posted next.
-    var url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower() + "/" + Jr.NE(_ctx.GetInput("id"));
+    var url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + (Jr.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower() + "/" + Jr.NE(_ctx.GetInput("id"));
 
     try {
       LogData("Requesting data from url: " + Jr.NM(url));
@@ -726,7 +733,7 @@ public class UpdateObject : Base, RSBOperation {
       throw new JE("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
     }
 
-    url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower();
+    url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + (Jr.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower();
 
     var body = "<" + _ctx.GetInput("entityname") + " xmlns=\"http://schema.intuit.com/finance/v3\">\r\n" + AddUpdateProperties(reader) + "</" + _ctx.GetInput("entityname") + ">\r\n";
 
@@ -884,6 +891,7 @@ public class XMLReader : Base, IEXMLpEvents {
 
   public void FireStartElement(String arg0, String arg1, String attr, bool arg3) {
     xpath = xpath + "/" + GetTag(attr);
+    chars = "";
 
     var idDomain = xml.f("idDomain");
     var tagName = xml.f("refName");
