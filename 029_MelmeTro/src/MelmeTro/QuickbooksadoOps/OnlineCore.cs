@@ -108,8 +108,8 @@ namespace MelmeTro.QuickbooksadoOps {
               // Strips a wrapping tag that names the column, matched case-insensitively. For
               // example, "<Line>x</Line>" on Line gives Substring(v, 6, 13 - 4 - 3 = 6), assuming
               // Utilities.Substring takes start and end indexes.
-              if (val.ToLower().StartsWith("<" + ippColumnName.ToLower() + ">") && val.ToLower().EndsWith("</" + ippColumnName.ToLower() + ">")) {
-                val = Utilities.Substring(val, ippColumnName.Length + 2, (val.Length - ippColumnName.Length - 3));
+              if (val.ToLower().StartsWith("<" + columnName.ToLower() + ">") && val.ToLower().EndsWith("</" + columnName.ToLower() + ">")) {
+                val = Utilities.Substring(val, columnName.Length + 2, (val.Length - columnName.Length - 3));
               }
               _input.SetAttr("propertyvalue#", val);
             }
@@ -266,7 +266,7 @@ namespace MelmeTro.QuickbooksadoOps {
             String tmp = "";
             // Aggregate values are concatenated without a separator. The value at index 0 is
             // skipped, which follows the 1-based indexing used with h.Next(c, 1) below.
-            for (int k = 1; k < h.GetAttrCount(c); k++) {
+            for (int k = 1; k <= h.GetAttrCount(c); k++) {
               tmp += h.Next(c, k);
             }
             _ctx.SetOutput(c.Substring(3), tmp);
