@@ -357,7 +357,7 @@ namespace MelmeTro.QuickbooksadoOps
         // automatically remove from cache if they are in the cache to begin with
         if (autocache != null && autocache.ToLower().Equals("true") && cacheconnection != null && cacheconnection.Length > 0)
         {
-          Tx cachedb = new Tx(cachedriver.Length == 0 ? "sqlite" : cachedriver, cacheconnection);
+          Tx cachedb = new Tx(string.IsNullOrEmpty(cachedriver) ? "sqlite" : cachedriver, cacheconnection);
           try
           {
             cachedb.U();
