@@ -70,11 +70,11 @@ namespace MelmeTro.QuickbooksadoOps
 				else if (!Jr.NU(_ctx.GetInput(objectName + "Id")))
 				{
 					string rid = _ctx.GetInput(objectName + "Id");
-					if (_ctx.GetInput("parenttype").Equals("IPPEntity"))
+					if ("IPPEntity".Equals(_ctx.GetInput("parenttype")))
 					{
 						_input.SetAttr("objectid", rid);
 					}
-					else if (_ctx.GetInput("parenttype").Equals("IPPTransaction"))
+					else if ("IPPTransaction".Equals(_ctx.GetInput("parenttype")))
 					{
 						_input.SetAttr("transactionid", rid);
 					}
