@@ -54,6 +54,7 @@ namespace MelmeTro.QuickbooksadoOps
       if (!Jr.NU(_lineKey))
       {
         string lineId = ctx.GetInput("LineId");
+        if (Jr.NU(lineId)) lineId = ctx.GetInput("lineid");
         _lineKey = "qb:" + _lineKey.ToLower();
 
         // strip out the line item results that aren't the line qb:txnlineid
@@ -62,7 +63,7 @@ namespace MelmeTro.QuickbooksadoOps
           Eq item = (Eq)results.T(rr);
           if (!Jr.NU(item.E(_lineKey)))
           {
-            if (lineId.Equals(item.E(_lineKey)))
+            if (item.E(_lineKey).Equals(lineId))
             {
               // found it, remove the first item ahead of it
               if (rr > 0)
