@@ -77,9 +77,9 @@ public sealed class AuthorizedUserList : ICloneable, System.Collections.Generic.
       throw new NotSupportedException("Operation prohibited: list is read-only.");
     }
 
-    // Checks the wrapped value against the inner list, which holds unwrapped items, so the result
-    // can differ from what Remove actually did.
-    bool result = instance.Contains(value);
+    // Checks the unwrapped value against the inner list, which holds unwrapped items, before
+    // removing it.
+    bool result = instance.Contains(Unwrap(value));
     instance.Remove(Unwrap(value)); 
 
     return result;
@@ -293,7 +293,7 @@ public sealed class AuthorizedUserList : ICloneable, System.Collections.Generic.
     // to the copy.
     rqo40A.NCN items = new rqo40A.NCN();
     for (int i = 0; i<this.Count; i++){ 
-		items.Add(this[i].Clone()); 
+		items.Add(Unwrap(this[i].Clone())); 
 	}
     object newCol = new AuthorizedUserList(items, readOnlyList);
     return newCol;
