@@ -1098,6 +1098,7 @@ namespace System.Data.RSSBus.QuickBooks {
             // Each default here must agree with the property's DefaultValue attribute and with the
             // reset in Remove. Otherwise the designer treats the value as changed and writes it
             // out.
+            base.Clear();
             _ApplicationName = "";
             _AutoCache = false;
             _CacheConnection = "";
