@@ -218,18 +218,19 @@ namespace rqo40A {
 			int count = ColumnSchema.ColumnCount(record);			
 			StringBuilder sql = new StringBuilder();
 			String prefix = connection.NH();
+			bool first = true;
 			sql.Append("INSERT INTO ").Append(connection.q(table.N())).Append(" (");
 			for ( var column = 1; column <= count; column++) {
 				if (ColumnSchema.IsExpression(record,column)) { continue; }
-				// The separator test uses the ordinal and not whether a column was already
-				// written. If column 1 is an expression column, the list begins with a comma.
-				if (column > 1) { sql.Append(", "); }
+				// The separator test uses whether a column was already written, not the ordinal.
+				if (!first) { sql.Append(", "); }
 				sql.Append(connection.q(ColumnSchema.ColumnName(record,column)));
+				first = false;
 			}
 			sql.Append(") VALUES (");
 			for ( var column = 1; column <= count; column++) {
 				if (ColumnSchema.IsExpression(record,column)) { continue; }
-				if (column > 1) { sql.Append(", "); }
+				if (columns.T() > 0) { sql.Append(", "); }
 				sql.Append(prefix).Append("p").Append(column);
 				columns.Add(column);
 			}
