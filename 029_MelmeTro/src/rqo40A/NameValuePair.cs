@@ -41,7 +41,7 @@ namespace rqo40A
         {
             if (trim)
             {
-                while (start < chars.Length && NameValuePair.IsSpace(chars[start]))
+                while (start < end && NameValuePair.IsSpace(chars[start]))
                 {
                     start++;
                 }
