@@ -23,8 +23,8 @@ namespace rqo40A
 		private static string MinBalanceAttr = "QBMinBalance";
 		private static string AccountMatchTypeAttr = "QBAccountMatchType";
 		private static string EntityMatchTypeAttr = "QBEntityMatchType";
-		private static string ItemMatchTypeAttr = "QBEntityMatchType";
-		private static string ClassMatchTypeAttr = "QBEntityMatchType";
+		private static string ItemMatchTypeAttr = "QBItemMatchType";
+		private static string ClassMatchTypeAttr = "QBClassMatchType";
 		private static string ValidateQueryAttr = "QBValidateQuery";
 		private static string OrderByAttr = "QBOOrderBy";
 		private static string WhereAttr = "QBOWhere";
@@ -1403,7 +1403,7 @@ namespace rqo40A
 			}
 			else if (op.Equals("ENDSWITH"))
 			{
-				queryOp = "BeginsWith";
+				queryOp = "EndsWith";
 			}
 			else if (op.Equals("IN"))
 			{
@@ -1522,6 +1522,36 @@ namespace rqo40A
 					}
 				}
 			}
+			// Wildcard rewriting applies only when queryOp holds one of these names. It works on the
+			// first value before the value is quoted, so the wildcards end up inside the quotes.
+			if (queryOp.Equals("EndsWith"))
+			{
+				if (!((string)values.T(0)).StartsWith("%") && !((string)values.T(0)).StartsWith("*"))
+				{
+					values.U(0, "%" + (string)values.T(0));
+				}
+				queryOp = "LIKE";
+			}
+			else if (queryOp.Equals("StartsWith"))
+			{
+				if (!((string)values.T(0)).EndsWith("%") && !((string)values.T(0)).EndsWith("*"))
+				{
+					values.U(0, (string)values.T(0) + "%");
+				}
+				queryOp = "LIKE";
+			}
+			else if (queryOp.Equals("Contains"))
+			{
+				if (!((string)values.T(0)).StartsWith("%") && !((string)values.T(0)).StartsWith("*"))
+				{
+					values.U(0, "%" + (string)values.T(0));
+				}
+				if (!((string)values.T(0)).EndsWith("%") && !((string)values.T(0)).EndsWith("*"))
+				{
+					values.U(0, (string)values.T(0) + "%");
+				}
+				queryOp = "LIKE";
+			}
 			// Each value is converted according to the column's data type and then quoted. Date
 			// parsing goes through JC, and its failure behaviour is whatever JC does.
 			for (int j = 0; j < values.x(); j++)
@@ -1562,36 +1592,6 @@ namespace rqo40A
 					}
 					values.U(j, "'" + (string)values.T(j) + "'");
 				}
-			}
-			// Wildcard rewriting applies only when queryOp holds one of these names. The value it
-			// works on is the first one, which is already quoted.
-			if (queryOp.Equals("EndsWith"))
-			{
-				if (!((string)values.T(0)).StartsWith("%") && !((string)values.T(0)).StartsWith("*"))
-				{
-					values.U(0, (string)values.T(0) + "%");
-				}
-				queryOp = "LIKE";
-			}
-			else if (queryOp.Equals("StartsWith"))
-			{
-				if (!((string)values.T(0)).EndsWith("%") && !((string)values.T(0)).EndsWith("*"))
-				{
-					values.U(0, (string)values.T(0) + "%");
-				}
-				queryOp = "LIKE";
-			}
-			else if (queryOp.Equals("Contains"))
-			{
-				if (!((string)values.T(0)).StartsWith("%") && !((string)values.T(0)).StartsWith("*"))
-				{
-					values.U(0, (string)values.T(0) + "%");
-				}
-				if (!((string)values.T(0)).EndsWith("%") && !((string)values.T(0)).EndsWith("*"))
-				{
-					values.U(0, (string)values.T(0) + "%");
-				}
-				queryOp = "LIKE";
 			}
 			if (queryOp.Equals("IN"))
 			{
