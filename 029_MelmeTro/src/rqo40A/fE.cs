@@ -102,6 +102,7 @@ namespace rqo40A
 			// When form fields are sent as a query string, the verb is switched to "get" here,
 			// before the method dispatch further down. Such a request therefore takes the GET
 			// branch and the GET request-log line.
+			wT requestedVerb = this.v;
 			if (wl.U(this.v, "post"))
 			{
 				if (!Jr.NU(this.Z) && wl.U(this.Z, "querystring"))
@@ -120,6 +121,7 @@ namespace rqo40A
 				}
 				catch (Exception error)
 				{
+					this.v = requestedVerb;
 					throw new JE(error.Message);
 				}
 				http.Na(stream);
@@ -551,6 +553,7 @@ namespace rqo40A
 					}
 				}
 				http.Dispose();
+				this.v = requestedVerb;
 			}
 		}
 		private wT GetCharset(wT contentType)
