@@ -534,9 +534,9 @@ namespace DataBridge
                         }
                     }
 
-                    // Ends each row by swapping its last comma for CRLF. This relies on every
-                    // value having had its commas removed, so the final character is always the
-                    // separator just appended.
+                    // Ends each row by swapping its last comma for CRLF. Every value is appended
+                    // with a trailing comma, so the final character is always the separator just
+                    // appended.
                     sbCSV.Replace(",", "\r\n", sbCSV.Length - 1, 1);
                 }
 
@@ -557,10 +557,13 @@ namespace DataBridge
         {
             try
             {
-                // Commas inside a value are replaced with spaces rather than quoted, so "Smith,
-                // Jr" is written as "Smith  Jr". Quotes and line breaks are left as they are, so a
-                // note holding a newline spans more than one line of the file.
-                return System.Text.RegularExpressions.Regex.Replace(input, "[,]", " ");
+                // A value holding a comma, quote or line break is wrapped in quotes with inner
+                // quotes doubled, so it stays in one CSV field.
+                if (input.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                {
+                    return "\"" + input.Replace("\"", "\"\"") + "\"";
+                }
+                return input;
             }
             catch (Exception ex)
             {

@@ -18,7 +18,7 @@ public class DataBridgeTests
         target.GetType().GetProperty(name, Any)?.GetValue(target) ?? target.GetType().GetField(name, Any).GetValue(target);
 
     [Fact]
-    public void CsvWriterWritesHeaderAndRowsWithCommasInValuesAsSpaces()
+    public void CsvWriterWritesHeaderAndRowsQuotingValuesWithCommasOrQuotes()
     {
         string folder = Path.Combine(Path.GetTempPath(), "databridge-csv-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
@@ -38,7 +38,7 @@ public class DataBridgeTests
 
         Assert.True(written);
         string file = Directory.GetFiles(folder, "Customers_*.csv").Single();
-        Assert.Equal("Customer_Number,Name,Balance\r\n0001,Smith  Jane,12.5\r\n0002,Acme \"Lawn\" Care,\r\n", File.ReadAllText(file));
+        Assert.Equal("Customer_Number,Name,Balance\r\n0001,\"Smith, Jane\",12.5\r\n0002,\"Acme \"\"Lawn\"\" Care\",\r\n", File.ReadAllText(file));
     }
 
     [Fact]
