@@ -183,7 +183,7 @@ namespace DataBridge
 									oCmd.Parameters.Clear();
 
 									// Update the amount the customer owes
-									oCmd.CommandText = "INSERT INTO Chrgspymts (Customer_Number, Location_ID, [Date], [Time], Trans_Type, Comment, Check_Number, Amount, Sales_Tax_Rate, Long_Service_Desc, Field1, Field2) VALUES ('" + Strings.Format(FenmelioCustomerID, "0000").ToString() + "', '001', '" + Strings.Format(DateAndTime.Now, "yyyy-MM-dd") + "', '" + DateAndTime.Now.ToShortTimeString() + "', 'C', 'Beginning Balance', '', " + Conversion.Val(customer.BeginningBalance).ToString() + ", " + 0.ToString() + ", '', '', '' )";
+									oCmd.CommandText = "INSERT INTO Chrgspymts (Customer_Number, Location_ID, [Date], [Time], Trans_Type, Comment, Check_Number, Amount, Sales_Tax_Rate, Long_Service_Desc, Field1, Field2) VALUES ('" + Strings.Format(FenmelioCustomerID, "0000").ToString() + "', '001', '" + Strings.Format(DateAndTime.Now, "yyyy-MM-dd") + "', '" + DateAndTime.Now.ToShortTimeString() + "', 'C', 'Beginning Balance', '', " + Conversion.Val(customer.BeginningBalance).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + 0.ToString() + ", '', '', '' )";
 									oCmd.ExecuteNonQuery();
 
 									// Import the record into the Location table
