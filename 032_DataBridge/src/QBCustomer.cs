@@ -180,8 +180,8 @@ namespace DataBridge
 		{
 			try
 			{
-				// Set before the query runs, so if the query fails the list is empty rather than
-				// null and no customer is flagged as a duplicate.
+				// Set before the query runs. If the query fails the list is set to null, so that
+				// List() imports nothing rather than treating every customer as new.
 				IDList = new List<string>();
 
 				using (OleDbConnection oConn = new OleDbConnection(AppConnect.GKConnect))
@@ -206,6 +206,7 @@ namespace DataBridge
 			}
 			catch (Exception ex)
 			{
+				IDList = null;
 			}
 		}
 	
@@ -267,6 +268,10 @@ namespace DataBridge
 			{
 				// Refresh the list of already-imported ID's
 				LoadIDList();
+				if (IDList == null)
+				{
+					throw new InvalidOperationException("Unable to load imported customer IDs");
+				}
 
 				// Open a connection and run a query
 				using (QuickBooksConnection oRssConn = new QuickBooksConnection(AppConnect.QBConnect, "YOUR_RSSBUS_RUNTIME_KEY"))
