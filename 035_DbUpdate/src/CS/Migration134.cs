@@ -139,7 +139,7 @@ WHERE
 	batchid IS NOT NULL 
 	AND batch_price = 0
 
-UPDATE #price SET batch_multiple = reg_dealqty WHERE batchid IS NOT NULL AND batch_multiple = 0
+UPDATE #price SET batch_multiple = CASE WHEN reg_dealqty = 0 THEN 1 ELSE reg_dealqty END WHERE batchid IS NOT NULL AND batch_multiple = 0
 
 -- extend batch_price, batch_multiple
 UPDATE #price SET price = batch_price / batch_multiple WHERE batchid IS NOT NULL AND batch_price_method IN ('A', 'B', 'C')
@@ -199,13 +199,13 @@ WHERE coupon_type = 'E' AND coupon_price > 990.00 AND coupon_price < 999.01 AND 
 
 -- cents OFF
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=4 
 WHERE coupon_type = 'A' AND coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
 
 -- cents OFF 'D' coupon
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=12 
 WHERE coupon_type = 'D' AND  coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
 

@@ -255,7 +255,7 @@ WHERE coupon_type = 'A' AND advertized = 1 AND handled IS NULL
 -- SET scan_price TO 0.01 TO make it beat ALL pricing schemes including 'turkey buck'
 UPDATE #price SET 
 	scan_price = 0.01, 
-	coupon_reduction_amount = price - (coupon_price / limit), 
+	coupon_reduction_amount = price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END), 
 	handled = 9 
 WHERE coupon_type IN ('A', 'B', 'C', 'D') AND coupon_price = .01 AND handled IS NULL
 
