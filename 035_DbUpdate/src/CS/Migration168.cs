@@ -18,10 +18,12 @@ AS
 
 DECLARE @num INT
 
+BEGIN TRANSACTION
+
 SELECT 
     @num = NextNumber 
 FROM 
-    s3KeySequence 
+    s3KeySequence WITH (UPDLOCK, HOLDLOCK)
 WHERE 
     KeyType=@keyType
 
@@ -32,9 +34,11 @@ IF @num IS NULL BEGIN
 END ELSE BEGIN
    UPDATE s3KeySequence SET NextNumber = @num+1 WHERE KeyType = @keyType
    SELECT @nextNumber = @num
-END";
-            // The read and the update are separate statements, so callers must not assume the
-            // ALTER makes the key handout atomic.
+END
+
+COMMIT TRANSACTION";
+            // The read and the update run in one transaction under an update lock, so concurrent
+            // callers for the same key type are served one after another.
             db.Execute(commandText);
         }
     }
