@@ -35,8 +35,8 @@ DECLARE @m1 INT
 DECLARE @m2 INT
 DECLARE @m3 INT
 SET @m1 = CHARINDEX(0x01, @ci, 2)
-SET @m2 = CHARINDEX(0x02, @ci)
-SET @m3 = CHARINDEX(0x03, @ci)
+SET @m2 = CHARINDEX(0x02, @ci, 2)
+SET @m3 = CHARINDEX(0x03, @ci, 2)
 
 DECLARE @auditMode TINYINT
 DECLARE @userName VARCHAR(50)
@@ -48,9 +48,9 @@ IF @auditMode IS NULL BEGIN
 END
 
 IF @m1 > 0 AND @m2 > 0 AND @m3 > 0 BEGIN
-	SET @userName = CAST(SUBSTRING(@ci, 2, @m1-2) AS VARCHAR)
-	SET @auditSource = CAST(SUBSTRING(@ci, @m1+1, @m2-@m1-1) AS VARCHAR)
-	SET @extraInfo = CAST(SUBSTRING(@ci, @m2+1, @m3-@m2-1) AS VARCHAR)
+	SET @userName = CAST(SUBSTRING(@ci, 2, @m1-2) AS VARCHAR(50))
+	SET @auditSource = CAST(SUBSTRING(@ci, @m1+1, @m2-@m1-1) AS VARCHAR(50))
+	SET @extraInfo = CAST(SUBSTRING(@ci, @m2+1, @m3-@m2-1) AS VARCHAR(255))
 END
 
 IF ISNULL(@userName,'') = '' SET @userName = SYSTEM_USER
