@@ -98,7 +98,7 @@ END
             // a change between NULL and a value count as a difference. A change between NULL and
             // the substitute itself counts as no change. For example, Price going from NULL to -1
             // compares as -1 against -1 and writes no row. DELETED is matched to INSERTED by Upc
-            // alone. The PriceType 'C' exclusion tests the new row only. A row that changes to 'C'
+            // and StoreId. The PriceType 'C' exclusion tests the new row only. A row that changes to 'C'
             // is therefore not audited, while a row that changes away from 'C' is audited.
             string updatePPSql = @"
 CREATE TRIGGER [dbo].[au_ProductPrice]
@@ -120,42 +120,42 @@ SET @now = GETDATE()
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'Price', CONVERT(VARCHAR, i.Price), CONVERT(VARCHAR, d.Price), ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.Price,-1) <> ISNULL(i.Price,-1) AND i.PriceType <> 'C'
 
 -- PriceMethod
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'PriceMethod', i.PriceMethod, d.PriceMethod, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.PriceMethod,'') <> ISNULL(i.PriceMethod,'') AND i.PriceType <> 'C'
 
 -- MultiPriceGroup
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'MultiPriceGroup', i.MultiPriceGroup, d.MultiPriceGroup, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.MultiPriceGroup,-1) <> ISNULL(i.MultiPriceGroup,-1) AND i.PriceType <> 'C'
 
 -- DealType (IsCustomPriced)
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'IsCustomPriced', CASE i.DealType WHEN 'C' THEN 'Yes' ELSE 'No' END, CASE d.DealType WHEN 'C' THEN 'Yes' ELSE 'No' END, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.DealType,'') <> ISNULL(i.DealType,'') AND i.PriceType <> 'C'
 
 -- DealQty
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'DealQty', i.DealQty, d.DealQty, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.DealQty,-1) <> ISNULL(i.DealQty,-1) AND i.PriceType <> 'C'
 
 -- DealPrice
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'DealPrice', CONVERT(VARCHAR, i.DealPrice), CONVERT(VARCHAR, d.DealPrice), ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.DealPrice,-1) <> ISNULL(i.DealPrice,-1) AND i.PriceType <> 'C'
 
 -- PriceMult
