@@ -278,11 +278,12 @@ WHERE
 -- get regular retail 
 DECLARE @regRetail DECIMAL(18,4)
 SELECT 
-	@regRetail = ppn.price/ppn.dealqty
+	@regRetail = ppn.price / CASE ISNULL(ppn.dealqty,1) WHEN 0 THEN 1 ELSE ISNULL(ppn.dealqty,1) END
 FROM
 	ProductPrice ppn
 WHERE
 	ppn.Upc = @upc
+	AND ppn.StoreId = @storeId
 	AND ppn.PriceType='N'
 
 -- set ReturnDetail.lowestprice

@@ -1967,6 +1967,7 @@ FROM
 	ProductPrice ppn
 WHERE
 	ppn.Upc = @upc
+	AND ppn.StoreId = @storeId
 	AND ppn.PriceType='N'
 
 -- set ReturnDetail.lowestprice

@@ -1916,6 +1916,7 @@ FROM
 	ProductPrice ppn
 WHERE
 	ppn.Upc = @upc
+	AND ppn.StoreId = @storeId
 	AND ppn.PriceType='N'
 
 -- set ReturnDetail.lowestprice
