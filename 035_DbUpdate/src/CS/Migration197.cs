@@ -220,13 +220,13 @@ WHERE coupon_type = 'E' AND coupon_price > 990.00 AND coupon_price < 999.01 AND 
 UPDATE #price SET 
 	coupon_reduction_amount = coupon_price / limit, 
 	handled=4 
-WHERE coupon_type = 'A' AND coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
+WHERE coupon_type = 'A' AND coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND limit <> 0 AND handled IS NULL
 
 -- cents OFF 'D' coupon
 UPDATE #price SET 
 	coupon_reduction_amount = coupon_price / limit, 
 	handled=12 
-WHERE coupon_type = 'D' AND  coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
+WHERE coupon_type = 'D' AND  coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND limit <> 0 AND handled IS NULL
 
 -- net price 
 UPDATE #price SET 
@@ -254,7 +254,7 @@ UPDATE #price SET
 	scan_price = coupon_price / limit,
 	price = coupon_price / limit,
 	handled = 7 
-WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price > reg_unit_price AND handled IS NULL
+WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price > reg_unit_price AND limit <> 0 AND handled IS NULL
 
 -- turkey buck
 -- SET scan_price TO 0.02 TO make it beat ALL pricing schemes EXCEPT 'meal deal'

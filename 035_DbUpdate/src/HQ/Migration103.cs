@@ -239,7 +239,7 @@ UPDATE #price SET
 	scan_price = coupon_price / limit,
 	price = coupon_price / limit,
 	handled = 7 
-WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price > reg_unit_price AND handled IS NULL
+WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price > reg_unit_price AND limit <> 0 AND handled IS NULL
 
 -- turkey buck
 -- SET scan_price TO 0.02 TO make it beat ALL pricing schemes EXCEPT 'meal deal'
