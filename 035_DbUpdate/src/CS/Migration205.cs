@@ -156,6 +156,7 @@ INSERT  INTO ProductStore
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -192,6 +193,7 @@ INSERT  INTO ProductPrice
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -261,6 +263,7 @@ INSERT  INTO [Register4680]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -279,6 +282,7 @@ INSERT INTO ProductTag
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
 	ROLLBACK TRANSACTION
+	SET CONTEXT_INFO @saveCi
 	RETURN
 END
 
@@ -330,6 +334,7 @@ INSERT  INTO SupplierProduct
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -360,6 +365,7 @@ INSERT  INTO [MultiStoreSupplier]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 

@@ -19,12 +19,11 @@ namespace DbUpdate.CS {
 			// expressions fall through to 0. Each copy step checks @@ERROR and rolls back, so the
 			// clone is all or nothing for the errors it catches. Audit mode is switched to 0 by
 			// rewriting the first byte of the session context info; the original value is put back
-			// just before commit. A return after a rollback skips that restore, so the session
-			// keeps audit mode 0. The stock, on-order and inventory cost fields and the coupon upc
-			// start empty, and only price type N is copied. Supplier links are copied only for DSD
-			// suppliers. When none are copied and the default_cloning_supplierid option is set,
-			// that supplier is attached as primary, unauthorized, in every store whose software
-			// version is not HQ.
+			// before commit and before each return after a rollback. The stock, on-order and
+			// inventory cost fields and the coupon upc start empty, and only price type N is
+			// copied. Supplier links are copied only for DSD suppliers. When none are copied and
+			// the default_cloning_supplierid option is set, that supplier is attached as primary,
+			// unauthorized, in every store whose software version is not HQ.
 			string sproc = @"
 ALTER PROCEDURE [dbo].[Product_Clone]
     @oldUpc CHAR(13)
@@ -183,6 +182,7 @@ INSERT  INTO ProductStore
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -219,6 +219,7 @@ INSERT  INTO ProductPrice
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -294,6 +295,7 @@ INSERT  INTO [Register4680]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -312,6 +314,7 @@ INSERT INTO ProductTag
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
 	ROLLBACK TRANSACTION
+	SET CONTEXT_INFO @saveCi
 	RETURN
 END
 
@@ -363,6 +366,7 @@ INSERT  INTO SupplierProduct
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -393,6 +397,7 @@ INSERT  INTO [MultiStoreSupplier]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
