@@ -164,6 +164,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	-- 
 	IF @batchId IS NOT NULL BEGIN
+		SET @batchSpecialPrice = NULL
 		SELECT
 			@batchSpecialPrice = pbd.BatchSpecialPrice
 			,@batchDealQty = pbd.BatchDealQty
@@ -230,6 +231,8 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	FETCH NEXT FROM curItems INTO @upc
 END
+CLOSE curItems
+DEALLOCATE curItems
 ";
 
 		// The ALTER replaces the existing procedure, so the whole body must be resent even when
