@@ -251,7 +251,7 @@ INSERT INTO OrderAudit (OrderId, AuditTime, AuditInfo, LoginName) VALUES
 )
 
 
-DECLARE @newTotalCases SMALLINT
+DECLARE @newTotalCases INT
 EXEC OrderHeader_UpdateCounts @orderId, @newTotalCases OUTPUT
 SET @orderTotalCaseQuantity = @newTotalCases
 ";
@@ -370,8 +370,8 @@ SET @casesOUT = @cases
 		}
 
 		/// <summary>
-		/// This redefines OrderDetail_IncrementOrderQty with the same parameters and the same logic
-		/// as Step03.
+		/// This redefines OrderDetail_IncrementOrderQty with the same parameters and the logic of
+		/// Step03, except that the pack size falls back to ProductXRef as in OrderDetail_InsertUpdate.
 		/// </summary>
 		private void Step07( IDatabase db ) {
 			string sql = @"ALTER PROCEDURE [dbo].[OrderDetail_IncrementOrderQty]
@@ -402,6 +402,16 @@ WHERE
 	supplierid = @supplierId 
 	AND upc = @upc
 	AND suppliersku = @sku
+IF @pack IS NULL BEGIN
+	SELECT
+		@pack = xr.PackageSize
+	FROM
+		ProductXRef xr
+	WHERE
+		SupplierId = @supplierId 
+		AND SupplierSKU = @sku
+		AND UPC = @upc
+END
 IF @pack IS NULL BEGIN
 	SET @pack = 1
 END
