@@ -46,7 +46,7 @@ IF @orderIdToInclude IS NULL BEGIN
 
 	SELECT 
 		ISNULL(od.Units, 0) AS Units,	
-		ISNULL(od.Units / ISNULL(sp.PackageSize,1), 0) as Cases,
+		ISNULL(od.Units / ISNULL(NULLIF(sp.PackageSize,0),1), 0) as Cases,
 		oh.OrderId,
 		ISNULL(oh.PONumber,'') as PONumber,
 		oh.DeliveryDate,
@@ -78,7 +78,7 @@ IF @orderIdToInclude IS NULL BEGIN
 END ELSE BEGIN
 	SELECT 
 		ISNULL(od.Units, 0) AS Units,	
-		ISNULL(od.Units / ISNULL(sp.PackageSize,1), 0) as Cases,
+		ISNULL(od.Units / ISNULL(NULLIF(sp.PackageSize,0),1), 0) as Cases,
 		oh.OrderId,
 		ISNULL(oh.PONumber,'') as PONumber,
 		oh.DeliveryDate,

@@ -20,7 +20,7 @@ namespace DbUpdate.CS
             // The three inserts must stay in this order. The NOF insert's NOT EXISTS looks at the
             // rows the ONFILE and XREF inserts already wrote, and allowances are totalled from
             // ONFILE UPCs only. Cases uses integer division, so 25 units at pack 12 gives 2 cases.
-            // A NULL pack divides by 1, but a pack of 0 raises a divide-by-zero error.
+            // A NULL or 0 pack divides by 1.
             string q = @"ALTER       PROCEDURE [dbo].[OrderDetail_SelectByOrderId]
 	@orderId INT
 	,@supplierSku CHAR(13) = NULL 
@@ -80,7 +80,7 @@ insert into @temp SELECT
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(sp.packagesize,1) as  Cases
+	,od.units / ISNULL(NULLIF(sp.packagesize,0),1) as  Cases
 	,sp.packagesize as Pack
 	,sp.productcost as CaseCost
 	,sp.SMI AS SMI
@@ -162,7 +162,7 @@ insert into @temp select
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(xr.PackageSize,1) as  Cases
+	,od.units / ISNULL(NULLIF(xr.PackageSize,0),1) as  Cases
 	,NULL
 	,NULL
 	,NULL

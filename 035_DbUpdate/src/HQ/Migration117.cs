@@ -16,9 +16,8 @@ namespace DbUpdate.HQ
             // the cross-reference with an empty PRI for the line's supplier is applied first. A
             // PRI of 'N' is applied only when that first pass found nothing. A line ends up as
             // 'XREF' if a cross-reference was found and as 'NOF' otherwise. Cases divides units by
-            // the pack size, treating a missing pack size as 1; a pack size stored as 0 still
-            // divides by zero. The item_view join matches on UPC only, with no StoreId filter, so
-            // a line can repeat once per store.
+            // the pack size, treating a missing or zero pack size as 1. The item_view join matches
+            // on UPC only, with no StoreId filter, so a line can repeat once per store.
             string sql = @"
 ALTER       PROCEDURE [dbo].[OrderDetail_SelectByOrderId]
 	@orderId INT
@@ -35,7 +34,7 @@ SELECT
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(sp.packagesize,1) as  Cases
+	,od.units / ISNULL(NULLIF(sp.packagesize,0),1) as  Cases
 	,sp.packagesize as Pack
 	,sp.productcost as CaseCost
 	,sp.SMI AS SMI

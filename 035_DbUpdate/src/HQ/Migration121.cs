@@ -24,7 +24,7 @@ DECLARE @cases SMALLINT
 
 IF @upc IS NOT NULL BEGIN
 	SELECT
-		@cases = ISNULL(od.units / ISNULL(sp.packagesize,1),0)
+		@cases = ISNULL(od.units / ISNULL(NULLIF(sp.packagesize,0),1),0)
 	FROM
 		orderdetail od
 	LEFT OUTER JOIN supplierproduct sp ON
