@@ -323,7 +323,8 @@ SELECT
 FROM 
 	#price
 ORDER BY
-	scan_price ASC
+	CASE WHEN scan_price IS NULL THEN 1 ELSE 0 END
+	,scan_price ASC
 	,limit ASC
 	,handled DESC
 ");

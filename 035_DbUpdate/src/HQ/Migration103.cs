@@ -304,7 +304,8 @@ FROM
 WHERE 
 	handled IS NOT NULL
 ORDER BY 
-	scan_price ASC
+	CASE WHEN scan_price IS NULL THEN 1 ELSE 0 END
+	,scan_price ASC
 	,limit ASC
 	,handled DESC
 ";
