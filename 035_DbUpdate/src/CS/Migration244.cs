@@ -302,9 +302,8 @@ begin
 end
 ");
 
-			// Detail rows are matched to their old values on BatchId only, not on Upc, so an
-			// update touching several items in one batch pairs every new row with every old row of
-			// that batch, and an item can be logged against another item's old value.
+			// Detail rows are matched to their old values on BatchId and Upc, so an update
+			// touching several items in one batch logs each item against its own old value.
 			db.Execute(@"CREATE trigger [dbo].[au_ProductBatchDetail] on [dbo].[ProductBatchDetail] after update as 
 begin
 	set nocount on
@@ -317,7 +316,7 @@ begin
 				,'PriceMethod', isnull(i.BatchPriceMethod,''), isnull(d.BatchPriceMethod,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.BatchPriceMethod,'') <> isnull(i.BatchPriceMethod,'')
 		end
 		if update(BatchDealQty) begin
@@ -326,7 +325,7 @@ begin
 				,'Multiple', isnull(i.BatchDealQty,''), isnull(d.BatchDealQty,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.BatchDealQty,'') <> isnull(i.BatchDealQty,'')
 		end
 		if update(BatchSpecialPrice) begin
@@ -335,7 +334,7 @@ begin
 				,'Price', isnull(i.BatchSpecialPrice,''), isnull(d.BatchSpecialPrice,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.BatchSpecialPrice,'') <> isnull(i.BatchSpecialPrice,'')
 		end
 		if update(BatchDealPrice) begin
@@ -344,7 +343,7 @@ begin
 				,'DealPrice', isnull(i.BatchDealPrice,''), isnull(d.BatchDealPrice,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.BatchDealPrice,'') <> isnull(i.BatchDealPrice,'')
 		end
 		if update(BatchMultiPriceGroup) begin
@@ -353,7 +352,7 @@ begin
 				,'MultiPriceGroup', isnull(i.BatchMultiPriceGroup,''), isnull(d.BatchMultiPriceGroup,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.BatchMultiPriceGroup,'') <> isnull(i.BatchMultiPriceGroup,'')
 		end
 		if update(Advertised) begin
@@ -362,7 +361,7 @@ begin
 				,'Advertised', dbo.fn_FormatBitForAudit(i.Advertised), dbo.fn_FormatBitForAudit(d.Advertised) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.Advertised,'') <> isnull(i.Advertised,'')
 		end
 		if update(CouponUPC) begin
@@ -371,7 +370,7 @@ begin
 				,'CouponUPC', isnull(i.CouponUPC,''), isnull(d.CouponUPC,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.CouponUPC,'') <> isnull(i.CouponUPC,'')
 		end
 		if update(PromoCode) begin
@@ -380,7 +379,7 @@ begin
 				,'PromoCode', isnull(i.PromoCode,''), isnull(d.PromoCode,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.PromoCode,'') <> isnull(i.PromoCode,'')
 		end
 		if update(ForcePosValid) begin
@@ -389,7 +388,7 @@ begin
 				,'ForcePosValid', dbo.fn_FormatBitForAudit(i.ForcePosValid), dbo.fn_FormatBitForAudit(d.ForcePosValid) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.ForcePosValid,'') <> isnull(i.ForcePosValid,'')
 		end
 		if update(HasStarted) begin
@@ -398,7 +397,7 @@ begin
 				,'HasStarted', dbo.fn_FormatBitForAudit(i.HasStarted), dbo.fn_FormatBitForAudit(d.HasStarted) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.HasStarted,'') <> isnull(i.HasStarted,'')
 		end
 		if update(HasEnded) begin
@@ -407,7 +406,7 @@ begin
 				,'HasEnded', dbo.fn_FormatBitForAudit(i.HasEnded), dbo.fn_FormatBitForAudit(d.HasEnded) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.HasEnded,'') <> isnull(i.HasEnded,'')
 		end
 		if update(LabelBatchId) begin
@@ -416,7 +415,7 @@ begin
 				,'LabelBatchId', isnull(i.LabelBatchId,''), isnull(d.LabelBatchId,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.Upc = i.Upc
 			where isnull(d.LabelBatchId,'') <> isnull(i.LabelBatchId,'')
 		end
 	end
