@@ -365,7 +365,7 @@ namespace DbUpdate.CS
 			"		if update(ExportTime) begin\r\n" +
 			"			insert Audit select @now, 'Invoice', 'Update Header', \r\n" +
 			"				CAST(i.ReceiveId as varchar), CAST(i.ReceiveStoreId as varchar), null, null, null\r\n" +
-			"				,'ExportTime', isnull(cast(i.ExportTime as datetime2), ''), isnull(cast(d.ExportTime as datetime2), '') -- ColName, NewValue, OldValue\r\n" +
+			"				,'ExportTime', isnull(cast(cast(i.ExportTime as datetime2) as varchar), ''), isnull(cast(cast(d.ExportTime as datetime2) as varchar), '') -- ColName, NewValue, OldValue\r\n" +
 			"				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId\r\n" +
 			"			from inserted i cross join dbo.fn_AuditInfo() ai\r\n" +
 			"				inner join deleted d on d.ReceiveId = i.ReceiveId and d.ReceiveStoreId = i.ReceiveStoreId\r\n" +
