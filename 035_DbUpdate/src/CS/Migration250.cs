@@ -66,6 +66,8 @@ FROM
 INNER JOIN storeexport_receiveheader_keys k WITH (NOLOCK) ON 
 	k.ReceiveId = rh.ReceiveId
 	AND k.ReceiveStoreId = rh.ReceiveStoreId
+WHERE 
+	k.SessionKey = @sessionKey
 
 SET NOCOUNT ON
 DELETE FROM storeexport_receiveheader_keys WHERE SessionKey = @sessionKey
