@@ -307,7 +307,7 @@ WHERE
 				source,
 				comments
 			)
-			SELECT
+			SELECT TOP 1
 				0
 				,GETDATE()
 				,'SYSTEM'
