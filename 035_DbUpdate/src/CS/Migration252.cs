@@ -342,7 +342,7 @@ BEGIN
 		,d.DepartmentId
 
         ,SUM(rd.ExtendedCost * -1) AS extendedcost
-		,SUM(rd.ReturnUnit * CAST(ISNULL(NofDescription, '0.00') AS decimal(18,4)) * -1) AS extendedretail
+		,SUM(rd.ReturnUnit * CAST(ISNULL(NULLIF(NofDescription, ''), '0.00') AS decimal(18,4)) * -1) AS extendedretail
         ,'3' AS recordtype
 
 		,rh.receiveid
@@ -1584,7 +1584,7 @@ WHERE
 -- calc total allowances
 DECLARE @totalAllowance decimal(18,2)
 SELECT 
-	@totalAllowance = SUM(rd.receivedunit * (rd.allowanceamount / ISNULL(sp.packagesize, rd.Pack)))
+	@totalAllowance = SUM(rd.receivedunit * (rd.allowanceamount / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)))
 FROM
 	receivedetail rd
 INNER JOIN receiveheader rh ON
@@ -1962,7 +1962,7 @@ WHERE
 -- get regular retail 
 DECLARE @regRetail DECIMAL(18,4)
 SELECT 
-	@regRetail = ppn.price/ppn.dealqty
+	@regRetail = ppn.price / CASE ISNULL(ppn.dealqty,1) WHEN 0 THEN 1 ELSE ISNULL(ppn.dealqty,1) END
 FROM
 	ProductPrice ppn
 WHERE
