@@ -776,6 +776,8 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		SET @promoted_comment = NULL
 		SET @batchStartDate = NULL
 		SET @batchEndDate = NULL
+		SET @couponReductionAmount = NULL
+		SET @scanPrice = NULL
 		
 		EXEC PriceBatch_CalcPriceByUpc 
 			@upc, 
@@ -805,7 +807,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 		DECLARE @batchDealQty SMALLINT
 		DECLARE @batchSpecialPrice SMALLMONEY
-		DECLARE @batchDealPrice SMALLINT
+		DECLARE @batchDealPrice SMALLMONEY
 
 		SELECT
 			@batchDealQty = pbd.BatchDealQty
