@@ -65,7 +65,7 @@ begin
 				,'OrderQty', i.OrderQty, d.OrderQty-- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.OrdId = i.OrdId
+			inner join deleted d on d.OrdId = i.OrdId and d.OrderCd = i.OrderCd
 			where isnull(d.OrderQty,'') <> isnull(i.OrderQty, '')
 		end
 	end
