@@ -433,6 +433,10 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		DECLARE @batchSpecialPrice SMALLMONEY
 		DECLARE @batchDealPrice SMALLINT
 
+		SET @batchDealQty = NULL
+		SET @batchSpecialPrice = NULL
+		SET @batchDealPrice = NULL
+
 		SELECT
 			@batchDealQty = pbd.BatchDealQty
 			,@batchSpecialPrice = pbd.BatchSpecialPrice
