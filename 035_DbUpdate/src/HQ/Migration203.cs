@@ -2279,7 +2279,10 @@ IF @receiveByWeight = 0 BEGIN
 
 END ELSE BEGIN
 	IF @weight IS NULL BEGIN
-		SET @weight = 1.0
+		SELECT @weight = rd.ReceivedWeight FROM ReceiveDetail rd WHERE rd.upc = @upc AND rd.receiveid = @receiveId
+		IF @weight IS NULL BEGIN
+			SET @weight = 1.0
+		END
 	END
 	SET @receivedWeight = @weight
 	SET @receivedUnit = 0
