@@ -13,14 +13,14 @@ namespace DbUpdate.DW
         {
             Action<IRuntimeContext> act = context =>
             {
-                // is2012 is set only by whether the SERVERPROPERTY query runs at all. The version
-                // string is read but never checked, so any server that accepts the query gets the
-                // newer script.
+                // is2012 is set from the major version in the SERVERPROPERTY result. If the query
+                // fails or the version is older, the older script is used.
                 bool is2012 = false;       
                 try
                 {
                     string ver = Dapper.SqlMapper.Query<string>(context.Connection, "select SERVERPROPERTY('ProductVersion')", null, context.Transaction, true, null, null).FirstOrDefault();
-                    is2012 = true;
+                    int major;
+                    is2012 = ver != null && int.TryParse(ver.Split('.')[0], out major) && major >= 11;
                 }
                 catch (SqlException ex)
                 {
