@@ -1114,10 +1114,8 @@ where
     or s.item_description <> t.item_description
     or s.product_size <> t.product_size
     or s.unit_of_measure <> t.unit_of_measure
-    or s.department_key <> t.department_key
-    or s.department_name <> t.department_name
-    or s.subdepartment_key <> t.subdepartment_key
-    or s.subdepartment_name <> t.subdepartment_name
+    or exists (select s.department_key, s.department_name, s.subdepartment_key, s.subdepartment_name
+               except select t.department_key, t.department_name, t.subdepartment_key, t.subdepartment_name)
     or s.product_type_code <> t.product_type_code
     or s.product_type_desc <> t.product_type_desc
 	or s.fc_dept <> t.fc_dept
@@ -1178,10 +1176,8 @@ where
     or s.item_description <> p.item_description
     or s.product_size <> p.product_size
     or s.unit_of_measure <> p.unit_of_measure
-    or s.department_key <> p.department_key
-    or s.department_name <> p.department_name
-    or s.subdepartment_key <> p.subdepartment_key
-    or s.subdepartment_name <> p.subdepartment_name
+    or exists (select s.department_key, s.department_name, s.subdepartment_key, s.subdepartment_name
+               except select p.department_key, p.department_name, p.subdepartment_key, p.subdepartment_name)
     or s.product_type_code <> p.product_type_code
     or s.product_type_desc <> p.product_type_desc
 	or s.fc_dept <> p.fc_dept
