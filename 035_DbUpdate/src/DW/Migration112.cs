@@ -131,7 +131,10 @@ create index pk_sumdeals on #sum_deals(product_key, supplier_key)
 SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
 RAISERROR('[%s] populate unit_allowance_deal ',10,1, @timeStr) WITH NOWAIT
 UPDATE supplier_product_dim_temp WITH (TABLOCKX) SET
-	unit_allowance_amount = total_case_deal / supplier_product_dim_temp.pack
+	unit_allowance_amount = CASE
+				when supplier_product_dim_temp.pack = 0 THEN 0
+				else total_case_deal / supplier_product_dim_temp.pack
+	END
 FROM
 	#sum_deals
 WHERE 
@@ -364,7 +367,8 @@ INSERT supplier_product_dim_history	(
 	scanback_amount,
 	create_date_key,
 	change_date_key,
-	delete_date_key
+	delete_date_key,
+	markup_amount
 ) SELECT
 	d.product_key
 	,d.supplier_key
@@ -381,6 +385,7 @@ INSERT supplier_product_dim_history	(
 	,d.create_date_key
 	,d.change_date_key
 	,d.delete_date_key
+	,d.markup_amount
 from 
 	supplier_product_dim d
 inner join supplier_product_dim_temp t on
