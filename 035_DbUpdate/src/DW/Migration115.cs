@@ -116,7 +116,6 @@ IF @minSalesQuantity IS NOT NULL BEGIN
 	INNER JOIN @qtyMovers q ON
 		q.product_key = tsf.product_key
 		AND q.sales_quantity < @minSalesQuantity
-	WHERE tsf.sales_quantity >= 0
 END
 IF @maxSalesQuantity IS NOT NULL BEGIN
 	DELETE tsf
