@@ -79,7 +79,9 @@ WHILE @@FETCH_STATUS <> -1 BEGIN
 	END
 	
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
-	RAISERROR('[%s] %s ',10,1, @timeStr, @cmd) WITH NOWAIT
+	DECLARE @logCmd VARCHAR(1024)
+	SET @logCmd = REPLACE(@cmd, ' -P' + @sourcePwd + ' -S', ' -P***** -S')
+	RAISERROR('[%s] %s ',10,1, @timeStr, @logCmd) WITH NOWAIT
 	
 	DECLARE @rc INT
 	EXEC @rc = master..xp_cmdshell @cmd
