@@ -86,6 +86,7 @@ LEFT OUTER JOIN item_view iv ON
 	iv.Upc = od.Upc
 LEFT OUTER JOIN ProductXref xr ON
 	xr.SupplierSku = od.SupplierSku
+	AND xr.SupplierId = od.SupplierId
 	AND ISNULL(xr.PRI,'') = ''
 LEFT OUTER JOIN ShipTypeMaster stm2 ON
 	stm2.ShipType = xr.ShipType
