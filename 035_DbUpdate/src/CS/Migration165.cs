@@ -11,11 +11,10 @@ namespace DbUpdate.CS
             // Pack is matched on the line's supplier and sku, but the SupplierId column still
             // comes from the order header. When @orderIdToInclude is null, rows are kept from the
             // last @maxAge days, taken from the any_previous_order_max_days option when not
-            // passed. A null option_value becomes 7, but if no such option row exists, @maxAge
-            // stays NULL and the date filter keeps no rows. For example, with a @maxAge of 7, only
-            // orders delivered on or after the date seven days before today are returned. When
-            // @orderIdToInclude is given, only that one order is returned and @orderIdToExclude is
-            // ignored.
+            // passed. A null option_value or a missing option row becomes 7. For example, with a
+            // @maxAge of 7, only orders delivered on or after the date seven days before today are
+            // returned. When @orderIdToInclude is given, only that one order is returned and
+            // @orderIdToExclude is ignored.
             var sql = @"
 ALTER        PROCEDURE [dbo].[s3_procOrderDetailSelectRecent]
 	@sku CHAR(13),
@@ -41,6 +40,7 @@ IF @orderIdToInclude IS NULL BEGIN
 		WHERE 
 			sso.option_name = 'any_previous_order_max_days'
 	
+	SET @maxAge = ISNULL(@maxAge, 7)
 	DECLARE @startDate DATETIME
 	SET @startDate = DATEADD(dd, @maxAge * -1, CONVERT(VARCHAR, GETDATE(), 101))
 

@@ -34,6 +34,7 @@ IF @orderIdToInclude IS NULL BEGIN
 		WHERE 
 			sso.option_name = 'any_previous_order_max_days'
 	
+	SET @maxAge = ISNULL(@maxAge, 7)
 	DECLARE @startDate DATETIME
 	SET @startDate = DATEADD(dd, @maxAge * -1, CONVERT(VARCHAR, GETDATE(), 101))
 
