@@ -20,10 +20,12 @@ AS
 
 DECLARE @num INT
 
+BEGIN TRANSACTION
+
 SELECT 
     @num = NextNumber 
 FROM 
-    s3KeySequence 
+    s3KeySequence WITH (UPDLOCK, HOLDLOCK)
 WHERE 
     KeyType=@keyType
 
@@ -34,7 +36,9 @@ IF @num IS NULL BEGIN
 END ELSE BEGIN
    UPDATE s3KeySequence SET NextNumber = @num+1 WHERE KeyType = @keyType
    SELECT @nextNumber = @num
-END";
+END
+
+COMMIT TRANSACTION";
             db.Execute(script);
         }
     }
