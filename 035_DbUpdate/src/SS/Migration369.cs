@@ -70,6 +70,7 @@ WHERE
 UPDATE #changes SET new_packagesize = old_packagesize WHERE ISNULL(new_packagesize,0) = 0
 UPDATE #changes SET new_cost = old_cost WHERE ISNULL(new_cost,0.00) = 0.00
 UPDATE #changes SET new_sku = old_sku WHERE new_sku IS NULL
+UPDATE #changes SET new_containerupc = old_containerupc WHERE new_containerupc IS NULL
 
 -- update supplierproduct
 UPDATE  
@@ -78,6 +79,7 @@ SET
 	sp.suppliersku = c.new_sku
 	,sp.productcost = c.new_cost
 	,sp.packagesize = c.new_packagesize
+	,sp.ContainerUpc = c.new_containerupc
 FROM    
 	supplierproduct sp
 INNER JOIN #changes c ON 
@@ -87,6 +89,7 @@ WHERE
 	ISNULL(c.new_sku,'') <> ISNULL(sp.suppliersku,'')
     OR ISNULL(c.new_cost,0.00) <> ISNULL(sp.productcost,0.00)
     OR ISNULL(c.new_packagesize,0) <> ISNULL(sp.packagesize,0)
+    OR ISNULL(c.new_containerupc,'') <> ISNULL(sp.ContainerUpc,'')
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
