@@ -154,6 +154,7 @@ INSERT  INTO ProductStore
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -190,6 +191,7 @@ INSERT  INTO ProductPrice
             AND PriceType = 'N'
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -259,6 +261,7 @@ INSERT  INTO [Register4680]
             [UPC] = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -277,6 +280,7 @@ INSERT INTO ProductTag
 	WHERE
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
+	SET CONTEXT_INFO @saveCi
 	ROLLBACK TRANSACTION
 	RETURN
 END
@@ -328,6 +332,7 @@ INSERT  INTO SupplierProduct
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -358,6 +363,7 @@ INSERT  INTO [MultiStoreSupplier]
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END

@@ -25,7 +25,8 @@ end";
 			// default_cloning_supplierid is set, that supplier is added as primary for every
 			// non-HQ store. After that, any store still without a primary gets the lowest
 			// SupplierId from SupplierProduct. Context info is switched to audit mode 0 during the
-			// copies and restored only on the commit path. Only price rows of type 'N' are copied.
+			// copies and restored on the commit path and before each rollback. Only price rows of
+			// type 'N' are copied.
 			// UserData1 and LinkCode keep their values only for product types 6 and 7 and become 0
 			// otherwise. The procedure ends by returning the new item's row from item_view.
 			sql = @"ALTER PROCEDURE [dbo].[Product_Clone]
@@ -184,6 +185,7 @@ INSERT  INTO ProductStore
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -220,6 +222,7 @@ INSERT  INTO ProductPrice
             AND PriceType = 'N'
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -295,6 +298,7 @@ INSERT  INTO [Register4680]
             [UPC] = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -313,6 +317,7 @@ INSERT INTO ProductTag
 	WHERE
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
+	SET CONTEXT_INFO @saveCi
 	ROLLBACK TRANSACTION
 	RETURN
 END
@@ -364,6 +369,7 @@ INSERT  INTO SupplierProduct
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -394,6 +400,7 @@ INSERT  INTO [MultiStoreSupplier]
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -549,6 +556,7 @@ FROM
 WHERE
 		 Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
+		 SET CONTEXT_INFO @saveCi
 		 ROLLBACK TRANSACTION
 		 RETURN
 END

@@ -179,6 +179,7 @@ INSERT  INTO ProductStore
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -215,6 +216,7 @@ INSERT  INTO ProductPrice
             AND PriceType = 'N'
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -290,6 +292,7 @@ INSERT  INTO [Register4680]
             [UPC] = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -308,6 +311,7 @@ INSERT INTO ProductTag
 	WHERE
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
+	SET CONTEXT_INFO @saveCi
 	ROLLBACK TRANSACTION
 	RETURN
 END
@@ -359,6 +363,7 @@ INSERT  INTO SupplierProduct
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -389,6 +394,7 @@ INSERT  INTO [MultiStoreSupplier]
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -544,6 +550,7 @@ FROM
 WHERE
 		 Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
+		 SET CONTEXT_INFO @saveCi
 		 ROLLBACK TRANSACTION
 		 RETURN
 END
