@@ -162,6 +162,7 @@ INSERT  INTO ProductStore
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -198,6 +199,7 @@ INSERT  INTO ProductPrice
             AND PriceType = 'N'
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -267,6 +269,7 @@ INSERT  INTO [Register4680]
             [UPC] = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -285,6 +288,7 @@ INSERT INTO ProductTag
 	WHERE
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
+	SET CONTEXT_INFO @saveCi
 	ROLLBACK TRANSACTION
 	RETURN
 END
@@ -336,6 +340,7 @@ INSERT  INTO SupplierProduct
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
@@ -366,6 +371,7 @@ INSERT  INTO [MultiStoreSupplier]
             upc = @oldUpc
 IF @@ERROR <> 0 
     BEGIN
+        SET CONTEXT_INFO @saveCi
         ROLLBACK TRANSACTION
         RETURN
     END
