@@ -174,6 +174,7 @@ INSERT  INTO ProductStore
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -210,6 +211,7 @@ INSERT  INTO ProductPrice
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -285,6 +287,7 @@ INSERT  INTO [Register4680]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -303,6 +306,7 @@ INSERT INTO ProductTag
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
 	ROLLBACK TRANSACTION
+	SET CONTEXT_INFO @saveCi
 	RETURN
 END
 
@@ -354,6 +358,7 @@ INSERT  INTO SupplierProduct
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -384,6 +389,7 @@ INSERT  INTO [MultiStoreSupplier]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
