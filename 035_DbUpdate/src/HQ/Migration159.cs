@@ -354,8 +354,8 @@ WHERE
 				productbatchdetail pbd 
 			INNER JOIN productbatchheader pbh ON
 				pbh.batchid = pbd.batchid
-			INNER JOIN #map map ON
-				map.store_batchid = pbh.batchid
+			INNER JOIN #map m ON
+				m.store_batchid = pbh.batchid
 			WHERE 
 				pbd.upc = staging_pbd.upc
 				AND pbd.batchid = map.store_batchid
