@@ -167,6 +167,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	-- 
 	IF @batchId IS NOT NULL BEGIN
+		SET @batchSpecialPrice = NULL
 		SELECT
 			@batchSpecialPrice = pbd.BatchSpecialPrice
 			,@batchDealQty = pbd.BatchDealQty
@@ -232,6 +233,9 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	FETCH NEXT FROM curItems INTO @upc
 END
+
+CLOSE curItems
+DEALLOCATE curItems
 ";
 			// Execute runs the whole ALTER as one batch.
 			db.Execute(sql);
