@@ -88,7 +88,7 @@ DELETE FROM Tag WHERE TagId = @tagId
 				}
 				catch (SqlException)
 				{
-					// ignore
+					throw;
 				}
 			};
 
