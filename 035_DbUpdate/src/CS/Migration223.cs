@@ -18,12 +18,11 @@ namespace DbUpdate.CS
         {
             // receivedcase and receivedunit split total units into whole cases and leftover units:
             // 14 units with pack 6 gives 2 cases and 2 units. Containers always divide by the
-            // line's own Pack, while other items prefer the supplier package size. The form "CASE
-            // sp.PackageSize WHEN NULL" never matches NULL, so a missing package size comes
-            // through as NULL, not 1. Gross profit percent is (quantity × lowest price − extended
-            // cost) / (quantity × lowest price) × 100; for example, 10 units at 2.00 with a cost
-            // of 15.00 gives 25. When the base is 0 the result is 0 instead of a divide-by-zero
-            // error.
+            // line's own Pack, while other items prefer the supplier package size; a missing or
+            // zero package size shows as 1 and the split falls back to the line's Pack. Gross
+            // profit percent is (quantity × lowest price − extended cost) / (quantity × lowest
+            // price) × 100; for example, 10 units at 2.00 with a cost of 15.00 gives 25. When the
+            // base is 0 the result is 0 instead of a divide-by-zero error.
             string sql = 
 @"ALTER         PROCEDURE [dbo].[ReceiveDetail_SelectByReceiveId]
 	@receiveId INT
@@ -38,18 +37,18 @@ SELECT
 	,iv.branditemdescription
 	,iv.productsize
 	,iv.productuom
-	,CASE sp.PackageSize 
+	,CASE ISNULL(sp.PackageSize, 0) 
 		WHEN NULL THEN 1
 		WHEN 0 THEN 1
 		ELSE PackageSize
 	END AS packagesize
 	,sp.productcost
 	,rd.receivedunit / CASE
-							WHEN IsContainer=0 THEN ISNULL(sp.packagesize, rd.Pack) 
+							WHEN IsContainer=0 THEN ISNULL(NULLIF(sp.packagesize, 0), rd.Pack) 
 							WHEN IsContainer=1 THEN rd.Pack
 	END AS receivedcase
 	,rd.receivedunit % CASE
-							WHEN IsContainer=0 THEN ISNULL(sp.packagesize, rd.Pack) 
+							WHEN IsContainer=0 THEN ISNULL(NULLIF(sp.packagesize, 0), rd.Pack) 
 							WHEN IsContainer=1 THEN rd.Pack
 	END AS receivedunit
 	,rd.receivedweight
@@ -71,12 +70,12 @@ SELECT
 	,rd.departmentid
 	,rd.markupcost
 
-	,(rd.receivedunit % ISNULL(sp.packagesize, rd.Pack)) * rd.markupcost AS ext_markupcost
+	,(rd.receivedunit % ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)) * rd.markupcost AS ext_markupcost
 
 	 ,CASE
 	 	WHEN iv.ReceiveByWeight = 0 THEN
-		 ((rd.receivedunit / ISNULL(sp.packagesize, rd.Pack)) * rd.allowanceamount) 
-			+ (rd.allowanceamount / ISNULL(sp.packagesize, rd.Pack) * (rd.receivedunit % ISNULL(sp.packagesize, rd.Pack))) 
+		 ((rd.receivedunit / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)) * rd.allowanceamount) 
+			+ (rd.allowanceamount / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack) * (rd.receivedunit % ISNULL(NULLIF(sp.packagesize, 0), rd.Pack))) 
 		WHEN iv.ReceiveByWeight = 1 THEN
 			rd.allowanceamount * rd.receivedweight 
 	END AS ext_allowance 
@@ -133,18 +132,18 @@ SELECT
 	,iv.branditemdescription
 	,iv.productsize
 	,iv.productuom
-	,CASE sp.PackageSize 
+	,CASE ISNULL(sp.PackageSize, 0) 
 		WHEN NULL THEN 1
 		WHEN 0 THEN 1
 		ELSE PackageSize
 	END AS packagesize
 	,sp.productcost
 	,CAST(retd.returnunit / CASE
-								WHEN IsContainer = 0 THEN ISNULL(sp.packagesize, retd.Pack) 
+								WHEN IsContainer = 0 THEN ISNULL(NULLIF(sp.packagesize, 0), retd.Pack) 
 								WHEN IsContainer = 1 THEN retd.Pack 
 	END AS smallint) AS returncase
 	,CAST(retd.returnunit % CASE
-								WHEN IsContainer = 0 THEN ISNULL(sp.packagesize, retd.Pack) 
+								WHEN IsContainer = 0 THEN ISNULL(NULLIF(sp.packagesize, 0), retd.Pack) 
 								WHEN IsContainer = 1 THEN retd.Pack  
 	END AS smallint) AS returnunit
 	,retd.returnweight
