@@ -204,8 +204,7 @@ end
             {
 
                 // Each column is checked with update() and then filtered to real changes. The join
-                // to deleted is on BatchId alone, so updating several UPCs in one batch pairs each
-                // new row with every old row of that batch.
+                // to deleted is on BatchId and UPC, so neither must change in the update.
                 string sql =
 @"
 create trigger au_AllowanceBatchDetail on AllowanceBatchDetail after update as 
@@ -222,7 +221,7 @@ begin
 				,'Threshold', i.AllowanceThreshold, d.AllowanceThreshold -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceThreshold,'') <> isnull(i.AllowanceThreshold,'')
 		end
 		if update(AllowanceType) begin
@@ -231,7 +230,7 @@ begin
 				,'Type', i.AllowanceType, d.AllowanceType -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceType,'') <> isnull(i.AllowanceType,'')
 		end
 		if update(AllowanceAmount) begin
@@ -240,7 +239,7 @@ begin
 				,'Amount', cast(i.AllowanceAmount as decimal(19,4)), cast(d.AllowanceAmount as decimal(19,4)) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceAmount,0.00) <> isnull(i.AllowanceAmount,0.00)
 		end
 		if update(AllowancePercent) begin
@@ -249,7 +248,7 @@ begin
 				,'Percent', i.AllowancePercent, d.AllowancePercent -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowancePercent,0.0) <> isnull(i.AllowancePercent,0.0)
 		end
 		if update(CommonDealType) begin
@@ -258,7 +257,7 @@ begin
 				,'CommonDealType', cast(i.CommonDealType as varchar), cast(d.CommonDealType as varchar) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.CommonDealType,0) <> isnull(i.CommonDealType,0)
 		end
 	end
