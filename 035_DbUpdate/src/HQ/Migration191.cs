@@ -303,11 +303,10 @@ begin
 end
 ");
 
-			// Unlike the other triggers, this one audits only at exactly 0x02, so detail deletes
-			// are not logged at level 0x03.
+			// Like the other triggers, this one audits detail deletes at levels 0x02 and 0x03.
 			db.Execute(@"create trigger [dbo].[ad_CostBatchDetail] on [dbo].[CostBatchDetail] after delete as 
 begin
-	if dbo.fn_AuditEnabled() = 0x02 begin 
+	if dbo.fn_AuditEnabled() in (0x02, 0x03) begin 
 		set nocount on
 		declare @now datetime2 = sysutcdatetime()
 
