@@ -61,6 +61,7 @@ FROM
 	supplier s
 INNER JOIN maint_staging_receiveheader staging_rh ON
     staging_rh.SupplierId = s.SupplierId
+    AND staging_rh.session_key = @SessionKey
     
 -- plug in the system default tolerance where an override is not specified.
 UPDATE #tolerances SET InvoiceToleranceType = 'V', InvoiceToleranceValue=@systemDefaultTolerance WHERE ISNULL(InvoiceToleranceType,'') = ''
