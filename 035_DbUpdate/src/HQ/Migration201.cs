@@ -112,6 +112,9 @@ WHERE
 		SELECT StoreId FROM ProductBatchStore pbs WHERE pbs.batchid = pbh.batchid AND pbs.StoreId = k.storeid
 	)
 
+declare @maxAuditRowId bigint
+select @maxAuditRowId = max(RowId) from Audit where AuditType = 'PriceBatch'
+
 -- export Audit records that haven't yet been exported
 select distinct
 	a.*
@@ -126,6 +129,7 @@ inner join Audit a on
 	a.AuditType = 'PriceBatch'
 	and a.Key1 = cast(pbh.BatchId as varchar)
 	and a.RowId > pbsc.LastExportAuditRowId
+	and a.RowId <= @maxAuditRowId
 WHERE 
 	k.SessionKey = @sessionKey
 	AND pbh.ReleasedTime IS NOT NULL
@@ -151,6 +155,7 @@ set nocount on
 	inner join Audit a ON
 		a.AuditType = 'PriceBatch'
 		and a.Key1 = cast(pbs.BatchId as varchar)
+		and a.RowId <= @maxAuditRowId
 	where 
 		k.SessionKey = @sessionKey
 		and pbh.ReleasedTime is not null
