@@ -323,7 +323,7 @@ BEGIN
 		,d.DepartmentId
 
         ,SUM(rd.ExtendedCost * -1) AS extendedcost
-		,SUM(rd.ReturnUnit * CAST(ISNULL(NofDescription, '0.00') AS decimal(18,4)) * -1) AS extendedretail
+		,SUM(rd.ReturnUnit * CAST(ISNULL(NULLIF(NofDescription, ''), '0.00') AS decimal(18,4)) * -1) AS extendedretail
         ,'3' AS recordtype
 
 		,rh.receiveid
@@ -1478,7 +1478,8 @@ ORDER BY
 			// 150) / 200 × 100 = 25.00. That extended cost takes off the header deal and adds the
 			// header charge. For a DocType other than 1 or 2, both stay NULL. TotalAllowance
 			// divides each line's allowance by the supplier's pack size, or by the line's Pack
-			// when there is no supplier row. So 2.40 over a pack of 12 on 30 units is 6.00.
+			// when there is no supplier row or its pack size is zero. So 2.40 over a pack of 12
+			// on 30 units is 6.00.
 			// DiffCost compares supplier cost with total plus charge less deal, so 103 against 100
 			// + 5 - 2 gives 0. CreateUser is the AppUser of the earliest 'Insert Header' audit
 			// row. It is an empty string when that AppUser is NULL, and NULL when no such row
@@ -1552,7 +1553,7 @@ WHERE
 -- calc total allowances
 DECLARE @totalAllowance decimal(18,2)
 SELECT 
-	@totalAllowance = SUM(rd.receivedunit * (rd.allowanceamount / ISNULL(sp.packagesize, rd.Pack)))
+	@totalAllowance = SUM(rd.receivedunit * (rd.allowanceamount / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)))
 FROM
 	receivedetail rd
 INNER JOIN receiveheader rh ON
@@ -1625,8 +1626,8 @@ SELECT
 		ELSE CONVERT(VARCHAR,rh.departmentid) + '-' + d.departmentname
 	END AS FormattedDepartment
 	,rh.TotalCost AS GrossTotalCost
-	,(SELECT ISNULL(SUM(ReceivedFreeUnit),0) FROM receivedetail WHERE receiveid = @receiveId) AS FreeUnits
-	,(SELECT ISNULL(SUM(ReceivedFreeWeight),0.00) FROM receivedetail WHERE receiveid = @receiveId) AS FreeWeight
+	,(SELECT ISNULL(SUM(ReceivedFreeUnit),0) FROM receivedetail WHERE receiveid = @receiveId AND receivestoreid = @storeId) AS FreeUnits
+	,(SELECT ISNULL(SUM(ReceivedFreeWeight),0.00) FROM receivedetail WHERE receiveid = @receiveId AND receivestoreid = @storeId) AS FreeWeight
 	,@totalSales AS TotalSales
 	,CAST(
 		CASE
@@ -1912,7 +1913,7 @@ WHERE
 -- get regular retail 
 DECLARE @regRetail DECIMAL(18,4)
 SELECT 
-	@regRetail = ppn.price/ppn.dealqty
+	@regRetail = ppn.price / CASE ISNULL(ppn.dealqty,1) WHEN 0 THEN 1 ELSE ISNULL(ppn.dealqty,1) END
 FROM
 	ProductPrice ppn
 WHERE

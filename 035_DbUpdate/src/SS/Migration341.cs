@@ -1618,8 +1618,8 @@ SELECT
 		ELSE CONVERT(VARCHAR,rh.departmentid) + '-' + d.departmentname
 	END AS FormattedDepartment
 	,rh.TotalCost AS GrossTotalCost
-	,(SELECT ISNULL(SUM(ReceivedFreeUnit),0) FROM receivedetail WHERE receiveid = @receiveId) AS FreeUnits
-	,(SELECT ISNULL(SUM(ReceivedFreeWeight),0.00) FROM receivedetail WHERE receiveid = @receiveId) AS FreeWeight
+	,(SELECT ISNULL(SUM(ReceivedFreeUnit),0) FROM receivedetail WHERE receiveid = @receiveId AND receivestoreid = @storeId) AS FreeUnits
+	,(SELECT ISNULL(SUM(ReceivedFreeWeight),0.00) FROM receivedetail WHERE receiveid = @receiveId AND receivestoreid = @storeId) AS FreeWeight
 	,@totalSales AS TotalSales
 	,CAST(
 		CASE
