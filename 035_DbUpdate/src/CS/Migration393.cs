@@ -205,7 +205,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 		DECLARE @batchDealQty SMALLINT = NULL
 		DECLARE @batchSpecialPrice SMALLMONEY = NULL
-		DECLARE @batchDealPrice SMALLINT = NULL
+		DECLARE @batchDealPrice SMALLMONEY = NULL
 
 		SELECT
 			@batchDealQty = pbd.BatchDealQty

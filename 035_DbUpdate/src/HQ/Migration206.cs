@@ -750,6 +750,8 @@ WHILE @@FETCH_STATUS = 0 BEGIN
         SET @promoted_comment = NULL
         SET @batchStartDate = NULL
         SET @batchEndDate = NULL
+        SET @couponReductionAmount = NULL
+        SET @scanPrice = NULL
 
 
         DECLARE @lowPriceStoreId INT
@@ -764,7 +766,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
                 AND ppn.storeid IN (SELECT DISTINCT StoreId FROM ProductBatchStore WHERE BatchId = @batchId)
                 AND ppn.price > 0
             ORDER BY
-                (ppn.price / ppn.dealqty) ASC
+                (ppn.price / CASE WHEN ppn.dealqty = 0 THEN 1 ELSE ppn.dealqty END) ASC
                 ,ppn.storeid ASC
         END ELSE BEGIN
             SET @lowPriceStoreId = @storeId
@@ -864,7 +866,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
         DECLARE @batchDealQty SMALLINT
         DECLARE @batchSpecialPrice SMALLMONEY
-        DECLARE @batchDealPrice SMALLINT
+        DECLARE @batchDealPrice SMALLMONEY
 
         SELECT
             @batchDealQty = pbd.BatchDealQty

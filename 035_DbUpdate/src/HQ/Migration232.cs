@@ -142,7 +142,7 @@ WHERE
 
 DECLARE @batchDealQty SMALLINT
 DECLARE @batchSpecialPrice SMALLMONEY
-DECLARE @batchDealPrice SMALLINT
+DECLARE @batchDealPrice SMALLMONEY
 DECLARE @batchFormattedPrice VARCHAR(50)
 DECLARE @batchPerUnitPrice SMALLMONEY
 DECLARE @startDate DATETIME
@@ -517,7 +517,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 		DECLARE @batchDealQty SMALLINT
 		DECLARE @batchSpecialPrice SMALLMONEY
-		DECLARE @batchDealPrice SMALLINT
+		DECLARE @batchDealPrice SMALLMONEY
 
 		SELECT
 			@batchDealQty = pbd.BatchDealQty
