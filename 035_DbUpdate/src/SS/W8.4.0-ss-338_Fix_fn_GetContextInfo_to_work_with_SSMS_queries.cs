@@ -39,8 +39,8 @@ if @mode = 0x01 begin
 	DECLARE @m2 INT
 	DECLARE @m3 INT
 	SET @m1 = CHARINDEX(0x01, @ci, 2)
-	SET @m2 = CHARINDEX(0x02, @ci)
-	SET @m3 = CHARINDEX(0x03, @ci)
+	SET @m2 = CHARINDEX(0x02, @ci, @m1+1)
+	SET @m3 = CHARINDEX(0x03, @ci, @m2+1)
 
 	DECLARE @auditMode TINYINT
 	DECLARE @userName VARCHAR(50)
