@@ -502,6 +502,18 @@ IF 	@returnProfitabilityData = 1 BEGIN
 	INNER JOIN receiveheader_view rh WITH (NOLOCK) ON
 		rh.receiveid = outb.receiveid
 		AND rh.receivestoreid = outb.receivestoreid
+	WHERE
+		outb.MajorDepartmentId = (
+			SELECT TOP 1
+				o2.MajorDepartmentId
+			FROM
+				#outbound o2
+			WHERE
+				o2.receiveid = outb.receiveid
+				AND o2.receivestoreid = outb.receivestoreid
+			ORDER BY
+				o2.ext_cost DESC, o2.MajorDepartmentId
+		)
 
 	-- isolate outbound deposit
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
@@ -619,6 +631,18 @@ IF 	@returnProfitabilityData = 1 BEGIN
 	INNER JOIN receiveheader_view rh WITH (NOLOCK) ON
 		rh.receiveid = inb.receiveid
 		AND rh.receivestoreid = inb.receivestoreid
+	WHERE
+		inb.MajorDepartmentId = (
+			SELECT TOP 1
+				i2.MajorDepartmentId
+			FROM
+				#inbound i2
+			WHERE
+				i2.receiveid = inb.receiveid
+				AND i2.receivestoreid = inb.receivestoreid
+			ORDER BY
+				i2.ext_cost DESC, i2.MajorDepartmentId
+		)
 
 	-- isolate inbound deposit 
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
@@ -749,7 +773,7 @@ IF 	@returnProfitabilityData = 1 BEGIN
 		,ISNULL(inb.weight, 0.0000) AS in_weight
 		,CASE
 			WHEN ISNULL(inb.retail, 0.0000) = 0.0000 THEN 0.0000
-	 		ELSE (ISNULL(inb.retail, 0.0000) - ISNULL(inb.ext_cost, 0.0000) - ISNULL(inb.deal, 0.0000) + ISNULL(inb.charge, 0.0000)) / ISNULL(inb.retail, 0.0000) * 100.0000 
+	 		ELSE (ISNULL(inb.retail, 0.0000) - ISNULL(inb.ext_cost, 0.0000)) / ISNULL(inb.retail, 0.0000) * 100.0000 
 		END AS in_gm_pct
 	
 		,ISNULL(outb.cost, 0.0000) AS out_cost
@@ -761,7 +785,7 @@ IF 	@returnProfitabilityData = 1 BEGIN
 		,ISNULL(outb.weight, 0.0000) AS out_weight
 		,CASE
 			WHEN ISNULL(outb.retail, 0.0000) = 0.0000 THEN 0.0000
-			ELSE (ISNULL(outb.retail, 0.0000) - ISNULL(outb.ext_cost, 0.0000) - ISNULL(outb.deal, 0.0000) + ISNULL(outb.charge, 0.0000)) / ISNULL(outb.retail, 0.0000) * 100.0000
+			ELSE (ISNULL(outb.retail, 0.0000) - ISNULL(outb.ext_cost, 0.0000)) / ISNULL(outb.retail, 0.0000) * 100.0000
 		END AS out_gm_pct
 
 		,ISNULL(inb.deposit, 0.0000) AS in_deposit
