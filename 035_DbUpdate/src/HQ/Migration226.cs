@@ -20,11 +20,11 @@ namespace DbUpdate.HQ
                 WELVANIX.Data.SqlHelper.SetContextInfo(context.Connection as SqlConnection, 2, App.Instance.EntryAssemblyNameWithoutVersion, null, context.Transaction as SqlTransaction);
                 // Only unprocessed details whose batch start date is on or before today are picked
                 // up. A NULL @BatchId applies all such batches. Invalid new values are replaced
-                // with the old ones before the update: a NULL or 0 pack, a NULL or 0.00 cost, or a
-                // NULL sku. A 0 pack therefore leaves the existing pack size as it is rather than
-                // overwriting it. Detail rows are marked processed even when nothing in them
-                // differed from supplierproduct. Each step rolls the whole transaction back on
-                // error.
+                // with the old ones before the update: a NULL or 0 pack, a NULL or 0.00 cost, a
+                // NULL sku or a NULL container UPC. A 0 pack therefore leaves the existing pack
+                // size as it is rather than overwriting it. Detail rows are marked processed even
+                // when nothing in them differed from supplierproduct. Each step rolls the whole
+                // transaction back on error.
                 context.Connection.Execute(
 @"ALTER     PROCEDURE [dbo].[CostBatch_ApplyChanges]
 	@BatchId INT = NULL
@@ -79,6 +79,7 @@ WHERE
 UPDATE #changes SET new_packagesize = old_packagesize WHERE ISNULL(new_packagesize,0) = 0
 UPDATE #changes SET new_cost = old_cost WHERE ISNULL(new_cost,0.00) = 0.00
 UPDATE #changes SET new_sku = old_sku WHERE new_sku IS NULL
+UPDATE #changes SET new_containerupc = old_containerupc WHERE new_containerupc IS NULL
 
 -- update supplierproduct
 UPDATE  
@@ -87,6 +88,7 @@ SET
 	sp.suppliersku = c.new_sku
 	,sp.productcost = c.new_cost
 	,sp.packagesize = c.new_packagesize
+	,sp.ContainerUpc = c.new_containerupc
 FROM    
 	supplierproduct sp
 INNER JOIN #changes c ON 
@@ -96,6 +98,7 @@ WHERE
 	ISNULL(c.new_sku,'') <> ISNULL(sp.suppliersku,'')
     OR ISNULL(c.new_cost,0.00) <> ISNULL(sp.productcost,0.00)
     OR ISNULL(c.new_packagesize,0) <> ISNULL(sp.packagesize,0)
+    OR ISNULL(c.new_containerupc,'') <> ISNULL(sp.ContainerUpc,'')
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION

@@ -134,6 +134,7 @@ WHERE
 UPDATE #changes SET new_packagesize = old_packagesize WHERE ISNULL(new_packagesize,0) = 0
 UPDATE #changes SET new_cost = old_cost WHERE ISNULL(new_cost,0.00) = 0.00
 UPDATE #changes SET new_sku = old_sku WHERE new_sku IS NULL
+UPDATE #changes SET new_containerupc = old_containerupc WHERE new_containerupc IS NULL
 
 -- update supplierproduct
 UPDATE  
@@ -142,6 +143,7 @@ SET
 	sp.suppliersku = c.new_sku
 	,sp.productcost = c.new_cost
 	,sp.packagesize = c.new_packagesize
+	,sp.ContainerUpc = c.new_containerupc
 FROM    
 	supplierproduct sp
 INNER JOIN #changes c ON 
@@ -151,6 +153,7 @@ WHERE
 	ISNULL(c.new_sku,'') <> ISNULL(sp.suppliersku,'')
     OR ISNULL(c.new_cost,0.00) <> ISNULL(sp.productcost,0.00)
     OR ISNULL(c.new_packagesize,0) <> ISNULL(sp.packagesize,0)
+    OR ISNULL(c.new_containerupc,'') <> ISNULL(sp.ContainerUpc,'')
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
@@ -198,12 +201,11 @@ if @batchId is null begin
 		abd.AllowanceType = 'N'
 		and cast(abh.AllowanceEndDate as date) >= cast(getdate() as date)
 end";
-			// In CostBatch_ApplyChanges, a cost or pack of 0/NULL and a NULL SKU in the batch keep
-			// the current SupplierProduct value. ContainerUpc differences select a row for
-			// comparison but are never written. The bulk recalculation jobs are queued after the
-			// commit and only when no @BatchId is given. They cover every 'N' allowance detail
-			// whose header ends today or later. "distinct" removes duplicates within this run
-			// only, not against jobs already queued.
+			// In CostBatch_ApplyChanges, a cost or pack of 0/NULL and a NULL SKU or ContainerUpc in
+			// the batch keep the current SupplierProduct value. The bulk recalculation jobs are
+			// queued after the commit and only when no @BatchId is given. They cover every 'N'
+			// allowance detail whose header ends today or later. "distinct" removes duplicates
+			// within this run only, not against jobs already queued.
 			db.Execute(sql);
 
 			// Pack is forced to 1 when PackageSize is 0 or NULL, so the later divisions and
