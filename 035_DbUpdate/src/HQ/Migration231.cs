@@ -83,9 +83,9 @@ create table JobHistory
         void Step2_StoredProcs(IDatabase db)
         {
             // Style 101 renders today as mm/dd/yyyy with no time, so batches starting any time
-            // today qualify. New cost, pack size or sku values that are zero or null keep the
-            // existing value. AllowRecalc jobs are queued after the commit, outside the
-            // transaction, and only on the all-batches call (@BatchId null). Each distinct
+            // today qualify. New cost, pack size, sku or container UPC values that are zero or
+            // null keep the existing value. AllowRecalc jobs are queued after the commit, outside
+            // the transaction, and only on the all-batches call (@BatchId null). Each distinct
             // UPC/supplier pair with a type 'N' allowance ending today or later is queued once.
             // StringData1 is the UPC, and StringData2 is the supplier id converted to text. The
             // SupplierProduct_AllowRecalc trigger also queues rows for each changed cost during
@@ -144,6 +144,7 @@ WHERE
 UPDATE #changes SET new_packagesize = old_packagesize WHERE ISNULL(new_packagesize,0) = 0
 UPDATE #changes SET new_cost = old_cost WHERE ISNULL(new_cost,0.00) = 0.00
 UPDATE #changes SET new_sku = old_sku WHERE new_sku IS NULL
+UPDATE #changes SET new_containerupc = old_containerupc WHERE new_containerupc IS NULL
 
 -- update supplierproduct
 UPDATE  
@@ -152,6 +153,7 @@ SET
 	sp.suppliersku = c.new_sku
 	,sp.productcost = c.new_cost
 	,sp.packagesize = c.new_packagesize
+	,sp.ContainerUpc = c.new_containerupc
 FROM    
 	supplierproduct sp
 INNER JOIN #changes c ON 
@@ -161,6 +163,7 @@ WHERE
 	ISNULL(c.new_sku,'') <> ISNULL(sp.suppliersku,'')
     OR ISNULL(c.new_cost,0.00) <> ISNULL(sp.productcost,0.00)
     OR ISNULL(c.new_packagesize,0) <> ISNULL(sp.packagesize,0)
+    OR ISNULL(c.new_containerupc,'') <> ISNULL(sp.ContainerUpc,'')
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
@@ -310,8 +313,7 @@ end";
 
             // Each column is logged only when it was named in the UPDATE and its value differs,
             // with nulls folded to '' or 0 so a null-to-null change is not logged. The deleted
-            // rows are joined by BatchId alone, so a batch with several detail rows pairs each new
-            // row with every old row of that batch.
+            // rows are joined by BatchId and UPC, so each new row is paired with its own old row.
             sql = @"
 alter trigger au_AllowanceBatchDetail on AllowanceBatchDetail after update as 
 begin
@@ -327,7 +329,7 @@ begin
 				,'Threshold', i.AllowanceThreshold, d.AllowanceThreshold -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceThreshold,'') <> isnull(i.AllowanceThreshold,'')
 		end
 		if update(AllowanceType) begin
@@ -336,7 +338,7 @@ begin
 				,'Type', i.AllowanceType, d.AllowanceType -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceType,'') <> isnull(i.AllowanceType,'')
 		end
 		if update(AllowanceAmount) begin
@@ -345,7 +347,7 @@ begin
 				,'Amount', cast(i.AllowanceAmount as decimal(19,4)), cast(d.AllowanceAmount as decimal(19,4)) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceAmount,0.00) <> isnull(i.AllowanceAmount,0.00)
 		end
 		if update(AllowancePercent) begin
@@ -354,7 +356,7 @@ begin
 				,'Net Cost', i.AllowancePercent, d.AllowancePercent -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowancePercent,0.0) <> isnull(i.AllowancePercent,0.0)
 		end
 		if update(CommonDealType) begin
@@ -363,7 +365,7 @@ begin
 				,'CommonDealType', cast(i.CommonDealType as varchar), cast(d.CommonDealType as varchar) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.CommonDealType,0) <> isnull(i.CommonDealType,0)
 		end
 	end
