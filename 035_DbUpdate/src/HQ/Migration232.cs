@@ -168,6 +168,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	-- 
 	IF @batchId IS NOT NULL BEGIN
+		SET @batchSpecialPrice = NULL
 		SELECT
 			@batchSpecialPrice = pbd.BatchSpecialPrice
 			,@batchDealQty = pbd.BatchDealQty
@@ -417,7 +418,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 				AND ppn.storeid IN (SELECT DISTINCT StoreId FROM ProductBatchStore WHERE BatchId = @batchId)
 				AND ppn.price > 0
 			ORDER BY
-				(ppn.price / ppn.dealqty) ASC
+				(CASE WHEN ppn.dealqty = 0 THEN ppn.price ELSE ppn.price / ppn.dealqty END) ASC
 				,ppn.storeid ASC
 		END ELSE BEGIN
 			SET @lowPriceStoreId = @storeId
@@ -519,6 +520,9 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		DECLARE @batchSpecialPrice SMALLMONEY
 		DECLARE @batchDealPrice SMALLMONEY
 
+		SET @batchDealQty = NULL
+		SET @batchSpecialPrice = NULL
+		SET @batchDealPrice = NULL
 		SELECT
 			@batchDealQty = pbd.BatchDealQty
 			,@batchSpecialPrice = pbd.BatchSpecialPrice
