@@ -182,6 +182,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		SET @scanPrice = NULL
 
 		DECLARE @lowPriceStoreId INT
+		SET @lowPriceStoreId = NULL
 		IF @storeId = 0 BEGIN
 			SELECT TOP 1
 				@lowPriceStoreId = storeid
@@ -193,7 +194,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 				AND ppn.storeid IN (SELECT DISTINCT StoreId FROM ProductBatchStore WHERE BatchId = @batchId)
 				AND ppn.price > 0
 			ORDER BY
-				(ppn.price / ppn.dealqty) ASC
+				(CASE WHEN ppn.dealqty = 0 THEN ppn.price ELSE ppn.price / ppn.dealqty END) ASC
 				,ppn.storeid ASC
 		END ELSE BEGIN
 			SET @lowPriceStoreId = @storeId
