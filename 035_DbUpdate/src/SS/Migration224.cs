@@ -157,7 +157,7 @@ END
 -- if there are still zero batch prices, replace zero batch price with regular retail
 UPDATE #price SET 
 	batch_price = reg_price,
-	batch_multiple = reg_dealqty,
+	batch_multiple = CASE WHEN reg_dealqty = 0 THEN 1 ELSE reg_dealqty END,
 	batch_price_method = reg_price_method
 WHERE 
 	batchid IS NOT NULL 
