@@ -136,6 +136,7 @@ FROM
 INNER JOIN ReceiveDetail rd WITH (NOLOCK) ON
 	rd.receiveid = rh.receiveid
 	AND rd.iscontainer = 0
+	AND rd.ReceiveStoreId = rh.ReceiveStoreId
 INNER JOIN department sd WITH (NOLOCK) ON
 	sd.DepartmentId = rd.departmentid
 INNER JOIN MajorDepartment d WITH (NOLOCK) ON
