@@ -11,7 +11,7 @@ namespace DbUpdate.CS
         {
             // Returns the latest @howMany deliveries of @upc across all orders, joining the pack
             // on each line's own supplier. The inner join drops lines with no supplier product
-            // row, and a zero pack size raises a divide-by-zero error.
+            // row, and a zero pack size gives NULL cases.
             var sql = @"
 ALTER PROCEDURE [dbo].[s3_GetLastNOrdersByUpc]
         @upc char(13),
@@ -22,7 +22,7 @@ ALTER PROCEDURE [dbo].[s3_GetLastNOrdersByUpc]
     SET ROWCOUNT @howMany
     select  
         oh.deliverydate,
-        od.units / sp.packagesize as cases,
+        od.units / nullif(sp.packagesize, 0) as cases,
         case oh.orderstatus 
             when 4 then 'Open'
             when 7 then 'Closed,Not Sent'

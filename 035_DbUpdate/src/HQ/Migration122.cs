@@ -22,7 +22,7 @@ ALTER PROCEDURE [dbo].[s3_GetLastNOrdersByUpc]
     SET ROWCOUNT @howMany
     select  
         oh.deliverydate,
-        od.units / sp.packagesize as cases,
+        od.units / nullif(sp.packagesize, 0) as cases,
         case oh.orderstatus 
             when 4 then 'Open'
             when 7 then 'Closed,Not Sent'
