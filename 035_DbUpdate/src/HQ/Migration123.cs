@@ -32,7 +32,7 @@ SELECT
 	,p.branditemdescription as Description
 	,sp.packagesize as Pack
 	,od.units as Units
-	,od.units / ISNULL(sp.packagesize,1) as  Cases
+	,od.units / ISNULL(NULLIF(sp.packagesize,0),1) as  Cases
 	,sp.productcost as CaseCost
 	,ISNULL(ps.QtyOnHand,0) AS QtyOnHand
 FROM

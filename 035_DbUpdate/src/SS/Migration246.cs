@@ -9,8 +9,7 @@ namespace DbUpdate.SS{
     class Migration246 : IMigration{
         /// <summary>
         /// The store comes from the store_number system option and must convert to SMALLINT. A
-        /// missing pack gives Cases equal to Units, while a packagesize of 0 raises a
-        /// divide-by-zero error.
+        /// missing pack or a packagesize of 0 gives Cases equal to Units.
         /// </summary>
         public void Up(IDatabase db){
             string sql = @"
@@ -31,7 +30,7 @@ SELECT
 	,p.branditemdescription as Description
 	,sp.packagesize as Pack
 	,od.units as Units
-	,od.units / ISNULL(sp.packagesize,1) as  Cases
+	,od.units / ISNULL(NULLIF(sp.packagesize,0),1) as  Cases
 	,sp.productcost as CaseCost
 	,ISNULL(ps.QtyOnHand,0) AS QtyOnHand
 FROM
