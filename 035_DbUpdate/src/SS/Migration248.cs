@@ -4,8 +4,8 @@ namespace DbUpdate.SS{
     [MigrationExport(ModuleName="SS", Tag="s3GetNextKey: Update only the keyType being searched")]
     class Migration248 : IMigration{
         /// <summary>
-        /// The read and the update are separate statements with no transaction or lock, so two
-        /// concurrent calls can return the same number.
+        /// The read and the update run in one transaction holding an update lock, so
+        /// concurrent calls each return a distinct number.
         /// </summary>
         public void Up(IDatabase db){
             string sql = @"
@@ -14,12 +14,16 @@ ALTER PROCEDURE [dbo].[s3GetNextKey]
     @nextNumber int OUTPUT
 AS
 
+SET XACT_ABORT ON
+
 DECLARE @num INT
+
+BEGIN TRANSACTION
 
 SELECT 
     @num = NextNumber 
 FROM 
-    s3KeySequence 
+    s3KeySequence WITH (UPDLOCK, HOLDLOCK)
 WHERE 
     KeyType=@keyType
 
@@ -30,7 +34,9 @@ IF @num IS NULL BEGIN
 END ELSE BEGIN
    UPDATE s3KeySequence SET NextNumber = @num+1 WHERE KeyType = @keyType
    SELECT @nextNumber = @num
-END";
+END
+
+COMMIT TRANSACTION";
             db.Execute(sql);
         }
     }
