@@ -315,9 +315,8 @@ END
 ";
             db.Execute(str);
 
-            // Old and new rows are paired on Upc alone, not on StoreId. When one statement updates
-            // several store rows for the same Upc, each new row matches every old row for that
-            // Upc, and field comparisons can log cross-store pairs. Rows whose new PriceType is
+            // Old and new rows are paired on Upc and StoreId, so each store row is compared only
+            // with its own old values. Rows whose new PriceType is
             // 'C' are skipped in every block, so moving a row to or from type 'C' is not audited
             // in the same way in both directions. NULL is compared as -1 for numbers and '' for
             // strings. For example, a Price change from NULL to -1 writes nothing.
@@ -341,42 +340,42 @@ SET @now = GETDATE()
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'Price', CONVERT(VARCHAR, i.Price), CONVERT(VARCHAR, d.Price), ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.Price,-1) <> ISNULL(i.Price,-1) AND i.PriceType <> 'C'
 
 -- PriceMethod
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'PriceMethod', i.PriceMethod, d.PriceMethod, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.PriceMethod,'') <> ISNULL(i.PriceMethod,'') AND i.PriceType <> 'C'
 
 -- MultiPriceGroup
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'MultiPriceGroup', i.MultiPriceGroup, d.MultiPriceGroup, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.MultiPriceGroup,-1) <> ISNULL(i.MultiPriceGroup,-1) AND i.PriceType <> 'C'
 
 -- DealType (IsCustomPriced)
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'IsCustomPriced', CASE i.DealType WHEN 'C' THEN 'Yes' ELSE 'No' END, CASE d.DealType WHEN 'C' THEN 'Yes' ELSE 'No' END, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.DealType,'') <> ISNULL(i.DealType,'') AND i.PriceType <> 'C'
 
 -- DealQty
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'DealQty', i.DealQty, d.DealQty, ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.DealQty,-1) <> ISNULL(i.DealQty,-1) AND i.PriceType <> 'C'
 
 -- DealPrice
 INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], Upc, FieldName, NewValue, OldValue, ExtraInfo, StoreId) 
 	SELECT ai.AuditTime, 'Update', ai.UserName, ai.AuditSource, 'Price', i.Upc, 'DealPrice', CONVERT(VARCHAR, i.DealPrice), CONVERT(VARCHAR, d.DealPrice), ai.ExtraInfo, i.StoreId 
 	FROM INSERTED i CROSS JOIN dbo.fn_GetContextInfo(@now) ai 
-	INNER JOIN DELETED d ON d.Upc = i.Upc
+	INNER JOIN DELETED d ON d.Upc = i.Upc AND d.StoreId = i.StoreId
 	WHERE ISNULL(d.DealPrice,-1) <> ISNULL(i.DealPrice,-1) AND i.PriceType <> 'C'
 
 -- PriceMult
