@@ -73,6 +73,7 @@ LEFT OUTER JOIN Product p2 ON
 LEFT OUTER JOIN ProductPrice ppn2 ON
 	ppn2.UPC = p2.Upc
 	AND ppn2.PriceType = 'N'
+	AND ppn2.StoreID = @storeId
    
 WHERE
     p.upc = @upc
