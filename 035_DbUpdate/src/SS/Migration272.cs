@@ -57,6 +57,7 @@ INNER JOIN Product p2 ON
 INNER JOIN ProductPrice ppn ON
 	ppn.UPC = p2.Upc
 	AND ppn.PriceType = 'N'
+	AND ppn.StoreId = @storeId
 WHERE
 	p.Upc = @upc
 IF @deposit IS NULL BEGIN
