@@ -62,11 +62,11 @@ SELECT
 	,p.ProductUOM
 	,sp.packagesize
 	,sp.productcost
-	,t.OtherAllowAmt
+	,ISNULL(t.OtherAllowAmt, 0.00) AS OtherAllowAmt
 	,ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS BaseUnitCost
-    ,ROUND(sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt,4) AS NetCaseCost
-	,ROUND((sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS NetUnitCost
-	,dbo.fn_CalcPercentChange(ROUND((sp.ProductCost - abd.AllowanceAmount - t.OtherAllowAmt) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4), ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4)) AS CostPctChange
+    ,ROUND(sp.ProductCost - abd.AllowanceAmount - ISNULL(t.OtherAllowAmt, 0.00),4) AS NetCaseCost
+	,ROUND((sp.ProductCost - abd.AllowanceAmount - ISNULL(t.OtherAllowAmt, 0.00)) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4) AS NetUnitCost
+	,dbo.fn_CalcPercentChange(ROUND((sp.ProductCost - abd.AllowanceAmount - ISNULL(t.OtherAllowAmt, 0.00)) / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4), ROUND(sp.ProductCost / CASE WHEN sp.PackageSize = 0 THEN 1 ELSE ISNULL(sp.PackageSize, 1) END, 4)) AS CostPctChange
 FROM 
 	AllowanceBatchDetail abd WITH (NOLOCK)
 INNER JOIN AllowanceBatchHeader abh WITH (NOLOCK, INDEX=0) ON
@@ -78,7 +78,7 @@ INNER JOIN Brand b WITH (NOLOCK) ON
 INNER JOIN SupplierProduct sp ON
 	sp.supplierid = abh.supplierid
 	AND sp.upc = abd.upc
-INNER JOIN @OtherAllows t ON
+LEFT JOIN @OtherAllows t ON
 	t.Upc = abd.UPC
 WHERE 
 	abd.batchid = @batchId
