@@ -215,7 +215,7 @@ INSERT INTO ProductBatchHeader (
 	,ProductBatchTypeId
 	,StartDate
 	,EndDate
-	,RTRIM(LTRIM(Description)) + ' (RECOVERED)'
+	,RTRIM(LTRIM(ISNULL(Description, ''))) + ' (RECOVERED)'
 	,NULL -- Sent
 	,NULL -- DateSent
 	,NULL -- ShowInProcessItemUpdates
@@ -286,7 +286,7 @@ INSERT INTO ProductBatchLog (
 	,@now
 	,@recoverUser
 	,@recoverSource,
-	'RECOVERED FROM DELETED BATCH #' + CAST(@deletedBatchId AS VARCHAR) + ': ' + @deletedBatchDescription
+	'RECOVERED FROM DELETED BATCH #' + CAST(@deletedBatchId AS VARCHAR) + ': ' + ISNULL(@deletedBatchDescription, '')
 	
 RETURN @newBatchId
 ");
