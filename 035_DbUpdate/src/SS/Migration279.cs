@@ -158,7 +158,7 @@ WHERE
 	batchid IS NOT NULL 
 	AND batch_price = 0
 
-UPDATE #price SET batch_multiple = reg_dealqty WHERE batchid IS NOT NULL AND batch_multiple = 0
+UPDATE #price SET batch_multiple = CASE WHEN reg_dealqty = 0 THEN 1 ELSE reg_dealqty END WHERE batchid IS NOT NULL AND batch_multiple = 0
 
 -- extend batch_price, batch_multiple
 UPDATE #price SET price = batch_price / batch_multiple WHERE batchid IS NOT NULL AND batch_price_method IN ('A', 'B', 'C')
