@@ -2248,6 +2248,10 @@ INNER JOIN product p ON
 WHERE
 	sp.upc = @upc
 	AND sp.supplierid = @supplierId
+SET @pack = ISNULL(@pack, 1)
+SET @caseCost = ISNULL(@caseCost, 0.0000)
+SET @receiveByWeight = ISNULL(@receiveByWeight, 0)
+SET @markupAmount = ISNULL(@markupAmount, 0.0000)
 
 DECLARE @regularUnitPrice decimal(18,2)
 SELECT @regularUnitPrice = pp.Price / CASE ISNULL(pp.DealQty,1) WHEN 0 THEN 1 ELSE ISNULL(pp.DealQty,1) END FROM ProductPrice AS pp WHERE pp.UPC = @upc AND pp.PriceType = 'N'
@@ -2493,7 +2497,7 @@ WHERE
 -- set receivedetail.markupcost
 DECLARE @markupCost decimal(18, 2)
 SET @markupCost = 0.0000
-IF @units % @pack <> 0 BEGIN
+IF ISNULL(@units, (SELECT rd.receivedunit FROM receivedetail rd WHERE rd.receiveid = @receiveId AND rd.receiveitemid = @receiveItemId)) % @pack <> 0 BEGIN
 	SET @markupCost = @markupAmount
 END
 UPDATE receiveDetail SET markupcost = @markupCost WHERE receiveid = @receiveId AND receiveitemid = @receiveItemID
