@@ -24,8 +24,8 @@ namespace DbUpdate.SS
             // any coupon step reads it. Each coupon rule only takes rows where handled IS NULL, so
             // the first rule to match wins. The regular row is set to handled 0 early, so coupon
             // logic skips it. Limit comes from coupon_deal_qty % 10 unless Register4680.User3 is
-            // 1. For example, a deal qty of 23 gives a limit of 3. A limit of 0 there would make
-            // the cents-off division fail. The percent-off codes carry the percent in the price:
+            // 1. For example, a deal qty of 23 gives a limit of 3. A limit of 0 there counts as
+            // 1 in the cents-off division. The percent-off codes carry the percent in the price:
             // 985.00 means 5 * .1 = 50% of the unit price. Turkey buck (0.02) and meal deal (0.01)
             // force their scan_price below any real price. Output parameters take the cheapest
             // handled row. The result set also returns unhandled rows, ordered by scan_price, then
@@ -222,13 +222,13 @@ WHERE coupon_type = 'E' AND coupon_price > 990.00 AND coupon_price < 999.01 AND 
 
 -- cents OFF
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=4 
 WHERE coupon_type = 'A' AND coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
 
 -- cents OFF 'D' coupon
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=12 
 WHERE coupon_type = 'D' AND  coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
 
