@@ -176,6 +176,7 @@ INSERT  INTO ProductStore
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -212,6 +213,7 @@ INSERT  INTO ProductPrice
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -287,6 +289,7 @@ INSERT  INTO [Register4680]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -305,6 +308,7 @@ INSERT INTO ProductTag
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
 	ROLLBACK TRANSACTION
+	SET CONTEXT_INFO @saveCi
 	RETURN
 END
 
@@ -356,6 +360,7 @@ INSERT  INTO SupplierProduct
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -386,6 +391,7 @@ INSERT  INTO [MultiStoreSupplier]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
