@@ -179,6 +179,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	-- 
 	IF @batchId IS NOT NULL BEGIN
+		SET @batchSpecialPrice = NULL
 		SELECT
 			@batchSpecialPrice = pbd.BatchSpecialPrice
 			,@batchDealQty = pbd.BatchDealQty
@@ -245,6 +246,8 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	FETCH NEXT FROM curItems INTO @upc
 END
+CLOSE curItems
+DEALLOCATE curItems
 ";
 
             // Runs the ALTER as its own batch, because the procedure definition must be the only
