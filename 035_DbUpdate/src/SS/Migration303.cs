@@ -180,6 +180,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	-- 
 	IF @batchId IS NOT NULL BEGIN
+		SET @batchSpecialPrice = NULL
 		SELECT
 			@batchSpecialPrice = pbd.BatchSpecialPrice
 			,@batchDealQty = pbd.BatchDealQty
@@ -246,6 +247,9 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	FETCH NEXT FROM curItems INTO @upc
 END
+
+CLOSE curItems
+DEALLOCATE curItems
 ";
 
             // Sends the whole ALTER as one batch. The CREATE/ALTER PROCEDURE statement has to be
