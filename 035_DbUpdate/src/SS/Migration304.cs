@@ -172,6 +172,7 @@ INSERT  INTO ProductStore
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -208,6 +209,7 @@ INSERT  INTO ProductPrice
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -283,6 +285,7 @@ INSERT  INTO [Register4680]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -301,6 +304,7 @@ INSERT INTO ProductTag
 		Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
 	ROLLBACK TRANSACTION
+	SET CONTEXT_INFO @saveCi
 	RETURN
 END
 
@@ -352,6 +356,7 @@ INSERT  INTO SupplierProduct
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -382,6 +387,7 @@ INSERT  INTO [MultiStoreSupplier]
 IF @@ERROR <> 0 
     BEGIN
         ROLLBACK TRANSACTION
+        SET CONTEXT_INFO @saveCi
         RETURN
     END
 
@@ -512,6 +518,7 @@ WHERE
 		 Upc = @oldUpc
 IF @@ERROR <> 0 BEGIN
 		 ROLLBACK TRANSACTION
+		 SET CONTEXT_INFO @saveCi
 		 RETURN
 END
 
