@@ -105,6 +105,9 @@ WHERE
 	AND upc = @upc
 	AND suppliersku = @sku
 IF @pack IS NULL BEGIN
+	SELECT @pack = xr.PackageSize FROM ProductXRef xr WHERE SupplierId = @supplierId AND SupplierSKU = @sku AND UPC = @upc
+END
+IF @pack IS NULL BEGIN
 	SET @pack = 1
 END
 
@@ -234,7 +237,7 @@ INSERT INTO OrderAudit (OrderId, AuditTime, AuditInfo, LoginName) VALUES
 )
 
 
-DECLARE @newTotalCases SMALLINT
+DECLARE @newTotalCases INT
 EXEC OrderHeader_UpdateCounts @orderId, @newTotalCases OUTPUT
 SET @orderTotalCaseQuantity = @newTotalCases
 ";
@@ -380,6 +383,9 @@ WHERE
 	supplierid = @supplierId 
 	AND upc = @upc
 	AND suppliersku = @sku
+IF @pack IS NULL BEGIN
+	SELECT @pack = xr.PackageSize FROM ProductXRef xr WHERE SupplierId = @supplierId AND SupplierSKU = @sku AND UPC = @upc
+END
 IF @pack IS NULL BEGIN
 	SET @pack = 1
 END
