@@ -32,18 +32,18 @@ SELECT
 	,iv.branditemdescription
 	,iv.productsize
 	,iv.productuom
-	,CASE sp.PackageSize 
+	,CASE ISNULL(sp.PackageSize, 0) 
 		WHEN NULL THEN 1
 		WHEN 0 THEN 1
 		ELSE PackageSize
 	END AS packagesize
 	,sp.productcost
 	,rd.receivedunit / CASE
-							WHEN IsContainer=0 THEN ISNULL(sp.packagesize, rd.Pack) 
+							WHEN IsContainer=0 THEN ISNULL(NULLIF(sp.packagesize, 0), rd.Pack) 
 							WHEN IsContainer=1 THEN rd.Pack
 	END AS receivedcase
 	,rd.receivedunit % CASE
-							WHEN IsContainer=0 THEN ISNULL(sp.packagesize, rd.Pack) 
+							WHEN IsContainer=0 THEN ISNULL(NULLIF(sp.packagesize, 0), rd.Pack) 
 							WHEN IsContainer=1 THEN rd.Pack
 	END AS receivedunit
 	,rd.receivedweight
@@ -65,12 +65,12 @@ SELECT
 	,rd.departmentid
 	,rd.markupcost
 
-	,(rd.receivedunit % ISNULL(sp.packagesize, rd.Pack)) * rd.markupcost AS ext_markupcost
+	,(rd.receivedunit % ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)) * rd.markupcost AS ext_markupcost
 
 	 ,CASE
 	 	WHEN iv.ReceiveByWeight = 0 THEN
-		 ((rd.receivedunit / ISNULL(sp.packagesize, rd.Pack)) * rd.allowanceamount) 
-			+ (rd.allowanceamount / ISNULL(sp.packagesize, rd.Pack) * (rd.receivedunit % ISNULL(sp.packagesize, rd.Pack))) 
+		 ((rd.receivedunit / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)) * rd.allowanceamount) 
+			+ (rd.allowanceamount / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack) * (rd.receivedunit % ISNULL(NULLIF(sp.packagesize, 0), rd.Pack))) 
 		WHEN iv.ReceiveByWeight = 1 THEN
 			rd.allowanceamount * rd.receivedweight 
 	END AS ext_allowance 
@@ -127,18 +127,18 @@ SELECT
 	,iv.branditemdescription
 	,iv.productsize
 	,iv.productuom
-	,CASE sp.PackageSize 
+	,CASE ISNULL(sp.PackageSize, 0) 
 		WHEN NULL THEN 1
 		WHEN 0 THEN 1
 		ELSE PackageSize
 	END AS packagesize
 	,sp.productcost
 	,CAST(retd.returnunit / CASE
-								WHEN IsContainer = 0 THEN ISNULL(sp.packagesize, retd.Pack) 
+								WHEN IsContainer = 0 THEN ISNULL(NULLIF(sp.packagesize, 0), retd.Pack) 
 								WHEN IsContainer = 1 THEN retd.Pack 
 	END AS smallint) AS returncase
 	,CAST(retd.returnunit % CASE
-								WHEN IsContainer = 0 THEN ISNULL(sp.packagesize, retd.Pack) 
+								WHEN IsContainer = 0 THEN ISNULL(NULLIF(sp.packagesize, 0), retd.Pack) 
 								WHEN IsContainer = 1 THEN retd.Pack  
 	END AS smallint) AS returnunit
 	,retd.returnweight
