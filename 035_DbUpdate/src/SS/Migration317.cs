@@ -15,9 +15,9 @@ namespace DbUpdate.SS
             // date is today still counts all day. @allow is filled right after the ONFILE insert
             // and sums only allowances active on @today. Because it is built before the XREF rows
             // are added, XREF and NOF lines get NULL totals unless they share a Upc with an ONFILE
-            // line. Cases is integer division, so 25 units in a pack of 12 gives 2; a NULL pack
-            // falls back to 1, but a pack of 0 fails with divide-by-zero. XREF lines are those
-            // with a ProductXRef match and no SupplierProduct row for that supplier and SKU. NOF
+            // line. Cases is integer division, so 25 units in a pack of 12 gives 2; a NULL or 0
+            // pack falls back to 1. XREF lines are those with a ProductXRef match and no
+            // SupplierProduct row for that supplier and SKU. NOF
             // lines have no SupplierProduct SKU at all, report Cases equal to units, and are
             // skipped when any earlier row already holds the same SKU. The final result is ordered
             // by LineItemSeq, so all three line types come back interleaved.
@@ -80,7 +80,7 @@ insert into @temp SELECT
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(sp.packagesize,1) as  Cases
+	,od.units / ISNULL(NULLIF(sp.packagesize,0),1) as  Cases
 	,sp.packagesize as Pack
 	,sp.productcost as CaseCost
 	,sp.SMI AS SMI
@@ -162,7 +162,7 @@ insert into @temp select
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(xr.PackageSize,1) as  Cases
+	,od.units / ISNULL(NULLIF(xr.PackageSize,0),1) as  Cases
 	,NULL
 	,NULL
 	,NULL
