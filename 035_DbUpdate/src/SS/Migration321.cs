@@ -206,13 +206,13 @@ WHERE coupon_type = 'E' AND coupon_price > 990.00 AND coupon_price < 999.01 AND 
 
 -- cents OFF
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=4 
 WHERE coupon_type = 'A' AND coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
 
 -- cents OFF 'D' coupon
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=12 
 WHERE coupon_type = 'D' AND  coupon_price > 0.01 AND (advertized IS NOT NULL AND advertized = 0) AND handled IS NULL
 
@@ -238,9 +238,9 @@ WHERE batchid IS NOT NULL AND coupon_type='E' AND coupon_price = 0 AND limit > 1
 
 -- qty/price (e.g. 2/$5)
 UPDATE #price SET 
-	coupon_reduction_amount = price - (coupon_price / limit), 
-	scan_price = coupon_price / limit,
-	price = coupon_price / limit,
+	coupon_reduction_amount = price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END), 
+	scan_price = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END,
+	price = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END,
 	handled = 7 
 WHERE coupon_type = 'E' AND coupon_price <> 0 AND coupon_price > reg_unit_price AND handled IS NULL
 
@@ -256,7 +256,7 @@ WHERE coupon_type = 'A' AND advertized = 1 AND handled IS NULL
 -- SET scan_price TO 0.01 TO make it beat ALL pricing schemes including 'turkey buck'
 UPDATE #price SET 
 	scan_price = 0.01, 
-	coupon_reduction_amount = price - (coupon_price / limit), 
+	coupon_reduction_amount = price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END), 
 	handled = 9 
 WHERE coupon_type IN ('A', 'B', 'C', 'D') AND coupon_price = .01 AND handled IS NULL
 
