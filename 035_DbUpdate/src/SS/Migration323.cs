@@ -38,10 +38,9 @@ INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], 
 		INNER JOIN Tag t ON t.TagId = d.TagId
 SET NOCOUNT OFF
 
-END
-
-ALTER TABLE [dbo].[ProductTag] ENABLE TRIGGER [ad_ProductTag]";
+END";
 			db.Execute(sql);
+			db.Execute(@"ALTER TABLE [dbo].[ProductTag] ENABLE TRIGGER [ad_ProductTag]");
 			db.Execute(@"if OBJECT_ID('ai_ProductTag') is not null begin
 	drop trigger ai_ProductTag
 end");
@@ -66,10 +65,9 @@ INSERT ProductAudit (audit_time, audit_type, [user_name], [Source], [Category], 
 	INNER JOIN Tag t ON t.TagId = i.TagId
 SET NOCOUNT OFF
 
-END
-
-ALTER TABLE [dbo].[ProductTag] ENABLE TRIGGER [ai_ProductTag]";
+END";
 			db.Execute(sql);
+			db.Execute(@"ALTER TABLE [dbo].[ProductTag] ENABLE TRIGGER [ai_ProductTag]");
 		}
 		
 	}
