@@ -137,6 +137,7 @@ LEFT OUTER JOIN Product p2 ON
 	AND p2.ProductType = '1'
 LEFT OUTER JOIN ProductPrice ppn2 ON
 	ppn2.UPC = p2.Upc
+	AND ppn2.StoreId = @storeId
 	AND ppn2.PriceType = 'N'
 WHERE
     p.upc = @upc
