@@ -74,7 +74,7 @@ insert into @temp SELECT
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(sp.packagesize,1) as  Cases
+	,od.units / ISNULL(NULLIF(sp.packagesize,0),1) as  Cases
 	,sp.packagesize as Pack
 	,sp.productcost as CaseCost
 	,sp.SMI AS SMI
@@ -157,7 +157,7 @@ insert into @temp select
 	,s.SupplierName
 	,od.suppliersku as Sku
 	,od.units as Units
-	,od.units / ISNULL(xr.PackageSize,1) as  Cases
+	,od.units / ISNULL(NULLIF(xr.PackageSize,0),1) as  Cases
 	,NULL
 	,NULL
 	,NULL
