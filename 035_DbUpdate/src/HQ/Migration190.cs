@@ -58,12 +58,12 @@ begin
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Header', 
 			CAST(i.BatchId as varchar), null, null, null, null
-			,'StartDate', cast(i.AllowanceStartDate as date), '' -- ColName, NewValue, OldValue
+			,'StartDate', isnull(cast(cast(i.AllowanceStartDate as date) as varchar), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Header', 
 			CAST(i.BatchId as varchar), null, null, null, null
-			,'EndDate', cast(i.AllowanceEndDate as date), '' -- ColName, NewValue, OldValue
+			,'EndDate', isnull(cast(cast(i.AllowanceEndDate as date) as varchar), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 	end
@@ -106,7 +106,7 @@ begin
 		if update(AllowanceStartDate) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Header', 
 				CAST(i.BatchId as varchar), null, null, null, null
-				,'StartDate', cast(i.AllowanceStartDate as date), cast(d.AllowanceStartDate as date) -- ColName, NewValue, OldValue
+				,'StartDate', isnull(cast(cast(i.AllowanceStartDate as date) as varchar), ''), isnull(cast(cast(d.AllowanceStartDate as date) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId
@@ -115,7 +115,7 @@ begin
 		if update(AllowanceEndDate) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Header', 
 				CAST(i.BatchId as varchar), null, null, null, null
-				,'EndDate', cast(i.AllowanceEndDate as date), cast(d.AllowanceEndDate as date) -- ColName, NewValue, OldValue
+				,'EndDate', isnull(cast(cast(i.AllowanceEndDate as date) as varchar), ''), isnull(cast(cast(d.AllowanceEndDate as date) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId

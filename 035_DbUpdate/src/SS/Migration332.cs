@@ -43,12 +43,12 @@ begin
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Header', 
 			CAST(i.BatchId as varchar), null, null, null, null
-			,'StartDate', cast(i.AllowanceStartDate as date), '' -- ColName, NewValue, OldValue
+			,'StartDate', isnull(cast(cast(i.AllowanceStartDate as date) as varchar), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Header', 
 			CAST(i.BatchId as varchar), null, null, null, null
-			,'EndDate', cast(i.AllowanceEndDate as date), '' -- ColName, NewValue, OldValue
+			,'EndDate', isnull(cast(cast(i.AllowanceEndDate as date) as varchar), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 	end
@@ -86,7 +86,7 @@ begin
 		if update(AllowanceStartDate) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Header', 
 				CAST(i.BatchId as varchar), null, null, null, null
-				,'StartDate', cast(i.AllowanceStartDate as date), cast(d.AllowanceStartDate as date) -- ColName, NewValue, OldValue
+				,'StartDate', isnull(cast(cast(i.AllowanceStartDate as date) as varchar), ''), isnull(cast(cast(d.AllowanceStartDate as date) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId
@@ -95,7 +95,7 @@ begin
 		if update(AllowanceEndDate) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Header', 
 				CAST(i.BatchId as varchar), null, null, null, null
-				,'EndDate', cast(i.AllowanceEndDate as date), cast(d.AllowanceEndDate as date) -- ColName, NewValue, OldValue
+				,'EndDate', isnull(cast(cast(i.AllowanceEndDate as date) as varchar), ''), isnull(cast(cast(d.AllowanceEndDate as date) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId
@@ -149,7 +149,7 @@ begin
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
 			CAST(i.BatchId as varchar), i.UPC, null, null, null
-			,'Threshold', i.AllowanceThreshold, '' -- ColName, NewValue, OldValue
+			,'Threshold', isnull(cast(i.AllowanceThreshold as nvarchar(max)), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
@@ -159,7 +159,7 @@ begin
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
 			CAST(i.BatchId as varchar), i.UPC, null, null, null
-			,'Percent', i.AllowancePercent, '' -- ColName, NewValue, OldValue
+			,'Percent', isnull(cast(i.AllowancePercent as nvarchar(max)), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
@@ -186,7 +186,7 @@ begin
 		if update(AllowanceThreshold) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Threshold', i.AllowanceThreshold, d.AllowanceThreshold -- ColName, NewValue, OldValue
+				,'Threshold', isnull(cast(i.AllowanceThreshold as nvarchar(max)), ''), isnull(cast(d.AllowanceThreshold as nvarchar(max)), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
@@ -195,7 +195,7 @@ begin
 		if update(AllowanceType) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Type', i.AllowanceType, d.AllowanceType -- ColName, NewValue, OldValue
+				,'Type', isnull(cast(i.AllowanceType as nvarchar(max)), ''), isnull(cast(d.AllowanceType as nvarchar(max)), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
@@ -204,7 +204,7 @@ begin
 		if update(AllowanceAmount) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Amount', cast(i.AllowanceAmount as decimal(19,4)), cast(d.AllowanceAmount as decimal(19,4)) -- ColName, NewValue, OldValue
+				,'Amount', isnull(cast(cast(i.AllowanceAmount as decimal(19,4)) as varchar), ''), isnull(cast(cast(d.AllowanceAmount as decimal(19,4)) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
@@ -213,7 +213,7 @@ begin
 		if update(AllowancePercent) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Percent', i.AllowancePercent, d.AllowancePercent -- ColName, NewValue, OldValue
+				,'Percent', isnull(cast(i.AllowancePercent as nvarchar(max)), ''), isnull(cast(d.AllowancePercent as nvarchar(max)), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
