@@ -340,7 +340,7 @@ begin
 				,'PriceMethod', isnull(i.BatchPriceMethod,''), isnull(d.BatchPriceMethod,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.BatchPriceMethod,'') <> isnull(i.BatchPriceMethod,'')
 		end
 		if update(BatchDealQty) begin
@@ -349,7 +349,7 @@ begin
 				,'Multiple', isnull(i.BatchDealQty,''), isnull(d.BatchDealQty,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.BatchDealQty,'') <> isnull(i.BatchDealQty,'')
 		end
 		if update(BatchSpecialPrice) begin
@@ -358,7 +358,7 @@ begin
 				,'Price', isnull(i.BatchSpecialPrice,''), isnull(d.BatchSpecialPrice,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.BatchSpecialPrice,'') <> isnull(i.BatchSpecialPrice,'')
 		end
 		if update(BatchDealPrice) begin
@@ -367,7 +367,7 @@ begin
 				,'DealPrice', isnull(i.BatchDealPrice,''), isnull(d.BatchDealPrice,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.BatchDealPrice,'') <> isnull(i.BatchDealPrice,'')
 		end
 		if update(BatchMultiPriceGroup) begin
@@ -376,7 +376,7 @@ begin
 				,'MultiPriceGroup', isnull(i.BatchMultiPriceGroup,''), isnull(d.BatchMultiPriceGroup,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.BatchMultiPriceGroup,'') <> isnull(i.BatchMultiPriceGroup,'')
 		end
 		if update(Advertised) begin
@@ -385,7 +385,7 @@ begin
 				,'Advertised', dbo.fn_FormatBitForAudit(i.Advertised), dbo.fn_FormatBitForAudit(d.Advertised) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.Advertised,'') <> isnull(i.Advertised,'')
 		end
 		if update(CouponUPC) begin
@@ -394,7 +394,7 @@ begin
 				,'CouponUPC', isnull(i.CouponUPC,''), isnull(d.CouponUPC,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.CouponUPC,'') <> isnull(i.CouponUPC,'')
 		end
 		if update(PromoCode) begin
@@ -403,7 +403,7 @@ begin
 				,'PromoCode', isnull(i.PromoCode,''), isnull(d.PromoCode,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.PromoCode,'') <> isnull(i.PromoCode,'')
 		end
 		if update(ForcePosValid) begin
@@ -412,7 +412,7 @@ begin
 				,'ForcePosValid', dbo.fn_FormatBitForAudit(i.ForcePosValid), dbo.fn_FormatBitForAudit(d.ForcePosValid) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.ForcePosValid,'') <> isnull(i.ForcePosValid,'')
 		end
 		if update(HasStarted) begin
@@ -421,7 +421,7 @@ begin
 				,'HasStarted', dbo.fn_FormatBitForAudit(i.HasStarted), dbo.fn_FormatBitForAudit(d.HasStarted) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.HasStarted,'') <> isnull(i.HasStarted,'')
 		end
 		if update(HasEnded) begin
@@ -430,7 +430,7 @@ begin
 				,'HasEnded', dbo.fn_FormatBitForAudit(i.HasEnded), dbo.fn_FormatBitForAudit(d.HasEnded) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.HasEnded,'') <> isnull(i.HasEnded,'')
 		end
 		if update(LabelBatchId) begin
@@ -439,7 +439,7 @@ begin
 				,'LabelBatchId', isnull(i.LabelBatchId,''), isnull(d.LabelBatchId,'') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.LabelBatchId,'') <> isnull(i.LabelBatchId,'')
 		end
 	end
