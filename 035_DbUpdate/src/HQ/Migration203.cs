@@ -2654,11 +2654,10 @@ EXEC ReceiveHeader_UpdateTotals @receiveId, @storeId
 			// SupplierCost gives 0 for is_in_balance but 0.00 for variance. is_within_tolerance is
 			// set only for a non-zero difference below a limit. The limit is the global
 			// receiving_tolerance option when the supplier has no type, and InvoiceToleranceValue
-			// for type 'V'. For type 'P' it is the extended cost times InvoiceTolerancePercent as
-			// stored, so 0.02 on 500.00 allows a difference under 10.00. A negative extended cost
-			// gives a negative limit, so that case never matches. Headers without a matching
-			// supplier, doc status or doc type row do not appear here, which also keeps them out
-			// of the reconciliation search.
+			// for type 'V'. For type 'P' it is the size of the extended cost times
+			// InvoiceTolerancePercent as stored, so 0.02 on 500.00 or on -500.00 allows a
+			// difference under 10.00. Headers without a matching supplier, doc status or doc type
+			// row do not appear here, which also keeps them out of the reconciliation search.
 			db.Execute(@"ALTER VIEW receiveheader_view AS
 
 SELECT
@@ -2718,7 +2717,7 @@ SELECT
 		-- use vendor-specific invoice tolerance %
 		WHEN s.InvoiceToleranceType = 'P' THEN
 			CASE
-				WHEN ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) <> 0 AND ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) < ((rh.totalcost - rh.dealamount + rh.chargeamount) * s.InvoiceTolerancePercent) THEN CAST(1 AS BIT)
+				WHEN ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) <> 0 AND ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) < (ABS(rh.totalcost - rh.dealamount + rh.chargeamount) * s.InvoiceTolerancePercent) THEN CAST(1 AS BIT)
 				ELSE CONVERT(BIT,0)
 			END
 		ELSE

@@ -337,7 +337,7 @@ BEGIN
 		,d.DepartmentId
 
         ,SUM(rd.ExtendedCost * -1) AS extendedcost
-		,SUM(rd.ReturnUnit * CAST(ISNULL(NofDescription, '0.00') AS decimal(18,4)) * -1) AS extendedretail
+		,SUM(rd.ReturnUnit * CAST(ISNULL(NULLIF(LTRIM(RTRIM(NofDescription)), ''), '0.00') AS decimal(18,4)) * -1) AS extendedretail
         ,'3' AS recordtype
 
 		,rh.receiveid
@@ -574,6 +574,12 @@ IF 	@returnProfitabilityData = 1 BEGIN
 	INNER JOIN receiveheader_view rh WITH (NOLOCK) ON
 		rh.receiveid = outb.receiveid
 		AND rh.receivestoreid = outb.receivestoreid
+	WHERE
+		outb.MajorDepartmentId = (
+			SELECT TOP 1 o2.MajorDepartmentId FROM #outbound o2
+			WHERE o2.receiveid = outb.receiveid AND o2.receivestoreid = outb.receivestoreid
+			ORDER BY o2.ext_cost DESC, o2.MajorDepartmentId
+		)
 
 	-- isolate outbound deposit
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
@@ -691,6 +697,12 @@ IF 	@returnProfitabilityData = 1 BEGIN
 	INNER JOIN receiveheader_view rh WITH (NOLOCK) ON
 		rh.receiveid = inb.receiveid
 		AND rh.receivestoreid = inb.receivestoreid
+	WHERE
+		inb.MajorDepartmentId = (
+			SELECT TOP 1 i2.MajorDepartmentId FROM #inbound i2
+			WHERE i2.receiveid = inb.receiveid AND i2.receivestoreid = inb.receivestoreid
+			ORDER BY i2.ext_cost DESC, i2.MajorDepartmentId
+		)
 
 	-- isolate inbound deposit 
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
@@ -1545,7 +1557,7 @@ WHERE
 -- calc total allowances
 DECLARE @totalAllowance decimal(18,2)
 SELECT 
-	@totalAllowance = SUM(rd.receivedunit * (rd.allowanceamount / ISNULL(sp.packagesize, rd.Pack)))
+	@totalAllowance = SUM(rd.receivedunit * (rd.allowanceamount / ISNULL(NULLIF(sp.packagesize, 0), rd.Pack)))
 FROM
 	receivedetail rd
 INNER JOIN receiveheader rh ON
@@ -1911,7 +1923,7 @@ WHERE
 -- get regular retail 
 DECLARE @regRetail DECIMAL(18,4)
 SELECT 
-	@regRetail = ppn.price/ppn.dealqty
+	@regRetail = ppn.price/CASE ppn.dealqty WHEN 0 THEN 1 ELSE ppn.dealqty END
 FROM
 	ProductPrice ppn
 WHERE
@@ -2712,7 +2724,7 @@ SELECT
 		-- use vendor-specific invoice tolerance %
 		WHEN s.InvoiceToleranceType = 'P' THEN
 			CASE
-				WHEN ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) <> 0 AND ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) < ((rh.totalcost - rh.dealamount + rh.chargeamount) * s.InvoiceTolerancePercent) THEN CAST(1 AS BIT)
+				WHEN ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) <> 0 AND ABS((rh.totalcost - rh.dealamount + rh.chargeamount) - rh.suppliercost) < (ABS(rh.totalcost - rh.dealamount + rh.chargeamount) * s.InvoiceTolerancePercent) THEN CAST(1 AS BIT)
 				ELSE CONVERT(BIT,0)
 			END
 		ELSE

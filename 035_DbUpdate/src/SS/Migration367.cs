@@ -500,6 +500,12 @@ IF 	@returnProfitabilityData = 1 BEGIN
 	INNER JOIN receiveheader_view rh WITH (NOLOCK) ON
 		rh.receiveid = outb.receiveid
 		AND rh.receivestoreid = outb.receivestoreid
+	WHERE
+		outb.MajorDepartmentId = (
+			SELECT TOP 1 o2.MajorDepartmentId FROM #outbound o2
+			WHERE o2.receiveid = outb.receiveid AND o2.receivestoreid = outb.receivestoreid
+			ORDER BY o2.ext_cost DESC, o2.MajorDepartmentId
+		)
 
 	-- isolate outbound deposit
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
@@ -617,6 +623,12 @@ IF 	@returnProfitabilityData = 1 BEGIN
 	INNER JOIN receiveheader_view rh WITH (NOLOCK) ON
 		rh.receiveid = inb.receiveid
 		AND rh.receivestoreid = inb.receivestoreid
+	WHERE
+		inb.MajorDepartmentId = (
+			SELECT TOP 1 i2.MajorDepartmentId FROM #inbound i2
+			WHERE i2.receiveid = inb.receiveid AND i2.receivestoreid = inb.receivestoreid
+			ORDER BY i2.ext_cost DESC, i2.MajorDepartmentId
+		)
 
 	-- isolate inbound deposit 
 	SELECT @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
