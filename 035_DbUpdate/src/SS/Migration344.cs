@@ -596,12 +596,12 @@ END
         {
             // @couponReductionAmount and @scanPrice are declared here as decimal(18,2), while the
             // callee's parameters are smallmoney. SQL Server converts between the two when the
-            // OUTPUT values come back. They are never reset to NULL between items. Because a
+            // OUTPUT values come back. They are reset to NULL before each item. Because a
             // skipped assignment leaves an OUTPUT value unchanged, an item that yields no row for
-            // its batch inside the callee can carry over the previous item's values. The start and
-            // end dates saved for batch -1 items come from the callee's @outBatchStartDate and
-            // @outBatchEndDate outputs. For every other batch, they are joined in from
-            // ProductBatchHeader.
+            // its batch inside the callee would otherwise carry over the previous item's values.
+            // The start and end dates saved for batch -1 items come from the callee's
+            // @outBatchStartDate and @outBatchEndDate outputs. For every other batch, they are
+            // joined in from ProductBatchHeader.
             db.Execute(@"ALTER          PROCEDURE [dbo].[SignBatch_PopulateByBatchIdStoreId] 
 	@labelBatchId INT
 	,@storeId INT
@@ -767,6 +767,8 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		SET @promoted_comment = NULL
 		SET @batchStartDate = NULL
 		SET @batchEndDate = NULL
+		SET @couponReductionAmount = NULL
+		SET @scanPrice = NULL
 		
 		EXEC PriceBatch_CalcPriceByUpc 
 			@upc, 
@@ -796,7 +798,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 		DECLARE @batchDealQty SMALLINT
 		DECLARE @batchSpecialPrice SMALLMONEY
-		DECLARE @batchDealPrice SMALLINT
+		DECLARE @batchDealPrice SMALLMONEY
 
 		SELECT
 			@batchDealQty = pbd.BatchDealQty

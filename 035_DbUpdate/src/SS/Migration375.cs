@@ -149,7 +149,7 @@ WHERE
 
 DECLARE @batchDealQty SMALLINT
 DECLARE @batchSpecialPrice SMALLMONEY
-DECLARE @batchDealPrice SMALLINT
+DECLARE @batchDealPrice SMALLMONEY
 DECLARE @batchFormattedPrice VARCHAR(50)
 DECLARE @batchPerUnitPrice SMALLMONEY
 DECLARE @startDate DATETIME
