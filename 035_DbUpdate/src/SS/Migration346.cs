@@ -51,9 +51,8 @@ begin
 end");
 
 			// The where clause drops rows whose OrderQty was set to the same value, so an update
-			// that changes nothing logs nothing. The join to deleted is on OrdId alone, and
-			// OrdDetail's key is OrdId plus OrderCd, so one order with several changed lines gets
-			// cross-matched rows.
+			// that changes nothing logs nothing. The join to deleted is on OrdDetail's key, OrdId
+			// plus OrderCd, so each changed line is matched to its own old row.
 			db.Execute(@"create trigger[au_OrdDetail] on[OrdDetail] after update as
 begin
 	set nocount on
@@ -68,7 +67,7 @@ begin
 				,'OrderQty', i.OrderQty, d.OrderQty-- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.OrdId = i.OrdId
+			inner join deleted d on d.OrdId = i.OrdId and d.OrderCd = i.OrderCd
 			where isnull(d.OrderQty,'') <> isnull(i.OrderQty, '')
 		end
 	end
