@@ -336,7 +336,7 @@ WHERE
 -- set receivedetail.markupcost
 DECLARE @markupCost decimal(18, 2)
 SET @markupCost = 0.0000
-IF @units % @pack <> 0 BEGIN
+IF (SELECT receivedunit FROM receivedetail WHERE receiveid = @receiveId AND receiveitemid = @receiveItemId) % @pack <> 0 BEGIN
 	SET @markupCost = @markupAmount
 END
 UPDATE receiveDetail SET markupcost = @markupCost WHERE receiveid = @receiveId AND receiveitemid = @receiveItemID
