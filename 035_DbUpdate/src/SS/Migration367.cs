@@ -759,7 +759,7 @@ IF 	@returnProfitabilityData = 1 BEGIN
 		,ISNULL(inb.weight, 0.0000) AS in_weight
 		,CASE
 			WHEN ISNULL(inb.retail, 0.0000) = 0.0000 THEN 0.0000
-	 		ELSE (ISNULL(inb.retail, 0.0000) - ISNULL(inb.ext_cost, 0.0000) - ISNULL(inb.deal, 0.0000) + ISNULL(inb.charge, 0.0000)) / ISNULL(inb.retail, 0.0000) * 100.0000 
+	 		ELSE (ISNULL(inb.retail, 0.0000) - ISNULL(inb.ext_cost, 0.0000)) / ISNULL(inb.retail, 0.0000) * 100.0000 
 		END AS in_gm_pct
 	
 		,ISNULL(outb.cost, 0.0000) AS out_cost
@@ -771,7 +771,7 @@ IF 	@returnProfitabilityData = 1 BEGIN
 		,ISNULL(outb.weight, 0.0000) AS out_weight
 		,CASE
 			WHEN ISNULL(outb.retail, 0.0000) = 0.0000 THEN 0.0000
-			ELSE (ISNULL(outb.retail, 0.0000) - ISNULL(outb.ext_cost, 0.0000) - ISNULL(outb.deal, 0.0000) + ISNULL(outb.charge, 0.0000)) / ISNULL(outb.retail, 0.0000) * 100.0000
+			ELSE (ISNULL(outb.retail, 0.0000) - ISNULL(outb.ext_cost, 0.0000)) / ISNULL(outb.retail, 0.0000) * 100.0000
 		END AS out_gm_pct
 
 		,ISNULL(inb.deposit, 0.0000) AS in_deposit
