@@ -770,7 +770,7 @@ begin
 	if @level = 0x02 or @level = 0x03 begin
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
 			CAST(i.BatchId as varchar), i.UPC, null, null, null
-			,'Net Cost', cast(i.AllowancePercent as decimal(19,2)), '' -- ColName, NewValue, OldValue
+			,'Net Cost', isnull(cast(cast(i.AllowancePercent as decimal(19,2)) as varchar), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 			where i.AllowanceType = 'N'
@@ -788,7 +788,7 @@ begin
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
 			CAST(i.BatchId as varchar), i.UPC, null, null, null
-			,'Threshold', i.AllowanceThreshold, '' -- ColName, NewValue, OldValue
+			,'Threshold', isnull(cast(i.AllowanceThreshold as nvarchar(max)), ''), '' -- ColName, NewValue, OldValue
 			,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 		insert Audit select @now, 'AllowanceBatch', 'Insert Detail', 
@@ -819,37 +819,37 @@ begin
 		if update(AllowanceThreshold) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Threshold', i.AllowanceThreshold, d.AllowanceThreshold -- ColName, NewValue, OldValue
+				,'Threshold', isnull(cast(i.AllowanceThreshold as nvarchar(max)), ''), isnull(cast(d.AllowanceThreshold as nvarchar(max)), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceThreshold,'') <> isnull(i.AllowanceThreshold,'')
 		end
 		if update(AllowanceType) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Type', i.AllowanceType, d.AllowanceType -- ColName, NewValue, OldValue
+				,'Type', isnull(cast(i.AllowanceType as nvarchar(max)), ''), isnull(cast(d.AllowanceType as nvarchar(max)), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceType,'') <> isnull(i.AllowanceType,'')
 		end
 		if update(AllowanceAmount) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Amount', cast(i.AllowanceAmount as decimal(19,4)), cast(d.AllowanceAmount as decimal(19,4)) -- ColName, NewValue, OldValue
+				,'Amount', isnull(cast(cast(i.AllowanceAmount as decimal(19,4)) as varchar), ''), isnull(cast(cast(d.AllowanceAmount as decimal(19,4)) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowanceAmount,0.00) <> isnull(i.AllowanceAmount,0.00)
 		end
 		if update(AllowancePercent) begin
 			insert Audit select @now, 'AllowanceBatch', 'Update Detail', 
 				CAST(i.BatchId as varchar), i.UPC, null, null, null
-				,'Net Cost', i.AllowancePercent, d.AllowancePercent -- ColName, NewValue, OldValue
+				,'Net Cost', isnull(cast(i.AllowancePercent as nvarchar(max)), ''), isnull(cast(d.AllowancePercent as nvarchar(max)), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.AllowancePercent,0.0) <> isnull(i.AllowancePercent,0.0)
 		end
 		if update(CommonDealType) begin
@@ -858,7 +858,7 @@ begin
 				,'CommonDealType', cast(i.CommonDealType as varchar), cast(d.CommonDealType as varchar) -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
-			inner join deleted d on d.BatchId = i.BatchId
+			inner join deleted d on d.BatchId = i.BatchId and d.UPC = i.UPC
 			where isnull(d.CommonDealType,0) <> isnull(i.CommonDealType,0)
 		end
 	end
