@@ -175,6 +175,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 
 	-- 
 	IF @batchId IS NOT NULL BEGIN
+		SELECT @batchSpecialPrice = NULL, @batchDealQty = NULL, @batchDealPrice = NULL, @startDate = NULL, @endDate = NULL
 		SELECT
 			@batchSpecialPrice = pbd.BatchSpecialPrice
 			,@batchDealQty = pbd.BatchDealQty
@@ -437,6 +438,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		DECLARE @batchDealQty SMALLINT
 		DECLARE @batchSpecialPrice SMALLMONEY
 		DECLARE @batchDealPrice SMALLINT
+		SELECT @batchDealQty = NULL, @batchSpecialPrice = NULL, @batchDealPrice = NULL
 
 		SELECT
 			@batchDealQty = pbd.BatchDealQty
