@@ -89,6 +89,10 @@ INNER JOIN product p ON
 WHERE
 	sp.upc = @upc
 	AND sp.supplierid = @supplierId
+IF @pack IS NULL BEGIN
+	RAISERROR('SupplierProduct not found (Upc:%s, SupplierId:%s) ',16 , 1, @upc, @supplierId)
+	RETURN
+END
 
 DECLARE @regularUnitPrice decimal(18,2)
 SELECT @regularUnitPrice = pp.Price / CASE ISNULL(pp.DealQty,1) WHEN 0 THEN 1 ELSE ISNULL(pp.DealQty,1) END FROM ProductPrice AS pp WHERE pp.UPC = @upc AND pp.PriceType = 'N'
@@ -334,7 +338,7 @@ WHERE
 -- set receivedetail.markupcost
 DECLARE @markupCost decimal(18, 2)
 SET @markupCost = 0.0000
-IF @units % @pack <> 0 BEGIN
+IF (SELECT rd.receivedunit FROM receivedetail rd WHERE rd.receiveid = @receiveId AND rd.receiveitemid = @receiveItemId) % @pack <> 0 BEGIN
 	SET @markupCost = @markupAmount
 END
 UPDATE receiveDetail SET markupcost = @markupCost WHERE receiveid = @receiveId AND receiveitemid = @receiveItemID
