@@ -280,7 +280,7 @@ begin
 		if update(ExportTime) begin
 			insert Audit select @now, 'Invoice', 'Update Header', 
 				CAST(i.ReceiveId as varchar), CAST(i.ReceiveStoreId as varchar), null, null, null
-				,'ExportTime', isnull(cast(i.ExportTime as datetime2), ''), isnull(cast(d.ExportTime as datetime2), '') -- ColName, NewValue, OldValue
+				,'ExportTime', isnull(cast(cast(i.ExportTime as datetime2) as varchar), ''), isnull(cast(cast(d.ExportTime as datetime2) as varchar), '') -- ColName, NewValue, OldValue
 				,ai.AppName, ai.AppContext, ai.AppUser, ai.CorrId, ai.DbUser, ai.HostName, ai.RowDescr, ai.StoreId
 			from inserted i cross join dbo.fn_AuditInfo() ai
 				inner join deleted d on d.ReceiveId = i.ReceiveId and d.ReceiveStoreId = i.ReceiveStoreId
