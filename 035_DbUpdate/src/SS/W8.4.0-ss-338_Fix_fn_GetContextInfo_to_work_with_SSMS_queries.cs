@@ -52,9 +52,9 @@ if @mode = 0x01 begin
 	END
 
 	IF @m1 > 0 AND @m2 > 0 AND @m3 > 0 BEGIN
-		SET @userName = CAST(SUBSTRING(@ci, 2, @m1-2) AS VARCHAR)
-		SET @auditSource = CAST(SUBSTRING(@ci, @m1+1, @m2-@m1-1) AS VARCHAR)
-		SET @extraInfo = CAST(SUBSTRING(@ci, @m2+1, @m3-@m2-1) AS VARCHAR)
+		SET @userName = CAST(SUBSTRING(@ci, 2, @m1-2) AS VARCHAR(50))
+		SET @auditSource = CAST(SUBSTRING(@ci, @m1+1, @m2-@m1-1) AS VARCHAR(50))
+		SET @extraInfo = CAST(SUBSTRING(@ci, @m2+1, @m3-@m2-1) AS VARCHAR(255))
 	END
 
 	IF ISNULL(@userName,'') = '' SET @userName = SYSTEM_USER
