@@ -189,7 +189,7 @@ namespace CydeRex
 				
 				do
 				{
-					string z = string.Format("{0}^{1}{2}", Path.GetFileNameWithoutExtension(fiZip.Name), (char)increment, fiZip.Extension);
+					string z = string.Format("{0}^{1}{2}", Path.GetFileNameWithoutExtension(fiZip.Name), increment <= (int)'Z' ? ((char)increment).ToString() : (increment - (int)'Z').ToString(), fiZip.Extension);
 
 					zipFile = Path.Combine(fiZip.Directory.FullName, z);
 
