@@ -491,14 +491,17 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncBatch(global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2 relatedEntity)
 		{
-			// Any earlier batch is always detached first, with its foreign keys reset. A cast
-			// failure on the following line would leave the item with no batch.
-			DesetupSyncBatch(true, true);
-			// This throws InvalidCastException if the related entity is not a BatchEntity.
-			_batch = (BatchEntity)relatedEntity;
-			// The empty name array means that no batch property changes are copied into this
-			// entity.
-			base.PerformSetupSyncRelatedEntity( _batch, new global::System.ComponentModel.PropertyChangedEventHandler( OnBatchPropertyChanged ), "Batch", Relations.BatchEntityUsingBatchIdStoreId, true, new string[] {  } );
+			if(_batch!=relatedEntity)
+			{
+				// Any earlier batch is detached first, with its foreign keys reset. A cast
+				// failure on the following line would leave the item with no batch.
+				DesetupSyncBatch(true, true);
+				// This throws InvalidCastException if the related entity is not a BatchEntity.
+				_batch = (BatchEntity)relatedEntity;
+				// The empty name array means that no batch property changes are copied into this
+				// entity.
+				base.PerformSetupSyncRelatedEntity( _batch, new global::System.ComponentModel.PropertyChangedEventHandler( OnBatchPropertyChanged ), "Batch", Relations.BatchEntityUsingBatchIdStoreId, true, new string[] {  } );
+			}
 		}
 		
 		
