@@ -639,7 +639,7 @@ namespace PriceBatch
             {
                 DialogResult dr = MessageBox.Show("Save changes before closing?", "PriceBatch", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dr == DialogResult.OK)
-                    SaveBatch();
+                    if (!SaveBatch()) return;
             }
 
             this.Close();
@@ -965,9 +965,8 @@ namespace PriceBatch
             bool endSignificant = false;
 
             // An existing batch compares dates only if it has an end date. For a new batch,
-            // endDate.Value is never MinValue in practice, since the picker starts at today, so
-            // the comparison applies even with the box unchecked.
-            if (UIManager.CurrentBatchHasEndDate || (UIManager.NewBatchFlag && endDate.Value != DateTime.MinValue)) endSignificant = true;
+            // the comparison applies only when the end-date box is checked.
+            if (UIManager.CurrentBatchHasEndDate || (UIManager.NewBatchFlag && chkEndDate.Checked)) endSignificant = true;
             if (endSignificant && startDate.Value > endDate.Value)
             {
                 MessageBox.Show("Thru Date must be on or after the start date.", "PriceBatch", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
