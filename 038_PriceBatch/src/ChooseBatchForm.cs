@@ -739,10 +739,9 @@ namespace PriceBatch
 			// must stay identical or the Read-Only label never shows.
 			readOnlyLabel.Visible = item.SubItems[6].Text == "Read-Only";
 			storeId.Text = item.SubItems[7].Text;
-			// The store column is formatted with "{0:n0}", so a store number of 1000 or more shows
-			// as "1,000" here and will not equal the "{0:g0}" text "1000". Any two such values are
-			// treated as a different store and shown in red.
-			if( storeId.Text != string.Format( "{0:g0}", UIManager.StoreNumber ) )
+			// The store column is formatted with "{0:n0}", so the own store number is formatted
+			// the same way before comparing. A batch from a different store is shown in red.
+			if( storeId.Text != string.Format( "{0:n0}", UIManager.StoreNumber ) )
 			{
 				storeId.BackColor = System.Drawing.Color.Red;
 				storeId.ForeColor = System.Drawing.Color.White;
