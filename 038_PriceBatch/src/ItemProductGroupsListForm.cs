@@ -163,6 +163,8 @@ namespace PriceBatch
         // Updates are suspended while rows are added, so a large group doesn't repaint once per
         // item.
         itemsListview.BeginUpdate();
+        try
+        {
         foreach (MinimalItem item in response.Items)
           itemsListview.Items.Add(new ListViewItem(new String[] 
               { 
@@ -173,7 +175,11 @@ namespace PriceBatch
                 item.Uom
               })
           );
-        itemsListview.EndUpdate();
+        }
+        finally
+        {
+          itemsListview.EndUpdate();
+        }
       }
       finally
       {
