@@ -400,13 +400,13 @@ namespace PriceBatch
                     DefaultToNormalPriceWhenItemAddedToBatch = false;
             }
 
-            // Only an empty string is skipped here; a null value reaches DateTime.Parse, and any
+            // A null or empty string is skipped here; any other
             // text it cannot parse throws out of this method, leaving the later options and the
             // store type unread.
-            if (loResponse.OptionsValues[3] != "")
+            if (!string.IsNullOrEmpty(loResponse.OptionsValues[3]))
                 AutoApplyOnTime = DateTime.Parse(loResponse.OptionsValues[3]);
 
-            if (loResponse.OptionsValues[5] != "")
+            if (!string.IsNullOrEmpty(loResponse.OptionsValues[5]))
                 AutoApplyOffTime = DateTime.Parse(loResponse.OptionsValues[5]);
 
             // The store type comes from a separate service call; an unrecognised or null value
