@@ -43,6 +43,7 @@ namespace CydeRex.Biz.Invoice {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateReceiver", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public CreateReceiverResponse CreateReceiver([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] CreateReceiverRequest createReceiverRequest) {
             object[] results = this.Invoke("CreateReceiver", new object[] {
@@ -67,6 +68,7 @@ namespace CydeRex.Biz.Invoice {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateReturn", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public CreateReceiverResponse CreateReturn([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] CreateReceiverRequest createReceiverRequest) {
             object[] results = this.Invoke("CreateReturn", new object[] {

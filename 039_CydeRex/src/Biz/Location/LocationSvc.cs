@@ -115,6 +115,7 @@ namespace CydeRex.Biz.Location {
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/InsertLocationGroup", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public InsertLocationGroupResponse InsertLocationGroup([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] InsertLocationGroupRequest insertLocationGroupRequest) {
             object[] results = this.Invoke("InsertLocationGroup", new object[] {
@@ -187,6 +188,7 @@ namespace CydeRex.Biz.Location {
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/InsertLocation", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public InsertLocationResponse InsertLocation([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] InsertLocationRequest insertLocationRequest) {
             object[] results = this.Invoke("InsertLocation", new object[] {
@@ -277,6 +279,7 @@ namespace CydeRex.Biz.Location {
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/InsertLocationItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public InsertLocationItemResponse InsertLocationItem([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] InsertLocationItemRequest insertLocationItemRequest) {
             object[] results = this.Invoke("InsertLocationItem", new object[] {
@@ -295,6 +298,7 @@ namespace CydeRex.Biz.Location {
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/InsertLocationItemBySeq", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public InsertLocationItemResponse InsertLocationItemBySeq([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] InsertLocationItemBySeqRequest insertLocationItemBySeqRequest) {
             object[] results = this.Invoke("InsertLocationItemBySeq", new object[] {

@@ -12,8 +12,8 @@ namespace CydeRex.Biz.Order
     using CydeRex.Store.Biz.WebServices.Schema;
 	/// <summary>
 	/// This aspect is multicast to every method of this class, including the Begin/End pairs and
-	/// GetWebRequest, so any method added here is wrapped by it too. Each service call should
-	/// therefore be safe to send more than once.
+	/// GetWebRequest, so any method added here is wrapped by it too. Calls that create, send or
+	/// add to orders opt out with AttributeExclude, since sending them twice repeats the change.
 	/// </summary>
 	[RetryWebServiceAspect(AttributeTargetElements=MulticastTargets.Method)]
 	[WebServiceBinding(Name="OrderSvcSoap", Namespace="http://tempuri.org/")]
@@ -30,6 +30,7 @@ namespace CydeRex.Biz.Order
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/AttemptOrderItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude=true)]
         public   AttemptOrderItemResponse AttemptOrderItem(AttemptOrderItemRequest attemptOrderItemRequest) 
         {
             string methodName = "AttemptOrderItem";
@@ -121,6 +122,7 @@ namespace CydeRex.Biz.Order
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/CreateOrder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude=true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public   CreateOrderResponse CreateOrder([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] CreateOrderRequest createRequest) 
         {
@@ -293,6 +295,7 @@ namespace CydeRex.Biz.Order
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/SendOrder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude=true)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")]
         public   ResponseStatus SendOrder(int ordId) 
         {
@@ -320,6 +323,7 @@ namespace CydeRex.Biz.Order
         /// results the same way.
         /// </summary>
         [SoapDocumentMethodAttribute("http://tempuri.org/Swap", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude=true)]
         public   AttemptOrderItemResponse Swap(SwapRequest swapRequest) 
         {
             string methodName = "Swap";

@@ -51,6 +51,7 @@ namespace CydeRex.Biz.PriceBatch {
         }
 
         [SoapDocumentMethodAttribute("http://tempuri.org/CreateBatch", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [RetryWebServiceAspect(AttributeExclude = true)]
         public int CreateBatch([XmlElementAttribute(Namespace="http://tempuri.org/Schema.xsd")] ProductBatchHeader batch, string userId, string source) {
             object[] results = this.Invoke("CreateBatch", new object[] {batch, userId, source});
             return ((int)(results[0]));
