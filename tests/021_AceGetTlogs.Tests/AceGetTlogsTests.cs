@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using CydeRex.Core.Settings;
 using WELVANIX.Framework;
 using Xunit;
@@ -45,6 +48,46 @@ namespace CydeRex.Tests
             Assert.Equal(0, result);
             Assert.Equal(new[] { "eamj2403.12.dba", "eamj2404.12.dbb" }, Directory.GetFiles(_tlogPath).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal("tlog eamj2404.dbb", File.ReadAllText(Path.Combine(_tlogPath, "eamj2404.12.dbb")));
+        }
+
+        [Fact]
+        public void TlogsOfTwoStoresWithTheSameNameAreBothFetchedOverFtp()
+        {
+            // At head office each store's controller is reached over FTP; here both stores' folders lie on one local server.
+            var served = Path.Combine(_tlogPath, "served");
+            foreach (var store in new[] { "12", "34" })
+            {
+                Directory.CreateDirectory(Path.Combine(served, store));
+                File.WriteAllText(Path.Combine(served, store, "eamj2403.dba"), "tlog of " + store);
+            }
+            var fetch = Program.GetMethod("GetNewTlogsFromCsServer", BindingFlags.NonPublic | BindingFlags.Static);
+            using (var ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p 21 -w -d {served} -u tlog -P tlog-local")
+                { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                try
+                {
+                    WaitForPort21();
+                    foreach (short store in new short[] { 12, 34 })
+                        fetch.Invoke(null, new object[] { _tlogPath, "localhost", "tlog", "tlog-local", "/" + store, store });
+                }
+                finally
+                {
+                    ftp.Kill();
+                }
+            }
+
+            Assert.Equal("tlog of 12", File.ReadAllText(Path.Combine(_tlogPath, "eamj2403.12.dba")));
+            Assert.Equal("tlog of 34", File.ReadAllText(Path.Combine(_tlogPath, "eamj2403.34.dba")));
+        }
+
+        static void WaitForPort21()
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", 21)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new TimeoutException("no FTP server on localhost:21");
         }
     }
 }
