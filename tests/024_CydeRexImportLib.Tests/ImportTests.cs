@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using CydeRex.Core.Settings;
 using CydeRex.Shared.Dal.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -86,6 +88,36 @@ namespace CydeRex.ImportLib.Tests
         }
 
         [Fact]
+        public void FixedWidthSkipOptionsPassOverATrailerShorterThanTheirFields()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "HDR ALLOWANCE FILE\n012345678901  100   1.25  20240304  20240331\n042345678901  200   2.00  20240401  20240430\nTRL 2\n");
+            var format = new FixedWidthImportFormat();
+            format.Options.LinesToSkip = 1;
+            format.HasAllowanceBlock = true;
+            format.AllowanceOptions = new AllowanceOptions { DescriptionPrefix = "Spring deal" };
+            format.AllowanceMappings = new[]
+            {
+                new FixedWidthFieldMapping { FieldName = "Upc", Start = 0, Length = 12 },
+                new FixedWidthFieldMapping { FieldName = "SupplierId", Start = 14, Length = 3 },
+                new FixedWidthFieldMapping { FieldName = "Amount", Start = 17, Length = 7 },
+                new FixedWidthFieldMapping { FieldName = "StartDate", Start = 26, Length = 8, Format = "yyyyMMdd" },
+                new FixedWidthFieldMapping { FieldName = "EndDate", Start = 36, Length = 8, Format = "yyyyMMdd" },
+            };
+            // Supplier 200 is left out, and so is the trailer; both options read past the trailer's end.
+            format.Options.SkipOptions.Add(new FwSkipOption { Start = 14, Length = 3, SkipValue = "200", SkipReason = "supplier" });
+            format.Options.SkipOptions.Add(new FwSkipOption { Start = 0, Length = 3, SkipValue = "TRL", SkipReason = "trailer", SkipOutput = { new FwSkipOutput { Description = "Count", Start = 4, Length = 6 } } });
+            var warnings = new List<string>();
+            var importer = new FixedWidthImporter(format, file);
+            importer.ImportWarning += (s, e) => warnings.Add(e.Message);
+            var result = importer.ParseInput();
+            File.Delete(file);
+
+            Assert.Equal("012345678901", Assert.Single(result.Allowances).Upc);
+            Assert.Contains(warnings, w => w.StartsWith("Skip Line Reason: trailer") && w.Contains("Count: 2 |"));
+        }
+
+        [Fact]
         public void ExcelAllowancesAreReadCellByCellAndTheBadRowIsReported()
         {
             var format = new ExcelImportFormat();
@@ -141,6 +173,52 @@ namespace CydeRex.ImportLib.Tests
                 var ex = Assert.Throws<ORMQueryExecutionException>(() => processor.ProcessBlockAdds("100_03/04/2024", processor.BlockAdds["100_03/04/2024"]));
                 Assert.IsType<SqlException>(ex.InnerException);
             }
+        }
+
+        [Fact]
+        public void APriceThatIsNoNumberIsReportedAndADotPriceReadsTheSameUnderAnyCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var block = new PriceBatchBlock(new PriceBatchOptions());
+                block.FillFromCurrentRecord("PriceAmt", "$1.99", null);
+                Assert.Equal(1.99m, block.PriceAmt);
+                block.FillFromCurrentRecord("PriceAmt", "abc", null);
+                Assert.Contains("Invalid Price: 'abc'", block.ValidationErrors);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AQuotedHeaderValueWithACommaStaysOneField()
+        {
+            var header = new HEADER_DCT();
+            header.Fill("INSERT INTO HEADER_DCT VALUES('HM','00000001',,,,,,,,,,'ADD','PRICES, WEEK 12',,,,,,,,,,'1.0');");
+            Assert.Equal("PRICES, WEEK 12", header.H13_BatchDescription);
+            Assert.Equal("1.0", header.H23_DictionaryRevision);
+        }
+
+        [Fact]
+        public void ASilFileWithLineFeedsThatOpensWithATableDefinitionReachesItsHeader()
+        {
+            UseSettings(new LicensingSettings { StoreType = StoreType.ChainHq });
+            DataController.ConnectionProfile = new ConnectionProfile("ServerApps");
+            DataController.ConnectionProfile.Connections["Hq"] = new DataConnection("Hq", Localhost);
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "CREATE TABLE HEADER_DCT(F901 CHAR(2));\nINSERT INTO HEADER_DCT VALUES('HM','00000001',,,,,,,,,,'ADD','PRICES',,,,,,,,,,'1.0');\n");
+            var progress = new List<string>();
+            var importer = new PrivaNoImporter();
+            importer.ImportProgress += (s, e) => progress.Add(e.Message);
+
+            // The header's import starts by reading the stores, which needs SQL Server.
+            Assert.Throws<SqlException>(() => importer.ParseInput(file));
+            File.Delete(file);
+            Assert.Contains(progress, m => m.StartsWith("Processing HEADER_DCT [H01: HM"));
         }
     }
 }
