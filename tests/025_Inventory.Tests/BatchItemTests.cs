@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using CydeRex.Lib;
 using Xunit;
 
 namespace Inventory.Tests
@@ -35,6 +36,22 @@ namespace Inventory.Tests
             typeof(BatchItemForm).GetMethod("DecodeQty", Private).Invoke(form, new object[] { 29m });
             Assert.Equal("2", ((Label)typeof(BatchItemForm).GetField("lblCasesValue", Private).GetValue(form)).Text);
             Assert.Equal("5.00", ((Label)typeof(BatchItemForm).GetField("lblUnitsValue", Private).GetValue(form)).Text);
+        }
+
+        [Fact]
+        public void AManualPriceIsTakenOnceAndNotAgainOnALaterReturnToTheForm()
+        {
+            var form = new BatchItemForm();
+            var unitPrice = (Label)typeof(BatchItemForm).GetField("lblUnitPrice", Private).GetValue(form);
+            // Back from the price screen with 1.25 entered.
+            Utils.SetCachedObject("manualPrice", "1.25");
+            form.RefreshData();
+            Assert.Equal("1.25", unitPrice.Text);
+
+            // Another item is loaded; a later return to the form keeps its price.
+            unitPrice.Text = "3.49";
+            form.RefreshData();
+            Assert.Equal("3.49", unitPrice.Text);
         }
     }
 }

@@ -110,5 +110,19 @@ namespace QuabeRa.MailMerge.Tests
 
             Assert.False(controller.Active.ResultValue);
         }
+
+        /// <summary>In the same window, a list of a class with the attribute after one without it offers the command again.</summary>
+        [Fact]
+        public void AClassWithTheMailMergeAttributeShownAfterOneWithoutItHasTheMergeCommandAgain()
+        {
+            var application = StartApplication();
+            IObjectSpace objectSpace = application.CreateObjectSpace();
+            Window window = application.CreateWindow(TemplateContext.View, null, true);
+
+            window.SetView(new SelectedRowsListView(objectSpace, typeof(Supplier), new[] { objectSpace.CreateObject<Supplier>() }));
+            window.SetView(new SelectedRowsListView(objectSpace, typeof(Customer), new[] { objectSpace.CreateObject<Customer>() }));
+
+            Assert.True(window.GetController<RunMailMergeViewController>().Active.ResultValue);
+        }
     }
 }

@@ -42,5 +42,68 @@ namespace PriceBatch.Tests
                 Assert.Equal(1, WebRefHelper.PriceBatchService.GetBatchHeaderById(31).Sent);
             }
         }
+
+        [Fact]
+        public void ANewBatchWithItsEndDateTurnedOffMayStartAfterToday()
+        {
+            using (var store = new StoreServiceStandIn())
+            {
+                WebRefHelper.AdminSvc.Url = store.Url("Admin");
+                WebRefHelper.ListService.Url = store.Url("List");
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                var form = new BatchHeaderForm();
+                var endDate = (CheckBox)typeof(BatchHeaderForm).GetField("chkEndDate", flags).GetValue(form);
+                endDate.Checked = false;
+                typeof(BatchHeaderForm).GetMethod("chkEndDate_Click", flags).Invoke(form, new object[] { endDate, System.EventArgs.Empty });
+                ((DateTimePicker)typeof(BatchHeaderForm).GetField("startDate", flags).GetValue(form)).Value = System.DateTime.Today.AddDays(1);
+                ((Button)typeof(BatchHeaderForm).GetField("batchTypeButton", flags).GetValue(form)).Tag = 1;
+                // A refusal shows a message box: closed, so that the answer comes back.
+                var dismiss = new Timer { Interval = 200 };
+                dismiss.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is BatchHeaderForm)).ToArray())
+                        box.Close();
+                };
+                dismiss.Start();
+                bool valid = (bool)typeof(BatchHeaderForm).GetMethod("SaveBatchValidations", flags).Invoke(form, null);
+                dismiss.Stop();
+
+                Assert.True(valid);
+            }
+        }
+
+        [Fact]
+        public void BackWithASaveThatIsRefusedKeepsTheBatchOpen()
+        {
+            using (var store = new StoreServiceStandIn())
+            {
+                WebRefHelper.AdminSvc.Url = store.Url("Admin");
+                WebRefHelper.ListService.Url = store.Url("List");
+                WebRefHelper.PriceBatchService.Url = store.Url("PriceBatch");
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                var form = new BatchHeaderForm(31);
+                form.Show();
+                // The batch type is cleared, so the save is refused.
+                ((Button)typeof(BatchHeaderForm).GetField("batchTypeButton", flags).GetValue(form)).Tag = null;
+                form.IsDirty = true;
+                // "Save changes before closing?" is answered OK; the refusal is closed.
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is BatchHeaderForm)).ToArray())
+                    {
+                        Button ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                        if (ok != null) ok.PerformClick(); else box.Close();
+                    }
+                };
+                answer.Start();
+                typeof(BatchHeaderForm).GetMethod("HandleBack", flags).Invoke(form, null);
+                answer.Stop();
+
+                Assert.False(form.IsDisposed);
+                Assert.True(form.IsDirty);
+                form.Dispose();
+            }
+        }
     }
 }

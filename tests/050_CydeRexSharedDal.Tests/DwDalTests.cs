@@ -20,4 +20,19 @@ public class DwDalTests
         Assert.Equal("DELETE FROM [CydeRex_2010_Dw].[dbo].[BatchItem] WHERE ([CydeRex_2010_Dw].[dbo].[BatchItem].[BatchId] = @p1"
             + " AND [CydeRex_2010_Dw].[dbo].[BatchItem].[StoreId] = @p2)", adapter.LastQuery.Command.CommandText);
     }
+
+    [Fact]
+    public void SettingTheBatchAnItemAlreadyHasKeepsTheItemInThatBatch()
+    {
+        var batch = new BatchEntity(42, 7);
+        var item = new BatchItemEntity();
+        item.Batch = batch;
+
+        // As a prefetch or a collection add sets it again.
+        item.SetRelatedEntity(batch, "Batch");
+
+        Assert.Same(item, Assert.Single(batch.BatchItem));
+        Assert.Same(batch, item.Batch);
+        Assert.Equal(42, item.BatchId);
+    }
 }
