@@ -22,4 +22,15 @@ public class ConnectionStringBuilderTests
 
         Assert.Throws<ArgumentException>(() => new QuickBooksConnectionStringBuilder("No Such Property=1"));
     }
+
+    [Fact]
+    public void NewConnectionStringReplacesTheOldPairs()
+    {
+        var builder = new QuickBooksConnectionStringBuilder("Application Name=Fentadex Technologies;URL=http://localhost:2080");
+
+        builder.ConnectionString = "URL=http://localhost:2081";
+
+        Assert.Equal("", builder.ApplicationName);
+        Assert.Equal(new QuickBooksConnectionStringBuilder("URL=http://localhost:2081").ConnectionString, builder.ConnectionString);
+    }
 }

@@ -58,4 +58,27 @@ public class FormatterTests
         Assert.Equal("false", Run(new direxists(), "/no/such/folder"));
         Assert.Throws<RSBException>(() => Run(new ischild(), "/tmp/a"));
     }
+
+    [Fact]
+    public void StrRoundsItsFraction()
+    {
+        Assert.Equal("2.00", Run(new str(), "1.999", "10", "2"));
+        Assert.Equal("10.0", Run(new str(), "9.999", "4", "2"));
+        Assert.Equal("0.15", Run(new str(), "0.15", "10", "2"));
+        Assert.Equal("1.2500000000000000", Run(new str(), "1.25", "20", "16"));
+    }
+
+    [Fact]
+    public void PatindexUnderscoreAndLiteralCharacters()
+    {
+        Assert.Equal("0", Run(new patindex(), "%a_c%", "xxabbcxx"));
+        Assert.Equal("6", Run(new patindex(), "%1.5%", "a1x5 1.5"));
+    }
+
+    [Fact]
+    public void HtmlFormattersStripAndHighlight()
+    {
+        Assert.Equal("a > b c", Run(new striphtml(), "a > b <i>c</i>"));
+        Assert.Equal("a <span style='background-color:#FFFF00'>b</span> c", Run(new highlightword(), "a b c", "b"));
+    }
 }
