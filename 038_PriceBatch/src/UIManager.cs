@@ -400,9 +400,8 @@ namespace PriceBatch
                     DefaultToNormalPriceWhenItemAddedToBatch = false;
             }
 
-            // A null or empty string is skipped here; any other
-            // text it cannot parse throws out of this method, leaving the later options and the
-            // store type unread.
+            // A null or empty string is skipped here; any other text DateTime.Parse cannot read
+            // throws out of this method, leaving the later options and the store type unread.
             if (!string.IsNullOrEmpty(loResponse.OptionsValues[3]))
                 AutoApplyOnTime = DateTime.Parse(loResponse.OptionsValues[3]);
 
