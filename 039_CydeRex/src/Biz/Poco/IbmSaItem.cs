@@ -9,7 +9,7 @@ namespace CydeRex.Biz.Poco
     public class IbmSaItem
     {
         // IBM_SA_Item_File Position, 55-60, ItemCode
-        [Dapper.Contrib.Extensions.KeyAttribute]
+        [Dapper.Contrib.Extensions.ExplicitKeyAttribute]
         public string ItemCode { get; set; }
 
         // IBM_SA_Item_File Position 90-110, ItemName

@@ -35,7 +35,7 @@ namespace Dapper.Contrib.Extensions
         public static long Insert<T>(this IDbConnection connection, T entityToInsert, IDbTransaction transaction = null, int? commandTimeout = null) where T : class
         {
             var type = typeof(T);
-            var keys = KeyProperties(type);
+            var keys = KeyProperties(type).Where(p => !IsExplicitKey(p)).ToList();
             var columns = WritableProperties(type).Where(p => !keys.Contains(p)).Select(p => p.Name).ToList();
             var sql = "insert into " + TableName(type) + " (" + string.Join(", ", columns) + ") values ("
                 + string.Join(", ", columns.Select(c => "@" + c)) + "); select cast(scope_identity() as bigint)";
@@ -52,12 +52,17 @@ namespace Dapper.Contrib.Extensions
         static List<PropertyInfo> KeyProperties(Type type)
         {
             var props = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            var keys = props.Where(p => p.GetCustomAttributes(typeof(KeyAttribute), true).Any()).ToList();
+            var keys = props.Where(p => p.GetCustomAttributes(typeof(KeyAttribute), true).Any() || IsExplicitKey(p)).ToList();
             if (keys.Count == 0)
                 keys = props.Where(p => string.Equals(p.Name, "id", StringComparison.OrdinalIgnoreCase)).ToList();
             if (keys.Count == 0)
                 throw new DataException(type.Name + " has no [Key] property");
             return keys;
+        }
+
+        static bool IsExplicitKey(PropertyInfo p)
+        {
+            return p.GetCustomAttributes(typeof(ExplicitKeyAttribute), true).Any();
         }
 
         static IEnumerable<PropertyInfo> WritableProperties(Type type)
