@@ -3,19 +3,19 @@ using Dapper.Contrib.Extensions;
 namespace CydeRex.Biz.Poco
 {
     /// <summary>
-    /// Four [Key] properties make one row per year, week, store and department; Insert omits all
+    /// Four [ExplicitKey] properties make one row per year, week, store and department; Insert includes all
     /// four.
     /// </summary>
     [Table("LaborBudgetSalary")]
     public class LaborBudgetSalaryPoco
     {
-        [Key]
+        [ExplicitKey]
         public int SalesYear { get; set; }
-        [Key]
+        [ExplicitKey]
         public int SalesWeek { get; set; }
-        [Key]
+        [ExplicitKey]
         public short StoreId { get; set; }
-        [Key]
+        [ExplicitKey]
         public int LaborDepartmentId { get; set; }
         /// <summary>
         /// Whole hours per day; fractions cannot be stored.
