@@ -34,7 +34,7 @@ namespace CydeRex.Shared.Biz
 
         public DataTable FindAll()
         {
-            ISharedChargeTypeRepository repository = new ChargeTypeRepository();
+            ISharedChargeTypeRepository repository = new ChargeTypeRepository(_connectionType);
             return repository.FindAll();
         }
     }

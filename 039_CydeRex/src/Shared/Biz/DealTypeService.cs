@@ -34,9 +34,7 @@ namespace CydeRex.Shared.Biz
 
         public DataTable FindAll()
         {
-            // The repository is built without the connection type, so ConnectionType on this
-            // service has no effect on this lookup.
-            ISharedDealTypeRepository repository = new DealTypeRepository();
+            ISharedDealTypeRepository repository = new DealTypeRepository(_connectionType);
             return repository.FindAll();
         }
     }

@@ -14,8 +14,7 @@ using CydeRex.Data.AppDb;
 namespace CydeRex.Shared.Biz
 {
     /// <summary>
-    /// Read-only lookup of batch statuses. Unlike the other services, its repository is built
-    /// without a connection type.
+    /// Read-only lookup of batch statuses.
     /// </summary>
     public class ProductBatchStatusService : SharedBizService
     {
@@ -26,7 +25,7 @@ namespace CydeRex.Shared.Biz
 
         public DataTable FindAll()
         {
-            ISharedProductBatchStatusRepository repository = new ProductBatchStatusRepository();
+            ISharedProductBatchStatusRepository repository = new ProductBatchStatusRepository(ConnectionType);
             return repository.FindAll();
         }
     }
