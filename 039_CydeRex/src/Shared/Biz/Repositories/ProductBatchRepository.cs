@@ -248,9 +248,9 @@ WHERE
 					// state travels with the entity, so the save still works.
 					var newBatch = GetByBatchId(newBatchId, false);
 					newBatch.AuditSource = source;
-					// The default batch type is applied only when the cloned batch's type is not
+					// The default batch type is applied only when the cloned batch's type is
 					// null.
-					if (!newBatch.TestCurrentFieldValueForNull(ProductBatchHeaderFieldIndex.ProductBatchTypeId))
+					if (newBatch.TestCurrentFieldValueForNull(ProductBatchHeaderFieldIndex.ProductBatchTypeId))
 						newBatch.ProductBatchTypeId = Settings.Store.PriceBatch_ChainStoreDefaultBatchType;
 
 					newBatch.ReleasedTime = DateTime.Now;
