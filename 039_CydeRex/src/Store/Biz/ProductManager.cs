@@ -38,10 +38,10 @@ namespace CydeRex.Store.Biz
             delivered[0] = new SqlParameter("@upc", upc);
             // The value starts as null and is only replaced when a limit is given. This keeps -1
             // as the marker for "no limit".
-            delivered[1] = new SqlParameter("@startingInDays", null);
+            delivered[1] = new SqlParameter("@startingInDays", System.DBNull.Value);
             if( startingInDays != -1)
                 delivered[1].Value = startingInDays;
-            delivered[2] = new SqlParameter("@expiringInDays", null);
+            delivered[2] = new SqlParameter("@expiringInDays", System.DBNull.Value);
             if (expiringInDays != -1)
                 delivered[2].Value = expiringInDays;
 
@@ -67,10 +67,10 @@ namespace CydeRex.Store.Biz
             var delivered = new SqlParameter[4];
             delivered[0] = new SqlParameter("@supplierId", supplierId);
             delivered[1] = new SqlParameter("@upc", upc);
-            delivered[2] = new SqlParameter("@startingInDays", null);
+            delivered[2] = new SqlParameter("@startingInDays", System.DBNull.Value);
             if (startingInDays != -1)
                 delivered[2].Value = startingInDays;
-            delivered[3] = new SqlParameter("@expiringInDays", null);
+            delivered[3] = new SqlParameter("@expiringInDays", System.DBNull.Value);
             if (expiringInDays != -1)
                 delivered[3].Value = expiringInDays;
 
