@@ -31,12 +31,12 @@ namespace CydeRex.Pos.Ibm
             get
             {
                 string result = string.Empty;
-                // Codes from -9002 to -8002 are printed in decimal; the two hex ranges below are
+                // Codes from -9009 to -8001 are printed in decimal; the two hex ranges below are
                 // compared as unsigned, so a negative int such as 0x80000005 falls into them. The
                 // order matters: the narrower 0x80000001..0x80000099 range must be tested before
                 // the wider 0x80000000..0x89999999 range, or it would never be reached. Any other
                 // code is printed both ways, e.g. 5 gives "(5[5]:Unknown Error)".
-                if (_errorCode >= -9002 && _errorCode <= -8002) return string.Format("{0}. ({1}: {2})", _errorMessage, _errorCode, GetErrorDesc());
+                if (_errorCode >= -9009 && _errorCode <= -8001) return string.Format("{0}. ({1}: {2})", _errorMessage, _errorCode, GetErrorDesc());
                 else if ((UInt32)_errorCode >= 0x80000001 && (UInt32)_errorCode <= 0x80000099) return string.Format("{0}. ({1:x}: {2})", _errorMessage, _errorCode, GetErrorDesc());
                 else if ((UInt32)_errorCode >= 0x80000000 && (UInt32)_errorCode <= 0x89999999) return string.Format("{0}. ({1:x}: {2})", _errorMessage, _errorCode, GetErrorDesc());
                 else return string.Format("{0}. ({1}[{1:x}]:{2})", _errorMessage, _errorCode, GetErrorDesc());
@@ -50,7 +50,7 @@ namespace CydeRex.Pos.Ibm
         private string GetErrorDesc()
         {
             string result = string.Empty;
-            if (_errorCode >= -9002 && _errorCode <= -8002) result = GetRcoApiErrorDesc(_errorCode);
+            if (_errorCode >= -9009 && _errorCode <= -8001) result = GetRcoApiErrorDesc(_errorCode);
             else if ((UInt32)_errorCode >= 0x80000001 && (UInt32)_errorCode <= 0x80000099) result = GetRco4680ErrorDesc((uint)_errorCode);
             else if ((UInt32)_errorCode >= 0x80000000 && (UInt32)_errorCode <= 0x89999999) result = GetStandard4690ErrorDesc(_errorCode);
             else result = "Unknown Error";
@@ -61,9 +61,8 @@ namespace CydeRex.Pos.Ibm
         {
             string result = string.Empty;
             // This switches on the ErrorCode property, not the errorCode argument; both hold the
-            // same value here. Only -9002 is inside the range that routes to this method, so -9009
-            // and -8001 are never reached from GetErrorDesc, and every other code in the range
-            // yields "Unknown Error".
+            // same value here. All three codes below are inside the range that routes to this
+            // method, and every other code in the range yields "Unknown Error".
             switch (ErrorCode)
             {
                 case -9009: result = "Invalid Queued File Descriptor (Not properly initialized)"; break;
