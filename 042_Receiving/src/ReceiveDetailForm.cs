@@ -1010,10 +1010,15 @@ namespace Receiving
                 {
                     response = CydeRex.Biz.WebRefHelper.InvoiceService.GetReceiveDetail(request);
                 }
-                // A failure that carries an ErrorMessage is not returned early. It falls through
-                // and draws the returned ReceiveDetail as if it had succeeded.
+                // A failure that carries an ErrorMessage shows that message and returns early.
                 if (response.Status.Successful == false)
                 {
+                    if (response.Status.ErrorMessage != null)
+                    {
+                        MessageBox.Show(response.Status.ErrorMessage, "Receiving");
+                        Utils.FocusTextbox(inputTextbox);
+                        return;
+                    }
                     if (response.Status.ErrorMessage == null)
                     {
                         if (response.Wav != null && response.Wav != "")
@@ -1086,6 +1091,12 @@ namespace Receiving
                 }
                 if (response.Status.Successful == false)
                 {
+                    if (response.Status.ErrorMessage != null)
+                    {
+                        MessageBox.Show(response.Status.ErrorMessage, "Receiving");
+                        Utils.FocusTextbox(inputTextbox);
+                        return;
+                    }
                     if (response.Status.ErrorMessage == null)
                     {
                         if (response.Wav != null && response.Wav != "")
@@ -1209,17 +1220,27 @@ namespace Receiving
 
                 this.SelectComboItem(departmentCombo, dto.departmentid);
 
-                // Charge and deal fields are only set when the line has a type. Otherwise they
-                // keep the values ClearScreen set.
+                // Charge and deal fields are set from the line when it has a type. Otherwise they
+                // are reset to the placeholder with an empty amount.
                 if (dto.chargetype != null)
                 {
                     this.SelectComboItem(chargeTypeCombo, dto.chargetype);
                     chargeAmountTextbox.Text = string.Format("{0:n2}", dto.chargeamount);
                 }
+                else
+                {
+                    chargeTypeCombo.SelectedIndex = 0;
+                    chargeAmountTextbox.Text = "";
+                }
                 if (dto.dealtype != null)
                 {
                     this.SelectComboItem(dealTypeCombo, dto.dealtype);
                     dealAmountTextbox.Text = string.Format("{0:n2}", dto.dealamount);
+                }
+                else
+                {
+                    dealTypeCombo.SelectedIndex = 0;
+                    dealAmountTextbox.Text = "";
                 }
 
                 extCostLabel.Text = string.Format("{0:n2}", dto.extendedcost);
@@ -1487,7 +1508,7 @@ namespace Receiving
                 return 0;
 
             // Non-numeric text throws FormatException to the caller. Empty or null text means 0.
-            return int.Parse(input);
+            return int.Parse(input, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands);
         }
 
         public decimal SafeDecimalParse(string input)
