@@ -106,6 +106,7 @@ namespace Receiving
             using (new OpenNETCF.Windows.Forms.Cursor2())
             {
                 GetData();
+                if (_receiveHeaderDto == null) return;
                 LoadSettings();
                 LoadCombos();
                 DtoToScreen();
@@ -1063,20 +1064,23 @@ namespace Receiving
                 req.ReceiveId = _receiveId;
                 GetReceiveHeaderResponse resp =
                     WebRefHelper.InvoiceService.GetReceiveHeader(req);
-                // After a failure, Close is requested, but the method still goes on to assign the
+                // After a failure, Close is requested and the method returns without assigning the
                 // response's header.
                 if (!resp.Status.Successful)
                 {
                     MessageBox.Show(resp.Status.ErrorMessage, "Receiving");
                     Close();
+                    return;
                 }
                 _receiveHeaderDto = resp.ReceiveHeader;
                 _docType = _receiveHeaderDto.DocType;
             }
             catch (Exception ex)
             {
-                // Exceptions only show a message. The DTO keeps whatever value it had before.
+                // Exceptions show a message and close the form. The DTO keeps whatever value it had
+                // before.
                 MessageBox.Show(ex.Message);
+                Close();
             }
             finally
             {
@@ -1451,7 +1455,12 @@ namespace Receiving
             req.OptionName = "receiving_printers";
             GetSystemOptionResponse resp = WebRefHelper.AdminSvc.GetSystemOption(req);
             // Quick print always uses the first printer in the semicolon-separated option. A null
-            // option value makes Split throw here. Nothing catches that.
+            // option value shows a message and nothing is printed.
+            if (resp.OptionValue == null)
+            {
+               MessageBox.Show("No receiving printer is set up", "Receiving");
+               return;
+            }
             string[] printers = resp.OptionValue.Split(';');
             //
             PrintReceiverRequest req3 = new PrintReceiverRequest();
