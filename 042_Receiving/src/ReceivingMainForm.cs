@@ -664,12 +664,15 @@ namespace Receiving
       CreateReceiverRequest nreq = new CreateReceiverRequest();
       nreq.SupplierId = supplierId;
       CreateReceiverResponse nresp = null;
-      // Unlike New, this path has no Cursor2 and no Status check, and nresp stays null for a type
-      // other than "I" or "R".
+      // Unlike New, this path has no Cursor2, and nresp stays null for a type other than "I" or
+      // "R".
       if(docType == "I")
         nresp = WebRefHelper.InvoiceService.CreateReceiver(nreq);
       else if(docType == "R")
         nresp = WebRefHelper.InvoiceService.CreateReturn(nreq);
+
+      if (nresp == null || !nresp.Status.Successful || nresp.ReceiveHeader == null)
+        return;
 
       // open the doc form
       SetWait("Opening document...");
