@@ -73,7 +73,7 @@ namespace AcePosUpdate
         private static ServiceResult CheckConnection()
         {
             ServiceResult ret = new ServiceResult();
-            Session sftp;
+            Session sftp = null;
 
             try
             {
@@ -99,8 +99,9 @@ namespace AcePosUpdate
             }
             catch (Exception ex)
             {
-                // The session is not opened, so there is nothing to close. The caller keeps
+                // The session did not open, so it is only disposed here. The caller keeps
                 // retrying on a failed result.
+                if (sftp != null) sftp.Dispose();
                 ret.Successful = false;
                 ret.Messages.Add(ERR_OPENING_SFTP_SESSION);
                 ret.Exception = ex;
@@ -128,6 +129,10 @@ namespace AcePosUpdate
                 ret.Messages.Add(ERR_ACCESSING_EAMMAINT);
                 ret.Exception = ex;
                 return ret;
+            }
+            finally
+            {
+                sftp.Dispose();
             }
         }
 
@@ -352,7 +357,7 @@ namespace AcePosUpdate
 
             if (!reg.QtyAllowed) aceItem.Indicat0 |= AceItemIndicat0.QtyNotAllowed;
             if (reg.WeightPriceRequired) aceItem.Indicat0 |= AceItemIndicat0.WeightOrPriceRequired;
-            if (reg.QtyRequired) aceItem.Indicat0 = AceItemIndicat0.QuantityRequired;
+            if (reg.QtyRequired) aceItem.Indicat0 |= AceItemIndicat0.QuantityRequired;
             if (reg.PriceRequired) aceItem.Indicat0 |= AceItemIndicat0.PriceRequired;
             if (reg.ExceptLogItemSale) aceItem.Indicat0 |= AceItemIndicat0.ExceptLogItemSale;
             if (!reg.AuthSale) aceItem.Indicat0 |= AceItemIndicat0.ItemNotAuthorizedForSale;
@@ -533,6 +538,11 @@ namespace AcePosUpdate
                             // Queues the batch's items for the POS, so the next pass of the main
                             // loop picks them up as unapplied batches.
                             ServiceResult sr = _posQueueService.CreatePosUpdateBatch(batchId, null, "PosUpdate", "PosUpdate", "AutoApply", null, ca.Assembly.GetName().Name);
+                            if (!sr.Successful)
+                            {
+                                Log.Error("Auto-apply of batch {batchId} failed: {msg}", batchId, sr.MessagesToString());
+                                continue;
+                            }
 
                             pmm = new PosMonitorMessage(string.Format("Auto-applied batch {0:n0}: {1}.  Direction: {2}", batchId, batchDescr, direction), Color.White, Color.Blue);
                             pmm.SignalRefresh = false;
