@@ -252,7 +252,7 @@ namespace ToshibaAce
             if (itemCode == null) return;
             // The code is padded to 14 digits before the checks run, so every stored code packs to
             // 7 bytes. "12345" becomes "00000000012345".
-            string updatedItemCode = itemCode.PadLeft(14, '0');
+            string updatedItemCode = itemCode.Trim().PadLeft(14, '0');
 
             if (itemCode.Trim().Length == 0) throw new ArgumentException("Item code cannot be empty");
             if (itemCode.Trim().Length > 14) throw new ArgumentException("Item code cannot be longer than 14 digits");
