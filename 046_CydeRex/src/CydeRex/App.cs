@@ -97,7 +97,7 @@ namespace CydeRex
 				return typeof(System.IAsyncDisposable).Assembly;
 			
 			if (name.Name == "System.Threading.Tasks.Extensions")
-				return typeof(System.Threading.Tasks.TaskExtensions).Assembly;
+				return typeof(System.Threading.Tasks.ValueTask).Assembly;
 			
 			if (System.Diagnostics.Debugger.IsAttached)
 				System.Diagnostics.Debug.WriteLine ("not sure how to resolve assembly {0} for requesting assembly {1}", args.Name, args.RequestingAssembly);
