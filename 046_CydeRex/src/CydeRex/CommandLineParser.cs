@@ -23,6 +23,8 @@ namespace CydeRex
 			foreach (string s in args)
 			{
 				var arg = optionPattern.Split(s, 3);
+				if (arg[0].Length > 0)
+					arg = new[] { s };
 
 				switch (arg.Length)
 				{
