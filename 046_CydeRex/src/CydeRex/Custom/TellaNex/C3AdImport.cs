@@ -69,8 +69,8 @@ namespace CydeRex.Custom.TellaNex
 			return ret;
 		}
 		/// <summary>
-		/// The entry is read fully into memory and decoded with the machine's default code page
-		/// rather than the XML's declared encoding.
+		/// The entry is read fully into memory and loaded from the stream, so the XML's declared
+		/// encoding or byte order mark is honoured.
 		/// </summary>
 		public XmlDocument DocumentFromZipEntry(ZipEntry zipEntry)
 		{
@@ -78,8 +78,7 @@ namespace CydeRex.Custom.TellaNex
 			MemoryStream ms = new MemoryStream();
 			zipEntry.Extract(ms);
 			ms.Seek(0, SeekOrigin.Begin);
-			var data = ms.ToArray();
-			ret.LoadXml(System.Text.Encoding.Default.GetString(data));
+			ret.Load(ms);
 			return ret;
 		}
 
@@ -106,11 +105,13 @@ namespace CydeRex.Custom.TellaNex
 			else if (fileInfo.Extension.ToLower() == ".zip")
 			{
 				//zip file
-				ZipFile zip = ZipFile.Read(fileInfo.FullName);
-				// Only the first entry of the zip is read; any further entries are ignored.
-				var entry = zip[0];
-				hdrFileName = entry.FileName;
-				xmlDoc = DocumentFromZipEntry(entry);
+				using (ZipFile zip = ZipFile.Read(fileInfo.FullName))
+				{
+					// Only the first entry of the zip is read; any further entries are ignored.
+					var entry = zip[0];
+					hdrFileName = entry.FileName;
+					xmlDoc = DocumentFromZipEntry(entry);
+				}
 			}
 			else
 			{
@@ -122,9 +123,9 @@ namespace CydeRex.Custom.TellaNex
 			#region data import
 			using (var adapter = NewAdapter())
 			{
-				// The duplicate check looks up the outer file name, but headers store hdrFileName,
-				// which for a zip is the entry name, so the two only match for plain XML files.
-				var FileName = fileInfo.Name;
+				// The duplicate check looks up hdrFileName, the name stored on headers, which for a
+				// zip is the entry name.
+				var FileName = hdrFileName;
 				var hdrCollection = new EntityCollection<C3AdHeaderEntity>();
 				var ExistCheck = new PredicateExpression();
 				ExistCheck.Add(C3AdHeaderFields.ImportFilename == FileName);
@@ -142,10 +143,10 @@ namespace CydeRex.Custom.TellaNex
 				}
 				//create header from file values
 				Dictionary<string, int> upclist = new Dictionary<string, int>();
-				// Each header is saved as soon as its ad is built, so an exception on a later ad
-				// leaves the earlier ads in the database and the file counted as imported on a
-				// retry.
+				// Each header is saved as soon as its ad is built, inside one transaction that is
+				// committed only after every ad has been saved.
 				var CorpAds = xmlDoc.SelectNodes("/AdBatch/AdEvent/AdEvents");
+				adapter.StartTransaction(System.Data.IsolationLevel.ReadCommitted, "C3AdImport");
 				foreach (XmlNode CorpAd in CorpAds)
 				{
 					//create a header/details for each corp ad
@@ -305,6 +306,7 @@ namespace CydeRex.Custom.TellaNex
 						refetchAfterSave: false,
 						recurse: true);
 				}//corpads
+				adapter.Commit();
 			#region dupe upcs
 				// Duplicate UPC messages are added alongside a successful result and do not stop
 				// the import.
