@@ -23,6 +23,9 @@ namespace CydeRex.Custom.TellaNex
 		{
 		}
 
+		private int _linesRead;
+		private int _rowsInserted;
+
 		#region IFileImporter Properties
 
 		public string ImportPath
@@ -64,10 +67,16 @@ namespace CydeRex.Custom.TellaNex
 			//
 			using (var cn = new SqlConnection(App.Instance.Connection.AppConnectString))
 			{
+				_linesRead = 0;
+				_rowsInserted = 0;
+				cn.Open();
+				cn.Execute("BEGIN TRANSACTION");
+				try
+				{
 				//clear out all the existing data
 				Log.Debug("truncating ProductXref table");
-				// The table is emptied before the file is read, so an unreadable file or failed
-				// open leaves it empty.
+				// The table is emptied inside a transaction that is rolled back if the file
+				// cannot be read or no line is inserted.
 				cn.Execute("TRUNCATE TABLE ProductXref");
 				Log.Debug("truncated");
 
@@ -99,9 +108,23 @@ namespace CydeRex.Custom.TellaNex
 						ReadInputStream(sr, cn);
 					}
 				}
+				if (_linesRead > 0 && _rowsInserted == 0)
+				{
+					Log.Error("No rows imported from '{0}'; ProductXref left unchanged", fileInfo.Name);
+					cn.Execute("ROLLBACK TRANSACTION");
+					ret.Successful = false;
+					return ret;
+				}
+				cn.Execute("COMMIT TRANSACTION");
+				}
+				catch
+				{
+					cn.Execute("IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION");
+					throw;
+				}
 			}
 
-			// Always reports success, even when every line was skipped or failed.
+			// Reports success once the import has been committed.
 			ret.Successful = true;
 			return ret;
 		}
@@ -206,12 +229,14 @@ INSERT INTO ProductXRef (
    ,@PRI
    ,@ShipType)";
 					cn.Execute(sql, row);
+					_rowsInserted++;
 				}
 				catch (Exception ex)
 				{
 					Serilog.Log.Error(ex, $"Line:{ctr}: {line}", ctr, line);
 				}
 			}
+			_linesRead += ctr;
 		}
 		/// <summary>
 		/// Status codes outside 0, 1, 2, 3 and 5 map to "Unknown" instead of failing the line.
