@@ -31,10 +31,9 @@ namespace CydeRex.Data.AppDb
         public string NewVal { get; set; } = "";
         public string OldVal { get; set; } = "";
         /// <summary>
-        /// The default takes local time, not UTC, despite the name UtcTmsp, so callers wanting UTC
-        /// must set it themselves.
+        /// The default takes the current UTC time, matching the name UtcTmsp.
         /// </summary>
-        public DateTime UtcTmsp { get; set; } = DateTime.Now;
+        public DateTime UtcTmsp { get; set; } = DateTime.UtcNow;
         public string AppName { get; set; } = "";
         public string AppContext { get; set; } = "";
         public string AppUser { get; set; } = "";
