@@ -155,7 +155,7 @@ ORDER BY
 		}
 
 		/// <summary>
-		/// Matches on UPC and invoice date only, so allowances from every supplier are returned.
+		/// Matches on UPC, supplier and invoice date, so only this supplier's allowances are returned.
 		/// Passing only the date part makes an allowance that ends on the invoice day still
 		/// qualify.
 		/// </summary>
@@ -179,6 +179,7 @@ INNER JOIN allowancebatchheader abh on
 	abh.batchid = abd.batchid
 WHERE 
 	abd.UPC = @upc
+	AND abh.SupplierId = @supplierId
 	AND abh.AllowanceStartDate <= @invoiceDt
 	AND abh.AllowanceEndDate >= @invoiceDt";
 			// This call takes no transaction, so under an open transaction it runs outside it.
