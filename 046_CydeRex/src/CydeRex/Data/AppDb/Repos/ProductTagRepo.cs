@@ -28,11 +28,11 @@ namespace CydeRex.Data.AppDb.Repos
 		    var tagId = _db.Cn.ExecuteScalar<int>(@"insert into Tag (TagGroup, TagName) values (@p1, @p2)
 select scope_identity()", new { p1 = "~TEMP~", p2 = string.Format("~{0:yyyy-MM-dd-hhmmsstt}~", DateTime.Now ) }, tx);
 
-		    // The ProductTag inserts run on _cn without the transaction, so a rollback of tx does
-		    // not remove them.
+		    // The ProductTag inserts run on _cn within the same transaction, so a rollback of tx
+		    // removes them too.
 		    var batches = GetTempGroupBatches(tagId, upcs);
 		    foreach (var c in batches)
-		          _cn.Execute(c);
+		          _cn.Execute(c, null, tx);
 
 		    return tagId;
 		}
