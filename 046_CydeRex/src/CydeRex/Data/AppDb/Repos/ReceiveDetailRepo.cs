@@ -39,11 +39,11 @@ namespace CydeRex.Data.AppDb.Repos
 
         /// <summary>
         /// Only receive id and UPC reach the stored procedure, so storeId is not used to narrow the
-        /// delete and tx is not passed on.
+        /// delete; tx is passed on.
         /// </summary>
         public void Delete(int receiveId, int storeId, string upc, SqlTransaction tx = null)
         {
-            DeleteReceiveDetail(receiveId, upc);
+            _cn.Execute("ReceiveDetail_DeleteByUpc", new { receiveId = receiveId, upc = upc }, tx, commandType: CommandType.StoredProcedure);
         }
 
         /// <summary>
