@@ -29,7 +29,7 @@ namespace CydeRex.Data.AppDb.Repos {
         /// supplier totals, then returns it as read back from the database.
         /// </summary>
         public ReceiveHeader CreateInbound(string supplierId, short storeId, SqlTransaction tx = null) {
-            var supplier = _db.Supplier.Get(supplierId);
+            var supplier = _db.Supplier.Get(supplierId, tx);
 
             var entity = new ReceiveHeader();
             // The id comes from a key sequence rather than an identity column, and that sequence
@@ -79,13 +79,13 @@ namespace CydeRex.Data.AppDb.Repos {
             if ((supplier.IsTotalsOnly != null) && (supplier.IsTotalsOnly == true)) {
                 // Auditing is off only while the item lines are bulk inserted; an exception here
                 // leaves it off, because no finally block turns it back on.
-                _db.DisableAuditing(null);
+                _db.DisableAuditing(tx);
                 _cn.Execute("ReceiveDetail_PopulateTotalsOnlyItems", new { ReceiveId = entity.ReceiveId }, tx, null, CommandType.StoredProcedure);
-                _db.EnableAuditing(AuditMode.Normal);
+                _db.EnableAuditing(AuditMode.Normal, tx);
             }
 
-            // No transaction is passed to this read, so it may not see a row inserted under tx.
-            return Get(entity.ReceiveId, storeId);
+            // The read runs under tx, so it sees the row inserted under tx.
+            return Get(entity.ReceiveId, storeId, tx);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace CydeRex.Data.AppDb.Repos {
         /// executing assembly, not the file product version.
         /// </summary>
         public ReceiveHeader CreateOutbound(string supplierId, short storeId, SqlTransaction tx = null) {
-            var supplier = _db.Supplier.Get(supplierId);
+            var supplier = _db.Supplier.Get(supplierId, tx);
 
             var entity = new ReceiveHeader();
             entity.ReceiveId = _db.KeySequence.GetNext("DSDINVOICE", tx);
@@ -121,9 +121,9 @@ namespace CydeRex.Data.AppDb.Repos {
 
             //Check the supplier totals-only flag and create a record for each item in the store if so
             if (entity.IsTotalsOnly) {
-                _db.DisableAuditing(null);
+                _db.DisableAuditing(tx);
                 _cn.Execute("ReturnDetail_PopulateTotalsOnlyItems", new { ReceiveId = entity.ReceiveId }, tx, null, CommandType.StoredProcedure);
-                _db.EnableAuditing(AuditMode.Normal);
+                _db.EnableAuditing(AuditMode.Normal, tx);
             }
 
             return Get(entity.ReceiveId, entity.ReceiveStoreId, tx);
