@@ -32,11 +32,10 @@ namespace CydeRex.Data.AppDb.Repos {
         }
 
         /// <summary>
-        /// The stored procedure is keyed only by receive id and UPC, so storeId and tx are not
-        /// used.
+        /// The stored procedure is keyed only by receive id and UPC, so storeId is not used.
         /// </summary>
         public void Delete(int receiveId, int storeId, string upc, SqlTransaction tx = null) {
-            DeleteReturnDetail(receiveId, upc);
+            _cn.Execute("ReturnDetail_DeleteByUpc", new { receiveId = receiveId, upc = upc }, tx, commandType: CommandType.StoredProcedure);
         }
 
         public DataTable GetReturnDetailLineItem(int receiveId, string upc, short storeId) {
