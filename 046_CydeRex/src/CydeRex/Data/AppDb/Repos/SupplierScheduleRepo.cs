@@ -40,7 +40,7 @@ where
 } , tx).FirstOrDefault();
         }
         /// <summary>
-        /// The due date is converted to local time but the delivery date is cut to midnight, so a
+        /// A UTC due date is converted to local time but the delivery date is cut to midnight, so a
         /// stored delivery time other than midnight never matches. Delete uses the same
         /// conversions, keeping the two lookups in step.
         /// </summary>
@@ -57,7 +57,7 @@ where
 	and DeliveryDate = @p4"    ,new {
      p1=storeId,
      p2=supplierId,
-     p3=orderDueDate.ToLocalTime(),
+     p3=orderDueDate.Kind == DateTimeKind.Utc ? orderDueDate.ToLocalTime() : orderDueDate,
      p4=deliveryDate.Date,
 }
  , tx).FirstOrDefault();
@@ -71,7 +71,7 @@ where
 	and DeliveryDate = @p4"   ,new  {
     p1=storeId,
     p2=supplierId,
-    p3=orderDueDate.ToLocalTime(),
+    p3=orderDueDate.Kind == DateTimeKind.Utc ? orderDueDate.ToLocalTime() : orderDueDate,
     p4=deliveryDate.Date,
 }
 , tx);
