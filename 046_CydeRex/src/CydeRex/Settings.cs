@@ -373,7 +373,7 @@ namespace CydeRex
                             var so = db.SystemOption.Get(_a[0].OptionName);
                             if (so != null)
                             {
-                                so.option_value = value.ToString();
+                                so.option_value = value?.ToString() ?? "";
                                 db.SystemOption.Update(so);
                             }
                             else
@@ -381,7 +381,7 @@ namespace CydeRex
                                 db.SystemOption.Insert(new SystemOption() 
                                 { 
                                     option_name = _a[0].OptionName, 
-                                    option_value = value.ToString() 
+                                    option_value = value?.ToString() ?? ""
                                 });
                             }
                         }
