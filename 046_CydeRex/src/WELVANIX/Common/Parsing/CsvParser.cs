@@ -170,7 +170,7 @@ namespace WELVANIX.Common.Parsing
 
 		private bool isBadSimpleFieldChar(int c)
 			{
-			return this.isSpace(c) || c == ',' || c == '"' || c == '\n' || c == -1;
+			return c == ',' || c == '"' || c == '\n' || c == -1;
 			}
 
 		private bool parseSimpleField(ICharTokenizer reader, out string field)
@@ -194,7 +194,7 @@ namespace WELVANIX.Common.Parsing
 			reader.Unread(c);
 
 			if (started)
-				field = sb.ToString();
+				field = sb.ToString().TrimEnd(' ', '\t');
 			else
 				field = null;
 
