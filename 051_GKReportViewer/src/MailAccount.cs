@@ -387,7 +387,7 @@ namespace GKReportViewer
 						try
 						{
 							Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-							flag = socket.BeginConnect(this.ServerURL, current, null, null).AsyncWaitHandle.WaitOne(1500, true);
+							flag = socket.BeginConnect(this.ServerURL, current, null, null).AsyncWaitHandle.WaitOne(1500, true) && socket.Connected;
 							if (flag)
 							{
 								num = current;
