@@ -471,10 +471,11 @@ namespace GKReportViewer
                 this.chkSendCarbonCopies.Top = this.chkShowWarningMessages.Top;
                 this.infoSendCopy.Top = this.infoShowWarning.Top;
                 // The buttons sit 60 pixels below the moved check box. With the designer positions
-                // that is 84 + 60 = 144, and the form is then shortened to 250 to match.
-                this.cmdOK.Top = this.chkSendCarbonCopies.Top + 60;
+                // that is 84 + 60 = 144; the form is shortened by as much as the buttons move up.
+                var buttonShift = this.cmdOK.Top - (this.chkSendCarbonCopies.Top + 60);
+                this.cmdOK.Top -= buttonShift;
                 this.cmdCancel.Top = this.cmdOK.Top;
-                this.Height = 250;
+                this.Height -= buttonShift;
                 // Check boxes start from the stored settings. Programmatic changes here do not
                 // raise Click, so nothing is saved during load.
                 this.chkShowWarningMessages.Checked = My.MySettingsProperty.Settings.ShowWarnings;
