@@ -20,6 +20,7 @@ namespace QuabeRa.Import
         ImportHelper importHelper;
         Session collectionSession;
         XPCollection records;
+        readonly object sessionLock = new object();
 
         public ImportWizard()
         {
@@ -179,7 +180,20 @@ namespace QuabeRa.Import
         async Task<DataTable> LoadContents(IProgress<int> progress)
         {
             await Task.Delay(1000);
-            var files = importHelper.GetFileContent(progress);
+            DataTable files;
+            try
+            {
+                files = importHelper.GetFileContent(progress);
+            }
+            catch (Exception ex)
+            {
+                wizardControl1.Invoke(new Action(delegate
+                {
+                    Utils.TypeRepository.GetItem<Utils.Interfaces.IExceptionHandler>().ShowError(ex, "Import Error");
+                    wizardControl1.SelectedPage = pgFileSelection;
+                }));
+                return null;
+            }
 
             // The grid and page change must happen on the UI thread, since this method runs on a
             // pool thread.
@@ -206,6 +220,9 @@ namespace QuabeRa.Import
             // A fresh collection replaces the one bound earlier, so going back to the column
             // chooser and forward again rebuilds the records from scratch instead of appending to
             // them.
+            if (records.Count > 0)
+                lock (sessionLock)
+                    collectionSession.DropChanges();
             records = new XPCollection(collectionSession, info.ClassType, false);
 
             var percentComplete = 0;
@@ -228,7 +245,13 @@ namespace QuabeRa.Import
                     // the UI thread through Invoke.
                     await factory.StartNew(() =>
                     {
-                        var item = importHelper.CreateObject(index);
+                        object item;
+                        lock (sessionLock)
+                        {
+                            if (importHelper.CancelClicked)
+                                return;
+                            item = importHelper.CreateObject(index);
+                        }
                         wizardControl1.Invoke(new Action(delegate
                         {
                             records.Add(item);
@@ -320,8 +343,9 @@ namespace QuabeRa.Import
         {
             // Dropping session changes discards records built so far; the flag stops
             // LoadMappedData before its next row.
-            collectionSession.DropChanges();
             importHelper.CancelClicked = true;
+            lock (sessionLock)
+                collectionSession.DropChanges();
         }
 
         private void ImportWizard_FormClosing(object sender, FormClosingEventArgs e)

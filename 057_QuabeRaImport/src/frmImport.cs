@@ -545,6 +545,10 @@ namespace QuabeRa.Import
         {
             try
             {
+                // Records of an earlier pass (back from the preview and forward again) leave the
+                // session, so they are not committed beside this pass's records.
+                if (Items != null)
+                    CollectionSource.ObjectSpace.Session.Delete(Items);
                 Items = new XPCollection(CollectionSource.ObjectSpace.Session, CollectionSource.ObjectTypeInfo.Type, false);
                 #region Items Loop
                 csv.HasColumnNames = chkColumnHeaders.Checked;
