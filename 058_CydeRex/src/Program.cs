@@ -184,7 +184,7 @@ namespace CydeRex
 
                         int pack = 0;
                         decimal weight = 0;
-                        if (String.IsNullOrWhiteSpace(WEIGHT))
+                        if (String.IsNullOrWhiteSpace(WEIGHT) || WEIGHT == "0")
                         {
                             if (!Int32.TryParse(PACK, out pack))
                             {
