@@ -157,9 +157,9 @@ namespace ItemMaint
             {
                 short i = NativeMethods.GetAsyncKeyState((int)Globals.VK_SHIFT);
 
-                // GetAsyncKeyState returns -1 only while Shift is held. Any other value moves
-                // focus to Next.
-                if (i != -1)
+                // GetAsyncKeyState is negative (its high bit set) while Shift is held. Any other
+                // value moves focus to Next.
+                if (i >= 0)
                     nextButton.Focus();
                 else
                     prevButton.Focus();
@@ -255,7 +255,7 @@ namespace ItemMaint
           i = NativeMethods.GetAsyncKeyState((int)Globals.VK_SHIFT);
 
           // Shift+Enter walks backward and plain Enter walks forward.
-          if (i == -1)
+          if (i < 0)
             GoPreviousField();
           else
             GoNextField();
