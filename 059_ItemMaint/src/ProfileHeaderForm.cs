@@ -326,8 +326,8 @@ namespace ItemMaint
 			if(_fields==null) return;
 
 			int shownCount = 0;
-			// Rows already in the list only get their value column rewritten. The number and
-			// prompt columns keep what they were given when the row was first added.
+			// Rows already in the list get their number, prompt and value columns rewritten for
+			// the field now shown in that row.
 			for(int i=0;i<_fields.Length;i++)
 			{
 				int fieldIndex = _firstFieldIndex+i;
@@ -343,6 +343,8 @@ namespace ItemMaint
 				else
 				{
 					ListViewItem item = fieldListView.Items[i];
+					item.SubItems[0].Text=string.Format("{0:n0}", fieldIndex+1);
+					item.SubItems[1].Text=prompt;
 					item.SubItems[2].Text=val;
 				}
 
