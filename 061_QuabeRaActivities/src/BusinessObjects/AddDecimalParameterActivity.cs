@@ -1,6 +1,7 @@
 using System;
 using System.Activities;
 using System.Activities.Presentation;
+using System.Globalization;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Utils.Extensions;
@@ -28,10 +29,10 @@ namespace QuabeRa.Activities.BusinessObjects {
             string name = Name.Get(context);
             decimal value = Value.Get(context);
 
-            // A null list or an empty name skips the add silently; the decimal is stored through
-            // ToString, so its text follows the current culture, e.g. 1.5 may become "1,5".
+            // A null list or an empty name skips the add silently; the decimal is stored as text
+            // in the invariant culture, so 1.5 stays "1.5" whatever the current culture.
             if (parameters != null && !string.IsNullOrEmpty(name)) {
-                parameters.Add(new Parameter(name, value.ToString()));
+                parameters.Add(new Parameter(name, value.ToString(CultureInfo.InvariantCulture)));
             }
         }
     }

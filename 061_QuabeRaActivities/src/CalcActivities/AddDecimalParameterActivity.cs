@@ -1,5 +1,6 @@
 using System.Activities.Presentation;
 using System.Activities;
+using System.Globalization;
 using QuabeRa.Activities.Common;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Utils.Extensions;
@@ -35,9 +36,8 @@ public sealed class AddDecimalParameterActivity : NativeActivity
         // The step does nothing when the list is null or the name is empty.
         if (parameters != null && !string.IsNullOrEmpty(name))
         {
-            // decimal.ToString() uses the current culture, so the decimal separator may be a comma
-            // instead of a point.
-            parameters.Add(new Parameter(name, value.ToString()));
+            // The invariant culture keeps the decimal separator a point whatever the current culture.
+            parameters.Add(new Parameter(name, value.ToString(CultureInfo.InvariantCulture)));
         }
     }
 }
