@@ -134,12 +134,12 @@ namespace QuabeRa.Activities.DirectoryActivities
                     }
                 };
 
-            // The loop repeats while the Finished method returns true, and each pass runs the
+            // The loop repeats while the Finished method returns false, and each pass runs the
             // inner steps and then calls Next.
             While
                 whileSearch = new While()
                 {
-                    Condition = MethodFinished,
+                    Condition = new Equal<bool, bool, bool> { Left = MethodFinished, Right = false },
                     Body = body
                 };
             var result = new SearchContainerActivity
