@@ -1,5 +1,6 @@
 using System;
 using System.Activities;
+using System.Globalization;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Proxies;
 using QuabeRa.Utils.Extensions;
@@ -7,7 +8,7 @@ using QuabeRa.Utils.Extensions;
 namespace QuabeRa.Activities.EmailActivities.Imap
 {
     /// <summary>
-    /// Adds a SENTBEFORE criterion built from the given date and time.
+    /// Adds a SENTBEFORE criterion built from the date part of the given value.
     /// </summary>
     [Activity("Search Before Date")]
     public sealed class SearchBeforeActivity : NativeActivity
@@ -25,9 +26,8 @@ namespace QuabeRa.Activities.EmailActivities.Imap
 
         protected override void Execute(NativeActivityContext context)
         {
-            // The "u" format writes the value as yyyy-MM-dd HH:mm:ssZ without converting it to UTC
-            // first.
-            Filter.Get(context).AddCriteria($"SENTBEFORE {Value.Get(context):u}");
+            // IMAP dates are written as d-MMM-yyyy with English month names; the time part is not used.
+            Filter.Get(context).AddCriteria($"SENTBEFORE {Value.Get(context).ToString("d-MMM-yyyy", CultureInfo.InvariantCulture)}");
         }
     }
 }
