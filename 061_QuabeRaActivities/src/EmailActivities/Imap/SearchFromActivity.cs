@@ -27,8 +27,8 @@ namespace QuabeRa.Activities.EmailActivities.Imap
             var filter = Filter.Get(context);
             var value = Value.Get(context);
 
-            // The value is inserted without quotes, unlike the BCC, CC, body and subject criteria.
-            filter.AddCriteria($"FROM {value}");
+            // The value is inserted in quotes, like the BCC, CC, body and subject criteria.
+            filter.AddCriteria($"FROM \"{value}\"");
         }
     }
 }
