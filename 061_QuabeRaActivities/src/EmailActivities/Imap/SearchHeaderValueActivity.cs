@@ -31,9 +31,9 @@ namespace QuabeRa.Activities.EmailActivities.Imap
             var header = Header.Get(context);
             var value = Value.Get(context);
 
-            // Both header and value are inserted without quotes, so either one must already be a
-            // single search token.
-            filter.AddCriteria($"HEADER {header} {value}");
+            // The header is inserted without quotes, so it must already be a single search token;
+            // the value is quoted, like the BCC, CC, body and subject criteria.
+            filter.AddCriteria($"HEADER {header} \"{value}\"");
         }
     }
 }
