@@ -1,5 +1,6 @@
 using System;
 using System.Activities;
+using System.Globalization;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Proxies;
 using QuabeRa.Utils.Extensions;
@@ -7,7 +8,7 @@ using QuabeRa.Utils.Extensions;
 namespace QuabeRa.Activities.EmailActivities.Imap
 {
     /// <summary>
-    /// Adds a SENTON criterion built from the given date and time.
+    /// Adds a SENTON criterion built from the date part of the given value.
     /// </summary>
     [Activity("Search Sent On")]
     public sealed class SearchSentOnActivity : NativeActivity
@@ -25,8 +26,8 @@ namespace QuabeRa.Activities.EmailActivities.Imap
 
         protected override void Execute(NativeActivityContext context)
         {
-            // The "u" format writes the time as well as the date and does not shift it to UTC.
-            Filter.Get(context).AddCriteria($"SENTON {Value.Get(context):u}");
+            // IMAP dates are written as day-month-year with an English month abbreviation.
+            Filter.Get(context).AddCriteria($"SENTON {Value.Get(context).ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture)}");
         }
     }
 }
