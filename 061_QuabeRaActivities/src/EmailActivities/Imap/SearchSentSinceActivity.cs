@@ -1,5 +1,6 @@
 using System;
 using System.Activities;
+using System.Globalization;
 using QuabeRa.Activities.Common.Attributes;
 using QuabeRa.Proxies;
 using QuabeRa.Utils.Extensions;
@@ -7,7 +8,7 @@ using QuabeRa.Utils.Extensions;
 namespace QuabeRa.Activities.EmailActivities.Imap
 {
     /// <summary>
-    /// Adds a SENTSINCE criterion built from the given date and time.
+    /// Adds a SENTSINCE criterion built from the date part of the given value.
     /// </summary>
     [Activity("Search Sent Since")]
     public sealed class SearchSentSinceActivity : NativeActivity
@@ -25,9 +26,9 @@ namespace QuabeRa.Activities.EmailActivities.Imap
 
         protected override void Execute(NativeActivityContext context)
         {
-            // The "u" format writes yyyy-MM-dd HH:mm:ssZ from the value as given, without
-            // converting it to UTC.
-            Filter.Get(context).AddCriteria($"SENTSINCE {Value.Get(context):u}");
+            // The search date is written as dd-MMM-yyyy with invariant month names; the time
+            // of day is not part of the criterion.
+            Filter.Get(context).AddCriteria("SENTSINCE " + Value.Get(context).ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture));
         }
     }
 }
