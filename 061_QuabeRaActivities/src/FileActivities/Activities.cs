@@ -53,9 +53,8 @@ namespace QuabeRa.Activities.FileActivities
             // The returned FileItem stays open after Execute ends; a later activity in the
             // workflow owns closing it.
             var file = new FileItem(File.Get(context));
-            // Despite the "Append" caption this opens the file for read/write, the same call the
-            // "Open File" activity makes.
-            file.OpenForReadWrite();
+            // Opens the file for append, so writes go after the existing content.
+            file.OpenForAppend();
 
             Result.Set(context, file);
         }
@@ -341,8 +340,8 @@ namespace QuabeRa.Activities.FileActivities
         protected override void Execute(NativeActivityContext context)
         {
             var content = Content.Get(context);
-            // Same helper as Get Binary Encoding, called with a string instead of a byte array.
-            Result.Set(context, FileItem.GetFileEncoding(content));
+            // Same helper as Get Binary Encoding, called with the string's bytes.
+            Result.Set(context, FileItem.GetFileEncoding(System.Text.Encoding.Default.GetBytes(content)));
         }
     }
 
