@@ -44,7 +44,10 @@ namespace QuabeRa.Activities.ImageActivities
                         using (Stream inputStream = response.GetResponseStream())
                         {
                             // Get the Image.
-                            Image image = Image.FromStream(inputStream);
+                            var buffer = new MemoryStream();
+                            inputStream.CopyTo(buffer);
+                            buffer.Position = 0;
+                            Image image = Image.FromStream(buffer);
 
                             this.Result.Set(context, image);
                         }
