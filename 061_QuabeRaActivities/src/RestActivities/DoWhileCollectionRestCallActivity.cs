@@ -23,10 +23,6 @@ namespace QuabeRa.Activities.RestActivities
     [DefaultTypeArgument(typeof(string))]
     public class DoWhileCollectionRestCallActivity<T> : NativeActivity<ObjectCollection<T>>
     {
-        /// <summary>
-        /// Shared with the body through the "CancelFlag" property; setting it ends the paging loop.
-        /// </summary>
-        private CancelFlag cancelFlag = new CancelFlag();
         private CompletionCallback onChildComplete;
 
         [RequiredArgument]
@@ -39,10 +35,9 @@ namespace QuabeRa.Activities.RestActivities
         public InArgument<ObjectCollection<T>> Content { get; set; }
         private Variable<bool> IsCancelled { get; set; }
         /// <summary>
-        /// Gathers pages across passes; it is kept on the activity object rather than in workflow
-        /// state.
+        /// Gathers pages across passes; it is kept in workflow state, so each run starts empty.
         /// </summary>
-        private ObjectCollection<T> restObjects { get; set; }
+        private Variable<ObjectCollection<T>> collectedObjects = new Variable<ObjectCollection<T>>();
         public Variable<string> RestCallResponse { get; private set; }
 
         [DefaultValue(null)]
@@ -86,11 +81,12 @@ namespace QuabeRa.Activities.RestActivities
         {
             metadata.AddDelegate(Body);
             base.CacheMetadata(metadata);
+            metadata.AddImplementationVariable(collectedObjects);
         }
         protected override void Execute(NativeActivityContext context)
         {
-            IsCancelled.Set(context, false);
-            context.Properties.Add("CancelFlag", cancelFlag);
+            // Each execution registers its own flag; the body sets it to end the paging loop.
+            context.Properties.Add("CancelFlag", new CancelFlag());
             InternalExecute(context, null);
         }
         /// <summary>
@@ -99,10 +95,11 @@ namespace QuabeRa.Activities.RestActivities
         /// </summary>
         private void GetStateAndExecute(NativeActivityContext context, ActivityInstance completedInstance)
         {
-            if (cancelFlag.Flag)
+            var flag = (CancelFlag)context.Properties.Find("CancelFlag");
+            if (flag != null && flag.Flag)
             {
                 context.CancelChildren();
-                Result.Set(context, restObjects);
+                Result.Set(context, collectedObjects.Get(context));
             }
             else
             {
@@ -136,12 +133,14 @@ namespace QuabeRa.Activities.RestActivities
             // Empty replies add nothing, but the body is still scheduled with that reply.
             if (json.IsNotNullOrEmpty())
             {
+                var restObjects = collectedObjects.Get(context);
                 // The first page becomes the collection; later pages are tagged and appended in
                 // order, so duplicates across pages are kept.
                 if (restObjects == null)
                 {
                     restObjects = (ObjectCollection<T>)RestCallService.Deserialize(json, typeof(ObjectCollection<T>));
                     AddAccountInfo(restObjects, account);
+                    collectedObjects.Set(context, restObjects);
                 }
                 else
                 {
