@@ -21,11 +21,6 @@ namespace QuabeRa.Activities.RestActivities
     [ContentProperty("Body")]
     public class DoWhileRestCallActivity : NativeActivity
     {
-        /// <summary>
-        /// One CancelFlag per activity object; the body sets it through the "CancelFlag" execution
-        /// property to end the loop.
-        /// </summary>
-        private CancelFlag cancelFlag = new CancelFlag();
         private CompletionCallback onChildComplete;
 
         [RequiredArgument]
@@ -96,16 +91,17 @@ namespace QuabeRa.Activities.RestActivities
         }
         protected override void Execute(NativeActivityContext context)
         {
-            IsCancelled.Set(context, false);
-            // The body looks the flag up by this exact name; Properties.Add throws if the name is
-            // already registered on this execution.
-            context.Properties.Add("CancelFlag", cancelFlag);
+            // Each execution registers its own flag; the body looks it up by this exact name and
+            // sets it to end the loop. Properties.Add throws if the name is already registered on
+            // this execution.
+            context.Properties.Add("CancelFlag", new CancelFlag());
             InternalExecute(context, null);
         }
         private void GetStateAndExecute(NativeActivityContext context, ActivityInstance completedInstance)
         {
             // Once the flag is set, no further call is made and the loop ends.
-            if (cancelFlag.Flag)
+            var flag = (CancelFlag)context.Properties.Find("CancelFlag");
+            if (flag != null && flag.Flag)
             {
                 context.CancelChildren();
             }
