@@ -326,9 +326,8 @@ namespace QuabeRa.Activities.RestActivities
 
                     if (webItem != null)
                     {
-                        // Enum.Parse requires the property to be an enum and Value to name one of
-                        // its members or hold a number. Otherwise it throws.
-                        _pObj.SetValue(bo,Enum.Parse(_pObj.PropertyType, stringValue));
+                        // The property holds text, so the configured item value is written as is.
+                        _pObj.SetValue(bo, webItem.ItemValue);
                     }
                 }
             }
