@@ -32,16 +32,17 @@ namespace QuabeRa.Activities.RestActivities
 			var item = Record.Get(context);
 
 			var apiObject = (object)item as IRestApiObject;
+			var key = apiObject != null ? apiObject.GetKey().ToString() : System.Convert.ToString((object)item);
 
 			// Example: "orders/" and key 5 give "orders/5". "orders" and key 5 also give
 			// "orders/5".
 			if (value.EndsWith("/"))
 			{
-				value += apiObject.GetKey().ToString();
+				value += key;
 			}
 			else
 			{
-				value = value + "/" + apiObject.GetKey().ToString();
+				value = value + "/" + key;
 			}
 
 			// The Resource argument itself is not changed. The joined path is returned as the
