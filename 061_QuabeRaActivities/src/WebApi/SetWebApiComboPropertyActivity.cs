@@ -58,9 +58,8 @@ namespace QuabeRa.Activities.WebApi
                     var item = property.PropertyItems.FirstOrDefault(c => c.Caption == strValue);
                     if (item != null)
                     {
-                        // Enum.Parse throws unless the property is an enum type and newValue names
-                        // one of its members or gives a number.
-                        prop.SetValue(this, Enum.Parse(prop.PropertyType, newValue));
+                        // The property holds text, so the configured item value is written as is.
+                        prop.SetValue(record, item.ItemValue);
                     }
                 }
             }
