@@ -37,9 +37,8 @@ namespace QuabeRa.Activities.ZipActivities
             {
                 replaceFlag = bool.Parse(ReplaceExisting);
             }
-            // Unzip's return is not stored in Result, so the boolean output stays at its default
-            // of false.
-            zip.Unzip(dir, replaceFlag);
+            // Unzip's return is stored in Result as the boolean output.
+            Result.Set(context, zip.Unzip(dir, replaceFlag));
         }
 
     }
