@@ -1,3 +1,4 @@
+using System;
 using System.Activities;
 using System.Text.RegularExpressions;
 using QuabeRa.Activities.Common.Attributes;
@@ -24,13 +25,14 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             base.Execute(context);
             string url = "http://{0}:{1}@{2}";
             string address = Url.Get(context);
+            if (Regex.IsMatch(address, @"^https://")) url = "https://{0}:{1}@{2}";
             address = Regex.Replace(address, @"^http(?:s)?://(?:www\.)?", string.Empty);
             var username = Username.Get(context);
             var password = Password.Get(context);
 
-            // Always uses http, even when the input was https; the credentials go into the URL
-            // unescaped.
-            url = string.Format(url, username, password, address);
+            // Keeps https when the input used it; the credentials are escaped before going into
+            // the URL.
+            url = string.Format(url, Uri.EscapeDataString(username ?? string.Empty), Uri.EscapeDataString(password ?? string.Empty), address);
             this.Browser.GoToPage(url);
         }
     }
