@@ -1,3 +1,4 @@
+using System;
 using System.Activities;
 using System.Drawing;
 using System.Linq;
@@ -41,25 +42,24 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
                 var index = dataCollection.IndexOf(dataRow);
                 var webColumns = dataRow.Columns.OrderBy(c => c.SheetColumn);
 
-                // The loop stops at Count() - 1, so with 4 columns only indexes 0 to 2 are
-                // written. Each column is taken by its position in dataRow.Columns, not by the
-                // sorted order.
-                for (int i = 0; i < webColumns.Count() - 1; i++)
+                // The loop writes every column, taking each in the sorted order.
+                for (int i = 0; i < webColumns.Count(); i++)
                 {
-                    var webColumn = dataRow.Columns[i];
+                    var webColumn = webColumns.ElementAt(i);
 
                     if (webColumn.PropertyType == Core.Enums.WebDataColumnType.Image)
                     {
                         string imageUrl = webColumn.Value.ToString();
 
-                        // A value without "http" is treated as relative and joined to the current
-                        // URL with one slash: "img/a.png" becomes CurrentUrl + "/img/a.png".
+                        // A value without "http" is treated as relative and joined to the site
+                        // root of the current URL with one slash: "img/a.png" becomes
+                        // root + "/img/a.png".
                         if (!imageUrl.Contains("http"))
                         {
                             if (!imageUrl.StartsWith("/"))
                                 imageUrl = "/" + imageUrl;
 
-                            imageUrl = Browser.CurrentUrl + imageUrl;
+                            imageUrl = new Uri(Browser.CurrentUrl).GetLeftPart(UriPartial.Authority) + imageUrl;
                         }
 
                         if (imageUrl.IsNotNullOrEmpty())
@@ -102,24 +102,23 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
 
                 var webColumns = dataRow.Columns.OrderBy(c => c.SheetColumn);
 
-                // The loop stops at Count() - 1, so the last column is never written. Each column
-                // is taken by its position, not by the sorted order.
-                for (int i = 0; i < webColumns.Count() - 1; i++)
+                // The loop writes every column, taking each in the sorted order.
+                for (int i = 0; i < webColumns.Count(); i++)
                 {
-                    var webColumn = dataRow.Columns[i];
+                    var webColumn = webColumns.ElementAt(i);
 
                     if (webColumn.PropertyType == Core.Enums.WebDataColumnType.Image)
                     {
                         string imageUrl = webColumn.Value.ToString();
 
-                        // A value without "http" is treated as relative and joined to the current
-                        // URL with a single slash.
+                        // A value without "http" is treated as relative and joined to the site
+                        // root of the current URL with a single slash.
                         if (!imageUrl.Contains("http"))
                         {
                             if (!imageUrl.StartsWith("/"))
                                 imageUrl = "/" + imageUrl;
 
-                            imageUrl = Browser.CurrentUrl + imageUrl;
+                            imageUrl = new Uri(Browser.CurrentUrl).GetLeftPart(UriPartial.Authority) + imageUrl;
                         }
 
                         if (imageUrl.IsNotNullOrEmpty())
