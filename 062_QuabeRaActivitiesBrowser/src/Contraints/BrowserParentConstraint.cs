@@ -18,9 +18,9 @@ namespace QuabeRa.Activities.Browser.Contraints
             // Create a DelegateInArgument to be used within the nested activities.
             DelegateInArgument<Activity> child = new DelegateInArgument<Activity>();
 
-            // Starts true, so the assertion passes unless some ancestor in the parent chain sets
-            // it to false.
-            Variable<bool> result = new Variable<bool>("result", true);
+            // Starts false, so the assertion fails unless some ancestor in the parent chain sets
+            // it to true.
+            Variable<bool> result = new Variable<bool>("result", false);
             Constraint contraint = new Constraint<Activity>
             {
                 Body = new ActivityAction<Activity, ValidationContext>
@@ -33,17 +33,16 @@ namespace QuabeRa.Activities.Browser.Contraints
                         {
                             new ForEach<Activity> {
                                 // Walks every ancestor of the validated activity; the check
-                                // compares exact runtime types, so subclasses of WebBaseActivity
-                                // do not match.
+                                // accepts WebBaseActivity and any of its subclasses.
                                 Values = new GetParentChain { ValidationContext = validationContext},
                                 Body = new ActivityAction<Activity> {
                                      Argument = child,
                                     Handler = new If() {
-                                                        Condition = new InArgument<bool>((context) => child.Get(context).GetType().Equals(typeof(WebBaseActivity))),
+                                                        Condition = new InArgument<bool>((context) => child.Get(context) is WebBaseActivity),
                                                         Then = new Assign<bool>
                                                         {
                                                           To = (Variable)result,
-                                                          Value = false
+                                                          Value = true
                                                         },
                                                     }
                                 }
