@@ -32,19 +32,23 @@ namespace QuabeRa.Activities.Browser.ElementActivities
                 return;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(imageUrl);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-            if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.MovedPermanently && response.StatusCode != HttpStatusCode.Found)
-                return;
-
-            // The comparison ignores case, so "Image/PNG" also passes.
-            if (!response.ContentType.StartsWith("image", System.StringComparison.OrdinalIgnoreCase))
-                return;
-
-            using (Stream responseStream = response.GetResponseStream())
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             {
-                Image image = System.Drawing.Image.FromStream(responseStream);
-                Image.Set(context, image);
+                if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.MovedPermanently && response.StatusCode != HttpStatusCode.Found)
+                    return;
+
+                // The comparison ignores case, so "Image/PNG" also passes.
+                if (!response.ContentType.StartsWith("image", System.StringComparison.OrdinalIgnoreCase))
+                    return;
+
+                using (Stream responseStream = response.GetResponseStream())
+                {
+                    MemoryStream imageStream = new MemoryStream();
+                    responseStream.CopyTo(imageStream);
+                    imageStream.Position = 0;
+                    Image image = System.Drawing.Image.FromStream(imageStream);
+                    Image.Set(context, image);
+                }
             }
         }
     }
