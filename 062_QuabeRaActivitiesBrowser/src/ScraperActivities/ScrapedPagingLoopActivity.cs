@@ -87,9 +87,9 @@ namespace QuabeRa.Activities.Browser.ScraperActivities
                 {
                     if (page > 0)
                     {
-                        // Example: with PageCount 3, the third next click brings the count to 4,
+                        // Example: with PageCount 3, the second next click brings the count to 3,
                         // and the next check stops the loop.
-                        if (currentPageCount > page)
+                        if (currentPageCount >= page)
                             return false;
                     }
 
