@@ -207,7 +207,8 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
                 return;
 
             System.Activities.Variable isCancelledVariable = Variables.FirstOrDefault(c => c.Name == "IsCancelled");
-            context.SetValue((InArgument<bool>)isCancelled, true);
+            if (isCancelledVariable != null)
+                isCancelledVariable.Set(context, true);
         }
     }
 
