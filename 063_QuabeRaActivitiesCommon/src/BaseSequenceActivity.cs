@@ -22,6 +22,8 @@ namespace QuabeRa.Activities.Common
 
         public IObjectSpace ObjectSpace { get; set; }
 
+        private IAutomationBrowser activeBrowser;
+
         protected override void Execute(NativeActivityContext context)
         {
             // A registered TigerObjectSpaceProvider is preferred. Otherwise the default space is
@@ -44,6 +46,7 @@ namespace QuabeRa.Activities.Common
             context.Properties.Add(ObjectSpacePropertyName, ObjectSpace);
 
             var browser = TypeRepository.GetItem<IAutomationBrowser>();
+            activeBrowser = browser;
 
             context.Properties.Add("Browser", browser);
 
@@ -70,6 +73,11 @@ namespace QuabeRa.Activities.Common
         protected override void Abort(NativeActivityAbortContext context)
         {
             base.Abort(context);
+
+            CloseBrowser(activeBrowser);
+            CloseObjectSpace(ObjectSpace);
+
+            Dispose();
         }
 
         protected override void OnChildActivitiesExecutionCompleted(NativeActivityContext context)
