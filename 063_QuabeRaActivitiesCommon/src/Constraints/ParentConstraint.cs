@@ -46,7 +46,7 @@ namespace QuabeRa.Activities.Common.Constraints {
                         Activities = {
                             new ForEach<Activity>() {
                                 // Each visited parent assigns the result variable in both
-                                // branches, overwriting whatever an earlier parent set.
+                                // branches; the else branch keeps whatever an earlier parent set.
                                 Values = new GetParentChain {
                                     ValidationContext = context,
                                 },
@@ -67,7 +67,7 @@ namespace QuabeRa.Activities.Common.Constraints {
                                         Else = new Assign<bool>()
                                         {
                                             To = res,
-                                            Value = true
+                                            Value = new InArgument<bool>( env => res.Get( env ) )
                                         }
                                     }
                                 }
