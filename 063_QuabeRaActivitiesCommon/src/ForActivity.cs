@@ -226,8 +226,8 @@ namespace QuabeRa.Activities.Common
         protected override void Execute(NativeActivityContext context)
         {
             // Inside a loop the loop's flag, which each run of the loop lowers, tells whether this
-            // run was cancelled.
-            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? isCancelled;
+            // run was cancelled; outside one, each run starts not cancelled.
+            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? false;
             if (!isCancelled)
             {
                 // The item is copied before the condition or any child is scheduled.
@@ -296,7 +296,7 @@ namespace QuabeRa.Activities.Common
 
         protected override void Execute(NativeActivityContext context)
         {
-            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? isCancelled;
+            isCancelled = (context.Properties.Find("CancelFlag") as CancelFlag)?.Flag ?? false;
             if (!isCancelled)
             {
                 ScheduleCondition(context);
