@@ -16,7 +16,6 @@ namespace QuabeRa.Activities.Common
     {
         public Variable<T> CurrentItem { get; private set; }
         private Variable<bool> IsCancelled { get; set; }
-        private CancelFlag cancelFlag = new CancelFlag();
 
         public ForEachActivity()
         {
@@ -98,8 +97,7 @@ namespace QuabeRa.Activities.Common
             else
             {
                 // Each run starts not cancelled: the host runs every instance from the same activity.
-                cancelFlag.Flag = false;
-                context.Properties.Add("CancelFlag", cancelFlag);
+                context.Properties.Add("CancelFlag", new CancelFlag());
                 InternalExecute(context, null, enumerator);
             }
         }
@@ -109,7 +107,7 @@ namespace QuabeRa.Activities.Common
         {
             // Once a child raised the flag, running children are cancelled and no further element
             // is pulled.
-            if (cancelFlag.Flag == true)
+            if (((CancelFlag)context.Properties.Find("CancelFlag")).Flag == true)
             {
                 context.CancelChildren();
                 return;
