@@ -72,11 +72,6 @@ namespace QuabeRa.Activities.BusinessObjects
                     bo = objectSpace.CreateObject(type);
                 }
 
-                // The first id resolved is stored in the activity definition, so later runs
-                // without an id reuse it.
-                if (RecordId.IsNullOrEmpty())
-                    RecordId = ((CalneMex)bo).ObjectId;
-
                 Result.Set(context, bo);
             }
             else

@@ -386,13 +386,6 @@ public class GetDocumentActivity<T> : ObjectSpaceActivity where T : class
             {
                 obj = objectSpace.CreateObject(targetType);
             }
-            // The first record's ObjectId is stored on the activity instance itself, so later runs
-            // of the same activity fall back to it when no Key is given.
-            if (RecordId.IsNullOrEmpty())
-            {
-                RecordId = ((CalneMex)obj).ObjectId;
-            }
-
             DocumentItem document = new DocumentItem();
             document.LoadDocument((IDocumentObject)obj);
             Result.Set(context, document);
