@@ -298,9 +298,10 @@ namespace QuabeRa.Activities.Document
                     RtfText = this.server.RtfText
                 }
             };
-            // The merged result lives only in the local server; the Save call after it writes this
-            // item's own unmerged content.
+            // The merged result replaces this item's content before the Save call writes it.
             server.Document.Fields.Update();
+            this.server.RtfText = string.Empty;
+            server.MailMerge(this.server.Document);
 
             this.Save("");
         }
