@@ -64,7 +64,7 @@ namespace QuabeRa.Activities.Kanban
             }
 
             // Retrieve from object store.
-            KanbanBoard board = objectSpace.FindObject<KanbanBoard>((CriteriaOperator)filter);
+            KanbanBoard board = objectSpace.FindObject<KanbanBoard>(CriteriaOperator.Parse(filter));
 
             // An unmatched filter is treated as an error rather than returning null to the
             // workflow.

@@ -80,7 +80,7 @@ namespace QuabeRa.Activities.Spreadsheet
                 }
             }
             // If more than one record matches, only a single object is returned.
-            var loadObject = os.FindObject<T>((CriteriaOperator)criteria);
+            var loadObject = os.FindObject<T>(CriteriaOperator.Parse(criteria));
             if (loadObject == null)
             {
                 // An empty result ends the workflow with an exception instead of producing an

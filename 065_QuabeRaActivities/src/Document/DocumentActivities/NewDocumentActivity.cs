@@ -88,7 +88,7 @@ public sealed class FindDocumentActivity<T> : NativeActivity<DocumentItem>
         }
         // The string is converted to a CriteriaOperator by parsing; text that is not valid
         // criteria syntax fails here.
-        T obj = objectSpace.FindObject<T>((CriteriaOperator)criteria);
+        T obj = objectSpace.FindObject<T>(CriteriaOperator.Parse(criteria));
 
         // A missing record is treated as an error rather than returning null, so later steps never
         // receive an empty document.

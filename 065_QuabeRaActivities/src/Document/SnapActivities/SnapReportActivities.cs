@@ -169,7 +169,7 @@ namespace QuabeRa.Activities.Document.SnapActivities
             }
             // The string is parsed as criteria syntax; when several records match, one of them is
             // returned.
-            SnapReportObject record = objSpace.FindObject<SnapReportObject>((CriteriaOperator)__criteria);
+            SnapReportObject record = objSpace.FindObject<SnapReportObject>(CriteriaOperator.Parse(__criteria));
             if (record == null)
             {
                 throw new Exception("Snap Report not found");
