@@ -141,8 +141,13 @@ namespace QuabeRa.Activities.Document
             }
             DocumentHelper.GetDocumentFormat(path);
             var format = DocumentHelper.GetDocumentFormat(path);
-            // The format comes from DocumentHelper, whose list has no ".pdf", so the default
-            // desktop path exports with Undefined.
+            // The format comes from DocumentHelper, whose list has no ".pdf", so a ".pdf" path
+            // is exported through CreatePdf instead.
+            if (string.Equals(Path.GetExtension(path), ".pdf", StringComparison.OrdinalIgnoreCase))
+            {
+                CreatePdf(path);
+                return;
+            }
             this.server.ExportDocument(path, format);
         }
         /// <summary>
@@ -165,7 +170,7 @@ namespace QuabeRa.Activities.Document
         /// <param name="items"></param>
         public SnapReportItem MailMerge(IList items)
         {
-            // Merging needs the database report, since its form source name names the data source.
+            // Merging needs the database report; its form source, when set, names the data source.
             if (this.report == null)
             {
                 return null;
@@ -175,7 +180,7 @@ namespace QuabeRa.Activities.Document
             // data after the call.
             this.server.Document.DataSource = items;
             SnapMailMergeExportOptions options = this.server.CreateSnapMailMergeExportOptions();
-            options.DataSourceName = report.FormSource.Name;
+            options.DataSourceName = report.FormSource?.Name;
             options.DataSource = items;
             this.server.Document.Fields.Update();
             // Every item is merged into the fresh server's document, which is returned wrapped in
@@ -208,7 +213,7 @@ namespace QuabeRa.Activities.Document
             this.server.Document.DataSource = items;
             
             SnapMailMergeExportOptions options = this.server.CreateSnapMailMergeExportOptions();
-            options.DataSourceName = report.FormSource.Name;
+            options.DataSourceName = report.FormSource?.Name;
             options.DataSource = items;
             this.server.Document.Fields.Update();
             this.server.SnapMailMerge(options, server.Document);
