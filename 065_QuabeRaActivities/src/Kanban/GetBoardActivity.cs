@@ -65,13 +65,6 @@ namespace QuabeRa.Activities.Kanban
                 result = objectSpace.CreateObject(type);
             }
 
-            // RecordId is written back on the activity instance, so later runs of the same
-            // instance reuse this board's ObjectId as the fallback key.
-            if (RecordId.IsNullOrEmpty())
-            {
-                RecordId = ((CalneMex)result).ObjectId;
-            }
-
             Result.Set(context, result);
         }
     }
