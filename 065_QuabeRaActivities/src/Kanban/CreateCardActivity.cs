@@ -42,7 +42,7 @@ namespace QuabeRa.Activities.Kanban
 
             /* replace placeholder card */
             KanbanCard card = board.Cards
-                .FirstOrDefault(c => c.Status.ToLower() == status.ToLower() && c.Caption.Contains("Add a card"));
+                .FirstOrDefault(c => c.Status.ToLower() == status.ToLower() && c.Caption != null && c.Caption.Contains("Add a card"));
 
             if (card == null)
             {

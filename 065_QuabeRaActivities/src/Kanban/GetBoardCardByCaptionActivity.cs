@@ -32,9 +32,9 @@ namespace QuabeRa.Activities.Kanban
             KanbanBoard board = Board.Get(context);
             string caption = Caption.Get(context);
 
-            // ToLower uses the current culture, so matching can differ between cultures; a card
-            // with a null caption makes this throw.
-            KanbanCard card = board.Cards.FirstOrDefault(c => c.Caption.ToLower() == caption.ToLower());
+            // ToLower uses the current culture, so matching can differ between cultures; cards
+            // with a null caption are skipped.
+            KanbanCard card = board.Cards.FirstOrDefault(c => c.Caption != null && c.Caption.ToLower() == caption.ToLower());
 
             // No match is an error, so callers cannot probe for a caption's existence without
             // handling the exception.
