@@ -102,13 +102,6 @@ namespace QuabeRa.Activities.Spreadsheet
                     // instead.
                     item = os.CreateObject(type);
                 }
-                if (this.RecordId.IsNullOrEmpty())
-                {
-                    // RecordId is set on the activity definition itself. A later run with no Key
-                    // or host target then reopens this same record. T must derive from
-                    // CalneMex for this cast to succeed.
-                    this.RecordId = ((CalneMex)item).ObjectId;
-                }
 
                 var spreadsheetItem = new SpreadsheetItem();
                 // The record must implement ISpreadsheetObject, or this cast throws.
