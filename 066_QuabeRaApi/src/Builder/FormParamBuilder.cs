@@ -99,17 +99,17 @@ namespace QuabeRa.Api.Builder
 
         private void AddListToForm(object obj, PropertyInfo prop, string name)
         {
-            // The as-cast gives null for lists of value types such as List<int>, and ToList then
-            // throws.
-            var enumerableList = (obj as IEnumerable<object>).Cast<object>().ToList();
+            // The list is read through the non-generic interface, so lists of value types such as
+            // List<int> are enumerated too.
+            var enumerableList = ((System.Collections.IEnumerable)obj).Cast<object>().ToList();
 
             int i = 0;
-            // The property list comes from the first generic argument of the runtime type, so
-            // arrays and non-generic lists have no argument there and the indexing throws.
-            var properties = obj.GetType().GetGenericArguments()[0].GetProperties();
+            // The property list comes from the array element type or the first generic argument of
+            // the runtime type, so non-generic lists have no argument there and the indexing throws.
+            var properties = (obj.GetType().IsArray ? obj.GetType().GetElementType() : obj.GetType().GetGenericArguments()[0]).GetProperties();
             foreach (var arrObj in enumerableList)
             {
-                foreach (var p in properties)
+                foreach (var p in properties.Where(x => x.GetIndexParameters().Length == 0))
                 {
                     if (p.GetValue(arrObj, null) != null)
                     {
@@ -155,18 +155,18 @@ namespace QuabeRa.Api.Builder
                 else if (prop.PropertyType.InheritsOrImplements(typeof(Enum)))
                 {
                     Type enumType = prop.PropertyType;
-                    // obj is parsed from its own name again, so a value that is not a defined
-                    // member makes the GetField below return null and throw.
+                    // obj is parsed from its own name again, so a value that is not a single defined
+                    // member finds no field below and sends an empty string.
                     Enum enumValue = (Enum)Enum.Parse(enumType, obj.ToString());
 
                     // EnumMember wins over Description. A member with neither sends an empty
                     // string, not its name.
-                    var enumAtt = enumType.GetField(enumValue.ToString()).GetCustomAttribute<EnumMemberAttribute>();
+                    var enumAtt = enumType.GetField(enumValue.ToString())?.GetCustomAttribute<EnumMemberAttribute>();
                     if (enumAtt != null)
                         value = enumAtt.Value;
                     else 
                     {
-                        var attribute = enumType.GetField(enumValue.ToString()).GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
+                        var attribute = enumType.GetField(enumValue.ToString())?.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
                         if (attribute != null)
                         {
                             value = attribute.Description;
