@@ -188,7 +188,7 @@ namespace QuabeRa.Api.Builder
             var ext = prop.GetCustomAttribute<JsonPropertyAttribute>();
             if (ext != null)
             {
-                return ext.PropertyName;
+                return ext.PropertyName ?? prop.Name;
             }
             else
             {

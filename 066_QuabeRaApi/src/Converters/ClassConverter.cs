@@ -96,9 +96,9 @@ namespace QuabeRa.Api.Converters
                         }
                         
                         
-                        // The output name comes from the attribute's PropertyName, which may be
-                        // null when the attribute sets no name.
-                        JsonReturn.Add(jsonIgnoreAtt.PropertyName, toConvert, itemConverter);
+                        // The output name comes from the attribute's PropertyName, or the
+                        // property's own name when the attribute sets no name.
+                        JsonReturn.Add(jsonIgnoreAtt.PropertyName ?? info.Name, toConvert, itemConverter);
                     }
                 }
             }
@@ -157,9 +157,8 @@ namespace QuabeRa.Api.Converters
                 return !value.Equals(defaultValue);
             }
 
-            // Non-nullable value types are written only when defaults are ignored and the value
-            // differs from the default.
-            return false;
+            // When defaults are not ignored, non-nullable value types are always written.
+            return true;
 
         }
     }
