@@ -44,6 +44,9 @@ namespace QuabeRa.Api.Converters
                 return null;
             }
 
+            if (reader.Value is DateTime dateValue)
+                return dateValue;
+
             // Text that no subclass parser accepts yields null, even for a non-nullable target.
             return GetValue(reader.Value.ToString());
         }
