@@ -26,12 +26,16 @@ namespace QuabeRa.Api.Converters
             }
             else
             {
-                // A member without EnumMemberAttribute leaves attribute null, and the next line
-                // then throws.
+                // A member without EnumMemberAttribute leaves attribute null, and is then written
+                // by StringEnumConverter under its name.
                 EnumMemberAttribute attribute = ((Enum)value).GetAttribute<EnumMemberAttribute>();
                 // An EnumMember with an empty Value writes nothing, which leaves the property
                 // without a value.
-                if (!string.IsNullOrEmpty(attribute.Value))
+                if (attribute == null)
+                {
+                    base.WriteJson(writer, value, serializer);
+                }
+                else if (!string.IsNullOrEmpty(attribute.Value))
                 {
                     writer.WriteValue(attribute.Value);
                 }
