@@ -59,9 +59,8 @@ namespace QuabeRa.Api.Forms
 
         public string GetParameter(string name)
         {
-            // The whole address is URL-decoded before parsing, so a value that holds an encoded &
-            // or = can split into extra parameters.
-            Uri uri = new Uri(HttpUtility.UrlDecode(BrowserRedirectAddress));
+            // The address is parsed as received; each value is URL-decoded once by ParseQueryString.
+            Uri uri = new Uri(BrowserRedirectAddress);
             return HttpUtility.ParseQueryString(uri.Query).Get(name);
         }
 
