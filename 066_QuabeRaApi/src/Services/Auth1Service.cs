@@ -126,6 +126,7 @@ namespace QuabeRa.Api.Services {
                 // A StatusInt of 7 is the task state this flow requires; any other state counts as
                 // a failure.
                 if ((success == false) || (taskAcceptConn.StatusInt != 7) || (taskAcceptConn.TaskSuccess == false)) {
+                    listenSock.Close(10);
                     if (success == false) {
                         throw new Exception(taskAcceptConn.LastErrorText);
                     } else {
