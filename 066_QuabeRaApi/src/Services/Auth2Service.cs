@@ -116,9 +116,9 @@ namespace QuabeRa.Api.Services
             Token = oauth.AccessToken;
             RefreshToken = oauth.RefreshToken;
 
-            // With a refresh token, the fresh access token returned here is immediately replaced
-            // by one from a refresh round trip; without one, success is reported as is.
-            return string.IsNullOrEmpty(RefreshToken) || HttpRefreshAccessToken(RefreshToken);
+            // The fresh access token returned here is used as is; any refresh token is kept for
+            // later refreshes.
+            return true;
         }
 
         private bool HttpRefreshAccessToken(string refreshToken)
@@ -249,9 +249,9 @@ namespace QuabeRa.Api.Services
             http.Dispose();
             json.Dispose();
 
-            // As with the browser-listener flow, a returned refresh token is used at once to
-            // replace the access token just received.
-            return string.IsNullOrEmpty(RefreshToken) || HttpsRefreshAccessToken(RefreshToken);
+            // The access token just received is returned as is; any refresh token is stored for
+            // the caller to use.
+            return true;
         }
 
         private bool HttpsRefreshAccessToken(string refreshToken)
