@@ -92,7 +92,10 @@ namespace QuabeRa.Api.Services
         {
             if (os.IsDeletedObject(apiObject))
             {
-                apiObject.ApiSession.DeleteObject(apiObject);
+                if (apiObject.ApiSession != null)
+                {
+                    apiObject.ApiSession.DeleteObject(apiObject);
+                }
             }
             else if (apiObject.IsNew())
             {

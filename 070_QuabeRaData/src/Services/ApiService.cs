@@ -86,11 +86,14 @@ namespace QuabeRa.Data.Services
 
         private void SaveObject(IApiObject apiObject)
         {
-            // Deleted objects go to their own API session, so a deleted object must already have
-            // one.
+            // Deleted objects go to their own API session; one without a session was never
+            // stored, so there is nothing to delete.
             if (os.IsDeletedObject(apiObject))
             {
-                apiObject.ApiSession.DeleteObject(apiObject);
+                if (apiObject.ApiSession != null)
+                {
+                    apiObject.ApiSession.DeleteObject(apiObject);
+                }
             }
             else
             {
