@@ -59,15 +59,15 @@ namespace QuabeRa.Api.Sessions
 
         public object UpdateObject(IApiObject obj)
         {
-            // Any failure in the update workflow is swallowed and reported as a null result, so
-            // callers cannot tell a failed update from one that returned nothing.
+            // Any failure in the update workflow is passed on to the caller, so a failed update
+            // can be told apart from one that returned nothing.
             try
             {
                 return TypeRepository.GetItem<IAutomationRunService>().RunWorkflow(form.UpdateScript, obj);
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
