@@ -28,8 +28,7 @@ namespace QuabeRa.Api.Sessions
             {
                 var objs = session.GetObjects(type);
 
-                // The results are copied into the binding list, but the session's own list is
-                // returned, which can be null when there is no token.
+                // The results are copied into the binding list, which is returned.
                 if (objs != null && objs.Count > 0)
                 {
                     foreach (object obj in objs)
@@ -38,7 +37,7 @@ namespace QuabeRa.Api.Sessions
                     }
                 }
 
-                return objs;
+                return result;
             }
 
             return result;
