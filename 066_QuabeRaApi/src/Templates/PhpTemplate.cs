@@ -40,8 +40,13 @@ namespace QuabeRa.Api.Templates {
 	                        return $dbConnection;
                          }}
 
-                ", host, user, password, databaseName
+                ", host, user, EscapePhpDoubleQuoted(password), databaseName
              );
+        }
+
+        private static string EscapePhpDoubleQuoted(string value) {
+            if (value == null) return value;
+            return value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("$", "\\$");
         }
 
 
