@@ -260,7 +260,7 @@ namespace QuabeRa.Automation.Browser.BusinessObjects
         /// The other end of the frame's aggregated collection; setting it moves the element into
         /// that frame's FrameElements.
         /// </summary>
-        [Association("HtmlFrame-HtmlElements"), Aggregated]
+        [Association("HtmlFrame-HtmlElements")]
         public HtmlFrameObject Frame
         {
             get
