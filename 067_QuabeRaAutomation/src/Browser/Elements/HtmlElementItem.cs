@@ -116,8 +116,8 @@ namespace QuabeRa.Automation.Browser.Elements
 
         public void SetAttributeValue(string attribute, string value)
         {
-            // The async method returns void, so this call neither waits nor sees a script failure.
-            SetAttributeValueAsync(attribute, value);
+            // Runs the same script as the async method and waits for it, so a script failure surfaces here.
+            locator.EvaluateAsync("(element, args) => element.setAttribute(args[0], args[1])", new[] { attribute, value }).Wait();
         }
 
         public async void SetAttributeValueAsync(string attribute, string value)
