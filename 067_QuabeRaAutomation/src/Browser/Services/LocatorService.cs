@@ -86,9 +86,8 @@ namespace QuabeRa.Automation.Browser.Services
             else if (StringExtension.IsNotNullOrEmpty(criteria.AltText))
             {
                 string altText = criteria.AltText;
-                // AltText is matched through GetByTitle, so it finds elements by their title
-                // attribute, not their alt text.
-                ILocator locator = page.GetByTitle(altText);
+                // AltText is matched through GetByAltText, so it finds elements by their alt text.
+                ILocator locator = page.GetByAltText(altText);
                 if (locator != null)
                 {
                     return new HtmlElementItem(locator);
@@ -97,8 +96,8 @@ namespace QuabeRa.Automation.Browser.Services
             else if (StringExtension.IsNotNullOrEmpty(criteria.PlaceHolder))
             {
                 string placeholder = criteria.PlaceHolder;
-                // PlaceHolder is also matched through GetByTitle.
-                ILocator locator = page.GetByTitle(placeholder);
+                // PlaceHolder is matched through GetByPlaceholder.
+                ILocator locator = page.GetByPlaceholder(placeholder);
                 if (locator != null)
                 {
                     return new HtmlElementItem(locator);
@@ -158,9 +157,9 @@ namespace QuabeRa.Automation.Browser.Services
             }
             else if (StringExtension.IsNotNullOrEmpty(criteria.Title))
             {
-                // The selector is wrapped in single quotes. For example, Title "Main" gives the
-                // selector '[title=Main]' with the quotes included.
-                string frameTitle = $"'[title={criteria.Title}]'";
+                // The attribute value is quoted. For example, Title "Main" gives the
+                // selector [title="Main"].
+                string frameTitle = $"[title=\"{criteria.Title}\"]";
                 locator = page.FrameLocator(frameTitle);
                 if (locator != null)
                 {
@@ -169,7 +168,7 @@ namespace QuabeRa.Automation.Browser.Services
             }
             else if (StringExtension.IsNotNullOrEmpty(criteria.Name))
             {
-                string frameName = $"'[name={criteria.Name}]'";
+                string frameName = $"[name=\"{criteria.Name}\"]";
                 locator = page.FrameLocator(frameName);
                 if (locator != null)
                 {
@@ -178,7 +177,7 @@ namespace QuabeRa.Automation.Browser.Services
             }
             else if (StringExtension.IsNotNullOrEmpty(criteria.Source))
             {
-                string frameSource = $"'[src={criteria.Source}]'";
+                string frameSource = $"[src=\"{criteria.Source}\"]";
                 locator = page.FrameLocator(frameSource);
                 if (locator != null)
                 {
@@ -234,7 +233,7 @@ namespace QuabeRa.Automation.Browser.Services
             else if (StringExtension.IsNotNullOrEmpty(criteria.AltText))
             {
                 string altText = criteria.AltText;
-                ILocator locator = frame.GetByTitle(altText);
+                ILocator locator = frame.GetByAltText(altText);
                 if (locator != null)
                 {
                     return new HtmlElementItem(locator);
@@ -243,7 +242,7 @@ namespace QuabeRa.Automation.Browser.Services
             else if (StringExtension.IsNotNullOrEmpty(criteria.PlaceHolder))
             {
                 string placeholder = criteria.PlaceHolder;
-                ILocator locator = frame.GetByTitle(placeholder);
+                ILocator locator = frame.GetByPlaceholder(placeholder);
                 if (locator != null)
                 {
                     return new HtmlElementItem(locator);
