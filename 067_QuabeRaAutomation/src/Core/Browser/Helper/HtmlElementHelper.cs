@@ -54,6 +54,7 @@ public class HtmlElementHelper
         doc.LoadHtml(html);
 
         HtmlNode body = doc.DocumentNode.SelectSingleNode(tagName);
+        if (body == null) return results;
         HtmlAttributeCollection coll = body.Attributes;
 
         if (tagName.ToLower() == "a")
@@ -87,7 +88,7 @@ public class HtmlElementHelper
         else if (element.XPath.IsNotNullOrEmpty())
         {
             var nodes = doc.DocumentNode.SelectNodes(element.XPath);
-            if (nodes.Count > 0)
+            if (nodes?.Count > 0)
             {
                 return nodes[0].InnerHtml;
             }
@@ -141,7 +142,7 @@ public class HtmlElementHelper
         else if (element.PlaceHolder.IsNotNullOrEmpty())
         {
             var elements = doc.DocumentNode.SelectNodes("//*[@placeholder]");
-            foreach (var node in elements)
+            foreach (var node in elements ?? Enumerable.Empty<HtmlNode>())
             {
                 var nodeValue = node.GetAttributeValue("placeholder", "");
                 if (nodeValue.IsNotNullOrEmpty() && nodeValue == element.PlaceHolder)
@@ -153,7 +154,7 @@ public class HtmlElementHelper
         else if (element.AltText.IsNotNullOrEmpty())
         {
             var elements = doc.DocumentNode.SelectNodes("//*[@alt]");
-            foreach (var node in elements)
+            foreach (var node in elements ?? Enumerable.Empty<HtmlNode>())
             {
                 var nodeValue = node.GetAttributeValue("alt", "");
                 if (nodeValue.IsNotNullOrEmpty() && nodeValue == element.AltText)
@@ -165,7 +166,7 @@ public class HtmlElementHelper
         else if (element.Source.IsNotNullOrEmpty())
         {
             var elements = doc.DocumentNode.SelectNodes("//*[@src]");
-            foreach (var node in elements)
+            foreach (var node in elements ?? Enumerable.Empty<HtmlNode>())
             {
                 var nodeValue = node.GetAttributeValue("src", "");
                 if (nodeValue.IsNotNullOrEmpty() && nodeValue == element.Source)
@@ -197,7 +198,7 @@ public class HtmlElementHelper
         else if (frame.XPath.IsNotNullOrEmpty())
         {
             var nodes = doc.DocumentNode.SelectNodes(frame.XPath);
-            if (nodes.Count > 0)
+            if (nodes?.Count > 0)
             {
                 return nodes[0].InnerHtml;
             }
@@ -213,7 +214,7 @@ public class HtmlElementHelper
         else if (frame.Source.IsNotNullOrEmpty())
         {
             var elements = doc.DocumentNode.SelectNodes("//*[@src]");
-            foreach (var node in elements)
+            foreach (var node in elements ?? Enumerable.Empty<HtmlNode>())
             {
                 var nodeValue = node.GetAttributeValue("src", "");
                 if (nodeValue.IsNotNullOrEmpty() && nodeValue == frame.Source)
