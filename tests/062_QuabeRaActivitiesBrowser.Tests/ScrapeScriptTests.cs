@@ -70,7 +70,7 @@ namespace QuabeRa.Activities.Browser.Tests
             Activity activity = ActivityXamlServices.Load(new StringReader(xaml));
             var rows = (WebDataCollection)WorkflowInvoker.Invoke(activity)["ScriptOutput"];
 
-            Assert.Equal(new[] { "Apples|1.20", "Pears|0.95" }, rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value))));
+            Assert.Equal(new[] { "Apples|1.20|-", "Pears|0.95|-", "Total|2.15|-" }, rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value))));
         }
 
         [Fact]

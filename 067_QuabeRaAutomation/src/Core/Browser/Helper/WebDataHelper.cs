@@ -26,8 +26,8 @@ public class WebDataHelper
             data = table.DbSession.GetNewObject<HtmlDataObject>();
             data.DataType = WebDataTypeEnum.Table;
 
-            var headerRow = tableHtml[0].SelectNodes("td");
-            for (int i = 0; i < headerRow.Count; i++)
+            var headerRow = tableHtml?.FirstOrDefault()?.SelectNodes("td");
+            for (int i = 0; i < (headerRow?.Count ?? 0); i++)
             {
                 var node = headerRow[i];
                 HtmlDataColumnObject column = table.DbSession.GetNewObject<HtmlDataColumnObject>();
@@ -56,12 +56,12 @@ public class WebDataHelper
         WebDataCollection rows = new WebDataCollection();
 
         var tableHtml = GetTableRows(html);
-        for (int i = 0; i < tableHtml.Count - 1; i++)
+        for (int i = 0; i < (tableHtml?.Count ?? 0); i++)
         {
             var node = tableHtml[i];
             var columns = node.SelectNodes("td");
             WebDataRow row = new WebDataRow();
-            for (int ii = 0; ii < columns.Count - 1; ii++)
+            for (int ii = 0; ii < (columns?.Count ?? 0) && ii < data.DataColumns.Count; ii++)
             {
                 var child = columns[ii];
                 var column = data.DataColumns[ii];
@@ -107,7 +107,7 @@ public class WebDataHelper
         doc.LoadHtml(html);
 
         var documentNode = doc.DocumentNode;
-        for (int i = 0; i < data.DataColumns.Count - 1; i++)
+        for (int i = 0; i < data.DataColumns.Count; i++)
         {
             // Creates row i the first time column i is reached.
             var webRow = rows.ElementAtOrDefault(i);
