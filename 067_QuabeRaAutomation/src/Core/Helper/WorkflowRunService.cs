@@ -49,9 +49,9 @@ public class WorkflowRunService : IAutomationRunService
             {
                 errorMessage = e.TerminationException.Message;
             }
-            else
+            else if (e.Outputs != null)
             {
-                output = e.Outputs["ScriptOutput"];
+                e.Outputs.TryGetValue("ScriptOutput", out output);
             }
             syncEvent.Set();
         };
