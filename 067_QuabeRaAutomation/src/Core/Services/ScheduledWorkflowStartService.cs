@@ -88,10 +88,10 @@ namespace QuabeRa.Automation.Core.Services
                 {
                     DateTime now = DateTime.Now;
                      var lastRunningDate = workflow.LastRun;
-                    // LastRun keeps its time of day and StartTime is added on top: LastRun at
-                    // 14:30, RecurEveryDays 3 and StartTime 08:00 give a due time three days later
-                    // at 22:30.
-                    var nextProcessDay = lastRunningDate.AddDays(workflow.RecurEveryDays);
+                    // LastRun's date is taken and StartTime is added to it: LastRun at 14:30,
+                    // RecurEveryDays 3 and StartTime 08:00 give a due time three days later
+                    // at 08:00.
+                    var nextProcessDay = lastRunningDate.Date.AddDays(workflow.RecurEveryDays);
                     if (now >= nextProcessDay.Add(workflow.StartTime))
                     {
                         return true;
@@ -137,9 +137,9 @@ namespace QuabeRa.Automation.Core.Services
 
                     var weekNumberBasedOnLastRunning = cultureInfo.Calendar.GetWeekOfYear(workflow.LastRun, weekRule, DayOfWeek.Monday);
                     var lastRunningDate = workflow.LastRun;
-                    // This tests RecurEveryMinutes, so 0 or 1 lets the first qualifying tick of
-                    // any later day start it.
-                    if (workflow.RecurEveryMinutes <= 1)
+                    // RecurEveryWeeks of 0 or 1 lets the first qualifying tick of any later day
+                    // start it.
+                    if (workflow.RecurEveryWeeks <= 1)
                     {
                         if (DateTime.Now.Date > workflow.LastRun.Date)
                         {
