@@ -9,7 +9,7 @@ namespace QuabeRa.CodeParser
 
         public static string CaptionAttribute(string imageName)
         {
-            return string.Format("[ImageName(\"{0}\")]", imageName);
+            return string.Format("[DevExpress.ExpressApp.DC.XafDisplayName(\"{0}\")]", imageName);
         }
 
         public static string GetStringSizeAttribute(string size)
