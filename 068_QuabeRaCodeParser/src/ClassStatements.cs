@@ -4,9 +4,13 @@ namespace QuabeRa.CodeParser
     {
         public static string Class(string className, string properties, string caption)
         {
-            return string.Format(@" public class {0}
+            return string.Format(@" [System.ComponentModel.DisplayName(""{2}"")]
+                    public class {0}
                     {{
-                        public {0} {{ }}", className, properties, caption);
+                        public {0}() {{ }}
+
+                        {1}
+                    }}", className, properties, caption);
         }
 
         #region "Class Statements"
