@@ -19,7 +19,7 @@ namespace QuabeRa.CodeParser
 
         public static string GetJsonDateConversionAttribute(string format)
         {
-            return string.Format("[Newtonsoft.Json.JsonConverter(typeof(QuabeRa.Api.Converters.JsonDateTimeConverter(\"{0}\"))]", format);
+            return string.Format("[Newtonsoft.Json.JsonConverter(typeof(QuabeRa.Api.Converters.JsonDateTimeConverter), \"{0}\")]", format);
         }
 
         public static string GetJsonISO8601DateConversionAttribute()
