@@ -28,14 +28,18 @@ namespace QuabeRa.CodeParser.Statements
         public const string TigerAccountBase = "TigerAccountBase";
 
         /// <summary>
-        /// Only the class name is used; properties and caption are passed to Format but have no
-        /// placeholder, and the returned text leaves the class body open.
+        /// A closed class with the caption as its display name, a parameterless constructor and the
+        /// given properties.
         /// </summary>
         public static string Class(string className, string properties, string caption)
         {
-            return string.Format(@" public class {0}
+            return string.Format(@" [System.ComponentModel.DisplayName(""{2}"")]
+                    public class {0}
                     {{
-                        public {0} {{ }}", className, properties, caption);
+                        public {0}() {{ }}
+
+                        {1}
+                    }}", className, properties, caption);
         }
 
         /// <summary>
