@@ -142,8 +142,8 @@ namespace QuabeRa.CodeParser.Statements
         }
 
         /// <summary>
-        /// The backing field caches the first delayed load; the null check means a value type never
-        /// caches, and a stored null is fetched again on each read.
+        /// The backing field caches the first delayed load; a cached value equal to the type's
+        /// default (null, or zero for a value type) is fetched again on each read.
         /// </summary>
         public static string GetXpoDelayedPropertyValueCode(string propertyName, string type, string editor)
         {
@@ -154,7 +154,7 @@ namespace QuabeRa.CodeParser.Statements
                     {{
                         get
                         {{
-                            if(_{0} == null)
+                            if(object.Equals(_{0}, default({1})))
                                 _{0} = GetDelayedPropertyValue<{1}>(""{0}"");
 
                             return _{0};
@@ -162,6 +162,7 @@ namespace QuabeRa.CodeParser.Statements
                         set
                         {{
                             SetDelayedPropertyValue<{1}>(""{0}"", value);
+                            _{0} = value;
                         }}
                     }}", propertyName, type, editor);
         }
@@ -176,7 +177,7 @@ namespace QuabeRa.CodeParser.Statements
                     {{
                         get
                         {{
-                            if(_{0} == null)
+                            if(object.Equals(_{0}, default({1})))
                                 _{0} = GetDelayedPropertyValue<{1}>(""{0}"");
 
                             return _{0};
@@ -184,6 +185,7 @@ namespace QuabeRa.CodeParser.Statements
                         set
                         {{
                             SetDelayedPropertyValue<{1}>(""{0}"", value);
+                            _{0} = value;
                         }}
                     }}", propertyName, type, editor, valueConverter);
         }
