@@ -458,7 +458,7 @@ namespace QuabeRa.Builder.Core.BusinessObjects
         public string TigerAffiliateID
         {
             get { return _TigerAffiliateID; }
-            set { _TigerAffiliateID = value; }
+            set { SetPropertyValue("TigerAffiliateID", ref _TigerAffiliateID, value); }
         }
         private bool _ViralBrander;
         [Browsable(false),DevExpress.Xpo.MemberDesignTimeVisibility(false)]
@@ -473,7 +473,7 @@ namespace QuabeRa.Builder.Core.BusinessObjects
         public bool MultiUser
         {
             get { return _MultiUser; }
-            set { _MultiUser = value; }
+            set { SetPropertyValue("MultiUser", ref _MultiUser, value); }
         }
     }
 }
