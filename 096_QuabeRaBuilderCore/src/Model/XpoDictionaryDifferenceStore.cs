@@ -105,6 +105,7 @@ namespace QuabeRa.Builder.Core.Model
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -150,7 +150,7 @@ namespace QuabeRa.Builder.Core.Model {
         /// stored. Everything is written in a single commit.
         /// </summary>
         public override void SaveDifference(Dictionary diffDictionary) {
-            // Any exception is discarded here, so a failed save is not reported to the caller.
+            // Any exception is passed on, so a failed save is reported to the caller.
             try {
                 if (diffDictionary != null) {
                     DictionaryXmlWriter DictionaryWriter = new DictionaryXmlWriter();
@@ -170,6 +170,7 @@ namespace QuabeRa.Builder.Core.Model {
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
