@@ -81,7 +81,7 @@ namespace QuabeRa.CodeParser.Builder
                 // several flags give several attributes on the class.
                 if (editor.DefaultProperty)
                 {
-                    typeInfo.AddAttribute(GetDefaultPropertyAttribute(editor.PropertyName));
+                    typeInfo.AddAttribute(GetDefaultPropertyAttribute(editor.PropertyName.Replace(" ", "")));
                 }
                 // Members are found by the property name with spaces removed, the same rule the
                 // property code builders use.
@@ -142,9 +142,7 @@ namespace QuabeRa.CodeParser.Builder
                 }
                 if (rule.RuleUnique)
                 {
-                    // The unique rule id comes from the caption, not the ObjectId, so two unique
-                    // rules with the same caption give the same id.
-                    memberInfo.AddAttribute(GetRuleUniqueAttribute(string.Format("{0} must be unique", editor.PropertyCaption), GetRuleType(rule), string.Format("{0} already exists!", editor.PropertyCaption)));
+                    memberInfo.AddAttribute(GetRuleUniqueAttribute(rule.ObjectId + " Unique", GetRuleType(rule), string.Format("{0} already exists!", editor.PropertyCaption)));
                 }
             }
         }

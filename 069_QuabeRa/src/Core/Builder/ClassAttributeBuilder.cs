@@ -117,7 +117,7 @@ namespace QuabeRa.Core.Builder
             foreach (IPropertyEditor p in form.Properties)
             {
                 if (p.DefaultProperty)
-                    typeInfo.AddAttribute(GetDefaultPropertyAttribute(p.PropertyName));
+                    typeInfo.AddAttribute(GetDefaultPropertyAttribute(p.PropertyName.Replace(" ", "")));
 
                 // Member names drop spaces the same way the class name does, e.g. "First Name"
                 // becomes FirstName.
@@ -205,10 +205,9 @@ namespace QuabeRa.Core.Builder
                         memberInfo.AddAttribute(GetRuleStringComparisonAttribute(String.Format("{0} String Compare", rule.Id), GetRuleType(rule), 
                             rule.StringComparison, rule.StringComparisonText));
 
-                    // The unique rule id is built from the caption, not the rule id, so two unique
-                    // rules on one property share an id.
+                    // The unique rule id is built from the rule id, like the other rule ids.
                     if (rule.RuleUnique == true)
-                        memberInfo.AddAttribute(GetRuleUniqueAttribute(String.Format("{0} must be unique", prop.PropertyCaption), GetRuleType(rule),
+                        memberInfo.AddAttribute(GetRuleUniqueAttribute(String.Format("{0} must be unique", rule.Id), GetRuleType(rule),
                             String.Format("{0} already exists!", prop.PropertyCaption)));
                 }
             }
