@@ -108,7 +108,7 @@ namespace QuabeRa.Core.Builder
         {
             // Returns null when nothing is selected.
             if (menu.SelectedItem() != null)
-                return QuabeRa.Core.Factory.EmbeddedImages.GetImageResource("QuabeRa.Images." + menu.SelectedItem().ImageKey);
+                return QuabeRa.Core.Factory.EmbeddedImages.GetImageResource("QuabeRa.Images", "Images." + menu.SelectedItem().ImageKey);
             else
                 return null;
         }
