@@ -127,7 +127,7 @@ namespace QuabeRa.Builder.Core.Builder
 
                         // Unique
                         if (rule.RuleUnique)
-                            member.AddAttribute(new RuleUniqueValueAttribute(string.Format("{0} must be unique", property.PropertyCaption), DefaultContexts.Delete, string.Format("{0} already exists!", property.PropertyCaption)));
+                            member.AddAttribute(new RuleUniqueValueAttribute(rule.Oid + " Unique", DefaultContexts.Delete, string.Format("{0} already exists!", property.PropertyCaption)));
 
                     }
                     else
@@ -146,7 +146,7 @@ namespace QuabeRa.Builder.Core.Builder
 
                         // Unique
                         if (rule.RuleUnique)
-                            member.AddAttribute(new RuleUniqueValueAttribute(string.Format("{0} must be unique", property.PropertyCaption), DefaultContexts.Save, string.Format("{0} already exists!", property.PropertyCaption)));
+                            member.AddAttribute(new RuleUniqueValueAttribute(rule.Oid + " Unique", DefaultContexts.Save, string.Format("{0} already exists!", property.PropertyCaption)));
 
                     }
                 }

@@ -104,7 +104,7 @@ namespace QuabeRa.Builder.Core.Builder {
 
 						if (rule.RuleUnique) {
 							p.AddAttribute(
-								new DevExpress.Persistent.Validation.RuleUniqueValueAttribute(String.Format("{0} must be unique", boProperty.PropertyCaption),
+								new DevExpress.Persistent.Validation.RuleUniqueValueAttribute(rule.Oid + " Unique",
 									DevExpress.Persistent.Validation.DefaultContexts.Delete, String.Format("{0} already exists!", boProperty.PropertyCaption)));
 						}
 					}
@@ -127,7 +127,7 @@ namespace QuabeRa.Builder.Core.Builder {
 
 						if (rule.RuleUnique) {
 							p.AddAttribute(
-								new DevExpress.Persistent.Validation.RuleUniqueValueAttribute(String.Format("{0} must be unique", boProperty.PropertyCaption),
+								new DevExpress.Persistent.Validation.RuleUniqueValueAttribute(rule.Oid + " Unique",
 									DevExpress.Persistent.Validation.DefaultContexts.Save, String.Format("{0} already exists!", boProperty.PropertyCaption)));
 						}
 					}

@@ -89,13 +89,13 @@ namespace QuabeRa.Core.Builder {
                         // string members; on other types these flags have no effect.
                         if (r.RuleRange && (property.MemberType == typeof(int))) property.AddAttribute(new RuleRangeAttribute(r.Oid.ToString() + " Range", DefaultContexts.Delete, r.RuleRangeMinimum, r.RuleRangeMaximum));
                         if (r.RuleStringComparison && (property.MemberType == typeof(string))) property.AddAttribute(new RuleStringComparisonAttribute(r.Oid.ToString() + " String Compare", DefaultContexts.Delete, r.StringComparison, r.StringComparisonText));
-                        if (r.RuleUnique) property.AddAttribute(new RuleUniqueValueAttribute(string.Format("{0} must be unique", i.PropertyCaption), DefaultContexts.Delete,
+                        if (r.RuleUnique) property.AddAttribute(new RuleUniqueValueAttribute(r.Oid.ToString() + " Unique", DefaultContexts.Delete,
                             string.Format("{0} already exists!", i.PropertyCaption)));
                     } else {
                         if (r.Required) property.AddAttribute(new RuleRequiredFieldAttribute(r.Oid.ToString() + " Required", DefaultContexts.Save, string.Format("{0} is required before saving.", i.PropertyCaption)));
                         if (r.RuleRange && (property.MemberType == typeof(int))) property.AddAttribute(new RuleRangeAttribute(r.Oid.ToString() + " Range", DefaultContexts.Save, r.RuleRangeMinimum, r.RuleRangeMaximum));
                         if (r.RuleStringComparison && (property.MemberType == typeof(string))) property.AddAttribute(new RuleStringComparisonAttribute(r.Oid.ToString() + " String Compare", DefaultContexts.Save, r.StringComparison, r.StringComparisonText));
-                        if (r.RuleUnique) property.AddAttribute(new RuleUniqueValueAttribute(string.Format("{0} must be unique", i.PropertyCaption), DefaultContexts.Save,
+                        if (r.RuleUnique) property.AddAttribute(new RuleUniqueValueAttribute(r.Oid.ToString() + " Unique", DefaultContexts.Save,
                             string.Format("{0} already exists!", i.PropertyCaption)));
                     }
                 }
