@@ -44,7 +44,7 @@ namespace QuabeRa.Core.Builder
             }
             // Every non-string type is made nullable, so a missing JSON value can stay null; for
             // example "System.Int32" becomes "System.Int32?".
-            initName = (initName != typeof(string).ToString() ? initName + "?" : initName);
+            initName = (initName != typeof(string).ToString() && initName != typeof(string).Name ? initName + "?" : initName);
             return QuabeRa.CodeParser.PropertyStatements.GetNonPersistentPropertyCode(GetConcatName(property.PropertyName), initName, baseDataType, attribStr);
         }
         #endregion
