@@ -62,6 +62,8 @@ namespace QuabeRa.Core.Builder {
                     continue;
                 if (mi.Name == "CreatedBy")
                     continue;
+                if (mi is DevExpress.Xpo.Metadata.Helpers.ServiceField)
+                    continue;
                 object value = mi.GetValue(proto);
                 if (value != null) {
                     // Persistent references are cloned into Dst recursively, and other values are
