@@ -4,18 +4,25 @@ using DevExpress.Xpo;
 namespace QuabeRa.Core.BusinessObjects
 {
     /// <summary>
-    /// A List&lt;T&gt; that also exposes IEnumerator&lt;T&gt;. Each enumerator member asks
-    /// List&lt;T&gt;.GetEnumerator() for a fresh enumerator on every call.
+    /// A List&lt;T&gt; that also exposes IEnumerator&lt;T&gt;. The enumerator members share
+    /// one enumerator obtained from List&lt;T&gt;.GetEnumerator().
     /// </summary>
     public abstract class CollectionBase<T> : List<T>, IEnumerator<T>
     {
         #region IEnumerator<T>
 
+        private IEnumerator<T> enumerator;
+
+        private IEnumerator<T> SharedEnumerator()
+        {
+            return enumerator ?? (enumerator = GetEnumerator());
+        }
+
         public new T Current
         {
             get
             {
-                return GetEnumerator().Current;
+                return SharedEnumerator().Current;
             }
         }
 
@@ -23,23 +30,25 @@ namespace QuabeRa.Core.BusinessObjects
         {
             get
             {
-                return GetEnumerator().Current;
+                return SharedEnumerator().Current;
             }
         }
 
         public void Dispose()
         {
-            Dispose();
+            if (enumerator != null)
+                enumerator.Dispose();
+            enumerator = null;
         }
 
         public bool MoveNext()
         {
-            return GetEnumerator().MoveNext();
+            return SharedEnumerator().MoveNext();
         }
 
         public void Reset()
         {
-            ((System.Collections.IEnumerator)GetEnumerator()).Reset();
+            enumerator = null;
         }
 
         #endregion
