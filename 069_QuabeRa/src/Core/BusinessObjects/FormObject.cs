@@ -155,7 +155,7 @@ namespace QuabeRa.Core.BusinessObjects
 
         public IPropertyEditor GetNewEditor(string id = "")
         {
-            return this.GetNewEditor(this.Session);
+            return this.GetNewEditor(this.Session, id);
         }
 
         /// <summary>
