@@ -147,6 +147,10 @@ namespace QuabeRa.Core.BusinessObjects
             // reference-typed values end up shared.
             if (obj.GetType() == GetType()) {
                 foreach (PropertyInfo info in GetType().GetProperties()) {
+                    if (!info.CanWrite) {
+                        continue;
+                    }
+
                     object value = info.GetValue(this);
                     info.SetValue(obj, value);
                 }
