@@ -272,11 +272,10 @@ namespace QuabeRa.Core.BusinessObjects
         }
 
         /// <summary>
-        /// Both the session and the id are dropped, so this overload always creates a new editor in
-        /// this form's session.
+        /// This overload passes the id on and creates any new editor in this form's session.
         /// </summary>
         public IPropertyEditor GetNewEditor(string id = "") =>
-            this.GetNewEditor(base.Session, "");
+            this.GetNewEditor(base.Session, id);
 
         /// <summary>
         /// When an id is given, the lookup uses this form's session rather than the session
