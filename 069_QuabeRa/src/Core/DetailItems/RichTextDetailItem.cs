@@ -71,13 +71,28 @@ namespace QuabeRa.Core.DetailItems
         {
             rtfEdit = new TextControl();
             rtfEdit.CreateControl();
+            rtfEdit.Disposed += new EventHandler(rtfEdit_Disposed);
             // Shows the entry at the current index first. The timer starts only afterwards, so the
             // first change comes one interval later.
-            rtfEdit.Load(TextItems[count].RTF, BinaryStreamType.InternalFormat);
-            rtfEdit.BackColor = TextItems[count].BackGroundColor;
+            if (TextItems != null && TextItems.Count > 0)
+            {
+                rtfEdit.Load(TextItems[count].RTF, BinaryStreamType.InternalFormat);
+                rtfEdit.BackColor = TextItems[count].BackGroundColor;
+            }
             rtfEdit.EditMode = EditMode.ReadOnly;
-            timer.Start();
+            if (timer != null)
+            {
+                timer.Start();
+            }
             return rtfEdit;
+        }
+
+        private void rtfEdit_Disposed(object sender, EventArgs e)
+        {
+            if (timer != null)
+            {
+                timer.Stop();
+            }
         }
 
     }
