@@ -5,11 +5,11 @@ namespace QuabeRa.Core.Extensions
     public static class ChilkatExtensions
     {
         /// <summary>
-        /// Passes the round-trip ISO 8601 text of the value to the Chilkat date object.
+        /// Passes the value, in UTC, to the Chilkat date object as RFC 822 text.
         /// </summary>
         public static void SetFromDateTime(this Chilkat.CkDateTime ckDate, DateTime value)
         {
-            ckDate.GetAsIso8601(value.ToString("o", System.Globalization.CultureInfo.InvariantCulture), false);
+            ckDate.SetFromRfc822(value.ToUniversalTime().ToString("r", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static DateTime GetAsDateTime(this Chilkat.CkDateTime ckDate)
