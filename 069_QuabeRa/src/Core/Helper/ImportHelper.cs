@@ -125,6 +125,7 @@ namespace QuabeRa.Core.Helper
                         {
                             if (!template.ByPassErrors)
                                 throw ex;
+                            rowValues.Add(string.Empty);
                         }
                     }
                     fileContent.Rows.Add(rowValues.ToArray());
