@@ -11,8 +11,8 @@ namespace QuabeRa.Core.Helper
     public class SerializationHelper
     {
         /// <summary>
-        /// Any serialization error is swallowed and returns an empty string, so the caller cannot
-        /// tell a failure from an empty result.
+        /// Any serialization error is passed on to the caller, so a failure is never mistaken
+        /// for an empty result.
         /// </summary>
         public static string Serialize(object obj, Type type)
         {
@@ -24,7 +24,7 @@ namespace QuabeRa.Core.Helper
                 return stringWriter.ToString();
             }
             catch
-            { }
+            { throw; }
             return string.Empty;
         }
 
@@ -42,13 +42,13 @@ namespace QuabeRa.Core.Helper
                     return stringWriter.ToString();
                 }
                 catch
-                { }
+                { throw; }
             }
             return string.Empty;
         }
 
         /// <summary>
-        /// Unlike Serialize, malformed XML throws here instead of being swallowed.
+        /// As with Serialize, malformed XML throws here instead of being swallowed.
         /// </summary>
         public static List<T> Deserialize<T>(string info)
         {
