@@ -41,10 +41,13 @@ namespace QuabeRa.Core.NonPersistent
                     {
                         var apiObject = (IApiObject)newObject;
                         // Deletion is checked before newness, so a new object that was deleted
-                        // goes to DeleteObject.
+                        // goes to DeleteObject if it has a session.
                         if (os.IsDeletedObject(newObject))
                         {
-                            apiObject.Session.DeleteObject(apiObject);
+                            if (apiObject.Session != null)
+                            {
+                                apiObject.Session.DeleteObject(apiObject);
+                            }
                         }
                         else if (apiObject.IsNew())
                         {
