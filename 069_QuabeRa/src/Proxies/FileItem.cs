@@ -363,7 +363,7 @@ namespace QuabeRa.Proxies
 		/// <returns>Translated string from bytes.</returns>
 		public static string GetStringFromBytes(byte[] fileData)
 		{
-			return GetStringFromBytes(fileData, System.Text.Encoding.Default.ToString());
+			return GetStringFromBytes(fileData, System.Text.Encoding.Default.WebName);
 		}
 
 		/// <summary>
