@@ -255,6 +255,7 @@ namespace QuabeRa.Proxies
 			if (ftp.ChangeRemoteDir(directory))
 			{
 				var dir = GetCurrentDirectory();
+				var target = dir;
 				// Deletes everything under the current directory. The session then moves to the
 				// parent, so the emptied directory is no longer the working directory when it is
 				// removed.
@@ -262,7 +263,7 @@ namespace QuabeRa.Proxies
 				ftp.ChangeRemoteDir("..");
 
 				dir = GetCurrentDirectory();
-				return ftp.RemoveRemoteDir(directory);
+				return ftp.RemoveRemoteDir(target);
 			}
 			return false;
 		}
@@ -294,7 +295,14 @@ namespace QuabeRa.Proxies
 		/// <returns>A boolean value indicating whether the FTP directory was downloaded.</returns>
 		public bool DownloadRemoteDirectory(string localDirectory, string remoteDirectory)
 		{
-			return ftp.DownloadTree(localDirectory);
+			var current = ftp.GetCurrentRemoteDir();
+			if (!ftp.ChangeRemoteDir(remoteDirectory))
+			{
+				return false;
+			}
+			var result = ftp.DownloadTree(localDirectory);
+			ftp.ChangeRemoteDir(current);
+			return result;
 		}
 		/// <summary>
 		/// Downloads a remote FTP file to the local FTP client.
@@ -325,8 +333,8 @@ namespace QuabeRa.Proxies
 		public void SetFilePermission(string cmod, string file)
 		{
 			// The values are joined with single spaces. For example, cmod "755" and file "a.txt"
-			// give "chmod 755 a.txt". Whether chmod is accepted is up to the server.
-			ftp.SendCommand(string.Format("chmod {0} {1}", StripLineBreaks(cmod), StripLineBreaks(file)));
+			// give "SITE CHMOD 755 a.txt". Whether SITE CHMOD is accepted is up to the server.
+			ftp.SendCommand(string.Format("SITE CHMOD {0} {1}", StripLineBreaks(cmod), StripLineBreaks(file)));
 		}
 
 		/// <summary>
