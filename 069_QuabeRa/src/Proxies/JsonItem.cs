@@ -141,10 +141,11 @@ namespace QuabeRa.Proxies
 		public decimal GetDecimalValue(string jsonPath)
 		{
 			var value = GetStringValue(jsonPath);
-			// decimal.Parse follows the number format of the current thread culture.
-			if (!string.IsNullOrEmpty(value) && value.IsNumeric())
+			decimal number;
+			// The value is read in the invariant number format, as JSON numbers are written.
+			if (!string.IsNullOrEmpty(value) && decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
 			{
-				return decimal.Parse(value);
+				return number;
 			}
 			// A missing or non-numeric value gives zero.
 			return decimal.Parse("0");
@@ -159,7 +160,8 @@ namespace QuabeRa.Proxies
 		{
 			// The result is rebuilt from emitted text, so it is a detached copy and edits to it do
 			// not reach this object.
-			return new JsonItem(jsonObject.ObjectOf(jsonPath).Emit());
+			var found = jsonObject.ObjectOf(jsonPath);
+			return found == null ? new JsonItem() : new JsonItem(found.Emit());
 		}
 
 		/// <summary>
@@ -170,7 +172,8 @@ namespace QuabeRa.Proxies
 		public JsonList GetListValue(string jsonPath)
 		{
 			// The result is a detached copy, as in GetObjectValue.
-			return new JsonList(jsonObject.ArrayOf(jsonPath).Emit());
+			var found = jsonObject.ArrayOf(jsonPath);
+			return new JsonList(found == null ? "[]" : found.Emit());
 		}
 
 		/// <summary>
