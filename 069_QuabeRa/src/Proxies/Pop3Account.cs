@@ -64,6 +64,10 @@ namespace QuabeRa.Proxies
         public EmailCollection GetEmailsByDate(DateTime date)
         {
             EmailBundle bundle = this.account.CopyMail();
+            if (bundle == null)
+            {
+                return null;
+            }
             EmailBundle tempBundle = new EmailBundle();
             bundle.SortByDate(false);
             EmailCollection collection = new EmailCollection();
