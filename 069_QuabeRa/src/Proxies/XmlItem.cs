@@ -22,7 +22,10 @@ namespace QuabeRa.Proxies
 
         public void LoadXmlFile(string file)
         {
-            xml.LoadXmlFile(file);
+            if (!xml.LoadXmlFile(file))
+            {
+                throw new System.IO.IOException("The XML file could not be loaded: " + file);
+            }
             // The root is cached after every load so Root and Dispose use the freshly parsed
             // document rather than a handle from an earlier load.
             this.root = xml.GetRoot();
@@ -391,8 +394,9 @@ namespace QuabeRa.Proxies
         {
             get
             {
-                // The result always wraps the parent handle, even when GetParent returns null.
-                return new XmlNode(this.xml.GetParent());
+                // Null is returned when GetParent returns null, that is, on the root.
+                var parent = this.xml.GetParent();
+                return parent != null ? new XmlNode(parent) : null;
             }
         }
 
@@ -402,13 +406,13 @@ namespace QuabeRa.Proxies
         }
 
         /// <summary>
-        /// The clone is parsed from this node's text content, not from its markup, so the tag,
-        /// attributes and children are not copied.
+        /// The clone is parsed from this node's markup, so the tag, attributes and children are
+        /// copied.
         /// </summary>
         public XmlNode Clone()
         {
             var clone = new Xml();
-            clone.LoadXml(this.xml.Content);
+            clone.LoadXml(this.xml.GetXml());
             return new XmlNode(clone);
         }
 
