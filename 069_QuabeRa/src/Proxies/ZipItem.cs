@@ -154,9 +154,9 @@ namespace QuabeRa.Proxies
         public bool UnzipMatchingPattern(string directory, string pattern, bool replaceExisting)
         {
             zip.OverwriteExisting = replaceExisting;
-            // Only a count of zero is treated as failure, so a pattern that matches nothing
+            // A count of zero or less is treated as failure, so a pattern that matches nothing
             // returns false.
-            if (zip.UnzipMatching(directory, pattern, false) == 0)
+            if (zip.UnzipMatching(directory, pattern, false) <= 0)
             {
                 return false;
             }
