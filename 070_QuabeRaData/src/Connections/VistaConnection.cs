@@ -125,11 +125,12 @@ namespace QuabeRa.Data.Connections {
         }
 
         /// <summary>
-        /// The new password is applied by packing the file with it, using an empty string as the
-        /// old password.
+        /// The new password is applied by packing the file with it, using the stored password as
+        /// the old password.
         /// </summary>
         public void ChangePassword(string password) {
-            PackDatabase(this.dataLocation, password, "");
+            PackDatabase(this.dataLocation, password, this.dataPassword);
+            this.dataPassword = password;
         }
 
         /// <summary>
