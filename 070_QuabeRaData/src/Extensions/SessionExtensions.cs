@@ -156,7 +156,7 @@ namespace QuabeRa.Data.Extensions
                 foreach (PropertyInfo property in propertyInfo)
                 {
                     //Check whether property can be written to
-                    if (property.CanWrite)
+                    if (property.CanWrite && property.GetIndexParameters().Length == 0)
                     {
                         //Step : 4 check whether property type is value type, enum or string type
                         if (property.PropertyType.IsValueType || property.PropertyType.IsEnum || property.PropertyType.Equals(typeof(System.String)))
@@ -185,12 +185,39 @@ namespace QuabeRa.Data.Extensions
                         }
                     }
                 }
+                System.Collections.IList sourceList = objSource as System.Collections.IList;
+                System.Collections.IList targetList = objTarget as System.Collections.IList;
+                if (sourceList != null && targetList != null)
+                {
+                    foreach (object item in sourceList)
+                    {
+                        targetList.Add(CloneItem(item));
+                    }
+                }
+                System.Collections.IDictionary sourceDictionary = objSource as System.Collections.IDictionary;
+                System.Collections.IDictionary targetDictionary = objTarget as System.Collections.IDictionary;
+                if (sourceDictionary != null && targetDictionary != null)
+                {
+                    foreach (System.Collections.DictionaryEntry entry in sourceDictionary)
+                    {
+                        targetDictionary[CloneItem(entry.Key)] = CloneItem(entry.Value);
+                    }
+                }
                 return objTarget;
             }
             catch
             {
                 return null;
             }
+        }
+
+        private static object CloneItem(object item)
+        {
+            if (item == null || item.GetType().IsValueType || item is string)
+            {
+                return item;
+            }
+            return item.CloneObject();
         }
     }
 }
