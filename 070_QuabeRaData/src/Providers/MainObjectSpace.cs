@@ -84,9 +84,9 @@ namespace QuabeRa.Data.Providers
         }
         public override object CreateObject(Type type)
         {
-            if (IsPersistent(type))
+            if (IsPersistent(type) || type.InheritsOrImplements(typeof(IApiObject)))
             {
-                var returnValue = persistentObjectSpace.CreateObject(type);
+                var returnValue = IsPersistent(type) ? persistentObjectSpace.CreateObject(type) : base.CreateObject(type);
                 // A new API object with no session gets one from its type's API service; one that
                 // already has a session keeps it.
                 if (returnValue.GetType().InheritsOrImplements(typeof(IApiObject)))
@@ -95,7 +95,7 @@ namespace QuabeRa.Data.Providers
 
                     if (apiObject.ApiSession == null)
                     {
-                        var apiSession = ApiServiceRepository.GetService(type).GetSession(type);
+                        var apiSession = ApiServiceRepository.GetService(type)?.GetSession(type);
                         if (apiSession != null)
                         {
                             apiObject.ApiSession = apiSession;
@@ -148,16 +148,16 @@ namespace QuabeRa.Data.Providers
         }
 
         /// <summary>
-        /// Pending database changes are committed before the base raises its own committing logic,
-        /// so database writes happen first.
+        /// Pending database changes are committed after the base raises its own committing logic,
+        /// unless a handler cancelled the commit.
         /// </summary>
         protected override void OnCommitting(System.ComponentModel.CancelEventArgs args)
         {
-            if (PersistentObjectSpace.IsModified)
+            base.OnCommitting(args);
+            if (!args.Cancel && PersistentObjectSpace.IsModified)
             {
                 PersistentObjectSpace.CommitChanges();
             }
-            base.OnCommitting(args);
         }
 
         protected override object CreateObjectCore(Type objectType)
