@@ -181,7 +181,7 @@ namespace QuabeRa.Data.Sessions
         /// </summary>
         public bool DeleteAllRecords(Type type)
         {
-            var objectList = GetCollection(type);
+            var objectList = GetXpCollection(type);
             try
             {
                 Session.Delete(objectList);
