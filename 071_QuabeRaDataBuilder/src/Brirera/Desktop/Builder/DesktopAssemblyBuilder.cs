@@ -115,9 +115,9 @@ namespace Brirera.Desktop.Builder
 		{
 			try
 			{
-				// Clears earlier output first; a failed delete, such as a locked file, is ignored
+				// Clears earlier output in the testing folder first; a failed delete, such as a locked file, is ignored
 				// and compilation goes on.
-				if (Directory.Exists(dllBuildPath))
+				if (testMode && Directory.Exists(dllBuildPath))
 					Directory.Delete(dllBuildPath, true);
 			}
 			catch (Exception)
