@@ -285,8 +285,8 @@ namespace QuabeRa.DataBuilder.Forms
 
         private void skinSelected(object sender, GalleryItemClickEventArgs e)
         {
-            SkinSettingsHelper.Instance.SkinPaletteName = UserLookAndFeel.Default.ActiveLookAndFeel.ActiveSkinName;
-            SkinSettingsHelper.Instance.SkinName = e.Item.Value.ToString();
+            SkinSettingsHelper.Instance.SkinName = UserLookAndFeel.Default.ActiveLookAndFeel.ActiveSkinName;
+            SkinSettingsHelper.Instance.SkinPaletteName = e.Item.Value.ToString();
             // Saved on every gallery click, so the choice outlives the session without a separate
             // save step.
             SkinSettingsHelper.Instance.Save();
