@@ -204,7 +204,7 @@ public abstract class SetupBuilderBase:ISetupBuilder
             {
                 filePath = Path.Combine(TelerikPath, fileName);
             }
-            else if (File.Exists(Path.Combine(SetupFilePath, filePath)))
+            else if (File.Exists(Path.Combine(SetupFilePath, fileName)))
             {
                 filePath = Path.Combine(SetupFilePath, fileName);
             }
