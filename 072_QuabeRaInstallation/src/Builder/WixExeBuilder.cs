@@ -311,10 +311,9 @@ public class WixExeBuilder
             }
             else
             {
-                // The directory's Id is taken from the parent part of the target path, while the
-                // Dir is built from the full target path. Targets sharing a parent reuse the first
-                // Dir made.
-                var targetDirectory = Path.GetDirectoryName(targetPath).Replace(" ", "");
+                // The directory's Id and the Dir are both taken from the full target path. Files
+                // with the same target reuse the first Dir made.
+                var targetDirectory = targetPath.Replace(" ", "");
                 var dir = project.Dirs.FirstOrDefault(c => c.Id == targetDirectory);
                 if (dir == null)
                 {
