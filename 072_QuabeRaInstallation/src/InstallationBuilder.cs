@@ -109,7 +109,7 @@ namespace QuabeRa.Installation
                 }
                 finally
                 {
-                    this.setup.Dispose();
+                    this.setup?.Dispose();
                     saveAsName.Dispose();
                     GC.SuppressFinalize(this);
                 }

@@ -72,9 +72,8 @@ namespace PdfXtreme.UI.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the setup build did not end");
-            // The build's finally disposes the setup, which the missing library left unmade: the share ends in that
-            // NullReferenceException, after the error was shown.
-            Assert.IsType<NullReferenceException>(error);
+            // The missing library left the setup unmade: the build shows that error and ends without one.
+            Assert.Null(error);
             // The brand's title and icon, the viewer's exe and assembly, the database into the temporary
             // folder, and the configuration under the given id, all in the build folder's list.
             var detail = (QuabeRa.Installation.InstallationDetail)builder.Detail;
@@ -95,7 +94,7 @@ namespace PdfXtreme.UI.Tests
             // A project whose brand has no icon, shared from the main window's navigation in a process of its own beside
             // PdfXtreme.exe (ShareRun), on its own project database: the program's icon.ico goes into the build folder,
             // beside the project database copy (holding the brand) and desktop.xml (naming the project), and the share
-            // stops at the same error of the setup-authoring library, then the share's own "Sharing" box.
+            // stops at the same error of the setup-authoring library.
             string folder = Path.Combine(Path.GetTempPath(), "share-" + Guid.NewGuid().ToString("N"));
             string program = new Uri(typeof(ShareRun).Assembly.CodeBase).LocalPath;
             var start = new ProcessStartInfo("mono", "\"" + program + "\" \"" + target + "\"")
@@ -121,9 +120,8 @@ namespace PdfXtreme.UI.Tests
             string project = output.Split('\n').Single(l => l.StartsWith("project: ")).Substring(9).Trim();
             Assert.Equal(project, ConfigurationBase.Deserialize<PXtremeConfiguration>(Path.Combine(build, SoftwareConfiguration.FileName)).Id);
             var boxes = output.Split('\n').Where(l => l.StartsWith("shown: ")).Select(l => l.Substring(7)).ToList();
-            Assert.True(boxes.Count == 2, output);
+            Assert.True(boxes.Count == 1, output);
             Assert.Equal(shown[0], boxes[0]);
-            Assert.StartsWith("Sharing", boxes[1]);
             Assert.False(File.Exists(target));
         }
 
