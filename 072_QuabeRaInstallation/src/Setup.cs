@@ -98,7 +98,7 @@ namespace QuabeRa.Installation
             this.BuildCurrentProject(this.buildDirectory, program.InstallPassword, BuildModes.CompressedWebEXE);
             // Example: build directory C:\b and title App give C:\b\Release\Web\App.exe. If that
             // file is missing, an empty string is returned.
-            string outPath = string.Format("{0}\\Release\\Web\\{1}.exe", this.buildDirectory, program.Title);
+            string outPath = string.Format("{0}\\Release\\Web\\{1}.exe", this.buildDirectory, InstallationTitle);
             if (File.Exists(outPath))
             {
                 return outPath;
