@@ -43,7 +43,7 @@ namespace QuabeRa.Model.Controls
                     var diagramShape = toolboxItem.CreateShape();
                     if (diagramShape != null)
                     {
-                        var element = item.Content as FrameworkElement;
+                        var element = item as FrameworkElement;
                         if (element != null)
                         {
                             var size                       = new Size(element.ActualWidth, element.ActualHeight);
