@@ -9,9 +9,9 @@ namespace QuabeRa.Model.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Throws for a null or non-string value; uses the current culture, not the culture
-            // argument.
-            return ((string)value).ToUpper();
+            // Returns null for a null value and throws for a non-string value; uses the current
+            // culture, not the culture argument.
+            return ((string)value)?.ToUpper();
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
