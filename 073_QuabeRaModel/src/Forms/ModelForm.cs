@@ -107,6 +107,7 @@ namespace QuabeRa.Model.Forms
                     MessageHelper.ShowAlert("Software Changed", "Please restart to update all changes made.");
                 }
             }
+            base.OnFormClosing(e);
         }
 
         private void iClose_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

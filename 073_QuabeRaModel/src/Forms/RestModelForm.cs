@@ -112,6 +112,7 @@ namespace QuabeRa.Model.Forms
                 // disposed.
                 EventPublisher.UnregisterListener(this);
             }
+            base.OnFormClosing(e);
         }
 
         #endregion 
