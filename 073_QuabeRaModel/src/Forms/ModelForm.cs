@@ -101,8 +101,12 @@ namespace QuabeRa.Model.Forms
             // QueryCanClose and the restart alert.
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                viewModel.QueryCanClose();
-                if (viewModel.NeedReboot)
+                // A false return cancels the close.
+                if (!viewModel.QueryCanClose())
+                {
+                    e.Cancel = true;
+                }
+                else if (viewModel.NeedReboot)
                 {
                     MessageHelper.ShowAlert("Software Changed", "Please restart to update all changes made.");
                 }

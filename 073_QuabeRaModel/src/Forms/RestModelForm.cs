@@ -101,16 +101,20 @@ namespace QuabeRa.Model.Forms
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e) {
             if (e.CloseReason == CloseReason.UserClosing) {
-                viewModel.QueryCanClose();
-
-                if (viewModel.NeedReboot) {
-                    MessageHelper.ShowAlert("Software Changed", "Please restart to update all changes made.");
+                // A false return cancels the close; the form stays open and registered.
+                if (!viewModel.QueryCanClose()) {
+                    e.Cancel = true;
                 }
+                else {
+                    if (viewModel.NeedReboot) {
+                        MessageHelper.ShowAlert("Software Changed", "Please restart to update all changes made.");
+                    }
 
-                // Unregistering ends save and delete notifications for this form; both handlers
-                // dereference viewModel.Project, so events must stop before the view model is
-                // disposed.
-                EventPublisher.UnregisterListener(this);
+                    // Unregistering ends save and delete notifications for this form; both
+                    // handlers dereference viewModel.Project, so events must stop before the view
+                    // model is disposed.
+                    EventPublisher.UnregisterListener(this);
+                }
             }
             base.OnFormClosing(e);
         }

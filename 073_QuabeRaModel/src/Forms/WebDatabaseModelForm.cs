@@ -31,6 +31,7 @@ public class WebDatabaseModelForm : DevExpress.XtraBars.Ribbon.RibbonForm, IEven
     {
         InitializeComponent();
         FormHelper.SetIcon(this);
+        FormClosed += RestModelForm_FormClosed;
         EventPublisher.RegisterListener(this);
     }
 
@@ -98,17 +99,23 @@ public class WebDatabaseModelForm : DevExpress.XtraBars.Ribbon.RibbonForm, IEven
     {
         if (e.CloseReason == CloseReason.UserClosing)
         {
-            // Its return value is ignored, so the close is never cancelled here.
-            viewModel.QueryCanClose();
-
-            if (viewModel.NeedReboot)
+            // A false return cancels the close; the form stays open and registered.
+            if (!viewModel.QueryCanClose())
             {
-                MessageHelper
-                    .ShowAlert("Software Changed", "Please restart to update all changes made.");
+                e.Cancel = true;
             }
+            else
+            {
+                if (viewModel.NeedReboot)
+                {
+                    MessageHelper
+                        .ShowAlert("Software Changed", "Please restart to update all changes made.");
+                }
 
-            EventPublisher.UnregisterListener(this);
+                EventPublisher.UnregisterListener(this);
+            }
         }
+        base.OnFormClosing(e);
     }
 
     private void iClose_ItemClick(object sender, ItemClickEventArgs e)
@@ -164,16 +171,15 @@ public class WebDatabaseModelForm : DevExpress.XtraBars.Ribbon.RibbonForm, IEven
     }
 
     /// <summary>
-    /// A save of this window's project closes the window rather than refreshing it.
+    /// A save of this window's project only refreshes the title; the window stays open.
     /// </summary>
     void IEventListener<SaveObjectEvent>.Handle(SaveObjectEvent message)
     {
         if (message.ObjectType == typeof(Core.BusinessObjects.WebDataProjectObject)
             && message.Id == viewModel.ViewModelObject.GetKey().ToString())
         {
-            // Close raises FormClosing, so a user close path is not taken here; the closing reason
-            // decides whether the listener is unregistered.
-            Close();
+            // Only the title is refreshed; the listener stays registered.
+            UpdateText();
         }
     }
 
