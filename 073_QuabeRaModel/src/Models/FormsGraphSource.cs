@@ -160,9 +160,10 @@ namespace QuabeRa.Model.Models
                 }
                 shape.IsResizingEnabled = true;
             }
-            // Only FormShape gets a model; for any other shape, model is still null here and this
-            // subscription throws.
-            model.PropertyChanged += FormModel_PropertyChanged;
+            // Only FormShape gets a model; for any other shape, model is still null here and
+            // nothing is subscribed.
+            if (model != null)
+                model.PropertyChanged += FormModel_PropertyChanged;
             return model;
         }
 
