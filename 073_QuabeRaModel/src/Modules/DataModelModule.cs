@@ -594,7 +594,7 @@ namespace QuabeRa.Model.Modules
             // 
             // iFormSearch
             // 
-            this.iFormSearch.Edit = this.repRestFormSearch;
+            this.iFormSearch.Edit = this.repFormSearch;
             this.iFormSearch.EditWidth = 150;
             this.iFormSearch.Id = 65;
             this.iFormSearch.Name = "iFormSearch";
