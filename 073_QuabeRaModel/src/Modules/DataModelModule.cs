@@ -127,8 +127,8 @@ namespace QuabeRa.Model.Modules
             commandManager.Bind(new SelectToolCommand(this.schemaViewModel), this.iSelectTool);
             commandManager.Bind(new PanToolCommand(this.schemaViewModel), this.iPanTool);
             commandManager.Bind(new ZoomSubCommand(this.schemaViewModel), this.iZoomSub);
-            commandManager.Bind(new ZoomInCommand(this.schemaViewModel), this.iZoomIn);
-            commandManager.Bind(new ZoomOutCommand(this.schemaViewModel), this.iZoomOut);
+            commandManager.Bind(new ZoomInCommand(this.schemaViewModel), this.iRestZoomIn);
+            commandManager.Bind(new ZoomOutCommand(this.schemaViewModel), this.iRestZoomOut);
  
  
         }

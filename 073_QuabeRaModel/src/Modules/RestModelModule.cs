@@ -190,8 +190,8 @@ namespace QuabeRa.Model.Modules
             commandManager.Bind(new SelectToolCommand(schemaViewModel), iSelectTool);
             commandManager.Bind(new PanToolCommand(schemaViewModel), iPanTool);
             commandManager.Bind(new ZoomSubCommand(schemaViewModel), iZoomSub);
-            commandManager.Bind(new ZoomInCommand(schemaViewModel), iZoomIn);
-            commandManager.Bind(new ZoomOutCommand(schemaViewModel), iZoomOut);
+            commandManager.Bind(new ZoomInCommand(schemaViewModel), iRestZoomIn);
+            commandManager.Bind(new ZoomOutCommand(schemaViewModel), iRestZoomOut);
             commandManager.Bind(new GenerateFromJsonCommand(schemaViewModel), iJson);
         }
 
@@ -729,7 +729,7 @@ namespace QuabeRa.Model.Modules
             // 
             // iFormSearch
             // 
-            this.iFormSearch.Edit = this.repRestFormSearch;
+            this.iFormSearch.Edit = this.repFormSearch;
             this.iFormSearch.EditWidth = 150;
             this.iFormSearch.Id = 65;
             this.iFormSearch.Name = "iFormSearch";
