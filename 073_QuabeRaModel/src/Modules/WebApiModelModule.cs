@@ -466,8 +466,8 @@ namespace QuabeRa.Model.Modules
             this.iZoomSub.Caption = "Zoom";
             this.iZoomSub.Id = 48;
             this.iZoomSub.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.iRestZoomIn),
-            new DevExpress.XtraBars.LinkPersistInfo(this.iRestZoomOut)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.iZoomIn),
+            new DevExpress.XtraBars.LinkPersistInfo(this.iZoomOut)});
             this.iZoomSub.Name = "iZoomSub";
             // 
             // iRestZoomIn
@@ -534,7 +534,7 @@ namespace QuabeRa.Model.Modules
             // 
             // iFormSearch
             // 
-            this.iFormSearch.Edit = this.repRestFormSearch;
+            this.iFormSearch.Edit = this.repFormSearch;
             this.iFormSearch.EditWidth = 150;
             this.iFormSearch.Id = 65;
             this.iFormSearch.Name = "iFormSearch";
