@@ -109,8 +109,9 @@ namespace QuabeRa.Model.Services
                     {
                         // The cast throws if the clone is not of type T. Items, LibraryItems and
                         // the session are updated before listeners are notified.
+                        IList<IForm> library = LibraryItems;
                         items.Add((T)libraryItem);
-                        LibraryItems.Add(libraryItem);
+                        library.Add(libraryItem);
                         Save();
                         RaiseChangedEvent();
                     }
