@@ -188,11 +188,14 @@ namespace QuabeRa.Model.Services
 
         public void FindForm(string search)
         {
-            foreach (IFormModel model in Diagram.Items.OfType<IFormModel>())
+            List<IFormModel> models = Diagram.Items.OfType<IFormModel>().ToList();
+            int start = models.IndexOf(lastFoundForm) + 1;
+            foreach (IFormModel model in models.Skip(start).Concat(models.Take(start)))
             {
-                // The match is case-insensitive, and the form found last time is skipped. If forms
-                // A, B and C all match, repeated calls bring A, then B, then A into view. Once a
-                // form is shown, the method returns at once.
+                // The match is case-insensitive, the search starts after the form found last
+                // time, and that form is skipped. If forms A, B and C all match, repeated calls
+                // bring A, then B, then C, then A into view. Once a form is shown, the method
+                // returns at once.
                 if (model.Name.ToLower().Contains(search.ToLower()) && lastFoundForm != model)
                 {
                     IDiagramItem shape = GetFormShape(model);
@@ -358,8 +361,10 @@ namespace QuabeRa.Model.Services
             if (source != null && target != null)
 		    {
 			    // Form models must derive from NodeViewModelBase, or this cast throws. The link
-			    // takes the current RelationshipType, not any type stored with the relationship.
-			    AddRelationship((NodeViewModelBase)source, (NodeViewModelBase)target);
+			    // takes the type and key stored with the relationship.
+			    LinkModel link = AddRelationship((NodeViewModelBase)source, (NodeViewModelBase)target);
+			    link.RelationshipType = relation.RelationalType;
+			    link.RelationshipId = relation.GetKey().ToString();
 		    }
         }
 
