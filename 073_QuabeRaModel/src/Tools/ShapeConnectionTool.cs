@@ -83,7 +83,7 @@ namespace QuabeRa.Model.Tools
         /// <returns>Shape that is in the point passed</returns>
         protected virtual IShape GetTarget(Point point)
         {
-            // Uses the point as passed, not the transformed one. On overlapping shapes, the first
+            // Expects the point in diagram coordinates. On overlapping shapes, the first
             // match in collection order wins whatever the Z order. Returns null over empty canvas.
             return Diagram.Shapes.FirstOrDefault(c => c.ActualBounds.Contains(point));
         }
@@ -97,7 +97,7 @@ namespace QuabeRa.Model.Tools
         {
             // The target is found before asking the manipulation service. If the service refuses,
             // the active connector is turned off and the event still counts as handled.
-            IShape targetShape = this.GetTarget(pointerArgs.Point);
+            IShape targetShape = this.GetTarget(pointerArgs.TransformedPoint);
             if (
                 ManipulationService.OnManipulationStarted(null, this.ActiveConnector, pointerArgs.TransformedPoint))
             {
@@ -186,7 +186,7 @@ namespace QuabeRa.Model.Tools
                 this.activeConnection.ZIndex = this.initialZIndex;
                 // Attaching when the pointer is over a shape, otherwise Detached, so a link may
                 // end on empty canvas.
-                ManipulationStatus status = GetTarget(e.Point) != null ? ManipulationStatus.Attaching : ManipulationStatus.Detached;
+                ManipulationStatus status = GetTarget(e.TransformedPoint) != null ? ManipulationStatus.Attaching : ManipulationStatus.Detached;
                 ManipulationEventArgs manipulationEventArgs = new ManipulationEventArgs(this.activeConnection.ManipulationPoints.FirstOrDefault(x => x.Type == ManipulationPointType.Target), this.Graph.ActiveConnector, e.TransformedPoint, status);
                 var undoCancelled = false;
 
@@ -328,9 +328,9 @@ namespace QuabeRa.Model.Tools
 
                 case ManipulationPointType.Intermediate:
                     List<Point> oldPointsUpdateit = connection.ConnectionPoints.ToList();
-                    // This is a deferred query. It reads the intermediate handles each time the
-                    // execute delegate runs, not when the command is built.
-                    var points = connection.ManipulationPoints.Where(m => m.Type == ManipulationPointType.Intermediate).Select(p => p.Position);
+                    // The intermediate handle positions are copied when the command is built, so
+                    // redo restores the same points.
+                    var points = connection.ManipulationPoints.Where(m => m.Type == ManipulationPointType.Intermediate).Select(p => p.Position).ToList();
 
                     command = new UndoableDelegateCommand("Modify Connection",
                         x =>
@@ -371,6 +371,7 @@ namespace QuabeRa.Model.Tools
             this.ActiveConnector = null;
             this.activeConnection = null;
             this.HitItem = null;
+            this.Graph.IsMouseCaptured = false;
             this.Graph.UpdateAdorners();
             ConnectionUtilities.DeactivateConnectors(this.Graph);
         }

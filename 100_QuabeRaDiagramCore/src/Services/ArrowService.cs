@@ -247,9 +247,9 @@ namespace QuabeRa.Diagram.Core.Services
                     break;
                 case ManipulationPointType.Intermediate:
                     var oldPoints3 = connection.ConnectionPoints.ToList();
-                    // This query is deferred, so the handle positions are read each time the
-                    // command runs, not when it is built.
-                    var newPoints3 = connection.ManipulationPoints.Where(x => x.Type == ManipulationPointType.Intermediate).Select(x => x.Position);
+                    // The handle positions are copied when the command is built, so a redo
+                    // restores the same points.
+                    var newPoints3 = connection.ManipulationPoints.Where(x => x.Type == ManipulationPointType.Intermediate).Select(x => x.Position).ToList();
 
                     command = new UndoableDelegateCommand(
                         "Modify Connection",

@@ -235,11 +235,11 @@ namespace QuabeRa.Diagram.Core.Tools
 			case ManipulationPointType.Intermediate:
 			{
 				List<Point> oldPoints3 = new List<Point>(connection.ConnectionPoints);
-				// Deferred query, read when the command runs, so a redo uses the handle positions
-				// at that moment.
-				IEnumerable<Point> points = from x in connection.ManipulationPoints
+				// The handle positions are copied when the command is built, so a redo restores
+				// the same points.
+				IEnumerable<Point> points = (from x in connection.ManipulationPoints
 					where x.Type == ManipulationPointType.Intermediate
-					select x.Position;
+					select x.Position).ToList();
 				command = new UndoableDelegateCommand("Modify Connection", delegate
 					{
 						ConnectionUtilities.SetConnectionPoints(connection, points);

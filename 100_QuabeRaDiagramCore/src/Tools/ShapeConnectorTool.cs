@@ -279,11 +279,11 @@ using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
                     break;
                 case ManipulationPointType.Intermediate:
                     oldPoints = connection.ConnectionPoints.ToList();
-                    // This query is deferred, so the intermediate positions are read when the
-                    // command runs, not when it is built.
+                    // The intermediate positions are copied when the command is built, so a redo
+                    // restores the same points.
                     IEnumerable<Point> points = connection.ManipulationPoints
                         .Where(x => x.Type == ManipulationPointType.Intermediate)
-                        .Select(x => x.Position);
+                        .Select(x => x.Position).ToList();
 
                     manipulationCommand = new UndoableDelegateCommand("Modify Connection",
                         x => {
