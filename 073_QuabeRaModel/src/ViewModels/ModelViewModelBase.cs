@@ -696,6 +696,12 @@ namespace QuabeRa.Model.ViewModels
 
                 if (this.ShowDialog((System.Windows.Forms.UserControl)output) == DialogResult.OK)
                 {
+                    if (string.IsNullOrEmpty(form.Name))
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Form name cannot be empty. Please update.", "Naming Error");
+                        return this.ShowForm(form);
+                    }
+
                     // This takes the first character of the name. For example, a name like
                     // "1Order" is rejected and the dialog opens again until the name is changed or
                     // the dialog is cancelled.
