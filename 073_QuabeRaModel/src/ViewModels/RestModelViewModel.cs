@@ -74,12 +74,12 @@ namespace QuabeRa.Model.ViewModels
                     if (this.ShowDialog(control) == System.Windows.Forms.DialogResult.OK)
                     {
                         // The Contains check stops the option being added twice. SaveChanges runs
-                        // only when a new option is attached.
+                        // for both a new and an edited option.
                         if (editor.PropertyOptions.Contains(setting) == false)
                         {
                             editor.PropertyOptions.Add(setting);
-                            editor.SaveChanges();
                         }
+                        editor.SaveChanges();
                     }
                 }
             }
