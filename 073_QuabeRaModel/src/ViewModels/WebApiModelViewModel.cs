@@ -157,7 +157,7 @@ namespace QuabeRa.Model.ViewModels
         {
             get
             {
-                if (this.WebProject == null || this.WebProject.WebDatabases.Count() == 0)
+                if (this.WebProject == null || this.WebProject.WebDatabases.Count() == 0 || this.WebDatabases == null)
                 {
                     return false;
                 }
