@@ -24,7 +24,8 @@ namespace QuabeRa.ModuleBase.Builder
             WinApplication wa = TypeRepository.GetItem<IApplication>().Application;
             IApplicationObjectSpace os = TypeRepository.GetItem<IApplicationObjectSpace>();
             ShowViewParameters svp = new ShowViewParameters();
-            svp.CreatedView = wa.CreateDetailView(os.CreateObjectSpace(type), type, true);
+            IObjectSpace objectSpace = os.CreateObjectSpace(type);
+            svp.CreatedView = wa.CreateDetailView(objectSpace, objectSpace.CreateObject(type), true);
             wa.ShowViewStrategy.ShowView(svp, new ShowViewSource(null, null));
         }
     }
