@@ -127,6 +127,12 @@ namespace QuabeRa.ModuleBase.BusinessObjects
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        protected override void OnChanged(string propertyName, object oldValue, object newValue)
+        {
+            base.OnChanged(propertyName, oldValue, newValue);
+            OnPropertyChanged(propertyName);
+        }
         #endregion
 
         /// <summary>
