@@ -60,9 +60,9 @@ namespace QuabeRa.ModuleBase.Editors
 
         protected virtual void SetupItemsPanel()
         {
-            // Content1 (the kind image) is placed via Right, and the caption is centered
+            // Content1 (the kind image) is placed on the left, and the caption is centered
             // vertically and left-aligned.
-            itemsPanel.Content1Location = ItemLocation.Right;
+            itemsPanel.Content1Location = ItemLocation.Left;
             itemsPanel.HorizontalIndent = IndentBetweenImageAndText;
             itemsPanel.HorizontalPadding = ImageAndTextPadding;
             itemsPanel.Content2VerticalAlignment = ItemVerticalAlignment.Center;
