@@ -62,6 +62,7 @@ namespace QuabeRa.ModuleBase.Modules
 
         public override void Close()
         {
+            if (!Validate()) return;
             CheckSave();
             Return();
         }
