@@ -67,7 +67,7 @@ namespace QuabeRa.ModuleBase.Services
         /// </summary>
         public void Startup()
         {
-            Startup(brand);
+            Startup(SoftwareBranding);
         }
 
         public void Startup(string dataPath, string databaseName, string profile = "")
@@ -241,7 +241,7 @@ namespace QuabeRa.ModuleBase.Services
         {
             get
             {
-                return string.IsNullOrEmpty(brand.HelpUrl);
+                return !string.IsNullOrEmpty(brand.HelpUrl);
             }
         }
 
@@ -292,7 +292,7 @@ namespace QuabeRa.ModuleBase.Services
         public void ShowSplashScreen()
         {
             // The splash is shown only when the brand supplies its own image.
-            if(brand.ImageSplashScreen != null)
+            if(brand != null && brand.ImageSplashScreen != null)
             {
                 Helper.SplashScreenHelper.ShowSplashScreen(typeof(ModuleBase.Forms.BrandSplashScreenForm));
             }           
