@@ -35,7 +35,7 @@ namespace QuabeRa.ModuleBase.Services
             {
                 this.flyout = new FlyoutDialog(mainModule, control, GetMessageBoxProperties());
                 // Any failure in building or showing the flyout yields Cancel.
-                return FlyoutDialog.Show(mainModule, control);
+                return this.flyout.ShowDialog();
             }
             catch (System.Exception)
             {
