@@ -88,7 +88,9 @@ namespace QuabeRa.ModuleBase.Services
             if (module != null)
             {
                 var reference = new WeakReference(module);
-                this.modulesCache.Add(((ISupportViewModel)module).ViewModel, reference);
+                var viewModel = ((ISupportViewModel)module).ViewModel;
+                if (viewModel != null)
+                    this.modulesCache.Add(viewModel, reference);
                 reference.Target = module;
             }
             return module;
@@ -96,7 +98,7 @@ namespace QuabeRa.ModuleBase.Services
 
         public object GetDefaultModule()
         {
-            return this.modulesCache.FirstOrDefault(c => c.GetType().InheritsOrImplements(typeof(IDefaultModule)));
+            return this.modulesCache.FirstOrDefault(c => c.Value?.Target is IDefaultModule).Value?.Target;
         }
 
         public object GetMainModule<T>()
