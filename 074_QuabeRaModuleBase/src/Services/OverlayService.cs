@@ -37,6 +37,11 @@ namespace QuabeRa.ModuleBase.Services
 				if (!string.IsNullOrEmpty(message))
 				{
 					OverlayTextPainter textPainter = new OverlayTextPainter { Text = message };
+					if (overlayHandle != null)
+					{
+						SplashScreenManager.CloseOverlayForm(overlayHandle);
+						overlayHandle = null;
+					}
 					overlayHandle = SplashScreenManager.ShowOverlayForm(this.form, customPainter: new OverlayWindowCompositePainter(textPainter));
 				}
 				else

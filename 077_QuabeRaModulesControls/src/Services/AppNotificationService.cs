@@ -78,6 +78,11 @@ namespace QuabeRa.Modules.Controls.Services
                 {
                     OverlayTextPainter overlayDescriptionPainter = new OverlayTextPainter();
                     overlayDescriptionPainter.Text = message.Message;
+                    if (this.overlayHandle != null)
+                    {
+                        SplashScreenManager.CloseOverlayForm(this.overlayHandle);
+                        this.overlayHandle = null;
+                    }
                     // The handle is kept so the matching close event can close this overlay and
                     // not the default wait form.
                     this.overlayHandle = SplashScreenManager.ShowOverlayForm(Template, customPainter: new OverlayWindowCompositePainter(overlayDescriptionPainter));

@@ -868,6 +868,11 @@ namespace QuabeRa.Xtreme.Common
                     var waitFormPainter = new OverlayTextPainter();
                     waitFormPainter.Text = message;
 
+                    if (this.overlayHandle != null)
+                    {
+                        SplashScreenManager.CloseOverlayForm(this.overlayHandle);
+                        this.overlayHandle = null;
+                    }
                     this.overlayHandle = SplashScreenManager.ShowOverlayForm(this, null, null, null, null, null, null, new OverlayWindowCompositePainter(waitFormPainter));
                 }
                 else
