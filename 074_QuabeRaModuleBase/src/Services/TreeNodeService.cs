@@ -230,9 +230,13 @@ namespace QuabeRa.ModuleBase.Services
 
             if (dragEventArgs.DragInsertPosition == DragInsertPosition.Before || dragEventArgs.DragInsertPosition == DragInsertPosition.After)
             {
-                // The target's position among its siblings, used both as the data insert position
-                // and as the new node position.
+                // The target's position among its siblings, one further for After, used as the data
+                // insert position.
                 var nextindex = TreeList.GetNodeIndex(nodeDestination);
+                if (dragEventArgs.DragInsertPosition == DragInsertPosition.After)
+                {
+                    nextindex++;
+                }
                 //instert into treeObjects
                 if (nodeDestination.ParentNode != nodeOrigin.ParentNode)
                 {
@@ -259,9 +263,9 @@ namespace QuabeRa.ModuleBase.Services
                 }
 
                 //update sortOrder 
-                var childrenNodes = nodeOrigin.ParentNode != null ? nodeOrigin.ParentNode.Nodes : TreeList.Nodes;
-                // Rebuilds the sibling order without the moved record and reinserts it at
-                // nextindex. For example, with A,B,C,D and D dropped before B (nextindex 1), the
+                var childrenNodes = nodeDestination.ParentNode != null ? nodeDestination.ParentNode.Nodes : TreeList.Nodes;
+                // Rebuilds the sibling order without the moved record and reinserts it beside the
+                // target. For example, with A,B,C,D and D dropped before B (nextindex 1), the
                 // order becomes A,D,B,C.
                 List<T> updatedChildren = new List<T>();
                 for (int i = 0; i < childrenNodes.Count; i++)
@@ -270,7 +274,12 @@ namespace QuabeRa.ModuleBase.Services
                     if (ImageItem1.ObjectId != nodeOri.ObjectId)
                         updatedChildren.Add(ImageItem1);
                 }
-                updatedChildren.Insert(nextindex, nodeOri);
+                var insertIndex = updatedChildren.IndexOf(nodePrent);
+                if (dragEventArgs.DragInsertPosition == DragInsertPosition.After)
+                {
+                    insertIndex++;
+                }
+                updatedChildren.Insert(insertIndex, nodeOri);
                 for (var n = 0; n < updatedChildren.Count; n++)
                 {
                     // This moves nodes only; record Index values are not written here.
@@ -321,6 +330,10 @@ namespace QuabeRa.ModuleBase.Services
                 var nodeDestination = TreeList.CalcHitInfo(tlPt).Node;
                 var nodePrent = GetObjectFromNode(nodeDestination);
                 var target = TreeList.GetNodeIndex(nodeDestination);
+                if (dragEventArgs.DragInsertPosition == DragInsertPosition.After)
+                {
+                    target++;
+                }
 
                 if (nodeDestination.ParentNode != null)
                 {
