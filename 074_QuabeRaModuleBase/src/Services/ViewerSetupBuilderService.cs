@@ -66,10 +66,11 @@ namespace QuabeRa.ModuleBase.Services
                     string version = brand.SoftwareVersion.IsNullOrEmpty() ? versionNumber : brand.SoftwareVersion;
                     if (brand.ViewerInstallId.IsNullOrEmpty())
                     {
-                        // A new install id is set on the source brand, not on the clone, so it is
-                        // kept across later builds only if the source brand is saved elsewhere.
+                        // A new install id is set on the source brand and copied to the clone, so it
+                        // is kept across later builds only if the source brand is saved elsewhere.
                         brand.ViewerInstallId = Guid.NewGuid().ToString();
                     }
+                    clonedBrand.ViewerInstallId = brand.ViewerInstallId;
 
                     clonedBrand.SoftwareTitle = brand.SoftwareTitle.IsNullOrEmpty() ? mainObject.Name : brand.SoftwareTitle;
                     clonedBrand.SoftwareVersion = brand.SoftwareVersion.IsNullOrEmpty() ? versionNumber : brand.SoftwareVersion;
