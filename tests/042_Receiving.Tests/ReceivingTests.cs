@@ -100,6 +100,32 @@ namespace Receiving.Tests
         }
 
         [Fact]
+        public void ALineOfAThousandCasesSavesAgainAndTheNextTypedItemTakesNoChargeFromIt()
+        {
+            using (var store = new StoreServiceStandIn())
+            {
+                WebRefHelper.InvoiceService.Url = store.Url("Invoice");
+                var charges = new[] { new ReceivingChargeType { ChargeType = "FRT", ChargeDescription = "Freight" } };
+                var form = new ReceiveDetailForm(12, 1, "Acme Foods", new Department[0], charges, new ReceivingDealType[0], true, false, 0m);
+                Type(form, "12345678905");
+                Field<TextBox>(form, "receivedCaseTextbox").Text = "1200";
+                Field<ComboBox>(form, "chargeTypeCombo").SelectedIndex = 1;
+                Field<TextBox>(form, "chargeAmountTextbox").Text = "5.00";
+                form.SaveItem();
+                // The saved line is shown as "1,200", and Save sends that count again.
+                Assert.Equal("1,200", Field<TextBox>(form, "receivedCaseTextbox").Text);
+                form.SaveItem();
+
+                // The next item has no charge: one case at 22.80 is saved as it is.
+                Type(form, "1234500005");
+                Assert.Equal(0, Field<ComboBox>(form, "chargeTypeCombo").SelectedIndex);
+                form.SaveItem();
+                var lines = WebRefHelper.InvoiceService.GetReceiveDetailList(new GetReceiveDetailListRequest { ReceiveId = 12 }).Items;
+                Assert.Equal(new[] { "0012345678905 1200 30005.00", "0001234500005 1 22.80" }, lines.Select(l => l.Upc + " " + l.Case + " " + l.ExtCost));
+            }
+        }
+
+        [Fact]
         public void ANewReceiverKeepsItsSupplierWhenScanSavesItsHeaderAndItsLinesTakeThatSuppliersTerms()
         {
             using (var store = new StoreServiceStandIn())

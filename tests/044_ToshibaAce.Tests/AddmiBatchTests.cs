@@ -59,6 +59,17 @@ namespace ToshibaAce.Tests
         }
 
         [Fact]
+        public void AnItemCodeReadWithTrailingSpacesIsWrittenAsItsDigits()
+        {
+            // A code as a fixed-width column holds it: "4011" and ten spaces.
+            var batch = new AddmiBatch(240307);
+            batch.DataRecords.Add(new AddmiDataRecord(new AceItemRecord169("4011          "), AddmiItemFlags1.DeleteRecord));
+
+            batch.Save(_path);
+            Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x40, 0x11 }, Slice(File.ReadAllBytes(_path), 13, 7));
+        }
+
+        [Fact]
         public void AnItemCodeWithOtherThanDigitsIsRejected()
         {
             var ex = Assert.Throws<ArgumentException>(() => new AceItemRecord169("40II"));
