@@ -25,5 +25,12 @@ namespace CydeRex.Tests
             Assert.Equal("", p["missing"]);
             Assert.Equal("", p["A"]);
         }
+
+        [Fact]
+        public void AValueWithAnEqualsSignIsTheValueOfTheOptionBeforeIt()
+        {
+            var p = new CommandLineParser(new[] { "-cs", "Data Source=db1;Initial Catalog=CydeRex" });
+            Assert.Equal("Data Source=db1;Initial Catalog=CydeRex", p["cs"]);
+        }
     }
 }

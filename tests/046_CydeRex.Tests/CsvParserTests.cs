@@ -26,5 +26,11 @@ namespace CydeRex.Tests
             Assert.Throws<CsvParserNoTermQuoteException>(() => Parse("a,\"open"));
             Assert.Throws<CsvParserTooMuchDataException>(() => Parse("ab\"c\",d"));
         }
+
+        [Fact]
+        public void UnquotedFieldsKeepTheirInnerSpaces()
+        {
+            Assert.Equal(new[] { "Milk 1 gal", "two\twords" }, Parse("Milk 1 gal ,two\twords"));
+        }
     }
 }

@@ -97,6 +97,19 @@ namespace CydeRex.Tests
         }
 
         [Fact]
+        public void AZippedAdFileIsReadInTheEncodingItDeclares()
+        {
+            string zip = Path.Combine(_work, "latin1.zip");
+            using (var z = new Ionic.Zip.ZipFile())
+            {
+                z.AddEntry("latin1.xml", System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><AdBatch>Caf\u00e9</AdBatch>"));
+                z.Save(zip);
+            }
+            using (var z = Ionic.Zip.ZipFile.Read(zip))
+                Assert.Equal("Caf\u00e9", new C3AdImport().DocumentFromZipEntry(z[0]).DocumentElement.InnerText);
+        }
+
+        [Fact]
         public void WicAplTakesTheNewestArchiveBackAndStopsAtTheDatabase()
         {
             var tellaNex = new TellaNexSettings { HostFeed_WicApl_Input_Path = _work, HostFeed_WicApl_Input_Filespec = "*.APL.dat" };
