@@ -64,5 +64,18 @@ namespace ItemMaint.Tests
                 Assert.Equal("[Description]=Tomato Soup (4 of 4)", shown());
             }
         }
+
+        [Fact]
+        public void TheNextPageOfFieldsShowsEachRowsOwnNumberAndPrompt()
+        {
+            var form = new ProfileHeaderForm(1, "Pricing");
+            typeof(ProfileHeaderForm).GetField("_fields", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form,
+                Enumerable.Range(1, 12).Select(n => new HHProfileField { ScreenPrompt = "Field " + n, ClrDataType = "String", StringVal = "v" + n }).ToArray());
+            // The first page of ten, then Enter on an empty field number turns to the next.
+            form.GetType().GetMethod("ShowFields", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            form.GetType().GetMethod("commandTextbox_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyPressEventArgs('\r') });
+            var row = Field<ListView>(form, "fieldListView").Items[1];
+            Assert.Equal(new[] { "12", "Field 12", "v12" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+        }
     }
 }
