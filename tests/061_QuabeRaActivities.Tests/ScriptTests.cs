@@ -2,12 +2,14 @@ using System;
 using System.Activities;
 using System.Activities.XamlIntegration;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using QuabeRa.Activities.Common.Variables;
+using QuabeRa.Proxies;
 using Xunit;
 
 namespace QuabeRa.Activities.Tests
@@ -46,6 +48,37 @@ namespace QuabeRa.Activities.Tests
             var outputs = Run("CalculateWithParameter.xaml", 4);
 
             Assert.Equal(13, outputs["ScriptOutput"]);
+        }
+
+        [Fact]
+        public void ADecimalParameterKeepsItsPointUnderACultureWithADecimalComma()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(3m, Run("CalculateWithDecimalParameter.xaml", 1.5m)["ScriptOutput"]);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ImapSearchStepsQuoteTheirTextAndWriteDatesAsDayMonthYear()
+        {
+            var filter = new SearchFilter();
+
+            Run("ImapSearchCriteria.xaml", filter);
+
+            Assert.Equal("FROM \"Jane Doe\" TO \"John Roe\" HEADER Subject \"weekly report\" SENTSINCE 15-Mar-2024 SENTON 15-Mar-2024 SENTBEFORE 15-Mar-2024", filter.GetCriteria());
+        }
+
+        [Fact]
+        public void AddIdToResourceAppendsATextIdOfTheDefaultType()
+        {
+            Assert.Equal("orders/42", Run("AddIdToResource.xaml", "42")["ScriptOutput"]);
         }
 
         [Fact]
