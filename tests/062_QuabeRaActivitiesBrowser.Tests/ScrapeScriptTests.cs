@@ -88,5 +88,15 @@ namespace QuabeRa.Activities.Browser.Tests
 
             Assert.Equal(0.95m, WorkflowInvoker.Invoke(activity)["ScriptOutput"]);
         }
+
+        [Fact]
+        public void ASequenceWhoseConditionHeldInOneRunRunsItsStepsInTheNext()
+        {
+            // The host runs every instance of a script from the same activity.
+            Activity activity = ActivityXamlServices.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "RunTwice.xaml"));
+            WorkflowInvoker.Invoke(activity);
+
+            Assert.Equal("ran", WorkflowInvoker.Invoke(activity)["ScriptOutput"]);
+        }
     }
 }

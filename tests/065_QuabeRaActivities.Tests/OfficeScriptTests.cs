@@ -121,6 +121,16 @@ namespace QuabeRa.Activities.Office.Tests
         }
 
         [Fact]
+        public void AScriptFindsACardByCaptionPastACardWithoutOne()
+        {
+            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
+
+            var card = (KanbanCard)Run("FindCard.xaml", new Dictionary<string, object>())["ScriptOutput"];
+
+            Assert.Equal("Write the notes", card.Caption);
+        }
+
+        [Fact]
         public void AScriptWritesADocumentFromHtmlAndText()
         {
             string file = TempFile(".txt");
@@ -163,6 +173,34 @@ namespace QuabeRa.Activities.Office.Tests
                 });
 
                 Assert.Equal("Dear Ada Lovelace,\nyour order ships to London.\n", File.ReadAllText(letter));
+            }
+            finally
+            {
+                File.Delete(templateCopy);
+                File.Delete(letter);
+            }
+        }
+
+        [Fact]
+        public void AScriptMergesARecordIntoATemplateWithoutAFormSource()
+        {
+            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
+            string templateCopy = TempFile(".rtf"), letter = TempFile(".txt");
+            string key;
+            using (var objectSpace = ScriptObjectSpaces.Provider.CreateObjectSpace())
+            {
+                var report = objectSpace.CreateObject<SnapReportObject>();
+                report.Name = "Note";
+                report.Content = Encoding.Default.GetBytes(@"{\rtf1\ansi Ships to {\field{\*\fldinst MERGEFIELD City}{\fldrslt City}}.\par}");
+                report.SaveFileLocation = templateCopy;
+                objectSpace.CommitChanges();
+                key = report.Oid.ToString();
+            }
+            try
+            {
+                Run("MergeLetter.xaml", new Dictionary<string, object> { { "ScriptInput", key }, { "Customer", new Customer { City = "Paris" } }, { "File", letter } });
+
+                Assert.Equal("Ships to Paris.\n", File.ReadAllText(letter));
             }
             finally
             {
