@@ -11,6 +11,9 @@ using System.Threading;
 using DevExpress.Xpo;
 using QuabeRa.Automation.BusinessObjects;
 using QuabeRa.Automation.BusinessObjects.ScheduledWorkflows;
+using QuabeRa.Automation.Browser.BusinessObjects;
+using QuabeRa.Automation.Core.Browser.BusinessObjects;
+using QuabeRa.Automation.Core.Browser.Helper;
 using QuabeRa.Automation.Core.Hosts;
 using QuabeRa.Automation.Core.Tracking;
 using QuabeRa.Core.Collections;
@@ -285,6 +288,53 @@ namespace QuabeRa.Automation.Tests
             using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
             {
                 Assert.All(session.GetObjects<KanbanCard>(), card => Assert.Equal("Done", card.Status));
+            }
+        }
+
+        /// <summary>Deleting one stored element of a frame deletes that element alone.</summary>
+        [Fact]
+        public void DeletingAnElementOfAFrameKeepsTheFrameAndItsOtherElements()
+        {
+            var deleting = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+                {
+                    var frame = session.GetNewObject<HtmlFrameObject>();
+                    frame.Name = "main";
+                    foreach (string id in new[] { "login", "search" })
+                    {
+                        var element = session.GetNewObject<HtmlElementObject>();
+                        element.Id = id;
+                        element.Frame = frame;
+                    }
+                    session.Save();
+                    session.GetObject<HtmlElementObject>("Id = 'login'").Delete();
+                    session.Save();
+                }
+            });
+            Assert.True(deleting.Wait(TimeSpan.FromSeconds(30)), "the delete did not end");
+
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                Assert.Equal("main", session.GetObject<HtmlFrameObject>().Name);
+                Assert.Equal("search", session.GetObjects<HtmlElementObject>().Single().Id);
+            }
+        }
+
+        /// <summary>Scraped data keeps every column a CSS definition names; a table without body rows gives no rows.</summary>
+        [Fact]
+        public void ScrapingByCssReadsEveryColumn()
+        {
+            string html = "<table><tr><td class=\"fruit\">Apples</td></tr><tr><td class=\"fruit\">Pears</td></tr></table>";
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                var data = session.GetNewObject<HtmlDataObject>();
+                var column = session.GetNewObject<HtmlDataColumnObject>();
+                column.Css = "td.fruit";
+                data.DataColumns.Add(column);
+
+                Assert.Equal(new[] { "Apples", "Pears" }, WebDataHelper.GetCssData(html, data).Single().Columns.Select(c => c.Value));
+                Assert.Empty(WebDataHelper.GetTableData(html, data));
             }
         }
     }
