@@ -111,6 +111,19 @@ namespace QuabeRa.Data.Tests
         }
 
         [Fact]
+        public void ChangePasswordOnAProtectedDatabaseOpensItWithTheCurrentPassword()
+        {
+            new VistaConnection(path, "secret").ExecuteSql("CREATE TABLE Notes (Oid TEXT)");
+            var connection = new VistaConnection(path, "secret");
+
+            connection.ChangePassword("changed");
+            connection.ChangePassword("again");
+
+            Assert.True(connection.CheckPassword("again"));
+            Assert.False(connection.CheckPassword("secret"));
+        }
+
+        [Fact]
         public void DroppingAFormTableRemovesItsTypeAndItsRowsInTheParentTables()
         {
             Run("CREATE TABLE XPObjectType (Oid INTEGER PRIMARY KEY, TypeName TEXT, AssemblyName TEXT)",
