@@ -125,6 +125,27 @@ namespace QuabeRa.CodeParser.Tests
             Assert.False(typeInfo.FindMember("Amount").FindAttribute<VisibleInListViewAttribute>().Value);
         }
 
+        [Fact]
+        public void ADefaultFieldWithASpaceAndUniqueFieldsOfOneCaptionGetTheirOwnNames()
+        {
+            var session = new UnitOfWork();
+            var form = Form(session, "Return Order");
+            var number = form.Properties.First(p => p.PropertyName == "Order Number");
+            var amount = form.Properties.First(p => p.PropertyName == "Amount");
+            number.DefaultProperty = true;
+            amount.PropertyCaption = number.PropertyCaption;
+            number.Rules.Add(new FormPropertyRuleObject(session) { RuleName = "Number", RuleUnique = true, RuleType = RuleContextType.Save });
+            amount.Rules.Add(new FormPropertyRuleObject(session) { RuleName = "Amount", RuleUnique = true, RuleType = RuleContextType.Save });
+            var assembly = Compile("ReturnOrders", new FormClassBuilder(form));
+            TypeRepository.GetItem<ISoftware>().ClassAssembly = assembly;
+
+            ClassAttributeBuilder.BuildObject(form, XafTypesInfo.Instance);
+
+            var typeInfo = XafTypesInfo.Instance.FindTypeInfo(assembly.GetType("QuabeRa.BusinessObjects.ReturnOrder"));
+            Assert.Equal("OrderNumber", typeInfo.FindAttribute<XafDefaultPropertyAttribute>().Name);
+            Assert.NotEqual(typeInfo.FindMember("OrderNumber").FindAttribute<RuleUniqueValueAttribute>().Id, typeInfo.FindMember("Amount").FindAttribute<RuleUniqueValueAttribute>().Id);
+        }
+
         /// <summary>
         /// Calculated fields as the class builder writes them (PersistentAlias and a getter that evaluates the
         /// calculation on the record): arithmetic on two fields, and text functions over a text and a number field.
