@@ -85,7 +85,7 @@ namespace QuabeRa.ModuleBase.ViewModels {
         /// list-based Delete(object).
         /// </summary>
         public virtual bool Delete(IBrandSoftwareObject project) {
-            if(XtraMessageBox.Show("Would you like to delete the selected project?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) {
+            if(project != null && XtraMessageBox.Show("Would you like to delete the selected project?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) {
                 project.DeleteObject();
                 Save();
                 return true;
