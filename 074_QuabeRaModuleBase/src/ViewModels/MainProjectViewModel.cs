@@ -33,6 +33,8 @@ namespace QuabeRa.ModuleBase.ViewModels
         
         private ModuleFormService moduleService;
 
+        private string registeredKey;
+
         public MainProjectViewModel(IMainProjectForm mainForm)
         {
             MainForm = mainForm;
@@ -117,9 +119,7 @@ namespace QuabeRa.ModuleBase.ViewModels
                 if (viewModel != null)
                     if (viewModel.ViewModelObject.Name.IsNullOrEmpty())
                         viewModel.Edit();
-                foreach (var model in viewModels)
-                    if (model.NeedSave)
-                        Save();
+                Save();
             }
             
             return true;
@@ -167,6 +167,7 @@ namespace QuabeRa.ModuleBase.ViewModels
             // This subscription lets the window registration follow when ViewModelObject is
             // replaced.
             DefaultViewModel.PropertyChanged += DefaultViewModel_PropertyChanged;
+            registeredKey = mainObject.GetKey().ToString();
 
             SetCaption(mainObject.Name);
 
@@ -258,9 +259,11 @@ namespace QuabeRa.ModuleBase.ViewModels
             // changes are ignored.
             if (e.PropertyName == nameof(IDefaultModuleViewModel.ViewModelObject))
             {
-                if (MainObject != null)
-                    WindowRepository.Unregister(MainObject.GetKey().ToString());
-                WindowRepository.Register(MainObject.GetKey().ToString(), (Form)MainForm);
+                if (registeredKey != null)
+                    WindowRepository.Unregister(registeredKey);
+                registeredKey = MainObject?.GetKey().ToString();
+                if (registeredKey != null)
+                    WindowRepository.Register(registeredKey, (Form)MainForm);
             }
         }
         protected virtual void SetCaption(string name = "")
