@@ -59,12 +59,13 @@ namespace QuabeRa.Modules.Automation.Controllers
         private void ObjectSpace_Committed(object sender, EventArgs e)
         {
             StartWorkFlows();
+            hasChanged = false;
         }
 
         void ObjectSpace_ObjectChanged(object sender, ObjectChangedEventArgs e)
         {
-            // Set on any object change in the space and never reset, so later commits without
-            // edits still start workflows.
+            // Set on any object change in the space and cleared after each commit, so later
+            // commits without edits do not start workflows.
             hasChanged = true;
         }
 
@@ -79,6 +80,13 @@ namespace QuabeRa.Modules.Automation.Controllers
 
         protected override void OnDeactivated()
         {
+            if (os != null)
+            {
+                os.ObjectChanged -= ObjectSpace_ObjectChanged;
+                os.Committed -= ObjectSpace_Committed;
+                os.Committing -= ObjectSpace_Committing;
+                os.Disposed -= Os_Disposed;
+            }
             base.OnDeactivated();
         }
     }
