@@ -49,7 +49,7 @@ namespace QuabeRa.Modules.Automation.Controllers
             actionScripts.Caption = "Run Script";
             actionScripts.SelectionDependencyType = DevExpress.ExpressApp.Actions.SelectionDependencyType.Independent;
             actionScripts.ImageName = "RunScript";
-            actionScripts.SelectedItemChanged += RunScript_SelectedItemChanged;
+            actionScripts.Execute += RunScript_SelectedItemChanged;
             this.Activated += new EventHandler(RunAutoScriptViewController_Activated);
         }
 
@@ -87,11 +87,12 @@ namespace QuabeRa.Modules.Automation.Controllers
         /// </summary>
         void RunScript_SelectedItemChanged(object sender, EventArgs e)
         {
-            if (actionScripts.SelectedItem != null)
+            SingleChoiceActionExecuteEventArgs args = e as SingleChoiceActionExecuteEventArgs;
+            if (args != null && args.SelectedChoiceActionItem != null)
             {
                 // Item data is a BusinessObjectWorkflow set at activation; the cast assumes it
                 // implements IWorkflowDefinition.
-                IWorkflowDefinition definition = actionScripts.SelectedItem.Data as IWorkflowDefinition;
+                IWorkflowDefinition definition = args.SelectedChoiceActionItem.Data as IWorkflowDefinition;
                 using (IObjectSpace objectSpace = this.MainApplication.CreateObjectSpace())
                 {
                     foreach (Object obj in View.SelectedObjects)
@@ -117,9 +118,9 @@ namespace QuabeRa.Modules.Automation.Controllers
         {
             os = this.ObjectSpace;
             Type currentType = View.ObjectTypeInfo.Type;
-            // Clears the cached workflow list, but items already added to the action are not
-            // cleared, so repeated activations can add duplicate entries.
+            // Clears the cached workflow list and the items already added to the action.
             if (scripts != null) scripts.Clear();
+            actionScripts.Items.Clear();
             if (TypeHasWorkflows())
             {
                 // A separate activation key lets the action hide on its own when the type has no
