@@ -19,6 +19,8 @@ namespace QuabeRa.Modules.Browser.ViewModels
     {
         protected WebView2 webView;
 
+        private Task initializeTask;
+
         #region Event
         public event EventHandler PageIsReadyEvent;
         public event EventHandler TitleChangedEvent;
@@ -171,13 +173,12 @@ namespace QuabeRa.Modules.Browser.ViewModels
         }
         /// <summary>
         /// Async void: callers cannot await it, and an exception from Initialize or Navigate is not
-        /// returned to them. Several calls made before initialization finishes may each start
-        /// Initialize.
+        /// returned to them. Calls made before initialization finishes share one Initialize run.
         /// </summary>
         public async void LoadUrl(string url)
         {
             if (CoreView == null)
-                await Initialize();
+                await EnsureInitialized();
 
             // Web addresses go through Navigate, file paths through Source as a Uri. A string that
             // is neither loads nothing.
@@ -190,7 +191,7 @@ namespace QuabeRa.Modules.Browser.ViewModels
         public async void LoadHtml(string html)
         {
             if (CoreView == null)
-                await Initialize();
+                await EnsureInitialized();
 
             CoreView.NavigateToString(html);
         }
@@ -260,6 +261,14 @@ namespace QuabeRa.Modules.Browser.ViewModels
             DecreaseZoom();
         }
         #endregion Public and Internal functions
+        private Task EnsureInitialized()
+        {
+            if (initializeTask == null || initializeTask.IsFaulted || initializeTask.IsCanceled)
+                initializeTask = Initialize();
+
+            return initializeTask;
+        }
+
         private void IncreaseZoom()
         {
             webView.ZoomFactor = webView.ZoomFactor + zoomIncrement;
