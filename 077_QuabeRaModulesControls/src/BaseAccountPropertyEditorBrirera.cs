@@ -99,7 +99,7 @@ namespace QuabeRa.Modules.Controls
         {
             if (control is not null)
             {
-                // When the value matches no account's key, the text is left unchanged.
+                // When the value matches no account's key, the text is cleared.
                 if (CurrentObject is not null && PropertyValue is not null)
                 {
                     foreach (var account in accounts)
@@ -112,6 +112,8 @@ namespace QuabeRa.Modules.Controls
                             return;
                         }
                     }
+
+                    control.Text = "";
                 }
                 else
                 {

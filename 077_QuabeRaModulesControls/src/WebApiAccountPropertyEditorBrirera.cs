@@ -108,7 +108,7 @@ namespace QuabeRa.Modules.Controls
 
         /// <summary>
         /// The stored value is compared with each database key's ToString(). When nothing matches,
-        /// the previous text stays. A null property value or no current object clears the text.
+        /// or the property value is null or there is no current object, the text is cleared.
         /// </summary>
         protected override void ReadValueCore()
         {
@@ -124,6 +124,7 @@ namespace QuabeRa.Modules.Controls
                             return;
                         }
                     }
+                    this.control.Text = "";
                 }
                 else
                 {
