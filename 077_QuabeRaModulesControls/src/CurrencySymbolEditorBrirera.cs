@@ -60,7 +60,10 @@ namespace QuabeRa.Modules.Controls
                 {
                     Symbol = e.DisplayValue.ToString(),
                 });
+                (sender as LookUpEdit).Properties.DataSource = null;
+                (sender as LookUpEdit).Properties.DataSource = lookup;
             }
+            e.Handled = true;
         }
 
         public string Symbol
