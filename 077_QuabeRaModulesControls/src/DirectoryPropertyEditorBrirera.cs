@@ -237,10 +237,16 @@ namespace QuabeRa.Modules.Controls {
                 PropertyValue = directoryEdit.Path;
         }
         protected override void ReadValueCore() {
-            // A null or empty stored value leaves the control on its current path, normally the
-            // Desktop.
-            if ((this.directoryEdit != null) && (this.CurrentObject != null) && (this.PropertyValue != null) && !string.IsNullOrEmpty((string)PropertyValue))
-                directoryEdit.Path = (string)PropertyValue;
+            // A null or empty stored value resets the control to the Desktop default without
+            // writing it back to the object.
+            if ((this.directoryEdit != null) && (this.CurrentObject != null)) {
+                directoryEdit.PathChanged -= DirectoryEdit_PathChanged;
+                try {
+                    directoryEdit.DirectoryPath = PropertyValue as string;
+                } finally {
+                    directoryEdit.PathChanged += DirectoryEdit_PathChanged;
+                }
+            }
         }
     }
 }
