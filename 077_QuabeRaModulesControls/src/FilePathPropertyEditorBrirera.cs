@@ -58,7 +58,7 @@ namespace QuabeRa.Modules.Controls {
         public FileSavePathEdit() {
             this.Properties.Buttons.Clear();
             this.Properties.Buttons.Add(new EditorButton());
-            var newBtn = this.Properties.Buttons[1];
+            var newBtn = this.Properties.Buttons[0];
             // A glyph button placed on the left opens the save dialog; the right side is left to
             // the remaining buttons.
             newBtn.Kind = ButtonPredefines.Glyph;
