@@ -62,7 +62,7 @@ namespace QuabeRa.Modules.Controls
         /// </summary>
         static ReportSavePathEdit()
         {
-            RepositoryFilePathEdit.Register();
+            ReportRepositorySavePathEdit.Register();
         }
         /// <summary>
         /// Clears the stock buttons and adds one left glyph button that opens the save dialog.
@@ -148,7 +148,7 @@ namespace QuabeRa.Modules.Controls
         }
         public override string EditorTypeName
         {
-            get { return RepositoryFilePathEdit.EditorName; }
+            get { return ReportRepositorySavePathEdit.EditorName; }
         }
         /// <summary>
         /// Typed Properties view; the cast assumes ReportRepositorySavePathEdit is the registered
@@ -163,8 +163,8 @@ namespace QuabeRa.Modules.Controls
     {
         internal static string EditorName
         {
-            // Uses the FilePathEdit type name as the registry key, which other editors may share.
-            get { return typeof(FilePathEdit).FullName; }
+            // Uses this editor's own type name as the registry key, so no other editor shares it.
+            get { return typeof(ReportSavePathEdit).FullName; }
         }
         internal static void Register()
         {
