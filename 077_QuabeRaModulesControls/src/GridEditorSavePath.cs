@@ -66,7 +66,7 @@ namespace QuabeRa.Modules.Controls
         /// </summary>
         static SnapSavePathEdit()
         {
-            RepositoryFilePathEdit.Register();
+            SnapRepositorySavePathEdit.Register();
         }
         /// <summary>
         /// Replaces the default ellipsis button with one left-side glyph button that opens the save
@@ -161,7 +161,7 @@ namespace QuabeRa.Modules.Controls
         }
         public override string EditorTypeName
         {
-            get { return RepositoryFilePathEdit.EditorName; }
+            get { return SnapRepositorySavePathEdit.EditorName; }
         }
         /// <summary>
         /// Hides the base Properties with a typed view; the cast holds only while the registered
@@ -176,9 +176,8 @@ namespace QuabeRa.Modules.Controls
     {
         internal static string EditorName
         {
-            // The key is the FilePathEdit type name, so this entry and any other editor registered
-            // under that name share one slot.
-            get { return typeof(FilePathEdit).FullName; }
+            // The key is the SnapSavePathEdit type name, so this entry has its own slot.
+            get { return typeof(SnapSavePathEdit).FullName; }
         }
         internal static void Register()
         {
