@@ -64,8 +64,7 @@ namespace QuabeRa.Modules.Controls
         {
             if (cntrl != null && CurrentObject != null)
             {
-                // A null value clears the control, but an empty string leaves the IP the control
-                // already shows.
+                // A null value or an empty string clears the control.
                 if (PropertyValue == null)
                 {
                     cntrl.IP = "";
@@ -78,6 +77,10 @@ namespace QuabeRa.Modules.Controls
                     {
                         cntrl.IP = (string)PropertyValue;
 
+                    }
+                    else
+                    {
+                        cntrl.IP = "";
                     }
                 }
 

@@ -58,8 +58,8 @@ namespace QuabeRa.Modules.Browser.Controls
         }
 
         /// <summary>
-        /// An empty or invalid address loads the plain map and keeps the current one; the same
-        /// address in another case is not looked up again.
+        /// An empty address clears the current one and an invalid one keeps it; both load the
+        /// plain map. The same address in another case is not looked up again.
         /// </summary>
         public string IP
         {
@@ -68,6 +68,8 @@ namespace QuabeRa.Modules.Browser.Controls
             {
                 if (string.IsNullOrEmpty(value) || !value.IsValidIP())
                 {
+                    if (string.IsNullOrEmpty(value))
+                        ip = txtAddress.Text = "";
                     WebViewModel.Load(mapAddress);
                     return;
                 }
