@@ -232,14 +232,15 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
 
         /// <summary>
         /// Import... on the Customer list opens the import wizard, whose reading of the chosen file stops at the Chilkat proxy's
-        /// licence check; behind it, the file's column is mapped to the customer's name and its rows are imported into the list.
+        /// licence check: the error is shown and the wizard goes back to File Selection. Behind it, the file's column is mapped to
+        /// the customer's name and its rows are imported into the list.
         /// </summary>
         [Fact]
         public void ImportOnTheCustomerListStopsAtTheLicenceCheckAndBehindItImportsTheFilesRows()
         {
             string output = ActionsOutput.Value;
 
-            Assert.Contains("import read failed: Proxy licensing failed" + Environment.NewLine + "import page: Loading File Contents", output);
+            Assert.Contains("import read failed: Proxy licensing failed" + Environment.NewLine + "import page: File Selection", output);
             Assert.Contains("import fields: CustomerName" + Environment.NewLine, output);
             Assert.Contains("import page: Import wizard completion", output);
             Assert.Contains("customers after import: Acme, Initech, Umbrella", output);

@@ -521,8 +521,6 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             }
             string csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllText(csv, "Name\nInitech\nUmbrella\n");
-            // The wizard reads the file on a task of its own, which nothing waits for: its fault is read when it is collected.
-            TaskScheduler.UnobservedTaskException += (s, e) => Console.WriteLine("import read failed: " + e.Exception.InnerException?.Message);
             Func<Form, ToolStrip> tools = form => Find<ToolStrip>(form).First(t => t.Name == "actions");
             Func<Form, string> toolNames = form => string.Join(", ", tools(form).Items.Cast<ToolStripItem>().Select(i => i.Text));
             Func<FrameForm> shown = () => (FrameForm)application.ShowViewStrategy.Forms.Last(f => f.Visible);
@@ -627,8 +625,9 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
         }
 
         /// <summary>
-        /// The import wizard: Next, the file's name typed, Next; once its reading has stopped, the file's content is handed to the
-        /// wizard's helper as its reading gives it, the Name column chosen for the customer's name, and the wizard stepped to Finish.
+        /// The import wizard: Next, the file's name typed, Next; once its reading has stopped and its error is answered, the file's
+        /// content is handed to the wizard's helper as its reading gives it, the wizard shown its File Contents page, the Name
+        /// column chosen for the customer's name, and the wizard stepped to Finish.
         /// </summary>
         private static void ImportBehindTheLicence(QuabeRa.Modules.Controls.Importing.ImportWizard wizard, string csv)
         {
@@ -636,13 +635,16 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
             var next = Find<Button>(wizard).Single(b => b.Text == "Next >");
             next.PerformClick();
             Find<DevExpress.XtraEditors.ButtonEdit>(wizard).Single().Text = csv;
+            Answer<Form>(box =>
+            {
+                Console.WriteLine("import read failed: " + ((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)).Split('\n')[0].Trim());
+                Find<Button>(box).Single(b => b.Text == "No").PerformClick();
+            }, box => box.GetType().Name == "MessageBoxForm");
             next.PerformClick();
             var behind = new Queue<Action>(new Action[]
             {
                 () =>
                 {
-                    GC.Collect();
-                    GC.WaitForPendingFinalizers();
                     Console.WriteLine("import page: " + pages.SelectedPage.Text);
                     var helper = Field<QuabeRa.Core.Helper.ImportHelper>(wizard);
                     var content = new System.Data.DataTable();
@@ -652,7 +654,7 @@ namespace QuabeRa.DataBuilder.Desktop.Tests
                     typeof(QuabeRa.Core.Helper.ImportHelper).GetField("columns", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(helper, new List<string> { "Name" });
                     typeof(QuabeRa.Core.Helper.ImportHelper).GetField("fileContent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(helper, content);
                     Find<DevExpress.XtraGrid.GridControl>(wizard).Single(g => g.Name == "gridFileContent").DataSource = content;
-                    pages.SetNextPage();
+                    pages.SelectedPage = (DevExpress.XtraWizard.BaseWizardPage)wizard.GetType().GetField("pgFileContent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
                     next.PerformClick();
                     var fields = Find<DevExpress.XtraVerticalGrid.VGridControl>(wizard).Single().Rows;
                     Console.WriteLine("import fields: " + string.Join(", ", fields.Cast<DevExpress.XtraVerticalGrid.Rows.BaseRow>().Select(r => r.Properties.Caption)));

@@ -195,7 +195,20 @@ namespace QuabeRa.Modules.Controls.Importing
             // A short delay before reading lets the loading page appear first.
             await Task.Delay(1000);
 
-            System.Data.DataTable files = importHelper.GetFileContent(progress);
+            System.Data.DataTable files;
+            try
+            {
+                files = importHelper.GetFileContent(progress);
+            }
+            catch (Exception ex)
+            {
+                wizardControl1.Invoke(new Action(() =>
+                {
+                    TypeRepository.GetItem<IExceptionHandler>().ShowError(ex, "Import Error");
+                    wizardControl1.SelectedPage = pgFileSelection;
+                }));
+                return null;
+            }
 
             // Grid and wizard belong to the UI thread, so they are updated through Invoke from the
             // background task.
