@@ -88,7 +88,7 @@ namespace QuabeRa.Modules.Controls.Navigation
             linkArgs.ImageRectangle = rImg;
             linkArgs.CaptionRectangle = rText;
             linkArgs.RealCaptionRectangle = linkArgs.CaptionRectangle;
-            linkArgs.HitRectangle = new Rectangle(rImg.Location, new Size(rText.Right - rImg.Location.X, rImg.Bottom - rText.Y));
+            linkArgs.HitRectangle = new Rectangle(rImg.X, rText.Y, rText.Right - rImg.X, rText.Height);
 
             r.Height = rText.Height;
             linkArgs.Bounds = r;
