@@ -135,6 +135,8 @@ namespace QuabeRa.Modules.Controls
             Appearance.Font = new Font(Appearance.Font, FontStyle.Underline);
         }
 
-        public override string GetDisplayText(object editValue) => ReflectionHelper.GetObjectDisplayText(editValue);
+        public override string GetDisplayText(object editValue) => PasswordChar != '\0'
+            ? base.GetDisplayText(editValue)
+            : ReflectionHelper.GetObjectDisplayText(editValue);
     }
 }
