@@ -1,7 +1,9 @@
+using System.Linq;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Interfaces;
@@ -72,14 +74,15 @@ namespace QuabeRa.Modules.Controls
                 foreach (var item1 in form.Properties)
                 {
                     // The break stops after the first match in a form only, so a matching field in
-                    // each further form adds its items again.
+                    // each further form adds the items not yet listed.
                     if (PropertyName == item1.PropertyName.Replace(" ", ""))
                     {
                         foreach (var item2 in item1.PropertyItems)
                         {
                             // The value stored has the spaces removed while the caption shows
                             // them, e.g. value "LowRisk" displayed as "Low Risk".
-                            combo.Items.Add(item2.Caption.Replace(" ", ""), item2.Caption);
+                            if (!combo.Items.Cast<CheckedListBoxItem>().Any(c => Equals(c.Value, item2.Caption.Replace(" ", ""))))
+                                combo.Items.Add(item2.Caption.Replace(" ", ""), item2.Caption);
                         }
                         break;
                     }

@@ -71,10 +71,11 @@ namespace QuabeRa.Modules.Controls
                     {
                         foreach (var item2 in item1.PropertyItems)
                         {
-                            combo.Items.Add(item2.Caption);
+                            if (!combo.Items.Contains(item2.Caption))
+                                combo.Items.Add(item2.Caption);
                         }
                         // Ends the search in this form only; later forms with a matching field
-                        // append more items, which may repeat.
+                        // append the items not yet listed.
                         break;
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.XtraEditors;
@@ -61,6 +62,9 @@ namespace QuabeRa.Modules.Controls
                     {
                         foreach (var propertyItem in property.PropertyItems)
                         {
+                            // A caption already listed from another form is not added again.
+                            if (repositoryItem.Items.Cast<RadioGroupItem>().Any(c => Equals(c.Value, propertyItem.Caption)))
+                                continue;
                             RadioGroupItem repositoryRadioItem = new RadioGroupItem();
 
                             // The caption is both the stored value and the displayed text, so
@@ -73,8 +77,7 @@ namespace QuabeRa.Modules.Controls
                         }
                         
                         // Only the first matching property within a form is used. Other forms are
-                        // still scanned, so a name configured in two forms adds its captions
-                        // twice.
+                        // still scanned and add only the captions not yet listed.
                         break;
                     }
                 }
