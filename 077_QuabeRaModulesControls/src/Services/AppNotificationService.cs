@@ -33,12 +33,6 @@ namespace QuabeRa.Modules.Controls.Services
         private IOverlaySplashScreenHandle overlayHandle;
 
         /// <summary>
-        /// Options for native message
-        /// </summary>
-        private MessageOptions messageOptions;
-
-
-        /// <summary>
         /// Constructor
         /// Create instance of app notification
         /// </summary>
@@ -154,35 +148,26 @@ namespace QuabeRa.Modules.Controls.Services
         }
         public void Handle(ShowMessageEvent message)
         {
-            messageOptions = new MessageOptions();
-            messageOptions.Duration = message.Duration;
-            messageOptions.Message = message.Message;
-            messageOptions.Win.Caption = message.Caption;
-            messageOptions.Win.Tag = message.Url;
-            messageOptions.Type = message.InfoType;
+            MessageOptions options = new MessageOptions();
+            options.Duration = message.Duration;
+            options.Message = message.Message;
+            options.Win.Caption = message.Caption;
+            options.Win.Tag = message.Url;
+            options.Type = message.InfoType;
             // A link turns the OK action into opening the Url with the shell's default handler.
             if (message.Url.IsNotNullOrEmpty())
             {
                 // The delegate captures the event message, so the Url stays available after this
                 // method returns.
-                messageOptions.OkDelegate = () =>
+                options.OkDelegate = () =>
                 {
                     System.Diagnostics.Process.Start(message.Url);
                 };
             }
            
-            ((System.Windows.Forms.Form)winApp.MainWindow.Template).BeginInvoke(new System.Windows.Forms.MethodInvoker(ShowMessage));
+            ((System.Windows.Forms.Form)winApp.MainWindow.Template).BeginInvoke(new System.Windows.Forms.MethodInvoker(() => winApp.ShowViewStrategy.ShowMessage(options)));
         }
 
-        /// <summary>
-        /// Options go through a field because MethodInvoker takes no arguments; a second event
-        /// before this runs replaces the pending options.
-        /// </summary>
-        private void ShowMessage()
-        {
-            winApp.ShowViewStrategy.ShowMessage(messageOptions);
-            messageOptions = null;
-        }
         public void Dispose()
         {
             EventPublisher.UnregisterListener(this);
