@@ -27,15 +27,15 @@ namespace QuabeRa.Modules.Controls
         }
 
         /// <summary>
-        /// Setting false hides the menu and scrollbars; setting true hides nothing but blocks the
-        /// double-click load.
+        /// Setting true hides the menu and scrollbars and blocks the double-click load; setting
+        /// false hides nothing.
         /// </summary>
         public bool Disable
         {
             set
             {
                 _Disable = value;
-                if (!value)
+                if (value)
                 {
                     Properties.ShowMenu = false;
                     Properties.ShowScrollBars = false;

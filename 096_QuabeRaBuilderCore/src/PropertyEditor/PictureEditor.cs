@@ -49,8 +49,8 @@ namespace QuabeRa.Builder.Core.PropertyEditor
             set
             {
                 _Disable = value;
-                // The menu's visibility follows the flag.
-                Properties.ShowMenu = _Disable;
+                // The menu is hidden while the flag is set.
+                Properties.ShowMenu = !_Disable;
             }
         }
         protected override void OnMouseDoubleClick(MouseEventArgs e)
