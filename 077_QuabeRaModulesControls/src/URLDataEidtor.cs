@@ -62,8 +62,7 @@ namespace QuabeRa.Modules.Controls
 		{
 			if (cntrl != null && CurrentObject != null)
 			{
-				// A null value clears the control, but an empty string leaves the current URL in
-				// place.
+				// A null value or an empty string clears the control.
 				if (PropertyValue == null)
 				{
 					cntrl.Url = "";
@@ -76,6 +75,10 @@ namespace QuabeRa.Modules.Controls
 					{
 						cntrl.Url = (string)PropertyValue;
 
+					}
+					else
+					{
+						cntrl.Url = "";
 					}
 				}
 
