@@ -74,9 +74,11 @@ namespace QuabeRa.Dashboard.Builder {
             }
 
             // The add tile is kept undisposed and put back first; with an empty addTileName the
-            // name match may find nothing, leaving a null item.
+            // name match may find nothing, and then no add tile is put back.
             navDashboards.Items.Clear();
-            navDashboards.Items.Add(navItemAdd);
+            if (navItemAdd != null) {
+                navDashboards.Items.Add(navItemAdd);
+            }
             using (var session = TypeRepository.GetItem<IConnectionManager>().GetSession()) {
                 var dashList = session.GetObjects<DashboardDefinition>("", true);
                 // With no dashboards only the add tile stays.
