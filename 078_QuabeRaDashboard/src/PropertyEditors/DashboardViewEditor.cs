@@ -52,7 +52,12 @@ namespace QuabeRa.Dashboard.PropertyEditors
         /// </summary>
         protected override void ReadValueCore()
         {
+            Control.HandleCreated -= ControlOnHandleCreated;
             Control.HandleCreated += ControlOnHandleCreated;
+            if (Control.IsHandleCreated)
+            {
+                ControlOnHandleCreated(Control, EventArgs.Empty);
+            }
         }
 
         private void StopWaitForm()
