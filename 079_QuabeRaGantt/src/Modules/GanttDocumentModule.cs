@@ -158,12 +158,12 @@ namespace QuabeRa.Gantt.Modules
                 UpdateDocumentGallery();
             }
 
-            if(e.PropertyName == nameof(GanttViewModel.IsAutoModeSelected))
+            if(e.PropertyName == nameof(GanttViewModel.IsAutoModeSelected) && !GanttViewModel.IsManualModeSelected)
             {
                 SetAutoMode();
             }
 
-            if (e.PropertyName == nameof(GanttViewModel.IsManualModeSelected))
+            if (e.PropertyName == nameof(GanttViewModel.IsManualModeSelected) && GanttViewModel.IsManualModeSelected)
             {
                 SetManualMode();
             }
