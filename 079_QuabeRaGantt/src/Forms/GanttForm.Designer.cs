@@ -195,9 +195,11 @@ namespace QuabeRa.Gantt.Forms {
 
         private void ViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             if (e.PropertyName == nameof(GanttViewModel.IsAutoModeSelected)) {
-                SetAutoMode();
+                if (!((IGanttViewModel)GanttViewModel).IsManualModeSelected)
+                    SetAutoMode();
             } else if (e.PropertyName == nameof(GanttViewModel.IsManualModeSelected)) {
-                SetManualMode();
+                if (((IGanttViewModel)GanttViewModel).IsManualModeSelected)
+                    SetManualMode();
             }
         }
 

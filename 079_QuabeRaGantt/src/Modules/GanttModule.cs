@@ -126,10 +126,14 @@ namespace QuabeRa.Gantt.Modules {
         /// ignored.
         /// </summary>
         private void ViewModelPropertyChanged(object sender, PropertyChangedEventArgs e) {
-            if (e.PropertyName == nameof(GanttViewModel.IsAutoModeSelected))
-                SetAutoMode();
-            else if (e.PropertyName == nameof(GanttViewModel.IsManualModeSelected))
-                SetManualMode();
+            if (e.PropertyName == nameof(GanttViewModel.IsAutoModeSelected)) {
+                if (!GanttViewModel.IsManualModeSelected)
+                    SetAutoMode();
+            }
+            else if (e.PropertyName == nameof(GanttViewModel.IsManualModeSelected)) {
+                if (GanttViewModel.IsManualModeSelected)
+                    SetManualMode();
+            }
         }
 
         /// <summary>
