@@ -227,11 +227,15 @@ namespace QuabeRa.Gantt.Services
 
             SetScheduleMode(project.ScheduleMode);
 
-            // The list is created only once and never cleared, so resources from an earlier
-            // InitializeProject call stay, and calling it again adds them a second time.
+            // The list is created only once and cleared on each call, so resources from an
+            // earlier InitializeProject call are replaced by those of the new project.
             if (Resources == null)
             {
                 Resources = new BindingList<GanttTaskResource>();
+            }
+            else
+            {
+                Resources.Clear();
             }
 
             foreach (var res in project.Resources)
