@@ -313,13 +313,13 @@ namespace QuabeRa.Gantt.Services
         }
 
         /// <summary>
-        /// Tries the task links first. Only if none matches does it look up the stored object by
-        /// its module type.
+        /// Tries the task links first and resolves a matching link to the document it points to.
+        /// Only if none matches does it look up the stored object by its module type.
         /// </summary>
         private IModuleObject GetModuleObject(ContentTypeEnum type, string id)
         {
-            var doc = GetModuleObject(id);
-            if (doc != null) { return doc; }
+            var doc = GetModuleObject(id) as GanttTaskDocumentItem;
+            if (doc != null) { return GetModuleObject(moduleService.GetObjectType(doc.ContentType), doc.DocumentId); }
 
             var moduleType = moduleService.GetObjectType(type);
             return GetModuleObject(moduleType, id);
