@@ -406,14 +406,13 @@ namespace QuabeRa.Gantt.ViewModels
                 {
                     return false;
                 }
-                // A nested task must not be last among its siblings. The top-level count is also
-                // checked for nested tasks, so a nested task can be refused even when it has later
-                // siblings.
+                // A nested task must not be last among its siblings. The top-level count is
+                // checked only for top-level tasks.
                 if (SelectedTask.Parent != null && SelectedTask.Index >= SelectedTask.Parent.Children.Count() - 1)
                 {
                     return false;
                 }
-                if (SelectedTask.Index >= Project.Tasks.Count() - 1)
+                if (SelectedTask.Parent == null && SelectedTask.Index >= Project.Tasks.Count() - 1)
                 {
                     return false;
                 }
@@ -629,8 +628,8 @@ namespace QuabeRa.Gantt.ViewModels
         #region Resources
         /// <summary>
         /// Applies only to resources of this project. A known resource is found by its old caption
-        /// and renamed, and tasks are updated by replacing caption text. A resource with no match
-        /// is added as new.
+        /// and renamed; tasks hold resource ids, which a rename leaves as they are. A resource with
+        /// no match is added as new.
         /// </summary>
         public void Handle(GanttResourceChangedEvent message)
         {
@@ -643,15 +642,6 @@ namespace QuabeRa.Gantt.ViewModels
                 {
                     var index = Resources.IndexOf(taskResource);
                     Resources[index].ResourceCaption = resource.Caption;
-                    foreach (var t in Project.Tasks)
-                    {
-                        if (t.Resources.IsNotNullOrEmpty())
-                        {
-                            // A plain string replace, so it also changes any other caption that
-                            // contains the old caption as a substring.
-                            t.Resources = t.Resources.Replace(message.OriginalCaption, resource.Caption);
-                        }
-                    }
                 }
                 else
                 {
@@ -687,7 +677,7 @@ namespace QuabeRa.Gantt.ViewModels
                 if (taskResource != null)
                 {
                     Resources.Remove(taskResource);
-                    foreach (var t in Project.Tasks)
+                    foreach (var t in AllTasks(Project.Tasks))
                     {
                         if (t.Resources.IsNotNullOrEmpty())
                         {
@@ -697,6 +687,18 @@ namespace QuabeRa.Gantt.ViewModels
                             GanttService.RefreshTreeList();
                         }
                     }
+                }
+            }
+        }
+
+        private IEnumerable<IGanttTask> AllTasks(IEnumerable<IGanttTask> tasks)
+        {
+            foreach (var t in tasks)
+            {
+                yield return t;
+                foreach (var c in AllTasks(t.Children))
+                {
+                    yield return c;
                 }
             }
         }
