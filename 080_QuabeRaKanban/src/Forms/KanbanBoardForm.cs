@@ -12,6 +12,7 @@ namespace QuabeRa.Kanban.Forms {
         CommandManager commandManager;
         const string DefaultCaption = "Untitled Board";
         IKanbanBoardViewModel viewModel;
+        Session projectSession;
         public KanbanBoardForm(IKanbanBoardViewModel viewModel) {
             InitializeComponent();
             QuabeRa.Core.Helpers.FormHelper.SetIcon(this);
@@ -42,19 +43,21 @@ namespace QuabeRa.Kanban.Forms {
             // After every commit in the project's session, close the form if the project was
             // deleted, since it no longer has a board to show. Otherwise refresh the caption,
             // because the board name may have changed.
-            viewModel.Project.Session.AfterCommitTransaction += (c, d) => {
-                if(viewModel.Project.Session.IsObjectMarkedDeleted(viewModel.Project)) {
-                    Close();
-                    return;
-                }
-                UpdateText();
-            };
+            projectSession = viewModel.Project.Session;
+            projectSession.AfterCommitTransaction += ProjectSession_AfterCommitTransaction;
             InitializeCommands();
             // This is an exact type match, so subclasses of XafKanbanViewModel keep the layout
             // button hidden, as the designer sets it.
             if(viewModel.GetType() == typeof(XafKanbanViewModel)) {
                 iBoardLayout.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
+        }
+        void ProjectSession_AfterCommitTransaction(object sender, System.EventArgs e) {
+            if(viewModel.Project.Session.IsObjectMarkedDeleted(viewModel.Project)) {
+                Close();
+                return;
+            }
+            UpdateText();
         }
         void InitializeCommands() {
             // The view model must implement IUpdateUI, or this cast throws.
@@ -94,6 +97,7 @@ namespace QuabeRa.Kanban.Forms {
                     e.Cancel = !viewModel.QueryCanClose();
                 }
             }
+            base.OnFormClosing(e);
         }
         void UpdateText() {
             // A null or empty name falls back to the default caption.
@@ -114,6 +118,9 @@ namespace QuabeRa.Kanban.Forms {
         protected override void Dispose(bool disposing) {
             // Null checks cover a constructor that failed before these fields were set. The
             // commands are released before the view model they were built on.
+            if(projectSession != null) {
+                projectSession.AfterCommitTransaction -= ProjectSession_AfterCommitTransaction;
+            }
             commandManager?.Dispose();
             viewModel?.Dispose();
             if(disposing && (components != null)) {

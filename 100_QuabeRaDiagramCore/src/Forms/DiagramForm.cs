@@ -48,17 +48,7 @@ namespace QuabeRa.Diagram.Core.Forms
             session = viewModel.DiagramData.Session;
             // A commit that marks this record for deletion closes the window. Any other commit
             // refreshes the caption, because a save may have changed the name.
-            session.AfterCommitTransaction += (c, d) => {
-                if (session.IsObjectToDelete(viewModel.DiagramData))
-                {
-                    // Close() called from code still reaches OnFormClosing. WinForms reports it as
-                    // UserClosing, so the save prompt and the new-record check below also run
-                    // here.
-                    Close();
-                    return;
-                }
-                UpdateText();
-            };
+            session.AfterCommitTransaction += Session_AfterCommitTransaction;
 
             // InitializeStyles resolves gallery styles through styleService, so the service has to
             // be created before the gallery is filled.
@@ -249,6 +239,19 @@ namespace QuabeRa.Diagram.Core.Forms
             this.Close();
         }
 
+        private void Session_AfterCommitTransaction(object sender, EventArgs e)
+        {
+            if (session.IsObjectToDelete(viewModel.DiagramData))
+            {
+                // Close() called from code still reaches OnFormClosing. WinForms reports it as
+                // UserClosing, so the save prompt and the new-record check below also run
+                // here.
+                Close();
+                return;
+            }
+            UpdateText();
+        }
+
         protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
         {
             // Only user-initiated closes prompt to save or discard. Closes caused by the
@@ -272,6 +275,7 @@ namespace QuabeRa.Diagram.Core.Forms
                     EventPublisher.SendEvent(new DeleteObjectEvent(viewModel.DiagramData));
                 }
             }
+            base.OnFormClosing(e);
         }
 
         /// <summary>
@@ -294,6 +298,10 @@ namespace QuabeRa.Diagram.Core.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (session != null)
+            {
+                session.AfterCommitTransaction -= Session_AfterCommitTransaction;
+            }
             viewModel.Dispose();
             styleService = null;
             if (disposing && (components != null))

@@ -36,12 +36,7 @@ namespace QuabeRa.Diagram.Core.Forms {
             // Runs after every commit on the shared session, not only this form's. If the commit
             // removed this record the window closes; otherwise the caption is refreshed, since the
             // commit may have changed the name.
-            session.AfterCommitTransaction += (c, d) => {
-                if(session.IsObjectToDelete(viewModel.DiagramData)) {
-                    this.Close();
-                } else
-                    UpdateText();
-            };
+            session.AfterCommitTransaction += Session_AfterCommitTransaction;
             // The style service must exist before the style gallery is filled, because each
             // gallery item's style is looked up through it.
             styleService = new Services.StyleService(control);
@@ -60,6 +55,12 @@ namespace QuabeRa.Diagram.Core.Forms {
             this.pageShapeStyle.Visible = false;
             // The WPF diagram control is hosted last, after the ribbon is fully wired.
             this.AddControl(control);
+        }
+        private void Session_AfterCommitTransaction(object sender, EventArgs e) {
+            if(session.IsObjectToDelete(viewModel.DiagramData)) {
+                this.Close();
+            } else
+                UpdateText();
         }
         private void InitializeColorPopup() {
             iPageBackgroundColor.DropDownControl = new QuabeRa.Commands.Controls.ColorPopupControlContainer();
@@ -168,6 +169,7 @@ namespace QuabeRa.Diagram.Core.Forms {
                 if(session.IsNewObject(viewModel.DiagramData))
                     EventPublisher.SendEvent(new Data.Events.DeleteObjectEvent(viewModel.DiagramData));
             }
+            base.OnFormClosing(e);
         }
         private void iClose_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             this.Close();
@@ -186,6 +188,8 @@ namespace QuabeRa.Diagram.Core.Forms {
         /// false.
         /// </summary>
         protected override void Dispose(bool disposing) {
+            if(session != null)
+                session.AfterCommitTransaction -= Session_AfterCommitTransaction;
             viewModel.Dispose();
             if(disposing && (components != null)) {
                 components.Dispose();

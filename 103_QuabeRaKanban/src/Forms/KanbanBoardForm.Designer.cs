@@ -6,6 +6,10 @@ namespace QuabeRa.Kanban.Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (projectSession != null)
+            {
+                projectSession.AfterCommitTransaction -= ProjectSession_AfterCommitTransaction;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

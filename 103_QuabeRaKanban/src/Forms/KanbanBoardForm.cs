@@ -16,6 +16,8 @@ namespace QuabeRa.Kanban.Forms
 
         private IKanbanBoardViewModel viewModel;
 
+        private Session projectSession;
+
         public KanbanBoardForm(IKanbanBoardViewModel viewModel)
         {
             InitializeComponent();
@@ -39,20 +41,23 @@ namespace QuabeRa.Kanban.Forms
 
             // Any commit on the board's session raises this, including commits that touch other
             // objects. So the window either closes or refreshes its caption after every save.
-            viewModel.Project.Session.AfterCommitTransaction += (c, e) =>
-            {
-                // Once the board is committed as deleted, the window closes instead of showing a
-                // removed record.
-                if (viewModel.Project.Session.IsObjectMarkedDeleted(viewModel.Project))
-                {
-                    Close();
-                    return;
-                }
-
-                UpdateText();
-            };
+            projectSession = viewModel.Project.Session;
+            projectSession.AfterCommitTransaction += ProjectSession_AfterCommitTransaction;
 
             InitializeCommands();//put after UI Initialization
+        }
+
+        private void ProjectSession_AfterCommitTransaction(object sender, System.EventArgs e)
+        {
+            // Once the board is committed as deleted, the window closes instead of showing a
+            // removed record.
+            if (viewModel.Project.Session.IsObjectMarkedDeleted(viewModel.Project))
+            {
+                Close();
+                return;
+            }
+
+            UpdateText();
         }
 
         private void InitializeCommands()
@@ -95,6 +100,7 @@ namespace QuabeRa.Kanban.Forms
                 // If the view model answers false, the window stays open.
                 e.Cancel = !viewModel.QueryCanClose();
             }
+            base.OnFormClosing(e);
         }
         #endregion
 
