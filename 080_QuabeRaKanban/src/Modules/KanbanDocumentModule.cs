@@ -54,6 +54,7 @@ namespace QuabeRa.Kanban.Modules
 
             control.Dock = System.Windows.Forms.DockStyle.Fill;
             pnlControl.Controls.Add(control);
+            control.BringToFront();
 
             this.KanbanViewModel.LinkControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.linksPage.Controls.Add(this.KanbanViewModel.LinkControl);

@@ -69,6 +69,7 @@ namespace QuabeRa.Kanban.Modules
             var kanbanBoard = (UserControl)KanbanViewModel.Control;
             kanbanBoard.Dock = DockStyle.Fill;
             pnlControl.Controls.Add(kanbanBoard);
+            kanbanBoard.BringToFront();
             KanbanViewModel.LinkControl.Dock = DockStyle.Fill;
             linksPage.Controls.Add(KanbanViewModel.LinkControl);
             // Read-only hides only these items. Save, Print, Close, Edit card, Note and the Images

@@ -87,6 +87,7 @@ namespace QuabeRa.Kanban.Modules
             var ctrl = (UserControl)KanbanViewModel.Control;
             ctrl.Dock = DockStyle.Fill;
             pnlControl.Controls.Add(ctrl);
+            ctrl.BringToFront();
 
             KanbanViewModel.LinkControl.Dock = DockStyle.Fill;
             linksPage.Controls.Add(KanbanViewModel.LinkControl);
