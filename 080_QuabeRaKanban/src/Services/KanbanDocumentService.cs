@@ -396,18 +396,6 @@ namespace QuabeRa.Kanban.Services
             return null;
         }
 
-        /// <summary>
-        /// Tries the card's link item first. Only if none is found does it look up the document by
-        /// its type in the board session.
-        /// </summary>
-        private IModuleObject GetModuleObject(ContentTypeEnum type, string id)
-        {
-            IModuleObject doc = GetModuleObject(id);
-            if (doc != null) return doc;
-            Type objectType = moduleService.GetObjectType(type);
-            return GetModuleObject(objectType, id);
-        }
-
         private KanbanCardDocumentItem GetDocumentItem(string id)
         {
             foreach (var card in board.Cards)
@@ -521,10 +509,9 @@ namespace QuabeRa.Kanban.Services
                 {
                     foreach (KanbanCardDocumentItem item in task.Documents.ToList())
                     {
-                        // Resolved through the private overload. With a card selected, this
-                        // returns the link item itself; otherwise it returns the document from the
-                        // board session.
-                        ModuleObjectBase doc = (ModuleObjectBase)GetModuleObject(item.ContentType, item.DocumentId);
+                        // Resolved by its module type in the board session, so the linked document
+                        // itself is returned rather than the link item.
+                        ModuleObjectBase doc = GetModuleObject(moduleService.GetObjectType(item.ContentType), item.DocumentId) as ModuleObjectBase;
                         if (doc != null) doc.Delete();
                     }
                 }
