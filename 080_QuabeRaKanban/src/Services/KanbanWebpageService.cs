@@ -44,6 +44,10 @@ namespace QuabeRa.Kanban.Services
 
         private void ViewModel_SelectedCardChangedEvent(object sender, EventArgs e)
         {
+            if (card == null)
+            {
+                return;
+            }
             webpageControl.Url = card.Url;
         }
 
