@@ -45,9 +45,8 @@ namespace QuabeRa.Kanban.ViewModels
 
 			if (webPageService == null)
 			{
-				// This web page service is always created with read-only false, whatever ReadOnly
-				// is at this point.
-				webPageService = new KanbanWebpageService(this, false);
+				// This web page service is created with the ReadOnly value at this point.
+				webPageService = new KanbanWebpageService(this, ReadOnly);
 			}
 		}
 
