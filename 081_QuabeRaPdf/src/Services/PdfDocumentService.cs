@@ -230,6 +230,7 @@ namespace QuabeRa.Pdf.Services
             // Saved before the form opens, so the entry is persisted even if the form is closed
             // without saving.
             viewModel.Save();
+            UpdatePageDocuments();
             moduleService.ShowDocumentForm(moduleObject, false);
         }
 
@@ -387,8 +388,7 @@ namespace QuabeRa.Pdf.Services
             if (this.Pdf.Documents != null)
             {
                 var id = message.Id;
-                var item = this.Pdf.Documents.FirstOrDefault(c => c.DocumentId == id);
-                if (item != null)
+                foreach (var item in this.Pdf.Documents.Where(c => c.DocumentId == id).ToList())
                 {
                     int page = item.PageNumber;
                     Pdf.Documents.Remove(item);

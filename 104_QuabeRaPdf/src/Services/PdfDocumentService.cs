@@ -203,6 +203,7 @@ namespace QuabeRa.Pdf.Services
             Pdf.Documents.Add(documentItem);
             // The link is saved before the form opens, so it exists even if the form is cancelled.
             viewModel.Save();
+            UpdatePageDocuments();
             
             moduleService.ShowDocumentForm(obj, false);
 
@@ -353,8 +354,7 @@ namespace QuabeRa.Pdf.Services
             {
                 //module was deleted
                 string id = ((IModuleViewModelObject)message.Object).Id;
-                var link = Pdf.Documents.FirstOrDefault(c => c.DocumentId == id);
-                if (link != null)
+                foreach (var link in Pdf.Documents.Where(c => c.DocumentId == id).ToList())
                 {
                     int page = link.PageNumber;
                     Pdf.Documents.Remove(link);
