@@ -79,12 +79,16 @@ namespace QuabeRa.Pdf.Services
 
 
             // Clear first, so a page without an address never shows the previous page's address.
+            // Showing a page is no edit, so the address handler is off meanwhile; else the
+            // clearing would delete the page's record.
+            webpageControl.AddressChangedEvent -= WebpageControl_AddressChangedEvent;
             webpageControl.Clear();
             var currentPage = pdfObject.Webpages.FirstOrDefault(c => c.PageNo == currentPageNumber);
             if (currentPage != null && !string.IsNullOrEmpty(currentPage.Url))
             {
                 webpageControl.Url = currentPage.Url;
             }
+            webpageControl.AddressChangedEvent += WebpageControl_AddressChangedEvent;
         }
 
         public void InitializeWebpage(int pageNo)
@@ -124,6 +128,7 @@ namespace QuabeRa.Pdf.Services
                 {
                     pdfObject.Webpages.Remove(currentPage);
                     currentPage.DeleteObject();
+                    WebpagesChanged = true;
                 }
             }
         }
