@@ -73,7 +73,7 @@ namespace QuabeRa.Pdf.ViewModels
 
             // Cleared after base.Save so the flag drops only once the save call has returned
             // without throwing.
-            webpageService.WebpagesChanged = false;
+            if (webpageService != null) webpageService.WebpagesChanged = false;
         }
 
         /// <summary>

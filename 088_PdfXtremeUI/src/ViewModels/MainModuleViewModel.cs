@@ -78,7 +78,7 @@ namespace PdfXtreme.UI.ViewModels
             base.Save();
             // Cleared only after a successful base save, so a cancelled save keeps the webpage
             // changes pending.
-            webpageService.WebpagesChanged = false;
+            if (webpageService != null) webpageService.WebpagesChanged = false;
         }
 
         public override bool Edit()
