@@ -286,9 +286,10 @@ namespace QuabeRa.Pdf.ViewModels
                     {
                         Stream stream = File.OpenRead(dialog.FileName);
                         stream.Flush();
-                        // Reading the bytes moves the stream; SetPdfSource uses the same stream
-                        // afterwards.
+                        // Reading the bytes moves the stream, so it is rewound before SetPdfSource
+                        // uses it.
                         Pdf.Content = PdfHelper.GetByteArray(stream);
+                        stream.Seek(0, SeekOrigin.Begin);
                         SetPdfSource(stream);
                         needSave = true;
                     }
@@ -557,6 +558,11 @@ namespace QuabeRa.Pdf.ViewModels
                 if (Pdf?.Content != null)
                 {
                     SetPdfSource(new MemoryStream(Pdf.Content));
+                }
+                else
+                {
+                    Viewer.CloseDocument();
+                    pdfLoaded = false;
                 }
             }
 

@@ -51,7 +51,12 @@ namespace QuabeRa.Pdf.ViewModels
             // is assigned.
             if (pdf?.Content != null)
                 SetPdfSource(new MemoryStream(Pdf.Content));
-            
+            else if (pdfControl != null)
+            {
+                pdfControl.CloseDocument();
+                pdfLoaded = false;
+            }
+
             if (linkService != null)
             {
                 linkService.InitializeLinks();
@@ -123,6 +128,7 @@ namespace QuabeRa.Pdf.ViewModels
                         Stream stream = File.OpenRead(openFileDialog.FileName);
                         stream.Flush();
                         Pdf.Content = PdfHelper.GetByteArray(stream);
+                        stream.Seek(0, SeekOrigin.Begin);
                         SetPdfSource(stream);
                         // Marks the newly read content as unsaved until Save clears the flag.
                         needSave = true;
