@@ -90,6 +90,8 @@ namespace QuabeRa.Modules.Rest.Controllers
         protected override void OnActivated()
         {
             base.OnActivated();
+            actionScripts.SelectedItemChanged -= ActionScripts_SelectedItemChanged;
+            actionScripts.SelectedItemChanged += ActionScripts_SelectedItemChanged;
         }
         protected override void OnViewControlsCreated()
         {
@@ -97,8 +99,8 @@ namespace QuabeRa.Modules.Rest.Controllers
         }
         protected override void OnDeactivated()
         {
-            // Unsubscribing here while the constructor subscribes once means a controller
-            // reactivated after deactivation no longer reacts to a choice.
+            // Unsubscribing here is balanced by the subscription in OnActivated, so a controller
+            // reactivated after deactivation still reacts to a choice.
             actionScripts.SelectedItemChanged -= ActionScripts_SelectedItemChanged;
             base.OnDeactivated();
         }
