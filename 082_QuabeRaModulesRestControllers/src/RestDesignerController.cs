@@ -157,6 +157,10 @@ namespace QuabeRa.Modules.Rest.Controllers
         /// </summary>
         private void ShowScript(IRestForm form, ScriptMethod method)
         {
+            if (form == null)
+            {
+                return;
+            }
             var xaml = GetScript(form, method);
             var scriptMdlVwModel = TypeRepository.GetItem<IRestDesignerViewModel>();
 
