@@ -92,11 +92,14 @@ namespace QuabeRa.Modules.Rest.Controllers
                     }
                     catch(Exception)
                     {
+                        throw;
                     }
                     finally
                     {
                         EventPublisher.SendEvent(new CloseWaitFormEvent());
                     }
+                    // The script has created the record, so the standard new object is not needed.
+                    e.Cancel = true;
 
                 } else
                 {
@@ -118,7 +121,10 @@ namespace QuabeRa.Modules.Rest.Controllers
             if (Frame.Context != TemplateContext.PopupWindow)
             {
                 Frame.GetController<NewObjectViewController>().ObjectCreating -= RestFormController_ObjectCreating;
-                restForm.OnSavingEvent -= RestForm_OnSavingEvent;
+                if (restForm != null)
+                {
+                    restForm.OnSavingEvent -= RestForm_OnSavingEvent;
+                }
             }
             base.OnDeactivated();
         }
