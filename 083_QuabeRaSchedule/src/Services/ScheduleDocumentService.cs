@@ -400,7 +400,7 @@ namespace QuabeRa.Schedule.Services {
                     // Iterates over a copy of the links, so the loop does not rely on the
                     // collection staying unchanged while modules are being deleted.
                     foreach (var doc in appt.Documents.ToList()) {
-                        var module = (ModuleObjectBase)GetModuleObject(doc.ContentType, doc.DocumentId);
+                        var module = (ModuleObjectBase)GetModuleObject(moduleService.GetObjectType(doc.ContentType), doc.DocumentId);
                         if (module != null) {
                             module.Delete();
                         }
