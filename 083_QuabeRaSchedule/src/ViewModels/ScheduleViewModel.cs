@@ -195,8 +195,8 @@ namespace QuabeRa.Schedule.ViewModels
         private bool UpdateLabel(ScheduleLabelObject label)
         {
             var storage = DataStorage.Appointments.Labels;
-            // Looked up by ObjectId here, while labels are created and removed by LabelID.
-            var storedLabel = storage.GetById(label.ObjectId);
+            // Looked up by LabelID, the same id labels are created and removed by.
+            var storedLabel = storage.GetById(label.LabelID);
 
             if (storedLabel == null)
             {
@@ -223,6 +223,7 @@ namespace QuabeRa.Schedule.ViewModels
         private void InitializeLabels()
         {
             var storage = DataStorage.Appointments.Labels;
+            storage.Clear();
 
             foreach (var label in Project.Labels)
             {
@@ -493,14 +494,17 @@ namespace QuabeRa.Schedule.ViewModels
         #endregion
 
         /// <summary>
-        /// Only new labels are added here. Changes to existing labels go through UpdateLabel.
+        /// New labels are added here. Changes to existing labels go through UpdateLabel.
         /// </summary>
         public void Handle(BeforeSaveEvent message)
         {
-            if (message.ObjectType == typeof(ScheduleLabelObject) && message.IsNew)
+            if (message.ObjectType == typeof(ScheduleLabelObject))
             {
                 var label = message.Object as ScheduleLabelObject;
-                CreateNewLabel(label);
+                if (message.IsNew)
+                    CreateNewLabel(label);
+                else
+                    UpdateLabel(label);
             }
         }
     }
