@@ -23,9 +23,9 @@ namespace QuabeRa.Spreadsheet.Helper
 
         public static void ClearCellBorder(Cell cell)
         {
-            // Reapplying the Normal style drops all four borders, but also any other formatting
+            // Removes all four borders and leaves any other formatting
             // set directly on the cell.
-            cell.Style = cell.Worksheet.Workbook.Styles[BuiltInStyleId.Normal];
+            cell.Borders.RemoveBorders();
         }
 
         /// <summary>

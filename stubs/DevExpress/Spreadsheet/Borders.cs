@@ -17,5 +17,14 @@ namespace DevExpress.Spreadsheet
         public Border TopBorder { get; }
         public Border RightBorder { get; }
         public Border BottomBorder { get; }
+
+        /// <summary>Clears the four sides; the rest of the cell's format stays.</summary>
+        public void RemoveBorders()
+        {
+            LeftBorder.LineStyle = BorderLineStyle.None;
+            TopBorder.LineStyle = BorderLineStyle.None;
+            RightBorder.LineStyle = BorderLineStyle.None;
+            BottomBorder.LineStyle = BorderLineStyle.None;
+        }
     }
 }
