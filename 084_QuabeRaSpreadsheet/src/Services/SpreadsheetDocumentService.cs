@@ -466,7 +466,7 @@ namespace QuabeRa.Spreadsheet.Services
             // at once in the document's own session.
             if (message.ObjectType == typeof(SpreadsheetDocumentItem))
             {
-                doc = SpreadsheetData.Documents.FirstOrDefault(c => c.DocumentId == message.Id);
+                doc = SpreadsheetData.Documents.FirstOrDefault(c => c.GetKey().ToString() == message.Id);
                 if (doc != null)
                 {
                     var document = moduleService.GetModuleObject(doc.ContentType, doc.DocumentId);
