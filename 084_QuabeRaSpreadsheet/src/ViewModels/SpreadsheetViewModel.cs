@@ -44,12 +44,15 @@ namespace QuabeRa.Spreadsheet.ViewModels
             get { return spreadsheetControl; }
             set
             {
-                // A null assignment is ignored; each non-null control reloads content and runs
-                // RegisterServices.
+                // A null assignment is ignored; each non-null control reloads content when an
+                // object is attached and runs RegisterServices.
                 if (value != null)
                 {
                     spreadsheetControl = value;
-                    Load();
+                    if (Spreadsheet != null)
+                    {
+                        Load();
+                    }
                     RegisterServices();
                 }
             }
