@@ -63,13 +63,14 @@ namespace QuabeRa.Word.Controllers
             try
             {
                 // The wait form is closed inside MergeTemplate after the merge; an exception
-                // thrown before that point leaves no close event sent.
+                // thrown before that point is handled below, which also closes the wait form.
                 EventPublisher.SendEvent(new ShowWaitFormEvent());
                 MergeTemplate(template);
             }
             catch (Exception ex)
             {
-
+                EventPublisher.SendEvent(new CloseWaitFormEvent());
+                MessageBox.Show(ex.Message, "Document Templates", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void MergeTemplate(DocumentMergeObject template)
