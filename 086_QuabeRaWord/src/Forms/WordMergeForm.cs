@@ -19,6 +19,7 @@ namespace QuabeRa.Word.Forms
         public WordMergeForm(IDocumentMergeViewModel ViewModel)
         {
             InitializeComponent();
+            FormClosing += MergeForm_FormClosing;
             FormHelper.SetIcon(this);
             viewModel = ViewModel;
             // Load runs before UpdateText, which reads the name from the view model.
@@ -135,16 +136,12 @@ namespace QuabeRa.Word.Forms
         private void MergeForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closes not started by the user, such as application shutdown, close without asking.
-            if (e.CloseReason != CloseReason.UserClosing)
+            // OnFormClosing has already asked about unsaved changes; a refusal ends here.
+            if (e.CloseReason != CloseReason.UserClosing || e.Cancel)
             {
                 return;
             }
 
-            if (viewModel.NeedSave || Modified)
-            {
-                this.BringToFront();
-                e.Cancel = !viewModel.QueryCanClose();
-            }
             // A template that was never stored is discarded when the user closes the form.
             if (viewModel.ObjectSpace.IsNewObject(viewModel.DocumentData))
             {
@@ -166,6 +163,7 @@ namespace QuabeRa.Word.Forms
                 this.BringToFront();
                 e.Cancel = !viewModel.QueryCanClose();
             }
+            base.OnFormClosing(e);
         }
 
         private void iClose_ItemClick(object sender, ItemClickEventArgs e)
