@@ -534,10 +534,11 @@ namespace QuabeRa.Word.Services
 
             if (message.ObjectType == typeof(WordDocumentItem))
             {
-                var doc = Document.Documents.FirstOrDefault(c => c.DocumentId == message.Id);
+                var doc = Document.Documents.FirstOrDefault(c => c.GetKey().ToString() == message.Id);
 
                 if (doc != null)
                 {
+                    Document.Documents.Remove(doc);
                     var obj = moduleService.GetModuleObject(doc.ContentType, doc.DocumentId);
 
                     if (obj != null)
