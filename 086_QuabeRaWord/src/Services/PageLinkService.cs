@@ -114,7 +114,7 @@ namespace QuabeRa.Word.Services
         public void ClearAllLinks()
         {
             viewModel.ClearLinks();
-            InitializeLinks();
+            InitializeLinks(CurrentPageIndex);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace QuabeRa.Word.Services
             {
                 viewModel.RemoveLink();
                 LinksChanged = true;
-                InitializeLinks();
+                InitializeLinks(CurrentPageIndex);
             }
         }
 

@@ -60,7 +60,7 @@ namespace QuabeRa.Pdf.Services
                 pdfObject.Links.Remove(d);
             }
 
-            InitializeLinks(currentPageNumber);
+            InitializeLinks();
         }
 
         private void Viewer_CurrentPageChanged(object sender, PdfCurrentPageChangedEventArgs e)
@@ -113,7 +113,7 @@ namespace QuabeRa.Pdf.Services
 
                 // Nothing in this class ever resets the flag to false.
                 LinksChanged = true;
-                InitializeLinks(currentPageNumber);
+                InitializeLinks();
             }
         }
 

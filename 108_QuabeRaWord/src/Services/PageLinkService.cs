@@ -69,7 +69,7 @@ namespace QuabeRa.Word.Services
         public void ClearAllLinks()
         {
             viewModel.ClearLinks();
-            InitializeLinks();
+            InitializeLinks(CurrentPageIndex);
         }
 
         public void InitializeLinks(int page)
@@ -97,7 +97,7 @@ namespace QuabeRa.Word.Services
             {
                 viewModel.RemoveLink();
                 LinksChanged = true;
-                InitializeLinks();
+                InitializeLinks(CurrentPageIndex);
             }
         }
 
