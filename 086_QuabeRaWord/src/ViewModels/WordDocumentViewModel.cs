@@ -35,9 +35,9 @@ namespace QuabeRa.Word.ViewModels
         {
             get
             {
-                // A document without a name always counts as unsaved, so closing prompts for a
+                // An editable document without a name counts as unsaved, so closing prompts for a
                 // name.
-                if (Document.Name.IsNullOrEmpty())
+                if (Document != null && !ReadOnly && !IsDeleted && Document.Name.IsNullOrEmpty())
                     return true;
                 return base.NeedSave;
             }
