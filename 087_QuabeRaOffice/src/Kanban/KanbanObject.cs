@@ -191,6 +191,7 @@ namespace QuabeRa.Office.Kanban
 
             // Categories are copied as new instances so edits on the copy do not change the source
             // board's lists.
+            clone.LabelCategories = new KanbanLabelCollection();
             foreach (var item in this.LabelCategories)
             {
                 var newlabel = new KanbanLabel();
@@ -199,6 +200,7 @@ namespace QuabeRa.Office.Kanban
                 clone.LabelCategories.Add(newlabel);
             }
 
+            clone.StatusCategories = new KanbanStatusCollection();
             foreach (var item in this.StatusCategories)
             {
                 var newStatus = new KanbanStatus();
