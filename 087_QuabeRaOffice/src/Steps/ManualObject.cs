@@ -97,15 +97,15 @@ namespace QuabeRa.Office.Steps
         }
 
         /// <summary>
-        /// Unlike the other properties, the setter assigns the field directly, so no change
-        /// notification is raised and the object is not marked modified by this setter.
+        /// Like the other properties, the setter raises a change notification and marks the object
+        /// modified.
         /// </summary>
         public string Category
         {
             get { return _Category; }
             set
             {
-                _Category = value;
+                SetProperty(ref _Category, value, "Category");
             }
         }
 
