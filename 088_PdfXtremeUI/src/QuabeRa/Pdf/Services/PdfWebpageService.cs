@@ -25,6 +25,7 @@ namespace QuabeRa.Pdf.Services {
             viewer.CurrentPageChanged += Viewer_CurrentPageChanged;
             this.webpageControl = new Browser.WebUrlControl();
             this.webpageControl.IsReadOnly = readOnly;
+            this.webpageControl.AddressChangedEvent += WebpageControl_AddressChangedEvent;
         }
         void WebpageControl_AddressChangedEvent(object sender, EventArgs e) {
             SaveCurrentPage();
@@ -46,12 +47,15 @@ namespace QuabeRa.Pdf.Services {
                 pdfObject.SaveChanges();
             }
             // Cleared first so a page with no stored address shows an empty control instead of the
-            // previous page's address.
+            // previous page's address. Showing a page is no edit, so the address handler is off
+            // meanwhile; else the clearing would delete the page's record.
+            this.webpageControl.AddressChangedEvent -= WebpageControl_AddressChangedEvent;
             this.webpageControl.Clear();
             var page = pdfObject.Webpages.FirstOrDefault(c => c.PageNo == currentPageNumber);
             if (page != null && !string.IsNullOrEmpty(page.Url)) {
                 this.webpageControl.Url = page.Url;
             }
+            this.webpageControl.AddressChangedEvent += WebpageControl_AddressChangedEvent;
         }
         public void InitializeWebpage(int pageNo) {
             // Repeated notifications for the same page do nothing. The page being left must be
@@ -65,7 +69,7 @@ namespace QuabeRa.Pdf.Services {
         }
         /// <summary>
         /// An empty address removes and deletes the current page's record. A non-empty one creates
-        /// the record if needed, and WebpagesChanged is set only when the stored address differs.
+        /// the record if needed; WebpagesChanged is set on a deletion or a differing address.
         /// </summary>
         void SaveCurrentPage() {
             var page = pdfObject.Webpages.FirstOrDefault(c => c.PageNo == currentPageNumber);
@@ -83,6 +87,7 @@ namespace QuabeRa.Pdf.Services {
             else if (page != null) {
                 pdfObject.Webpages.Remove(page);
                 page.Delete();
+                this.WebpagesChanged = true;
             }
         }
 
