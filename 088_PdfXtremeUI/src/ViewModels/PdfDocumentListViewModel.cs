@@ -24,7 +24,10 @@ namespace PdfXtreme.UI.ViewModels
 
         public override void OpenDocument()
         {
-            // Assumes a selected item; unlike EditDocument there is no null check here.
+            // Like EditDocument, does nothing when no item is selected.
+            if (SelectedItem == null)
+                return;
+
             this.DocumentViewModel.OpenDocument(((PdfDocumentItem)SelectedItem).DocumentId, ReadOnly);
         }
 
