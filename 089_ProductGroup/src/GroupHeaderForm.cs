@@ -206,9 +206,9 @@ namespace ProductGroup
             }
             else
             {
-                // This compares the group name, not the group type, with INSTORE, and returns
-                // false without any message.
-                if (UIManager.IsChainStore && _group.TagName.ToUpper() != "INSTORE")
+                // This compares the group type with INSTORE, and returns false without any
+                // message.
+                if (UIManager.IsChainStore && _group.TagGroup.ToUpper() != "INSTORE")
                     return false;
 
                 TagDto tag = ScreenToDto();
