@@ -350,9 +350,9 @@ namespace ProductGroup
                 {
                     MessageBox.Show(rsp.Status.Message, "Product Group",
                                     MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
-                    // This subscribes the handler without checking _keyDownHooked, so it can be
-                    // attached more than once.
-                    KeyDown += new System.Windows.Forms.KeyEventHandler(this.GroupItemsForm_KeyDown);
+                    // This subscribes the handler only if _keyDownHooked shows it is not already
+                    // attached.
+                    HookKeyDown();
                     return;
                 }
                 else if (rsp.Status.Successful && rsp.DuplicateSkuCount > 1)
