@@ -151,7 +151,9 @@ namespace ProductGroup
             TagDto dto = new TagDto();
             dto.TagId = tagid;
             dto.TagName = lvi.SubItems[0].Text;
-            // Assumes a type is still selected, because names are only loaded for a selected type.
+            // The group type comes from the selected type; nothing opens when no type is selected.
+            if (groupTypesListView.SelectedIndices.Count == 0)
+                return;
             dto.TagGroup = groupTypesListView.Items[groupTypesListView.SelectedIndices[0]].Text;
 
             GroupHeaderForm gH = new GroupHeaderForm(dto, _groupTypeList, this);
@@ -200,6 +202,8 @@ namespace ProductGroup
 
             if (UIManager.IsChainStore)
             {
+                if (groupTypesListView.SelectedIndices.Count == 0)
+                    return;
                 string grpType = groupTypesListView.Items[groupTypesListView.SelectedIndices[0]].Text;
                 // Chain-store users may delete only groups whose type is INSTORE, compared
                 // case-insensitively.
