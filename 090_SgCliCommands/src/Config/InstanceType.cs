@@ -26,9 +26,8 @@ namespace SgCli.Commands.Config
                 return -1;
             }
 
-            // Accepts any letter case here, but the folder checks below compare exactly, so a
-            // lower-case value updates global.config and SgCronDService only and is stored as
-            // typed.
+            // Accepts any letter case here; the value is stored and compared in upper case.
+            NewValue = NewValue.ToUpper();
             if ((NewValue.ToUpper()!="CS") && (NewValue.ToUpper()!="HQ") && (NewValue.ToUpper()!="SS"))
             {
                 Console.WriteLine("ERROR: invalid instance type.  Must be CS,HQ or SS");
