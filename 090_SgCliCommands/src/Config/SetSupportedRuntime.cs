@@ -115,8 +115,8 @@ namespace SgCli.Commands.Config
 
             if (runtimeNode != null)
             {
-                // The lookup assumes the node has an sku attribute.
-                var existing = runtimeNode.Attributes["sku"].InnerText;
+                // The sku attribute is optional; when it is absent it is added below.
+                var existing = runtimeNode.Attributes["sku"]?.InnerText;
 
                 if (existing == _appConfigSku)
                 {
@@ -124,7 +124,7 @@ namespace SgCli.Commands.Config
                     return;
                 }
 
-                runtimeNode.Attributes["sku"].InnerText = _appConfigSku;
+                ((global::System.Xml.XmlElement)runtimeNode).SetAttribute("sku", _appConfigSku);
 
                 var docSettings = new global::System.Xml.XmlWriterSettings();
                 docSettings.Indent = true;
@@ -170,7 +170,7 @@ namespace SgCli.Commands.Config
 
             if (targetFrameworkNode != null)
             {
-                var existing = targetFrameworkNode.Attributes["targetFramework"].InnerText;
+                var existing = targetFrameworkNode.Attributes["targetFramework"]?.InnerText;
 
                 if (existing == _webConfigTargetFramework)
                 {
@@ -178,7 +178,7 @@ namespace SgCli.Commands.Config
                   return;
                 }
 
-                targetFrameworkNode.Attributes["targetFramework"].InnerText = _webConfigTargetFramework;
+                ((global::System.Xml.XmlElement)targetFrameworkNode).SetAttribute("targetFramework", _webConfigTargetFramework);
 
                 var docSettings = new global::System.Xml.XmlWriterSettings();
                 docSettings.Indent = true;
