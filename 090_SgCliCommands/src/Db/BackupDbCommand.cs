@@ -60,9 +60,9 @@ END";
 					return;
 				}
 
-				// "hh" is the 12-hour clock with no AM/PM, so backups taken 12 hours apart on the
-				// same day get the same name. INIT then overwrites the earlier file.
-				var backupFilename = $"{dbName}_{DateTime.Now:yyyyMMdd-hhmmss}.BAK";
+				// "HH" is the 24-hour clock, so backups taken 12 hours apart on the
+				// same day get different names and INIT does not overwrite the earlier file.
+				var backupFilename = $"{dbName}_{DateTime.Now:yyyyMMdd-HHmmss}.BAK";
 				Log.Debug("backing up database {0} to {1}", dbName, backupFilename);
 				var sw = Stopwatch.StartNew();
 				var sql = @"BACKUP DATABASE [{{DBNAME}}] TO  
