@@ -1,5 +1,6 @@
 using CliSharp;
 using System;
+using System.Diagnostics;
 
 namespace SgCli.Commands.System
 {
@@ -8,9 +9,9 @@ namespace SgCli.Commands.System
 	{
 		public int Execute()
 		{
-			// Environment.TickCount is a signed 32-bit count of milliseconds, so it wraps to a
-			// negative value after about 24.9 days of uptime.
-			TimeSpan t = TimeSpan.FromMilliseconds(Environment.TickCount);
+			// The stopwatch's timestamp is a 64-bit count since boot; the 32-bit
+			// Environment.TickCount wraps after about 24.9 days.
+			TimeSpan t = TimeSpan.FromSeconds(Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency);
 			Console.WriteLine("Uptime: {0}", t.ToString("g"));
 			return 0;
 		}
