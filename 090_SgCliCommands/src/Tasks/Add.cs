@@ -71,8 +71,8 @@ namespace SgCli.Commands.Tasks
 					WorkingDir = Path.GetDirectoryName(fi.FullName);
 				}
 
-				// The key is opened writable; if the key is absent, OpenSubKey returns null.
-				using (var regKey = Registry.LocalMachine.OpenSubKey(@"Software\CydeRex\sgcrond", true))
+				// The key is opened writable, and created if it is absent.
+				using (var regKey = Registry.LocalMachine.CreateSubKey(@"Software\CydeRex\sgcrond"))
 				{
 					// Names are compared case-sensitively here, while registry key names are not
 					// case-sensitive.

@@ -16,7 +16,7 @@ namespace SgCli.Commands.Tasks
 			using (var regKey = Registry.LocalMachine.OpenSubKey(@"Software\CydeRex\sgcrond"))
 			{
 				var allEntries = new List<CronEntry>();
-				var subKeys = regKey.GetSubKeyNames();
+				var subKeys = regKey?.GetSubKeyNames() ?? new string[0];
 				foreach (var subKey in subKeys)
 				{
 					var sg = regKey.OpenSubKey(subKey);
