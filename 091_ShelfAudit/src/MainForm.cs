@@ -169,9 +169,8 @@ namespace ShelfAudit {
 				// and loads the scanned data as a UPC.
 				if (!response.Status.Successful && response.DuplicateSkuCount == 0) {
 					MessageBox.Show(response.Status.Message, "PriceAudit", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-					// This subscribes MainForm_KeyDown again without going through HookKeyDown, so
-					// the handler can be attached more than once.
-					KeyDown += new KeyEventHandler(MainForm_KeyDown);
+					// The key handler is re-attached through HookKeyDown, so it is never attached twice.
+					HookKeyDown();
 					return;
 				}
 
@@ -187,10 +186,13 @@ namespace ShelfAudit {
 					return;
 				}
 
-				// A unique SKU is converted to its UPC before loading; otherwise the text box
-				// keeps its previous contents.
+				// A unique SKU is converted to its UPC before loading; otherwise the scanned data
+				// is loaded as it is.
 				if (response.Status.Successful && response.DuplicateSkuCount == 0) {
 					itemTextBox.Text = response.Upc;
+				}
+				else {
+					itemTextBox.Text = args.Data;
 				}
 			} 
 			else {
@@ -931,20 +933,22 @@ namespace ShelfAudit {
 
 		private void GetItem() {
 			SetWait("Loading Item");
+			_notesText = null;
+			_normalUnitPrice = 0m;
 
 			var request = new GetAuditInfoRequest();
 			request.Upc = itemTextBox.Text;
 
 			GetAuditInfoResponse response = WebRefHelper.ItemService.GetAuditInfo(request);
 			// Treated as not on file either when the call fails or when it succeeds but returns no
-			// UPC. The flag comes from the response audit info, which must be present here.
+			// UPC. The flag comes from the response audit info when one is returned.
 			if (!response.ResponseInfo.Successful || response.Item.Upc == null) {
 
 				ClearItem();
 				upcLabel.Text = WELVAVOUtils.ExpandUpc(itemTextBox.Text);
 				itemDescriptionLabel.Text = "NOT ON FILE";
 				messageLabel.Text = response.ResponseInfo.Message;
-				NotOnFileCheckbox.Checked = response.AuditInfo.NotOnFileFlag;
+				NotOnFileCheckbox.Checked = response.AuditInfo != null && response.AuditInfo.NotOnFileFlag;
 
 				// This overwrites the service message set two lines above, so only the not-on-file
 				// text stays visible.
@@ -1190,7 +1194,7 @@ namespace ShelfAudit {
 			// form has no editor for them.
 			request.ProductAuditInfo.Notes = _notesText;
 			// This is the normal unit price kept from the last GetItem, not the current or deal
-			// price. It stays unchanged until the next successful load.
+			// price. It is zero when the last loaded item was not on file.
 			request.ProductAuditInfo.SystemPrice = _normalUnitPrice;
 
 			UpdateAuditInfoResponse response = WebRefHelper.ItemService.UpdateAuditInfo(request);
