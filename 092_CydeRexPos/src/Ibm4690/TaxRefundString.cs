@@ -1,20 +1,16 @@
 namespace CydeRex.Pos.Ibm4690
 {
     /// <summary>
-    /// Adds no decoding of its own. Its own substrings field is separate from the base class field,
-    /// so base amount properties see null when built through this constructor.
+    /// Adds no decoding of its own; the base TaxString's amount properties read the fields.
     /// </summary>
     public class TaxRefundString : TaxString
     {
-        private string[] _substrings;
-
         public TaxRefundString()
         {
         }
 
-        public TaxRefundString(string[] substrings)
+        public TaxRefundString(string[] substrings) : base(substrings)
         {
-            _substrings = substrings;
         }
 
     }

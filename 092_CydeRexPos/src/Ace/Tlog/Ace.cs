@@ -500,7 +500,7 @@ namespace CydeRex.Pos.Ace.Tlog {
                 // text is not treated as bits.
                 HeaderIndicat1Enum i = (HeaderIndicat1Enum)double.Parse(s);
                 return i != 0 &&
-                       (i & HeaderIndicat1Enum.AdditionalRecords) == 0;
+                       (i & HeaderIndicat1Enum.AdditionalRecords) != 0;
             }
         }
 
@@ -509,7 +509,7 @@ namespace CydeRex.Pos.Ace.Tlog {
                 string s = TlogHelpers.Unpack(this._substrs[14]);
                 HeaderIndicat1Enum i = (HeaderIndicat1Enum)double.Parse(s);
                 return i != 0 &&
-                       (i & HeaderIndicat1Enum.NotFirstRecord) == 0;
+                       (i & HeaderIndicat1Enum.NotFirstRecord) != 0;
             }
         }
 
@@ -788,9 +788,9 @@ namespace CydeRex.Pos.Ace.Tlog {
                 string s = TlogHelpers.Unpack(this._substrs[5]);
                 decimal v = decimal.Parse(s);
                 v /= 100;
-                // This applies the same rule as SaleQuantity: a price of zero or less is reported
-                // as 1.
-                return v > decimal.Zero ? v : decimal.One;
+                // Unlike SaleQuantity, the price is returned as parsed, so a zero price reads as
+                // zero.
+                return v;
             }
         }
 
@@ -890,12 +890,9 @@ namespace CydeRex.Pos.Ace.Tlog {
     }
 
     /// <summary>
-    /// This class keeps its own array. The base TaxString array stays null, and the inherited
-    /// amount getters read only that base array.
+    /// The constructor passes its fields to the base TaxString, whose amount getters read them.
     /// </summary>
     public class TaxRefundString : TaxString {
-        private string[] _substrings;
-
         ///<summary>
         ///Creates a new TaxRefundString object.
         ///</summary>
@@ -905,8 +902,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         ///<summary>
         ///Creates a new TaxRefundString object.
         ///</summary>
-        public TaxRefundString(string[] substrings) {
-            this._substrings = substrings;
+        public TaxRefundString(string[] substrings) : base(substrings) {
         }
     }
 
