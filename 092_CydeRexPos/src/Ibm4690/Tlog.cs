@@ -2073,12 +2073,11 @@ namespace CydeRex.Pos.Ibm4690
 						ItemEntryString dItem = it.Deposits[j] as ItemEntryString;
 						decimal sixqty = 0; // always positive
 						decimal sixweightqty = 0; // pounds always positive
-						// Deposit rows reuse the item's quantity variables. The row itself exports
-						// zero quantity and pounds and leaves the extension columns null.
-						if (it.WeightItem == false)
-							weightQuantity = it.Quantity;
+						// The row leaves the extension columns null.
+						if (dItem.WeightItem == false)
+							sixqty = dItem.Quantity;
 						else
-							pounds = it.Quantity;
+							sixweightqty = dItem.Quantity;
 
 						dt.Rows.Add(new object[] {
 						h.TransDateTime,															// "TransDateTime"

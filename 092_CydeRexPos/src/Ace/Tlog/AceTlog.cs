@@ -958,7 +958,7 @@ namespace CydeRex.Pos.Ace.Tlog
 
                             if (fLookAhead && lookAheadBuffer != B_COMMA_2C)
                                 subbytes.Add(readBuffer);
-                            else if (fLookAhead && lookAheadBuffer == B_CR_0D)
+                            else if (!fLookAhead)
                             {
                                 // add the substring ending with the double quote
 
@@ -1692,7 +1692,8 @@ namespace CydeRex.Pos.Ace.Tlog
                 {
                     UpdateSubdepartmentSummaryForSales(item.Department, depositAmount);
                     UpdateDepartmentSummaryForSales(item.Department, depositAmount);
-                    UpdateMajorGroupingSummaryForSales(item.Department, depositAmount);
+                    if (_subdeptDept != null && _subdeptDept.ContainsKey(item.Department))
+                        UpdateMajorGroupingSummaryForSales((Int16)_subdeptDept[item.Department], depositAmount);
                     UpdateStoreSummaryForSales(depositAmount);
                 }
             }
@@ -2421,10 +2422,10 @@ namespace CydeRex.Pos.Ace.Tlog
                         decimal depQty = 0;
                         decimal depPoundsVol = 0;
 
-                        if (!item.WeightItem)
-                            qty = item.Quantity;
+                        if (!dep.WeightItem)
+                            depQty = dep.Quantity;
                         else
-                            poundsVol = item.Quantity;
+                            depPoundsVol = dep.Quantity;
 
                         // Deposit rows follow the same "parent.index" Seq pattern and supply 18
                         // values, leaving the extension and count columns at their defaults.
