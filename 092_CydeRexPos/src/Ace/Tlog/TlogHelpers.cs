@@ -31,7 +31,7 @@ namespace CydeRex.Pos.Ace.Tlog
                 }
                 else if (hexChar.Substring(0, 1) == "F")
                 {
-                    string tempStr = hexChar.Substring(1, 1);
+                    string tempStr = hexChar.Length > 1 ? hexChar.Substring(1, 1) : "0";
                     val = Int32.Parse(tempStr);
                 }
                 else
