@@ -240,9 +240,9 @@ namespace CydeRex.Pos.IBM.RCO {
             Serilog.Log.Debug("{0} {1}",
                                    psi.FileName,
                                    psi.Arguments);
-            // Process.Start(psi) already launches the tool before proc.Start() is called on the
-            // same object.
-            using (Process proc = Process.Start(psi)) {
+            // The tool is launched once, by proc.Start().
+            using (Process proc = new Process()) {
+                proc.StartInfo = psi;
                 proc.Start();
                 // The exit is awaited before the output pipes are read.
                 proc.WaitForExit();
