@@ -143,9 +143,9 @@ namespace CydeRex.Pos.Ibm4690
                 // Parsed through double so a value with leading zeros or a decimal point still
                 // converts before the cast to the flag enum.
                 HeaderIndicat1Enum flags = (HeaderIndicat1Enum)(uint)double.Parse(s);
-                // True only when some flag is set and the AdditionalRecords bit is clear.
+                // True only when some flag is set and the AdditionalRecords bit is set.
                 return (flags != HeaderIndicat1Enum.None &&
-                    (flags & HeaderIndicat1Enum.AdditionalRecords) == 0);
+                    (flags & HeaderIndicat1Enum.AdditionalRecords) != 0);
             }
         }
         
@@ -157,7 +157,7 @@ namespace CydeRex.Pos.Ibm4690
                 HeaderIndicat1Enum flags = (HeaderIndicat1Enum)(uint)double.Parse(s);
                 // Same rule as AdditionalRecords but tested against the NotFirstRecord bit.
                 return (flags != HeaderIndicat1Enum.None &&
-                    (flags & HeaderIndicat1Enum.NotFirstRecord) == 0);
+                    (flags & HeaderIndicat1Enum.NotFirstRecord) != 0);
             }
         }
 
