@@ -32,6 +32,7 @@ namespace CydeRex.Pos.Ibm4690
 
         public override string ToString()
         {
+            if (_substrings == null) return "[Extension]";
             return string.Format("[Extension] QtyOrWeight:{0:n3}, SaleQty:{1:n2}, MpGroup:{2}"
                 , QtyOrWeight, SaleQuantity, MPGroup);
         }
@@ -70,10 +71,9 @@ namespace CydeRex.Pos.Ibm4690
         {
             get 
             {
-                // QtyOrWeight needs a parent item; with the constructors that set none, reading it
-                // throws NullReferenceException.
+                // Without a parent item the value is treated as a count.
                 decimal amt = decimal.Parse(TlogHelpers.DecodePackedDecimal(_substrings[6]));
-                if (_item.WeightItem)
+                if (_item != null && _item.WeightItem)
                 {
                     // Weights are in hundredths: 125 becomes 1.25, while counts stay whole.
                     amt /= new decimal(100);
