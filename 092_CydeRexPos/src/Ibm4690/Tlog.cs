@@ -766,7 +766,7 @@ namespace CydeRex.Pos.Ibm4690
 			foreach (ItemEntryString item in header.Items.Values)
 			{
 				// check for unknown subdept
-				if (!_subdeptDept.ContainsKey(item.Department))
+				if (_subdeptDept != null && !_subdeptDept.ContainsKey(item.Department))
 					LogItemDebugMessage(item, string.Format("Invalid department: '{0}'", item.Department));
 
 				ProcessItem(item);
@@ -1230,7 +1230,8 @@ namespace CydeRex.Pos.Ibm4690
 				{
 					UpdateSubdepartmentSummaryForSales(item.Department, depositSales);
 					UpdateDepartmentSummaryForSales(item.Department, depositSales);
-					UpdateMajorGroupingSummaryForSales(item.Department, depositSales);
+					if (_subdeptDept != null && _subdeptDept.ContainsKey(item.Department))
+						UpdateMajorGroupingSummaryForSales((short)_subdeptDept[item.Department], depositSales);
 					UpdateStoreSummaryForSales(depositSales);
 				}
 			}//foreach (ItemEntryString depositItem in item.Deposits.Values)
@@ -1291,7 +1292,7 @@ namespace CydeRex.Pos.Ibm4690
 			StringBuilder sbRecord = null;
 
 			// Nine sub-fields, indexes 0 to 8, are read below.
-			if (substrings.Length < 6)
+			if (substrings.Length < 9)
 				return;
 
 			byte[] ar;

@@ -1098,9 +1098,7 @@ namespace CydeRex.Pos.Ace.Tlog
         }
 
         /// <summary>
-        /// Call after Parse. The hashtables supplied through SubdeptDeptHashtable are used without
-        /// a null check in ProcessHeader, so that one must be set first. Calling this twice adds
-        /// every count again.
+        /// Call after Parse. Calling this twice adds every count again.
         /// </summary>
         public void Process(List<String> ignorePairs = null)
         {
@@ -1245,9 +1243,8 @@ namespace CydeRex.Pos.Ace.Tlog
             {
                 ItemEntryString item = (ItemEntryString)header.Items[o];
 
-                // _subdeptDept is dereferenced without a null check, so it must be set before
-                // Process. An unknown department is only logged here.
-                if (!_subdeptDept.ContainsKey(item.Department))
+                // An unknown department is only logged here.
+                if (_subdeptDept != null && !_subdeptDept.ContainsKey(item.Department))
                     LogItemDebugMessage(item, string.Format("Invalid department: '{0}'", item.Department));
 
                 ProcessItem(item);
