@@ -35,7 +35,7 @@ namespace CydeRex.Pos.Ibm4690 {
                 char first_nibble = Convert.ToChar(hex.Substring(0, 1));
                 // A letter in the high nibble is discarded and the low nibble kept. For example,
                 // 0xF3 gives "3".
-                if(first_nibble >= 'A' && first_nibble <= 'F') {
+                if(hex.Length == 2 && first_nibble >= 'A' && first_nibble <= 'F') {
                     hex = hex.Substring(1, 1);
                 }
                 else if(hex.Length == 2) {
@@ -105,7 +105,7 @@ namespace CydeRex.Pos.Ibm4690 {
                 else if(nibble.Substring(0, 1) == "F") {
                     // A byte with an F high nibble keeps only the low digit. For example, 0xF7
                     // gives "07".
-                    string ones = nibble.Substring(1, 1);
+                    string ones = nibble.Length > 1 ? nibble.Substring(1, 1) : "0";
                     num = int.Parse(ones);
                 }
                 else {
