@@ -245,7 +245,7 @@ FROM
         {
             // An empty Price Batch cell opens nothing. The query above maps a batch id of 0 to
             // NULL, so only ads with a real batch reach the cast below.
-            if (e.EditValue == null)
+            if (e.EditValue == null || e.EditValue == DBNull.Value)
                 return;
 
             PriceBatchStartArgs args = new PriceBatchStartArgs((int)e.EditValue);
