@@ -713,7 +713,7 @@ WHERE
             if (e.Column != colAdSalesSalesQuantityCases)
                 return;
 
-            DataRow row = adSalesGridView.GetDataRow(e.ListSourceRowIndex);
+            DataRow row = ((DataTable)adSalesGrid.DataSource).Rows[e.ListSourceRowIndex];
             DataRow itemRow = itemGridView.GetFocusedDataRow();
             if (row == null || itemRow == null || row["sales_quantity"] == DBNull.Value || itemRow["Pack"] == DBNull.Value)
                 return;

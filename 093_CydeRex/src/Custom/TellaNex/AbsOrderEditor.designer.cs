@@ -1665,7 +1665,7 @@ namespace CydeRex.Custom.TellaNex
             this.colRegularSalesDate.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.colRegularSalesDate.Caption = "Date";
             this.colRegularSalesDate.ColumnEdit = this.riDateEdit;
-            this.colRegularSalesDate.FieldName = "DateText";
+            this.colRegularSalesDate.FieldName = "Date";
             this.colRegularSalesDate.Name = "colRegularSalesDate";
             this.colRegularSalesDate.Visible = true;
             this.colRegularSalesDate.VisibleIndex = 0;

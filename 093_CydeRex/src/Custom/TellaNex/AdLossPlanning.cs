@@ -1059,7 +1059,7 @@ namespace CydeRex.Custom.TellaNex
             this.colRegularSalesDate.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
             this.colRegularSalesDate.Caption = "Date";
             this.colRegularSalesDate.ColumnEdit = this.repositoryItemDateEdit1;
-            this.colRegularSalesDate.FieldName = "DateText";
+            this.colRegularSalesDate.FieldName = "Date";
             this.colRegularSalesDate.Name = "colRegularSalesDate";
             this.colRegularSalesDate.Visible = true;
             this.colRegularSalesDate.VisibleIndex = 0;
@@ -1970,6 +1970,9 @@ LEFT OUTER JOIN AdLossProjections alp ON
             using (base.CreateProgressReporter("Searching...", ""))
             {
                 DataTable dt = base.ExecuteDataTable(CommandType.Text, destroyAndRecreate, parms);
+                dt.ExtendedProperties["startDate"] = startDate;
+                dt.ExtendedProperties["endDate"] = endDate;
+                dt.ExtendedProperties["batchType"] = batchType;
                 // The handler is attached only after the table is filled, so loading rows does not
                 // save them. After that, every committed edit to a row writes a projection.
                 dt.RowChanged += new DataRowChangeEventHandler(table_RowChanged);
@@ -2254,6 +2257,38 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 END
 
 ALLDONE:
+-- the range still being accumulated when the rows run out is inserted here
+IF @numOfDays > 0 BEGIN
+	INSERT INTO @output
+	(
+		rangeNum
+		,startDate
+		,endDate
+		,numOfDays
+		,salesQty
+		,salesDollarAmount
+		,costDollarAmount
+		,markdownDollarAmount
+		,bucketName
+		,avgPrice
+		,avgDailyUnitsSold
+	) VALUES (
+		@rangeNum
+		,@rangeStartDate
+		,@rangeEndDate
+		,@numOfDays
+		,@totSalesQty
+		,@totSalesDollarAmt
+		,@totCostDollarAmt
+		,@totMarkdownDollarAmt
+		,@priorBucketName
+		,CASE 
+			WHEN @totSalesQty = 0 THEN 0
+			ELSE @totSalesDollarAmt / @totSalesQty
+		END
+		,@totSalesQty / @numOfDays
+	)
+END
 
 CLOSE curSales
 DEALLOCATE curSales
@@ -2645,7 +2680,7 @@ LEFT OUTER JOIN #foo f ON
         {
             if (e.Column == colAdSalesSalesQuantityCases)
             {
-                DataRow row = adSalesGridView.GetDataRow(e.ListSourceRowIndex);
+                DataRow row = ((DataTable)adSalesGrid.DataSource).Rows[e.ListSourceRowIndex];
                 DataRow detailRow = (DataRow)detailGridView.GetFocusedDataRow();
 
 
@@ -2655,6 +2690,8 @@ LEFT OUTER JOIN #foo f ON
 
                 
 
+                if (SupplierPack < 1)
+                    SupplierPack = 1;
                 // A day with no sales leaves the Cases cell empty rather than showing 0.
                 if (row["sales_quantity"] == DBNull.Value)
                     return;
@@ -2672,7 +2709,7 @@ LEFT OUTER JOIN #foo f ON
         {
             if (e.Column == colRegularSalesCases)
             {
-                DataRow row = regularSalesGridView.GetDataRow(e.ListSourceRowIndex);
+                DataRow row = ((DataTable)regularSalesGrid.DataSource).Rows[e.ListSourceRowIndex];
                 DataRow detailRow = (DataRow)detailGridView.GetFocusedDataRow();
 
 
@@ -2680,6 +2717,8 @@ LEFT OUTER JOIN #foo f ON
                 short SupplierPack = (short)detailRow["SupplierPack"];
 
                
+                if (SupplierPack < 1)
+                    SupplierPack = 1;
                 if (row["Quantity"] == DBNull.Value)
                     return;
 
@@ -2702,9 +2741,9 @@ LEFT OUTER JOIN #foo f ON
             {
                 DataRow source = e.Row;
                 string upc = (string)source["upc"];
-                DateTime startDate = this.startDateEdit.DateTime;
-                DateTime endDate = this.endDateEdit.DateTime;
-                int batchType = (int)batchTypeLookUpEdit.EditValue;
+                DateTime startDate = (DateTime)source.Table.ExtendedProperties["startDate"];
+                DateTime endDate = (DateTime)source.Table.ExtendedProperties["endDate"];
+                int batchType = (int)source.Table.ExtendedProperties["batchType"];
                 decimal projectedMovement = (decimal)source["ProjectedMovement"];
                 // The ad price may be null in the result set, and it is stored as 0 in that case.
                 decimal projectedAdUnitPrice = MathUtils.IfNull(source["ad_unit_price"], 0);
