@@ -387,6 +387,7 @@ INSERT INTO C3AdDetail
 					break;
 
 				default:
+					result = false;
 					Messenger.Warn(string.Format("Unrecognized price format [{0} {1}]", type, value), this.ParentForm);
 					break;
 			}
