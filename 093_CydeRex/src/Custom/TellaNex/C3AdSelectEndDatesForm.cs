@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -32,17 +33,16 @@ namespace CydeRex.Custom.TellaNex
                 if (dateRadioGroup.SelectedIndex == 0)
                 {
                     date = specificEndDateEdit.EditValue;
-                    // Formatting through MM/dd/yyyy then reparsing drops the time of day, but
-                    // parsing uses the current culture, so a day-first culture can fail or swap
-                    // day and month.
-                    success = DateTime.TryParse(string.Format("{0:MM/dd/yyyy}", date), out myDate);
+                    // Formatting through MM/dd/yyyy then reparsing drops the time of day; both
+                    // steps use the invariant culture so the day and month keep their order.
+                    success = DateTime.TryParse(string.Format(CultureInfo.InvariantCulture, "{0:MM/dd/yyyy}", date), CultureInfo.InvariantCulture, DateTimeStyles.None, out myDate);
                     if (success)
                         returnDate = myDate;
                 }
                 else if (dateRadioGroup.SelectedIndex == 1)
                 {
                     date = this.offerEndDatesGridView.GetFocusedRowCellValue(gcEndDate);
-                    success = DateTime.TryParse(string.Format("{0:MM/dd/yyyy}", date), out myDate);
+                    success = DateTime.TryParse(string.Format(CultureInfo.InvariantCulture, "{0:MM/dd/yyyy}", date), CultureInfo.InvariantCulture, DateTimeStyles.None, out myDate);
                     if (success)
                         returnDate = myDate;
                 }
