@@ -1017,9 +1017,6 @@ ORDER BY
 
         private void duplicateUpcGridHelper_CustomHeaderFooter(object sender, WELVANIX.UI.CustomHeaderFooterEventArgs e)
         {
-            WELVANIX.UI.KeyValuePair selectedStore = (WELVANIX.UI.KeyValuePair)this.storeBarEditItem.EditValue;
-            Int16 storeId = Convert.ToInt16(selectedStore.Key);
-
             e.HeaderALeftText = base.Caption;
             e.HeaderBMiddleText = string.Format("{0}", this.storeBarEditItem.EditValue);
             e.HeaderCRightText = string.Format("{0:MM/dd/yyyy} to {1:MM/dd/yyyy}", this.startDateBarEditItem.EditValue, this.endDateBarEditItem.EditValue);
