@@ -366,9 +366,10 @@ namespace CydeRex.Custom.TellaNex.PluginActions
 
                             batchPriceMethod = productBatchDetail.BatchPriceMethod;
                             batchDealPrice = productBatchDetail.BatchDealPrice;
-                            // This cast throws if PromotedStartDate is DBNull, and it overrides
-                            // the start date read from the product batch header above.
-                            promotedStartDate = (DateTime)labelRow["PromotedStartDate"];
+                            // When present, PromotedStartDate overrides the start date read
+                            // from the product batch header above.
+                            if (labelRow["PromotedStartDate"] != DBNull.Value)
+                                promotedStartDate = (DateTime)labelRow["PromotedStartDate"];
                         }
                     }
 
