@@ -602,8 +602,8 @@ namespace CydeRex.Hq
                     DialogResult result = Messenger.AskYesNoCancel(string.Format("Save changes to {0}", StringUtils.FormatUpc(upc)), ParentForm);
 
                     if (result == DialogResult.Cancel) return;
-                    // The clear goes ahead whatever SaveData returns.
-                    if (result == DialogResult.Yes)    SaveData();
+                    // The clear stops if SaveData does not succeed.
+                    if (result == DialogResult.Yes && !SaveData()) return;
                 }
             }
 
@@ -625,7 +625,7 @@ namespace CydeRex.Hq
                     DialogResult result = Messenger.AskYesNoCancel(string.Format("Save changes to {0}", StringUtils.FormatUpc(upc)), ParentForm);
 
                     if (result == DialogResult.Cancel) return;
-                    if (result == DialogResult.Yes)    SaveData();
+                    if (result == DialogResult.Yes && !SaveData()) return;
                 }
             }
 

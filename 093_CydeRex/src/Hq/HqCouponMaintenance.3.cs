@@ -70,8 +70,8 @@ namespace CydeRex.Hq {
 					// edits and continues to the lookup.
 					if (result == DialogResult.Cancel)
 						return;
-					if(result == DialogResult.Yes)
-						SaveData();
+					if(result == DialogResult.Yes && !SaveData())
+						return;
 				}
 			}
 
@@ -608,8 +608,8 @@ namespace CydeRex.Hq {
 					DialogResult result = Messenger.AskYesNoCancel(string.Format("Save changes to {0}", StringUtils.FormatUpc(upc)), this.ParentForm);
 					if (result == DialogResult.Cancel)
 						return;
-					if (result == DialogResult.Yes)
-						SaveData();
+					if (result == DialogResult.Yes && !SaveData())
+						return;
 				}
 			}
 			// An empty UPC box clears the screen first, and RefreshData still runs afterward.

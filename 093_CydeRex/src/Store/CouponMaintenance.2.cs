@@ -233,8 +233,8 @@ namespace CydeRex.Store
                     DialogResult result = Messenger.AskYesNoCancel("Save changes to " + StringUtils.FormatUpc(upc), ParentForm);
                     // Cancel leaves the current coupon and its unsaved edits on screen.
                     if (result == DialogResult.Cancel) return;
-                    if (result == DialogResult.Yes)
-                        SaveData();
+                    if (result == DialogResult.Yes && !SaveData())
+                        return;
                 }
             }
 

@@ -510,8 +510,8 @@ namespace CydeRex.Store
 					var result = Messenger.AskYesNoCancel(string.Format("Save changes to {0}", StringUtils.FormatUpc(upc)), ParentForm);
 					if (result == DialogResult.Cancel)
 						return;
-					if (result == DialogResult.Yes)
-						SaveData();
+					if (result == DialogResult.Yes && !SaveData())
+						return;
 				}
 			}
 			FocusUpc();
@@ -528,8 +528,8 @@ namespace CydeRex.Store
 					var result = Messenger.AskYesNoCancel(string.Format("Save changes to {0}", StringUtils.FormatUpc(upc)), ParentForm);
 					if (result == DialogResult.Cancel)
 						return;
-					if (result == DialogResult.Yes)
-						SaveData();
+					if (result == DialogResult.Yes && !SaveData())
+						return;
 				}
 			}
 			var productService = new ProductService();
@@ -557,8 +557,8 @@ namespace CydeRex.Store
 					var result = Messenger.AskYesNoCancel(string.Format("Save changes to {0}", StringUtils.FormatUpc(upc)), ParentForm);
 					if (result == DialogResult.Cancel)
 						return;
-					if (result == DialogResult.Yes)
-						SaveData();
+					if (result == DialogResult.Yes && !SaveData())
+						return;
 				}
 			}
 
