@@ -180,7 +180,11 @@ namespace CydeRex.Hq {
         #endregion
 
 		private bool CheckCouponRange(string upc) {
-			if (!CouponIsInEditableRange(upc)) {
+			return CheckCouponRange(upc, string.Format("{0}", productTypeRadioGroup.EditValue));
+		}
+
+		private bool CheckCouponRange(string upc, string productType) {
+			if (!CouponIsInEditableRange(upc, productType)) {
 				Messenger.Warn(string.Format("Unable to create coupons outside of the editable range: {0}-{1}",Settings.Shared.EditableCouponRangeBeginUpc,Settings.Shared.EditableCouponRangeEndUpc), this.ParentForm);
 				return false;
 			}
@@ -265,9 +269,9 @@ namespace CydeRex.Hq {
 				return;
 			if (upc == "")
 				return;
-			// Store coupons must fall inside the editable range, unless the type on screen is "6"
-			// (see CouponIsInEditableRange).
-			if (!CheckCouponRange(upc))
+			// Store coupons must fall inside the editable range; they are checked as type "7",
+			// the type they are given below (see CouponIsInEditableRange).
+			if (!CheckCouponRange(upc, "7"))
 				return;
 			
 			using (IProgressReporter pr = CreateProgressReporter("Creating coupon...", "")) {
@@ -354,8 +358,8 @@ namespace CydeRex.Hq {
 		}
 		private void deleteButton_ItemClick(object sender, ItemClickEventArgs e) {
 			// Delete does nothing unless part of the UPC text is selected and a coupon has been
-			// loaded (non-empty Tag). Tag.ToString() throws if Tag is null.
-			if ((this.couponUpcTextEdit.SelectedText == "") || (this.couponUpcTextEdit.Tag.ToString() == "")) return;
+			// loaded (non-empty Tag). A null Tag counts as empty.
+			if ((this.couponUpcTextEdit.SelectedText == "") || (Convert.ToString(this.couponUpcTextEdit.Tag) == "")) return;
 			string upc = StringUtils.ExpandUpc(string.Format("{0}",couponUpcTextEdit.EditValue));
 			using (var db = new CydeRex.Data.AppDb.AppDb(this.NewConnection(), this.Name)) {
 				// CanDeleteProduct returns a flag and a reason; the database check runs before the
@@ -482,12 +486,16 @@ namespace CydeRex.Hq {
 		#endregion
 
 		private bool CouponIsInEditableRange(string upc) {
+			return CouponIsInEditableRange(upc, string.Format("{0}", productTypeRadioGroup.EditValue));
+		}
+
+		private bool CouponIsInEditableRange(string upc, string productType) {
 			// If either end of the editable range is unset, every UPC counts as in range.
 			if (Settings.Shared.EditableCouponRangeBeginUpc == "" || Settings.Shared.EditableCouponRangeEndUpc == "")
 				return true;
-			// Type 6 bypasses the range check entirely. This reads the type currently shown on
-			// screen, not the type of the UPC being checked.
-			if (string.Format("{0}", productTypeRadioGroup.EditValue) == "6")
+			// Type 6 bypasses the range check entirely. The type checked is the one passed in
+			// for the UPC being checked.
+			if (productType == "6")
 				return true;
 
 			// Values are compared as numbers, so leading zeros do not matter: "000123" and "123"

@@ -141,10 +141,10 @@ namespace CydeRex.Store
         /// </summary>
         /// <param name="upc"></param>
         /// <returns></returns>
-        private bool CheckCouponRange(string upc)
+        private bool CheckCouponRange(string upc, string productType = null)
         {
             // This returns false and warns when the UPC is outside the configured range.
-            if (!CouponIsInEditableRange(upc))
+            if (!CouponIsInEditableRange(upc, productType))
             {
                 Messenger.Warn("Unable to create coupons outside of the editable range: "
                                + Settings.Shared.EditableCouponRangeBeginUpc + "-" + Settings.Shared.EditableCouponRangeEndUpc, ParentForm);
@@ -178,15 +178,16 @@ namespace CydeRex.Store
         }
 
         //--------------------------
-        private bool CouponIsInEditableRange(string upc)
+        private bool CouponIsInEditableRange(string upc, string productType = null)
         {
             // An empty begin or end setting turns the range check off, and every coupon is
             // editable.
             if ((Settings.Shared.EditableCouponRangeBeginUpc == "") || (Settings.Shared.EditableCouponRangeEndUpc == ""))
                 return true;
-            // Product type "6" is always editable, whatever its UPC. The check compares the radio
-            // group's value as a string, so it has to be set before this runs.
-            if (productTypeRadioGroup.EditValue + "" == "6")
+            // Product type "6" is always editable, whatever its UPC. A new coupon passes the type it
+            // is given; otherwise the radio group's value is compared as a string, so it has to be
+            // set before this runs.
+            if ((productType ?? productTypeRadioGroup.EditValue + "") == "6")
                 return true;
             // Both range ends and the UPC are compared as numbers, so leading zeros don't matter:
             // "00012" and "12" are equal. Double.Parse throws on any non-numeric UPC or range

@@ -105,7 +105,7 @@ namespace CydeRex.Store {
 	            DialogResult dialogResult = Messenger.AskOkCancelStringMasked("New Coupon Upc:", "Clone Coupon", mask, ParentForm, ref newCouponUpc);
 	            if (dialogResult == DialogResult.Cancel) return;
 	            if (newCouponUpc == "") return;
-	            if (!CheckCouponRange(newCouponUpc)) return;
+	            if (!CheckCouponRange(newCouponUpc, "7")) return;
 
 	            using (var progress = CreateProgressReporter("Creating coupon...")) {
 		            string templateUpc = StringUtils.ExpandUpc(Settings.Shared.DefaultCoupon);
