@@ -85,12 +85,12 @@ namespace CydeRex.Hq
                 // If we already have this name, just set it
                 ProductService ps = new ProductService();
                 BrandEntity be = ps.GetBrand(newName);
-                // A brand that is not new already exists, so the name is assigned instead of
+                // A brand that is not new already exists, so its ID is assigned instead of
                 // creating a duplicate.
                 if (!be.IsNew)
                 {
                     Messenger.Warn(String.Format("Brand '{0}' is already on-fiile.", newName), this.ParentForm);
-                    this.brandLookupEdit.EditValue = newName;
+                    this.brandLookupEdit.EditValue = be.BrandId;
                     return;
                 }
 
@@ -127,12 +127,13 @@ namespace CydeRex.Hq
                     storeFlagsVertGrid.CellValueChanged -= new CellValueChangedEventHandler(storeFlagsVertGrid_CellValueChanged);
                     storeFlagsVertGrid.SetCellValue(erUserData2, i, (Int16)0);
                     storeFlagsVertGrid.CellValueChanged += new CellValueChangedEventHandler(storeFlagsVertGrid_CellValueChanged);
+                    minPurchStr = "0";
                 }
 
                 // Verify the value can be turned into a short
                 Int16 minPurch;
-                // minPurchStr still holds the string read before the fix-up, so a blank cell fails
-                // this parse and focuses that cell even though 0 was just stored.
+                // minPurchStr is set to "0" along with the fix-up, so a blank cell passes this
+                // parse just as the stored 0 does.
                 Boolean success = Int16.TryParse(minPurchStr, out minPurch);
                 if (success == false)
                 {

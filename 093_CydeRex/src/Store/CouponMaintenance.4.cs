@@ -408,11 +408,11 @@ namespace CydeRex.Store {
                     var productService = new ProductService();
                     BrandEntity existingBrand = productService.GetBrand(newBrand);
                     // IsNew means no brand with that name exists. An existing brand is selected by
-                    // its name instead of being created again.
+                    // its ID instead of being created again.
                     if (!existingBrand.IsNew) {
                         Messenger.Warn(string.Format("Brand '{0}' is already on-fiile.", newBrand), ParentForm);
                         //Look up the brand
-                        brandLookupEdit.EditValue = newBrand;
+                        brandLookupEdit.EditValue = existingBrand.BrandId;
                         break;
                     }
 
