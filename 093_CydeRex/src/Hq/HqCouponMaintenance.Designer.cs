@@ -626,7 +626,7 @@ namespace CydeRex.Hq
             this.riPriceMethod.ShowPopupShadow = false;
             this.riPriceMethod.ValueMember = "PriceMethod";
             this.riLimit.AutoHeight = false;
-            this.riLimit.Mask.EditMask = "[1-9][0-9]";
+            this.riLimit.Mask.EditMask = "[1-9][0-9]?";
             this.riLimit.Mask.IgnoreMaskBlank = false;
             this.riLimit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riLimit.Mask.ShowPlaceHolders = false;
