@@ -549,8 +549,20 @@ namespace CydeRex.Hq
                         case HqItemMaintSearchType.Clipboard:
 
                             // A clipboard search with no UPCs left to reload does nothing.
-                            if (_lastSearch.UpcList != null && _lastSearch.UpcList.Count > 0)
-                                DoLoadList(_lastSearch.UpcList);
+                            try
+                            {
+                                if (_lastSearch.UpcList != null && _lastSearch.UpcList.Count > 0)
+                                    DoLoadList(_lastSearch.UpcList);
+                            }
+                            finally
+                            {
+                                if (_prog != null)
+                                {
+                                    _prog.Dispose();
+                                    _prog = null;
+                                }
+                                UseWaitCursor = false;
+                            }
                             break;
 
                         case HqItemMaintSearchType.SqlCommand:
