@@ -270,9 +270,11 @@ FROM
                 } else {
                     string msg = string.Format("Save changes to {0}?", currentUpc);
                     DialogResult dr = Messenger.AskYesNoCancel(msg, this.ParentForm);
-                    // "No" skips the prompt and goes straight to SaveItem, the same as "Yes".
+                    // "No" continues without saving; "Yes" goes to SaveItem.
                     if (dr == DialogResult.Cancel) {
                         return false;
+                    } else if (dr == DialogResult.No) {
+                        return true;
                     } else {
                         return SaveItem();												// This saves changes by any existing connections.
                     }
