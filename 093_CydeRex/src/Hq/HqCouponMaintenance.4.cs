@@ -434,7 +434,7 @@ namespace CydeRex.Hq
             // HACK: There's some weird problem with XtraGrid control where it 
             // -SOMEIMES- (rarely) gets two value changed events when a checkbox
             // editor is used.  As a result, we need to skip the second event.
-            if (e.Value.GetType() == typeof(Boolean))
+            if (e.Value is Boolean)
                 return;
 
             // Since they're all linked, as soon as one is changed, update the others
@@ -454,7 +454,7 @@ namespace CydeRex.Hq
                 Int16 minPurch = 0;
                 Int16 resultShort = 0;
                 // A min purchase that does not parse as Int16 is treated as 0 for the captions.
-                Boolean success = Int16.TryParse(e.Value.ToString(), out resultShort);
+                Boolean success = Int16.TryParse(String.Format("{0}", e.Value), out resultShort);
                 if (success)
                     minPurch = resultShort;
                 SetCaptionsByMinPurchPromoPm(minPurch, promoCode, priceMethod);
@@ -463,14 +463,14 @@ namespace CydeRex.Hq
             {
                 Int16 minPurch = MathUtils.IfNull(this.storeFlagsVertGrid.GetCellValue(erUserData2, e.RecordIndex), (Int16)0);
                 String priceMethod = StringUtils.IfNull(this.storeFlagsVertGrid.GetCellValue(erPriceMethod, e.RecordIndex), "");
-                Int16 newValue = MathUtils.IfNull(e.Value.ToString(), (Int16)0);
+                Int16 newValue = MathUtils.IfNull(String.Format("{0}", e.Value), (Int16)0);
                 SetCaptionsByMinPurchPromoPm(minPurch, newValue, priceMethod);
             }
             else if (this.storeFlagsVertGrid.FocusedRow == erPriceMethod)
             {
                 Int16 promoCode = MathUtils.IfNull(this.storeFlagsVertGrid.GetCellValue(erPromoCode, e.RecordIndex), (Int16)0);
                 Int16 minPurch = MathUtils.IfNull(this.storeFlagsVertGrid.GetCellValue(erUserData2, e.RecordIndex), (Int16)0);
-                String priceMethod = StringUtils.IfNull(e.Value.ToString(), "");
+                String priceMethod = String.Format("{0}", e.Value);
                 SetCaptionsByMinPurchPromoPm(minPurch, promoCode, priceMethod);
             }
 
@@ -487,7 +487,7 @@ namespace CydeRex.Hq
         {
             // Since they're all linked, as soon as one is changed, update the others
             // Note that we only update rows 1+ because row 0 is the just-a-editor row.
-            if (e.Value.GetType() != typeof(Boolean))
+            if (!(e.Value is Boolean))
                 return;
 
             if (e.RecordIndex == 0)

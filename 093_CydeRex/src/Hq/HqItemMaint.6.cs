@@ -67,7 +67,7 @@ namespace CydeRex.Hq {
                 if(!brand.IsNew) {
                     Messenger.Warn(String.Format("Brand '{0}' is already on-file.", newValue), this.ParentForm);
                     // An existing name is selected instead of being added a second time.
-                    brandLookupEdit.EditValue = newValue;
+                    brandLookupEdit.EditValue = brand.BrandId;
                 }
                 else {
                     using(new CursorChanger()) {
@@ -184,7 +184,7 @@ namespace CydeRex.Hq {
         /// </summary>
         private void pricingVertGrid_CellValueChanging(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e) {
 
-            if(e.Value.GetType() != typeof(bool))
+            if(!(e.Value is bool))
                 return;
 
             // Record 0 is the header. A change there is copied to every store record.
@@ -225,7 +225,7 @@ namespace CydeRex.Hq {
         // Handle the combobox changes differently in order to fix the dirty tracking.
         private void pricingVertGrid_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e) {
             // Checkbox values were already handled in CellValueChanging.
-            if(e.Value.GetType() == typeof(bool))
+            if(e.Value is bool)
                 return;
 
             if (e.RecordIndex == 0) {
@@ -339,7 +339,7 @@ namespace CydeRex.Hq {
 
             // QtyOnOrder is handled while changing, like the checkboxes, even though it is not a
             // bool.
-            if(e.Value.GetType() != typeof(bool) && e.Row.Properties.FieldName != "QtyOnOrder")
+            if(!(e.Value is bool) && e.Row.Properties.FieldName != "QtyOnOrder")
                 return;
 
             if(e.RecordIndex == 0) {
@@ -397,7 +397,7 @@ namespace CydeRex.Hq {
 
         private void ibm1VertGrid_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e) {
 
-            if(e.Value.GetType() == typeof(bool))
+            if(e.Value is bool)
                 return;
 
             if(e.RecordIndex == 0)
