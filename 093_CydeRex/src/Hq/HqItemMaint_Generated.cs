@@ -246,7 +246,7 @@ public partial class HqItemMaint : WELVANIX.UI.PluginModule
 			// 
 			// dsMarkdownField
 			// 
-			this.dsMarkdownField.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+			this.dsMarkdownField.Area = DevExpress.XtraPivotGrid.PivotArea.DataArea;
 			this.dsMarkdownField.AreaIndex = 1;
 			this.dsMarkdownField.Caption = "Markdown $";
 			this.dsMarkdownField.CellFormat.FormatString = "n2";
