@@ -45,7 +45,7 @@ namespace CydeRex.Hq {
 						new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse(minQtySoldTextbox.Text):(object)null),
 						new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse(maxQtySoldTextbox.Text):(object)null),
 
-						new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
 						new SqlParameter("@rankLimit", this.GetRankLimit())
 					};
 
@@ -79,7 +79,7 @@ namespace CydeRex.Hq {
 						new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse(minQtySoldTextbox.Text):(object)null),
 						new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse(maxQtySoldTextbox.Text):(object)null),
 
-						new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
 						new SqlParameter("@rankLimit", this.GetRankLimit())
 					};
 
@@ -146,7 +146,7 @@ namespace CydeRex.Hq {
                     args[4] = new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse(minQtySoldTextbox.Text) : (object)null);
                     args[5] = new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse(maxQtySoldTextbox.Text) : (object)null);
 
-                    args[6] = new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked);
+                    args[6] = new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked);
                     args[7] = new SqlParameter("@rankLimit", this.GetRankLimit());
 
                     table = ExecuteDataTable("Dw", CommandType.StoredProcedure, procedureName, args);
@@ -207,7 +207,7 @@ namespace CydeRex.Hq {
 						new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse(minQtySoldTextbox.Text):(object)null),
 						new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse(maxQtySoldTextbox.Text):(object)null),
 
-						new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
 						new SqlParameter("@rankLimit", this.GetRankLimit())
 					};
 
@@ -301,7 +301,7 @@ WHERE
 						new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse( minQtySoldTextbox.Text):(object)null),
 						new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse( maxQtySoldTextbox.Text):(object)null),
 
-						new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
 						new SqlParameter("@rankLimit", this.GetRankLimit())
 					};
 
@@ -377,7 +377,7 @@ WHERE
 						new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse( minQtySoldTextbox.Text):(object)null),
 						new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse( maxQtySoldTextbox.Text):(object)null),
 
-						new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
 						new SqlParameter("@rankLimit", this.GetRankLimit())
 					};
 
@@ -457,7 +457,7 @@ WHERE
 						new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse(minQtySoldTextbox.Text):(object)null),
 						new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse( maxQtySoldTextbox.Text):(object)null),
 
-						new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
 						new SqlParameter("@rankLimit", this.GetRankLimit())
 					 };
 
@@ -524,7 +524,7 @@ WHERE
                         new SqlParameter("@minSalesQuantity", (this.minQtySoldTextbox.Text != "") ? int.Parse(minQtySoldTextbox.Text):(object)null),
                         new SqlParameter("@maxSalesQuantity", (this.maxQtySoldTextbox.Text != "") ? int.Parse( maxQtySoldTextbox.Text):(object)null),
 
-                        new SqlParameter("@activeItemsOnly", this.includeInactiveItems.Checked),
+                        new SqlParameter("@activeItemsOnly", !this.includeInactiveItems.Checked),
                         new SqlParameter("@rankLimit", this.GetRankLimit())
                      };
 

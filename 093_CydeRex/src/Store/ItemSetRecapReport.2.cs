@@ -60,7 +60,7 @@ namespace CydeRex.Store
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
@@ -121,7 +121,7 @@ namespace CydeRex.Store
 						new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 						minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 						maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-						new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+						new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 						new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 						new SqlParameter("@rankLimit", GetRankLimit())
 					};
@@ -184,7 +184,7 @@ namespace CydeRex.Store
 					p[3] = new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber);
 					p[4] = minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null);
 					p[5] = maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null);
-					p[6] = new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked);
+					p[6] = new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked);
 					p[7] = new SqlParameter("@rankLimit", GetRankLimit());
 
 					dt = this.ExecuteDataTable("Dw", CommandType.StoredProcedure, proc, p);
@@ -246,7 +246,7 @@ namespace CydeRex.Store
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
@@ -324,7 +324,7 @@ WHERE
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
@@ -364,7 +364,7 @@ WHERE
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
@@ -415,7 +415,7 @@ WHERE
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
@@ -467,7 +467,7 @@ WHERE
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@excludePosValidNoItems", excludePosValidNoItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
@@ -519,7 +519,7 @@ WHERE
 							new SqlParameter("@storeKey", CydeRex.Settings.Shared.StoreNumber),
 							minQtySoldTextbox.Text != "" ? new SqlParameter("@minSalesQuantity", int.Parse(minQtySoldTextbox.Text)) : new SqlParameter("@minSalesQuantity", null),
 							maxQtySoldTextbox.Text != "" ? new SqlParameter("@maxSalesQuantity", int.Parse(maxQtySoldTextbox.Text)) : new SqlParameter("@maxSalesQuantity", null),
-							new SqlParameter("@activeItemsOnly", includeInactiveItems.Checked),
+							new SqlParameter("@activeItemsOnly", !includeInactiveItems.Checked),
 							new SqlParameter("@rankLimit", GetRankLimit())
 						};
 					dt = this.ExecuteDataTable("Dw", CommandType.StoredProcedure, "s3_dw_sales_recap_by_session", p);
@@ -538,8 +538,8 @@ WHERE
 			// thrown while the parameters were being built.
 			if (minQtySoldTextbox.Text != "") criteriaInfoLabel.Text += String.Format(", Min Qty Sold:{0}", (int.Parse(minQtySoldTextbox.Text)));
 			if (maxQtySoldTextbox.Text != "") criteriaInfoLabel.Text += String.Format(", Max Qty Sold:{0}", (int.Parse(maxQtySoldTextbox.Text)));
-			// The label says inactive items are included when the box is checked, and that same
-			// Checked value is what goes to @activeItemsOnly.
+			// The label says inactive items are included when the box is checked, as @activeItemsOnly
+			// then goes as false.
 			if (includeInactiveItems.Checked) criteriaInfoLabel.Text += ", Inactive Items Included";
 			resultsTab.Enabled = true;
 			resultsGrid.Enabled = true;
