@@ -379,6 +379,7 @@ namespace CydeRex.Hq
             this.colperiod_no_loc_percent.CustomizationCaption = "Period No Loc %";
             this.colperiod_no_loc_percent.DisplayFormat.FormatString = "n2";
             this.colperiod_no_loc_percent.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colperiod_no_loc_percent.FieldName = "period_no_loc_percent";
             this.colperiod_no_loc_percent.Name = "colperiod_no_loc_percent";
             this.colperiod_no_loc_percent.SummaryItem.DisplayFormat = "({0:n2})";
             this.colperiod_no_loc_percent.SummaryItem.FieldName = "period_no_loc_percent";
