@@ -217,6 +217,7 @@ namespace CydeRex.Shared
 			//	Clear the Key and Price Highlights for the grid
 			this._hlKeyColIndex = this._hlPriceColIndex = this._hlMultipleColIndex = -1;
 			this.cboKey.SelectedIndex = this.cboPrice.SelectedIndex = this.cboMultiple.SelectedIndex = -1;
+			this.SetEnabled();
 			this.grid.DataSource = table;
 			this.gridView.PopulateColumns();
 			this.gridView.BestFitColumns();
