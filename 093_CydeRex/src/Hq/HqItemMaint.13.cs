@@ -677,7 +677,7 @@ namespace CydeRex.Hq {
             this.riPrice.AutoHeight = false;
             this.riPrice.DisplayFormat.FormatString = "n2";
             this.riPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.riPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.riPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.riPrice.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riPrice.Mask.ShowPlaceHolders = false;
             this.riPrice.Name = "riPrice";
@@ -696,7 +696,7 @@ namespace CydeRex.Hq {
             this.riDealPrice.AutoHeight = false;
             this.riDealPrice.DisplayFormat.FormatString = "n2";
             this.riDealPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.riDealPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.riDealPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.riDealPrice.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riDealPrice.Mask.ShowPlaceHolders = false;
             this.riDealPrice.Name = "riDealPrice";

@@ -623,7 +623,7 @@ namespace CydeRex.Hq
 			this.riTareWeight.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.riTareWeight.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
 			this.riTareWeight.MaskSettings.Set("showPlaceholders", false);
-			this.riTareWeight.MaskSettings.Set("mask", "\\d{0,2}(\\.\\d{0,2})");
+			this.riTareWeight.MaskSettings.Set("mask", "\\d{0,2}(\\.\\d{0,2})?");
 			this.riTareWeight.MaskSettings.Set("allowBlankInput", true);
 			this.riTareWeight.Name = "riTareWeight";
 			// 

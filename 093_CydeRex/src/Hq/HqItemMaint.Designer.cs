@@ -304,7 +304,7 @@ namespace CydeRex.Hq
 			// 
 			this.riCaseCost.AutoHeight = false;
 			this.riCaseCost.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-			this.riCaseCost.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})";
+			this.riCaseCost.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})?";
 			this.riCaseCost.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.riCaseCost.Mask.SaveLiteral = false;
 			this.riCaseCost.Mask.ShowPlaceHolders = false;

@@ -695,7 +695,7 @@ namespace CydeRex.Shared
             // 
             this.riAllowanceAmountTextEdit.AutoHeight = false;
             this.riAllowanceAmountTextEdit.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.riAllowanceAmountTextEdit.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})";
+            this.riAllowanceAmountTextEdit.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})?";
             this.riAllowanceAmountTextEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riAllowanceAmountTextEdit.Mask.ShowPlaceHolders = false;
             this.riAllowanceAmountTextEdit.Name = "riAllowanceAmountTextEdit";

@@ -205,7 +205,7 @@ namespace CydeRex.Shared
             this.qeBatchDealPriceTextEdit.Properties.DisplayFormat.FormatString = "n2";
             this.qeBatchDealPriceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.qeBatchDealPriceTextEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.qeBatchDealPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.qeBatchDealPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.qeBatchDealPriceTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.qeBatchDealPriceTextEdit.Properties.Mask.SaveLiteral = false;
             this.qeBatchDealPriceTextEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -277,7 +277,7 @@ namespace CydeRex.Shared
             this.qeBatchSpecialPriceTextEdit.Properties.DisplayFormat.FormatString = "n2";
             this.qeBatchSpecialPriceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.qeBatchSpecialPriceTextEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.qeBatchSpecialPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.qeBatchSpecialPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.qeBatchSpecialPriceTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.qeBatchSpecialPriceTextEdit.Properties.Mask.SaveLiteral = false;
             this.qeBatchSpecialPriceTextEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -291,7 +291,7 @@ namespace CydeRex.Shared
             this.txtAllowanceAmount.Properties.DisplayFormat.FormatString = "n2";
             this.txtAllowanceAmount.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.txtAllowanceAmount.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.txtAllowanceAmount.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.txtAllowanceAmount.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.txtAllowanceAmount.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtAllowanceAmount.Properties.Mask.SaveLiteral = false;
             this.txtAllowanceAmount.Properties.Mask.ShowPlaceHolders = false;
@@ -374,7 +374,7 @@ namespace CydeRex.Shared
             this.txtAllowancePercent.Properties.DisplayFormat.FormatString = "n2";
             this.txtAllowancePercent.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.txtAllowancePercent.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.txtAllowancePercent.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.txtAllowancePercent.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.txtAllowancePercent.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtAllowancePercent.Properties.Mask.SaveLiteral = false;
             this.txtAllowancePercent.Properties.Mask.ShowPlaceHolders = false;

@@ -568,7 +568,7 @@ namespace CydeRex.Shared
             this.priceTextEdit.Name = "priceTextEdit";
             this.priceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.priceTextEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.priceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.priceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.priceTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.priceTextEdit.Size = new System.Drawing.Size(68, 20);
             this.priceTextEdit.TabIndex = 4;
@@ -805,7 +805,7 @@ namespace CydeRex.Shared
             this.dealPriceTextEdit.Name = "dealPriceTextEdit";
             this.dealPriceTextEdit.Properties.DisplayFormat.FormatString = "n2";
             this.dealPriceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.dealPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.dealPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.dealPriceTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.dealPriceTextEdit.Properties.Mask.ShowPlaceHolders = false;
             this.dealPriceTextEdit.Size = new System.Drawing.Size(79, 20);

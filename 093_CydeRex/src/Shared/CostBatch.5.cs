@@ -862,7 +862,7 @@ namespace CydeRex.Shared
       // 
       this.riCostTextEdit.AutoHeight = false;
       this.riCostTextEdit.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-      this.riCostTextEdit.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})";
+      this.riCostTextEdit.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})?";
       this.riCostTextEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
       this.riCostTextEdit.Mask.SaveLiteral = false;
       this.riCostTextEdit.Mask.ShowPlaceHolders = false;
@@ -1813,7 +1813,7 @@ namespace CydeRex.Shared
       this.qeBatchDealPriceTextEdit.Properties.DisplayFormat.FormatString = "n2";
       this.qeBatchDealPriceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
       this.qeBatchDealPriceTextEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-      this.qeBatchDealPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+      this.qeBatchDealPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
       this.qeBatchDealPriceTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
       this.qeBatchDealPriceTextEdit.Properties.Mask.SaveLiteral = false;
       this.qeBatchDealPriceTextEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -1882,7 +1882,7 @@ namespace CydeRex.Shared
       this.qeBatchSpecialPriceTextEdit.Properties.DisplayFormat.FormatString = "n2";
       this.qeBatchSpecialPriceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
       this.qeBatchSpecialPriceTextEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-      this.qeBatchSpecialPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+      this.qeBatchSpecialPriceTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
       this.qeBatchSpecialPriceTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
       this.qeBatchSpecialPriceTextEdit.Properties.Mask.SaveLiteral = false;
       this.qeBatchSpecialPriceTextEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -1897,7 +1897,7 @@ namespace CydeRex.Shared
       this.qeCostTextEdit.Properties.DisplayFormat.FormatString = "f4";
       this.qeCostTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
       this.qeCostTextEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-      this.qeCostTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})";
+      this.qeCostTextEdit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})?";
       this.qeCostTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
       this.qeCostTextEdit.Properties.Mask.SaveLiteral = false;
       this.qeCostTextEdit.Properties.Mask.ShowPlaceHolders = false;

@@ -255,7 +255,7 @@ public partial class PriceBatch : PluginModule
     riBatchPrice.EditFormat.FormatString = "##0.##;";
     riBatchPrice.EditFormat.FormatType = FormatType.Numeric;
     riBatchPrice.Mask.AutoComplete = AutoCompleteType.Strong;
-    riBatchPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+    riBatchPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
     riBatchPrice.Mask.MaskType = MaskType.RegEx;
     riBatchPrice.Mask.ShowPlaceHolders = false;
     riBatchPrice.Name = "riBatchPrice";
@@ -308,7 +308,7 @@ public partial class PriceBatch : PluginModule
     batchDealPriceCol.Width = 51;
     riBatchDealPrice.AutoHeight = false;
     riBatchDealPrice.Mask.AutoComplete = AutoCompleteType.Strong;
-    riBatchDealPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+    riBatchDealPrice.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
     riBatchDealPrice.Mask.MaskType = MaskType.RegEx;
     riBatchDealPrice.Name = "riBatchDealPrice";
     colGmPct.AppearanceHeader.Font = new Font("Tahoma", 7f);

@@ -2358,7 +2358,7 @@ namespace CydeRex.Shared
             this.riDealAmount.DisplayFormat.FormatString = "n2";
             this.riDealAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.riDealAmount.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.riDealAmount.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.riDealAmount.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.riDealAmount.Mask.IgnoreMaskBlank = false;
             this.riDealAmount.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riDealAmount.Mask.ShowPlaceHolders = false;
@@ -2401,7 +2401,7 @@ namespace CydeRex.Shared
             this.riChargeAmount.DisplayFormat.FormatString = "n2";
             this.riChargeAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.riChargeAmount.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.riChargeAmount.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.riChargeAmount.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.riChargeAmount.Mask.IgnoreMaskBlank = false;
             this.riChargeAmount.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riChargeAmount.Mask.ShowPlaceHolders = false;

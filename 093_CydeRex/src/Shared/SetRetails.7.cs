@@ -1030,7 +1030,7 @@ namespace CydeRex.Shared
             this.riNewRetail.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.riNewRetail.EditFormat.FormatString = "##0.##;";
             this.riNewRetail.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.riNewRetail.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})";
+            this.riNewRetail.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})?";
             this.riNewRetail.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riNewRetail.Mask.ShowPlaceHolders = false;
             this.riNewRetail.Name = "riNewRetail";
@@ -2368,7 +2368,7 @@ namespace CydeRex.Shared
             // riPrNewRetail
             // 
             this.riPrNewRetail.AutoHeight = false;
-            this.riPrNewRetail.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})";
+            this.riPrNewRetail.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})?";
             this.riPrNewRetail.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riPrNewRetail.Mask.ShowPlaceHolders = false;
             this.riPrNewRetail.Name = "riPrNewRetail";

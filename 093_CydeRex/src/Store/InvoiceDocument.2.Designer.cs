@@ -312,7 +312,7 @@ namespace CydeRex.Store
             this.chargeValueCalcEdit.Properties.DisplayFormat.FormatString = "n2";
             this.chargeValueCalcEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.chargeValueCalcEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.chargeValueCalcEdit.Properties.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.chargeValueCalcEdit.Properties.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.chargeValueCalcEdit.Properties.Mask.IgnoreMaskBlank = false;
             this.chargeValueCalcEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.chargeValueCalcEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -333,7 +333,7 @@ namespace CydeRex.Store
             this.dealValueCalcEdit.Properties.DisplayFormat.FormatString = "n2";
             this.dealValueCalcEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.dealValueCalcEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.dealValueCalcEdit.Properties.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.dealValueCalcEdit.Properties.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.dealValueCalcEdit.Properties.Mask.IgnoreMaskBlank = false;
             this.dealValueCalcEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.dealValueCalcEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -463,7 +463,7 @@ namespace CydeRex.Store
             this.supplierCostCalcEdit.Properties.DisplayFormat.FormatString = "n2";
             this.supplierCostCalcEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.supplierCostCalcEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.supplierCostCalcEdit.Properties.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.supplierCostCalcEdit.Properties.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.supplierCostCalcEdit.Properties.Mask.IgnoreMaskBlank = false;
             this.supplierCostCalcEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.supplierCostCalcEdit.Properties.Mask.ShowPlaceHolders = false;
@@ -485,7 +485,7 @@ namespace CydeRex.Store
             this.supplierWeightCalcEdit.Properties.DisplayFormat.FormatString = "n3";
             this.supplierWeightCalcEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.supplierWeightCalcEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.supplierWeightCalcEdit.Properties.Mask.EditMask = "\\d{0,7}(\\.\\d{0,2})";
+            this.supplierWeightCalcEdit.Properties.Mask.EditMask = "\\d{0,7}(\\.\\d{0,2})?";
             this.supplierWeightCalcEdit.Properties.Mask.IgnoreMaskBlank = false;
             this.supplierWeightCalcEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.supplierWeightCalcEdit.Properties.Mask.ShowPlaceHolders = false;

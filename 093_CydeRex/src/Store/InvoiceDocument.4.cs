@@ -355,7 +355,7 @@ namespace CydeRex.Store
             // 
             this.riNumericValue.AutoHeight = false;
             this.riNumericValue.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.riNumericValue.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.riNumericValue.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.riNumericValue.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riNumericValue.Mask.ShowPlaceHolders = false;
             this.riNumericValue.Name = "riNumericValue";
@@ -379,7 +379,7 @@ namespace CydeRex.Store
             // 
             this.riTotalsOnlyRetail.AutoHeight = false;
             this.riTotalsOnlyRetail.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.riTotalsOnlyRetail.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.riTotalsOnlyRetail.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.riTotalsOnlyRetail.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riTotalsOnlyRetail.Mask.ShowPlaceHolders = false;
             this.riTotalsOnlyRetail.Name = "riTotalsOnlyRetail";

@@ -338,7 +338,7 @@ namespace CydeRex.Store {
             this.colDealAmount.Width = 32;
             this.riInvoiceDealAmount.AutoHeight = false;
             this.riInvoiceDealAmount.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-            this.riInvoiceDealAmount.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.riInvoiceDealAmount.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.riInvoiceDealAmount.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riInvoiceDealAmount.Mask.ShowPlaceHolders = false;
             this.riInvoiceDealAmount.Name = "riInvoiceDealAmount";
@@ -359,7 +359,7 @@ namespace CydeRex.Store {
             this.colChargeAmount.Width = 33;
             this.riInvoiceChargeAmount.AutoHeight = false;
             this.riInvoiceChargeAmount.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-            this.riInvoiceChargeAmount.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.riInvoiceChargeAmount.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.riInvoiceChargeAmount.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riInvoiceChargeAmount.Mask.ShowPlaceHolders = false;
             this.riInvoiceChargeAmount.Name = "riInvoiceChargeAmount";
@@ -466,7 +466,7 @@ namespace CydeRex.Store {
             this.colListWgt.Width = 62;
             this.riListWeight.AutoHeight = false;
             this.riListWeight.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-            this.riListWeight.Mask.EditMask = "\\d{0,4}(\\.\\d{0,2})";
+            this.riListWeight.Mask.EditMask = "\\d{0,4}(\\.\\d{0,2})?";
             this.riListWeight.Mask.IgnoreMaskBlank = false;
             this.riListWeight.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riListWeight.Mask.ShowPlaceHolders = false;
@@ -476,7 +476,7 @@ namespace CydeRex.Store {
             // 
             this.riColWeightMask.AutoHeight = false;
             this.riColWeightMask.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
-            this.riColWeightMask.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})";
+            this.riColWeightMask.Mask.EditMask = "\\d{0,10}(\\.\\d{0,2})?";
             this.riColWeightMask.Mask.IgnoreMaskBlank = false;
             this.riColWeightMask.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riColWeightMask.Mask.ShowPlaceHolders = false;

@@ -62,7 +62,7 @@ namespace CydeRex.Store
                 {
                     // Returns enter cost as a positive amount; a nonzero stored cost gets a
                     // leading minus in the mask so the negative stored value still fits.
-                    supplierCostCalcEdit.Properties.Mask.EditMask = @"\d{0,10}(\.\d{0,2})";
+                    supplierCostCalcEdit.Properties.Mask.EditMask = @"\d{0,10}(\.\d{0,2})?";
                     if (!Equals(supplierCostCalcEdit.Value, 0.0M))
                     {
                         supplierCostCalcEdit.Properties.Mask.EditMask = string.Format("-{0}", supplierCostCalcEdit.Properties.Mask.EditMask);

@@ -55,7 +55,7 @@ namespace CydeRex.Store
             this.priceTextEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.priceTextEdit.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.priceTextEdit.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.priceTextEdit.Properties.MaskSettings.Set("mask", "\\d{0,5}(\\.\\d{0,2})");
+            this.priceTextEdit.Properties.MaskSettings.Set("mask", "\\d{0,5}(\\.\\d{0,2})?");
             this.priceTextEdit.Properties.MaskSettings.Set("showPlaceholders", false);
             this.priceTextEdit.Size = new System.Drawing.Size(87, 20);
             this.priceTextEdit.TabIndex = 17;

@@ -24,7 +24,7 @@ namespace CydeRex.Store
             // 
             this.riCaseCost.AutoHeight = false;
             this.riCaseCost.Mask.AutoComplete = global::DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.riCaseCost.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})";
+            this.riCaseCost.Mask.EditMask = "\\d{0,5}(\\.\\d{0,4})?";
             this.riCaseCost.Mask.MaskType = global::DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riCaseCost.Mask.SaveLiteral = false;
             this.riCaseCost.Mask.ShowPlaceHolders = false;

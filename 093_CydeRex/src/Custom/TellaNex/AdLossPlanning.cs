@@ -761,7 +761,7 @@ namespace CydeRex.Custom.TellaNex
             // riProjectedMovementTextEdit
             // 
             this.riProjectedMovementTextEdit.AutoHeight = false;
-            this.riProjectedMovementTextEdit.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+            this.riProjectedMovementTextEdit.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
             this.riProjectedMovementTextEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riProjectedMovementTextEdit.Mask.ShowPlaceHolders = false;
             this.riProjectedMovementTextEdit.Name = "riProjectedMovementTextEdit";

@@ -438,7 +438,7 @@ namespace CydeRex.Custom.TellaNex
             // riAvgDistTextEdit
             // 
             this.riAvgDistTextEdit.AutoHeight = false;
-            this.riAvgDistTextEdit.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})";
+            this.riAvgDistTextEdit.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})?";
             this.riAvgDistTextEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riAvgDistTextEdit.Mask.ShowPlaceHolders = false;
             this.riAvgDistTextEdit.Name = "riAvgDistTextEdit";
@@ -483,7 +483,7 @@ namespace CydeRex.Custom.TellaNex
             // riSPLHGoal
             // 
             this.riSPLHGoal.AutoHeight = false;
-            this.riSPLHGoal.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})";
+            this.riSPLHGoal.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})?";
             this.riSPLHGoal.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.riSPLHGoal.Mask.ShowPlaceHolders = false;
             this.riSPLHGoal.Name = "riSPLHGoal";
@@ -1080,7 +1080,7 @@ namespace CydeRex.Custom.TellaNex
             this.avgHourlyRateTextEdit.Location = new System.Drawing.Point(116, 541);
             this.avgHourlyRateTextEdit.MenuManager = this.barManager1;
             this.avgHourlyRateTextEdit.Name = "avgHourlyRateTextEdit";
-            this.avgHourlyRateTextEdit.Properties.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})";
+            this.avgHourlyRateTextEdit.Properties.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})?";
             this.avgHourlyRateTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.avgHourlyRateTextEdit.Size = new System.Drawing.Size(134, 20);
             this.avgHourlyRateTextEdit.StyleController = this.laborBudgetEntryLayoutControl;
@@ -1108,7 +1108,7 @@ namespace CydeRex.Custom.TellaNex
             this.laborGoalTextEdit.Location = new System.Drawing.Point(116, 493);
             this.laborGoalTextEdit.MenuManager = this.barManager1;
             this.laborGoalTextEdit.Name = "laborGoalTextEdit";
-            this.laborGoalTextEdit.Properties.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})";
+            this.laborGoalTextEdit.Properties.Mask.EditMask = "\\d{0,3}(\\.\\d{0,2})?";
             this.laborGoalTextEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.laborGoalTextEdit.Properties.Mask.ShowPlaceHolders = false;
             this.laborGoalTextEdit.Size = new System.Drawing.Size(134, 20);
