@@ -173,13 +173,17 @@ namespace CydeRex.Shared
             {
                 // Decides whether the text is numeric. Non-numeric text forces "By Batch Name"
                 // (1), because batch-id search would find nothing for it. Numeric text leaves the
-                // current mode as it is, so with the default mode (2) a typed "12345" searches by
-                // UPC.
+                // current mode as it is, except that the blank-query mode 0 becomes the default
+                // mode (2), so with the default mode a typed "12345" searches by UPC.
                 var queryAsNumeric = StringUtils.IsNumeric(queryTextEdit.Text);
 
                 if (!queryAsNumeric)
                 {
                     searchModeRadioGroup.EditValue = 1;
+                }
+                else if ((int) searchModeRadioGroup.EditValue == 0)
+                {
+                    searchModeRadioGroup.EditValue = 2;
                 }
                 searchModeRadioGroup.SelectedIndexChanged += searchModeRadioGroup_SelectedIndexChanged;
             }
@@ -284,11 +288,12 @@ namespace CydeRex.Shared
                         break;
 
                     case 3:
-                        // When the text isn't numeric, nothing is searched and the previous
-                        // results stay on screen, so int.Parse below only ever gets numeric text.
-                        if (StringUtils.IsNumeric(queryTextEdit.Text))
+                        // When the text isn't numeric or doesn't fit an int, nothing is searched
+                        // and the previous results stay on screen.
+                        int queryBatchId;
+                        if (StringUtils.IsNumeric(queryTextEdit.Text) && int.TryParse(queryTextEdit.Text, out queryBatchId))
                         {
-                            batchesGrid.DataSource = adapter.FindByBatchId(int.Parse(queryTextEdit.Text), includeExpiredCheckEdit.Checked, includeDsd.Checked, includeNonDsd.Checked);
+                            batchesGrid.DataSource = adapter.FindByBatchId(queryBatchId, includeExpiredCheckEdit.Checked, includeDsd.Checked, includeNonDsd.Checked);
                         }
                         break;
 
