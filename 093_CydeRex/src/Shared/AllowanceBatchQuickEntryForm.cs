@@ -152,7 +152,7 @@ namespace CydeRex.Shared
                 {
                     // try to get by description since new batches haven't been refreshed on the maintenance screen
                     batchHeader = pbs.GetByDescription(bhDesc);
-                    if (batchHeader == null) batchHeader = pbs.GetByDescription(bhDesc2);
+                    if (batchHeader == null || batchHeader.IsNew) batchHeader = pbs.GetByDescription(bhDesc2);
                 }
                 else batchHeader = pbs.GetByBatchId(_qeBatchId);
 

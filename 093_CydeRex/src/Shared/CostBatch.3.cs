@@ -102,7 +102,7 @@ namespace CydeRex.Shared {
 			{
 				bHeader = bizBatch.GetByDescription(destinationDescription);
 
-				if(bHeader == null) // Because of the Experienced Mode batch naming, we have to add this
+				if(bHeader.IsNew) // Because of the Experienced Mode batch naming, we have to add this
 				{
 					bHeader = bizBatch.GetByDescription(destinationDescription2);
 				}
