@@ -80,7 +80,7 @@ namespace CydeRex.Shared
                 if (multipleTextEdit.EditValue == null)
                     blPass = false;
 
-                if (priceTextEdit.EditValue == null)
+                if (priceTextEdit.EditValue == null || priceTextEdit.EditValue.ToString() == "")
                     blPass = false;
 
                 // Added multiple check
@@ -148,8 +148,9 @@ namespace CydeRex.Shared
             // Keeps only the rightmost 5 characters so the value fits the promo field's 5-digit
             // mask. For example, "00000012345" becomes "12345".
             string upc = (string)lookup._dr["CouponUpc"];
-            if (upc.Length > 5)
-                upc = StringUtils.Right(upc, 5);
+            string promo = upc;
+            if (promo.Length > 5)
+                promo = StringUtils.Right(promo, 5);
 
             couponTextEdit.EditValue = upc;
             couponPriceMethodTextEdit.EditValue = lookup._dr["PriceMethod"];
@@ -158,7 +159,7 @@ namespace CydeRex.Shared
             couponDealPrice.EditValue = (decimal)lookup._dr["DealPrice"];
 
             // Leading zeros are dropped here. For example, "00123" gives promo 123.
-            promoTextEdit.EditValue = Convert.ToInt32(upc);
+            promoTextEdit.EditValue = Convert.ToInt32(promo);
         }
 
         private void couponTextEdit_Validating(object sender, CancelEventArgs e)
@@ -251,6 +252,7 @@ namespace CydeRex.Shared
             couponDealPrice.EditValue = null;
 
             promoTextEdit.EditValue =   null;
+            CouponUser3 = false;
         }
 
         protected override void Dispose( bool disposing )
