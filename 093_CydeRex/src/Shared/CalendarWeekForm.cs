@@ -59,7 +59,7 @@ namespace CydeRex.Shared {
 		public int Week {
 			get {
 				int retVal = 1;
-				if (grdWeeksView1.FocusedRowHandle != int.MinValue) {
+				if (grdWeeksView1.FocusedRowHandle >= 0) {
 					retVal = (int)grdWeeksView1.GetRowCellValue(grdWeeksView1.FocusedRowHandle, gcWeek);
 				}
 
@@ -74,7 +74,7 @@ namespace CydeRex.Shared {
 		public string DateRangeText {
 			get {
 				StringBuilder retVal = new StringBuilder();
-				if (grdWeeksView1.FocusedRowHandle != int.MinValue) {
+				if (grdWeeksView1.FocusedRowHandle >= 0) {
 					retVal.Append(grdWeeksView1.GetRowCellDisplayText(grdWeeksView1.FocusedRowHandle, gcStartDate).Trim());
 					retVal.Append(" to ");
 					retVal.Append(grdWeeksView1.GetRowCellDisplayText(grdWeeksView1.FocusedRowHandle, gcEndDate).Trim());
@@ -90,7 +90,7 @@ namespace CydeRex.Shared {
 		public int FiscalPeriod {
 			get {
 				int retVal = 0;
-				if (grdWeeksView1.FocusedRowHandle != int.MinValue) {
+				if (grdWeeksView1.FocusedRowHandle >= 0) {
 					retVal = (int)grdWeeksView1.GetRowCellValue(grdWeeksView1.FocusedRowHandle, gcPeriod);
 				}
 
