@@ -905,9 +905,9 @@ namespace CydeRex.Shared
 			da.Fill(ds);
 
 			// The procedure is expected to return five tables ordered from class up to department,
-			// so Tables[4] is the department. If any tables are missing or the department is not
+			// so Tables[4] is the department. If any tables are missing or any level is not
 			// found, the user is warned and nothing is focused.
-			if(ds.Tables.Count != 5 || ds.Tables[4].Rows.Count == 0)
+			if(ds.Tables.Count != 5 || ds.Tables[4].Rows.Count == 0 || ds.Tables[3].Rows.Count == 0 || ds.Tables[2].Rows.Count == 0 || ds.Tables[1].Rows.Count == 0 || ds.Tables[0].Rows.Count == 0)
 			{
 				Messenger.Show("The category data for this item is incomplete.  Please review carefully and make necessary corrections.", this.ParentForm);
 			}
