@@ -1374,6 +1374,11 @@ namespace CydeRex.Shared
                 }
                 else
                     drCAType = itemGridView.GetDataRow(itemGridView.FocusedRowHandle);
+                if (drCAType == null)
+                {
+                    Messenger.Show("Select an entry in the group to add the item to.", ParentForm);
+                    return;
+                }
 
                 ProductCostAdjustmentService service = new ProductCostAdjustmentService();
                 var dt = service.GetByGroupCodeAndUpc((int)drCAType["GroupCode"], upc);
