@@ -493,14 +493,14 @@ namespace CydeRex.Shared
 				using ( new CursorChanger() ) {
 					string sku = e.Value as string;
 
-					e.Value = StringUtils.ExpandSku( sku );
+					e.Value = sku = StringUtils.ExpandSku( sku );
 
 					string supplierId = string.Format( "{0}", supplierIdButtonEdit.EditValue );
 
 					// We need to get the unique upc - there may be more than one entry for the SKU:
 					SupplierProductService svc = new SupplierProductService();
 
-					// The lookup uses the text as typed, not the expanded value written back to
+					// The lookup uses the expanded value, the same one written back to
 					// e.Value.
 					EntityCollection<SupplierProductEntity> col = svc.GetBySkuSupplierId( sku, supplierId );
 
