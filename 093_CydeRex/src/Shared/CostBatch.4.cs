@@ -388,8 +388,8 @@ FROM
                         supplierIdButtonEdit.EditValue = ss.SupplierId;
                         supplierNameTextEdit.EditValue = ss.SupplierName;
 
-                        // IsDsd is read with .Value, so a null value here throws.
-                        if (ss.IsDsd.Value)
+                        // A null IsDsd is treated as not DSD.
+                        if (ss.IsDsd == true)
                         {
                             riSkuTextEdit.MaxLength = 13;
                         }

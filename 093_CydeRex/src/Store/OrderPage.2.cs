@@ -129,10 +129,9 @@ namespace CydeRex.Store
         }
 
         _s = db.Supplier.Get(_oh.SupplierId);
-        // IsDsd.Value throws when IsDsd is null. Only non-DSD suppliers may order from the
-        // suppliers listed in CanOrderFrom; for DSD suppliers the list stays empty and
-        // _otherSupplierIds is not reassigned.
-        if (_s.IsDsd.Value == false)
+        // Only non-DSD suppliers may order from the suppliers listed in CanOrderFrom; for DSD
+        // suppliers, and a null IsDsd, the list stays empty and _otherSupplierIds is not reassigned.
+        if (_s.IsDsd == false)
         {
           // CanOrderFrom is split on commas. The current supplier, inactive suppliers, DSD
           // suppliers and those not authorized for ordering are excluded.
