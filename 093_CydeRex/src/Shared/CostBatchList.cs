@@ -266,14 +266,14 @@ namespace CydeRex.Shared
 
 			if (queryTextEdit.Text == "")
 			{
-				searchModeRadioGroup.EditValue = 0;
+				searchModeRadioGroup.EditValue = 1;
 			}
 			else
 			{
 				bool isNumeric = StringUtils.IsNumeric(queryTextEdit.Text);
 				if (!isNumeric)
 				{
-					searchModeRadioGroup.EditValue = 0;
+					searchModeRadioGroup.EditValue = 1;
 				}
 			}
 
@@ -370,9 +370,10 @@ namespace CydeRex.Shared
 					case 3:
 						// Non-numeric text in Batch Id mode leaves the grid showing the previous
 						// results rather than clearing it.
-						if (StringUtils.IsNumeric(queryTextEdit.Text))
+						int batchId;
+						if (StringUtils.IsNumeric(queryTextEdit.Text) && int.TryParse(queryTextEdit.Text, out batchId))
 						{
-							batchesGrid.DataSource = costBatchService.FindByBatchId(int.Parse(queryTextEdit.Text), includeExpiredCheckEdit.Checked, includeDsd.Checked, includeNonDsd.Checked);
+							batchesGrid.DataSource = costBatchService.FindByBatchId(batchId, includeExpiredCheckEdit.Checked, includeDsd.Checked, includeNonDsd.Checked);
 						}
 						break;
 					case 4:
