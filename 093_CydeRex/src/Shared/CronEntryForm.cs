@@ -66,7 +66,7 @@ namespace CydeRex.Shared
 			using (new CursorChanger())
 			{
 				// Matches the read-only name set in Load, so an existing entry keeps its name.
-				if (string.IsNullOrEmpty(_entry.Name))  // only update the name for NEW cron entries.
+				if (!nameTextEdit.Properties.ReadOnly)  // only update the name for NEW cron entries.
 					_entry.Name = nameTextEdit.Text;
 				_entry.Program = programTextEdit.Text;
 				_entry.CommandLine = commandLineTextEdit.Text;
