@@ -159,7 +159,7 @@ namespace CydeRex.Shared {
 
                         var pbh2 = db.ProductBatchHeader.Get(newId);
 
-                        pbh.ReleasedTime = DateTime.Now;
+                        pbh2.ReleasedTime = DateTime.Now;
                         db.ProductBatchHeader.Update(pbh2);
                         b.Pbh = pbh2;
                         return b;
