@@ -30,7 +30,7 @@ namespace CydeRex.Shared
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Space)
+            if (e.KeyData == Keys.Space && treeList1.FocusedNode != null)
                 SetCheckedNode(treeList1.FocusedNode);
         }
 

@@ -1336,7 +1336,7 @@ FROM
         }
 
         private void permTreeList_KeyDown(object sender, KeyEventArgs e) {
-            if (e.KeyData == Keys.Space) SetCheckedNode((sender as TreeList).FocusedNode);
+            if (e.KeyData == Keys.Space && (sender as TreeList).FocusedNode != null) SetCheckedNode((sender as TreeList).FocusedNode);
         }
 
         private void SetCheckedNode(TreeListNode node)
