@@ -248,7 +248,7 @@ WHERE
 						startDate = reader.GetValue(0);
 						_selectedPeriod = reader.GetInt32(1);
 						_startDate = reader.GetDateTime(2);
-                        _endDate = _startDate.AddDays(7);
+                        _endDate = _startDate.AddDays(6);
 						periodLabel.Text = string.Format("{0}", _selectedPeriod);
 					}
 				}
@@ -273,7 +273,7 @@ WHERE
 								startDate = reader.GetValue(0);
 								_selectedPeriod = reader.GetInt32(1);
 								_startDate = reader.GetDateTime(2);
-                                _endDate = _startDate.AddDays(7);
+                                _endDate = _startDate.AddDays(6);
 							}
 						}
 						weekLabel.Text = "1";
@@ -302,7 +302,7 @@ WHERE
 								startDate = reader.GetValue(0);
 								_selectedPeriod = reader.GetInt32(1);
 								_startDate = reader.GetDateTime(2);
-                                _endDate = _startDate.AddDays(7);
+                                _endDate = _startDate.AddDays(6);
 							}
 						}
 						weekLabel.Text = nextWeekNum.ToString() ;
