@@ -194,8 +194,8 @@ namespace CydeRex.Shared
 		}
 
 		/// <summary>
-		/// Both value editors share this handler. Only grid edits set IsDirty; changing a time does
-		/// not.
+		/// Both value editors and the two editable time editors share this handler. Grid edits and
+		/// time changes set IsDirty.
 		/// </summary>
 		private void paramValue_EditValueChanged(object sender, EventArgs e)
 		{
@@ -335,6 +335,7 @@ namespace CydeRex.Shared
 			new DevExpress.XtraEditors.Controls.EditorButton()});
 			this.afterMidnightEndTime.Size = new System.Drawing.Size(100, 20);
 			this.afterMidnightEndTime.TabIndex = 7;
+			this.afterMidnightEndTime.EditValueChanged += new System.EventHandler(this.paramValue_EditValueChanged);
 			// 
 			// afterMidnightStartTime
 			// 
@@ -370,6 +371,7 @@ namespace CydeRex.Shared
 			new DevExpress.XtraEditors.Controls.EditorButton()});
 			this.beforeMidnightStartTime.Size = new System.Drawing.Size(100, 20);
 			this.beforeMidnightStartTime.TabIndex = 4;
+			this.beforeMidnightStartTime.EditValueChanged += new System.EventHandler(this.paramValue_EditValueChanged);
 			// 
 			// labelControl4
 			// 
