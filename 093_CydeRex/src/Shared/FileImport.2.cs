@@ -132,17 +132,24 @@ namespace CydeRex.Shared
                     options.EndDate   = endDate;
                 }
             }
-            else
+            else if (options.StartDate == new DateTime(1900, 1, 1))
             {
-                // This branch runs whenever the two dates are not both unset, so a start date is
-                // prompted for even when the spec supplied one. The end date is never prompted for
-                // separately.
+                // Only the missing date of the range is prompted for.
                 saveResult = Messenger.ChooseDateWithMin(ref startDate, "Price Change Start Date:", ParentForm, DateTime.Today);
                 if (saveResult == DialogResult.Cancel)
                     return saveResult;
                 // update these dates in the original...
                 if (saveResult == DialogResult.OK)
                     options.StartDate = startDate;
+            }
+            else if (options.EndDate == new DateTime(1900, 1, 1))
+            {
+                saveResult = Messenger.ChooseDateWithMin(ref endDate, "Price Change End Date:", ParentForm, options.StartDate);
+                if (saveResult == DialogResult.Cancel)
+                    return saveResult;
+                // update these dates in the original...
+                if (saveResult == DialogResult.OK)
+                    options.EndDate = endDate;
             }
 
             // prefix the batch description...
@@ -481,10 +488,10 @@ namespace CydeRex.Shared
                 if (impo.ImportFormat.HasPriceBatchBlock)
                     result = this.PromptForRequiredFields(impo.ImportFormat.PriceBatchOptions);
 
-                if (impo.ImportFormat.HasCostChangeBlock)
+                if (result != DialogResult.Cancel && impo.ImportFormat.HasCostChangeBlock)
                     result = this.PromptForRequiredFields(impo.ImportFormat.CostChangeOptions);
 
-                if (impo.ImportFormat.HasAllowanceBlock)
+                if (result != DialogResult.Cancel && impo.ImportFormat.HasAllowanceBlock)
                     result = this.PromptForRequiredFields(impo.ImportFormat.AllowanceOptions);
 
                 if (result == DialogResult.Cancel)
@@ -575,10 +582,10 @@ namespace CydeRex.Shared
                 if (impo.ImportFormat.HasPriceBatchBlock)
                     result = this.PromptForRequiredFields(impo.ImportFormat.PriceBatchOptions);
 
-                if (impo.ImportFormat.HasCostChangeBlock)
+                if (result != DialogResult.Cancel && impo.ImportFormat.HasCostChangeBlock)
                     result = this.PromptForRequiredFields(impo.ImportFormat.CostChangeOptions);
 
-                if (impo.ImportFormat.HasAllowanceBlock)
+                if (result != DialogResult.Cancel && impo.ImportFormat.HasAllowanceBlock)
                     result = this.PromptForRequiredFields(impo.ImportFormat.AllowanceOptions);
 
                 if (result == DialogResult.Cancel)
