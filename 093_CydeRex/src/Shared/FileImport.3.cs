@@ -38,9 +38,9 @@ namespace CydeRex.Shared {
 				DialogResult rs = DialogResult.OK;
 				if( imp.ImportFormat.HasPriceBatchBlock )
 					rs = PromptForRequiredFields( imp.ImportFormat.PriceBatchOptions );
-				if( imp.ImportFormat.HasCostChangeBlock )
+				if( rs != DialogResult.Cancel && imp.ImportFormat.HasCostChangeBlock )
 					rs = PromptForRequiredFields( imp.ImportFormat.CostChangeOptions );
-				if( imp.ImportFormat.HasAllowanceBlock )
+				if( rs != DialogResult.Cancel && imp.ImportFormat.HasAllowanceBlock )
 					rs = PromptForRequiredFields( imp.ImportFormat.AllowanceOptions );
 				// Cancel stops the import before the progress form is ever shown.
 				if( rs == DialogResult.Cancel )
