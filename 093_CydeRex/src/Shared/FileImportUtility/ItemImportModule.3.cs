@@ -693,7 +693,7 @@ namespace CydeRex.Shared.FileImportUtility
 							productPrice.DealQty = priceMult.Result;
 							// A deal quantity greater than 1 sets price method B, otherwise A. For
 							// example, 3 for $5 gives B with DealQty 3. The MultPrice path below
-							// does not change PriceMethod.
+							// sets PriceMethod the same way.
 							productPrice.PriceMethod = productPrice.DealQty > 1 ? "B" : "A";
 							queuePriceChange = true;
 							updatedColumns.Add("PRICE MULT");
@@ -707,6 +707,7 @@ namespace CydeRex.Shared.FileImportUtility
 						if (productPrice.DealQty != multPriceValue.PriceMultValue.Result)
 						{
 							productPrice.DealQty = multPriceValue.PriceMultValue.Result;
+							productPrice.PriceMethod = productPrice.DealQty > 1 ? "B" : "A";
 							queuePriceChange = true;
 							updatedColumns.Add("PRICE MULT");
 						}
@@ -928,6 +929,8 @@ namespace CydeRex.Shared.FileImportUtility
 								sprodToAddOrUpdate.PackageSize = casePack.Result;
 							if (caseCost != null && caseCost.IsValid)
 								sprodToAddOrUpdate.ProductCost = caseCost.Result;
+							if (unitCost != null && unitCost.IsValid)
+								sprodToAddOrUpdate.ProductCost = Math.Round((decimal)sprodToAddOrUpdate.PackageSize * unitCost.Result, 2);
 
 							sprodInsert = true;
 						}
@@ -950,6 +953,12 @@ namespace CydeRex.Shared.FileImportUtility
 								sprodToAddOrUpdate.ProductCost = caseCost.Result;
 								sprodUpdate = true;
 								updatedColumns.Add(COL_CASE_COST);
+							}
+							if (unitCost != null && unitCost.IsValid && sprodToAddOrUpdate.ProductCost != Math.Round((decimal)sprodToAddOrUpdate.PackageSize * unitCost.Result, 2))
+							{
+								sprodToAddOrUpdate.ProductCost = Math.Round((decimal)sprodToAddOrUpdate.PackageSize * unitCost.Result, 2);
+								sprodUpdate = true;
+								updatedColumns.Add(COL_UNIT_COST);
 							}
 						}
 
