@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -140,7 +141,7 @@ where
 				var startCellValue = view.GetRowCellValue(e.RowHandle, colStartDt);
 				if (startCellValue != null && startCellValue != DBNull.Value)
 				{
-					DateTime start = DateTime.Parse(startCellValue.ToString());
+					DateTime start = DateTime.ParseExact(startCellValue.ToString(), "MM/dd/yyyy", CultureInfo.InvariantCulture);
 					// A batch that starts after today or ended before today is greyed; a missing
 					// start or end date counts as open on that side.
 					if (start > DateTime.Today)
@@ -153,7 +154,7 @@ where
 				var endCellValue = view.GetRowCellValue(e.RowHandle, colEndDt);
 				if (endCellValue != null && endCellValue != DBNull.Value)
 				{
-					DateTime end = DateTime.Parse(endCellValue.ToString());
+					DateTime end = DateTime.ParseExact(endCellValue.ToString(), "MM/dd/yyyy", CultureInfo.InvariantCulture);
 					if (end < DateTime.Today)
 					{
 						e.CombineAppearance(appearance);

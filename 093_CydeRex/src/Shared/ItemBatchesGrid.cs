@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using WELVANIX.UI;
 using Dapper;
@@ -147,8 +148,8 @@ WHERE
                 if (startDateValue != null && startDateValue != DBNull.Value)
                 {
                     // StartDt arrives as text in SQL Server style 101 (mm/dd/yyyy), so it is
-                    // parsed under the current culture rather than read as a DateTime.
-                    var startDate = DateTime.Parse(startDateValue.ToString()); 
+                    // parsed with that exact format rather than read as a DateTime.
+                    var startDate = DateTime.ParseExact(startDateValue.ToString(), "MM/dd/yyyy", CultureInfo.InvariantCulture); 
                     // Only the date is compared, so a batch that starts today counts as begun and
                     // is not greyed.
                     if (startDate > DateTime.Today)
@@ -160,7 +161,7 @@ WHERE
                 var endDateValue = view.GetRowCellValue(e.RowHandle, colEndDt);
                 if (endDateValue != null && endDateValue != DBNull.Value)
                 {
-                    var endDate = DateTime.Parse(endDateValue.ToString());
+                    var endDate = DateTime.ParseExact(endDateValue.ToString(), "MM/dd/yyyy", CultureInfo.InvariantCulture);
                     // A batch ending today is still shown as active; only past end dates grey the
                     // row.
                     if (endDate < DateTime.Today)
