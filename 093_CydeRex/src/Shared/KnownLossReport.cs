@@ -317,8 +317,8 @@ namespace CydeRex.Shared
 						object val1 = dr[this.subdeptSalesField];
 						object val2 = dr[this.valueAtRetailField];
 
-						if ( val1 != null) subDeptSales += (decimal)val1;
-						if ( val2 != null) valAtCost += (decimal)val2;
+						if ( val1 != null && val1 != DBNull.Value) subDeptSales += (decimal)val1;
+						if ( val2 != null && val2 != DBNull.Value) valAtCost += (decimal)val2;
 					}
 
 					if ( subDeptSales != 0) e.CustomValue = (valAtCost / subDeptSales) * 100;
