@@ -670,8 +670,8 @@ SET @dayInSalesPeriod = 1
 SET @dayInSalesPeriod = 1
 SET @dayInSalesWeek = 1
 
-SELECT @absDay = MAX(absolute_day) + 1 FROM date_dim
-SELECT @absWeek = MAX(absolute_week) + 1 FROM date_dim
+SELECT @absDay = ISNULL(MAX(absolute_day), 0) + 1 FROM date_dim
+SELECT @absWeek = ISNULL(MAX(absolute_week), 0) + 1 FROM date_dim
 
 DECLARE @date DATETIME = @p2
 
@@ -695,6 +695,7 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 		SELECT @dateKey = CONVERT(INT, CONVERT(VARCHAR,@date, 112))
 	
 		SET @dayOfWeek = SUBSTRING(DATENAME(dw, @date),1, 3)
+		SET @dayOfWeekNum = DATEPART(dw, @date)
 		SET @calYear = DATEPART(yy, @date)
 		SET @calMonth = DATEPART(mm, @date)
 		SET @calWeek = DATEPART(ww, @date)
