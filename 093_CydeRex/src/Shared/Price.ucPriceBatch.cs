@@ -228,8 +228,8 @@ namespace CydeRex.Shared
             {
                 // A missing or zero multiplier is replaced with 1 and the method returns; the
                 // SetRowCellValue raises this handler again with 1, and that second pass copies
-                // the value to the selected rows. The cast assumes the column holds Int16.
-                if(e.Value == null || e.Value == DBNull.Value || (Int16)e.Value == 0)
+                // the value to the selected rows. The value is converted, as it may be Int16 or Int32.
+                if(e.Value == null || e.Value == DBNull.Value || Convert.ToInt32(e.Value) == 0)
                 {
                     itemsGridView.SetRowCellValue(e.RowHandle, e.Column, 1);
                     return;
