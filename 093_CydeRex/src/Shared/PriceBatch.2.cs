@@ -414,13 +414,15 @@ namespace CydeRex.Shared
                 if (displayStoreId != 0)
                 {
                     display = _displayStores.Where(x => x.StoreId == displayStoreId).OrderBy(x => x.StoreId).FirstOrDefault();
-                    display.IsDisplay = true;
+                    if (display != null)
+                        display.IsDisplay = true;
                 }
                 else
                 {
                     // With no audited display store, the lowest-numbered assigned store is shown.
                     display = _displayStores.Where(x => x.IsAssigned).OrderBy(x => x.StoreId).FirstOrDefault();
-                    display.IsDisplay = true;
+                    if (display != null)
+                        display.IsDisplay = true;
                 }
 
                 grdStores.RefreshDataSource();
