@@ -36,7 +36,6 @@ namespace CydeRex.Shared {
             GridView view = sender as GridView;
 
             int rowHandle = itemsGridView.FocusedRowHandle;
-            if (rowHandle == GridControl.NewItemRowHandle) return;
 
             if (view.FocusedColumn == upcCol)
             {
