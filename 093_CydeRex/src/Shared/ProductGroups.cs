@@ -63,6 +63,7 @@ namespace CydeRex.Shared
       }
     }
     private CydeRex.Shared.Args.ProductGroupsStartArgs _args = null;
+    private string _itemsHeaderTemplate = null;
 
     private XtraGridHelper xtraGridHelper1;
     private XtraGridHelper xtraGridHelper2;
@@ -254,9 +255,12 @@ namespace CydeRex.Shared
       using (new CydeRex.CursorChanger())
       {
         // The header's first cell holds a template with {0} for the group type and {1} for the
-        // group name. The substitution writes the filled text back into that same cell.
+        // group name. It is kept on the first print; each print writes the filled text into that
+        // cell.
         PageHeaderFooter p = (PageHeaderFooter)pclItems.PageHeaderFooter;
-        string header = p.Header.Content[0] as string;
+        if (_itemsHeaderTemplate == null)
+          _itemsHeaderTemplate = p.Header.Content[0] as string;
+        string header = _itemsHeaderTemplate;
         header = header.Replace("{0}", string.Format("{0}", groupGridView.GetFocusedRowCellValue(colTagGroup)));
         header = header.Replace("{1}", string.Format("{0}", groupGridView.GetFocusedRowCellValue(colTagName)));
         p.Header.Content[0] = header;
