@@ -642,7 +642,7 @@ namespace CydeRex.Shared
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "in_retail", this.colin_retail, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "in_units", this.colin_units, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "in_weight", this.colin_weight, "{0:n2}"),
-            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "in_gm_pct", this.colin_gm_pct, "{0:n2}"),
+            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Custom, "in_gm_pct", this.colin_gm_pct, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_cost", this.colout_cost, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_ext_cost", this.colout_ext_cost, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_deal", this.colout_deal, "{0:n2}"),
@@ -650,7 +650,7 @@ namespace CydeRex.Shared
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_retail", this.colout_retail, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_units", this.colout_units, "{0:n2}"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_weight", this.colout_weight, "{0:n2}"),
-            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "out_gm_pct", this.colout_gm_pct, "{0:n2}")});
+            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Custom, "out_gm_pct", this.colout_gm_pct, "{0:n2}")});
             this.reportGridView.Name = "reportGridView";
             this.reportGridView.OptionsBehavior.Editable = false;
             this.reportGridView.OptionsView.ColumnAutoWidth = false;
