@@ -492,9 +492,9 @@ namespace CydeRex.Shared
                 // variance -3.00 adds 3.00 to the charge, raising it by 3.00. Either way the
                 // recalculated variance becomes zero.
                 if (variance > decimal.Zero)
-                    dr["DealAmount"] = Math.Abs(variance) + (decimal)dr["DealAmount"];
+                    dr["DealAmount"] = Math.Abs(variance) + MathUtils.IfNull(dr["DealAmount"], 0m);
                 else if (variance < decimal.Zero)
-                    dr["ChargeAmount"] = Math.Abs(variance) + (decimal)dr["ChargeAmount"];
+                    dr["ChargeAmount"] = Math.Abs(variance) + MathUtils.IfNull(dr["ChargeAmount"], 0m);
 
                 // Recalculation is needed because writing the DataRow directly does not raise
                 // CellValueChanged.
@@ -592,8 +592,8 @@ namespace CydeRex.Shared
                         // overwritten, so other columns keep their stored values.
                         ReceiveHeader _h = _db.ReceiveHeader.Get(receiveId, receiveStoreId);
                         _h.InvoiceNumber = (string)dr["invoicenumber"];
-                        _h.DealAmount = (decimal)dr["dealamount"];
-                        _h.ChargeAmount = (decimal)dr["chargeamount"];
+                        _h.DealAmount = MathUtils.IfNull(dr["dealamount"], 0m);
+                        _h.ChargeAmount = MathUtils.IfNull(dr["chargeamount"], 0m);
                         _h.DocStatus = 3;	// reconciled
                         // The time part is dropped so the stored invoice date is a pure date.
                         _h.InvoiceDate = invoiceDate.Date;
