@@ -1342,7 +1342,7 @@ namespace CydeRex.Shared
                     // calculate custom data
                     DataTable customData = new DataTable();
                     customData.Columns.Add("value", typeof(float));
-                    for (int s = 0; s <= qtdStoreTotalGraph.graph.PeData.Subsets; s++)
+                    for (int s = 0; s < qtdStoreTotalGraph.graph.PeData.Subsets; s++)
                     {
                         for(int i = 0; i < qtdStoreTotalGraph.graph.PeData.Points; i++)
                         {
@@ -1470,7 +1470,7 @@ namespace CydeRex.Shared
                     // calculate custom data
                     DataTable customData = new DataTable();
                     customData.Columns.Add("value", typeof(float));
-                    for (int s = 0; s <= ytdStoreTotalGraph.graph.PeData.Subsets; s++)
+                    for (int s = 0; s < ytdStoreTotalGraph.graph.PeData.Subsets; s++)
                     {
                         for(int i = 0; i < ytdStoreTotalGraph.graph.PeData.Points; i++)
                         {
@@ -1678,7 +1678,7 @@ namespace CydeRex.Shared
                     using (DataTable customData = new DataTable())
                     {
                         customData.Columns.Add("value", typeof(float));
-                        for (int s = 0; s <= ptdStoreTotalGraph.graph.PeData.Subsets; s++)
+                        for (int s = 0; s < ptdStoreTotalGraph.graph.PeData.Subsets; s++)
                         {
                             for(int i = 0; i < ptdStoreTotalGraph.graph.PeData.Points; i++)
                             {
