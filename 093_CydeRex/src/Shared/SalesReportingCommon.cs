@@ -44,9 +44,9 @@ namespace CydeRex.Shared
 			int val=0;
 			DateTime now=DateTime.Today;
 			DayOfWeek dow=now.DayOfWeek;
-			// The result is negative when today comes before the configured first day in DayOfWeek
-			// order; for example, Sunday (0) with Monday (1) as first day gives -1.
-			val=(int)dow - (int)CydeRex.Settings.Shared.FirstDayOfWeek;
+			// The result wraps around the week when today comes before the configured first day in
+			// DayOfWeek order; for example, Sunday (0) with Monday (1) as first day gives 6.
+			val=((int)dow - (int)CydeRex.Settings.Shared.FirstDayOfWeek + 7) % 7;
 			return val;
 		}
 
@@ -276,9 +276,14 @@ namespace CydeRex.Shared
 		{
 			int offset=0;
 			DataTable dt=FindThisWeekInternal(sender, ref offset);
-			// The Monday offset of -1 looks up yesterday's week, and subtracting offset*-1 is
-			// meant to undo it; for example, if yesterday fell in sales week 12, the result is 13.
-			return Convert.ToInt32(dt.Rows[0]["sales_week"])+offset*-1;
+			// The Monday offset of -1 looks up yesterday's week, so on Mondays today's week is
+			// read directly, which also covers the first week of a new sales year.
+			if (offset != 0)
+			{
+				DataTable today=sender.ExecuteDataTable("Dw", CommandType.Text, "select sales_week from date_dim where calendar_date = convert(varchar, getdate(), 101)");
+				return Convert.ToInt32(today.Rows[0]["sales_week"]);
+			}
+			return Convert.ToInt32(dt.Rows[0]["sales_week"]);
 		}
 		public static int FindThisWeek(ref Label lblYear, ref Label lblWeek, ref HyperLinkEdit txtDates, PluginModule caller)
 		{
@@ -289,7 +294,7 @@ namespace CydeRex.Shared
 			lblWeek.Text=dt.Rows[0]["sales_week"].ToString();
 			txtDates.Text=string.Format("{0} - {1}", dt.Rows[0]["sdt"].ToString().Trim(), dt.Rows[0]["edt"].ToString().Trim());
 
-			return Convert.ToInt32(dt.Rows[0]["sales_week"])+offset*-1;
+			return offset != 0 ? FindThisWeek(caller) : Convert.ToInt32(dt.Rows[0]["sales_week"]);
 		}
 
 
