@@ -379,11 +379,18 @@ ORDER BY
           {
             if (priceDs.Tables[1].Rows.Count > 0)
             {
-              // Every store row takes the cost from Tables[1].Rows[0], the earliest batch by
-              // StartDate.
-              dr["NextCostStartDate"] = priceDs.Tables[1].Rows[0]["StartDate"];
-              dr["NewProductCaseCost"] = priceDs.Tables[1].Rows[0]["Cost"];
-              dr["NewPackageSize"] = priceDs.Tables[1].Rows[0]["PackSize"];
+              dr["NewProductCaseCost"] = sl["ProductCost"];
+              dr["NewPackageSize"] = sl["PackageSize"];
+              // Each store row takes the cost from its own store's earliest batch by StartDate.
+              foreach (DataRow cb in priceDs.Tables[1].Rows)
+              {
+                if (Convert.ToInt32(cb["StoreId"]) != Convert.ToInt32(sl["StoreId"]))
+                  continue;
+                dr["NextCostStartDate"] = cb["StartDate"];
+                dr["NewProductCaseCost"] = cb["Cost"];
+                dr["NewPackageSize"] = cb["PackSize"];
+                break;
+              }
             }
           }
 
