@@ -604,7 +604,7 @@ WHERE mh.MsrpStartDate >= @effDate";
         private void hqPricingVertGrid_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
         {
             // First record all always has the change
-            if (e.Value.GetType() == typeof(bool)) return;
+            if (e.Value == null || e.Value.GetType() == typeof(bool)) return;
 
             // An edit to record 0 is copied to every record; an edit to any other record affects
             // only that store.
