@@ -92,6 +92,10 @@ namespace CydeRex.Shared
                         foreach (Data.AppDb.ProductBatchDetail pbd in pbdList)
                         {
                             j++;
+                            // The detail is removed only when no store still needs its price change.
+                            bool removeDetail = false;
+                            bool keepDetail = false;
+                            string reason = "Not Changing";
                             SetMsg2(string.Format("Upc: {0} {1:n0}/{2:n0}", WELVANIX.Common.StringUtils.FormatUpc(pbd.UPC), j, pbdList.Count));
 
                             foreach (Data.AppDb.ProductBatchStore pbs in pbsList)
@@ -111,10 +115,6 @@ namespace CydeRex.Shared
                                 if (pbd.BatchDealQty > 0) newDealQty = (short)pbd.BatchDealQty;
                                 decimal? newPrice = pbd.BatchSpecialPrice / newDealQty;
 
-                                // Stops the not-changing branch from deleting the same detail a
-                                // second time once the apply branch has removed it.
-                                bool priceChangeApplied = false;
-
                                 if (ApplyPvNo)
                                 {
                                     Data.AppDb.ProductStore ps = appDb.ProductStore.Get(pbd.UPC, pbs.StoreId);
@@ -130,19 +130,20 @@ namespace CydeRex.Shared
                                             currPP.DealQty = newDealQty;
                                             appDb.ProductPrice.Update(currPP);
                                         }
-                                        // The detail is deleted for the whole batch, even though
-                                        // the check was for a single store. Later stores in the
-                                        // loop still see the same object.
-                                        appDb.ProductBatchDetail.Delete(pbd);
-                                        priceChangeApplied = true;
+                                        reason = "Apply & Remove PV No";
+                                        removeDetail = true;
+                                        continue;
                                     }
                                 }
 
-                                if (RemoveNotChanging && currPrice == newPrice && !priceChangeApplied)
-                                {
-                                    SqlHelper.SetContextInfo(appDb.Cn, Name, "Not Changing");
-                                    appDb.ProductBatchDetail.Delete(pbd);
-                                }
+                                if (RemoveNotChanging && currPrice == newPrice) removeDetail = true;
+                                else keepDetail = true;
+                            }
+
+                            if (removeDetail && !keepDetail)
+                            {
+                                SqlHelper.SetContextInfo(appDb.Cn, Name, reason);
+                                appDb.ProductBatchDetail.Delete(pbd);
                             }
                         }
                     }
