@@ -115,9 +115,18 @@ namespace CydeRex.Shared
             if (!dxValidationProvider1.Validate()) return;
 
             // The id is written only for a new entity, because an existing subdepartment's id is
-            // read-only. The mask allows 1 to 5 digits, so Convert.ToInt16 throws on values above
-            // 32767, such as 40000.
-            if (SubdepartmentEntity.IsNew) SubdepartmentEntity.DepartmentId = Convert.ToInt16(subdeptIdTextEdit.EditValue);
+            // read-only. The mask allows 1 to 5 digits, so values above 32767, such as 40000, are
+            // rejected with a warning.
+            if (SubdepartmentEntity.IsNew)
+            {
+                short departmentId;
+                if (!short.TryParse(Convert.ToString(subdeptIdTextEdit.EditValue), out departmentId))
+                {
+                    Messenger.Warn(string.Format("Subdept # cannot be greater than {0}.", short.MaxValue), this);
+                    return;
+                }
+                SubdepartmentEntity.DepartmentId = departmentId;
+            }
             SubdepartmentEntity.DepartmentName = subdeptNameTextEdit.Text;
             // This cast expects the lookup to hold a short. Nothing in the lookup is required to
             // be filled in by the validation rules.
