@@ -152,7 +152,7 @@ while @@fetch_status <> -1 begin
 		b.BrandId = p.BrandId
 	where
 	    BrandName like @where
-		and not exists (select 1 from #matches m where m.upc = p.upc)
+		and not exists (select 1 from #matches m where m.upc = p.upc and m.word = @word)
 
 	fetch next from curWords into @word
 end
