@@ -652,7 +652,7 @@ namespace CydeRex.Shared
 			this.invoiceToleranceValueTextedit.Properties.DisplayFormat.FormatString = "n2";
 			this.invoiceToleranceValueTextedit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.invoiceToleranceValueTextedit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.None;
-			this.invoiceToleranceValueTextedit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})";
+			this.invoiceToleranceValueTextedit.Properties.Mask.EditMask = "\\d{0,5}(\\.\\d{0,2})?";
 			this.invoiceToleranceValueTextedit.Properties.Mask.IgnoreMaskBlank = false;
 			this.invoiceToleranceValueTextedit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.invoiceToleranceValueTextedit.Properties.Mask.ShowPlaceHolders = false;
