@@ -131,7 +131,7 @@ namespace CydeRex.Shared
         {
             // Both guards reject handles that point at no row, such as an empty grid with no
             // focused row. Without them, GetDataRow would return null.
-            if (handle == int.MinValue) return;
+            if (!itemGridView.IsDataRow(handle)) return;
             if (handle == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
 
             try
