@@ -211,6 +211,11 @@ namespace CydeRex.Shared
 
         private void reportGridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
+            // Group and footer rows have negative handles and no data row behind them, so they
+            // keep their default text.
+            if (DXUtil.GetRowHandle(sender, e.ListSourceRowIndex) < 0)
+                return;
+
             if (e.Column == subdepartmentKeyGridColumn)
             {
                 // Shows key and name together, for example "12 Produce"; Trim drops the trailing
