@@ -588,6 +588,7 @@ namespace CydeRex.Hq
             {
                 UIController.CreatePlugin(new PriceBatchStartArgs((int) e.EditValue), false);
             }
+            e.Handled = true;
         }
 
         private void clearButton_ItemClick(object sender, ItemClickEventArgs e)

@@ -350,6 +350,7 @@ order by
         {
             string upc = e.EditValue.ToString();
             SharedUtils.HandleOpenUpc(upc);
+            e.Handled = true;
         }
         
         private void riReportName_OpenLink(object sender, OpenLinkEventArgs e)

@@ -107,6 +107,7 @@ namespace CydeRex.Shared {
         private void riUpcHyperLink_OpenLink(object sender, OpenLinkEventArgs e)
         {
             SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+            e.Handled = true;
         }
 
         private void refreshButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {

@@ -271,6 +271,7 @@ namespace CydeRex.Shared {
       //===================================================================
       private void riUpc_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e) {
          SharedUtils.HandleOpenUpc(string.Format("{0}", e.EditValue));
+         e.Handled = true;
       }
       //===================================================================
       private void brandGridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e) {

@@ -531,6 +531,7 @@ where
         {
             if (e.EditValue == null) return;
             SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+            e.Handled = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -1241,6 +1241,7 @@ namespace CydeRex.Shared
         private void riUpc_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
             SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+            e.Handled = true;
         }
 
         private void editItemsButton_ItemClick(object sender, ItemClickEventArgs e)

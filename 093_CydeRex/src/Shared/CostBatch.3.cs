@@ -72,6 +72,7 @@ namespace CydeRex.Shared {
 
 		private void riUpcHyperLink_OpenLink(object sender, OpenLinkEventArgs e) {
 			SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+			e.Handled = true;
 		}
 
 		private void saveButton_ItemClick(object sender, ItemClickEventArgs e) {

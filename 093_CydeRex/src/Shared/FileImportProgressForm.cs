@@ -103,6 +103,7 @@ namespace CydeRex.Shared
 			if (e.EditValue == null) return;
 
 			SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+			e.Handled = true;
 		}
 		#endregion
 

@@ -115,6 +115,7 @@ where
         private void upcHyperlinkEdit_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e) {
             if (String.IsNullOrEmpty(Upc)) return;
             UpcHyperlinkClick?.Invoke(this, Upc);
+            e.Handled = true;
         }
 
         private void InitializeComponent() {

@@ -135,6 +135,7 @@ namespace CydeRex.Shared {
             if (upcHyperlinkEdit == null) return;
             if (UpcHyperlinkClick == null) return;
             UpcHyperlinkClick(this, Upc);
+            e.Handled = true;
         }
 
         private void labelSizeLabel_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e) {

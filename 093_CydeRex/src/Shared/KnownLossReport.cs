@@ -568,6 +568,7 @@ namespace CydeRex.Shared
             {
                 UIController.CreatePlugin(new CydeRex.Store.Args.StoreItemMaintStartArgs(e.EditValue.ToString()), false);
             }
+            e.Handled = true;
         }
 
 		#region Component Designer generated code

@@ -336,6 +336,7 @@ namespace CydeRex.Shared
         private void riUpcHyperLinkEdit_OpenLink(object sender, OpenLinkEventArgs e)
         {
             SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+            e.Handled = true;
         }
 
         private void itemsGridView_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)

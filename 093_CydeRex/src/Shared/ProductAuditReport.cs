@@ -198,6 +198,7 @@ where
                 return; 
 
             SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+            e.Handled = true;
         }
 
         private void showItemDetailsButton_DownChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

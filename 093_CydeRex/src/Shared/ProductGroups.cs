@@ -302,6 +302,7 @@ namespace CydeRex.Shared
         return;
 
       SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+      e.Handled = true;
     }
 
     private void editItemsButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

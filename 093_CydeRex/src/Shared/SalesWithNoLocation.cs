@@ -168,6 +168,7 @@ namespace CydeRex.Shared
                 UIController.CreatePlugin(new StoreItemMaintStartArgs(e.EditValue.ToString()), false);
             }
 
+            e.Handled = true;
         }   
         #endregion
         #region Event handlers

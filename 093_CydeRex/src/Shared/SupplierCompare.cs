@@ -387,6 +387,7 @@ left outer join cte{0} on
             string val = e.EditValue + "";
             if (string.IsNullOrEmpty(val)) return;
             SharedUtils.HandleOpenUpc(val);
+            e.Handled = true;
         }
 
         protected override void Dispose( bool disposing ) {

@@ -128,6 +128,7 @@ namespace CydeRex.Shared
         private void upcHyperLinkEdit_OpenLink(object sender, OpenLinkEventArgs e)
         {
             SharedUtils.HandleOpenUpc(e.EditValue.ToString());
+            e.Handled = true;
         }
 
         private void vendorItemGridHelper_CustomHeaderFooter(object sender, CustomHeaderFooterEventArgs e)

@@ -258,10 +258,11 @@ namespace CydeRex.Store
             for (int i = 0; i < this.itemGridView.RowCount; i++)
             {
                 // Group rows carry no UPC and are left out here.
-                if (!this.itemGridView.IsDataRow(i))
+                int rowHandle = this.itemGridView.GetVisibleRowHandle(i);
+                if (!this.itemGridView.IsDataRow(rowHandle))
                     continue;
 
-                object obj = this.itemGridView.GetRowCellValue(i, this.colUPC);
+                object obj = this.itemGridView.GetRowCellValue(rowHandle, this.colUPC);
                 // Blank UPC cells are skipped so that no empty string goes to ZeroQtys.
                 if (obj != null && obj != System.DBNull.Value)
                     itemList.Add(obj.ToString());
@@ -362,6 +363,7 @@ namespace CydeRex.Store
             string s = e.EditValue.ToString();
             // The clicked UPC opens the item maintenance screen as a new plugin.
             UIController.CreatePlugin( new CydeRex.Store.Args.StoreItemMaintStartArgs( s), false);
+            e.Handled = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -493,6 +493,7 @@ namespace CydeRex.Store
 			{
 				UIController.CreatePlugin(new PriceBatchStartArgs((int)e.EditValue), false);
 			}
+			e.Handled = true;
 		}
 
 		/// <summary>

@@ -610,6 +610,7 @@ order by
         {
             var upc = (e.EditValue).ToString();
             SharedUtils.HandleOpenUpc(upc);
+            e.Handled = true;
         }
 
         private void riReportName_OpenLink(object sender, OpenLinkEventArgs e)
@@ -621,6 +622,7 @@ order by
         {
             var upc = (e.EditValue).ToString();
             SharedUtils.HandleOpenUpc(upc);
+            e.Handled = true;
         }
 
         private void runReportButton_ItemClick(object sender, ItemClickEventArgs e)

@@ -344,6 +344,7 @@ namespace CydeRex.Store
         {
             var args = new StoreItemMaintStartArgs(e.EditValue.ToString());
             UIController.CreatePlugin(args, false);
+            e.Handled = true;
         }
 
 

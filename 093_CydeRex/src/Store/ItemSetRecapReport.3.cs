@@ -200,6 +200,7 @@ namespace CydeRex.Store
 		private void upcHyperlink_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
 		{
 			OpenItemInquiryForFocusedItem();
+			e.Handled = true;
 		}
 
 		private void resultsGridView_DoubleClick(object sender, System.EventArgs e)
@@ -569,6 +570,7 @@ namespace CydeRex.Store
 		private void riItemLocationUpc_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
 		{
 			UIController.CreatePlugin(new StoreItemMaintStartArgs(e.EditValue.ToString()), false);
+			e.Handled = true;
 		}
 
 		private void editItemsButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

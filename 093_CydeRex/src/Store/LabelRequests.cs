@@ -547,6 +547,7 @@ WHERE
 
             string upc = (string)e.EditValue;
             SharedUtils.HandleOpenUpc(upc);
+            e.Handled = true;
         }
 
         private void bbiEditItems_ItemClick(object sender, ItemClickEventArgs e)

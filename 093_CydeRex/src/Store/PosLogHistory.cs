@@ -244,6 +244,7 @@ namespace CydeRex.Store
         {
             // The cell's UPC text opens the matching item.
             UIController.CreatePlugin( new StoreItemMaintStartArgs( e.EditValue.ToString() ), false );
+            e.Handled = true;
         }
 
         private void riBatchId_OpenLink( object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e )
