@@ -884,7 +884,7 @@ namespace CydeRex.Store
             this.priceMultCalcEdit.Properties.EditFormat.FormatString = "#0;";
             this.priceMultCalcEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.priceMultCalcEdit.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.priceMultCalcEdit.Properties.Mask.EditMask = "[1-9][0-9]";
+            this.priceMultCalcEdit.Properties.Mask.EditMask = "[1-9][0-9]?";
             this.priceMultCalcEdit.Properties.Mask.IgnoreMaskBlank = false;
             this.priceMultCalcEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.priceMultCalcEdit.Properties.Mask.ShowPlaceHolders = false;
