@@ -382,6 +382,12 @@ namespace CydeRex.Store
       if (supplierLookUp.EditValue == null)
         return;
 
+      if (string.IsNullOrEmpty(casesTextEdit.Text))
+      {
+        casesTextEdit.Focus();
+        return;
+      }
+
       int ordId = 0;
       using (AppDb appDb = new AppDb(CydeRex.App.Instance.Connection.NewConnection(null, null), "CpiOrderingDecisionForm", null, false, true))
       {
