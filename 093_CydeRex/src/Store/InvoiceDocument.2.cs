@@ -52,6 +52,7 @@ namespace CydeRex.Store
 
 			foreach (DataRow row in itemTbl.Rows)
 			{
+				if (row.RowState == DataRowState.Deleted) continue;
 				string upc = string.Format("{0}", row["Upc"]);
 				// Doubling single quotes keeps a UPC containing an apostrophe from breaking the
 				// Select filter expression.
