@@ -163,7 +163,7 @@ namespace CydeRex.Store
                 {
                     // Positive when the supplier billed more than the system figure, negative when
                     // less. Example: supplier 105.00 against system 103.00 gives 2.00.
-                    decimal tolerance = header.SupplierCost.Value - sysCost;
+                    decimal tolerance = (header.SupplierCost ?? 0.00M) - sysCost;
                     // The store-wide tolerance applies unless the supplier sets a type of "V"
                     // (fixed value) or "P" (percent of system cost).
                     decimal toleranceValue = CydeRex.Settings.Shared.ReceivingTolerance;
