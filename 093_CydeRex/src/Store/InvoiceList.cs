@@ -234,8 +234,10 @@ namespace CydeRex.Store
                 // Only restrict by date range if the user wants to
                 if (restrictByDateBarEditItem.Checked)
                 {
-                    startDate = (DateTime) startDateBarEditItem.EditValue;
-                    endDate = (DateTime) endDateBarEditItem.EditValue;
+                    if (startDateBarEditItem.EditValue is DateTime)
+                        startDate = (DateTime) startDateBarEditItem.EditValue;
+                    if (endDateBarEditItem.EditValue is DateTime)
+                        endDate = (DateTime) endDateBarEditItem.EditValue;
                 }
 
                 ReceivingService service = new ReceivingService(Name);
