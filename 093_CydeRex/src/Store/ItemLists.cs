@@ -581,7 +581,7 @@ order by
         {
             List<string> upcs = new List<string>();
 
-            for (int i = 0; i < itemsGridView.RowCount; i++)
+            for (int i = 0; i < itemsGridView.DataRowCount; i++)
             {
                 if(!itemsGridView.IsDataRow(i)) continue;
 
