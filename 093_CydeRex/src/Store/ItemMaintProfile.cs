@@ -371,12 +371,10 @@ namespace CydeRex.Store
 						int screenOrder = 0;
 						DataTable fields = fieldGrid.DataSource as DataTable;
 
-						// Deleted rows still sit in Rows until AcceptChanges, so skip them while
-						// renumbering. Orders 1, 2, 3, 4 with 2 deleted become 1, 2, 3.
-						foreach (DataRow row in fields.Rows)
+						// Deleted rows still sit in Rows until AcceptChanges, so skip them; the rest are
+						// renumbered in their current ScreenOrder. Orders 1, 2, 3, 4 with 2 deleted become 1, 2, 3.
+						foreach (DataRow row in fields.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).OrderBy(r => Convert.ToInt32(r["ScreenOrder"])).ToList())
 						{
-							if (row.RowState == DataRowState.Deleted) continue;
-
 							row["ScreenOrder"] = screenOrder + 1;
 							screenOrder++;
 						}
@@ -391,6 +389,7 @@ namespace CydeRex.Store
 					// The target row.
 
 						DataRow targetRow = this.fieldGridView.GetFocusedDataRow();
+						if (targetRow == null) return;
 						byte targetScreenOrder = (byte) targetRow["ScreenOrder"];
 
 						// Position 1 is already the top.
@@ -412,6 +411,7 @@ namespace CydeRex.Store
 				{
 					// The selected row.
 					DataRow targetRow = this.fieldGridView.GetFocusedDataRow();
+					if (targetRow == null) return;
 					byte targetScreenOrder = (byte) targetRow["ScreenOrder"];
 					// RowCount is the last position when orders run 1..n, so the last row cannot
 					// move down.
