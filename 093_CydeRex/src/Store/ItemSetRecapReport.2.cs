@@ -349,7 +349,7 @@ WHERE
 				{
 					var svc = new CreateSessionProductListRequest();
 					svc.upc = new string[itemGridView.RowCount];
-					for (var i = 0; i < itemGridView.RowCount; i++) svc.upc[i] = (string)itemGridView.GetRowCellValue(i, itemUpcGridCol);
+					for (var i = 0; i < itemGridView.RowCount; i++) svc.upc[i] = (string)itemGridView.GetRowCellValue(itemGridView.GetVisibleRowHandle(i), itemUpcGridCol);
 
 					var ws = GetSvc();
 					var xresult = ws.CreateSessionProductList(svc);
