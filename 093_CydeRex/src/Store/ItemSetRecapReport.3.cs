@@ -70,7 +70,7 @@ namespace CydeRex.Store
 
 		private void SetDatesToBatchDatesIfChecked()
 		{
-			if(useDatesOfBatchCheckedit.Checked)
+			if(useDatesOfBatchCheckedit.Checked && batchGridView.IsDataRow(batchGridView.FocusedRowHandle))
 			{
 				beginDateDateEdit.DateTime = (DateTime)batchGridView.GetRowCellValue(batchGridView.FocusedRowHandle, batchStartDateGridCol);
 				object enddate = batchGridView.GetRowCellValue(batchGridView.FocusedRowHandle, batchEndDateGridCol);
@@ -368,7 +368,7 @@ namespace CydeRex.Store
                 // the batch.
                 if (resultsGridView.ActiveFilter.IsEmpty)
                 {
-                    for (int i = 0; i < resultsGridView.RowCount; ++i)
+                    for (int i = 0; i < resultsGridView.DataRowCount; ++i)
                     {
                         if (resultsGridView.IsDataRow(i))
                             upcArray.Add(resultsGridView.GetRowCellValue(i, upcGridCol));
@@ -402,7 +402,7 @@ namespace CydeRex.Store
                     if (itemCriteriaTabs.SelectedTabPageIndex == 1)					
                     {
                         // recently printed batch is selected so id filter param is set
-                        int filterParam = (int)batchGridView.GetFocusedRowCellValue(batchIdGridCol);
+                        object filterParam = batchGridView.GetFocusedRowCellValue(batchIdGridCol);
                         newBatchId = StoreUtils.CreateLabelBatch(batchComments, CydeRex.Settings.Shared.StoreNumber,
                             upcArray, filterParam, pr);
                     }
@@ -421,13 +421,17 @@ namespace CydeRex.Store
 
 		private void createSignBatchButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
+			object focusedBatchId = batchGridView.GetFocusedRowCellValue(batchIdGridCol);
+			if(focusedBatchId == null || focusedBatchId == System.DBNull.Value)
+				return;
+			int filterParam = (int)focusedBatchId;
 			using(new CursorChanger())
 			{
 				// get Upcs
 				ArrayList upcArray = new ArrayList();
                 if (resultsGridView.ActiveFilter.IsEmpty)
                 {
-                    for (int i = 0; i < resultsGridView.RowCount; ++i)
+                    for (int i = 0; i < resultsGridView.DataRowCount; ++i)
                     {
                         if (resultsGridView.IsDataRow(i))
                             upcArray.Add(resultsGridView.GetRowCellValue(i, upcGridCol));
@@ -453,7 +457,6 @@ namespace CydeRex.Store
 					return;
 
 				// within a progress reporter, create sign batch
-				int filterParam = (int)batchGridView.GetFocusedRowCellValue(batchIdGridCol);
 				int newBatchId;
                 using (IProgressReporter pr = CreateProgressReporter("Creating sign batch...", ""))
                 {
