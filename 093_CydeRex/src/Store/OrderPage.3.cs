@@ -665,7 +665,7 @@ namespace CydeRex.Store
                     det.ExtCost = detRow.OrderQty * detRow.ProductCost - detRow.OrderQty * detRow.AllowAmt;
                     det.ConvUnits = 0;
                     det.LineType = detRow.LineType;
-                    det.LineNmbr = oldDet.LineNmbr;
+                    det.LineNmbr = (oldDet?.LineNmbr) ?? 0;
 
                     db.OrdDetail.Insert (det, trans);
 
