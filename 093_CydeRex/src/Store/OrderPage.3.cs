@@ -117,6 +117,7 @@ namespace CydeRex.Store
                     return;
                 }
 
+                trans.Commit ();
                 Messenger.Show ("Order accepted." + "\r\n\r\n" + "Confirmation #: " + result.Response.confirmationNum, ParentForm);
 
                 // The header is read again after sending so the screen shows the status and

@@ -147,6 +147,7 @@ namespace CydeRex.Store
 						return;
 					}
 
+					tx.Commit();
 					// The grids are reloaded before the confirmation box, so the sent order has
 					// already left the closed list when the number is shown.
 					RefreshData(db);
