@@ -167,7 +167,7 @@ namespace CydeRex.Store
                 SqlParameter[] param = new SqlParameter[ 1 ];
                 param[ 0 ] = new SqlParameter( "@headerKey", headerKey );
 
-                DataTable dt = base.ExecuteDataTable( CommandType.Text, "select * from pos_queue_item inner join item_view iv on iv.upc = pos_queue_item.upc where header_key = @headerKey", param );
+                DataTable dt = base.ExecuteDataTable( CommandType.Text, "select * from pos_queue_item left outer join item_view iv on iv.upc = pos_queue_item.upc where header_key = @headerKey", param );
                 itemGrid.DataSource = dt;
                 itemGridView.BestFitColumns();
             }
