@@ -257,12 +257,17 @@ namespace CydeRex.Store
 				groupCommentTextEdit.EditValue = row["GroupComment"];
 
 				labelSizeLookupEdit.EditValue = row["LabelSize"];
-				// The request checkbox and date label are set only when a date exists; they are
-				// not cleared otherwise, so values from a previously loaded item can remain.
+				// The request checkbox and date label are set when a date exists and cleared
+				// otherwise, so no values from a previously loaded item remain.
 				if (row["LabelRequestDate"] != DBNull.Value)
 				{
 					labelRequestCheckEdit.Checked = true;
 					labelRequestDateLabel.Text = string.Format("{0:MM/dd/yyyy hh:mm:ss tt}", row["LabelRequestDate"]);
+				}
+				else
+				{
+					labelRequestCheckEdit.Checked = false;
+					labelRequestDateLabel.Text = string.Empty;
 				}
 
 				aisleLabel.Text = string.Format("{0}", row["AisleName"]);

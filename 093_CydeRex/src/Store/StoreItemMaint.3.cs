@@ -451,8 +451,9 @@ WHERE
 				if ( labelRequestCheckEdit.Checked )
 				{
 					// The label request date is parsed from the label text, so that text must hold
-					// a date in a format the current culture can read, or the save throws.
-					psEntity.LabelRequestDate = DateTime.Parse(labelRequestDateLabel.Text);
+					// a date in a format the current culture can read, or the save throws. A new
+					// request, whose label is still empty, is dated now.
+					psEntity.LabelRequestDate = labelRequestDateLabel.Text == "" ? DateTime.Now : DateTime.Parse(labelRequestDateLabel.Text);
 					psEntity.LabelRequestUser = UIController.UserName;
 				}
 				else
