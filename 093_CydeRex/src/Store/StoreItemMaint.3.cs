@@ -380,7 +380,9 @@ WHERE
 				//
 				// ProductPrice
 				//
-				var matches = product.ProductPrice.FindMatches( new PredicateExpression( ProductPriceFields.PriceType == "N" ) );
+				var ppPredicate = new PredicateExpression( ProductPriceFields.PriceType == "N" );
+				ppPredicate.AddWithAnd( ProductPriceFields.StoreId == Settings.Shared.StoreNumber );
+				var matches = product.ProductPrice.FindMatches( ppPredicate );
 				ProductPriceEntity ppEntity = null;
 				// If there are several regular rows, the first match is the one updated.
 				if ( matches.Count > 0 )
