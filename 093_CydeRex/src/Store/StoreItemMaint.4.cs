@@ -553,7 +553,7 @@ FROM
 
             string message = string.Format("Save changes to {0}?", upc);
             DialogResult res = Messenger.AskYesNoCancel(message, ParentForm);
-            if (res == DialogResult.Cancel) return false; else return SaveItem();
+            if (res == DialogResult.Cancel) return false; else if (res == DialogResult.No) return true; else return SaveItem();
         }
 
         private void dealQtyTextEdit_EditValueChanged(object sender, System.EventArgs e)
