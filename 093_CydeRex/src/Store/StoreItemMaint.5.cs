@@ -727,7 +727,7 @@ namespace CydeRex.Store
 				if (!entity.IsNew)
 				{
 					Messenger.Warn(string.Format("Brand '{0}' is already on-fiile.", data), this.ParentForm);
-					this.brandLookupEdit.EditValue = data;
+					this.brandLookupEdit.EditValue = entity.BrandId;
 					return;
 				}
 
