@@ -476,6 +476,7 @@ INNER JOIN AllowanceBatchHeader abh ON
 	AND abh.AllowanceEndDate <= @cutOffDate
 INNER JOIN item_view iv ON
 	iv.UPC = abd.UPC
+	AND iv.StoreId = abh.StoreId
 	AND iv.ProductType NOT IN ('6','7')
 	AND iv.ProductStatus <> '3'
 WHERE
