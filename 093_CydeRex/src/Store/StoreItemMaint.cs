@@ -572,6 +572,8 @@ public partial class StoreItemMaint : PluginModule {
                         // list, because the previous group was deleted after loading.
                         if (_lastSearch.UpcList != null && _lastSearch.UpcList.Count > 0)
                             DoLoadList(_lastSearch.UpcList);
+                        if (_prog != null) { _prog.Dispose(); _prog = null; }
+                        this.UseWaitCursor = false;
                         break;
                     case StoreItemMaintSearchType.SqlCommand:
                         if (_lastSearch.Query != null)
