@@ -294,6 +294,8 @@ namespace CydeRex.Store
                         "\t\tLabelBatchId = @labelBatchId\r\n" +
                         "\t\tAND upc = @upc\r\n" +
                         "\r\n" +
+                        "\tSET @batchSpecialPrice = NULL\r\n" +
+                        "\r\n" +
                         "\tSELECT\r\n" +
                         "\t\t@batchSpecialPrice = pbd.BatchSpecialPrice\r\n" +
                         "\t\t,@batchDealQty = pbd.BatchDealQty\r\n" +
