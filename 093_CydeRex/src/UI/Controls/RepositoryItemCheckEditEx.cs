@@ -12,7 +12,7 @@ namespace CydeRex.UI.Controls
     /// The attribute names the static method that the designer calls to register this editor; it
     /// must match RegisterCustomEdit1 exactly.
     /// </summary>
-    [UserRepositoryItem("RegisterCustomCustomEdit1")]
+    [UserRepositoryItem("RegisterCustomEdit1")]
     public class RepositoryItemCustomCheckEdit1 : DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit
     {
         public const string CustomEditName = "CustomCheckEdit1";
