@@ -69,8 +69,8 @@ namespace CydeRex.UI.Shared
             AddField("POS", FieldCaptions.TaxD, "TaxD", TableName.ProductStore, DataType.Boolean, null, "0", "TaxD");
             AddField("POS", FieldCaptions.Wic, "Wic", TableName.ProductStore, DataType.Boolean, null, "0", "Wic");
             AddField("POS", FieldCaptions.WicCvv, "WicCvv", TableName.ProductStore, DataType.Boolean, null, "0", "WicCvv");
-            AddField("POS", FieldCaptions.FSARx, "QhpQualifiedHealthcareItem", TableName.ProductStore, DataType.Boolean, null, "0", "QhpQualifiedHealthcareItem");
-            AddField("POS", FieldCaptions.FSAQhp, "RxPrescriptionItem", TableName.ProductStore, DataType.Boolean, null, "0", "RxPrescriptionItem");
+            AddField("POS", FieldCaptions.FSARx, "RxPrescriptionItem", TableName.ProductStore, DataType.Boolean, null, "0", "RxPrescriptionItem");
+            AddField("POS", FieldCaptions.FSAQhp, "QhpQualifiedHealthcareItem", TableName.ProductStore, DataType.Boolean, null, "0", "QhpQualifiedHealthcareItem");
             AddField("POS", FieldCaptions.TradingStamp, "TradingStamp", TableName.ProductStore, DataType.Boolean, null, "0", "TradingStamp");
             AddField("Item", FieldCaptions.OnlineShopping, "TaxF", TableName.ProductStore, DataType.Int32, null, "0", "TaxF");
             AddField("POS", FieldCaptions.AAV3Age19, "QtyOnOrder", TableName.ProductStore, DataType.Boolean, "bit", "0", "QtyOnOrder");
