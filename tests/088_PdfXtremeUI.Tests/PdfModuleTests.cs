@@ -185,6 +185,29 @@ namespace PdfXtreme.UI.Tests
         }
 
         /// <summary>
+        /// An address entered beside page 1 of a two-page project is a change to save at once, and it is still
+        /// shown on page 1 after the reader has gone to page 2 and back.
+        /// </summary>
+        [Fact]
+        public void AnAddressEnteredForAPageIsKeptAndShownAgainOnThatPage()
+        {
+            bool changed = false;
+            string shown = null;
+            OnEditor("Survey " + Guid.NewGuid().ToString("N"), Pages("One", "Two"), dialog => dialog.Close(), (form, editor) =>
+            {
+                var address = (QuabeRa.Browser.WebUrlControl)editor.WebpageControl;
+                address.Url = "www.example.com";
+                changed = editor.NeedSave;
+                editor.Viewer.CurrentPageNumber = 2;
+                editor.Viewer.CurrentPageNumber = 1;
+                shown = address.Url;
+            });
+
+            Assert.True(changed, "the entered address is not a change to save");
+            Assert.Equal("www.example.com", shown);
+        }
+
+        /// <summary>
         /// Files › Open Project lists the projects as they are: a project renamed in its window under its new name, and
         /// one imported (from the file that Export File wrote) once the import is done.
         /// </summary>
