@@ -257,6 +257,54 @@ namespace CydeRex.UI.Tests
             Assert.Contains("typed '0': row 1 qty3  total 5 error ''", output);
         }
 
+        /// <summary>
+        /// The scanback report's end date, picked in its dialog by a user whose dates are day first;
+        /// then the multiple-batches report printed before a store is chosen.
+        /// </summary>
+        static void EndDateAndPrintWithoutStore()
+        {
+            RegisterAsHeadOffice();
+            bool finished = false;
+            CloseMessageBoxes(() => finished);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                var ended = new DateTime(2026, 3, 5);
+                using (var dialog = new CydeRex.Custom.TellaNex.C3AdSelectEndDatesForm(new List<CydeRex.Custom.TellaNex.C3AdDate> { new CydeRex.Custom.TellaNex.C3AdDate { OfferNumber = 1, EndDate = ended } }))
+                {
+                    dialog.Show();
+                    Field<DateEdit>(dialog, "specificEndDateEdit").DateTime = ended;
+                    var choice = Field<RadioGroup>(dialog, "dateRadioGroup");
+                    choice.SelectedIndex = 0;
+                    var specified = dialog.Date;
+                    choice.SelectedIndex = 1;
+                    Console.WriteLine($"end dates {specified:yyyy-MM-dd} {dialog.Date:yyyy-MM-dd}");
+                }
+                Thread.CurrentThread.CurrentCulture = culture;
+
+                using (Open(new ItemsInMultipleBatchesReportStartArgs(), out var report))
+                {
+                    Field<DevExpress.XtraBars.BarButtonItem>(report, "printButton").PerformClick();
+                    Console.WriteLine("printed");
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                finished = true;
+            }
+        }
+
+        [Fact]
+        public void TheEndDateKeepsDayAndMonthAndTheReportPrintsBeforeAStoreIsChosen()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, EndDateAndPrintWithoutStore, out Exception startError, out _);
+            Console.WriteLine(output);
+            Assert.Contains("end dates 2026-03-05 2026-03-05", output);
+            Assert.Contains("printed", output);
+        }
+
         static void BudgetFromProjection()
         {
             RegisterAsHeadOffice();
