@@ -223,6 +223,100 @@ namespace CydeRex.UI.Tests
             Assert.Contains("skipped Invalid price: UPC:0001111111111, Price:call, Multiple:1, ", output);
         }
 
+        static void ReadTheClipboardAgainAfterChoosingColumns()
+        {
+            Register(InstanceType.CS);
+            Clipboard.SetText("UPC\tPrice\r\n0001234567890\t1.00\r\n");
+            using (var form = new AddToPriceBatchFromExcelClipboardForm())
+            {
+                bool done = false;
+                CloseMessageBoxes(form, () => done);
+                try { form.Show(); } catch (Exception ex) { Console.WriteLine("load stopped: " + ex.GetType().Name); }
+                Pump(0.5);
+                done = true;
+                var read = (SimpleButton)Member(form, "readClipboardButton");
+                read.PerformClick();
+                ((ComboBoxEdit)Member(form, "cboKey")).SelectedIndex = 0;
+                ((ComboBoxEdit)Member(form, "cboPrice")).SelectedIndex = 1;
+                // A new read clears the column choices.
+                read.PerformClick();
+                Console.WriteLine("add to batch enabled " + ((SimpleButton)Member(form, "addToBatchButton")).Enabled);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ReadingTheClipboardAgainWantsTheColumnsChosenAgain()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, ReadTheClipboardAgainAfterChoosingColumns, out _, out _);
+            Assert.Contains("add to batch enabled False", output);
+        }
+
+        static void LeaveTheSpecificPriceEmpty()
+        {
+            Register(InstanceType.CS);
+            var methods = new DataTable();
+            methods.Columns.Add("PriceMethod");
+            methods.Rows.Add("A");
+            using (var form = new BatchPricingInputForm(1, methods))
+            {
+                bool done = false;
+                CloseMessageBoxes(form, () => done);
+                form.Show();
+                ((RadioButton)Member(form, "rbSpecificPricing")).Checked = true;
+                var price = (TextEdit)Member(form, "priceTextEdit");
+                price.Text = "1.00";
+                price.Text = "";
+                ((SimpleButton)Member(form, "okButton")).PerformClick();
+                done = true;
+                Console.WriteLine($"pricing {form.DialogResult} {form.Price}");
+            }
+        }
+
+        [Fact]
+        public void ASpecificPriceTypedAndClearedIsAskedFor()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, LeaveTheSpecificPriceEmpty, out _, out _);
+            Assert.Contains("message: 'Specific Pricing' is selected but no pricing was entered.", output);
+            Assert.Contains("pricing None", output);
+        }
+
+        static void SearchTheBatchLists()
+        {
+            Register(InstanceType.CS);
+            foreach (var args in new StartArgs[] { new AllowanceBatchListStartArgs(), new CostBatchListStartArgs() })
+            {
+                var list = Show<PluginModule>(args, out Form form);
+                using (form)
+                {
+                    var name = list.GetType().Name;
+                    var query = (TextEdit)Member(list, "queryTextEdit");
+                    var mode = (RadioGroup)Member(list, "searchModeRadioGroup");
+                    // A name, then the box cleared and a UPC typed.
+                    foreach (var text in new[] { "milk", "", "0001234567890" })
+                    {
+                        query.Text = text;
+                        Console.WriteLine($"{name} '{text}' mode {mode.EditValue}");
+                    }
+                    // A batch id too large for one.
+                    mode.EditValue = 3;
+                    query.Text = "99999999999";
+                    try { ((SimpleButton)Member(list, "searchButton")).PerformClick(); Console.WriteLine($"{name} batch id {query.Text} ok"); }
+                    catch (Exception ex) { Console.WriteLine($"{name} batch id {query.Text} {ex.GetType().Name}"); }
+                }
+            }
+        }
+
+        [Fact]
+        public void TheBatchListsSearchTheTypedTextInAModeTheyHave()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, SearchTheBatchLists, out _, out _);
+            Assert.Contains("CostBatchList 'milk' mode 1", output);
+            Assert.Contains("AllowanceBatchList '0001234567890' mode 2", output);
+            Assert.Contains("AllowanceBatchList batch id 99999999999 ok", output);
+            Assert.Contains("CostBatchList batch id 99999999999 ok", output);
+        }
+
         static void CompareNewAndCurrentUnitCosts()
         {
             Register(InstanceType.CS);
