@@ -496,6 +496,48 @@ namespace CydeRex.UI.Tests
             Assert.Contains("registry '* *' enabled=1 program=/opt/sg/PriceExport.exe max=30", output);
         }
 
+        static void CorrectANewTaskAfterARefusal()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            try
+            {
+                using (var service = new StoreServiceStandIn())
+                {
+                    Settings.Shared.AppServerEndpoint = string.Format("http://localhost:{0}", service.Port);
+                    using (var task = new CronEntryForm(new CydeRex.UI.SgCronDService.CronEntry()))
+                    {
+                        bool done = false;
+                        AnswerDialogs(f => f == task, () => done);
+                        task.Show();
+                        Pump(() => false, 1);
+                        // Sent without a program, which the service refuses; then the name is corrected and the program given.
+                        Field<Control>(task, "nameTextEdit").Text = "Price exprot";
+                        Field<Control>(task, "maxRunTimeTextEdit").Text = "30";
+                        Field<Button>(task, "okButton").PerformClick();
+                        Field<Control>(task, "nameTextEdit").Text = "Price export";
+                        Field<Control>(task, "programTextEdit").Text = "/opt/sg/PriceExport.exe";
+                        Field<Button>(task, "okButton").PerformClick();
+                        done = true;
+                        Console.WriteLine($"saved {task.DialogResult} as '{task.Entry.Name}'");
+                    }
+                }
+            }
+            finally
+            {
+                using (var tasks = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(TasksKey))
+                    foreach (string name in new[] { "Price exprot", "Price export" })
+                        tasks.DeleteSubKeyTree(name, false);
+            }
+        }
+
+        [Fact]
+        public void ANewTaskRefusedOnceIsSavedUnderItsCorrectedName()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, CorrectANewTaskAfterARefusal, out _, out _);
+            Assert.Contains("message box:", output);
+            Assert.Contains("saved OK as 'Price export'", output);
+        }
+
         static object Parse(string parser, params object[] args) =>
             Activator.CreateInstance(typeof(ItemImportModule).Assembly.GetType("CydeRex.Shared.FileImportUtility." + parser), args);
 
