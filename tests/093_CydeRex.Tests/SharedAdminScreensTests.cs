@@ -584,14 +584,17 @@ namespace CydeRex.UI.Tests
             Assert.Contains("row 2: Rye Bread 1 for 2.49 valid=True", output);
             Assert.Contains("row 3: Honey 1 for 0 valid=False", output);
         }
-        static void ImportCsv()
+        static void ImportCsv() => ImportCsv("");
+
+        /// <summary>The csv import of a made-up item, under a specification whose options are followed by the blocks given.</summary>
+        static void ImportCsv(string blocks)
         {
             LogOn("Store", StoreType.ChainStore);
             Application.ThreadException += (s, e) => LoadStops(e.Exception);
             // A made-up csv specification (024's CsvImportFormat, options only) and a file of one item, in the import folders.
             var dir = Path.Combine(Path.GetTempPath(), "093-import");
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "costs.json"), "{ \"CsvOptions\": { \"HasHeaders\": true, \"FieldCount\": 3, \"DelimiterChar\": \",\" } }");
+            File.WriteAllText(Path.Combine(dir, "costs.json"), "{ \"CsvOptions\": { \"HasHeaders\": true, \"FieldCount\": 3, \"DelimiterChar\": \",\" }" + blocks + " }");
             File.WriteAllText(Path.Combine(dir, "costs.csv"), "UPC,COST,PACK\n012345678905,12.00,12\n");
             Settings.Shared.ImportFileLocation = Settings.Shared.ImportSpecificationFileLocation = dir;
             using (var form = Open(new FileImportStartArgs(), out var module))
@@ -629,6 +632,23 @@ namespace CydeRex.UI.Tests
             var output = ProgramRunner.RunBehindStart(Exe, ImportCsv, out _, out _);
             // The progress form, once shown, has 024's CsvImporter check its options on the database before it parses.
             Assert.Contains("import stops: SqlException in Utils.NewAdapter < CsvImporter.IsValidImportFormat < FileImportProgressForm.DoImport < FileImportProgressForm.FileImportProgressForm_Shown", output);
+        }
+
+        static void CancelTheCsvImportsFirstQuestion()
+        {
+            // The date questions are answered with Cancel, as the shell's dialog does when the user cancels.
+            UIController.ShowModalDialogEvent += (s, e) => Console.WriteLine("asks " + (e.Form as DateChooser)?.PromptMessage);
+            // A price batch that gives its start date but no end date, and a cost change with its date.
+            ImportCsv(", \"HasPriceBatchBlock\": true, \"PriceBatchOptions\": { \"StartDate\": \"2030-03-01\" }, \"HasCostChangeBlock\": true, \"CostChangeOptions\": { \"StartDate\": \"2030-03-01\" }");
+        }
+
+        [Fact]
+        public void ACsvImportAsksForTheMissingEndDateAndACancelImportsNothing()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, CancelTheCsvImportsFirstQuestion, out _, out _);
+            Assert.Contains("asks Price Change End Date:", output);
+            Assert.DoesNotContain("Start Date", output);
+            Assert.DoesNotContain("import stops", output);
         }
     }
 }

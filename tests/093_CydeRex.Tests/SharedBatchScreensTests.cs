@@ -404,5 +404,46 @@ namespace CydeRex.UI.Tests
             Assert.Contains("to batch 0001234567890 3.00/1", output);
             Assert.Contains("to batch 0009876543210 3.00/2", output);
         }
+
+        static void StyleAnItemsBatchesUnderADayFirstCulture()
+        {
+            Register(InstanceType.CS);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (var batches = new ItemBatchesGrid())
+                {
+                    // The item's batches as the grid's query gives them, the dates as style 101 text: one to come, one past, one running.
+                    int year = DateTime.Today.Year;
+                    var table = new DataTable();
+                    table.Columns.Add("BatchId", typeof(int));
+                    table.Columns.Add("StartDt", typeof(string));
+                    table.Columns.Add("EndDt", typeof(string));
+                    table.Rows.Add(1, $"12/20/{year + 1}", $"12/31/{year + 1}");
+                    table.Rows.Add(2, $"02/01/{year - 1}", $"02/03/{year - 1}");
+                    table.Rows.Add(3, $"01/13/{year - 1}", $"12/31/{year + 1}");
+                    var grid = (GridControl)Member(batches, "batchGrid");
+                    grid.DataSource = table;
+                    var view = (GridView)grid.MainView;
+                    for (int row = 0; row < view.RowCount; row++)
+                    {
+                        var e = new RowStyleEventArgs(row, new DevExpress.Utils.AppearanceObject());
+                        Call(batches, "batchGridView_RowStyle", view, e);
+                        Console.WriteLine($"batch {view.GetRowCellValue(row, "BatchId")} grey={e.Appearance.ForeColor == System.Drawing.Color.Gray}");
+                    }
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void AnItemsBatchesReadTheirDatesMonthFirstWhateverTheCulture()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, StyleAnItemsBatchesUnderADayFirstCulture, out _, out _);
+            Assert.Contains("batch 1 grey=True", output);
+            Assert.Contains("batch 2 grey=True", output);
+            Assert.Contains("batch 3 grey=False", output);
+        }
     }
 }
