@@ -36,8 +36,8 @@ namespace CydeRex.UI.Tests
             return form;
         }
 
-        /// <summary>Answers the message boxes of the code's own error handling (the store database is absent).</summary>
-        static Thread CloseMessageBoxes(Form host, Func<bool> done)
+        /// <summary>Answers the message boxes of the code's own error handling (the store database is absent), or gives the answer.</summary>
+        static Thread CloseMessageBoxes(Form host, Func<bool> done, DialogResult answer = DialogResult.None)
         {
             var thread = new Thread(() =>
             {
@@ -49,7 +49,7 @@ namespace CydeRex.UI.Tests
                         var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box)
                             ?? box.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != "OK");
                         Console.WriteLine("message box: " + text);
-                        box.BeginInvoke(new Action(box.Close));
+                        box.BeginInvoke(answer == DialogResult.None ? new Action(box.Close) : () => box.DialogResult = answer);
                     }
                     Thread.Sleep(200);
                 }
@@ -179,6 +179,71 @@ namespace CydeRex.UI.Tests
             // At the warning level the user is asked; not answering Yes keeps the editor open.
             Assert.Contains("message box: Do you really want to order 50 cases?", output);
             Assert.Contains("qty 50: valid=False Enter a different order quantity.", output);
+        }
+
+        static System.Data.DataTable Table(string columns, params object[][] rows)
+        {
+            var table = new System.Data.DataTable();
+            foreach (var column in columns.Split(' '))
+            {
+                var type = column.Contains(":") ? Type.GetType("System." + column.Split(':')[1]) : typeof(string);
+                table.Columns.Add(column.Split(':')[0], type);
+            }
+            foreach (var row in rows)
+                table.Rows.Add(row);
+            table.AcceptChanges();
+            return table;
+        }
+
+        static void DeletedRowsSkipped()
+        {
+            // An invoice line the user deleted before copying the invoice quantities to the item list.
+            using (var form = Open(new ReceivingDocumentArgs(7, 1), out var invoice))
+            {
+                var list = Table("Upc ListCases:Int32 ListUnits:Int32 ListWeight:Int32", new object[] { "0001", 5, 0, 0 }, new object[] { "0002", 5, 0, 0 });
+                var items = Table("Upc receivedcase:Int32 receivedunit:Int32 receivedweight:Int32", new object[] { "0001", 3, 1, 0 }, new object[] { "0002", 9, 0, 0 });
+                items.Rows[1].Delete();
+                Field<DevExpress.XtraGrid.GridControl>(invoice, "listGrid").DataSource = list;
+                Field<DevExpress.XtraGrid.GridControl>(invoice, "itemGrid").DataSource = items;
+                try { Invoke(invoice, "TransferInvoiceQtysToList"); }
+                catch (TargetInvocationException e) { Console.WriteLine("failed: " + e.InnerException.GetType().Name); }
+                foreach (System.Data.DataRow row in list.Rows)
+                    Console.WriteLine($"list {row["Upc"]}: {row["ListCases"]} cases {row["ListUnits"]} units");
+            }
+
+            // A profile's fields: the third moved up, then the last deleted.
+            using (var form = Open(new ItemMaintProfileStartArgs(1), out var profile))
+            {
+                bool finished = false;
+                CloseMessageBoxes(form, () => finished, DialogResult.OK);
+                try
+                {
+                    var fields = Table("ScreenName ScreenOrder:Byte IsUpdatable:Boolean",
+                        new object[] { "Brand", 1, true }, new object[] { "Size", 2, true }, new object[] { "Price", 3, true }, new object[] { "Cost", 4, true });
+                    Field<DevExpress.XtraGrid.GridControl>(profile, "fieldGrid").DataSource = fields;
+                    var view = Field<GridView>(profile, "fieldGridView");
+                    view.FocusedRowHandle = 2;
+                    Invoke(profile, "moveUpButton_ItemClick", null, null);
+                    view.FocusedRowHandle = 3;
+                    view.SelectRow(3);
+                    Invoke(profile, "DeleteSelectedRows");
+                    Console.WriteLine("order " + string.Join(",", fields.Select("", "ScreenOrder").Select(r => $"{r["ScreenOrder"]}:{r["ScreenName"]}")));
+                }
+                finally { finished = true; }
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceAndAProfileSkipTheirDeletedRows()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, DeletedRowsSkipped, out Exception startError, out _);
+            Assert.Contains("'LicenseException' in Assembly 'ServiceStack.Text", startError.Message);
+            // The deleted line is left out; its item's list quantity is zeroed, the other takes the invoice's.
+            Assert.DoesNotContain("failed:", output);
+            Assert.Contains("list 0001: 3 cases 1 units", output);
+            Assert.Contains("list 0002: 0 cases 0 units", output);
+            // The renumbering keeps the move made before the delete.
+            Assert.Contains("order 1:Brand,2:Price,3:Size", output);
         }
 
         [Fact]
