@@ -47,5 +47,33 @@ namespace QuabeRa.Gantt.Tests
             Assert.Equal(storedTasks[1].ObjectId, dependency.Successor);
             Assert.True(new GanttViewModel(stored).IsManualModeSelected);
         }
+
+        /// <summary>
+        /// In a phase with two subtasks, the first can move down below its sibling; and deleting a
+        /// resource takes it off the subtask it was assigned to.
+        /// </summary>
+        [Fact]
+        public void ASubtaskMovesDownAndLosesADeletedResource()
+        {
+            var connections = QuabeRaOfficeDatabase.Open();
+            RepositoryBuilder.MapClasses();
+            var project = (GanttProjectObject)connections.GetSession().GetNewObject(typeof(GanttProjectObject));
+            project.Name = "Survey";
+            var phase = new GanttTaskObject(project.Session) { Name = "Phase", Index = 0 };
+            project.Tasks.Add(phase);
+            var visit = new GanttTaskObject(project.Session) { Name = "Visit", Index = 0, Parent = phase };
+            var report = new GanttTaskObject(project.Session) { Name = "Report", Index = 1, Parent = phase };
+            var crew = new GanttResourceObject(project.Session) { Caption = "Crew" };
+            project.Resources.Add(crew);
+            report.Resources = crew.ObjectId;
+
+            var viewModel = new GanttViewModel(project);
+            viewModel.InitializeControl(new GanttControl(), null);
+            viewModel.SelectedTask = visit;
+            Assert.True(viewModel.CanMoveDown);
+
+            viewModel.Handle(new QuabeRa.Data.Events.DeleteObjectEvent(crew));
+            Assert.Equal("", report.Resources);
+        }
     }
 }

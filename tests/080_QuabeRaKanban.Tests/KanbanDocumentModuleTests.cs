@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using QuabeRa.Kanban.BusinessObjects;
 using QuabeRa.Kanban.Modules;
@@ -25,6 +26,26 @@ namespace QuabeRa.Kanban.Tests
             {
                 var group = module.Ribbon.Pages.Cast<RibbonPage>().SelectMany(p => p.Groups.Cast<RibbonPageGroup>()).Single(g => g.Name == "rbCardAttachedDocuments");
                 Assert.False(group.Visible);
+            }
+        }
+
+        /// <summary>
+        /// On the Kanban document screen the board fills the space beside the links pane, not
+        /// under it.
+        /// </summary>
+        [Fact]
+        public void TheBoardFillsTheSpaceBesideTheLinksPane()
+        {
+            var board = (MainKanbanBoard)QuabeRaOfficeDatabase.Open().GetSession().GetNewObject(typeof(MainKanbanBoard));
+            var viewModel = new MainKanbanModuleViewModel(board);
+            using (var module = new KanbanDocumentModule(viewModel))
+            {
+                var boardControl = (Control)viewModel.Control;
+                var panel = boardControl.Parent;
+                panel.Size = new System.Drawing.Size(800, 400);
+                panel.PerformLayout();
+                var pane = panel.Controls.OfType<DevExpress.XtraBars.Navigation.NavigationPane>().Single();
+                Assert.True(boardControl.Right <= pane.Left, $"board ends at {boardControl.Right}, pane starts at {pane.Left}");
             }
         }
     }

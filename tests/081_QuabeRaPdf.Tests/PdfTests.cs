@@ -85,6 +85,32 @@ namespace QuabeRa.Pdf.Tests
             }
         }
 
+        /// <summary>
+        /// A page's stored web address shows when the main PDF opens, without a change to save; the
+        /// address cleared in the box asks for a save, and the saved document has no address left.
+        /// </summary>
+        [Fact]
+        public void APagesWebAddressShowsOnOpenAndItsClearingIsSaved()
+        {
+            var connections = QuabeRaOfficeDatabase.Open();
+            var pdf = (PdfObject)connections.GetSession().GetNewObject(typeof(PdfObject));
+            pdf.Name = "Contract";
+            pdf.Content = Pages("Terms");
+            pdf.Webpages.Add(new PdfWebpage(pdf.Session) { PageNo = 1, Url = "http://localhost/terms" });
+            pdf.SaveChanges(true);
+
+            var viewModel = new MainPdfModuleViewModel(pdf) { Viewer = new PdfViewer() };
+            var address = (QuabeRa.Modules.Browser.Controls.WebUrlControl)viewModel.WebpageControl;
+            Assert.Equal("http://localhost/terms", address.Url);
+            Assert.False(viewModel.NeedSave);
+
+            address.Url = "";
+            Assert.True(viewModel.NeedSave);
+            viewModel.Save();
+            var stored = (PdfObject)connections.GetSession().GetObjectByKey(typeof(PdfObject), pdf.Oid);
+            Assert.Empty(stored.Webpages);
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)

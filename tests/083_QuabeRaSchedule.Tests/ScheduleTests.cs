@@ -43,5 +43,25 @@ namespace QuabeRa.Schedule.Tests
             Assert.Equal(new DateTime(2026, 3, 3, 9, 0, 0), moved.StartOn);
             Assert.Equal(new DateTime(2026, 3, 3, 11, 0, 0), moved.EndOn);
         }
+
+        /// <summary>
+        /// Another project attached to the scheduler's view model shows its own labels only,
+        /// not the first project's as well.
+        /// </summary>
+        [Fact]
+        public void AnotherProjectShowsOnlyItsOwnLabels()
+        {
+            var session = QuabeRaOfficeDatabase.Open().GetSession();
+            var first = (ScheduleProjectObject)session.GetNewObject(typeof(ScheduleProjectObject));
+            first.Labels.Add(new ScheduleLabelObject(first.Session) { Name = "Inspection", LabelID = 1 });
+            var second = (ScheduleProjectObject)session.GetNewObject(typeof(ScheduleProjectObject));
+            second.Labels.Add(new ScheduleLabelObject(second.Session) { Name = "Audit", LabelID = 1 });
+
+            var viewModel = new ScheduleViewModel(first);
+            var scheduler = new SchedulerControl();
+            viewModel.InitializeControl(scheduler);
+            viewModel.ViewModelObject = second;
+            Assert.Equal(new[] { "Audit" }, scheduler.DataStorage.Appointments.Labels.Select(l => l.DisplayName));
+        }
     }
 }
