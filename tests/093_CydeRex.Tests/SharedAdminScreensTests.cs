@@ -584,6 +584,44 @@ namespace CydeRex.UI.Tests
             Assert.Contains("row 2: Rye Bread 1 for 2.49 valid=True", output);
             Assert.Contains("row 3: Honey 1 for 0 valid=False", output);
         }
+        static void BalanceDocumentsWithoutDealOrCharge()
+        {
+            LogOn("Hq", StoreType.ChainHq);
+            using (var recon = new ReceivingReconciliation(new ReceivingReconciliationStartArgs()))
+            {
+                // Two documents as the reconciliation query lists them, neither with a deal or a charge yet.
+                var docs = new DataTable("Table");
+                foreach (var column in new[] { "SupplierCost", "TotalCost", "DealAmount", "ChargeAmount", "ExtendedCost", "variance" })
+                    docs.Columns.Add(column, typeof(decimal));
+                docs.Columns.Add("is_in_balance", typeof(bool));
+                docs.Columns.Add("is_within_tolerance", typeof(bool));
+                docs.Rows.Add(98.00m, 100.00m, DBNull.Value, DBNull.Value, 100.00m, 2.00m);
+                docs.Rows.Add(103.00m, 100.00m, DBNull.Value, DBNull.Value, 100.00m, -3.00m);
+                // The grid's DataMember names the data set's "Table".
+                var set = new DataSet();
+                set.Tables.Add(docs);
+                Field<DevExpress.XtraGrid.GridControl>(recon, "recvGrid").DataSource = set;
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(recon, "recvGridView");
+                view.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(recon, "colSupplierCost");
+                // A double click on Supp Total books the variance as a deal (store above supplier) or a charge (below).
+                for (int row = 0; row < 2; row++)
+                {
+                    view.FocusedRowHandle = row;
+                    Call(recon, "recvGridView_DoubleClick", view, EventArgs.Empty);
+                    var r = docs.Rows[row];
+                    Console.WriteLine($"document {row}: deal {r["DealAmount"]} charge {r["ChargeAmount"]} store total {r["ExtendedCost"]} balanced={r["is_in_balance"]}");
+                }
+            }
+        }
+
+        [Fact]
+        public void ADoubleClickOnSuppTotalBalancesADocumentWithNoDealOrChargeYet()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, BalanceDocumentsWithoutDealOrCharge, out _, out _);
+            Assert.Contains("document 0: deal 2.00 charge  store total 98.00 balanced=True", output);
+            Assert.Contains("document 1: deal  charge 3.00 store total 103.00 balanced=True", output);
+        }
+
         static void ImportCsv() => ImportCsv("");
 
         /// <summary>The csv import of a made-up item, under a specification whose options are followed by the blocks given.</summary>
