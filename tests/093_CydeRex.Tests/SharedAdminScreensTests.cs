@@ -622,6 +622,32 @@ namespace CydeRex.UI.Tests
             Assert.Contains("document 1: deal  charge 3.00 store total 103.00 balanced=True", output);
         }
 
+        static void EnterASubdepartmentNumberAboveTheLargest()
+        {
+            LogOn("Store", StoreType.ChainStore);
+            using (var form = new SubdepartmentForm(new CydeRex.Shared.Dal.EntityClasses.DepartmentEntity()))
+            {
+                bool finished = false;
+                AnswerDialogs(f => f == form, () => finished);
+                try
+                {
+                    // The number's mask takes five digits; the subdepartment number is a short.
+                    Field<Control>(form, "subdeptIdTextEdit").Text = "40000";
+                    Field<Control>(form, "subdeptNameTextEdit").Text = "Produce";
+                    Call(form, "okButton_Click", form, EventArgs.Empty);
+                    Console.WriteLine($"result {form.DialogResult} id {form.SubdepartmentEntity.DepartmentId}");
+                }
+                finally { finished = true; }
+            }
+        }
+
+        [Fact]
+        public void ASubdepartmentNumberAboveTheLargestIsRefusedAndTheFormStaysOpen()
+        {
+            var output = ProgramRunner.RunBehindStart(Exe, EnterASubdepartmentNumberAboveTheLargest, out _, out _);
+            Assert.Contains("result None id 0", output);
+        }
+
         static void ImportCsv() => ImportCsv("");
 
         /// <summary>The csv import of a made-up item, under a specification whose options are followed by the blocks given.</summary>
