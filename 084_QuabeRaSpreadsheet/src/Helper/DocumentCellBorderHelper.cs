@@ -23,8 +23,7 @@ namespace QuabeRa.Spreadsheet.Helper
 
         public static void ClearCellBorder(Cell cell)
         {
-            // Removes all four borders and leaves any other formatting
-            // set directly on the cell.
+            // Removes all four borders and leaves any other formatting set directly on the cell.
             cell.Borders.RemoveBorders();
         }
 

@@ -413,7 +413,7 @@ namespace CydeRex.Shared
             DevExpress.XtraEditors.Mask.MaskProperties mp = new DevExpress.XtraEditors.Mask.MaskProperties();
             mp.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             // Allows up to 5 integer digits and up to 4 decimal places, e.g. 12345.6789.
-            mp.EditMask = @"\d{0,5}(\.\d{0,4})?";
+            mp.EditMask = @"\d{0,5}(\.\d{0,4})";
             mp.SaveLiteral = false;
             mp.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Strong;
             result = Messenger.AskOkCancelStringMasked("Cost", "New Cost", mp, ParentForm, ref newCost);

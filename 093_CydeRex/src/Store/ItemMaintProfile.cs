@@ -372,7 +372,8 @@ namespace CydeRex.Store
 						DataTable fields = fieldGrid.DataSource as DataTable;
 
 						// Deleted rows still sit in Rows until AcceptChanges, so skip them; the rest are
-						// renumbered in their current ScreenOrder. Orders 1, 2, 3, 4 with 2 deleted become 1, 2, 3.
+						// renumbered in their current ScreenOrder. Orders 1, 2, 3, 4 with 2 deleted become
+						// 1, 2, 3.
 						foreach (DataRow row in fields.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).OrderBy(r => Convert.ToInt32(r["ScreenOrder"])).ToList())
 						{
 							row["ScreenOrder"] = screenOrder + 1;
