@@ -36,7 +36,7 @@ namespace CydeRex.UI.Shared
         {
             var query = new StringBuilder();
             query.AppendFormat(@"
-	SELECT DISTINCT COUNT(iv.UPC) FROM item_view iv");
+	SELECT COUNT(DISTINCT iv.UPC) FROM item_view iv");
 
             if (WhereClause.Contains("[TagName]"))
             {
