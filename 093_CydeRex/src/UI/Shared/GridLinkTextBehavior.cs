@@ -59,6 +59,7 @@ namespace CydeRex.UI.Shared
 					var text = view.GetDisplayTextByColumnValue(column, cellInfo.CellValue);
 					var g = view.GridControl.CreateGraphics();
 					var textSize = DevExpress.Utils.Text.TextUtils.GetStringSize(g, text, cellInfo.Appearance.Font);
+					g.Dispose();
 					var location0 = cellInfo.CellValueRect;
 					var textRect = new Rectangle(location0.Location, new Size(textSize.Width, location0.Height - 2));
 					textRect.Offset(2, 1);
