@@ -34,7 +34,7 @@ namespace WELVANIX.UI {
 
         Control _parentControl;
 
-        List<SqlServerInfoMessage> _infoMessages;
+        List<SqlServerInfoMessage> _infoMessages = new List<SqlServerInfoMessage>();
 
         private string _threadName;
 
@@ -182,7 +182,7 @@ namespace WELVANIX.UI {
                     if (_connectionProfileName != null)
                         _connection.ConnectionString = DataController.ConnectionProfile.Connections[_connectionProfileName].ConnectString;
                     else
-                        _connection.ConnectionString = DataController.ConnectionProfile.DefaultConnection.Name;
+                        _connection.ConnectionString = DataController.ConnectionProfile.DefaultConnection.ConnectString;
                 }
 
                 // The application name is added after the connection string is chosen, so it
@@ -384,6 +384,7 @@ namespace WELVANIX.UI {
             _sql = sql;
             _parentControl = parentControl;
             _connectionProfileName = connectionProfileName;
+            _connectionStringBuilder = null;
 
             Connect();
             // Running is set after Connect returns. A failed connect still queues DoExecute, which
@@ -421,6 +422,7 @@ namespace WELVANIX.UI {
             _sql = _selectCommand.CommandText;
             _parentControl = parentControl;
             _connectionProfileName = connectionProfileName;
+            _connectionStringBuilder = null;
 
             Connect();
             // A command that comes with its own connection keeps it. DoExecute still replaces it
