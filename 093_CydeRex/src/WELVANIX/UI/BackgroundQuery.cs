@@ -53,14 +53,14 @@ namespace WELVANIX.UI {
             get {
                 // Treats RunState as flags. Canceling does not count as running unless it shares
                 // the Running bit.
-                return (_aq2.RunState & RunState.Running) == RunState.Running;
+                return _aq2 != null && (_aq2.RunState & RunState.Running) == RunState.Running;
             }
         }
 
         [Browsable(false)]
         public RunState RunState {
             get {
-                return _aq2.RunState;
+                return _aq2 != null ? _aq2.RunState : RunState.Idle;
             }
         }
 
@@ -273,7 +273,8 @@ namespace WELVANIX.UI {
 
 
         public void CancelAsync() {
-            _aq2.CancelAsync();
+            if (_aq2 != null)
+                _aq2.CancelAsync();
         }
 
         // Even though this call isn't recommended, we support it.
@@ -286,23 +287,13 @@ namespace WELVANIX.UI {
         #region client event handlers
 
         private void client_CommandDone(Object sender, QueryCompletedEventArgs e) {
-            FireQueryComplete();
-        }
-
-        private void FireQueryComplete() {
-            // Calls from the worker are re-posted to the UI thread. A null ParentControl throws
-            // here. If the control is disposed or has no handle, the event is dropped.
             if (_parentControl.InvokeRequired) {
-                _parentControl.BeginInvoke(new MethodInvoker(FireQueryComplete));
-            } else {
-                if (_parentControl.IsDisposed)
-                    return;
-                if (!_parentControl.IsHandleCreated)
-                    return;
-                // DataSet is read when this runs on the UI thread, not when the worker raised the
-                // event. A run started in between could replace it.
-                OnQueryComplete(new QueryCompletedEventArgs(_aq2.DataSet, _aq2.InfoMessages));
+                _parentControl.BeginInvoke(new EventHandler<QueryCompletedEventArgs>(client_CommandDone), sender, e);
+                return;
             }
+            if (_parentControl.IsDisposed || !_parentControl.IsHandleCreated)
+                return;
+            OnQueryComplete(e);
         }
 
         private void client_cancelDone(Object sender, EventArgs e) {
