@@ -51,6 +51,10 @@ namespace WELVANIX.UI.Controls
 
 		private void deleteLayoutButton_Click(object sender, System.EventArgs e)
 		{
+			// The first entry is the unnamed placeholder, not a deletable layout.
+			if (this.layoutsListbox.SelectedIndex == 0)
+				return;
+
 			// The name is read before RemoveAt changes the selection.
 			string layoutName = this.layoutsListbox.SelectedItem.ToString();
 			_gridHelper.DeleteLayout(this.layoutsListbox.SelectedItem.ToString());
