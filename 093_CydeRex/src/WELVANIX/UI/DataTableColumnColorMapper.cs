@@ -15,7 +15,7 @@ namespace WELVANIX.UI
 	/// <summary>
 	/// Maps cell values to back colours, either per column (ConfigureColumn with
 	/// GetColumnBackColor) or in one map shared by several columns (ConfigureColumns with
-	/// GetValueBackColor). Only the table constructor creates the column map.
+	/// GetValueBackColor). Both constructors create the column map.
 	/// </summary>
 	public class DataTableColumnColorMapper
 	{
@@ -62,6 +62,7 @@ namespace WELVANIX.UI
 
 		public DataTableColumnColorMapper()
 		{
+			_columns = new Hashtable();
 		}
 
 		public DataTableColumnColorMapper(DataTable table)
