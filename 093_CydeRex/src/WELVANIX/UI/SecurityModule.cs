@@ -1148,9 +1148,12 @@ FROM
                         // categories, or matches the full name of a plugin type found above.
                         actualModuleNames.Add((string)argTableRow["module_name"], (string)argRow["module_category"]);
                     }
-                    // Add throws if a database category has the same name as a SecurityRole
-                    // already collected from the plugin types.
-                    HardCodedModuleList.Add((string)argRow["module_category"], argList);
+                    // A database category with the same name as a SecurityRole already collected
+                    // from the plugin types shares that role's list.
+                    if (HardCodedModuleList.ContainsKey((string)argRow["module_category"]))
+                        HardCodedModuleList[(string)argRow["module_category"]].AddRange(argList);
+                    else
+                        HardCodedModuleList.Add((string)argRow["module_category"], argList);
                 }
 
                 // assemble the tree list
@@ -1218,6 +1221,11 @@ FROM
 
         private void tabs_SelectedPageChanged(object sender, TabPageChangedEventArgs e) {
             if (e.Page == permissionsTab) {
+                if (_permissionsDirty) {
+                    DialogResult resp = Messenger.AskYesNoCancel("Save permissions changes?", this.ParentForm);
+                    if (resp == DialogResult.Cancel) return;
+                    if (resp == DialogResult.Yes) SavePermissions();
+                }
                 RefreshPermissionsGroupGrid();
             }
         }
@@ -1225,8 +1233,8 @@ FROM
         private void riUser_UserName_OpenLink(object sender, OpenLinkEventArgs e) {
             var user = GetFocusedUser();
             // Only a super user may edit another super-user account. A null is_super_user value
-            // throws here.
-            if (user.is_super_user.Value && !UIController.CurrentPrincipalIsSuperUser)
+            // counts as not a super user.
+            if (user.is_super_user == true && !UIController.CurrentPrincipalIsSuperUser)
                 Messenger.Show("You must have SuperUser privileges to modify this user account.", this.ParentForm);
             else {
                 using (var frm = new LoginEditForm(user)) {
@@ -1264,6 +1272,11 @@ FROM
             if (user.user_name.ToLower() == "admin")
             {
                 Messenger.Warn("User 'Admin' can not be deleted or disabled", this.ParentForm);
+                return;
+            }
+            if (user.is_super_user == true && !UIController.CurrentPrincipalIsSuperUser)
+            {
+                Messenger.Show("You must have SuperUser privileges to modify this user account.", this.ParentForm);
                 return;
             }
             var argRes = Messenger.AskOkCancel(string.Format("Delete user {0}?", user.user_name), Application.ProductName, this.ParentForm);

@@ -440,7 +440,7 @@ namespace WELVANIX.UI
                     return response;
                 }
 
-                _currentPrincipalIsSuperUser = (bool)user.is_super_user;
+                _currentPrincipalIsSuperUser = user.is_super_user == true;
 
                 if ((bool)user.password_change_required == true)
                     response.PasswordChangeRequired = true;
@@ -510,7 +510,7 @@ namespace WELVANIX.UI
             {
                 var user = db.User.Get(userName);
 
-                _currentPrincipalIsSuperUser = (bool)user.is_super_user;
+                _currentPrincipalIsSuperUser = user.is_super_user == true;
                 SetupSecurity(user, db);
             }
         }
@@ -528,7 +528,7 @@ namespace WELVANIX.UI
 
             WelvanixCustomIdentity identity = new WelvanixCustomIdentity(user.user_name);
             WelvanixCustomPrincipal principal = new WelvanixCustomPrincipal(identity, modules);
-            principal.IsSuperUser = (bool)user.is_super_user;
+            principal.IsSuperUser = user.is_super_user == true;
 
             Thread.CurrentPrincipal = principal;
         }
