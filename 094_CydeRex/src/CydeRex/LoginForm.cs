@@ -321,7 +321,7 @@ namespace CydeRex
 				return;
 			}
 
-			var connection = _connections.Where(x => x.Name == this.cbConnection.Text).FirstOrDefault();
+			var connection = _connections?.Where(x => x.Name == this.cbConnection.Text).FirstOrDefault();
 			if (connection == null)
 				return;
 
