@@ -46,7 +46,6 @@ namespace CydeRex.Shared.Args
         {
             int hashCode = -658295937;
             hashCode = hashCode * -1521134295 + BatchId.GetHashCode();
-            hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Upc);
             return hashCode;
         }
     }
