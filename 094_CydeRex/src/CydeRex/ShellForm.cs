@@ -428,7 +428,7 @@ namespace CydeRex
             lastInput.cbSize = (uint)Marshal.SizeOf(lastInput);
 
             if (GetLastInputInfo(ref lastInput))
-                return TimeSpan.FromMilliseconds(Environment.TickCount - lastInput.dwTime);
+                return TimeSpan.FromMilliseconds(unchecked((uint)Environment.TickCount - lastInput.dwTime));
 
             return TimeSpan.FromSeconds(0);
         }
@@ -617,8 +617,9 @@ namespace CydeRex
 
         public void Logout()
         {
-            RemoveLockForm();
             CloseTabs(false, true);
+            if (tabForm.Pages.Count > 0) return;
+            RemoveLockForm();
             UserLookAndFeel.Default.StyleChanged -= DefaultLookAndFeel_StyleChanged;
             LoginForm.ReShow();
             Hide();
@@ -1058,6 +1059,23 @@ namespace CydeRex
             if (_lockedForm == null)
             {
                 var inputIdle = GetLastInput();
+                if ((Settings.WinAppSystem.InactivityLogoffEnabled && Settings.WinAppSystem.InactivityLogoffTimeout.TotalSeconds > 0) &&
+                    inputIdle.TotalSeconds > Settings.WinAppSystem.InactivityLogoffTimeout.TotalSeconds)
+                {
+                    try
+                    {
+                        using (var db = new AppDb(App.Instance.Connection.NewConnection(), this.Name, null, false, false))
+                        {
+                            db.Audit.InsertAction(AuditType.Logout, "Inactivity Logoff", "", SelectedTab, $"after {inputIdle.ToString("g")}", App.Instance.User, App.Instance.EntryAssemblyName, (int)Settings.Shared.StoreNumber, tx: null);
+                        }
+                    }
+                    catch (Exception ex) { }
+                    finally
+                    {
+                        Logout();
+                    }
+                    if (tabForm.Pages.Count == 0) return;
+                }
                 if ((Settings.WinAppSystem.InactivityLockEnabled && Settings.WinAppSystem.InactivityLockTimeout.TotalSeconds > 0) &&
                     inputIdle.TotalSeconds > Settings.WinAppSystem.InactivityLockTimeout.TotalSeconds)
                 {
