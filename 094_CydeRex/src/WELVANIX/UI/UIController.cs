@@ -480,6 +480,7 @@ namespace WELVANIX.UI
 
                 user = new User
                 {
+                    user_name = "admin",
                     password = BCrypt.HashPassword("admin", BCrypt.GenerateSalt()),
                     password_change_required = true,
                     is_super_user = true,
