@@ -70,6 +70,7 @@ namespace QuabeRa.Browser
             chrome.AddressChanged += Chrome_AddressChanged;
             chrome.MouseDown += Chrome_MouseDown;
             chrome.MouseClick += Chrome_MouseClick;
+            chrome.LostFocus += Chrome_LostFocus;
 
             requestHandler = new RequestHandler();
             requestHandler.UrlRedirectedEvent += RequestHandler_UrlRedirectedEvent;
@@ -233,6 +234,14 @@ namespace QuabeRa.Browser
         public string GetJavascriptResponse(string script)
         {
             var task = ExecuteJavascriptAsync(script);
+            try
+            {
+                task.Wait();
+            }
+            catch (AggregateException)
+            {
+                return string.Empty;
+            }
             if (task.Status == TaskStatus.Canceled)
                 return string.Empty;
 

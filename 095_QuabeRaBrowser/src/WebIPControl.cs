@@ -69,6 +69,7 @@ namespace QuabeRa.Browser
             chrome.AddressChanged += Chrome_AddressChanged;
             chrome.MouseDown += Chrome_MouseDown;
             chrome.MouseClick += Chrome_MouseClick;
+            chrome.LostFocus += (sender, e) => { if (LostFocusEvent != null) LostFocusEvent(this, e); };
             chrome.MenuHandler = new BrowserContextMenuHandler();
             // Docking the control itself here means every instance fills its parent, whatever the
             // designer set.
@@ -305,8 +306,14 @@ namespace QuabeRa.Browser
         public string GetJavascriptResponse(string script)
         {
             Task<string> task = ExecuteJavascriptAsync(script);
-            // Status is read right after the evaluation starts. Otherwise Result blocks the caller
-            // until the page returns a value, and rethrows if the task faulted.
+            try
+            {
+                task.Wait();
+            }
+            catch (AggregateException)
+            {
+                return string.Empty;
+            }
             if (task.Status == TaskStatus.Canceled)
                 return string.Empty;
             return task.Result;

@@ -55,6 +55,7 @@ namespace QuabeRa.Browser
             chrome.AddressChanged += Chrome_AddressChanged;
             chrome.MouseDown += Chrome_MouseDown;
             chrome.MouseClick += Chrome_MouseClick;
+            chrome.LostFocus += Chrome_LostFocus;
             chrome.MenuHandler = new BrowserContextMenuHandler();
 
             this.Dock = DockStyle.Fill;
@@ -258,6 +259,14 @@ namespace QuabeRa.Browser
         public string GetJavascriptResponse(string script)
         {
             var task = ExecuteJavascriptAsync(script);
+            try
+            {
+                task.Wait();
+            }
+            catch (AggregateException)
+            {
+                return string.Empty;
+            }
             if (task.Status == TaskStatus.Canceled)
                 return string.Empty;
 

@@ -237,6 +237,14 @@ namespace QuabeRa.Modules.Browser.ViewModels
         public string GetJavascriptResponse(string script)
         {
             var retVal = webView.ExecuteScriptAsync(script);
+            try
+            {
+                retVal.Wait();
+            }
+            catch (AggregateException)
+            {
+                return string.Empty;
+            }
 
             if (retVal.Status == System.Threading.Tasks.TaskStatus.Canceled)
                 return string.Empty;
