@@ -54,12 +54,12 @@ namespace QuabeRa.Browser
         private void InitializeChrome(string url)
         {
             // Cef can be initialized only once per process. Every later instance of this control
-            // reuses the settings of the first one, including the fixed debugging port.
+            // reuses the settings of the first one.
             if (!Cef.IsInitialized)
             {
                 Cef.Initialize(new CefSharp.WinForms.CefSettings()
                 {
-                    RemoteDebuggingPort = 8088,
+                    RemoteDebuggingPort = 0,
                     LogSeverity = LogSeverity.Disable
                 });
             }
@@ -175,10 +175,19 @@ namespace QuabeRa.Browser
                     // (for example IPv6 hex digits) does not start another lookup. It returns
                     // before the text box or AddressChangedEvent is touched.
                     if (_IP.ToLower() == value.ToLower()) return;
-                    _IP = value;
                     // Blocks the calling thread until the lookup task finishes. Any exception
                     // thrown inside the lookup surfaces here wrapped in an AggregateException.
-                    string url = GetGeoLocationUrl(value).Result;
+                    string url;
+                    try
+                    {
+                        url = GetGeoLocationUrl(value).Result;
+                    }
+                    catch (AggregateException)
+                    {
+                        LoadUrl(mapAddress);
+                        return;
+                    }
+                    _IP = value;
                     LoadUrl(url);
                     txtAddress.Text = value;
                     if (AddressChangedEvent != null) AddressChangedEvent(this,EventArgs.Empty);
@@ -321,7 +330,7 @@ namespace QuabeRa.Browser
         async Task<string> ExecuteJavascriptAsync(string script)
         {
             JavascriptResponse task = await chrome.GetMainFrame()
-                .EvaluateScriptAsync(script);
+                .EvaluateScriptAsync(script).ConfigureAwait(false);
             // A failed evaluation and a null or undefined result both yield an empty string, the
             // same as a script that returns "".
             if (task.Success && task.Result != null)

@@ -75,8 +75,18 @@ namespace QuabeRa.Modules.Browser.Controls
                 }
                 if (ip.ToLower() == value.ToLower())
                     return;
+                string url;
+                try
+                {
+                    url = GetGeoLocationUrl(value).Result;
+                }
+                catch (AggregateException)
+                {
+                    WebViewModel.Load(mapAddress);
+                    return;
+                }
                 ip = value;
-                WebViewModel.Load(GetGeoLocationUrl(value).Result);
+                WebViewModel.Load(url);
                 txtAddress.Text = value;
                 AddressChangedEvent?.Invoke(this, EventArgs.Empty);
             }
