@@ -351,7 +351,16 @@ namespace QuabeRa.Browser
 
         private void txtAddress_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            this.Url = txtAddress.Text;
+            EnterAddress(txtAddress.Text);
+        }
+
+        // The page may have left the entered address through a link, so entering it again loads it.
+        private void EnterAddress(string address)
+        {
+            if (!string.IsNullOrEmpty(address) && string.Equals(_Url, address, StringComparison.OrdinalIgnoreCase))
+                LoadUrl(address);
+            else
+                this.Url = address;
             flyoutPanel.HidePopup();
         }
 
@@ -362,10 +371,7 @@ namespace QuabeRa.Browser
         private void txtAddress_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
-            {
-                this.Url = ((BaseEdit)sender).Text;
-                flyoutPanel.HidePopup();
-            }
+                EnterAddress(((BaseEdit)sender).Text);
         }
 
         #endregion events
