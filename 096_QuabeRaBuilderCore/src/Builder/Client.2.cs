@@ -86,9 +86,8 @@ namespace QuabeRa.Builder.Core.Builder
                     CriteriaOperator op = new BinaryOperator("Oid", rel.Oid, BinaryOperatorType.Equal);
 
                     BORelation cloneRel = uow.FindObject<BORelation>(op);
+                    cloneRel = (BORelation)CloneObject.Copy(rel, cloneRel, uow);
                     cloneRel.Software = target;
-
-                    CloneObject.Copy(rel, cloneRel, uow);
                 }
 
                 // Nothing copied in this method is written until this commit.
@@ -228,7 +227,10 @@ namespace QuabeRa.Builder.Core.Builder
                     UnitOfWork source = new UnitOfWork(new ReflectionDictionary());
                     source.Connection = Connection.GetImportConnection(Path.Combine(Application.StartupPath, databaseName));
                     UnitOfWork target = new UnitOfWork(new ReflectionDictionary());
-                    target.Connection = Connection.GetMainConnection(Application.StartupPath);
+                    if (mainDatabase == Connection.ClientDatabaseName)
+                        target.Connection = Connection.GetClientConnection(Application.StartupPath);
+                    else
+                        target.Connection = Connection.GetMainConnection(Application.StartupPath);
 
                     XPCollection<Software> softwareCollection = new XPCollection<Software>(source);
 
@@ -238,7 +240,7 @@ namespace QuabeRa.Builder.Core.Builder
                         // Every Software in the update file is merged by Oid, together with its
                         // objects, properties and relations.
                         Software cloneSoftware = target.FindObject<Software>(op);
-                        CloneObject.Copy(software, cloneSoftware, target);
+                        cloneSoftware = (Software)CloneObject.Copy(software, cloneSoftware, target);
 
                         foreach (BO bo in software.CustomObjects)
                         {
@@ -261,14 +263,14 @@ namespace QuabeRa.Builder.Core.Builder
                             op = new BinaryOperator("Oid", rel.Oid, BinaryOperatorType.Equal);
 
                             BORelation cloneRel = target.FindObject<BORelation>(op);
+                            cloneRel = (BORelation)CloneObject.Copy(rel, cloneRel, target);
                             cloneRel.Software = cloneSoftware;
-
-                            CloneObject.Copy(rel, cloneRel, target);
                         }
                     }
 
                     target.CommitChanges();
                     target.Disconnect();
+                    source.Disconnect();
 
                     // The update file is deleted only after the commit succeeds. If anything
                     // throws, it stays in place and the merge runs again on the next call.
@@ -352,7 +354,7 @@ namespace QuabeRa.Builder.Core.Builder
                 CriteriaOperator op = new BinaryOperator("Oid", source.Oid, BinaryOperatorType.Equal);
                 Software target_software = target.FindObject<Software>(op);
 
-                CloneObject.Copy(source, target_software, target);
+                target_software = (Software)CloneObject.Copy(source, target_software, target);
 
                 foreach (BO bo in source.CustomObjects)
                 {
@@ -375,9 +377,8 @@ namespace QuabeRa.Builder.Core.Builder
                     op = new BinaryOperator("Oid", rel.Oid, BinaryOperatorType.Equal);
 
                     BORelation cloneRel = target.FindObject<BORelation>(op);
+                    cloneRel = (BORelation)CloneObject.Copy(rel, cloneRel, target);
                     cloneRel.Software = target_software;
-
-                    CloneObject.Copy(rel, cloneRel, target);
                 }
 
                 target.CommitChanges();
@@ -409,9 +410,11 @@ namespace QuabeRa.Builder.Core.Builder
             // Walking the target list from the end keeps the indices still to be visited valid if
             // a deletion takes the entry out of the collection. A target entry is deleted only
             // when the inner loop reaches j == 0 without an Oid match. With an empty source list,
-            // the inner loop never runs and nothing is deleted.
+            // every target entry is deleted before the inner loop.
             for (int i = (int)target.CustomObjects.Count - 1; i >= 0; i--)
             {
+                if (source.CustomObjects.Count == 0)
+                    uow.Delete(target.CustomObjects[i]);
                 for (int j = (int)source.CustomObjects.Count - 1; j >= 0; j--)
                 {
                     if (target.CustomObjects[i].Oid == source.CustomObjects[j].Oid)
@@ -431,6 +434,8 @@ namespace QuabeRa.Builder.Core.Builder
 
             for (int i = (int)target.ObjectRelations.Count - 1; i >= 0; i--)
             {
+                if (source.ObjectRelations.Count == 0)
+                    uow.Delete(target.ObjectRelations[i]);
                 for (int j = (int)source.ObjectRelations.Count - 1; j >= 0; j--)
                 {
                     if (target.ObjectRelations[i].Oid == source.ObjectRelations[j].Oid)
