@@ -230,7 +230,8 @@ namespace QuabeRa.Builder.Core.Builder
                             BORelation relation = (BORelation)mainUnit.FindObject(typeof(BORelation), c);
                             // The relation is pointed at the Software from the main unit, not the
                             // one from the update session.
-                            relation.Software = software;
+                            if (relation != null)
+                                relation.Software = software;
                             CloneObject.Copy(boRelation, relation, mainUnit);
                         }
                         #endregion
@@ -244,6 +245,7 @@ namespace QuabeRa.Builder.Core.Builder
                 // stays in place and the merge runs again on the next call.
                 mainUnit.CommitChanges();
                 mainUnit.Disconnect();
+                updateUnit.Disconnect();
                 File.Delete(Path.Combine(Application.StartupPath, databaseName));
             }
             catch (Exception ex)
@@ -355,7 +357,8 @@ namespace QuabeRa.Builder.Core.Builder
                     {
                         targetCriteria = new BinaryOperator(new OperandProperty("Oid"), new OperandValue(boRelation.Oid), BinaryOperatorType.Equal);
                         BORelation relation = (BORelation)uow.FindObject(typeof(BORelation), targetCriteria);
-                        relation.Software = software;
+                        if (relation != null)
+                            relation.Software = software;
                         CloneObject.Copy(boRelation, relation, uow);
                     }
                 }
