@@ -158,6 +158,9 @@ namespace QuabeRa.Builder.Core.Builder
             {
                 // A calculation's member name is its caption with spaces removed, so "Total Price"
                 // maps to member "TotalPrice". Renaming the caption changes which member is found.
+                if (calculation.CaptionName == null)
+                    continue;
+
                 XPMemberInfo member = info.GetMember(calculation.CaptionName.Replace(" ", ""));
 
                 // Add Caption to Business Object
