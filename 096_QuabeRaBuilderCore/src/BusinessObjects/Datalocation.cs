@@ -51,11 +51,9 @@ namespace QuabeRa.Builder.Core.BusinessObjects {
             get {
                 return _Category;
             }
-            // Assigned directly, without SetPropertyValue, so no property-change notification is
-            // raised, unlike the properties above.
-            set {
-                _Category = value;
-            }
+            // Assigned through SetPropertyValue, so a property-change notification is
+            // raised, like the properties above.
+            set { SetPropertyValue<string>("Category", ref _Category, value); }
         }
 
         /// <summary>
@@ -69,9 +67,7 @@ namespace QuabeRa.Builder.Core.BusinessObjects {
             get {
                 return _Status;
             }
-            set {
-                _Status = value;
-            }
+            set { SetPropertyValue<StatusType>("Status", ref _Status, value); }
         }
     }
 }

@@ -605,11 +605,11 @@ namespace QuabeRa.Core.BusinessObjects
             set { SetPropertyValue(nameof(Description), ref _Description, value); }
         }
         private string _Category;
-        /// <summary>
-        /// Assigned without SetPropertyValue, so changing only the category does not mark the
-        /// object modified.
-        /// </summary>
-        public string Category { get => _Category; set => _Category = value; }
+        public string Category
+        {
+            get { return _Category; }
+            set { SetPropertyValue(nameof(Category), ref _Category, value); }
+        }
     }
 
     [MemberDesignTimeVisibility(false)]
