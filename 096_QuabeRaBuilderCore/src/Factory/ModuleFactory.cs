@@ -19,7 +19,7 @@ namespace QuabeRa.Builder.Core.Factory{
             System.Reflection.FieldInfo fi =	moduleType.GetType().GetField(moduleType.ToString());
             ModuleAttribute[] attributes =(ModuleAttribute[])fi.GetCustomAttributes(typeof(ModuleAttribute),false);			
                         
-            System.Reflection.Assembly assd = DevExpress.Persistent.Base.ReflectionHelper.GetAssembly(attributes[0].AssemblyName, Application.StartupPath + attributes[0].AssemblyName + ".dll");
+            System.Reflection.Assembly assd = DevExpress.Persistent.Base.ReflectionHelper.GetAssembly(attributes[0].AssemblyName, System.IO.Path.Combine(Application.StartupPath, attributes[0].AssemblyName + ".dll"));
             IList<Type> scheduleModules = ReflectionHelper.FindTypeDescendants(assd, typeof(DevExpress.ExpressApp.ModuleBase), false);
 			if(scheduleModules.Count>0)
 				return (DevExpress.ExpressApp.ModuleBase)ReflectionHelper.CreateObject(scheduleModules[0]);
