@@ -271,19 +271,19 @@ namespace QuabeRa.Builder.Core.Factory{
             [PropertyEditorCategory(EditorCategories.SelectEditors, "Check.png"),
             Description("Check Box Editor"),
             PropertyType(typeof(bool)),
-            CustomAttribute("PropertEditorType","DevExpressApp.Win.Editors.BooleanPropertyEditor")]
+            CustomAttribute("PropertyEditorType","DevExpressApp.Win.Editors.BooleanPropertyEditor")]
             CheckBox, 
 
             [PropertyEditorCategory(EditorCategories.SelectEditors, "Combo.png"),
             Description("Combo Box Editor"),
             PropertyType(typeof(string)),
-            CustomAttribute("PropertEditorType","QuabeRa.Builder.Core.PropertyEditor.ComboPropertyEditor")]
+            CustomAttribute("PropertyEditorType","QuabeRa.Builder.Core.PropertyEditor.ComboPropertyEditor")]
             ComboBox, 
 
             [PropertyEditorCategory(EditorCategories.SelectEditors, "Radio.png"),
             Description("Radio Box Editor"),
             PropertyType(typeof(string)),
-            CustomAttribute("PropertEditorType","QuabeRa.Builder.Core.PropertyEditor.RadioButtonPropertyEditor")]
+            CustomAttribute("PropertyEditorType","QuabeRa.Builder.Core.PropertyEditor.RadioButtonPropertyEditor")]
             RadioButton, 
 
             [PropertyEditorCategory(EditorCategories.ObjectEditors, "File.png"),
@@ -295,19 +295,19 @@ namespace QuabeRa.Builder.Core.Factory{
             [PropertyEditorCategory(EditorCategories.ObjectEditors, "Address.png"),
             Description("Address"),
             PropertyType(typeof(DevExpress.Persistent.BaseImpl.Address)),
-            CustomAttribute("PropertEditorType","DevExpressApp.Win.Editors.LongPropertyEditor")]
+            CustomAttribute("PropertyEditorType","DevExpressApp.Win.Editors.LongPropertyEditor")]
             Address, 
 
             [PropertyEditorCategory(EditorCategories.ObjectEditors, "Phone.png"),
             Description("Phone Number"),
             PropertyType(typeof(DevExpress.Persistent.BaseImpl.PhoneNumber)),
-            CustomAttribute("PropertEditorType","DevExpressApp.Win.Editors.LongPropertyEditor")]
+            CustomAttribute("PropertyEditorType","DevExpressApp.Win.Editors.LongPropertyEditor")]
             Phone, 
 
             [PropertyEditorCategory(EditorCategories.ObjectEditors, "PhotoEditor.png"),
             Description("Photo Editor"),
             PropertyType(typeof(System.Drawing.Image)),
-            CustomAttribute("PropertEditorType","QuabeRa.Builder.Core.PropertyEditor.TigerGraphicEditor")]
+            CustomAttribute("PropertyEditorType","QuabeRa.Builder.Core.PropertyEditor.TigerGraphicEditor")]
             PhotoEditor
         }
 		
