@@ -15,6 +15,7 @@ namespace QuabeRa.Builder.Core.PropertyEditor
 
             // The "p" mask and display string follow .NET percent formatting, so a stored 0.25
             // shows as 25%.
+            edit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             edit.Properties.Mask.EditMask= "p";
             edit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
             edit.Properties.DisplayFormat.FormatString = "p";
