@@ -40,6 +40,7 @@ namespace QuabeRa.Builder.Core.PropertyEditor
         protected override void SetRepositoryItemReadOnly(RepositoryItem item, bool readOnly)
         {
             ((RepositoryCurrencyEdit)item).Init(this.EditMask, this.DisplayFormat);
+            item.ReadOnly = readOnly;
         }
 
         /// <summary>
