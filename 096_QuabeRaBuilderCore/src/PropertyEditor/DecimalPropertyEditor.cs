@@ -32,6 +32,7 @@ namespace QuabeRa.Builder.Core.PropertyEditor
         /// and format to "N".
         /// </summary>
         protected override void SetRepositoryItemReadOnly(RepositoryItem item, bool readOnly) {
+            base.SetRepositoryItemReadOnly(item, readOnly);
             ((RepositoryDecimalEdit)item).Init(EditMask, DisplayFormat);
         }
         protected override RepositoryItem CreateRepositoryItem() {
