@@ -25,12 +25,13 @@ namespace QuabeRa.Builder.Core.PropertyEditor
         }
 
         /// <summary>
-        /// The readOnly flag is not used here; each call reapplies the percentage mask and display
+        /// Each call applies the readOnly flag and reapplies the percentage mask and display
         /// format through Init.
         /// </summary>
         protected override void SetRepositoryItemReadOnly(RepositoryItem item, bool readOnly)
         {
             ((RepositoryPercentageEdit)item).Init(EditMask, DisplayFormat);
+            item.ReadOnly = readOnly;
         }
 
         protected override RepositoryItem CreateRepositoryItem()

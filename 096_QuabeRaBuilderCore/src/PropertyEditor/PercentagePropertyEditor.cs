@@ -36,6 +36,7 @@ namespace QuabeRa.Builder.Core.PropertyEditor
         {
             RepositoryPercentageEdit riDataEdit = (RepositoryPercentageEdit)item;
             riDataEdit.Init(EditMask, DisplayFormat);
+            riDataEdit.ReadOnly = readOnly;
         }
         protected override RepositoryItem CreateRepositoryItem()
         {
