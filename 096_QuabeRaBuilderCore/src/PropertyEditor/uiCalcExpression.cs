@@ -156,7 +156,7 @@ namespace QuabeRa.Builder.Core.PropertyEditor
           private void LoadText(string text)
           {
                if (!string.IsNullOrEmpty(text))
-                    this.txCalculation.Selection.Load(text, StringStreamType.RichTextFormat);
+                    this.txCalculation.Selection.Load(text, StringStreamType.PlainText);
           }
 
           /// <summary>
