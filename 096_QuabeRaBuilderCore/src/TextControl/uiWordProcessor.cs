@@ -1132,7 +1132,7 @@ namespace QuabeRa.Builder.Core.TextControl
                     {
                         Int32 intLength = textControl1.Selection.Length;
                         textControl1.Selection.Text = e.ChangedWord;
-                        intFoundPosition += textControl1.Selection.Length;
+                        intFoundPosition = intFound + e.ChangedWord.Length;
                         intFound = textControl1.Find(e.OriginalWord, intFoundPosition, FindOptions.MatchWholeWord);
                     }
                     break;
