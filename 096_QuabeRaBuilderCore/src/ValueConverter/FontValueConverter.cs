@@ -2,6 +2,7 @@ using System;
 using DevExpress.Xpo;
 using System.Drawing;
 using DevExpress.Xpo.Metadata;
+using System.Globalization;
 namespace QuabeRa.Builder.Core.ValueConverter {
     /// <summary>
     /// Stores a Font as text such as "Tahoma, 8.25pt, style=Regular" and parses it back with
@@ -11,7 +12,7 @@ namespace QuabeRa.Builder.Core.ValueConverter {
         public override object ConvertFromStorageType(object value) {
             if((value != null) || (value is string) ) {
 			
-                return (Font)new FontConverter().ConvertFromString((string)value);
+                return (Font)new FontConverter().ConvertFromInvariantString((string)value);
 				
             }
             return null;
@@ -22,7 +23,7 @@ namespace QuabeRa.Builder.Core.ValueConverter {
 
 
                 Font theFont = (Font)value;
-                return theFont.Name + ", " + theFont.SizeInPoints + "pt, style=" + theFont.Style;
+                return theFont.Name + ", " + theFont.SizeInPoints.ToString(CultureInfo.InvariantCulture) + "pt, style=" + theFont.Style;
             }
             return null;
         }
