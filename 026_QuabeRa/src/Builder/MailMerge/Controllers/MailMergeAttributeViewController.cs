@@ -46,7 +46,7 @@ namespace QuabeRa.Builder.MailMerge.Controllers
         {
             base.OnActivated();
 
-            foreach (Attribute attrib in View.ObjectTypeInfo.FindAttributes<MailMergeAttribute>())
+            foreach (Attribute attrib in View.ObjectTypeInfo?.FindAttributes<MailMergeAttribute>() ?? new MailMergeAttribute[0])
             {
                 // Only an exact MailMergeAttribute counts, so an attribute type derived from it
                 // does not keep the merge command visible.

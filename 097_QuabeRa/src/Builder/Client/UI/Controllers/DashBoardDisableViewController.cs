@@ -35,7 +35,7 @@ namespace QuabeRa.Builder.Client.UI.Controllers
             {
                 // Dashboard objects are single-record screens, so New, Delete and Clone are turned
                 // off for them.
-                if (ti.Type.Name == bo.BOName.Replace(" ", "") && bo.DashBoard)
+                if (ti != null && ti.Type.Name == bo.BOName.Replace(" ", "") && bo.DashBoard)
                 {
                     // The same empty key is used to turn these actions off and on, so the next
                     // non-dashboard view undoes it.
