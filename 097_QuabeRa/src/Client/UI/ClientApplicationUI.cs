@@ -43,9 +43,9 @@ namespace QuabeRa.Client.UI
         /// </summary>
         protected override IList<Assembly> GetAdditionalBusinessClassAssemblies()
         {
+            IList<Assembly> assemblies = base.GetAdditionalBusinessClassAssemblies();
             try
             {
-                IList<Assembly> assemblies = base.GetAdditionalBusinessClassAssemblies();
                 assemblies.Add(SoftwareSingleton.assembly);
 
                 Assembly imagesAssembly = System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Application.StartupPath, "QuabeRa.Images.dll"));
@@ -54,11 +54,11 @@ namespace QuabeRa.Client.UI
             }
             catch (Exception e)
             {
-                // A load failure is shown to the user and null is returned instead of the assembly
-                // list.
+                // A load failure is shown to the user and the assemblies gathered so far are
+                // returned.
                 XtraMessageBox.Show(e.ToString());
             }
-            return null;
+            return assemblies;
         }
 
         /// <summary>
@@ -127,6 +127,8 @@ namespace QuabeRa.Client.UI
         public override void UpdateModel(DevExpress.ExpressApp.Dictionary model)
         {
             base.UpdateModel(model);
+            if (SoftwareSingleton.Software == null)
+                return;
 
             foreach (Builder.Core.BusinessObjects.BO bo in SoftwareSingleton.Software.CustomObjects)
             {
