@@ -24,7 +24,7 @@ namespace QuabeRa.Client.UI.Controllers
             // The cast assumes the current security user is a BaseImpl User.
             DevExpress.Persistent.BaseImpl.User loggedInUser = (DevExpress.Persistent.BaseImpl.User)DevExpress.ExpressApp.SecuritySystem.CurrentUser;
 
-            if (loggedInUser.Roles.Lookup(roleBYNAME.Oid) == null)
+            if (roleBYNAME == null || loggedInUser.Roles.Lookup(roleBYNAME.Oid) == null)
             {
                  foreach (Builder.Core.BusinessObjects.BO bo in Core.Builder.SoftwareSingleton.Software.CustomObjects)
                  {
