@@ -68,10 +68,11 @@ namespace QuabeRa.Commands.Helper
 
         public static Bitmap CreateBitmapFromResources(string name, Assembly asm)
         {
-            // The stream is closed as soon as the bitmap has been created from it.
+            // The stream is closed once an independent copy of the bitmap has been made from it.
             using (Stream stream = asm.GetManifestResourceStream(name))
+            using (Image image = Image.FromStream(stream))
             {
-                return (Bitmap)Bitmap.FromStream(stream);
+                return new Bitmap(image);
             }
         }
 
