@@ -535,7 +535,10 @@ namespace QuabeRa.Data.VistaDb
         public void PurgeDeletedRecords(Session session)
         {
             VistaDBConnection connection = (VistaDBConnection)(session.DataLayer.Connection);
-            connection.Open();
+            if (connection.State != ConnectionState.Open)
+            {
+                connection.Open();
+            }
             var constraintSchema = connection.GetSchema("FOREIGNKEYS");
             foreach (XPClassInfo ci in session.Dictionary.Classes)
             {
@@ -843,7 +846,7 @@ namespace QuabeRa.Data.VistaDb
 
         /// <summary>
         /// The backup is copied over dataPath only when dataPath already exists. The backup file is
-        /// deleted in either case.
+        /// deleted only after it has been copied.
         /// </summary>
         public void RestoreDatabase(string backup, string dataPath)
         {
@@ -853,8 +856,8 @@ namespace QuabeRa.Data.VistaDb
                 if (System.IO.File.Exists(dataPath))
                 {
                     System.IO.File.Copy(backup, dataPath, true);
+                    System.IO.File.Delete(backup);
                 }
-                System.IO.File.Delete(backup);
             }
         }
 
