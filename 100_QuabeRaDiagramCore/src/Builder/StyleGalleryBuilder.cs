@@ -87,7 +87,7 @@ namespace QuabeRa.Diagram.Core.Builder
 			gallery.Gallery.Groups [2].Items.Add (GetGalleryItem ("Left", "shadow_17.png", ShapeShadowStyles.Left ()));
 			gallery.Gallery.Groups [3].Items.Add (GetGalleryItem ("Right", "shadow_21.png", ShapeShadowStyles.TopRight ()));
 			gallery.Gallery.Groups [3].Items.Add (GetGalleryItem ("Center", "shadow_22.png", ShapeShadowStyles.TopCenter ()));
-			gallery.Gallery.Groups [3].Items.Add (GetGalleryItem ("Left", "shadow_23.png", ShapeShadowStyles.TopCenter ()));
+			gallery.Gallery.Groups [3].Items.Add (GetGalleryItem ("Left", "shadow_23.png", ShapeShadowStyles.TopLeft ()));
 		}
 
 		/// <summary>
