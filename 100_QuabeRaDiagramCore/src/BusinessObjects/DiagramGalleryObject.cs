@@ -38,8 +38,8 @@ namespace QuabeRa.Diagram.Core.BusinessObjects
 
         public static IGalleryObject GetObjectByHeader(string header, Session session)
         {
-            // Filters on "Header", which is not a property of this class.
-            var opertor = new DevExpress.Data.Filtering.BinaryOperator("Header", header);
+            // Filters on Name, which holds the gallery's header.
+            var opertor = new DevExpress.Data.Filtering.BinaryOperator(nameof(Name), header);
             return session.FindObject<DiagramGalleryObject>(opertor);
         }
     }

@@ -33,8 +33,8 @@ namespace QuabeRa.Diagram.Core.ViewModels
 		protected override IGalleryObject GetGalleryByHeader(string header)
 		{
 			var session = DefaultConnectionManager.Instance.GetSession();
-			// Matches the header exactly through an XPO filter on the stored Header property.
-			var filter = new DevExpress.Data.Filtering.BinaryOperator("Header", header);
+			// Matches the header exactly through an XPO filter on Name, which holds the gallery's header.
+			var filter = new DevExpress.Data.Filtering.BinaryOperator("Name", header);
 			return session.FindObject<DiagramGalleryObject>(filter);
 		}
 

@@ -39,7 +39,7 @@ namespace QuabeRa.Modules.Diagram.BusinessObjects
         /// </summary>
         public static OldGalleryObject GetObjectByHeader(string header, Session session)
         {
-            CriteriaOperator oper = new BinaryOperator("Header", header);
+            CriteriaOperator oper = new BinaryOperator("Name", header);
             return session.FindObject<OldGalleryObject>(oper);
         }
     }
