@@ -109,9 +109,9 @@ namespace QuabeRa.Diagram.Core.BusinessObjects
                 DiagramImageObject existImage = Images.FirstOrDefault(c => c.ImageId == item.ShapeId);
                 if (existImage == null)
                 {
-                    // Filters on the property name ShapeId, while the collection search above
+                    // Filters on the property name ImageId, as the collection search above
                     // matches ImageId.
-                    var opertor = new BinaryOperator(nameof(IImageShape.ShapeId), item.ShapeId);
+                    var opertor = new BinaryOperator(nameof(DiagramImageObject.ImageId), item.ShapeId);
                     existImage = Session.FindObject(typeof(DiagramImageObject), opertor) as DiagramImageObject;
                     // Unlike the base clone, the adopted image is not saved here.
                     if(existImage != null)
