@@ -73,6 +73,12 @@ namespace QuabeRa.Diagram.Core.BusinessObjects
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        protected override void OnChanged(string propertyName, object oldValue, object newValue)
+        {
+            base.OnChanged(propertyName, oldValue, newValue);
+            OnPropertyChanged(propertyName);
+        }
         #endregion
         void IImageObject.Delete()
         {
