@@ -29,7 +29,7 @@ namespace QuabeRa.Diagram.Core.Commands
 
         public override bool CanExecute()
         {
-            return Control.ReadOnly;
+            return !Control.ReadOnly;
         }
 
         private System.Windows.Shapes.Line GetEffect()
