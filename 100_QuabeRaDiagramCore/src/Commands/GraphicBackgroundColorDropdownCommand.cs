@@ -23,7 +23,7 @@ namespace QuabeRa.Diagram.Core.Commands
 
         public override bool CanExecute()
         {
-            return Control.ReadOnly;
+            return !Control.ReadOnly;
         }
 
         public override void Execute()

@@ -3,8 +3,7 @@ using QuabeRa.Commands;
 namespace QuabeRa.Diagram.Core.Commands
 {
     /// <summary>
-    /// Ribbon command that changes the document size. Its availability follows Control.ReadOnly as
-    /// returned.
+    /// Ribbon command that changes the document size, while the graphic is editable.
     /// </summary>
     public class GraphicBackgroundSizeCommand : GraphicBackgroundCommandBase
     {
@@ -23,7 +22,7 @@ namespace QuabeRa.Diagram.Core.Commands
 
         public override bool CanExecute()
         {
-            return Control.ReadOnly;
+            return !Control.ReadOnly;
         }
 
         public override void Execute()

@@ -30,7 +30,7 @@ namespace QuabeRa.Diagram.Core.Commands
 
         public override bool CanExecute()
         {
-            return Control.ReadOnly;
+            return !Control.ReadOnly;
         }
 
         protected System.Windows.Style GetStyle()
