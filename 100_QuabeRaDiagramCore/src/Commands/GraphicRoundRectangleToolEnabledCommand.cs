@@ -22,7 +22,7 @@ namespace QuabeRa.Diagram.Core.Commands
 
         public override bool CanExecute()
         {
-            return Control.ReadOnly;
+            return !Control.ReadOnly;
         }
 
 
