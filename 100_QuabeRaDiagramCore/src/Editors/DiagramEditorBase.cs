@@ -366,8 +366,8 @@ namespace QuabeRa.Diagram.Core.Editors
             }
             else
             {
-                dx = Math.Abs(bounds.X) > 0.000001 ? bounds.X - position.X : position.X;
-                dy = Math.Abs(bounds.Y) > 0.000001 ? bounds.Y - position.Y : position.Y;
+                dx = Math.Abs(bounds.X) > 0.000001 ? position.X - bounds.X : position.X;
+                dy = Math.Abs(bounds.Y) > 0.000001 ? position.Y - bounds.Y : position.Y;
                 // A non-empty size overrides the bounds-based offset with position minus half the
                 // size. For example, position (100, 100) with size (40, 20) gives dx 80 and dy 90.
                 if (size.IsEmpty == false)
