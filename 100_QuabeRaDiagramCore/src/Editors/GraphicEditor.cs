@@ -356,7 +356,8 @@ namespace QuabeRa.Diagram.Core.Editors
                 // Each selected item is mapped to its generated container, because the layering
                 // commands change ZIndex on the container.
                 var shape = ContainerGenerator.ContainerFromItem(selection) as Telerik.Windows.Diagrams.Core.IShape;
-                selectedObjects.Add(shape);
+                if (shape != null)
+                    selectedObjects.Add(shape);
             }
             return selectedObjects;
         }
