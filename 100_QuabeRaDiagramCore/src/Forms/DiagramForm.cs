@@ -270,7 +270,7 @@ namespace QuabeRa.Diagram.Core.Forms
                               
                 // A record that was never committed is still new in the session. Publishing a
                 // delete event discards it, so an unsaved diagram leaves no empty record behind.
-                if (session.IsNewObject(viewModel.DiagramData))
+                if (!e.Cancel && session.IsNewObject(viewModel.DiagramData))
                 {
                     EventPublisher.SendEvent(new DeleteObjectEvent(viewModel.DiagramData));
                 }

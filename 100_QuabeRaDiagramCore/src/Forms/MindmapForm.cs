@@ -155,8 +155,7 @@ namespace QuabeRa.Diagram.Core.Forms {
         }
         /// <summary>
         /// Only a user-initiated close asks about unsaved changes; closes from code skip the
-        /// prompt. The new-record discard below runs even when the prompt has just cancelled the
-        /// close.
+        /// prompt. The new-record discard below runs only when the close goes ahead.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e) {
             if(e.CloseReason == CloseReason.UserClosing) {
@@ -166,7 +165,7 @@ namespace QuabeRa.Diagram.Core.Forms {
                 }
                 // A record never saved is handed to the delete event on close, so an abandoned new
                 // mindmap leaves nothing behind in the session.
-                if(session.IsNewObject(viewModel.DiagramData))
+                if(!e.Cancel && session.IsNewObject(viewModel.DiagramData))
                     EventPublisher.SendEvent(new Data.Events.DeleteObjectEvent(viewModel.DiagramData));
             }
             base.OnFormClosing(e);
