@@ -167,8 +167,9 @@ namespace QuabeRa.Diagram.Core.Modules
             if (image.Content != null)
             {
                 using (MemoryStream stream = new MemoryStream(image.Content))
+                using (Image source = Image.FromStream(stream))
                 {
-                    item.Image = Image.FromStream(stream);
+                    item.Image = new Bitmap(source);
                 }
             }
             item.Tag = image;

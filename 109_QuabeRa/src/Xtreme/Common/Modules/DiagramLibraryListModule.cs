@@ -117,7 +117,8 @@ namespace QuabeRa.Xtreme.Common.Modules
             item.Hint = caption;
             if (image.Content != null)
                 using (MemoryStream stream = new MemoryStream(image.Content))
-                    item.Image = Image.FromStream(stream);
+                using (Image source = Image.FromStream(stream))
+                    item.Image = new Bitmap(source);
             item.Tag = image;
             return item;
         }
