@@ -53,9 +53,12 @@ namespace QuabeRa.Diagram.Core.Services
             }
             else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
-                foreach (var item in e.NewItems.OfType<ShapeConnection>())
+                foreach (var item in e.OldItems.OfType<TopicLinkItem>())
                 {
-                    ((TopicItem)(object)item.Source).ChildrenCount -= 1;
+                    if (!(diagram.ContainerGenerator.ContainerFromItem(item) is RelationshipConnection) && item.Source != null)
+                    {
+                        item.Source.ChildrenCount -= 1;
+                    }
                 }
             }
         }
@@ -585,9 +588,12 @@ namespace QuabeRa.Diagram.Core.Services
                     }
 
                     // The connection takes the source shape's border brush.
-                    connection.Stroke = ((MindmapShape)connection.Source).BorderBrush;
+                    if (connection.Source != null)
+                    {
+                        connection.Stroke = ((MindmapShape)connection.Source).BorderBrush;
 
-                    diagram.AddConnection(connection);
+                        diagram.AddConnection(connection);
+                    }
                     mindmapDiagram.RefreshLayout();
                 }
             }
