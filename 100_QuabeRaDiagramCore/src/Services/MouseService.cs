@@ -65,6 +65,7 @@ namespace QuabeRa.Diagram.Core.Services
                     else
                     {
                         this.DeactivateTool();
+                        ((IGraph)this.Graph).IsMouseCaptured = false;
                         this.OnDeactivated();
                     }
                 }
