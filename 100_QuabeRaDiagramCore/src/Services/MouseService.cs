@@ -66,6 +66,7 @@ namespace QuabeRa.Diagram.Core.Services
                     {
                         this.DeactivateTool();
                         ((IGraph)this.Graph).IsMouseCaptured = false;
+                        this.endRect = Rect.Empty;
                         this.OnDeactivated();
                     }
                 }

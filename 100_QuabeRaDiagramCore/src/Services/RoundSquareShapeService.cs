@@ -81,15 +81,15 @@ namespace QuabeRa.Diagram.Core.Services
 
         public override bool MouseUp(PointerArgs e)
         {
-            // A zero-width drag, such as a plain click, adds no shape. endRect is not reset
-            // afterwards, so it still holds the last drag.
+            // A zero-width drag, such as a plain click, adds no shape. endRect is reset when the
+            // tool deactivates, so a later click does not reuse the last drag.
             if (this.IsActive && this.endRect.Width > 0)
             {
                 IShape shape = GetShape();
                 ((IDiagramItem)shape).Position = this.endRect.Position();
                 shape.Width = this.endRect.Size.Width;
                 shape.Height = this.endRect.Height;
-                ((IGraph)this.Graph).AddShape(shape, this.InitialPoint, true);
+                ((IGraph)this.Graph).AddShape(shape, null, true);
                 shape.IsSelected = true;
             }
             // Always deactivates, so one tool use draws at most one shape; returning false lets
