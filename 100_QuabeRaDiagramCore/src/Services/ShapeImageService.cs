@@ -43,6 +43,7 @@ namespace QuabeRa.Diagram.Core.Services
                 // background.
                 foreach (var item in e.NewItems.OfType<IImageShapeItem>())
                 {
+                    Removelist.RemoveAll(id => id == item.ImageId);
                     var el = diagram.ContainerGenerator.ContainerFromItem(item);
                     if (el is IImageShape && ((IImageShape)el).BackgroundImage != null)
                     {
