@@ -100,8 +100,6 @@ namespace QuabeRa.Diagram.Core.Shapes
                     Assembly = assmebly,
                     Resource = resource
                 };
-
-                this.Resource = null;
             }
         }
 
