@@ -26,15 +26,15 @@ namespace QuabeRa.Diagram.Core.Styles
 		}
 
 		/// <summary>
-		/// Direction is in degrees counter-clockwise from the right, so 360 points the same way as
-		/// 0. ShadowDepth 7 is the offset distance.
+		/// Direction is in degrees counter-clockwise from the right, so 315 points down and to the
+		/// right. ShadowDepth 7 is the offset distance.
 		/// </summary>
 		public static DropShadowEffect BottomRight()
 		{
 			return new DropShadowEffect
 			{
 				BlurRadius = 4.0,
-				Direction = 360.0,
+				Direction = 315.0,
 				ShadowDepth = 7.0,
 				Color = (Color)ColorConverter.ConvertFromString("#FF8F8787"),
 				Opacity = 0.6
