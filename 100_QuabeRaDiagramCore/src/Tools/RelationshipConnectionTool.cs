@@ -117,6 +117,7 @@ using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
             this.ActiveConnector = null;
             activeConnection = null;
             this.HitItem = null;
+            this.Graph.IsMouseCaptured = false;
 
             this.Graph.UpdateAdorners();
         }

@@ -406,6 +406,7 @@ namespace QuabeRa.Diagram.Core.Tools
             ActiveManipulationPoint = null;
             // Resets the service and adorners even when nothing was manipulated.
             ManipulationService.CleanManipulation();
+            Graph.IsMouseCaptured = false;
             Graph.UpdateAdorners();
         }
 

@@ -268,6 +268,7 @@ namespace QuabeRa.Diagram.Core.Tools
 			base.ActiveConnector = null;
 			activeConnection = null;
 			base.HitItem = null;
+			Graph.IsMouseCaptured = false;
 			Graph.UpdateAdorners();
 			ConnectionUtilities.DeactivateConnectors(Graph);
 		}

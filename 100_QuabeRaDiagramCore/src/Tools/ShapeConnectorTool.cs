@@ -315,6 +315,7 @@ using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
             this.ActiveConnector = null;
             this.activeConnection = null;
             this.HitItem = null;
+            this.Graph.IsMouseCaptured = false;
             this.Graph.UpdateAdorners();
         }
 
