@@ -415,7 +415,7 @@ namespace QuabeRa.Diagram.Documents.Services
                             if (docObject != null)
                             {
                                 object clone = null;
-                                if(docObject != null)
+                                if(docObject is IModuleCloneable)
                                 {
                                     clone = ((IModuleCloneable)docObject).Clone(viewModelObject.Session, false);
                                 }
@@ -612,7 +612,7 @@ namespace QuabeRa.Diagram.Documents.Services
             // document on the copy never touches the original's. The clone's link list is cleared
             // first because the pasted shape arrives carrying the original's links, and those
             // would otherwise point at the same records.
-            if (original.Documents.Count == 0)
+            if (original == null || clone == null || original.Documents.Count == 0)
             {
                 return;
             }
@@ -623,7 +623,7 @@ namespace QuabeRa.Diagram.Documents.Services
                 var document = moduleService.GetModuleObject(viewModelObject.Session, doc.ContentType, doc.Id);
                 if (document != null)
                 {
-                    var clonedItem = (document == null ? utility.Clone((IXPSimpleObject)document, false, false) : ((IModuleCloneable)document).Clone(viewModelObject.Session, false)) as IModuleViewModelObject;
+                    var clonedItem = (!(document is IModuleCloneable) ? utility.Clone((IXPSimpleObject)document, false, false) : ((IModuleCloneable)document).Clone(viewModelObject.Session, false)) as IModuleViewModelObject;
                     if (clonedItem == null)
                     {
                         // A null clone aborts the whole paste handling, so the pasted shape keeps
