@@ -24,7 +24,7 @@ namespace QuabeRa.Diagram.Documents.Services
         public DiagramWebService(RadDiagram diagram, bool readOnly = false)
         {
             this.diagram = diagram;
-            // The diagram holds this handler until Dispose, and Dispose does not detach it.
+            // The diagram holds this handler until Dispose, which detaches it.
             this.diagram.SelectionChanged += diagram_SelectionChanged;
 
             // create webpage control
@@ -95,6 +95,7 @@ namespace QuabeRa.Diagram.Documents.Services
             // The listener is removed before the control is disposed so no event reaches a
             // disposed control.
             EventPublisher.UnregisterListener(this);
+            diagram.SelectionChanged -= diagram_SelectionChanged;
             if (webpageControl != null)
             {
                 webpageControl.Dispose();
