@@ -473,7 +473,7 @@ namespace QuabeRa.Kanban.Services
                 {
                     foreach (KanbanCardDocumentItem documentItem in task.Documents.ToList())
                     {
-                        IModuleViewModelObject modelObject = (IModuleViewModelObject)GetModuleObject(documentItem.ContentType, documentItem.DocumentId);
+                        IModuleViewModelObject modelObject = moduleService.GetModuleObject(documentItem.ContentType, documentItem.DocumentId);
                         if (modelObject != null)
                         {
                             (modelObject as ModuleObjectBase).Delete();
