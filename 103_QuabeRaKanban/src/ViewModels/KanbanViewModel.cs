@@ -288,13 +288,14 @@ namespace QuabeRa.Kanban.ViewModels
             }
 
             Project.Save();
+            var changedCards = GetChangedCards();
             Project.Session.CommitTransaction();
 
             // Events are sent after the commit, so listeners see the stored state.
             EventPublisher.SendEvent(new SaveObjectEvent(Project));
 
             // Publish a save event for each changed card
-            foreach (var card in GetChangedCards())
+            foreach (var card in changedCards)
             {
                 // Cards are collected before the loop body runs, but the new-object flag is read
                 // after the commit, so it reflects the session's state at that point.
