@@ -1,5 +1,6 @@
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Xpo;
 using DevExpress.Spreadsheet;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -153,7 +154,7 @@ namespace QuabeRa.Spreadsheet.ViewModels
         {
             if (spreadsheetData.DataObject != null)
             {
-                XPCollection items = new XPCollection(spreadsheetData.DataObject);
+                XPCollection items = new XPCollection(((XPObjectSpace)objectSpace).Session, spreadsheetData.DataObject);
                 items.TopReturnedObjects = 100;
                 designer.SetMergeFields(items);
             }
