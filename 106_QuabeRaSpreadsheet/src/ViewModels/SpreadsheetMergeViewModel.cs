@@ -144,7 +144,7 @@ namespace QuabeRa.Spreadsheet.ViewModels
             return spreadsheetData.Name;
         }
 
-        public bool NeedSave => objectSpace.IsObjectToSave(spreadsheetData);
+        public bool NeedSave => objectSpace.IsObjectToSave(spreadsheetData) || (workbook != null && workbook.Modified);
 
         /// <summary>
         /// Merge fields come from at most 100 records of the data object's type. With no data

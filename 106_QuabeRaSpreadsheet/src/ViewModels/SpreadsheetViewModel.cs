@@ -50,7 +50,7 @@ namespace QuabeRa.Spreadsheet.ViewModels
             }
         }
 
-        public bool NeedSave => objectSpace.IsObjectToSave(spreadsheetData);
+        public bool NeedSave => objectSpace.IsObjectToSave(spreadsheetData) || (workbook != null && workbook.Modified);
 
         /// <summary>
         /// A new, unnamed spreadsheet opens the naming dialog first. Its values are committed here
