@@ -173,7 +173,10 @@ namespace QuabeRa.Word.Configuration
             }
             string culture = new CultureInfo(s).DisplayName;
             var Dictionary = TypeRepository.GetItem<IConnectionManager>().GetSession().GetObject<SpellDictionary>("[Culture] == '" + s.Replace("'", "''") + "'");
-            RemoveDictionary(baseDirectory, Dictionary);
+            if (Dictionary != null)
+            {
+                RemoveDictionary(baseDirectory, Dictionary);
+            }
             XtraMessageBox.Show(string.Format(
                 "There wasn't enough resources to load the {0} dictionary. The dictionary was removed.", culture),
                 "Dictionary Load Error");

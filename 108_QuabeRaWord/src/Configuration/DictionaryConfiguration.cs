@@ -182,7 +182,10 @@ namespace QuabeRa.Word.Configuration
             string cultureText = new CultureInfo(culture).DisplayName;
 
             SpellDictionary dictionary = DefaultConnectionManager.Instance.DefaultSession.FindObject<SpellDictionary>(new BinaryOperator("Culture", culture));
-            RemoveDictionary(directory, dictionary);
+            if (dictionary != null)
+            {
+                RemoveDictionary(directory, dictionary);
+            }
             XtraMessageBox.Show(String.Format("There wasn't enough resources to load the {0} dictionary. The dictionary was removed.", cultureText), "Dictionary Load Error");
         }
 
