@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using System;
 using System.ComponentModel;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using QuabeRa.Word.Forms;
 using QuabeRa.Word.BusinessObjects;
@@ -72,19 +71,19 @@ namespace QuabeRa.Word.Controllers
                 splashManager.ShowWaitForm();
             }
 
-            // The merge and preview run on a background task while the wait form shows; the
-            // continuation closes the wait form even when the task fails.
-            Task.Factory.StartNew(() =>
+            // The merge and preview run on the UI thread while the wait form shows; the wait form
+            // is closed even when the merge fails.
+            try
             {
                 SendToPrintPreview(template);
-            })
-            .ContinueWith((t) =>
+            }
+            finally
             {
                 if (splashManager != null)
                 {
                     splashManager.StopWaitForm();
                 }
-            });
+            }
         }
 
         /// <summary>
