@@ -30,6 +30,7 @@ namespace QuabeRa.Modules.Diagram.BusinessObjects
             GridCellWidth = 20;
         }
 
+        [Delayed]
         public string DocumentName
         {
             get { return GetDelayedPropertyValue<string>("DocumentName"); }

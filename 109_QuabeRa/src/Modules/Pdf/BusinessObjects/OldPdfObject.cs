@@ -52,6 +52,7 @@ namespace QuabeRa.Modules.Pdf.BusinessObjects
         public OldPdfObject() : base() { }
         public OldPdfObject(Session session) : base(session) { }
 
+        [Delayed]
         public string DocumentName
         {
             get { return GetDelayedPropertyValue<string>("DocumentName"); }

@@ -13,6 +13,7 @@ namespace QuabeRa.Modules.Picture.BusinessObjects
         /// Extra note text on top of OldGraphicObject, read through the delayed accessors keyed by
         /// the property name.
         /// </summary>
+        [Delayed]
         public string NoteContent
         {
             get { return GetDelayedPropertyValue<string>("NoteContent"); }

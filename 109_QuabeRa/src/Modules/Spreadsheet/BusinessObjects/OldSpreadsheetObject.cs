@@ -14,6 +14,7 @@ namespace QuabeRa.Modules.Spreadsheet.BusinessObjects
 
         public OldSpreadsheetObject(Session session) : base(session) { }
 
+        [Delayed]
         public string DocumentName
         {
             get { return GetDelayedPropertyValue<string>("DocumentName"); }
