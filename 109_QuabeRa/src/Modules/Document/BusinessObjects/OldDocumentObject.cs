@@ -31,6 +31,7 @@ namespace QuabeRa.Modules.Document.BusinessObjects
         /// Delayed property: the value is loaded only when first read, so listing documents does
         /// not pull every name.
         /// </summary>
+        [Delayed]
         public String DocumentName
         {
             get { return GetDelayedPropertyValue<String>(nameof(DocumentName)); }
