@@ -75,6 +75,7 @@ namespace QuabeRa.Modules.Mindmap.BusinessObjects
             GridCellWidth = 20d;
         }
 
+        [DelayedAttribute]
         public string DocumentName {
             get { return GetDelayedPropertyValue<string>("DocumentName"); }
             set { SetDelayedPropertyValue<string>("DocumentName", value); }
