@@ -14,6 +14,7 @@ namespace QuabeRa.Modules.Video.BusinessObjects
         /// <summary>
         /// Key string must match the property name.
         /// </summary>
+        [Delayed]
         public string DocumentName
         {
             get { return GetDelayedPropertyValue<string>("DocumentName"); }
