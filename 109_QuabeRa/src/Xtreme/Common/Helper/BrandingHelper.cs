@@ -199,7 +199,7 @@ namespace QuabeRa.Xtreme.Common.Helper
         {
             if (brand.ImageSplashScreen != null)
             {
-                SplashScreenManager.HideImage();
+                SplashScreenManager.CloseForm(false);
             }
 
         }
