@@ -316,9 +316,9 @@ namespace QuabeRa.Xtreme.Common.Modules
 
         private void repHeaderMemo_EditValueChanged(object sender, EventArgs e)
         {
-            // Uses the first selected node as the row being edited; with MultiSelect on, this
-            // assumes that node is the one whose header memo is open.
-            string id = treeDocuments.Selection[0].Tag.ToString();
+            // Uses the focused node as the row being edited; with MultiSelect on, that node is
+            // the one whose header memo is open.
+            string id = treeDocuments.FocusedNode.Tag.ToString();
             string text = ((MemoEdit)sender).Text;
             DocumentViewModel.SetHeader(id, text);
         }
