@@ -483,7 +483,7 @@ namespace QuabeRa.Xtreme.Common.Services
 		{
 			gallery.Name = old.Name;
 			gallery.Oid = old.Oid;
-			foreach (DiagramGalleryItemObject child in gallery.Shapes)
+			foreach (OldGalleryItemObject child in old.Shapes)
 			{
 				DiagramGalleryItemObject newChild = new DiagramGalleryItemObject(gallery.Session);
 				newChild.Caption = child.Caption;
@@ -505,7 +505,7 @@ namespace QuabeRa.Xtreme.Common.Services
 				PdfLink link = new PdfLink(pdf.Session);
 				link.Caption = item.Caption;
 				link.Description = item.Description;
-				link.Link = item.Description;
+				link.Link = item.Link;
 				link.PageNo = item.PageNo;
 				link.Oid = item.Oid;
 				pdf.Links.Add(link);
