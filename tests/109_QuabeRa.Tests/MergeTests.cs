@@ -50,7 +50,7 @@ namespace QuabeRa.Xtreme.Common.Tests
             });
 
             Assert.Contains("Table of Contents", merged);
-            Assert.Contains("{ TOC \\h \\f }", merged);
+            Assert.Contains("{ TOC \\h \\u }", merged);
             int budget = merged.IndexOf("Budget"), first = merged.IndexOf("First part"), summary = merged.IndexOf("Summary"), second = merged.IndexOf("Second part");
             Assert.True(budget >= 0 && budget < first && first < summary && summary < second, merged);
             Assert.DoesNotContain("Left out", merged);

@@ -228,7 +228,7 @@ namespace QuabeRa.Xtreme.Common.ViewModels
                 document.EndUpdateParagraphs(propertiesHeading);
                 document.InsertText(document.CaretPosition, '\v'.ToString());
                 document.InsertText(document.CaretPosition, '\v'.ToString());
-                document.Fields.Create(tocHeading.Range.Start, "TOC \\h \\f").Update();
+                document.Fields.Create(tocHeading.Range.Start, "TOC \\h \\u").Update();
                 document.InsertText(document.CaretPosition, '\f'.ToString());
             }
 
@@ -325,7 +325,7 @@ namespace QuabeRa.Xtreme.Common.ViewModels
         /// </summary>
         public override void Handle(SaveObjectEvent message)
         {
-            if (message.ObjectType.InheritsOrImplements(typeof(IMergeObject)))
+            if (Documents != null && message.ObjectType.InheritsOrImplements(typeof(IMergeObject)))
             {
                 IMergeObject mergeObject = message.Object as IMergeObject;
                 var localDocument = Documents.FirstOrDefault(c => c.Id == mergeObject.Id);
