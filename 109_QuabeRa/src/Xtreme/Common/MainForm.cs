@@ -75,7 +75,7 @@ namespace QuabeRa.Xtreme.Common
 
         protected override void Dispose(bool disposing)
         {
-            // Unregistering by form also happens in OnClosed (and from the events in OnClosing); doing
+            // Unregistering by form also happens in OnClosed (and from the events in OnFormClosing); doing
             // it again here covers forms disposed without being closed.
             WindowRepository.Unregister(this);
             EventPublisher.UnregisterListener(this);
@@ -392,6 +392,10 @@ namespace QuabeRa.Xtreme.Common
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
+            if (!e.Cancel)
+            {
+                EventPublisher.UnregisterListener(this);
+            }
         }
 
         protected void ShowLibrary(bool visible)
@@ -934,9 +938,6 @@ namespace QuabeRa.Xtreme.Common
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
-            // The listener is removed after base.OnClosing runs, even when that closing is
-            // cancelled, so a window kept open stops receiving wait-form events.
-            EventPublisher.UnregisterListener(this);
         }
     }
 }

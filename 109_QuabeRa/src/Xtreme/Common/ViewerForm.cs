@@ -78,7 +78,7 @@ namespace QuabeRa.Xtreme.Common
                 InitializeWindow(null);
             }
 
-            // Registration lasts until the form starts closing, when OnFormClosing unregisters it.
+            // Registration lasts until a close that is not cancelled, when OnFormClosing unregisters it.
             EventPublisher.RegisterListener(this);
         }
 
@@ -354,8 +354,11 @@ namespace QuabeRa.Xtreme.Common
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            EventPublisher.UnregisterListener(this);
             base.OnFormClosing(e);
+            if (!e.Cancel)
+            {
+                EventPublisher.UnregisterListener(this);
+            }
         }
 
         private void navBtnHome_ElementClick(object sender, NavElementEventArgs e)
@@ -680,7 +683,7 @@ namespace QuabeRa.Xtreme.Common
                 uow.Connection.Close();
                 uow.Dispose();
 
-                setupBuilder.CreateSetup(this.mainObject.ViewerInstallId, this.mainObject.ViewerInstallId, softwareObject);
+                setupBuilder.CreateSetup(this.mainObject.ViewerInstallId, this.mainObject.Id, softwareObject);
             }
             catch (Exception ex)
             {
