@@ -95,7 +95,7 @@ namespace QuabeRa.Builder.Core.Model
                             Singleton.GetInstance(this.objectSpace.Session).SingletonStores.Add(store);
                         }
                         store.Aspect = aspect;
-                        store.XmlContent = xmlHeader + xmlWriter.GetAspectXml(diffDictionary.RootNode);
+                        store.XmlContent = xmlHeader + xmlWriter.GetAspectXml(aspect, diffDictionary.RootNode);
                     }
 
                     // Changes are committed once, after all aspects are written. A null dictionary

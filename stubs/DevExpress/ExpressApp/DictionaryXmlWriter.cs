@@ -11,6 +11,12 @@ namespace DevExpress.ExpressApp
             return Write(node).ToString();
         }
 
+        /// <summary>The XML of one aspect's values; this stand-in keeps one value per name for all aspects.</summary>
+        public string GetAspectXml(string aspect, DictionaryNode node)
+        {
+            return GetAspectXml(node);
+        }
+
         private static XElement Write(DictionaryNode node)
         {
             return new XElement(node.Name,
