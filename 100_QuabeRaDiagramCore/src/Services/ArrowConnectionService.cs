@@ -127,6 +127,7 @@ namespace QuabeRa.Diagram.Core.Services
                 // step.
                 var cmd = new CompositeCommand("Add Connection");
                 cmd.AddCommand(this.ControllerService.CompleteConnectionCreation(this.activeConnection));
+                cmd.AddCommand(GetManipulationCommand(manipulationArgs));
 
                 UndoRedoService.ExecuteCommand(cmd, null);
             }

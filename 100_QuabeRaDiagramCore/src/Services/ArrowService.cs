@@ -163,6 +163,7 @@ namespace QuabeRa.Diagram.Core.Services
                 // undo step.
                 var command = new CompositeCommand("Add Connection", null, null, null);
                 command.AddCommand(this.ControllerService.CompleteConnectionCreation(this.activeConnection));
+                command.AddCommand(GetManipulationCommand(mev));
                 UndoRedoService.ExecuteCommand(command);
             }
 
