@@ -165,6 +165,7 @@ namespace QuabeRa.Model.Tools
                 this.activeConnection.Update(false);
                 // Highlights the connector nearest the pointer. Mouse up reads
                 // Graph.ActiveConnector as the target connector.
+                this.DeactiveteActiveConnector();
                 ConnectionUtilities.ActivateNearestConnector(this.Graph, this.ActiveConnector, this.activeConnection.ConnectionType, e.TransformedPoint);
             }
 

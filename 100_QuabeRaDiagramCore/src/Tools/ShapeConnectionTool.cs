@@ -108,6 +108,7 @@ namespace QuabeRa.Diagram.Core.Tools
 				activeConnection.Update();
 				// The connector lit here is the one MouseUp reads through Graph.ActiveConnector as
 				// the target.
+				DeactiveteActiveConnector();
 				ConnectionUtilities.ActivateNearestConnector(Graph, base.ActiveConnector, activeConnection.ConnectionType, e.TransformedPoint);
 			}
 			return true;

@@ -105,6 +105,7 @@ using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
                 
                 // Runs after the end point moves, so the connector highlight follows the current
                 // pointer position.
+                this.DeactiveteActiveConnector();
                 ActivateNearestConnector(this.ActiveConnector, this.activeConnection.ConnectionType, e.TransformedPoint);
             }
 
