@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WELVANIX.Data;
+using WELVANIX.Framework;
 using WELVANIX.Security;
 using WELVANIX.UI;
 using Xunit;
@@ -117,6 +118,34 @@ namespace CydeRex.Tests
             // Refused before the server is asked: a user name goes on to the server of the connection.
             Assert.Contains("empty user: shell not opened", output);
             Assert.Contains("user admin: SqlException", output);
+        }
+
+        static void LoginWithoutConnections()
+        {
+            // No connections file was read (the connections dialog was cancelled), then Login.
+            var form = new LoginForm(null);
+            ((TextBox)Field(form, "txtUser")).Text = "admin";
+            ((TextBox)Field(form, "txtPassword")).Text = "secret";
+            Call(form, "btnLogin_Click", form, EventArgs.Empty);
+            Console.WriteLine("no connections: shell " + (form.GetType().GetProperty("ShellForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) == null ? "not opened" : "opened"));
+        }
+
+        [Fact]
+        public void LoginWithNoConnectionsLeavesTheFormOpen()
+        {
+            Assert.Contains("no connections: shell not opened", Run(LoginWithoutConnections));
+        }
+
+        /// <summary>
+        /// The shell keys its open screens by their start args; a cost batch screen asked again for
+        /// its batch at a UPC takes those args over, and is found and removed by them at close.
+        /// </summary>
+        [Fact]
+        public void AnOpenBatchScreenIsFoundByTheArgsOfItsBatchAtAUpc()
+        {
+            var open = new Dictionary<StartArgs, string> { { new Shared.Args.CostBatchStartArgs(7), "cost" }, { new Shared.Args.AllowanceBatchStartArgs(7), "allowance" } };
+            Assert.True(open.ContainsKey(new Shared.Args.CostBatchStartArgs(7, "0001234567890")));
+            Assert.True(open.ContainsKey(new Shared.Args.AllowanceBatchStartArgs(7, "0001234567890")));
         }
 
         static void LockTimer()
