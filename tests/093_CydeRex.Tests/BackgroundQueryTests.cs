@@ -47,5 +47,20 @@ namespace CydeRex.UI.Tests
                 Assert.False(completed);
             }
         }
+
+        /// <summary>
+        /// A query made in code, not on a designer's form, answers its state and takes a cancel
+        /// before its first run.
+        /// </summary>
+        [Fact]
+        public void AQueryMadeInCodeAnswersItsStateAndCancelBeforeItsFirstRun()
+        {
+            using (var query = new BackgroundQuery())
+            {
+                Assert.False(query.IsRunning);
+                Assert.Equal(RunState.Idle, query.RunState);
+                query.CancelAsync();
+            }
+        }
     }
 }
