@@ -193,6 +193,25 @@ namespace CydeRex.Tests
             Assert.Contains("tick: EntryPointNotFoundException, stopped", output);
         }
 
+        static void LogoutCancelled()
+        {
+            var login = new LoginForm(null, new string[0]);
+            var shell = new ShellForm(login, null);
+            var tabForm = (DevExpress.XtraBars.TabFormControl)Field(shell, "tabForm");
+            // A module with unsaved changes whose user cancels its closing.
+            var module = new CydeRex.TestModules.ShelfCountModule(new CydeRex.TestModules.ShelfCountArgs());
+            module.Closing += (s, e) => e.Cancel = true;
+            tabForm.Pages.Add(new DevExpress.XtraBars.TabFormPage { ContentContainer = module });
+            shell.Logout();
+            Console.WriteLine($"logout cancelled: {tabForm.Pages.Count} page, login form {(login.Visible ? "shown" : "not shown")}");
+        }
+
+        [Fact]
+        public void LogoutStopsWhenClosingAModuleIsCancelled()
+        {
+            Assert.Contains("logout cancelled: 1 page, login form not shown", Run(LogoutCancelled));
+        }
+
         static void ConvertProfiles()
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SolroTec", "CydeRex");
