@@ -58,5 +58,19 @@ namespace QuabeRa.Core.Tests
             Assert.Equal(150, range.MaximumValue);
             Assert.False(((BrowsableAttribute)ageMember.FindAttributeInfo(typeof(BrowsableAttribute))).Browsable);
         }
+
+        [Fact]
+        public void AnObjectWithACalculationThatHasNoCaptionStillGetsItsPropertyAttributes()
+        {
+            var session = new UnitOfWork();
+            var bo = new BO(session) { BOName = "Customer", Caption = "Customers" };
+            bo.BOProperties.Add(new BOProperty(session) { PropertyName = "Age", PropertyCaption = "Age" });
+            bo.Calculations.Add(new Calculation(session) { CalcName = "Total" });
+            var dictionary = new ReflectionDictionary();
+
+            new ClassAttributeBuilder(dictionary).SetAttributes(bo, typeof(Customer));
+
+            Assert.Equal("Age", dictionary.GetClassInfo(typeof(Customer)).GetMember("Age").Attributes.OfType<CustomAttribute>().Single(a => a.Name == "Caption").Value);
+        }
     }
 }
