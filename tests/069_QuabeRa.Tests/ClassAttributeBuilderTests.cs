@@ -72,5 +72,12 @@ namespace QuabeRa.Core.Tests
 
             Assert.Equal("Age", dictionary.GetClassInfo(typeof(Customer)).GetMember("Age").Attributes.OfType<CustomAttribute>().Single(a => a.Name == "Caption").Value);
         }
+
+        [Fact]
+        public void TheCheckBoxComboRadioAddressPhoneAndPhotoEditorsAreFoundByTheirNames()
+        {
+            foreach (string editor in new[] { "Check Box Editor", "Combo Box Editor", "Radio Box Editor", "Address", "Phone Number", "Photo Editor" })
+                Assert.NotNull(PropertyEditorFactory.GetPropertyEditorAttribute(editor));
+        }
     }
 }
