@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,6 +76,27 @@ namespace QuabeRa.Browser.Tests
                 Assert.Equal("Made-up page", title);
                 Assert.Equal(site + "page", address);
             }
+        }
+
+        /// <summary>
+        /// An address typed again in the address box after a link in the page has led elsewhere
+        /// loads that address again, and the control keeps it as its Url.
+        /// </summary>
+        [Fact]
+        public void AnAddressEnteredAgainAfterFollowingALinkIsLoadedAgain()
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var page = new WebUrlControl();
+            var chrome = (CefSharp.WinForms.ChromiumWebBrowser)typeof(WebUrlControl).GetField("chrome", flags).GetValue(page);
+            var box = (DevExpress.XtraEditors.ButtonEdit)typeof(WebUrlControl).GetField("txtAddress", flags).GetValue(page);
+            page.Url = "http://localhost/first";
+            page.BrowserLoad("http://localhost/linked");
+
+            box.Text = "http://localhost/first";
+            typeof(WebUrlControl).GetMethod("txtAddress_KeyDown", flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Return) });
+
+            Assert.Equal("http://localhost/first", chrome.Address);
+            Assert.Equal("http://localhost/first", page.Url);
         }
     }
 }
