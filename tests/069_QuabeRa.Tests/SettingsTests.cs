@@ -1,4 +1,8 @@
+using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
+using QuabeRa.Builder.Core.ValueConverter;
 using QuabeRa.Core.Brirera.Configuration;
 using QuabeRa.Core.Configuration;
 using Xunit;
@@ -51,6 +55,28 @@ namespace QuabeRa.Core.Tests
             Assert.Null(ConfigurationBase.Deserialize<BrireraConfiguration>(file));
             var created = (BrireraConfiguration)ConfigurationBase.Deserialize(file, typeof(BrireraConfiguration));
             Assert.Equal(string.Empty, created.Id);
+        }
+
+        [Fact]
+        public void AFontIsStoredAsTheSameTextAndReadBackUnderACultureWithADecimalComma()
+        {
+            var converter = new FontValueConverter();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                using (var font = new Font(FontFamily.GenericSansSerif, 8.25f))
+                using (var read = (Font)converter.ConvertFromStorageType(converter.ConvertToStorageType(font)))
+                {
+                    Assert.Equal(font.Name + ", 8.25pt, style=Regular", converter.ConvertToStorageType(font));
+                    Assert.Equal(font.Name, read.Name);
+                    Assert.Equal(8.25f, read.SizeInPoints);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
