@@ -122,5 +122,22 @@ namespace QuabeRa.Data.VistaDb.Tests
             using (UnitOfWork session = OpenThroughProvider())
                 Assert.Equal("Shop", session.FindObject<DataProjectObject>(null).ProjectName);
         }
+
+        /// <summary>A backup restored onto a database file that is gone is kept, as nothing was copied from it.</summary>
+        [Fact]
+        public void ABackupRestoredOntoAMissingDatabaseIsKept()
+        {
+            SaveShop();
+            string backup = Path.Combine(folder, "Designer.bak");
+            var connection = new VistaConnection(path, "");
+            connection.BackupDatabase(path, backup);
+            connection.Dispose();
+            VistaDBConnection.ClearAllPools();
+            File.Delete(path);
+
+            connection.RestoreDatabase(backup, path);
+
+            Assert.True(File.Exists(backup));
+        }
     }
 }
