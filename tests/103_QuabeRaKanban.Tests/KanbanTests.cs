@@ -49,6 +49,42 @@ namespace QuabeRa.Kanban.Tests
             Assert.Equal(0, storedTag.RowIndex);
         }
 
+        class CardSaves : QuabeRa.Utils.Events.IEventListener<QuabeRa.Data.Events.SaveObjectEvent>
+        {
+            public readonly System.Collections.Generic.List<object> Saved = new System.Collections.Generic.List<object>();
+            public void Handle(QuabeRa.Data.Events.SaveObjectEvent message) => Saved.Add(message.Object);
+        }
+
+        /// <summary>A card moved on the board and saved is announced as saved, as is the board.</summary>
+        [Fact]
+        public void SavingTheBoardAnnouncesTheMovedCard()
+        {
+            var connections = QuabeRaOfficeDatabase.Open();
+            var board = (KanbanBoard)connections.GetSession().GetNewObject(typeof(KanbanBoard));
+            board.Name = "Release 6";
+            foreach (var status in new[] { "To do", "Doing" })
+                board.StatusCategories.Add(new KanbanStatus { Name = status });
+            var notes = new KanbanCard(board.Session) { Caption = "Write notes", StatusIndex = 0, RowIndex = 0 };
+            board.Cards.Add(notes);
+            board.SaveChanges(true);
+            var viewModel = new KanbanViewModel(board);
+            ((KanbanBoardControl)viewModel.Control).MoveCard(notes, 1, 0);
+
+            var listener = new CardSaves();
+            QuabeRa.Utils.Events.EventPublisher.RegisterListener(listener);
+            try
+            {
+                viewModel.Save();
+            }
+            finally
+            {
+                QuabeRa.Utils.Events.EventPublisher.UnregisterListener(listener);
+            }
+
+            Assert.Contains(board, listener.Saved);
+            Assert.Contains(notes, listener.Saved);
+        }
+
         /// <summary>Answers the module's dialogs as the user would: a note is written, anything else cancelled.</summary>
         class NoteWriter : IShowDialog, IShowDialogService
         {
