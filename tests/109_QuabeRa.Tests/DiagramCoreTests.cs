@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.ComponentModel;
 using DevExpress.Xpo;
 using QuabeRa.Diagram.Core.BusinessObjects;
 using QuabeRa.Modules.Diagram.BusinessObjects;
@@ -20,6 +22,19 @@ namespace QuabeRa.Xtreme.Common.Tests
 
             Assert.Same(gallery, DiagramGalleryObject.GetObjectByHeader("Flowchart", session));
             Assert.Same(old, OldGalleryObject.GetObjectByHeader("Basic Shapes", session));
+        }
+
+        /// <summary>A binding on a stored image hears of a new content, not only of a new ImageId.</summary>
+        [Fact]
+        public void AnImageTellsItsBindingsOfANewContent()
+        {
+            var image = new DiagramImageObject(new UnitOfWork());
+            var changed = new List<string>();
+            ((INotifyPropertyChanged)image).PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+            image.Content = new byte[] { 1, 2, 3 };
+
+            Assert.Contains("Content", changed);
         }
     }
 }
