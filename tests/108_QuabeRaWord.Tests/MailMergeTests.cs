@@ -22,8 +22,9 @@ namespace QuabeRa.Word.Tests
     public class Customer
     {
         public readonly List<string> Read = new List<string>();
-        public string Name { get { Read.Add("Name"); return "Acme"; } }
-        public string City { get { Read.Add("City"); return "Oslo"; } }
+        public readonly List<int> ReadOnThreads = new List<int>();
+        public string Name { get { Read.Add("Name"); ReadOnThreads.Add(Thread.CurrentThread.ManagedThreadId); return "Acme"; } }
+        public string City { get { Read.Add("City"); ReadOnThreads.Add(Thread.CurrentThread.ManagedThreadId); return "Oslo"; } }
     }
 
     /// <summary>The application as the controller sees it: the wait screen it shows and stops.</summary>
@@ -98,6 +99,52 @@ namespace QuabeRa.Word.Tests
             Assert.True(application.Stopped.WaitOne(TimeSpan.FromSeconds(30)), "the wait screen was not closed");
             Assert.Equal(new[] { "show", "stop" }, application.Calls);
             Assert.Equal(new[] { "Name", "City" }, customer.Read.Distinct());
+        }
+
+        /// <summary>
+        /// The merge reads the selected record and shows its preview on the thread that runs the
+        /// action (the UI thread), not on a thread-pool thread, and closes the wait screen there.
+        /// </summary>
+        [Fact]
+        public void TheMergeRunsOnTheThreadOfTheAction()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "quabera-word-merge-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            DefaultConnectionManager.Instance.SetDefaultConnection(Path.Combine(folder, "word.cysalin"), true);
+            using (var session = DefaultConnectionManager.Instance.GetSession())
+            {
+                new DocumentTemplateObject(session) { Name = "Welcome letter", DataObject = typeof(Customer), Content = @"{\rtf1\ansi Dear {\field{\*\fldinst MERGEFIELD Name}{\fldrslt <<Name>>}}.\par}" };
+                session.CommitChanges();
+            }
+
+            var customer = new Customer();
+            var application = new WaitingApplication();
+            int actionThread = 0;
+            var thread = new Thread(() =>
+            {
+                actionThread = Thread.CurrentThread.ManagedThreadId;
+                var controller = new RunWordMailMergeController();
+                var frame = new Frame(application, TemplateContext.View, new Controller[] { controller });
+                frame.SetView(new DevExpress.ExpressApp.ListView(null, null, typeof(Customer)) { CurrentObject = customer });
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var templates in Application.OpenForms.OfType<TemplatesForm>().Where(f => f.Visible).ToList())
+                    {
+                        templates.Controls.OfType<DevExpress.XtraEditors.ListBoxControl>().Single().SelectedIndex = 0;
+                        templates.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                controller.Actions.OfType<SimpleAction>().Single(a => a.Id == "RunMailMergeAction").DoExecute();
+                timer.Stop();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the template dialog was not answered");
+            Assert.True(application.Stopped.WaitOne(TimeSpan.FromSeconds(30)), "the wait screen was not closed");
+            Assert.NotEmpty(customer.ReadOnThreads);
+            Assert.All(customer.ReadOnThreads, id => Assert.Equal(actionThread, id));
         }
     }
 }
