@@ -103,5 +103,33 @@ namespace QuabeRa.Spreadsheet.Tests
             Assert.True(merge.Active, "the action is not offered although a template is stored for the type");
             Assert.Equal("Sheet1", shown);
         }
+
+        private class Designer : QuabeRa.Core.Interfaces.IMergeDesigner
+        {
+            public object MergeFields;
+            public void SetMergeFields(object items) { MergeFields = items; }
+        }
+
+        /// <summary>
+        /// A template opened in the merge designer offers the records of its data object type
+        /// read through the designer's own object space.
+        /// </summary>
+        [Fact]
+        public void TheMergeDesignerListsTheRecordsOfItsObjectSpace()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "quabera-spreadsheet-merge-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            DefaultConnectionManager.Instance.SetDefaultConnection(Path.Combine(folder, "spreadsheet.cysalin"), true);
+            var objectSpace = new MainPersistentObjectSpace(XafTypesInfo.Instance, XpoTypesInfoHelper.GetXpoTypeInfoSource(), () => DefaultConnectionManager.Instance.GetSession());
+            var template = objectSpace.CreateObject<SpreadsheetTemplateObject>();
+            template.Name = "Price list";
+            template.DataObject = typeof(Customer);
+            objectSpace.CreateObject<Customer>().Name = "Acme";
+            objectSpace.CommitChanges();
+
+            var designer = new Designer();
+            new QuabeRa.Spreadsheet.ViewModels.SpreadsheetMergeViewModel(template, objectSpace, new MergeApplication()).SynchronizeDataSource(designer);
+            Assert.Equal(new[] { "Acme" }, ((XPCollection)designer.MergeFields).Cast<Customer>().Select(c => c.Name));
+        }
     }
 }
