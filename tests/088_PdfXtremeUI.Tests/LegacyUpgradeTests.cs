@@ -86,6 +86,45 @@ namespace PdfXtreme.UI.Tests
             Assert.Equal("Intro", new XPCollection<QuabeRa.Diagram.Documents.BusinessObjects.VideoObject>(upgraded).Single().Name);
         }
 
+        /// <summary>
+        /// A project's gallery with one shape, and a PDF with a page link, come through the upgrade whole: the shape in the
+        /// new gallery, the link with its address.
+        /// </summary>
+        [Fact]
+        public void AGalleryShapeAndAPdfLinkAddressSurviveTheUpgrade()
+        {
+            QuabeRa.Xtreme.Common.Builder.RepositoryBuilder.MapClasses();
+            var config = new PXtremeConfiguration { Id = Guid.NewGuid().ToString("N") };
+            string oldPath = Path.Combine(config.StorageDirectory(), "pdfxtreme.pdfx");
+            var old = ConnectionHelper.GetSession(oldPath, true, config.Profile);
+            var project = new OldMainPdfObject(old) { Name = "Contract pack" };
+            var gallery = new OldGalleryObject(old) { Name = "Stamps", Parent = project };
+            new OldGalleryItemObject(old) { Caption = "Approved", Gallery = gallery };
+            var terms = new OldPdfObject(old) { DocumentName = "Terms" };
+            new OldPdfLink(old) { Caption = "Terms", Description = "The terms page", Link = "http://localhost/terms", PageNo = 1, Pdf = terms };
+            old.CommitChanges();
+            old.Connection.Close();
+            old.Dispose();
+            var tools = TypeRepository.GetItem<QuabeRa.Data.IDatabaseTools>();
+            foreach (var names in Legacy.Concat(new[]
+            {
+                new[] { "GalleryObject", "QuabeRa.Modules.Diagram.BusinessObjects.GalleryObject", "QuabeRa.Modules.Diagram.BusinessObjects.OldGalleryObject" },
+                new[] { "GalleryItemObject", "QuabeRa.Modules.Diagram.BusinessObjects.GalleryItemObject", "QuabeRa.Modules.Diagram.BusinessObjects.OldGalleryItemObject" },
+                new[] { "PdfLink", "QuabeRa.Modules.Pdf.BusinessObjects.PdfLink", "QuabeRa.Modules.Pdf.BusinessObjects.OldPdfLink" },
+            }))
+            {
+                tools.UpdateObjectTypeName(oldPath, config.Profile, names[2], names[1], "QuabeRa.Xtreme.Common");
+                tools.UpdateTable(oldPath, config.Profile, "Old" + names[0], names[0]);
+            }
+
+            using (var service = new PdfDatabaseService(config, new PXtremeVersionConfiguration()))
+                service.PerformVersionUpdate();
+
+            var upgraded = ConnectionHelper.GetSession(config.DatabasePath, false, config.Profile);
+            Assert.Equal("Approved", new XPCollection<DiagramGalleryObject>(upgraded).Single().Shapes.Single().Caption);
+            Assert.Equal("http://localhost/terms", new XPCollection<QuabeRa.Pdf.BusinessObjects.PdfLink>(upgraded).Single().Link);
+        }
+
         /// <summary>Once the new database exists the upgrade never runs again: the old file and its project stay where they are.</summary>
         [Fact]
         public void AnOldDatabaseBesideANewOneIsLeftAlone()
