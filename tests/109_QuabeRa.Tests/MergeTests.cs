@@ -57,6 +57,26 @@ namespace QuabeRa.Xtreme.Common.Tests
         }
 
         /// <summary>
+        /// A document saved while a merge list has not loaded its list yet leaves that list as it is, unloaded.
+        /// </summary>
+        [Fact]
+        public void ASaveReachingAMergeListWithoutItsListLeavesItUnloaded()
+        {
+            QuabeRa.Xtreme.Common.Builder.RepositoryBuilder.MapClasses();
+            string folder = Path.Combine(Path.GetTempPath(), "xtreme-merge-save-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var session = ConnectionHelper.GetSession(Path.Combine(folder, "pxtreme.pxe"), true);
+            var document = new ModuleDocumentObject(session) { Name = "Budget" };
+            session.CommitChanges();
+
+            using (var viewModel = new DocumentMergeListViewModel())
+            {
+                viewModel.Handle(new QuabeRa.Data.Events.SaveObjectEvent(document));
+                Assert.Null(viewModel.Documents);
+            }
+        }
+
+        /// <summary>
         /// The merge list opened on three documents shows them in their merge order (an order of 0 takes the node's
         /// place), each checked as it is selected.
         /// </summary>
