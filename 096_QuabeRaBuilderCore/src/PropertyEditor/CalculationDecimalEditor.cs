@@ -13,8 +13,8 @@ namespace QuabeRa.Builder.Core.PropertyEditor
         {
             DevExpress.XtraEditors.TextEdit edit = new DevExpress.XtraEditors.TextEdit();
 
-            // Mask and display share the "n" pattern, the .NET number specifier with fractional digits, so the
-            // edited and shown text agree.
+            // Mask and display share the "n" pattern, the .NET number specifier with fractional
+            // digits, so the edited and shown text agree.
             edit.Properties.Mask.EditMask = "n";
             edit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
             edit.Properties.DisplayFormat.FormatString = "n";
