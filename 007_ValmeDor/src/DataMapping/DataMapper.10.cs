@@ -1,6 +1,0 @@
-namespace ValmeDor.DataMapping
-{
-    public partial class DataMapper
-    {
-    }
-}
