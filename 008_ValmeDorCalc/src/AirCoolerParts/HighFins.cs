@@ -76,17 +76,17 @@ namespace ValmeDor.Calc.AirCoolerParts
             if (heatExch.Bundle.Tubes.Type == TubeType.HighFin)
             {
                 double finThickness = 0.17;
-                double num1 = 0.016;
-                double num2 = 0.098;
+                double stripThickness = 0.016;
+                double aluminumDensity = 0.098;
                 int? tubesheetHoleCount = heatExch.Bundle.Tubes.TubesheetHoleCount;
                 if (this.HighFinType == HighFinType.Extruded)
                 {
                     // This is the difference of the squared diameters, tube outside diameter plus
                     // two fin thicknesses against the bare tube. For an outside diameter of 1.0 it
                     // is 1.34² − 1.0² = 0.7956.
-                    double num3 = (tubes.OutsideDiameter + 2.0 * finThickness) * (tubes.OutsideDiameter + 2.0 * finThickness) - tubes.OutsideDiameter * tubes.OutsideDiameter;
+                    double squaredDiameterDifference = (tubes.OutsideDiameter + 2.0 * finThickness) * (tubes.OutsideDiameter + 2.0 * finThickness) - tubes.OutsideDiameter * tubes.OutsideDiameter;
                     // A null hole count or a null straight length leaves the weight null.
-                    this.WeightRoughSingleCalc = tubesheetHoleCount * tubes.StraightLengthFeet * 3.1415926535897931 / 4.0 * num3;
+                    this.WeightRoughSingleCalc = tubesheetHoleCount * tubes.StraightLengthFeet * 3.1415926535897931 / 4.0 * squaredDiameterDifference;
                 }
                 else if (this.HighFinType == HighFinType.Serrated)
                 {
@@ -98,21 +98,21 @@ namespace ValmeDor.Calc.AirCoolerParts
                     // diameters, plus an allowance. The allowance is 0.012 for serrated, 0.068 for
                     // tension-wound and 0.136 for overlapped fins.
                     double stripWidth = (this.OverFinDiameter - tubes.OutsideDiameter) / 2.0 + 0.012;
-                    this.WeightRoughSingleCalc = stripLength * stripWidth * num1 * num2;
+                    this.WeightRoughSingleCalc = stripLength * stripWidth * stripThickness * aluminumDensity;
                 }
                 else if (this.HighFinType == HighFinType.TensionWound)
                 {
                     double? finCount = this.FinsPerInch * tubesheetHoleCount * tubes.StraightLengthFeet * 12.0;
                     double? stripLength = OptimizerMath.Pow((3.1415926535897931 * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
                     double stripWidth = (this.OverFinDiameter - tubes.OutsideDiameter) / 2.0 + 0.068;
-                    this.WeightRoughSingleCalc = stripLength * stripWidth * num1 * num2;
+                    this.WeightRoughSingleCalc = stripLength * stripWidth * stripThickness * aluminumDensity;
                 }
                 else if (this.HighFinType == HighFinType.TensionWoundOverlapped)
                 {
                     double? finCount = this.FinsPerInch * tubesheetHoleCount * tubes.StraightLengthFeet * 12.0;
                     double? stripLength = OptimizerMath.Pow((3.1415926535897931 * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
                     double stripWidth = (this.OverFinDiameter - tubes.OutsideDiameter) / 2.0 + 0.136;
-                    this.WeightRoughSingleCalc = stripLength * stripWidth * num1 * num2;
+                    this.WeightRoughSingleCalc = stripLength * stripWidth * stripThickness * aluminumDensity;
                 }
             }
             else
