@@ -393,19 +393,19 @@ namespace ValmeDor.Calc
                     continue;
                 }
 
-                double num31 = (Am ?? 0) + _additionalRequiredBoltAreaForPcc;
+                double requiredBoltArea = (Am ?? 0) + _additionalRequiredBoltAreaForPcc;
                 // Required count is the required area over the root area per bolt, rounded up to a
                 // multiple of four, with a minimum of four. For example, 10.2 / 0.551 = 18.5,
                 // which rounds up to 20.
-                int num = OptimizerMath.Max(4, System.Convert.ToInt32(OptimizerMath.Ceiling(num31 / Bolting.RootArea / 4) * 4));
+                int requiredBoltCount = OptimizerMath.Max(4, System.Convert.ToInt32(OptimizerMath.Ceiling(requiredBoltArea / Bolting.RootArea / 4) * 4));
 
-                Bs = Bolting.C_BoltCircle * Math.Sin(Math.PI / num);
+                Bs = Bolting.C_BoltCircle * Math.Sin(Math.PI / requiredBoltCount);
 
                 // The new count is taken only if its chord spacing exceeds the TEMA minimum.
                 // Otherwise a larger bolt is tried, which needs fewer bolts.
                 if (Bs > Bolting.TemaMinBoltSpacingB)
                 {
-                    Bolting.PartCountPerExch = num;
+                    Bolting.PartCountPerExch = requiredBoltCount;
                     Ab = Bolting.PartCountPerExch * Bolting.RootArea;
                 }
                 else
@@ -419,7 +419,7 @@ namespace ValmeDor.Calc
                         // At the largest size, the count is cut to the most bolts, in multiples of
                         // four, that keep the TEMA minimum spacing. The loop then ends even if the
                         // bolt area is still short.
-                        Bolting.PartCountPerExch = System.Convert.ToInt32(OptimizerMath.Floor( Bs / Bolting.TemaMinBoltSpacingB /4 * num) * 4);
+                        Bolting.PartCountPerExch = System.Convert.ToInt32(OptimizerMath.Floor( Bs / Bolting.TemaMinBoltSpacingB /4 * requiredBoltCount) * 4);
                         Ab = Bolting.PartCountPerExch * Bolting.RootArea;
                         return;
                     }
