@@ -654,24 +654,24 @@ namespace ValmeDor.ViewModels
         /// </summary>
         private string GetUserEvents(ExchViewModel exchViewModel)
         {
-            var text1 = (string)null;
+            var userEventsText = (string)null;
             foreach (var e in exchViewModel.OperatingEventsOutput.OfType<UserDefinedEventViewModel>())
             {
-                if (text1 != null)
+                if (userEventsText != null)
                 {
-                    text1 = text1 + "\n" + "\n";
+                    userEventsText = userEventsText + "\n" + "\n";
                 }
-                text1 += string.Format("Description: {0}\nEvent cost: {1} {2}", e.Name, Dformat(e.EventCost, 0), exchViewModel.CurrencyUom);
+                userEventsText += string.Format("Description: {0}\nEvent cost: {1} {2}", e.Name, Dformat(e.EventCost, 0), exchViewModel.CurrencyUom);
                 // Repeat period and count lines appear only for repeating events. The
                 // evaluation-period cost line is always added.
                 if (e.RepeatEvent)
                 {
-                    text1 += string.Format("\nRepeating at {0} years\nCount: {1} events", OptimizerMath.Round(e.Period, 0), e.EventQuantity);
+                    userEventsText += string.Format("\nRepeating at {0} years\nCount: {1} events", OptimizerMath.Round(e.Period, 0), e.EventQuantity);
                 }
 
-                text1 += string.Format("\nEvaluation period cost: {0} {1}", Dformat(e.TotalCost, 0), exchViewModel.CurrencyUom);
+                userEventsText += string.Format("\nEvaluation period cost: {0} {1}", Dformat(e.TotalCost, 0), exchViewModel.CurrencyUom);
             }
-            return text1;
+            return userEventsText;
         }
 
         /// <summary>
