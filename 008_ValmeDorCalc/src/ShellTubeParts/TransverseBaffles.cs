@@ -570,11 +570,11 @@ namespace ValmeDor.Calc.ShellTubeParts
                         BaffleLocationType = BaffleLocationType.FullSupport
                     });
                     this.FullSupportUnderNozzleRefDistances.Add(new double?(baffleStart));
-                    double num13 = this.ShellDiameter * 0.5;
+                    double halfShellDiameter = this.ShellDiameter * 0.5;
                     // Example: with a total length of 100 and a shell diameter of 20 (half is 10),
                     // there is rear space, so the length is (100 - 40) / 2 = 30. Without rear
                     // space it is (100 - 30) / 2 = 35.
-                    this.LongitudinalBaffles.LengthCalc = new double?((this._totalLengthForBaffles - num13 * (this.HasRearSpace ? 4.0 : 3.0)) / 2.0);
+                    this.LongitudinalBaffles.LengthCalc = new double?((this._totalLengthForBaffles - halfShellDiameter * (this.HasRearSpace ? 4.0 : 3.0)) / 2.0);
                 }
                 if (this.TemaShell == TemaShellType.G || this.TemaShell == TemaShellType.J12 || this.TemaShell == TemaShellType.J21)
                 {
@@ -603,10 +603,10 @@ namespace ValmeDor.Calc.ShellTubeParts
                     this.FullSupportUnderNozzleRefDistances.Add(new double?(baffleStart));
                     if (this.TemaShell == TemaShellType.G)
                     {
-                        double num11 = this.ShellDiameter * 0.5;
+                        double halfShellDiameter = this.ShellDiameter * 0.5;
                         // A G shell's longitudinal baffle stops half a shell diameter short of
                         // each end that has space.
-                        this.LongitudinalBaffles.LengthCalc = new double?(this._totalLengthForBaffles - num11 * (this.HasRearSpace ? 2.0 : 1.0));
+                        this.LongitudinalBaffles.LengthCalc = new double?(this._totalLengthForBaffles - halfShellDiameter * (this.HasRearSpace ? 2.0 : 1.0));
                     }
                 }
                 if (this.TemaShell == TemaShellType.E || this.TemaShell == TemaShellType.F)
@@ -616,8 +616,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                     this.CentralSpacingCalc = nullable7;
                     if (this.TemaShell == TemaShellType.F)
                     {
-                        double num15 = this.ShellDiameter * 0.5;
-                        this.LongitudinalBaffles.LengthCalc = new double?(this._totalLengthForBaffles - num15 * (!this.HasRearSpace ? 0.0 : 1.0));
+                        double halfShellDiameter = this.ShellDiameter * 0.5;
+                        this.LongitudinalBaffles.LengthCalc = new double?(this._totalLengthForBaffles - halfShellDiameter * (!this.HasRearSpace ? 0.0 : 1.0));
                     }
                 }
                 this.AddFullSupportIfRequired();
