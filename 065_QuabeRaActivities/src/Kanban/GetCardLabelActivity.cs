@@ -58,11 +58,11 @@ namespace QuabeRa.Activities.Kanban
         }
         protected override void Execute(NativeActivityContext context)
         {
-            var c1 = Card.Get(context);
-            var c2 = Value.Get(context);
+            var card = Card.Get(context);
+            var value = Value.Get(context);
             // The value is assigned without any change, so a null or empty string clears the
             // caption, and saving is left to the code that owns the card.
-            c1.Caption = c2;
+            card.Caption = value;
         }
     }
     /// <summary>
@@ -110,11 +110,11 @@ namespace QuabeRa.Activities.Kanban
         }
         protected override void Execute(NativeActivityContext context)
         {
-            var c1 = Card.Get(context);
-            var c2 = Value.Get(context);
+            var card = Card.Get(context);
+            var value = Value.Get(context);
             // This overwrites the existing description rather than appending to it, and null is
             // accepted as a value.
-            c1.Description = c2;
+            card.Description = value;
         }
     }
     /// <summary>
@@ -162,11 +162,11 @@ namespace QuabeRa.Activities.Kanban
         }
         protected override void Execute(NativeActivityContext context)
         {
-            var c1 = Card.Get(context);
-            var c2 = Value.Get(context);
+            var card = Card.Get(context);
+            var value = Value.Get(context);
             // Despite the "Add" name this replaces any earlier note, since the card holds one note
             // value and not a list.
-            c1.Note = c2;
+            card.Note = value;
         }
     }
     /// <summary>
@@ -213,11 +213,11 @@ namespace QuabeRa.Activities.Kanban
         }
         protected override void Execute(NativeActivityContext context)
         {
-            var c1 = Card.Get(context);
-            var c2 = Value.Get(context);
+            var card = Card.Get(context);
+            var value = Value.Get(context);
             // This replaces the single link the card holds, and the string is stored without any
             // format check.
-            c1.Url = c2;
+            card.Url = value;
         }
     }
     /// <summary>

@@ -217,10 +217,10 @@ namespace QuabeRa.Activities.Kanban
         }
         protected override void Execute(NativeActivityContext context)
         {
-            var c1 = Item.Get(context);
-            var c2 = Value.Get(context);
+            var item = Item.Get(context);
+            var value = Value.Get(context);
             // This renames the item in place. Later lookups by caption must use the new text.
-            c1.Caption = c2;
+            item.Caption = value;
         }
     }
 
