@@ -58,8 +58,8 @@ namespace QuabeRa.ModuleBase.ViewModels
         protected virtual void RegisterServices(IMainForm mainModule)
         {
             mainModule.GetType();
-            this.ServiceContainer.RegisterService((object)new ModuleLocatorService(), false);
-            this.ServiceContainer.RegisterService((object)new TransitionService((ISupportTransitions)mainModule), false);
+            this.ServiceContainer.RegisterService(new ModuleLocatorService(), false);
+            this.ServiceContainer.RegisterService(new TransitionService((ISupportTransitions)mainModule), false);
         }
 
         public virtual bool CheckClose()
@@ -131,7 +131,7 @@ namespace QuabeRa.ModuleBase.ViewModels
             {
                 // This compares references, so assigning the same module again runs no transition
                 // and raises no events.
-                if ((object)this.selectedModule != (object)value)
+                if (this.selectedModule != value)
                 {
                     // The old module is kept so OnSelectedModuleChanged can report it as removed.
                     IModule selectedModule = this.selectedModule;
@@ -147,13 +147,13 @@ namespace QuabeRa.ModuleBase.ViewModels
         {
             // When the default module is already shown, the switch is skipped so no transition
             // plays.
-            if ((object)this.DefaultModule != (object)this.SelectedModule)
+            if (this.DefaultModule != this.SelectedModule)
                 this.SelectedModule = this.DefaultModule;
         }
 
         public void ShowModule(IModule module) => this.SelectedModule = module;
 
-        public bool CanSelectModule(IModule module) => (object)this.SelectedModule != (object)module;
+        public bool CanSelectModule(IModule module) => this.SelectedModule != module;
 
         public bool IsModuleLoaded(IModule module) => this.GetService<IModuleLocator>().IsModuleLoaded(module);
 
@@ -190,7 +190,7 @@ namespace QuabeRa.ModuleBase.ViewModels
         {
             // The removal and add run inside the transition scope, so the swap happens under the
             // effect. The new module is passed only when it isn't loaded yet, otherwise null.
-            using (this.GetService<ITransitionService>().EnterTransition(true, true, !this.IsModuleLoaded(this.SelectedModule) ? (object)this.SelectedModule : (object)null))
+            using (this.GetService<ITransitionService>().EnterTransition(true, true, !this.IsModuleLoaded(this.SelectedModule) ? this.SelectedModule : null))
             {
                 // The main form is never reported as removed.
                 if (old != null && !(old is IMainForm))

@@ -22,7 +22,7 @@ namespace QuabeRa.ModuleBase.ViewModels
                 return;
             // The previous parent is read before it is overwritten, so ParentViewModelAttached
             // fires only when the parent reference actually changes.
-            object obj = (object)null;
+            object obj = null;
             if (supportViewModel.ViewModel is ISupportParentViewModel viewModel)
             {
                 obj = viewModel.ParentViewModel;
