@@ -22,13 +22,13 @@ namespace QuabeRa.ModuleBase.ViewModels
                 return;
             // The previous parent is read before it is overwritten, so ParentViewModelAttached
             // fires only when the parent reference actually changes.
-            object obj = null;
+            object previousParent = null;
             if (supportViewModel.ViewModel is ISupportParentViewModel viewModel)
             {
-                obj = viewModel.ParentViewModel;
+                previousParent = viewModel.ParentViewModel;
             }
             ViewModelHelper.SetViewParameters(supportViewModel.ViewModel, parentViewModel, parameter);
-            if (obj == parentViewModel)
+            if (previousParent == parentViewModel)
                 return;
             supportViewModel.ParentViewModelAttached();
         }
@@ -38,8 +38,8 @@ namespace QuabeRa.ModuleBase.ViewModels
           object parentViewModel,
           object parameter = null)
         {
-            if (viewModel is ISupportParentViewModel viewModel1)
-                viewModel1.ParentViewModel = parentViewModel;
+            if (viewModel is ISupportParentViewModel supportParentViewModel)
+                supportParentViewModel.ParentViewModel = parentViewModel;
             // A null parameter keeps whatever parameter the view model already had.
             if (parameter == null)
                 return;
