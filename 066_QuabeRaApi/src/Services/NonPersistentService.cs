@@ -30,7 +30,7 @@ namespace QuabeRa.Api.Services
 
         private void Os_ObjectChanged(object sender, ObjectChangedEventArgs e)
         {
-            if (((object)e.Object).GetType().InheritsOrImplements(typeof(IApiObject)))
+            if (e.Object.GetType().InheritsOrImplements(typeof(IApiObject)))
             {
                 IApiObject apiObject = e.Object as IApiObject;
                 // Each object is kept once, so it is saved at most once per commit.
@@ -103,7 +103,7 @@ namespace QuabeRa.Api.Services
                 // runtime type.
                 if (apiObject.ApiSession == null)
                 {
-                    IApiSession session = ApiServiceRepository.GetService(((object)apiObject).GetType()).GetSession(((object)apiObject).GetType());
+                    IApiSession session = ApiServiceRepository.GetService(apiObject.GetType()).GetSession(apiObject.GetType());
                     if (session == null)
                     {
                         throw new Exception("A error occured while trying to retrieve object service.");
