@@ -324,7 +324,7 @@ public class NewDocumentActivity<T> : ObjectSpaceActivity where T : class
         Type targetType = typeof(T);
         // T must derive from DocumentObject; any other type fails at this cast after the object
         // has already been created in the object space.
-        DocumentItem result = new DocumentItem((DocumentObject)(object)GetObjectSpace(context).CreateObject(targetType));
+        DocumentItem result = new DocumentItem((DocumentObject)GetObjectSpace(context).CreateObject(targetType));
         Result.Set(context, result);
     }
 
@@ -470,10 +470,10 @@ public sealed class SaveDocumentObjectActivity<T> : ObjectSpaceActivity where T 
         Type targetType = typeof(T);
         if (dataObj == null)
         {
-            dataObj = (T)(object)GetObjectSpace(context).CreateObject(targetType);
+            dataObj = (T)GetObjectSpace(context).CreateObject(targetType);
         }
 
-        IDocumentObject dataObj2 = (object)dataObj as IDocumentObject;
+        IDocumentObject dataObj2 = dataObj as IDocumentObject;
         if (dataObj2 == null) throw new Exception("Object was not a document form.");
 
         // Records without a name are given a default one, so the saved record always has a name.
