@@ -473,14 +473,14 @@ public sealed class SaveDocumentObjectActivity<T> : ObjectSpaceActivity where T 
             dataObj = (T)GetObjectSpace(context).CreateObject(targetType);
         }
 
-        IDocumentObject dataObj2 = dataObj as IDocumentObject;
-        if (dataObj2 == null) throw new Exception("Object was not a document form.");
+        IDocumentObject documentObject = dataObj as IDocumentObject;
+        if (documentObject == null) throw new Exception("Object was not a document form.");
 
         // Records without a name are given a default one, so the saved record always has a name.
-        if (((IModuleObject)dataObj2).Name.IsNullOrEmpty())
-            ((IModuleObject)dataObj2).Name = "Document From Automation";
+        if (((IModuleObject)documentObject).Name.IsNullOrEmpty())
+            ((IModuleObject)documentObject).Name = "Document From Automation";
 
-        document.SaveDocument(dataObj2);
+        document.SaveDocument(documentObject);
     }
 
 }
