@@ -19,7 +19,7 @@ namespace QuabeRa.Core.NonPersistent
             var type = typeof(T);
             // First registration wins; registering the same T again is ignored rather than
             // replacing the service.
-            if (!map.TryGetValue(type, out Type type2))
+            if (!map.TryGetValue(type, out Type existingService))
             {
                 map.Add(type, service);
             }
@@ -37,11 +37,11 @@ namespace QuabeRa.Core.NonPersistent
                 // Picks the first interface of the record type that derives from IApiObject,
                 // excluding IApiObject itself, and uses it as the lookup key.
                 var interfaceType = type.GetInterfaces().FirstOrDefault(c => c != typeof(IApiObject) && c.InheritsOrImplements(typeof(IApiObject)));
-                if (interfaceType != null && map.TryGetValue(interfaceType, out Type type2))
+                if (interfaceType != null && map.TryGetValue(interfaceType, out Type serviceType))
                 {
                     // A new service instance is created on every call; instParams must match a
                     // constructor of the registered type.
-                    return (IApiService)Activator.CreateInstance(type2, instParams);
+                    return (IApiService)Activator.CreateInstance(serviceType, instParams);
                 }
                 // Returns null when the type has no such interface or the interface was never
                 // registered.
