@@ -549,7 +549,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>Actual typevalue</returns>
 		[System.ComponentModel.Browsable(false)]
 		[System.Xml.Serialization.XmlIgnore()]
-		public override int LLBLGenProEntityTypeValue { get { return 30;} }
+		public override int LLBLGenProEntityTypeValue { get { return (int)EntityType.ProductAuditEntity;} }
 		#endregion
 		
 	}

@@ -743,7 +743,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 
 		/// <summary>Gets the EntityType instance which represents the entity type value for this entity instance in an inheritancy hierarchy.</summary>
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-		public override int LLBLGenProEntityTypeValue { get {return 42; } }
+		public override int LLBLGenProEntityTypeValue { get {return (int)EntityType.ProductStoreEntity; } }
 
 		#region Included Code
 		#region Helper type: MemberNames

@@ -545,6 +545,6 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary>Returns the value of the entity's discriminator field in the database, which represents the actual type of the entity instance, similar to .NET Framework object.GetType().</summary>
 		/// <remarks>Only useful in inheritance scenarios.</remarks>
 		[Browsable(false), XmlIgnore]
-		public override int LLBLGenProEntityTypeValue { get { return 51; } }
+		public override int LLBLGenProEntityTypeValue { get { return (int)EntityType.ReportQueueEntity; } }
 	}
 }

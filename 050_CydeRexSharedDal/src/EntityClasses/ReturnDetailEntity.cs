@@ -489,7 +489,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				// Uses the ReceiveId relation, the only path from this entity to its header.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation intermediateRelation = Relations.ReceiveHeaderEntityUsingReceiveId;
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 prefetchPathElement = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ReceiveHeaderEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ReturnDetailEntity, 47, 0, null, null, null, null, "ReceiveHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 prefetchPathElement = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ReceiveHeaderEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ReturnDetailEntity, (int)CydeRex.Shared.Dal.EntityType.ReceiveHeaderEntity, 0, null, null, null, null, "ReceiveHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return prefetchPathElement;
 			}
 		}
