@@ -10,21 +10,19 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Every getter builds a new field object on each call, so changing an alias or
 			// expression on one does not affect any other.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.Upc);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.Upc);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.BatchId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BatchId
 		{
-			// The cast to EntityField2 holds only while the factory returns that type for this
-			// index.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.BatchId);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.BatchId);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.StoreId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StoreId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.StoreId);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.StoreId);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.AllowanceThreshold field instance</summary>
@@ -32,25 +30,25 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Each property here maps one-to-one to an AllowanceBatchDetailFieldIndex value;
 			// renaming either side breaks the link.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowanceThreshold);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowanceThreshold);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.AllowanceType field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AllowanceType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowanceType);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowanceType);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.AllowanceAmount field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AllowanceAmount
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowanceAmount);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowanceAmount);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.AllowancePercent field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AllowancePercent
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowancePercent);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.AllowancePercent);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchDetailEntity.CommonDealType field instance</summary>
@@ -58,7 +56,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Adding a field means adding a matching enum member first, or this getter will not
 			// compile.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.CommonDealType);}
+			get { return EntityFieldFactory.Create(AllowanceBatchDetailFieldIndex.CommonDealType);}
 		}
 	}
 }

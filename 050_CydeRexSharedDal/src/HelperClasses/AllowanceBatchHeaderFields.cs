@@ -10,25 +10,25 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// These properties are built from AllowanceBatchHeaderFieldIndex and share its member
 			// names.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.BatchId);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.BatchId);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.StoreId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StoreId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.StoreId);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.StoreId);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.Description field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Description
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.Description);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.Description);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.SupplierId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.SupplierId);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.SupplierId);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.AllowanceStartDate field instance</summary>
@@ -36,26 +36,26 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Start and end dates are separate fields; nothing here checks that one comes before
 			// the other.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.AllowanceStartDate);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.AllowanceStartDate);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.AllowanceEndDate field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AllowanceEndDate
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.AllowanceEndDate);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.AllowanceEndDate);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.HostCreated field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 HostCreated
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.HostCreated);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.HostCreated);}
 		}
 
 		/// <summary>Creates a new AllowanceBatchHeaderEntity.HostKey field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 HostKey
 		{
 			// As with the other getters, each read returns a new, unshared field instance.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.HostKey);}
+			get { return EntityFieldFactory.Create(AllowanceBatchHeaderFieldIndex.HostKey);}
 		}
 	}
 }

@@ -10,26 +10,26 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// These getters use BatchDescriptionMasterFieldIndex; they are not shared with the
 			// BatchType field of BatchFields.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.BatchType);}
+			get { return EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.BatchType);}
 		}
 
 		/// <summary>Creates a new BatchDescriptionMasterEntity.ShortDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ShortDescription
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.ShortDescription);}
+			get { return EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.ShortDescription);}
 		}
 
 		/// <summary>Creates a new BatchDescriptionMasterEntity.Comments field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Comments
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.Comments);}
+			get { return EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.Comments);}
 		}
 
 		/// <summary>Creates a new BatchDescriptionMasterEntity.BalancingBatchShortDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BalancingBatchShortDescription
 		{
 			// A separate field for the balancing batch description, read through the same factory.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.BalancingBatchShortDescription);}
+			get { return EntityFieldFactory.Create(BatchDescriptionMasterFieldIndex.BalancingBatchShortDescription);}
 		}
 	}
 }

@@ -9,13 +9,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReasonCode
 		{
 			// Getters here are built from BatchReasonCodeMasterFieldIndex.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.ReasonCode);}
+			get { return EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.ReasonCode);}
 		}
 
 		/// <summary>Creates a new BatchReasonCodeMasterEntity.ShortDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ShortDescription
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.ShortDescription);}
+			get { return EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.ShortDescription);}
 		}
 
 		/// <summary>Creates a new BatchReasonCodeMasterEntity.DefaultProfitPercent field instance</summary>
@@ -23,13 +23,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// If the column holds null and the provider is used, it maps to a decimal 0 only when
 			// the field type is decimal.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.DefaultProfitPercent);}
+			get { return EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.DefaultProfitPercent);}
 		}
 
 		/// <summary>Creates a new BatchReasonCodeMasterEntity.Comments field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Comments
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.Comments);}
+			get { return EntityFieldFactory.Create(BatchReasonCodeMasterFieldIndex.Comments);}
 		}
 	}
 }

@@ -9,19 +9,19 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BatchType
 		{
 			// BatchTypeMaster fields come from BatchTypeMasterFieldIndex.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchTypeMasterFieldIndex.BatchType);}
+			get { return EntityFieldFactory.Create(BatchTypeMasterFieldIndex.BatchType);}
 		}
 
 		/// <summary>Creates a new BatchTypeMasterEntity.ShortDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ShortDescription
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchTypeMasterFieldIndex.ShortDescription);}
+			get { return EntityFieldFactory.Create(BatchTypeMasterFieldIndex.ShortDescription);}
 		}
 
 		/// <summary>Creates a new BatchTypeMasterEntity.Comments field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Comments
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BatchTypeMasterFieldIndex.Comments);}
+			get { return EntityFieldFactory.Create(BatchTypeMasterFieldIndex.Comments);}
 		}
 	}
 }

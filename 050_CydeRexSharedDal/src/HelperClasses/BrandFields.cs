@@ -9,13 +9,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BrandId
 		{
 			// Brand has only two fields; both come from BrandFieldIndex.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BrandFieldIndex.BrandId);}
+			get { return EntityFieldFactory.Create(BrandFieldIndex.BrandId);}
 		}
 
 		/// <summary>Creates a new BrandEntity.BrandName field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BrandName
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(BrandFieldIndex.BrandName);}
+			get { return EntityFieldFactory.Create(BrandFieldIndex.BrandName);}
 		}
 	}
 }

@@ -10,38 +10,38 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// CategoryClass fields are built from CategoryClassFieldIndex and must match its
 			// member names.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassId);}
+			get { return EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassId);}
 		}
 
 		/// <summary>Creates a new CategoryClassEntity.CategoryClassType field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CategoryClassType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassType);}
+			get { return EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassType);}
 		}
 
 		/// <summary>Creates a new CategoryClassEntity.EndCategoryClass field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 EndCategoryClass
 		{
 			// EndCategoryClass is a separate field from CategoryClassId.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CategoryClassFieldIndex.EndCategoryClass);}
+			get { return EntityFieldFactory.Create(CategoryClassFieldIndex.EndCategoryClass);}
 		}
 
 		/// <summary>Creates a new CategoryClassEntity.CategoryClassDesc field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CategoryClassDesc
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassDesc);}
+			get { return EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassDesc);}
 		}
 
 		/// <summary>Creates a new CategoryClassEntity.CategoryClassDept field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CategoryClassDept
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassDept);}
+			get { return EntityFieldFactory.Create(CategoryClassFieldIndex.CategoryClassDept);}
 		}
 
 		/// <summary>Creates a new CategoryClassEntity.LabelType field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LabelType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CategoryClassFieldIndex.LabelType);}
+			get { return EntityFieldFactory.Create(CategoryClassFieldIndex.LabelType);}
 		}
 	}
 }

@@ -10,13 +10,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The property name matches the class-level entity name, so it is referred to as
 			// ChargeTypeFields.ChargeType.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ChargeTypeFieldIndex.ChargeType);}
+			get { return EntityFieldFactory.Create(ChargeTypeFieldIndex.ChargeType);}
 		}
 
 		/// <summary>Creates a new ChargeTypeEntity.ChargeDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ChargeDescription
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ChargeTypeFieldIndex.ChargeDescription);}
+			get { return EntityFieldFactory.Create(ChargeTypeFieldIndex.ChargeDescription);}
 		}
 	}
 }

@@ -9,14 +9,14 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CostAdjustmentType
 		{
 			// These getters use CostAdjustmentTypeMasterFieldIndex.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostAdjustmentTypeMasterFieldIndex.CostAdjustmentType);}
+			get { return EntityFieldFactory.Create(CostAdjustmentTypeMasterFieldIndex.CostAdjustmentType);}
 		}
 
 		/// <summary>Creates a new CostAdjustmentTypeMasterEntity.InflationFactor field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 InflationFactor
 		{
 			// InflationFactor is a separate field that is read through the same factory.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostAdjustmentTypeMasterFieldIndex.InflationFactor);}
+			get { return EntityFieldFactory.Create(CostAdjustmentTypeMasterFieldIndex.InflationFactor);}
 		}
 	}
 }

@@ -9,31 +9,31 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Upc
 		{
 			// CostBatchDetail fields come from CostBatchDetailFieldIndex.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.Upc);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.Upc);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.BatchId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BatchId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.BatchId);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.BatchId);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.StoreId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StoreId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.StoreId);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.StoreId);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.Sku field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Sku
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.Sku);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.Sku);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.Cost field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Cost
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.Cost);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.Cost);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.IsPrimary field instance</summary>
@@ -41,32 +41,32 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// A null flag read through the default provider becomes false when the field is
 			// Boolean.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.IsPrimary);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.IsPrimary);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.CaseUpc field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CaseUpc
 		{
 			// CaseUpc and ContainerUpc are separate fields from the item Upc.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.CaseUpc);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.CaseUpc);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.PackSize field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PackSize
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.PackSize);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.PackSize);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.ContainerUpc field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ContainerUpc
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.ContainerUpc);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.ContainerUpc);}
 		}
 
 		/// <summary>Creates a new CostBatchDetailEntity.HasProcessed field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 HasProcessed
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchDetailFieldIndex.HasProcessed);}
+			get { return EntityFieldFactory.Create(CostBatchDetailFieldIndex.HasProcessed);}
 		}
 	}
 }

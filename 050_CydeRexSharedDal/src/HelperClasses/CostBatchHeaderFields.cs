@@ -10,31 +10,31 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// CostBatchHeader fields are built from CostBatchHeaderFieldIndex; the header has no
 			// end-date field.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchHeaderFieldIndex.BatchId);}
+			get { return EntityFieldFactory.Create(CostBatchHeaderFieldIndex.BatchId);}
 		}
 
 		/// <summary>Creates a new CostBatchHeaderEntity.StoreId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StoreId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchHeaderFieldIndex.StoreId);}
+			get { return EntityFieldFactory.Create(CostBatchHeaderFieldIndex.StoreId);}
 		}
 
 		/// <summary>Creates a new CostBatchHeaderEntity.SupplierId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchHeaderFieldIndex.SupplierId);}
+			get { return EntityFieldFactory.Create(CostBatchHeaderFieldIndex.SupplierId);}
 		}
 
 		/// <summary>Creates a new CostBatchHeaderEntity.Description field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Description
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchHeaderFieldIndex.Description);}
+			get { return EntityFieldFactory.Create(CostBatchHeaderFieldIndex.Description);}
 		}
 
 		/// <summary>Creates a new CostBatchHeaderEntity.StartDate field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StartDate
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(CostBatchHeaderFieldIndex.StartDate);}
+			get { return EntityFieldFactory.Create(CostBatchHeaderFieldIndex.StartDate);}
 		}
 	}
 }

@@ -13,14 +13,14 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// Every read of this property calls the factory again, so each read yields its own
 			// field handle. Keep one in a local variable when the same handle must be reused
 			// across a predicate, a sort and a projection.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.DepartmentId); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.DepartmentId); }
 		}
 		/// <summary>
 		/// Creates a new DefaultMarkupFields.Markup field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Markup
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.Markup); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.Markup); }
 		}
 		/// <summary>
 		/// Creates a new DefaultMarkupFields.RowVersion field instance
@@ -29,14 +29,14 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// RowVersion is exposed like any other column. The handle only names the field;
 			// reading it does not touch any row.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.RowVersion); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.RowVersion); }
 		}
 		/// <summary>
 		/// Creates a new DefaultMarkupFields.Comments field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Comments
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.Comments); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DefaultMarkupFieldIndex.Comments); }
 		}
 	}
 }

@@ -10,18 +10,15 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DepartmentId
 		{
-			// DepartmentId is the department's key column. The explicit cast assumes the factory
-			// hands back an EntityField2 for this index. If it returned another field type, the
-			// cast would throw InvalidCastException here on first use rather than later inside a
-			// query.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DepartmentId); }
+			// DepartmentId is the department's key column.
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DepartmentId); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.DepartmentName field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DepartmentName
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DepartmentName); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DepartmentName); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.MajorDepartmentId field instance
@@ -30,7 +27,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// MajorDepartmentId is a separate field from DepartmentId. Filters on one do not match
 			// rows by the other.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.MajorDepartmentId); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.MajorDepartmentId); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.FoodStamp field instance
@@ -39,21 +36,21 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// FoodStamp, TradingStamp and Wic are three independent fields with their own indexes.
 			// A predicate on one says nothing about the other two.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.FoodStamp); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.FoodStamp); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TradingStamp field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TradingStamp
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TradingStamp); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TradingStamp); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.Wic field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Wic
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.Wic); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.Wic); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxA field instance
@@ -63,42 +60,42 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// TaxA to TaxF are six distinct columns addressed by six distinct index values. Adding
 			// a seventh needs a new enum member and a new property here, because nothing in this
 			// class loops over them.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxA); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxA); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxB field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TaxB
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxB); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxB); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxC field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TaxC
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxC); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxC); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxD field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TaxD
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxD); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxD); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxE field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TaxE
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxE); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxE); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxF field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TaxF
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxF); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxF); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.GeneralLedgerId field instance
@@ -108,21 +105,21 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// GeneralLedgerId and TaxId are read through the same factory call as the flag fields.
 			// The handle type here does not show whether either column allows null, so a null
 			// check in a query has to be written explicitly.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.GeneralLedgerId); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.GeneralLedgerId); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.TaxId field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TaxId
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxId); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.TaxId); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.DeptCode field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DeptCode
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DeptCode); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DeptCode); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.Limit field instance
@@ -132,14 +129,14 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// Limit and Minimum are separate fields. Nothing in this class ties one to the other,
 			// so any ordering rule between them, such as a minimum at or below the limit, is not
 			// enforced here.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.Limit); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.Limit); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.Minimum field instance
 		/// </summary>
 		public static global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Minimum
 		{
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.Minimum); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.Minimum); }
 		}
 		/// <summary>
 		/// Creates a new DepartmentFields.DepartmentKeyUpcCode field instance
@@ -148,7 +145,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The property name and the DepartmentFieldIndex member must stay in step. Renaming
 			// only one of them leaves the other compiling but pointing at a different index.
-			get	{ return (global::SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DepartmentKeyUpcCode); }
+			get	{ return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(DepartmentFieldIndex.DepartmentKeyUpcCode); }
 		}
 	}
 }

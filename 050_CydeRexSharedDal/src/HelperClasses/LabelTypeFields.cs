@@ -4,11 +4,11 @@ namespace CydeRex.Shared.Dal.HelperClasses
 	public class LabelTypeFields
 	{
 		/// <summary>Creates a new LabelTypeEntity.LabelType field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LabelType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LabelTypeFieldIndex.LabelType);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LabelType { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LabelTypeFieldIndex.LabelType);}}
 		/// <summary>Creates a new LabelTypeEntity.LabelDescription field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LabelDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LabelTypeFieldIndex.LabelDescription);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LabelDescription { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LabelTypeFieldIndex.LabelDescription);}}
 		/// <summary>Creates a new LabelTypeEntity.TableName field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TableName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LabelTypeFieldIndex.TableName);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TableName { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LabelTypeFieldIndex.TableName);}}
 
 		/// <summary>Creates a new LabelTypeFields instance.</summary>
 		public LabelTypeFields()

@@ -4,11 +4,11 @@ namespace CydeRex.Shared.Dal.HelperClasses
 	public class LocationNameMasterFields
 	{
 		/// <summary>Creates a new LocationNameMasterEntity.Category field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Category { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LocationNameMasterFieldIndex.Category);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Category { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LocationNameMasterFieldIndex.Category);}}
 		/// <summary>Creates a new LocationNameMasterEntity.LocationName field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LocationName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LocationNameMasterFieldIndex.LocationName);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LocationName { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LocationNameMasterFieldIndex.LocationName);}}
 		/// <summary>Creates a new LocationNameMasterEntity.Notes field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Notes { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LocationNameMasterFieldIndex.Notes);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Notes { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(LocationNameMasterFieldIndex.Notes);}}
 
 		/// <summary>Creates a new LocationNameMasterFields instance.</summary>
 		public LocationNameMasterFields()

@@ -4,11 +4,11 @@ namespace CydeRex.Shared.Dal.HelperClasses
 	public class MajorDepartmentFields
 	{
 		/// <summary>Creates a new MajorDepartmentEntity.MajorDepartmentId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MajorDepartmentId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(MajorDepartmentFieldIndex.MajorDepartmentId);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MajorDepartmentId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(MajorDepartmentFieldIndex.MajorDepartmentId);}}
 		/// <summary>Creates a new MajorDepartmentEntity.MajorDepartmentName field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MajorDepartmentName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(MajorDepartmentFieldIndex.MajorDepartmentName);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MajorDepartmentName { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(MajorDepartmentFieldIndex.MajorDepartmentName);}}
 		/// <summary>Creates a new MajorDepartmentEntity.MajorGrouping field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MajorGrouping { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(MajorDepartmentFieldIndex.MajorGrouping);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MajorGrouping { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(MajorDepartmentFieldIndex.MajorGrouping);}}
 
 		/// <summary>Creates a new MajorDepartmentFields instance.</summary>
 		public MajorDepartmentFields()

@@ -2,8 +2,8 @@ namespace CydeRex.Shared.Dal.HelperClasses {
     /// <summary>Field Creation Class for entity ProductBatchStoreEntity</summary>
     public class ProductBatchStoreFields {
         /// <summary>Creates a new ProductBatchStoreEntity.BatchId field instance</summary>
-        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BatchId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductBatchStoreFieldIndex.BatchId);}}
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BatchId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductBatchStoreFieldIndex.BatchId);}}
         /// <summary>Creates a new ProductBatchStoreEntity.StoreId field instance</summary>
-        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StoreId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductBatchStoreFieldIndex.StoreId);}}
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 StoreId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductBatchStoreFieldIndex.StoreId);}}
     }
 }

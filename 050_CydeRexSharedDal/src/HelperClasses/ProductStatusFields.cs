@@ -9,12 +9,12 @@ namespace CydeRex.Shared.Dal.HelperClasses {
 		{ 
 			// This repeats the ProductSign pattern with ProductStatusFieldIndex. Every read
 			// returns the result of a fresh factory call.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductStatusFieldIndex.ProductStatus); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductStatusFieldIndex.ProductStatus); }
 		}
 		/// <summary>Creates a new ProductStatusEntity.ProductStatusDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ProductStatusDescription
 		{ 
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductStatusFieldIndex.ProductStatusDescription); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductStatusFieldIndex.ProductStatusDescription); }
 		}
 	}
 }

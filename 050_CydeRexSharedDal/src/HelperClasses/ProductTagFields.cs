@@ -7,12 +7,12 @@ namespace CydeRex.Shared.Dal.HelperClasses {
 		/// <summary>Creates a new ProductTagEntity.TagId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TagId
 		{ 
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTagFieldIndex.TagId); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTagFieldIndex.TagId); }
 		}
 		/// <summary>Creates a new ProductTagEntity.Upc field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Upc
 		{ 
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTagFieldIndex.Upc); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTagFieldIndex.Upc); }
 		}
 	}
 }

@@ -7,17 +7,17 @@ namespace CydeRex.Shared.Dal.HelperClasses {
 		/// <summary>Creates a new ProductTypeEntity.ProductType field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ProductType
 		{ 
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTypeFieldIndex.ProductType); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTypeFieldIndex.ProductType); }
 		}
 		/// <summary>Creates a new ProductTypeEntity.ProductTypeDescription field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ProductTypeDescription
 		{ 
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTypeFieldIndex.ProductTypeDescription); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTypeFieldIndex.ProductTypeDescription); }
 		}
 		/// <summary>Creates a new ProductTypeEntity.IncludeInSales field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IncludeInSales
 		{ 
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTypeFieldIndex.IncludeInSales); }
+			get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(ProductTypeFieldIndex.IncludeInSales); }
 		}
 	}
 }

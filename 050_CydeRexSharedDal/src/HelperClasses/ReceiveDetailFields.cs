@@ -15,7 +15,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Each read calls EntityFieldFactory.Create, so every access returns a new field
 			// object; setting an alias or expression on one never changes the next.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceiveId);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceiveId);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceiveItemId field instance</summary>
@@ -23,7 +23,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Paired with ReceiveId, this identifies a line within a receiving document; filter on
 			// both to reach a single line.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceiveItemId);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceiveItemId);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceiveStoreId field instance</summary>
@@ -31,7 +31,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Carries the store on the line as well, so detail rows can be filtered by store
 			// without joining the header.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceiveStoreId);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceiveStoreId);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.Upc field instance</summary>
@@ -39,7 +39,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The item code on the line; compare against Register4680Fields.Upc when relating
 			// received lines to register item settings.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.Upc);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.Upc);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.Pack field instance</summary>
@@ -47,27 +47,25 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Read through ReceiveDetailFieldIndex.Pack, so the column mapped here follows that
 			// index entry and not the property name.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.Pack);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.Pack);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceivedUnit field instance</summary>
 		public static EntityField2 ReceivedUnit
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedUnit);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedUnit);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceivedCost field instance</summary>
 		public static EntityField2 ReceivedCost
 		{
-			// The cast to EntityField2 relies on the factory returning that type for this index; a
-			// different return type fails at run time here.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedCost);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedCost);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceivedWeight field instance</summary>
 		public static EntityField2 ReceivedWeight
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedWeight);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedWeight);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ExtendedCost field instance</summary>
@@ -75,13 +73,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// A stored column read as it stands; no arithmetic from other fields happens in this
 			// class.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ExtendedCost);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ExtendedCost);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.DealType field instance</summary>
 		public static EntityField2 DealType
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.DealType);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.DealType);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.AllowanceAmount field instance</summary>
@@ -89,25 +87,25 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Allowance, deal and charge values are separate columns, each with its own index
 			// entry, and are not combined here.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.AllowanceAmount);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.AllowanceAmount);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.DealAmount field instance</summary>
 		public static EntityField2 DealAmount
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.DealAmount);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.DealAmount);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ChargeType field instance</summary>
 		public static EntityField2 ChargeType
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ChargeType);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ChargeType);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ChargeAmount field instance</summary>
 		public static EntityField2 ChargeAmount
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ChargeAmount);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ChargeAmount);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.OriginalCost field instance</summary>
@@ -115,31 +113,31 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Kept apart from ReceivedCost, so both the cost before and after changes can be
 			// filtered or sorted.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.OriginalCost);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.OriginalCost);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.DealAllowanceType field instance</summary>
 		public static EntityField2 DealAllowanceType
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.DealAllowanceType);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.DealAllowanceType);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.LowestPrice field instance</summary>
 		public static EntityField2 LowestPrice
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.LowestPrice);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.LowestPrice);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.RegularUnitPrice field instance</summary>
 		public static EntityField2 RegularUnitPrice
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.RegularUnitPrice);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.RegularUnitPrice);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.MarkupCost field instance</summary>
 		public static EntityField2 MarkupCost
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.MarkupCost);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.MarkupCost);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.DepartmentId field instance</summary>
@@ -147,7 +145,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Detail lines carry their own DepartmentId, so a query by department need not read
 			// the header value.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.DepartmentId);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.DepartmentId);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.IsContainer field instance</summary>
@@ -155,7 +153,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Goes with ContainerUpc below; both come from their own index entries and are
 			// returned unrelated to each other.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.IsContainer);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.IsContainer);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceivedFreeUnit field instance</summary>
@@ -163,19 +161,19 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Free units and free weight sit beside ReceivedUnit and ReceivedWeight as separate
 			// columns.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedFreeUnit);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedFreeUnit);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ReceivedFreeWeight field instance</summary>
 		public static EntityField2 ReceivedFreeWeight
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedFreeWeight);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ReceivedFreeWeight);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.ContainerUpc field instance</summary>
 		public static EntityField2 ContainerUpc
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.ContainerUpc);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.ContainerUpc);}
 		}
 
 		/// <summary>Creates a new ReceiveDetailEntity.NofDescription field instance</summary>
@@ -183,7 +181,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The name is used as it stands; the column it reads is whatever
 			// ReceiveDetailFieldIndex.NofDescription maps.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceiveDetailFieldIndex.NofDescription);}
+			get { return EntityFieldFactory.Create(ReceiveDetailFieldIndex.NofDescription);}
 		}
 	}
 }

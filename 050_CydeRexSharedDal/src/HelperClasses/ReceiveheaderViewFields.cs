@@ -4,96 +4,96 @@ namespace CydeRex.Shared.Dal.HelperClasses
 	public class ReceiveheaderViewFields
 	{
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReceiveId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveId);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveId);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReceiveStoreId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveStoreId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveStoreId);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveStoreId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveStoreId);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DocStatus field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocStatus { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocStatus);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocStatus { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocStatus);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DocStatusDescription field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocStatusDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocStatusDescription);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocStatusDescription { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocStatusDescription);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DocType field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocType);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocType { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocType);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DocTypeDescription field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocTypeDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocTypeDescription);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DocTypeDescription { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DocTypeDescription);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReceiveItemCount field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveItemCount { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveItemCount);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveItemCount { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveItemCount);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReturnItemCount field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReturnItemCount { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReturnItemCount);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReturnItemCount { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReturnItemCount);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReceiveDate field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveDate { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveDate);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReceiveDate { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReceiveDate);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.InvoiceDate field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 InvoiceDate { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.InvoiceDate);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 InvoiceDate { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.InvoiceDate);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DepartmentId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DepartmentId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DepartmentId);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DepartmentId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DepartmentId);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DepartmentName field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DepartmentName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DepartmentName);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DepartmentName { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DepartmentName);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierId);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierId { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierId);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierName field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierName);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierName { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierName);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierShortName field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierShortName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierShortName);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierShortName { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierShortName);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.InvoiceNumber field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 InvoiceNumber { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.InvoiceNumber);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 InvoiceNumber { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.InvoiceNumber);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.PoNumber field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PoNumber { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.PoNumber);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PoNumber { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.PoNumber);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierCost field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierCost { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierCost);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierCost { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierCost);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.TotalCost field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalCost { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalCost);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalCost { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalCost);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ExtendedCost field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExtendedCost { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExtendedCost);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExtendedCost { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExtendedCost);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierCase field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierCase { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierCase);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierCase { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierCase);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierUnits field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierUnits { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierUnits);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierUnits { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierUnits);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SupplierWeight field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierWeight { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierWeight);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SupplierWeight { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SupplierWeight);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.TotalCase field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalCase { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalCase);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalCase { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalCase);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.TotalUnit field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalUnit { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalUnit);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalUnit { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalUnit);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.TotalWeight field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalWeight { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalWeight);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TotalWeight { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.TotalWeight);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReturnTotalUnits field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReturnTotalUnits { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReturnTotalUnits);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReturnTotalUnits { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReturnTotalUnits);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ReturnTotalWeight field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReturnTotalWeight { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReturnTotalWeight);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ReturnTotalWeight { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ReturnTotalWeight);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SuppReturnTotalUnits field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SuppReturnTotalUnits { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SuppReturnTotalUnits);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SuppReturnTotalUnits { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SuppReturnTotalUnits);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SuppReturnTotalWght field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SuppReturnTotalWght { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SuppReturnTotalWght);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SuppReturnTotalWght { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SuppReturnTotalWght);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.Note field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Note { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Note);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Note { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Note);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ExportStatus field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExportStatus { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExportStatus);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExportStatus { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExportStatus);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ExportTime field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExportTime { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExportTime);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExportTime { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExportTime);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ExportCount field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExportCount { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExportCount);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExportCount { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ExportCount);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.IsInBalance field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsInBalance { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsInBalance);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsInBalance { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsInBalance);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.IsWithinTolerance field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsWithinTolerance { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsWithinTolerance);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsWithinTolerance { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsWithinTolerance);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.Variance field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Variance { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Variance);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Variance { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Variance);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.Dealdescription field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Dealdescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Dealdescription);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Dealdescription { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Dealdescription);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.Chargedescription field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Chargedescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Chargedescription);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Chargedescription { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.Chargedescription);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.IsApExport field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsApExport { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsApExport);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsApExport { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsApExport);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.DealAmount field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DealAmount { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DealAmount);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DealAmount { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.DealAmount);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.ChargeAmount field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ChargeAmount { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ChargeAmount);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ChargeAmount { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.ChargeAmount);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.IsExported field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsExported { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsExported);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsExported { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsExported);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.IsReconciled field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsReconciled { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsReconciled);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsReconciled { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsReconciled);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.SwVersion field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SwVersion { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SwVersion);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SwVersion { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.SwVersion);}}
 		/// <summary>Creates a new ReceiveheaderViewEntity.IsTotalsOnly field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsTotalsOnly { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsTotalsOnly);}}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsTotalsOnly { get { return CydeRex.Shared.Dal.FactoryClasses.EntityFieldFactory.Create(CydeRex.Shared.Dal.HelperClasses.ReceiveheaderViewFieldIndex.IsTotalsOnly);}}
 	}
 }

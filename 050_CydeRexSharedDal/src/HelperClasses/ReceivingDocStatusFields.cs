@@ -15,7 +15,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// This is the key the header's DocStatus matches; Description below holds its readable
 			// text.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceivingDocStatusFieldIndex.DocStatus);}
+			get { return EntityFieldFactory.Create(ReceivingDocStatusFieldIndex.DocStatus);}
 		}
 
 		/// <summary>Creates a new ReceivingDocStatusEntity.Description field instance</summary>
@@ -23,7 +23,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Reading Description gives readable text for a status code, and any join to do so is
 			// set up by the caller.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceivingDocStatusFieldIndex.Description);}
+			get { return EntityFieldFactory.Create(ReceivingDocStatusFieldIndex.Description);}
 		}
 	}
 }

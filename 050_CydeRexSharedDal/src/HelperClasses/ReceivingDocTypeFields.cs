@@ -15,7 +15,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// This is the key the header's DocType matches; Description below holds its readable
 			// text.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceivingDocTypeFieldIndex.DocType);}
+			get { return EntityFieldFactory.Create(ReceivingDocTypeFieldIndex.DocType);}
 		}
 
 		/// <summary>Creates a new ReceivingDocTypeEntity.Description field instance</summary>
@@ -23,7 +23,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// Reading Description gives readable text for a document type, and any join to do so
 			// is set up by the caller.
-			get { return (EntityField2)EntityFieldFactory.Create(ReceivingDocTypeFieldIndex.Description);}
+			get { return EntityFieldFactory.Create(ReceivingDocTypeFieldIndex.Description);}
 		}
 	}
 }

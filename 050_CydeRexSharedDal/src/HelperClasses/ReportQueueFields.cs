@@ -17,22 +17,19 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// expression set on one instance never carries over to another read or to other
 			// queries. Keep a local variable if one configured field must be used in several
 			// places.
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.RowId);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.RowId);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.ReportType field instance</summary>
 		public static EntityField2 ReportType
 		{
-			// The cast to EntityField2 assumes the factory hands back the adapter field type. It
-			// throws InvalidCastException at the first read if it ever returns another
-			// implementation.
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.ReportType);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.ReportType);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.PrinterName field instance</summary>
 		public static EntityField2 PrinterName
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.PrinterName);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.PrinterName);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.NumberOfCopies field instance</summary>
@@ -41,25 +38,25 @@ namespace CydeRex.Shared.Dal.HelperClasses
 			// Each property pairs with one ReportQueueFieldIndex member. A renamed or removed
 			// index member breaks compilation here, which keeps this class in step with the
 			// entity.
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.NumberOfCopies);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.NumberOfCopies);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.Args field instance</summary>
 		public static EntityField2 Args
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.Args);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.Args);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.SubmitTime field instance</summary>
 		public static EntityField2 SubmitTime
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.SubmitTime);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.SubmitTime);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.SubmitUser field instance</summary>
 		public static EntityField2 SubmitUser
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.SubmitUser);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.SubmitUser);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.StartPrintTime field instance</summary>
@@ -67,13 +64,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The value is a query field, not the value of a row. Compare or sort on it through
 			// predicate and sort expressions rather than reading a value from it.
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.StartPrintTime);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.StartPrintTime);}
 		}
 
 		/// <summary>Creates a new ReportQueueEntity.EndPrintTime field instance</summary>
 		public static EntityField2 EndPrintTime
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReportQueueFieldIndex.EndPrintTime);}
+			get { return EntityFieldFactory.Create(ReportQueueFieldIndex.EndPrintTime);}
 		}
 	}
 }

@@ -13,9 +13,9 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		/// <summary>Creates a new ReturnDetailEntity.ReceiveId field instance</summary>
 		public static EntityField2 ReceiveId
 		{
-			// Every getter repeats the create-and-cast pattern, so a change in return type has to
+			// Every getter repeats the same factory call, so a change in return type has to
 			// be made on all of them together.
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ReceiveId);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ReceiveId);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.ReturnItemId field instance</summary>
@@ -23,25 +23,25 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// A fresh instance is returned each time, so comparing two reads with reference
 			// equality is always false.
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnItemId);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnItemId);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.ReceiveStoreId field instance</summary>
 		public static EntityField2 ReceiveStoreId
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ReceiveStoreId);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ReceiveStoreId);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.Upc field instance</summary>
 		public static EntityField2 Upc
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.Upc);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.Upc);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.ReturnUnit field instance</summary>
 		public static EntityField2 ReturnUnit
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnUnit);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnUnit);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.ReturnCost field instance</summary>
@@ -49,43 +49,43 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The field carries only the column's metadata and no computed figure. Any arithmetic
 			// across cost columns has to be built as an expression in the query.
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnCost);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnCost);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.ReturnWeight field instance</summary>
 		public static EntityField2 ReturnWeight
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnWeight);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ReturnWeight);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.ExtendedCost field instance</summary>
 		public static EntityField2 ExtendedCost
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.ExtendedCost);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.ExtendedCost);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.OriginalCost field instance</summary>
 		public static EntityField2 OriginalCost
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.OriginalCost);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.OriginalCost);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.LowestPrice field instance</summary>
 		public static EntityField2 LowestPrice
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.LowestPrice);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.LowestPrice);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.RegularUnitPrice field instance</summary>
 		public static EntityField2 RegularUnitPrice
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.RegularUnitPrice);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.RegularUnitPrice);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.DepartmentId field instance</summary>
 		public static EntityField2 DepartmentId
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.DepartmentId);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.DepartmentId);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.NofDescription field instance</summary>
@@ -93,7 +93,7 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// The index member keeps the entity's own spelling. Referencing it under any other
 			// name fails to compile.
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.NofDescription);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.NofDescription);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.Pack field instance</summary>
@@ -101,13 +101,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// ReturnDetailFields.Pack and StoreConfigFields.Pack are separate fields from separate
 			// index enums. Qualify them by class in a query that joins the two entities.
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.Pack);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.Pack);}
 		}
 
 		/// <summary>Creates a new ReturnDetailEntity.IsContainer field instance</summary>
 		public static EntityField2 IsContainer
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ReturnDetailFieldIndex.IsContainer);}
+			get { return EntityFieldFactory.Create(ReturnDetailFieldIndex.IsContainer);}
 		}
 	}
 }

@@ -15,20 +15,19 @@ namespace CydeRex.Shared.Dal.HelperClasses
 		{
 			// A new field object is built on every read, as for the other entities. Set an alias
 			// on a local copy when this table appears more than once in a query.
-			get { return (EntityField2)EntityFieldFactory.Create(ShipTypeMasterFieldIndex.ShipType);}
+			get { return EntityFieldFactory.Create(ShipTypeMasterFieldIndex.ShipType);}
 		}
 
 		/// <summary>Creates a new ShipTypeMasterEntity.LongName field instance</summary>
 		public static EntityField2 LongName
 		{
-			get { return (EntityField2)EntityFieldFactory.Create(ShipTypeMasterFieldIndex.LongName);}
+			get { return EntityFieldFactory.Create(ShipTypeMasterFieldIndex.LongName);}
 		}
 
 		/// <summary>Creates a new ShipTypeMasterEntity.Comments field instance</summary>
 		public static EntityField2 Comments
 		{
-			// The cast assumes the adapter field type, and a mismatch throws at the first access.
-			get { return (EntityField2)EntityFieldFactory.Create(ShipTypeMasterFieldIndex.Comments);}
+			get { return EntityFieldFactory.Create(ShipTypeMasterFieldIndex.Comments);}
 		}
 	}
 }
