@@ -231,8 +231,7 @@ namespace CydeRex.TellaNex.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Always empty: the header references no other entity that must be saved first.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entity instances which will also be deleted when this entity is going to be deleted (cascading delete). Changing
@@ -243,8 +242,7 @@ namespace CydeRex.TellaNex.Dal.EntityClasses
 		{
 			// Always empty: no cascading delete is set up, so deleting a header does not delete
 			// its details here.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Creates a list of member collections as a queue</summary>

@@ -110,8 +110,7 @@ namespace CydeRex.TellaNex.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Builds a fresh entity with its own field set, marked new by the entity constructor.
-			IEntity2 toReturn = new C3AdDetailEntity();
-			return toReturn;
+			return new C3AdDetailEntity();
 		}
 
 		/// <summary>Create a new IEntity2 instance using the entityFields object passed in.</summary>
@@ -120,8 +119,7 @@ namespace CydeRex.TellaNex.Dal.FactoryClasses
 		{
 			// The passed fields become the entity's fields as given; the caller must supply fields
 			// laid out for C3AdDetailEntity.
-			IEntity2 toReturn = new C3AdDetailEntity(fields);
-			return toReturn;
+			return new C3AdDetailEntity(fields);
 		}
 	}
 	
@@ -138,8 +136,7 @@ namespace CydeRex.TellaNex.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Same as the detail factory: a fresh header entity marked new with its own fields.
-			IEntity2 toReturn = new C3AdHeaderEntity();
-			return toReturn;
+			return new C3AdHeaderEntity();
 		}
 
 		/// <summary>Create a new IEntity2 instance using the entityFields object passed in.</summary>
@@ -148,8 +145,7 @@ namespace CydeRex.TellaNex.Dal.FactoryClasses
 		{
 			// The fields must follow the C3AdHeader field order, since the header properties read
 			// fields by fixed index.
-			IEntity2 toReturn = new C3AdHeaderEntity(fields);
-			return toReturn;
+			return new C3AdHeaderEntity(fields);
 		}
 	}
 }

@@ -44,8 +44,7 @@ namespace CydeRex.TellaNex.Dal.FactoryClasses
 		internal static IEntityFieldCore[] CreateFields(string entityName)
 		{
 			// Always returns null; the array version is not built for any entity here.
-			IEntityFieldCore[] fieldsToReturn = null;
-			return fieldsToReturn;
+			return null;
 		}
 	}
 }
