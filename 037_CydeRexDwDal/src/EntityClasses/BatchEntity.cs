@@ -206,8 +206,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <returns>List with related depending entities</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 				
@@ -217,8 +216,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <returns>List with related dependent entities</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 

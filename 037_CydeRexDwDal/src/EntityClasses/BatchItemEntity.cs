@@ -221,8 +221,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		public override global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities()
 		{
 			// This list is empty, so the framework saves nothing before this item on its account.
-			global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities depending on this entity (so the entities which have FK fields referencing this entity). As this collection is a list, it preserves order which means that the entities save() methods will be called in the order they appear in the collection. </summary>
@@ -242,8 +241,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <summary>Gets a list of all Member Entity Collections (so 1:n related collections) this entity has.</summary>
 		public override global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> GetMemberEntityCollections()
 		{
-			global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> toReturn = new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
 		}
 
 		

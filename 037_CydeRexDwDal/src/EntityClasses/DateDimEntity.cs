@@ -316,8 +316,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		public override Dictionary<string, object> GetRelatedData()
 		{
 			// The entity has no related data, so the dictionary is always empty.
-			Dictionary<string, object> toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary>Adds the internals of this entity to the context.</summary>

@@ -179,8 +179,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <returns>List with related depending entities</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 				
@@ -190,8 +189,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <returns>List with related dependent entities</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 
@@ -201,8 +199,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <remarks>Used by the deep save functionality in the generic framework.</remarks>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		#region ISerializable Members
@@ -250,8 +247,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <returns>Dictionary with per name (key) the related object graph (value) of this object.</returns>
 		public override Dictionary<string, object> GetRelatedData()
 		{
-			Dictionary<string, object> toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary> Gets the relations this entity has with other entities.</summary>

@@ -166,23 +166,20 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		{
 			// Both dependency lists are always empty, so saving this entity never saves anything
 			// else with it.
-			global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities depending on this entity (so the entities which have FK fields referencing this entity). As this collection is a list, it preserves order which means that the entities save() methods will be called in the order they appear in the collection. </summary>
 		/// <remarks>Framework method. Do not call directly unless needed.</remarks>
 		public override global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependentRelatedEntities()
 		{
-			global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary>Gets a list of all Member Entity Collections (so 1:n related collections) this entity has.</summary>
 		public override global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> GetMemberEntityCollections()
 		{
-			global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> toReturn = new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
 		}
 
 		
@@ -297,8 +294,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		public override System.Collections.Generic.Dictionary<string, object> GetRelatedData()
 		{
 			// This always returns an empty dictionary to persistence hooks.
-			System.Collections.Generic.Dictionary<string, object> toReturn = new System.Collections.Generic.Dictionary<string, object>();
-			return toReturn;
+			return new System.Collections.Generic.Dictionary<string, object>();
 		}
 
 

@@ -169,8 +169,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Always empty: this entity references no parent entities.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities referencing this entity (so entities with an m:1 or 1:1 relation with this entity).</summary>
@@ -178,8 +177,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			// Always empty: no entities reference this one through a mapped relation.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list with entity collections which are related to this entity as a m:n relation, thus not the entity collections for related entities with an m:1 relation.</summary>
@@ -187,8 +185,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
 			// Always empty: there are no m:n collections.
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>Implementation of the ISerializable.GetObjectData. For more details see MSDN help on Serialization.

@@ -309,8 +309,7 @@ namespace CydeRex.Dw.Dal.EntityClasses
 		/// <returns>Dictionary with the related data objects.</returns>
 		public override Dictionary<string, object> GetRelatedData()
 		{
-			Dictionary<string, object> toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary>Adds the internals of this entity to the context.</summary>

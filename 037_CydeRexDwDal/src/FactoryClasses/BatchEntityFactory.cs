@@ -21,8 +21,7 @@ namespace CydeRex.Dw.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Each call creates a new, unsaved BatchEntity with no field values set.
-			IEntity2 toReturn = new BatchEntity();
-			return toReturn;
+			return new BatchEntity();
 		}
 		
 		/// <summary> Creates a new entity object of the requested type, using the field object passed in as initializer for the fields of the new entity</summary>
@@ -32,8 +31,7 @@ namespace CydeRex.Dw.Dal.FactoryClasses
 		{
 			// The fields passed in become the new entity's initial state. This method does nothing
 			// to check that they belong to BatchEntity.
-			IEntity2 toReturn = new BatchEntity(fields);
-			return toReturn;
+			return new BatchEntity(fields);
 		}
 	}
 }

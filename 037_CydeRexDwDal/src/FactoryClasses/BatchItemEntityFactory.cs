@@ -21,8 +21,7 @@ namespace CydeRex.Dw.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Each call creates a new, empty BatchItemEntity.
-			IEntity2 toReturn = new BatchItemEntity();
-			return toReturn;
+			return new BatchItemEntity();
 		}
 		
 		/// <summary> Creates a new entity object of the requested type, using the field object passed in as initializer for the fields of the new entity</summary>
@@ -32,8 +31,7 @@ namespace CydeRex.Dw.Dal.FactoryClasses
 		{
 			// The entity is built straight from the supplied fields. Callers must pass fields
 			// created for BatchItemEntity, for example from CreateFields.
-			IEntity2 toReturn = new BatchItemEntity(fields);
-			return toReturn;
+			return new BatchItemEntity(fields);
 		}
 	}
 }
