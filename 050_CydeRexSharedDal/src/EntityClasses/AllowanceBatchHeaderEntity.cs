@@ -201,8 +201,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// No related entity holds an FK to this header that must be saved first, so the list
 			// is always empty.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities this entity depends on (so entities this entity points to using a FK).</summary>

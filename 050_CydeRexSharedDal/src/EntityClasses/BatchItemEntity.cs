@@ -298,8 +298,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Always returns an empty list.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list with all the entities that have a dependency on this entity. This means that this entity has to be saved first, before those entities can be saved.</summary>
@@ -336,8 +335,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This entity holds no collections (all its relations are m:1), so the list is always
 			// empty.
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized. Serializes members of this entity class and uses the base class' implementation to serialize the rest.</summary>

@@ -191,8 +191,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This entity references no other entity through its own fields, so it has no
 			// depending related entities and the list is always empty.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 		/// <summary>Gets a collection of all entities which are either directly or indirectly related to this entity.</summary>
 		/// <returns>Collection with all the related entities in a list with RelatedEntityInfo objects holding RelatedEntityType objects.</returns>
@@ -200,8 +199,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// The list of dependent related entities is also always empty. BatchItem rows are not
 			// reported here even though they refer to this entity through ReasonCode.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 		/// <summary>returns a list of all member entity collections</summary>
 		/// <returns>Collection with all the member entity collections of this entity in a list.</returns>

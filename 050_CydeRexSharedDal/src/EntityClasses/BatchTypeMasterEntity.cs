@@ -196,15 +196,13 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 		{
 			// Empty because this type has no many-to-one or one-to-one relations; its relations
 			// are the two one-to-many collections.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets the related entities which depend on this entity.</summary>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets all related entity collections which are referenced by this entity. Only returns collections for which this entity is the PK side.</summary>

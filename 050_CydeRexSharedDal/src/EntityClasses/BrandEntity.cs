@@ -210,8 +210,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This stays empty because Brand has no m:1 or 1:1 relation, so nothing must be saved
 			// before it.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities referenced by properties in this entity and deeper in the object graph to the entity instance referenced. If there are more than 1 references to a single entity instance, only 1 instance will be in the list returned.</summary>
@@ -220,8 +219,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This stays empty because no related entity has to be deleted before this one is
 			// saved.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary> Method which creates a List with all Member Collections which are in a hierarchical relation with this entity. </summary>

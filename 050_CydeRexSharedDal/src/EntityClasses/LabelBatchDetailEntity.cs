@@ -274,8 +274,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Always empty. The save order comes from GetDependentRelatedEntities, where the
 			// header and product are listed.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities depending on this entity, entities which have FKs which point to the PK of this entity.
@@ -305,8 +304,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
 			// Always empty, because this entity has no one-to-many or many-to-many collections.
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		#region Custom Property Hashtable Setup

@@ -301,8 +301,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Nothing depends on this entity, so the list is always empty and no save goes out
 			// from here to other entities.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities this entity instance depends on</summary>
@@ -334,8 +333,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
 			// This entity has no collection navigators, so the list is always empty.
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		///<summary>Method which initializes the members used by this entity. Overriden in derived classes to initialize member variables of higher up in the hierarchy.</summary>

@@ -202,8 +202,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Empty, because nothing must be deleted before this header. The database must still
 			// let the delete go ahead when PosQueueItem rows point at this header.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		/// <summary> Gets a list of all entities which have to be saved first, otherwise this entity can't be saved because of FK violations.</summary>
 		/// <returns>An empty list, as this entity has no dependent related entities.</returns>
@@ -211,8 +210,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			// Empty, because this header references no parent that must be saved first.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all EntityCollection objects, stored in field of this entity.</summary>

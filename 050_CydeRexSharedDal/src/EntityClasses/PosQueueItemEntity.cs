@@ -229,8 +229,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>List of IEntity2 objects to save first.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities referenced by other entities (one-many relations) which have not yet been persisted. </summary>
@@ -256,8 +255,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>List of IEntityCollection2 collection objects</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		#region Custom Serializer routines

@@ -287,8 +287,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <remarks>Is per type re-implemented, because deeper type member collections must be included as well.</remarks>
 		protected override bool HasPopulatedMemberEntityCollections()
 		{
-			bool toReturn = base.HasPopulatedMemberEntityCollections();
-			return toReturn;
+			return base.HasPopulatedMemberEntityCollections();
 		}
 
 		/// <summary>Recursive housekeeping method for internal member entity collections. It determines which collections have to be fetched from the db for recursive fetch independence.</summary>
@@ -305,8 +304,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>The collection with entity-name - related entity pairs.</returns>
 		public override Dictionary<string, object> GetRelatedData()
 		{
-			Dictionary<string, object> toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary>Adds internal properties to the context</summary>

@@ -246,8 +246,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>List of IEntity2 instances</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities referencing this entity. </summary>

@@ -195,8 +195,7 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 		/// <returns>List with entities this Entity depends on.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			var toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entitities that depend on this Entity (so all entitities which have FK(s) to this entity). For example, for an OrderEntity, this method could return the OrderDetailEntity objects related to this OrderEntity.</summary>
@@ -215,8 +214,7 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 		/// <returns>List with entity collections this entity has a relationship with, and which are dependent on this entity.</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			var toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 		
 		/// <summary>Serializes the related entity together with the entity data, unless optimized serialization is used.</summary>

@@ -186,24 +186,21 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>List with entities this Entity depends on.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			var toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entitities that depend on this Entity (so all entitities which have FK(s) to this entity). For example, for an OrderEntity, this method could return the OrderDetailEntity objects related to this OrderEntity.</summary>
 		/// <returns>List with entities this Entity depends on.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			var toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities referenced by EntityCollections which are the target of a FK in this Entity</summary>
 		/// <returns>List with entity collections this entity has a relationship with, and which are dependent on this entity.</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			var toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 		
 		/// <summary>Serializes the entity data.</summary>
@@ -289,8 +286,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>Dictionary with per name the related referenced data element, which can be an entity collection or an entity or null</returns>
 		public override Dictionary<string, object> GetRelatedData()
 		{
-			var toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary>Adds the internals to the active context.</summary>

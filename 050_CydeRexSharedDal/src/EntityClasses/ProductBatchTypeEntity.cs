@@ -179,8 +179,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Empty because this type depends on no parent entity.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all n:m related entities. </summary>
@@ -188,8 +187,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			// Empty because this type takes part in no m:n relation.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entity collections stored as member collections in this entity.</summary>

@@ -178,8 +178,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		// __LLBLGENPRO_USER_CODE_REGION_START GetDependingRelatedEntities
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		// __LLBLGENPRO_USER_CODE_REGION_END
 
@@ -204,8 +203,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>List with all Entity instance collections in use that store entities referenced by this entity instance</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized. Serializes members of this entity class and uses the base class' implementation to serialize the rest.</summary>

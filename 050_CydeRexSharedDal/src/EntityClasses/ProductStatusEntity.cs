@@ -231,8 +231,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This entity has no many-to-one relations, so there are no entities it depends on,
 			// and the list is always empty.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets all related data objects, which reference this data object. e.g. related data objects are referenced by this TypedEntity. These data objects are returned in a list.</summary>
@@ -240,8 +239,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			// Related products are not listed here, so the list is always empty.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets all related data objects, which are directly related to this data object, and have been fetched.</summary>

@@ -175,8 +175,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary>Gets a List of all the related entities through relations of type 'm:1' or '1:1' for which this entity is the depending entity (so the referenced entities)</summary>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a List of all the related entities through relations of type '1:1' or '1:n' for which this entity is the referenced entity (so the depending entities)</summary>
@@ -193,8 +192,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary>Gets a List of all the related entity collections directly related to this entity</summary>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized.</summary>

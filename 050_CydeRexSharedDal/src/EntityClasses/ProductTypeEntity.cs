@@ -521,8 +521,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{ 
                 // A new collection and element are built on each read, so one element can be added
                 // to a prefetch path without sharing state with another.
-                SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductEntityFactory))), Relations.ProductEntityUsingProductType, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
-                return toReturn;
+                return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductEntityFactory))), Relations.ProductEntityUsingProductType, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -543,8 +542,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				// one without the other breaks the predicate.
 				relations.Add(Relations.ProductEntityUsingProductType, "ProductTypeEntity__", "Product_", SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
 				relations.Add(ProductEntity.Relations.BrandEntityUsingBrandId, "Product_", string.Empty, SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
-                SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BrandEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BrandEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.BrandEntity, 0, null, null, relations, null, "BrandCollectionViaProduct", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
-                return toReturn;
+                return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BrandEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BrandEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.BrandEntity, 0, null, null, relations, null, "BrandCollectionViaProduct", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
 			}
 		}
 
@@ -559,8 +557,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				intermediateRelation.SetAliases(string.Empty, "Product_");
 				relations.Add(Relations.ProductEntityUsingProductType, "ProductTypeEntity__", "Product_", SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
 				relations.Add(ProductEntity.Relations.DepartmentEntityUsingDepartmentId, "Product_", string.Empty, SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
-                SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<DepartmentEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.DepartmentEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, relations, null, "DepartmentCollectionViaProduct", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
-                return toReturn;
+                return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<DepartmentEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.DepartmentEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, relations, null, "DepartmentCollectionViaProduct", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
 			}
 		}
 
@@ -575,8 +572,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				intermediateRelation.SetAliases(string.Empty, "Product_");
 				relations.Add(Relations.ProductEntityUsingProductType, "ProductTypeEntity__", "Product_", SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
 				relations.Add(ProductEntity.Relations.ProductStatusEntityUsingProductStatus, "Product_", string.Empty, SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
-                SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductStatusEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductStatusEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.ProductStatusEntity, 0, null, null, relations, null, "ProductStatusCollectionViaProduct", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
-                return toReturn;
+                return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductStatusEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductStatusEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ProductTypeEntity, (int)CydeRex.Shared.Dal.EntityType.ProductStatusEntity, 0, null, null, relations, null, "ProductStatusCollectionViaProduct", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
 			}
 		}
 

@@ -187,8 +187,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Nothing depends on this entity, because it has no one-to-many members.
-			var toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <inheritdoc/>
@@ -209,8 +208,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <inheritdoc/>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			var toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 
@@ -313,8 +311,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary>Determines whether this entity has a populated member entity collections which are related through a FK relation with this entity.</summary>
 		protected override bool HasPopulatedMemberEntityCollections()
 		{
-			var toReturn = base.HasPopulatedMemberEntityCollections();
-			return toReturn;
+			return base.HasPopulatedMemberEntityCollections();
 		}
 		/// <summary>Creates the member entity collections queue.</summary>
 		/// <param name="collectionsQueue">The collections queue.</param>

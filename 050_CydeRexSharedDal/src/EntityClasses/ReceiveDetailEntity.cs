@@ -218,8 +218,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// No entity depends on a line, so the list is always empty.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets all related data objects on which this entity depends.</summary>
@@ -239,8 +238,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
 			// The entity holds no collections, so the list is always empty.
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized.</summary>

@@ -473,8 +473,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// The list is always empty, because no related entity here depends on this header.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets the list of related entities this entity depends on: the ReceivingDocStatus, ReceivingDocType and Supplier entities, when set.</summary>

@@ -196,15 +196,13 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This entity refers to no other entity through a foreign key, so both dependency
 			// lists are always empty.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary> Gets a list of all entities, referenced by this entity. Entities sharing the same named reference will return only a single instance of that entity.</summary>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 

@@ -222,8 +222,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// The list is always empty because no other type's m:1 reference is cleaned by this
 			// entity.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary> Gets a List of all entity references from this type to other types (So all m:1 or 1:1 relations from this entity to others. These entities should not be cleaned, the referenced entities will).
@@ -236,8 +235,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// The list is always empty because this entity has no m:1 or 1:1 references of its
 			// own.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary> Gets a List of all member entity collections (so all 1:n and m:n relationships).

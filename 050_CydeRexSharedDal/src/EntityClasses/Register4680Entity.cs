@@ -208,8 +208,7 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 		{
 			// Always empty, so a cascading save never saves Product before this entity through
 			// this list.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities which depend on this entity, related through many to one relations, where this entity exists on the 'one' side. This enables
@@ -231,8 +230,7 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 		/// <returns>List with all entity collections objects, or empty list if not applicable.</returns>
 		public override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> GetMemberEntityCollections()
 		{
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Serializes the members of this entity class and uses the base class' implementation to serialize the rest.</summary>

@@ -335,8 +335,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// With no relations there is no related content, so this is always an empty
 			// dictionary.
-			Dictionary<string, object> toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary>

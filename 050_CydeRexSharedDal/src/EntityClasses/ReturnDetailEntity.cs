@@ -246,8 +246,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities()
 		{
 			// This entity has no relations that depend on it, so the list is always empty.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary>Gets a collection of all the related entities over all referencing relations, additionally it yields the referencing relation as an IRelation instance. Used for recursive saving.</summary>
@@ -268,8 +267,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> GetMemberEntityCollections()
 		{
 			// ReturnDetail owns no 1:n collections, so this list is always empty.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
 		}
 		
 
@@ -489,8 +487,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				// Uses the ReceiveId relation, the only path from this entity to its header.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation intermediateRelation = Relations.ReceiveHeaderEntityUsingReceiveId;
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 prefetchPathElement = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ReceiveHeaderEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ReturnDetailEntity, (int)CydeRex.Shared.Dal.EntityType.ReceiveHeaderEntity, 0, null, null, null, null, "ReceiveHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
-				return prefetchPathElement;
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ReceiveHeaderEntityFactory))), intermediateRelation, (int)CydeRex.Shared.Dal.EntityType.ReturnDetailEntity, (int)CydeRex.Shared.Dal.EntityType.ReceiveHeaderEntity, 0, null, null, null, null, "ReceiveHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

@@ -230,8 +230,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Nothing held here is deleted by cascade before this entity is deleted.
 			// MultiStoreSupplier rows are not listed.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities, contained in properties of this entity, which this entity depends on, meaning they have to be saved before this entity. This method is used by transactional save logic which has to persist graphs in a specific order to support database-enforced referential integrity.</summary>
@@ -240,8 +239,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This entity does not wait on any related entity when saving. It is saved before its
 			// MultiStoreSupplier rows, not after them.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entity collections stored as member variables in this entity.</summary>

@@ -322,8 +322,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This is always empty because Supplier has no many-to-one or one-to-one relations
 			// whose entities it depends on.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities that have a relation to this entity. These entities are not necessarily fetched, so the retrieved collection
@@ -333,8 +332,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// This is always empty. The 1:n collections are reported through
 			// GetMemberEntityCollections instead.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list with all EntityCollection member fields which are directly referenced by this entity.</summary>

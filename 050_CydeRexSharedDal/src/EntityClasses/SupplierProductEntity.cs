@@ -275,8 +275,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Always empty: no entity held here depends on this one through its own primary key,
 			// so nothing has to be saved after this entity.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Gets a list of all entities this entity depends on.</summary>

@@ -211,8 +211,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>Passed in, filled list.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary> Gets a List of all entity references pointing to this entity using PK/FK relations into the passed List of IEntity2 references. </summary>

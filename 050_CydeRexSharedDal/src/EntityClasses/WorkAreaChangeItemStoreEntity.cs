@@ -303,8 +303,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Always empty: this entity has no relation in which it is the primary-key side.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entity instance depedencies, that is, entities that need to be persisted after the current entity.</summary>
@@ -332,8 +331,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Always empty: this entity holds no one-to-many collections, only the two single
 			// references.
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized.</summary>

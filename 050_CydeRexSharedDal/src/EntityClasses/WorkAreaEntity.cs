@@ -220,8 +220,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Returns an empty list, so no related entity is reported as having to be deleted
 			// before this one.
-			var toReturn = new global::System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary>Gets a collection of related entities referenced by this entity which this entity depends on (this entity is the FK side of these relations). These entities
@@ -231,8 +230,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Returns an empty list, so no related entity is reported as having to be saved after
 			// this one.
-			var toReturn = new global::System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new global::System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 		
 		/// <summary>Gets an array of all the EntityCollections referenced by this entity, which have to be persisted (custom list)</summary>

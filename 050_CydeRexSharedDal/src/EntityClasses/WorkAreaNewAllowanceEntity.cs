@@ -196,8 +196,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>Empty list</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entity instances which are referenced by this entity instance.</summary>
@@ -217,8 +216,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>Empty list</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so the related entity is serialized along with this entity.</summary>

@@ -200,8 +200,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// No entity depends on this row, so recursive deletes stop here.
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary>Returns a list of EntityBase instances on which the current entity instance depends on.</summary>
@@ -224,8 +223,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>List of IEntityCollection where the current entity instance is the parent of entities in those IEntityCollection objects. (for example, an OrderEntity instance returns a list with OrderDetailsCollection instance in it).</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 

@@ -56,8 +56,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay BatchEntity to match EntityType.BatchEntity given to the base constructor.
-			IEntity2 toReturn = new BatchEntity();
-			return toReturn;
+			return new BatchEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -66,8 +65,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to BatchEntity, since the entity is built on
 			// it.
-			IEntity2 toReturn = new BatchEntity(fields);
-			return toReturn;
+			return new BatchEntity(fields);
 		}
 	}
 }
@@ -87,8 +85,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay BatchDescriptionMasterEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new BatchDescriptionMasterEntity();
-			return toReturn;
+			return new BatchDescriptionMasterEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -97,8 +94,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// BatchDescriptionMasterEntity.
-			IEntity2 toReturn = new BatchDescriptionMasterEntity(fields);
-			return toReturn;
+			return new BatchDescriptionMasterEntity(fields);
 		}
 	}
 }
@@ -118,8 +114,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay BatchItemEntity to match EntityType.BatchItemEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new BatchItemEntity();
-			return toReturn;
+			return new BatchItemEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -128,8 +123,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to BatchItemEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new BatchItemEntity(fields);
-			return toReturn;
+			return new BatchItemEntity(fields);
 		}
 	}
 }
@@ -149,8 +143,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay BatchReasonCodeMasterEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new BatchReasonCodeMasterEntity();
-			return toReturn;
+			return new BatchReasonCodeMasterEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -159,8 +152,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// BatchReasonCodeMasterEntity.
-			IEntity2 toReturn = new BatchReasonCodeMasterEntity(fields);
-			return toReturn;
+			return new BatchReasonCodeMasterEntity(fields);
 		}
 	}
 }
@@ -180,8 +172,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay BatchTypeMasterEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new BatchTypeMasterEntity();
-			return toReturn;
+			return new BatchTypeMasterEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -190,8 +181,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to BatchTypeMasterEntity, since the entity
 			// is built on it.
-			IEntity2 toReturn = new BatchTypeMasterEntity(fields);
-			return toReturn;
+			return new BatchTypeMasterEntity(fields);
 		}
 	}
 }
@@ -210,8 +200,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay BrandEntity to match EntityType.BrandEntity given to the base constructor.
-			IEntity2 toReturn = new BrandEntity();
-			return toReturn;
+			return new BrandEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -220,8 +209,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// BrandEntity.
-			IEntity2 toReturn = new BrandEntity(fields);
-			return toReturn;
+			return new BrandEntity(fields);
 		}
 	}
 }
@@ -240,8 +228,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay CategoryClassEntity to match the EntityType given to the base constructor.
-			IEntity2 toReturn = new CategoryClassEntity();
-			return toReturn;
+			return new CategoryClassEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -250,8 +237,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to CategoryClassEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new CategoryClassEntity(fields);
-			return toReturn;
+			return new CategoryClassEntity(fields);
 		}
 	}
 }
@@ -271,8 +257,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ChargeTypeEntity to match EntityType.ChargeTypeEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new ChargeTypeEntity();
-			return toReturn;
+			return new ChargeTypeEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -281,8 +266,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// ChargeTypeEntity.
-			IEntity2 toReturn = new ChargeTypeEntity(fields);
-			return toReturn;
+			return new ChargeTypeEntity(fields);
 		}
 	}
 }
@@ -302,8 +286,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay CostAdjustmentTypeMasterEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new CostAdjustmentTypeMasterEntity();
-			return toReturn;
+			return new CostAdjustmentTypeMasterEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -312,8 +295,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to CostAdjustmentTypeMasterEntity, since the
 			// entity is built on it.
-			IEntity2 toReturn = new CostAdjustmentTypeMasterEntity(fields);
-			return toReturn;
+			return new CostAdjustmentTypeMasterEntity(fields);
 		}
 	}
 }
@@ -333,8 +315,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay CostBatchDetailEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new CostBatchDetailEntity();
-			return toReturn;
+			return new CostBatchDetailEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -343,8 +324,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// CostBatchDetailEntity.
-			IEntity2 toReturn = new CostBatchDetailEntity(fields);
-			return toReturn;
+			return new CostBatchDetailEntity(fields);
 		}
 	}
 }
@@ -364,8 +344,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay CostBatchHeaderEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new CostBatchHeaderEntity();
-			return toReturn;
+			return new CostBatchHeaderEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -374,8 +353,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to CostBatchHeaderEntity, since the entity
 			// is built on it.
-			IEntity2 toReturn = new CostBatchHeaderEntity(fields);
-			return toReturn;
+			return new CostBatchHeaderEntity(fields);
 		}
 	}
 }
@@ -394,8 +372,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay DefaultMarkupEntity to match the EntityType given to the base constructor.
-			IEntity2 toReturn = new DefaultMarkupEntity();
-			return toReturn;
+			return new DefaultMarkupEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -404,8 +381,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// DefaultMarkupEntity.
-			IEntity2 toReturn = new DefaultMarkupEntity(fields);
-			return toReturn;
+			return new DefaultMarkupEntity(fields);
 		}
 	}
 }
@@ -425,8 +401,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay DepartmentEntity to match EntityType.DepartmentEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new DepartmentEntity();
-			return toReturn;
+			return new DepartmentEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -435,8 +410,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to DepartmentEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new DepartmentEntity(fields);
-			return toReturn;
+			return new DepartmentEntity(fields);
 		}
 	}
 }
@@ -456,8 +430,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay LabelBatchDetailEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new LabelBatchDetailEntity();
-			return toReturn;
+			return new LabelBatchDetailEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -466,8 +439,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// LabelBatchDetailEntity.
-			IEntity2 toReturn = new LabelBatchDetailEntity(fields);
-			return toReturn;
+			return new LabelBatchDetailEntity(fields);
 		}
 	}
 }
@@ -487,8 +459,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay LabelBatchHeaderEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new LabelBatchHeaderEntity();
-			return toReturn;
+			return new LabelBatchHeaderEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -497,8 +468,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to LabelBatchHeaderEntity, since the entity
 			// is built on it.
-			IEntity2 toReturn = new LabelBatchHeaderEntity(fields);
-			return toReturn;
+			return new LabelBatchHeaderEntity(fields);
 		}
 	}
 }
@@ -518,8 +488,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay LabelReportDefEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new LabelReportDefEntity();
-			return toReturn;
+			return new LabelReportDefEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -528,8 +497,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// LabelReportDefEntity.
-			IEntity2 toReturn = new LabelReportDefEntity(fields);
-			return toReturn;
+			return new LabelReportDefEntity(fields);
 		}
 	}
 }
@@ -549,8 +517,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay LabelTypeEntity to match EntityType.LabelTypeEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new LabelTypeEntity();
-			return toReturn;
+			return new LabelTypeEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -559,8 +526,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to LabelTypeEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new LabelTypeEntity(fields);
-			return toReturn;
+			return new LabelTypeEntity(fields);
 		}
 	}
 }
@@ -580,8 +546,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay LocationEntity to match EntityType.LocationEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new LocationEntity();
-			return toReturn;
+			return new LocationEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -590,8 +555,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// LocationEntity.
-			IEntity2 toReturn = new LocationEntity(fields);
-			return toReturn;
+			return new LocationEntity(fields);
 		}
 	}
 }
@@ -610,8 +574,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay LocationGroupEntity to match the EntityType given to the base constructor.
-			IEntity2 toReturn = new LocationGroupEntity();
-			return toReturn;
+			return new LocationGroupEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -620,8 +583,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to LocationGroupEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new LocationGroupEntity(fields);
-			return toReturn;
+			return new LocationGroupEntity(fields);
 		}
 	}
 }
@@ -640,8 +602,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay LocationItemEntity to match the EntityType given to the base constructor.
-			IEntity2 toReturn = new LocationItemEntity();
-			return toReturn;
+			return new LocationItemEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -650,8 +611,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// LocationItemEntity.
-			IEntity2 toReturn = new LocationItemEntity(fields);
-			return toReturn;
+			return new LocationItemEntity(fields);
 		}
 	}
 }
@@ -671,8 +631,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay LocationNameMasterEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new LocationNameMasterEntity();
-			return toReturn;
+			return new LocationNameMasterEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -681,8 +640,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to LocationNameMasterEntity, since the
 			// entity is built on it.
-			IEntity2 toReturn = new LocationNameMasterEntity(fields);
-			return toReturn;
+			return new LocationNameMasterEntity(fields);
 		}
 	}
 }
@@ -702,8 +660,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay MaintQueueEntity to match EntityType.MaintQueueEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new MaintQueueEntity();
-			return toReturn;
+			return new MaintQueueEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -712,8 +669,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// MaintQueueEntity.
-			IEntity2 toReturn = new MaintQueueEntity(fields);
-			return toReturn;
+			return new MaintQueueEntity(fields);
 		}
 	}
 }
@@ -733,8 +689,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay MajorDepartmentEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new MajorDepartmentEntity();
-			return toReturn;
+			return new MajorDepartmentEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -743,8 +698,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to MajorDepartmentEntity, since the entity
 			// is built on it.
-			IEntity2 toReturn = new MajorDepartmentEntity(fields);
-			return toReturn;
+			return new MajorDepartmentEntity(fields);
 		}
 	}
 }
@@ -764,8 +718,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay MultiStoreSupplierEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new MultiStoreSupplierEntity();
-			return toReturn;
+			return new MultiStoreSupplierEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -774,8 +727,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// MultiStoreSupplierEntity.
-			IEntity2 toReturn = new MultiStoreSupplierEntity(fields);
-			return toReturn;
+			return new MultiStoreSupplierEntity(fields);
 		}
 	}
 }
@@ -795,8 +747,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay PosQueueHeaderEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new PosQueueHeaderEntity();
-			return toReturn;
+			return new PosQueueHeaderEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -805,8 +756,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to PosQueueHeaderEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new PosQueueHeaderEntity(fields);
-			return toReturn;
+			return new PosQueueHeaderEntity(fields);
 		}
 	}
 }
@@ -825,8 +775,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay PosQueueItemEntity to match the EntityType given to the base constructor.
-			IEntity2 toReturn = new PosQueueItemEntity();
-			return toReturn;
+			return new PosQueueItemEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -835,8 +784,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// PosQueueItemEntity.
-			IEntity2 toReturn = new PosQueueItemEntity(fields);
-			return toReturn;
+			return new PosQueueItemEntity(fields);
 		}
 	}
 }
@@ -856,8 +804,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay PriceMethodEntity to match EntityType.PriceMethodEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new PriceMethodEntity();
-			return toReturn;
+			return new PriceMethodEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -866,8 +813,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to PriceMethodEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new PriceMethodEntity(fields);
-			return toReturn;
+			return new PriceMethodEntity(fields);
 		}
 	}
 }
@@ -887,8 +833,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductEntity to match EntityType.ProductEntity given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductEntity();
-			return toReturn;
+			return new ProductEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -897,8 +842,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// ProductEntity.
-			IEntity2 toReturn = new ProductEntity(fields);
-			return toReturn;
+			return new ProductEntity(fields);
 		}
 	}
 }
@@ -917,8 +861,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		public override IEntity2 Create()
 		{
 			// Must stay ProductAuditEntity to match the EntityType given to the base constructor.
-			IEntity2 toReturn = new ProductAuditEntity();
-			return toReturn;
+			return new ProductAuditEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -927,8 +870,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to ProductAuditEntity, since the entity is
 			// built on it.
-			IEntity2 toReturn = new ProductAuditEntity(fields);
-			return toReturn;
+			return new ProductAuditEntity(fields);
 		}
 	}
 }
@@ -948,8 +890,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductBatchDetailEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductBatchDetailEntity();
-			return toReturn;
+			return new ProductBatchDetailEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -958,8 +899,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// ProductBatchDetailEntity.
-			IEntity2 toReturn = new ProductBatchDetailEntity(fields);
-			return toReturn;
+			return new ProductBatchDetailEntity(fields);
 		}
 	}
 }
@@ -979,8 +919,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductBatchHeaderEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductBatchHeaderEntity();
-			return toReturn;
+			return new ProductBatchHeaderEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -989,8 +928,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to ProductBatchHeaderEntity, since the
 			// entity is built on it.
-			IEntity2 toReturn = new ProductBatchHeaderEntity(fields);
-			return toReturn;
+			return new ProductBatchHeaderEntity(fields);
 		}
 	}
 }
@@ -1010,8 +948,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductBatchLogEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductBatchLogEntity();
-			return toReturn;
+			return new ProductBatchLogEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -1020,8 +957,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// ProductBatchLogEntity.
-			IEntity2 toReturn = new ProductBatchLogEntity(fields);
-			return toReturn;
+			return new ProductBatchLogEntity(fields);
 		}
 	}
 }
@@ -1041,8 +977,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductBatchStatusEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductBatchStatusEntity();
-			return toReturn;
+			return new ProductBatchStatusEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -1051,8 +986,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to ProductBatchStatusEntity, since the
 			// entity is built on it.
-			IEntity2 toReturn = new ProductBatchStatusEntity(fields);
-			return toReturn;
+			return new ProductBatchStatusEntity(fields);
 		}
 	}
 }
@@ -1072,8 +1006,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductBatchStoreEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductBatchStoreEntity();
-			return toReturn;
+			return new ProductBatchStoreEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -1082,8 +1015,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The passed fields, not defaults, supply this entity's values, so they must describe
 			// ProductBatchStoreEntity.
-			IEntity2 toReturn = new ProductBatchStoreEntity(fields);
-			return toReturn;
+			return new ProductBatchStoreEntity(fields);
 		}
 	}
 }
@@ -1103,8 +1035,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// Must stay ProductBatchTypeEntity to match the EntityType given to the base
 			// constructor.
-			IEntity2 toReturn = new ProductBatchTypeEntity();
-			return toReturn;
+			return new ProductBatchTypeEntity();
 		}
 
 		/// <summary>Creates a new entity of the requested type and initializes it with the values in the passed in fields object.</summary>
@@ -1113,8 +1044,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The fields object passed in must belong to ProductBatchTypeEntity, since the entity
 			// is built on it.
-			IEntity2 toReturn = new ProductBatchTypeEntity(fields);
-			return toReturn;
+			return new ProductBatchTypeEntity(fields);
 		}
 	}
 }

@@ -21,8 +21,7 @@ namespace CydeRex.Shared.Dal.RelationClasses
 		{
 			// No relations are defined for CategoryClass, so this list is always empty. Callers
 			// must handle a zero-length result.
-			List<IEntityRelation> toReturn = new List<IEntityRelation>();
-			return toReturn;
+			return new List<IEntityRelation>();
 		}
 
 		/// <summary>stub, not used in this entity, only for TargetPerEntity entities.</summary>

@@ -18,8 +18,7 @@ namespace CydeRex.Shared.Dal.RelationClasses
 		/// <returns>a list of IEntityRelation objects</returns>
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
-			List<IEntityRelation> toReturn = new List<IEntityRelation>();
-			return toReturn;
+			return new List<IEntityRelation>();
 		}
 
 		#region Class Property Declarations

@@ -16,8 +16,7 @@ namespace CydeRex.Shared.Dal.RelationClasses
 		{
 			// LabelType declares no relations, so this list is always empty, never null; callers
 			// can iterate it without a null check.
-			List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> relations = new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
-			return relations;
+			return new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
 		}
 
 
