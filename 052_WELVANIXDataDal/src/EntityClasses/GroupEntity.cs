@@ -197,8 +197,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		public override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities()
 		{
 			// Always empty: Group has no many-to-one relation, so it depends on no other entity.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities of the type 'GroupEntity' to which this entity has a 'DependentRelation'. Multiple instances of the same type can be returned, so no uniquing is done on the returned collection.</summary>
@@ -207,8 +206,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		{
 			// Always empty here; the 1:n children are reported through GetMemberEntityCollections
 			// instead.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary>Gets a list of all EntityCollections residing in this entity which store the fetched entity type 'GroupEntity'. This means that all EntityCollections with this entity type are returned whose member entities have an m:1 relation to the fetched entity type. </summary>

@@ -207,8 +207,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		public override System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities()
 		{
 			// Empty: no entity has to be saved before this one.
-			List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
+			return new List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 		}
 
 		/// <summary> Gets a list of all entities depending on this instance (so all entities which should be saved after this entity).</summary>
@@ -229,8 +228,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>List with EntityCollection references</returns>
 		public override System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> toReturn = new List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
-			return toReturn;
+			return new List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized.</summary>

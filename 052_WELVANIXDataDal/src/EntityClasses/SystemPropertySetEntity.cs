@@ -147,24 +147,21 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>List with entities.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities this entity depends on (so entities this entity points to using a FK).</summary>
 		/// <returns>List with entities.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets the list of all entity collections stored as member variables in this entity. (list of 1:n relationships)</summary>
 		/// <returns>List with entity collections this entity has references to.</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized.</summary>
@@ -253,8 +250,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>Dictionary with per name the related referenced data element, which can be an entity collection or an entity or null</returns>
 		public override Dictionary<string, object> GetRelatedData()
 		{
-			Dictionary<string, object> toReturn = new Dictionary<string, object>();
-			return toReturn;
+			return new Dictionary<string, object>();
 		}
 
 		/// <summary> Adds the internals to the active context. </summary>

@@ -173,16 +173,14 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>List with entities.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities this entity depends on (so entities this entity points to using a FK).</summary>
 		/// <returns>List with entities.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets the list of all entity collections stored as member variables in this entity. (list of 1:n relationships)</summary>

@@ -191,8 +191,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>List with entities.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary>Gets a list of all entities this entity depends on (so entities this entity points to using a FK).</summary>
@@ -215,8 +214,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>List with entity collections this entity has references to.</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized.</summary>

@@ -155,16 +155,14 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>A list with new related entities, which are referenced (N:1/1:1) by this entity.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 
 		/// <summary> Gets a list of all entities which are releated to this entity as a one-to-many or as one-to-one with PK side. Only entities which are currently marked as new are returned.</summary>
 		/// <returns>A list with new related entities, which are referencing (1:n/1:1) by this entity.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
-			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
+			return new List<IEntity2>();
 		}
 		
 		/// <summary> This method will return all entity collections this entity has a reference to. The collections returned are not subsets, they are the original references
@@ -173,8 +171,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>A list with EntityCollections which are related to this entity.</returns>
 		public override List<IEntityCollection2> GetMemberEntityCollections()
 		{
-			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
-			return toReturn;
+			return new List<IEntityCollection2>();
 		}
 		
 		[ EditorBrowsable(EditorBrowsableState.Never)]
@@ -263,8 +260,7 @@ namespace WELVANIX.Data.Dal.EntityClasses
 		/// <returns>Dictionary with RelationPredicateBucket objects which should be used to perform prefetch operations.</returns>
 		public override Dictionary<string, object> GetRelatedData()
 		{
-		    var toReturn = new Dictionary<string, object>();
-			return toReturn;
+		    return new Dictionary<string, object>();
 		}
 
 		/// <summary> Adds the internal lists which will be persisted after the current entity is saved.</summary>

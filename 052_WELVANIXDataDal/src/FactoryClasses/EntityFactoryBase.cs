@@ -106,8 +106,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The entity is created through its parameterless constructor, so it starts as
 					// a new, empty instance with its own freshly built fields.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.WelvanixExceptionLogEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.WelvanixExceptionLogEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -118,8 +117,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 					// The fields object passed in is handed to the entity as it is, not cloned.
 					// Sharing one fields object between two entities would make changes on one
 					// show on the other.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.WelvanixExceptionLogEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.WelvanixExceptionLogEntity(fields);
 				}
 			}
 
@@ -134,8 +132,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.GroupEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.GroupEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -145,8 +142,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is. The caller keeps no separate copy, so the
 					// fields belong to this entity from here on.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.GroupEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.GroupEntity(fields);
 				}
 			}
 
@@ -161,8 +157,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.GroupPropertySetEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.GroupPropertySetEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -172,8 +167,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.GroupPropertySetEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.GroupPropertySetEntity(fields);
 				}
 			}
 
@@ -188,8 +182,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.GroupSecurityEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.GroupSecurityEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -199,8 +192,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.GroupSecurityEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.GroupSecurityEntity(fields);
 				}
 			}
 
@@ -215,8 +207,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.KeySequenceEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.KeySequenceEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -226,8 +217,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.KeySequenceEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.KeySequenceEntity(fields);
 				}
 			}
 
@@ -242,8 +232,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.MessageLogEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.MessageLogEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -253,8 +242,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.MessageLogEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.MessageLogEntity(fields);
 				}
 			}
 
@@ -269,8 +257,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.SecurableItemEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.SecurableItemEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -280,8 +267,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.SecurableItemEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.SecurableItemEntity(fields);
 				}
 			}
 
@@ -296,8 +282,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.SystemOptionEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.SystemOptionEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -307,8 +292,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.SystemOptionEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.SystemOptionEntity(fields);
 				}
 			}
 
@@ -323,8 +307,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.SystemPropertySetEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.SystemPropertySetEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -334,8 +317,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.SystemPropertySetEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.SystemPropertySetEntity(fields);
 				}
 			}
 
@@ -350,8 +332,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -361,8 +342,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserEntity(fields);
 				}
 			}
 
@@ -377,8 +357,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserGroupEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserGroupEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -388,8 +367,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserGroupEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserGroupEntity(fields);
 				}
 			}
 
@@ -404,8 +382,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserOptionEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserOptionEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -415,8 +392,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserOptionEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserOptionEntity(fields);
 				}
 			}
 
@@ -431,8 +407,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				/// <returns>IEntity2 instance</returns>
 				public override IEntity2 Create()
 				{
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserPropertySetEntity();
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserPropertySetEntity();
 				}
 
 				/// <summary>Generically creates a new, empty entity instance with the type specified</summary>
@@ -442,8 +417,7 @@ namespace WELVANIX.Data.Dal.FactoryClasses
 				{
 					// The passed fields are used as-is, not cloned, so they should not be reused
 					// for another entity.
-					IEntity2 toReturn = new Data.Dal.EntityClasses.UserPropertySetEntity(fields);
-					return toReturn;
+					return new Data.Dal.EntityClasses.UserPropertySetEntity(fields);
 				}
 			}
 

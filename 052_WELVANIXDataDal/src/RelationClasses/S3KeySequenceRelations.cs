@@ -18,8 +18,7 @@ namespace WELVANIX.Data.Dal.RelationClasses
 		{
 			// KeySequence declares no relations, so callers always get an empty new list rather
 			// than null.
-			var toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
 		}
 
 		/// <summary>stub, not used in this entity, only for TargetPerEntity entities.</summary>

@@ -18,8 +18,7 @@ namespace WELVANIX.Data.Dal.RelationClasses
 		{
 			// SecurableItem declares no relations, so this always returns an empty, newly created
 			// list and never null.
-			var toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
 		}
 
 		/// <summary>stub, not used in this entity, only for TargetPerEntity entities.</summary>

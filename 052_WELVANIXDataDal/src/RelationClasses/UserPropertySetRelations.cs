@@ -21,8 +21,7 @@ namespace WELVANIX.Data.Dal.RelationClasses
 		/// <returns>a list of IEntityRelation objects</returns>
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
-			List<IEntityRelation> toReturn = new List<IEntityRelation>();
-			return toReturn;
+			return new List<IEntityRelation>();
 		}
 
 		#region Enum types to specify relation directions

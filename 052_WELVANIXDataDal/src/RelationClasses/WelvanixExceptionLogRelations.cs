@@ -18,8 +18,7 @@ namespace WELVANIX.Data.Dal.RelationClasses
 		{
 			// The exception log stands alone, so this list is always empty and is newly created on
 			// each call.
-			var toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
-			return toReturn;
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
 		}
 
 		/// <summary>stub, not used in this entity, only for TargetPerEntity entities.</summary>
