@@ -485,9 +485,9 @@ namespace CydeRex.TellaNex.Dal.EntityClasses
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathC3AdDetail
 		{
-			// Builds a one-to-many prefetch for details matched on AdId; the arguments after the
-			// relation are left as 1, 0, 0 and nulls.
-			get	{ return new PrefetchPathElement2( new CydeRex.TellaNex.Dal.HelperClasses.EntityCollection<C3AdDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(C3AdDetailEntityFactory))), Relations.C3AdDetailEntityUsingAdId, 1, 0, 0, null, null, null, null, "C3AdDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			// Builds a one-to-many prefetch for details matched on AdId; the row limit is left as 0
+			// and the rest as nulls.
+			get	{ return new PrefetchPathElement2( new CydeRex.TellaNex.Dal.HelperClasses.EntityCollection<C3AdDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(C3AdDetailEntityFactory))), Relations.C3AdDetailEntityUsingAdId, (int)CydeRex.TellaNex.Dal.EntityType.C3AdHeaderEntity, (int)CydeRex.TellaNex.Dal.EntityType.C3AdDetailEntity, 0, null, null, null, null, "C3AdDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -449,7 +449,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))), Relations.ProductEntityUsingUpc, 42, 29, 0, null, null, null, null, "Product", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))), Relations.ProductEntityUsingUpc, (int)EntityType.ProductStoreEntity, (int)EntityType.ProductEntity, 0, null, null, null, null, "Product", RelationType.ManyToOne);
 			}
 		}
 

@@ -531,7 +531,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary> Represents the prefetch path element to fetch a set of Entity WorkAreaChangeItemStore</summary>
 		public static IPrefetchPathElement2 PrefetchPathWorkAreaChangeItemStore
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<WorkAreaChangeItemStoreEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaChangeItemStoreEntityFactory))), Relations.WorkAreaChangeItemStoreEntityUsingWaIdWaChangeItemRowId, 61, 62, 0, null, null, null, null, "WorkAreaChangeItemStore", RelationType.OneToMany);}
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<WorkAreaChangeItemStoreEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaChangeItemStoreEntityFactory))), Relations.WorkAreaChangeItemStoreEntityUsingWaIdWaChangeItemRowId, (int)CydeRex.Shared.Dal.EntityType.WorkAreaChangeItemEntity, (int)CydeRex.Shared.Dal.EntityType.WorkAreaChangeItemStoreEntity, 0, null, null, null, null, "WorkAreaChangeItemStore", RelationType.OneToMany);}
 		}
 		
 		/// <summary> Represents the prefetch path element to fetch a set of Entity WorkAreaEntity which is related to the entity of this type through a relation of type m:n</summary>
@@ -544,14 +544,14 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				relationToAdd.SetAliases(string.Empty, "WorkAreaChangeItemStore_");
 				relations.Add(Relations.WorkAreaChangeItemStoreEntityUsingWaIdWaChangeItemRowId, "WorkAreaChangeItemEntity__", "WorkAreaChangeItemStore_", JoinHint.None);
 				relations.Add(WorkAreaChangeItemStoreEntity.Relations.WorkAreaEntityUsingWaId, "WorkAreaChangeItemStore_", string.Empty, JoinHint.None);
-				return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<WorkAreaEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaEntityFactory))), relationToAdd, 61, 60, 0, null, null, relations, null, "WorkAreaCollectionViaWorkAreaChangeItemStore", RelationType.ManyToMany);
+				return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<WorkAreaEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaEntityFactory))), relationToAdd, (int)CydeRex.Shared.Dal.EntityType.WorkAreaChangeItemEntity, (int)CydeRex.Shared.Dal.EntityType.WorkAreaEntity, 0, null, null, relations, null, "WorkAreaCollectionViaWorkAreaChangeItemStore", RelationType.ManyToMany);
 			}
 		}
 		
 		/// <summary> Represents the prefetch path element to fetch Entity WorkAreaEntity</summary>
 		public static IPrefetchPathElement2 PrefetchPathWorkArea
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaEntityFactory))), Relations.WorkAreaEntityUsingWaId, 61, 60, 0, null, null, null, null, "WorkArea", RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaEntityFactory))), Relations.WorkAreaEntityUsingWaId, (int)CydeRex.Shared.Dal.EntityType.WorkAreaChangeItemEntity, (int)CydeRex.Shared.Dal.EntityType.WorkAreaEntity, 0, null, null, null, null, "WorkArea", RelationType.ManyToOne);}
 		}
 		#endregion
 		#endregion

@@ -485,10 +485,8 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathWorkArea
 		{
-			// The arguments 64 and 60 are entity type codes used by the prefetch path. 64 matches
-			// LLBLGenProEntityTypeValue of this entity, and the relation is many-to-one, so at
-			// most one work area is fetched per row.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaEntityFactory))), Relations.WorkAreaEntityUsingWaId, 64, 60, 0, null, null, null, null, "WorkArea", RelationType.ManyToOne); }
+			// The relation is many-to-one, so at most one work area is fetched per row.
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkAreaEntityFactory))), Relations.WorkAreaEntityUsingWaId, (int)CydeRex.Shared.Dal.EntityType.WorkAreaNewItemEntity, (int)CydeRex.Shared.Dal.EntityType.WorkAreaEntity, 0, null, null, null, null, "WorkArea", RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>
