@@ -63,7 +63,7 @@ namespace CydeRex.Dw.Dal.FactoryClasses
 		{
 			// The provider can return a more specific factory for a subtype row. A null result
 			// means no better match was found.
-			IEntityFactory2 toReturn = (IEntityFactory2)InheritanceInfoProviderSingleton.GetInstance().GetEntityFactory(this._entityName, fieldValues, entityFieldStartIndexesPerEntity);
+			IEntityFactory2 toReturn = InheritanceInfoProviderSingleton.GetInstance().GetEntityFactory(this._entityName, fieldValues, entityFieldStartIndexesPerEntity);
 			if(toReturn==null)
 			{
 				// Falling back to this factory means rows outside any hierarchy, or with no

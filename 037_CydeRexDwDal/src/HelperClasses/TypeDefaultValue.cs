@@ -47,7 +47,7 @@ namespace CydeRex.Dw.Dal.HelperClasses
 					toReturn = string.Empty;
 					break;
 				case System.TypeCode.Boolean:
-					toReturn = (bool)false;
+					toReturn = false;
 					break;
 				case System.TypeCode.Byte:
 					toReturn = (byte)0;
@@ -61,13 +61,13 @@ namespace CydeRex.Dw.Dal.HelperClasses
 					toReturn = 0.0M;
 					break;
 				case System.TypeCode.Double:
-					toReturn = (double)0.0;
+					toReturn = 0.0;
 					break;
 				case System.TypeCode.Int16:
 					toReturn = (short)0;
 					break;
 				case System.TypeCode.Int32:
-					toReturn = (int)0;
+					toReturn = 0;
 					break;
 				case System.TypeCode.Int64:
 					toReturn = (long)0;

@@ -514,7 +514,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		public static Dictionary<string, string> CustomProperties {get { return _customProperties;}}
 
 		/// <summary>Returns a prefetch path element object which will make the DataAccessAdapter prefetch all (directly) related entities of type 'AllowanceBatchDetail'.</summary>
-		public static IPrefetchPathElement2 PrefetchPathAllowanceBatchDetail { get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((IEntityCollection2)(new EntityCollection<AllowanceBatchDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AllowanceBatchDetailEntityFactory)))), (IEntityRelation)AllowanceBatchHeaderEntity.Relations.AllowanceBatchDetailEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.AllowanceBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.AllowanceBatchDetailEntity, 0, null, null, null, null, "AllowanceBatchDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathAllowanceBatchDetail { get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((IEntityCollection2)(new EntityCollection<AllowanceBatchDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AllowanceBatchDetailEntityFactory)))), AllowanceBatchHeaderEntity.Relations.AllowanceBatchDetailEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.AllowanceBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.AllowanceBatchDetailEntity, 0, null, null, null, null, "AllowanceBatchDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 		/// <summary>Returns a prefetch path element object which will make the DataAccessAdapter prefetch all related entities of type 'Product', walked via AllowanceBatchDetail</summary>
 		public static IPrefetchPathElement2 PrefetchPathProductCollectionViaAllowanceBatchDetail
 		{
@@ -532,7 +532,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			}
 		}
 		/// <summary>Returns a prefetch path element object which will make the DataAccessAdapter prefetch all (directly) related entities of type 'Supplier'.</summary>
-		public static IPrefetchPathElement2 PrefetchPathSupplier { get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SupplierEntityFactory)))), (IEntityRelation)AllowanceBatchHeaderEntity.Relations.SupplierEntityUsingSupplierId, (int)CydeRex.Shared.Dal.EntityType.AllowanceBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.SupplierEntity, 0, null, null, null, null, "Supplier", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathSupplier { get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SupplierEntityFactory)))), AllowanceBatchHeaderEntity.Relations.SupplierEntityUsingSupplierId, (int)CydeRex.Shared.Dal.EntityType.AllowanceBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.SupplierEntity, 0, null, null, null, null, "Supplier", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>The custom properties for this entity type.</summary>
 		[Browsable(false), XmlIgnore]

@@ -672,7 +672,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Batch items are prefetched as one-to-many through the composite BatchId/StoreId
 			// relation.
-			get { return new PrefetchPathElement2(new EntityCollection<BatchItemEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(BatchItemEntityFactory))), Relations.BatchItemEntityUsingBatchIdStoreId, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, 0, null, null, null, null, "BatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<BatchItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BatchItemEntityFactory))), Relations.BatchItemEntityUsingBatchIdStoreId, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, 0, null, null, null, null, "BatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary> Returns a new IRelationPredicateBucket object which contains information to retrieve the related entities collection object mapped onto an m:n relation as collectionproperty on this entity using a relation bucket</summary>
@@ -689,7 +689,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				relations.Add(Relations.BatchItemEntityUsingBatchIdStoreId, "BatchEntity__", "BatchItem_", JoinHint.None);
 				relations.Add(BatchItemEntity.Relations.BatchReasonCodeMasterEntityUsingReasonCode, "BatchItem_", string.Empty, JoinHint.None);
 
-				return new PrefetchPathElement2(new EntityCollection<BatchReasonCodeMasterEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(BatchReasonCodeMasterEntityFactory))), 
+				return new PrefetchPathElement2(new EntityCollection<BatchReasonCodeMasterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BatchReasonCodeMasterEntityFactory))), 
 					relation, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, 0, null, null, 
 					relations, null, "BatchReasonCodeMasterCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
 			}
@@ -707,7 +707,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				relations.Add(Relations.BatchItemEntityUsingBatchIdStoreId, "BatchEntity__", "BatchItem_", JoinHint.None);
 				relations.Add(BatchItemEntity.Relations.DepartmentEntityUsingDepartmentId, "BatchItem_", string.Empty, JoinHint.None);
 
-				return new PrefetchPathElement2(new EntityCollection<DepartmentEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))), 
+				return new PrefetchPathElement2(new EntityCollection<DepartmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))), 
 					relation, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, 
 					relations, null, "DepartmentCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
 			}
@@ -725,7 +725,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				relations.Add(Relations.BatchItemEntityUsingBatchIdStoreId, "BatchEntity__", "BatchItem_", JoinHint.None);
 				relations.Add(BatchItemEntity.Relations.ProductEntityUsingUpc, "BatchItem_", string.Empty, JoinHint.None);
 
-				return new PrefetchPathElement2(new EntityCollection<ProductEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))), 
+				return new PrefetchPathElement2(new EntityCollection<ProductEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))), 
 					relation, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, 
 					relations, null, "ProductCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
 			}
@@ -870,7 +870,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 					// SetContainingEntityInfo ties the collection to this batch under the name
 					// "Batch", so items added here are linked back to it. The m:n collections get
 					// no such link because they are read-only.
-					_batchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchItemEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(BatchItemEntityFactory)));
+					_batchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BatchItemEntityFactory)));
 					_batchItem.SetContainingEntityInfo(this, "Batch");
 				}
 				return _batchItem;
@@ -885,7 +885,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				if(_batchReasonCodeMasterCollectionViaBatchItem==null)
 				{
-					_batchReasonCodeMasterCollectionViaBatchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchReasonCodeMasterEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(BatchReasonCodeMasterEntityFactory)));
+					_batchReasonCodeMasterCollectionViaBatchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchReasonCodeMasterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BatchReasonCodeMasterEntityFactory)));
 					// The collection is read-only from creation. SetRelatedEntityProperty is the
 					// path that adds to it.
 					_batchReasonCodeMasterCollectionViaBatchItem.IsReadOnly=true;
@@ -902,7 +902,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				if(_departmentCollectionViaBatchItem==null)
 				{
-					_departmentCollectionViaBatchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<DepartmentEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory)));
+					_departmentCollectionViaBatchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<DepartmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory)));
 					_departmentCollectionViaBatchItem.IsReadOnly=true;
 				}
 				return _departmentCollectionViaBatchItem;
@@ -917,7 +917,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				if(_productCollectionViaBatchItem==null)
 				{
-					_productCollectionViaBatchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory)));
+					_productCollectionViaBatchItem = new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory)));
 					_productCollectionViaBatchItem.IsReadOnly=true;
 				}
 				return _productCollectionViaBatchItem;

@@ -995,25 +995,25 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			// Each get builds a new path element and collection, so callers can change the result
 			// without affecting later reads.
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BatchEntityFactory))), (IEntityRelation)Relations.BatchEntityUsingBatchIdStoreId, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, 0, null, null, null, null, "Batch", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BatchEntityFactory))), Relations.BatchEntityUsingBatchIdStoreId, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, 0, null, null, null, null, "Batch", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'BatchReasonCodeMaster' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathBatchReasonCodeMaster
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BatchReasonCodeMasterEntityFactory))), (IEntityRelation)Relations.BatchReasonCodeMasterEntityUsingReasonCode, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, 0, null, null, null, null, "BatchReasonCodeMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BatchReasonCodeMasterEntityFactory))), Relations.BatchReasonCodeMasterEntityUsingReasonCode, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, 0, null, null, null, null, "BatchReasonCodeMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Department' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathDepartment
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))), (IEntityRelation)Relations.DepartmentEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, null, null, "Department", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))), Relations.DepartmentEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, null, null, "Department", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Product' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathProduct
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))), (IEntityRelation)Relations.ProductEntityUsingUpc, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))), Relations.ProductEntityUsingUpc, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>The relations object holding all relations of this entity with other entity classes.</summary>

@@ -508,7 +508,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <summary> The IPrefetchPathElement2 object for the BatchItem relation.</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 PrefetchPathBatchItem
 		{
-			get	{ return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchItemEntity>((SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2)SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BatchItemEntityFactory))), Relations.BatchItemEntityUsingReasonCode, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, 0, null, null, null, null, "BatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchItemEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BatchItemEntityFactory))), Relations.BatchItemEntityUsingReasonCode, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, 0, null, null, null, null, "BatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		/// <summary> The IPrefetchPathElement2 object for the BatchCollectionViaBatchItem relations.</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 PrefetchPathBatchCollectionViaBatchItem
@@ -525,7 +525,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				// The target side has no alias (string.Empty), matching the GetRelationInfo bucket
 				// built for this same path.
 				relations.Add(BatchItemEntity.Relations.BatchEntityUsingBatchIdStoreId, "BatchItem_", string.Empty, SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchEntity>((SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2)SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BatchEntityFactory))), tmpEntityRelation, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, 0, null, null, relations, null, "BatchCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BatchEntityFactory))), tmpEntityRelation, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, 0, null, null, relations, null, "BatchCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
 			}
 		}
 		/// <summary> The IPrefetchPathElement2 object for the DepartmentCollectionViaBatchItem relations.</summary>
@@ -538,7 +538,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				tmpEntityRelation.SetAliases(string.Empty, "BatchItem_");
 				relations.Add(Relations.BatchItemEntityUsingReasonCode, "BatchReasonCodeMasterEntity__", "BatchItem_", SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
 				relations.Add(BatchItemEntity.Relations.DepartmentEntityUsingDepartmentId, "BatchItem_", string.Empty, SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<DepartmentEntity>((SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2)SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.DepartmentEntityFactory))), tmpEntityRelation, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, relations, null, "DepartmentCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<DepartmentEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.DepartmentEntityFactory))), tmpEntityRelation, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, 0, null, null, relations, null, "DepartmentCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
 			}
 		}
 		/// <summary> The IPrefetchPathElement2 object for the ProductCollectionViaBatchItem relations.</summary>
@@ -551,7 +551,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				tmpEntityRelation.SetAliases(string.Empty, "BatchItem_");
 				relations.Add(Relations.BatchItemEntityUsingReasonCode, "BatchReasonCodeMasterEntity__", "BatchItem_", SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
 				relations.Add(BatchItemEntity.Relations.ProductEntityUsingUpc, "BatchItem_", string.Empty, SD.LLBLGen.Pro.ORMSupportClasses.JoinHint.None);
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductEntity>((SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2)SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductEntityFactory))), tmpEntityRelation, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, relations, null, "ProductCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new CydeRex.Shared.Dal.HelperClasses.EntityCollection<ProductEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductEntityFactory))), tmpEntityRelation, (int)CydeRex.Shared.Dal.EntityType.BatchReasonCodeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, relations, null, "ProductCollectionViaBatchItem", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); 
 			}
 		}
 

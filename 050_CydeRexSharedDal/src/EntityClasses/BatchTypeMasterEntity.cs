@@ -448,14 +448,14 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 			// Each read builds a new element with its own empty collection, so elements are never
 			// shared between prefetch paths.
 			get { return new PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BatchEntityFactory))),
-					Relations.BatchEntityUsingBatchType, (int)CydeRex.Shared.Dal.EntityType.BatchTypeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, 0, null, null, null, null, "Batch", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+					Relations.BatchEntityUsingBatchType, (int)CydeRex.Shared.Dal.EntityType.BatchTypeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchEntity, 0, null, null, null, null, "Batch", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns prefetch path element to use in a prefetch path, which will prefetch the related entities of type 'BatchDescriptionMaster'</summary>
 		public static IPrefetchPathElement2 PrefetchPathBatchDescriptionMaster
 		{
 			get { return new PrefetchPathElement2(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<BatchDescriptionMasterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.BatchDescriptionMasterEntityFactory))),
-					Relations.BatchDescriptionMasterEntityUsingBatchType, (int)CydeRex.Shared.Dal.EntityType.BatchTypeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchDescriptionMasterEntity, 0, null, null, null, null, "BatchDescriptionMaster", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+					Relations.BatchDescriptionMasterEntityUsingBatchType, (int)CydeRex.Shared.Dal.EntityType.BatchTypeMasterEntity, (int)CydeRex.Shared.Dal.EntityType.BatchDescriptionMasterEntity, 0, null, null, null, null, "BatchDescriptionMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		
 		/// <summary>Contains the static member names of the members of this entity type.</summary>

@@ -932,7 +932,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			get
 			{
 				return new PrefetchPathElement2( new EntityCollection<BatchItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BatchItemEntityFactory))),
-					(IEntityRelation)DepartmentEntity.Relations.BatchItemEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, 0, null, null, null, null, "BatchItem", RelationType.OneToMany);
+					DepartmentEntity.Relations.BatchItemEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.BatchItemEntity, 0, null, null, null, null, "BatchItem", RelationType.OneToMany);
 			}
 		}
 
@@ -944,7 +944,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			get
 			{
 				return new PrefetchPathElement2( new EntityCollection<ProductEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))),
-					(IEntityRelation)DepartmentEntity.Relations.ProductEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", RelationType.OneToMany);
+					DepartmentEntity.Relations.ProductEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", RelationType.OneToMany);
 			}
 		}
 
@@ -1071,7 +1071,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				// A non-generic collection is used for the single-entity m:1 path. The result is
 				// assigned to MajorDepartment rather than added to a list.
 				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(MajorDepartmentEntityFactory))),
-					(IEntityRelation)DepartmentEntity.Relations.MajorDepartmentEntityUsingMajorDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.MajorDepartmentEntity, 0, null, null, null, null, "MajorDepartment", RelationType.ManyToOne);
+					DepartmentEntity.Relations.MajorDepartmentEntityUsingMajorDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.MajorDepartmentEntity, 0, null, null, null, null, "MajorDepartment", RelationType.ManyToOne);
 			}
 		}
 
@@ -1084,7 +1084,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				// The 1:1 path to DefaultMarkup joins on DepartmentId on both sides.
 				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DefaultMarkupEntityFactory))),
-					(IEntityRelation)DepartmentEntity.Relations.DefaultMarkupEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.DefaultMarkupEntity, 0, null, null, null, null, "DefaultMarkup", RelationType.OneToOne);
+					DepartmentEntity.Relations.DefaultMarkupEntityUsingDepartmentId, (int)CydeRex.Shared.Dal.EntityType.DepartmentEntity, (int)CydeRex.Shared.Dal.EntityType.DefaultMarkupEntity, 0, null, null, null, null, "DefaultMarkup", RelationType.OneToOne);
 			}
 		}
 

@@ -587,7 +587,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<ProductBatchDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchDetailEntityFactory))), (IEntityRelation)Relations.ProductBatchDetailEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchDetailEntity, 0, null, null, null, null, "ProductBatchDetail", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<ProductBatchDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchDetailEntityFactory))), Relations.ProductBatchDetailEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchDetailEntity, 0, null, null, null, null, "ProductBatchDetail", RelationType.OneToMany);
 			}
 		}
 
@@ -596,7 +596,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<ProductBatchLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchLogEntityFactory))), (IEntityRelation)Relations.ProductBatchLogEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchLogEntity, 0, null, null, null, null, "ProductBatchLog", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<ProductBatchLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchLogEntityFactory))), Relations.ProductBatchLogEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchLogEntity, 0, null, null, null, null, "ProductBatchLog", RelationType.OneToMany);
 			}
 		}
 
@@ -605,7 +605,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<ProductBatchStoreEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchStoreEntityFactory))), (IEntityRelation)Relations.ProductBatchStoreEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchStoreEntity, 0, null, null, null, null, "ProductBatchStore", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<ProductBatchStoreEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchStoreEntityFactory))), Relations.ProductBatchStoreEntityUsingBatchId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchStoreEntity, 0, null, null, null, null, "ProductBatchStore", RelationType.OneToMany);
 			}
 		}
 
@@ -635,7 +635,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				// Uses a non-generic EntityCollection because the many-to-one side yields at most
 				// one type entity per header, which is then set through SetRelatedEntityProperty.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchTypeEntityFactory))), (IEntityRelation)Relations.ProductBatchTypeEntityUsingProductBatchTypeId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchTypeEntity, 0, null, null, null, null, "ProductBatchType", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ProductBatchTypeEntityFactory))), Relations.ProductBatchTypeEntityUsingProductBatchTypeId, (int)CydeRex.Shared.Dal.EntityType.ProductBatchHeaderEntity, (int)CydeRex.Shared.Dal.EntityType.ProductBatchTypeEntity, 0, null, null, null, null, "ProductBatchType", RelationType.ManyToOne);
 			}
 		}
 

@@ -568,7 +568,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		/// <returns>True if the value is null, false otherwise</returns>
 		public bool TestOriginalFieldValueForNull(ProductBatchStoreFieldIndex fieldIndex)
 		{
-			return (bool)this.Fields[(int)fieldIndex].IsNull;
+			return this.Fields[(int)fieldIndex].IsNull;
 		}
 
 

@@ -428,10 +428,10 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			// the collections are enqueued in AddToMemberEntityCollectionsQueue: Product, Brand,
 			// Department, ProductType. A false flag yields null, which leaves that collection to
 			// be created lazily by its property.
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<ProductEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<BrandEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(BrandEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<DepartmentEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<ProductTypeEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ProductTypeEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<ProductEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<BrandEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BrandEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<DepartmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<ProductTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductTypeEntityFactory))) : null);
 		}
 
 		/// <summary>Gets all related data objects, which are referenced by properties with a target kind of EntityCollection, e.g. this TypedEntity references a number of data objects. These data objects are returned in a dictionary with their member collection name as the key, e.g. an OrderEntity instance will result in a dictionary with a key "OrderDetails" (an EntityCollection) and "Customer" (an EntityRef) </summary>
@@ -650,7 +650,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				// linked through their ProductStatus_ member.
 				if(_product==null)
 				{
-					_product = new EntityCollection<ProductEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory)));
+					_product = new EntityCollection<ProductEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductEntityFactory)));
 					_product.SetContainingEntityInfo(this, "ProductStatus_");
 				}
 				return _product;
@@ -666,7 +666,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				if(_brandCollectionViaProduct==null)
 				{
-					_brandCollectionViaProduct = new EntityCollection<BrandEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(BrandEntityFactory)));
+					_brandCollectionViaProduct = new EntityCollection<BrandEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BrandEntityFactory)));
 					// Collections reached through Product are set read-only at creation; they are
 					// filled by fetches or SetRelatedEntityProperty, not by callers.
 					_brandCollectionViaProduct.IsReadOnly = true;
@@ -684,7 +684,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				if(_departmentCollectionViaProduct==null)
 				{
-					_departmentCollectionViaProduct = new EntityCollection<DepartmentEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory)));
+					_departmentCollectionViaProduct = new EntityCollection<DepartmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory)));
 					_departmentCollectionViaProduct.IsReadOnly = true;
 				}
 				return _departmentCollectionViaProduct;
@@ -700,7 +700,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 			{
 				if(_productTypeCollectionViaProduct==null)
 				{
-					_productTypeCollectionViaProduct = new EntityCollection<ProductTypeEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ProductTypeEntityFactory)));
+					_productTypeCollectionViaProduct = new EntityCollection<ProductTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ProductTypeEntityFactory)));
 					_productTypeCollectionViaProduct.IsReadOnly = true;
 				}
 				return _productTypeCollectionViaProduct;

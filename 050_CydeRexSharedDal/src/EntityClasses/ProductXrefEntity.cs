@@ -482,7 +482,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'ShipTypeMaster' for this entity.</summary>
 		/// <returns> Prefetch path element</returns>
-		public static IPrefetchPathElement2 PrefetchPathShipTypeMaster { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ShipTypeMasterEntityFactory))), (IEntityRelation)Relations.ShipTypeMasterEntityUsingShipType, (int)CydeRex.Shared.Dal.EntityType.ProductXrefEntity, (int)CydeRex.Shared.Dal.EntityType.ShipTypeMasterEntity, 0, null, null, null, null, "ShipTypeMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathShipTypeMaster { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ShipTypeMasterEntityFactory))), Relations.ShipTypeMasterEntityUsingShipType, (int)CydeRex.Shared.Dal.EntityType.ProductXrefEntity, (int)CydeRex.Shared.Dal.EntityType.ShipTypeMasterEntity, 0, null, null, null, null, "ShipTypeMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		

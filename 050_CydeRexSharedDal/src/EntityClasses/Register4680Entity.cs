@@ -525,7 +525,7 @@ namespace CydeRex.Shared.Dal.EntityClasses {
 			// A fresh collection and path element are built on each get, so each prefetch path
 			// owns its own container and alias.
 			get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2) // createing a new parent container for this subpath so we can set the alias name
-				new CydeRex.Shared.Dal.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)Relations.ProductEntityUsingUpc, (int)CydeRex.Shared.Dal.EntityType.Register4680Entity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+				new CydeRex.Shared.Dal.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ProductEntityFactory))), Relations.ProductEntityUsingUpc, (int)CydeRex.Shared.Dal.EntityType.Register4680Entity, (int)CydeRex.Shared.Dal.EntityType.ProductEntity, 0, null, null, null, null, "Product", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets the custom properties for a particular type. Is executed before the fieldsCustomProperties of this element and then recursively the partitions custom properties.</summary>

@@ -360,7 +360,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2 CreateEntityFactory()
 		{
 			// The factory comes from the shared cache rather than a new instance on each call.
-			return (SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2)SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ReturnDetailEntityFactory));
+			return SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.ReturnDetailEntityFactory));
 		}
 		#endregion
 

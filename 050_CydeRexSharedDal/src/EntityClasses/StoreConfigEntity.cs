@@ -538,7 +538,7 @@ namespace CydeRex.Shared.Dal.EntityClasses
 				// This is a 1:n path with 0 as the item limit, which in LLBLGen means no limit.
 				// The name "MultiStoreSupplier" must match the case label in SetRelatedEntity, or
 				// prefetched rows are not attached.
-				return new PrefetchPathElement2((IEntityCollection2)(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<MultiStoreSupplierEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.MultiStoreSupplierEntityFactory)))), (IEntityRelation)StoreConfigEntity.Relations.MultiStoreSupplierEntityUsingStoreId, (int)CydeRex.Shared.Dal.EntityType.StoreConfigEntity, (int)CydeRex.Shared.Dal.EntityType.MultiStoreSupplierEntity, 0, null, null, null, null, "MultiStoreSupplier", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2((IEntityCollection2)(new CydeRex.Shared.Dal.HelperClasses.EntityCollection<MultiStoreSupplierEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CydeRex.Shared.Dal.FactoryClasses.MultiStoreSupplierEntityFactory)))), StoreConfigEntity.Relations.MultiStoreSupplierEntityUsingStoreId, (int)CydeRex.Shared.Dal.EntityType.StoreConfigEntity, (int)CydeRex.Shared.Dal.EntityType.MultiStoreSupplierEntity, 0, null, null, null, null, "MultiStoreSupplier", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

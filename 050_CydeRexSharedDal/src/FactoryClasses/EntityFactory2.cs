@@ -52,7 +52,7 @@ namespace CydeRex.Shared.Dal.FactoryClasses
 		{
 			// The provider picks a subtype factory from the fetched field values and the
 			// per-entity start indexes into that array.
-			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2 toReturn = (SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2)CydeRex.Shared.Dal.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetEntityFactory(_entityName, fieldValues, entityFieldStartIndexesPerEntity);
+			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2 toReturn = CydeRex.Shared.Dal.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetEntityFactory(_entityName, fieldValues, entityFieldStartIndexesPerEntity);
 			// A null result means no more specific subtype matched, so this factory is used for
 			// the row itself.
 			if(toReturn == null)

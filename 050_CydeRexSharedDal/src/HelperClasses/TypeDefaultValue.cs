@@ -56,13 +56,13 @@ namespace CydeRex.Shared.Dal.HelperClasses
 					toReturn = (decimal)0.0;
 					break;
 				case TypeCode.Double:
-					toReturn = (double)0.0;
+					toReturn = 0.0;
 					break;
 				case TypeCode.Int16:
 					toReturn = (Int16)0;
 					break;
 				case TypeCode.Int32:
-					toReturn = (Int32)0;
+					toReturn = 0;
 					break;
 				case TypeCode.Int64:
 					toReturn = (Int64)0;

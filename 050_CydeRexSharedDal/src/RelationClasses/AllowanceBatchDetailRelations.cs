@@ -36,7 +36,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// Each detail belongs to one allowance batch header through BatchId, and the
 				// foreign key lies on the detail.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "AllowanceBatchHeader", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "AllowanceBatchHeader", false);
 				// The primary key field on the header comes first and the foreign key field on the
 				// detail second.
 				relation.AddEntityFieldPair(HelperClasses.AllowanceBatchHeaderFields.BatchId, HelperClasses.AllowanceBatchDetailFields.BatchId);
@@ -55,7 +55,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// A second many to one link ties the detail to a product by Upc, so one detail row
 				// refers to both a batch and a product.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "Product", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Product", false);
 				// This uses the same Upc field pairing as the cost adjustment and tag links to
 				// Product.
 				relation.AddEntityFieldPair(HelperClasses.ProductFields.Upc, HelperClasses.AllowanceBatchDetailFields.Upc);

@@ -39,7 +39,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// A department owns many batch items through DepartmentId; the true flag puts the
 				// primary key on the department.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToMany, "BatchItem", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "BatchItem", true);
 				relation.AddEntityFieldPair(HelperClasses.DepartmentFields.DepartmentId, HelperClasses.BatchItemFields.DepartmentId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DepartmentEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("BatchItemEntity", false);
@@ -56,7 +56,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// The same DepartmentId key also groups products, so one department may have both
 				// products and batch items.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToMany, "Product", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Product", true);
 				relation.AddEntityFieldPair(HelperClasses.DepartmentFields.DepartmentId, HelperClasses.ProductFields.DepartmentId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DepartmentEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductEntity", false);
@@ -73,7 +73,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// OneToOne means each department has at most one default markup row sharing its
 				// DepartmentId; a second row with the same id would break that rule.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToOne, "DefaultMarkup", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "DefaultMarkup", true);
 				relation.AddEntityFieldPair(HelperClasses.DepartmentFields.DepartmentId, HelperClasses.DefaultMarkupFields.DepartmentId);
 				// In the first three links the department is the primary key side, so the true
 				// flag sits on the primary key side.
@@ -93,7 +93,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 				// This link runs the other way: the department holds MajorDepartmentId as a
 				// foreign key, so the flag is false and the major department is the primary key
 				// side.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "MajorDepartment", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "MajorDepartment", false);
 				// Here the MajorDepartment key comes first and the Department foreign key field
 				// second.
 				relation.AddEntityFieldPair(HelperClasses.MajorDepartmentFields.MajorDepartmentId, HelperClasses.DepartmentFields.MajorDepartmentId);

@@ -38,7 +38,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// A header owns many detail rows sharing its BatchId; the true flag puts the
 				// primary key on the header.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToMany, "ProductBatchDetail", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ProductBatchDetail", true);
 				// The header key comes first and the child foreign key second, the same order used
 				// in the log and store links below.
 				relation.AddEntityFieldPair(HelperClasses.ProductBatchHeaderFields.BatchId, HelperClasses.ProductBatchDetailFields.BatchId);
@@ -57,7 +57,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// Log rows use the same BatchId key as the details, so a single prefetch of the
 				// header can load details, logs and store rows.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToMany, "ProductBatchLog", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ProductBatchLog", true);
 				relation.AddEntityFieldPair(HelperClasses.ProductBatchHeaderFields.BatchId, HelperClasses.ProductBatchLogFields.BatchId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchHeaderEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchLogEntity", false);
@@ -73,7 +73,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			get
 			{
 				// Store rows attach the batch to stores through the same BatchId.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToMany, "ProductBatchStore", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ProductBatchStore", true);
 				relation.AddEntityFieldPair(HelperClasses.ProductBatchHeaderFields.BatchId, HelperClasses.ProductBatchStoreFields.BatchId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchHeaderEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchStoreEntity", false);
@@ -90,7 +90,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// This link is the reverse of the one in ProductBatchTypeRelations: the header
 				// holds ProductBatchTypeId as a foreign key, so the flag is false here.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "ProductBatchType", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "ProductBatchType", false);
 				relation.AddEntityFieldPair(HelperClasses.ProductBatchTypeFields.ProductBatchTypeId, HelperClasses.ProductBatchHeaderFields.ProductBatchTypeId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductBatchTypeEntity", false);
 				// True moves to the foreign key side because the header owns this class.

@@ -34,7 +34,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// OneToMany with the final flag true puts the primary key on this side; one batch
 				// type serves many product batch headers.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.OneToMany, "ProductBatchHeader", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ProductBatchHeader", true);
 				// The type's own key comes first and the header foreign key second, mirroring the
 				// many to one link declared in ProductBatchHeaderRelations.
 				relation.AddEntityFieldPair(HelperClasses.ProductBatchTypeFields.ProductBatchTypeId, HelperClasses.ProductBatchHeaderFields.ProductBatchTypeId);

@@ -35,7 +35,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// ManyToOne with the final flag false marks this side as holding the foreign key;
 				// Upc on the cost adjustment points at the Upc key of a product.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "Product", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Product", false);
 				// The primary key field goes first and the foreign key field second; swapping them
 				// would reverse the join direction.
 				relation.AddEntityFieldPair(HelperClasses.ProductFields.Upc, HelperClasses.ProductCostAdjustmentFields.Upc);

@@ -36,7 +36,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// Each tag row points at one product through Upc, with the foreign key held on the
 				// tag row.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "Product", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Product", false);
 				// The Product key comes first and the ProductTag field second.
 				relation.AddEntityFieldPair(HelperClasses.ProductFields.Upc, HelperClasses.ProductTagFields.Upc);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ProductEntity", false);
@@ -54,7 +54,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// The second link points at one tag through TagId; together the two links let a
 				// product reach its tags and a tag reach its products.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "Tag", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Tag", false);
 				// The Tag key comes first and the ProductTag foreign key second.
 				relation.AddEntityFieldPair(HelperClasses.TagFields.TagId, HelperClasses.ProductTagFields.TagId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("TagEntity", false);

@@ -35,7 +35,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// Many receive details belong to one header through ReceiveId, with the foreign
 				// key on the detail.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "ReceiveHeader", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "ReceiveHeader", false);
 				// The header key comes first and the detail field second; reversing them would
 				// swap which side the join treats as the primary key.
 				relation.AddEntityFieldPair(HelperClasses.ReceiveHeaderFields.ReceiveId, HelperClasses.ReceiveDetailFields.ReceiveId);

@@ -35,7 +35,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// Return details are joined to a receive header by ReceiveId, the same key that
 				// receive details use, so both kinds of detail hang off one header.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "ReceiveHeader", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "ReceiveHeader", false);
 				// The header key comes first and the detail foreign key second; this order sets
 				// which side is the primary key side.
 				relation.AddEntityFieldPair(HelperClasses.ReceiveHeaderFields.ReceiveId, HelperClasses.ReturnDetailFields.ReceiveId);

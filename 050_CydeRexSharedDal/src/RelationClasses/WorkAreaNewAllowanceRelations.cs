@@ -35,7 +35,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// Many new allowance rows may point at one work area through WaId; the false flag
 				// places the foreign key on this entity.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "WorkArea", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "WorkArea", false);
 				// AddEntityFieldPair takes the primary key field first and the foreign key field
 				// second.
 				relation.AddEntityFieldPair(HelperClasses.WorkAreaFields.WaId, HelperClasses.WorkAreaNewAllowanceFields.WaId);

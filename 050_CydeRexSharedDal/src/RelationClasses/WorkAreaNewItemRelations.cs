@@ -34,7 +34,7 @@ namespace  CydeRex.Shared.Dal.RelationClasses
 			{
 				// New items point at one work area by WaId, the same key the new allowance rows
 				// use.
-				IEntityRelation relation = new EntityRelation((RelationType)RelationType.ManyToOne, "WorkArea", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "WorkArea", false);
 				// The work area key comes first and the new item foreign key second.
 				relation.AddEntityFieldPair(HelperClasses.WorkAreaFields.WaId, HelperClasses.WorkAreaNewItemFields.WaId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("WorkAreaEntity", false);

@@ -55,13 +55,13 @@ namespace WELVANIX.Data.Dal.HelperClasses
 					toReturn = 0.0m;
 					break;
 				case TypeCode.Double:
-					toReturn = (double)0.0;
+					toReturn = 0.0;
 					break;
 				case TypeCode.Int16:
 					toReturn = (Int16)0;
 					break;
 				case TypeCode.Int32:
-					toReturn = (Int32)0;
+					toReturn = 0;
 					break;
 				case TypeCode.Int64:
 					toReturn = (Int64)0;
