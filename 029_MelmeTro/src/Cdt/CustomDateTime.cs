@@ -2,8 +2,8 @@ using System;
 
 namespace Cdt
 {
-	/// <summary>The date value of the file-time formatters (see rqo40A.JC).</summary>
-	public class CustomDateTime : rqo40A.JC
+	/// <summary>The date value of the file-time formatters (see rqo40A.EngineDateTime).</summary>
+	public class CustomDateTime : rqo40A.EngineDateTime
 	{
 		public CustomDateTime(DateTime value) : base(value) { }
 

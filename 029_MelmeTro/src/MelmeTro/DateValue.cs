@@ -2,8 +2,8 @@ using System;
 
 namespace MelmeTro
 {
-	/// <summary>The date value of the date formatters (see rqo40A.JC).</summary>
-	public class DateValue : rqo40A.JC
+	/// <summary>The date value of the date formatters (see rqo40A.EngineDateTime).</summary>
+	public class DateValue : rqo40A.EngineDateTime
 	{
 		public DateValue(DateTime value) : base(value) { }
 

@@ -8,7 +8,7 @@ namespace MelmeTro
 	/// </summary>
 	public class Helpers : rqo40A.Jr
 	{
-		public static new DateValue U(string value, rqo40A.JC defaultValue, string format)
+		public static new DateValue U(string value, rqo40A.EngineDateTime defaultValue, string format)
 		{
 			return NU(value) ? new DateValue(defaultValue.Value) : DateValue.N(value, format);
 		}

@@ -146,10 +146,10 @@ namespace rqo40A
 		}
 
 		/// <summary>Parses a date in the given format (or any format when none), else the default.</summary>
-		public static JC U(string value, JC defaultValue, string format)
+		public static EngineDateTime U(string value, EngineDateTime defaultValue, string format)
 		{
 			if (NU(value)) return defaultValue;
-			return JC.N(value, format);
+			return EngineDateTime.N(value, format);
 		}
 
 		/// <summary>Joins the values of nested lists with the delimiter.</summary>

@@ -1553,7 +1553,7 @@ namespace rqo40A
 				queryOp = "LIKE";
 			}
 			// Each value is converted according to the column's data type and then quoted. Date
-			// parsing goes through JC, and its failure behaviour is whatever JC does.
+			// parsing goes through EngineDateTime, and its failure behaviour is whatever EngineDateTime does.
 			for (int j = 0; j < values.x(); j++)
 			{
 				if (dataType.Equals("datetime"))
@@ -1561,13 +1561,13 @@ namespace rqo40A
 					// Datetimes are formatted to the second and suffixed with "Z". For example, a
 					// value parsed as 2020-01-02 03:04:05 becomes 2020-01-02T03:04:05Z.
 					string format = "yyyy-MM-dd'T'HH:mm:ss";
-					JC date = JC.x((string)values.T(j)).N();
+					EngineDateTime date = EngineDateTime.x((string)values.T(j)).N();
 					values.U(j, date.S(format) + "Z");
 				}
 				else if (dataType.Equals("date"))
 				{
 					string format = "yyyy-MM-dd";
-					JC date = JC.x((string)values.T(j)).N();
+					EngineDateTime date = EngineDateTime.x((string)values.T(j)).N();
 					values.U(j, date.S(format));
 				}
 				else if (dataType.Equals("boolean"))

@@ -8,7 +8,7 @@ namespace MelmeTro.Formatters
 		public static String XSDFORMAT = "yyyy-MM-ddTHH:mm:ss";
 
 		/// <summary>The date value of the formatters that read it through Core.</summary>
-		public class i : rqo40A.JC
+		public class i : rqo40A.EngineDateTime
 		{
 			public i(DateTime value) : base(value) { }
 

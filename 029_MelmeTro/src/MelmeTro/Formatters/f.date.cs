@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters {
 			// Allows zero or one argument, the output format, which defaults to "G".
 			if (param.Length > 1) { throw new RSBException("current_date", "You must set one parameter."); }
 
-			return JC.x().S((param != null && param.Length > 0) ? param[0] : "G");
+			return EngineDateTime.x().S((param != null && param.Length > 0) ? param[0] : "G");
 		}
 		#endregion
 	}
@@ -122,8 +122,8 @@ namespace MelmeTro.Formatters {
 
 			int number = 0;
 			try { number = int.Parse(param[1]); } catch (Exception) { throw new RSBException(Jr.Nl(this), "You must provide an integer. Provided: [" + param[1] + "]."); }
-			JC date;
-			try { date = JC.x(param[2]); } catch (Exception) { throw new RSBException(Jr.Nl(this), "The value is not a valid datetime string. Provided: [" + param[2] + "]."); }
+			EngineDateTime date;
+			try { date = EngineDateTime.x(param[2]); } catch (Exception) { throw new RSBException(Jr.Nl(this), "The value is not a valid datetime string. Provided: [" + param[2] + "]."); }
 			String dateformat = null;
 			if (param.Length > 3) { dateformat = param[3]; }
 

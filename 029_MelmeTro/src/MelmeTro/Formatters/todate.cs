@@ -31,7 +31,7 @@ namespace MelmeTro.Formatters {
 						returnFormat = inputFormat;
 				}
 
-				return rqo40A.Jr.U(aval, rqo40A.JC.x(), inputFormat).S(returnFormat);
+				return rqo40A.Jr.U(aval, rqo40A.EngineDateTime.x(), inputFormat).S(returnFormat);
 			}catch(Exception e){
 				throw new RSBException(Jr.Nl(this), Jr.NS(e));
 			}

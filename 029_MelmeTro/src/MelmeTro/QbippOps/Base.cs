@@ -212,11 +212,11 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal string NormalizeDateTime(string value) {
-			return rqo40A.Jr.NU(value) ? "" : rqo40A.JC.x(value).S("");
+			return rqo40A.Jr.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("");
 		}
 
 		protected internal string NormalizeDate(string value) {
-			return rqo40A.Jr.NU(value) ? "" : rqo40A.JC.x(value).S("yyyy-MM-dd");
+			return rqo40A.Jr.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("yyyy-MM-dd");
 		}
 
 		protected internal string IncludeTagElements(string	ElementName) {

@@ -8,11 +8,11 @@ namespace rqo40A
 	/// means a Windows file time; no format reads any date the invariant culture knows and writes
 	/// the sortable form.
 	/// </summary>
-	public class JC
+	public class EngineDateTime
 	{
 		protected DateTime value;
 
-		public JC(DateTime value)
+		public EngineDateTime(DateTime value)
 		{
 			this.value = value;
 		}
@@ -22,19 +22,19 @@ namespace rqo40A
 			get { return value; }
 		}
 
-		public static JC x()
+		public static EngineDateTime x()
 		{
-			return new JC(DateTime.Now);
+			return new EngineDateTime(DateTime.Now);
 		}
 
-		public static JC x(string text)
+		public static EngineDateTime x(string text)
 		{
-			return new JC(Parse(text, null));
+			return new EngineDateTime(Parse(text, null));
 		}
 
-		public static JC N(string text, string format)
+		public static EngineDateTime N(string text, string format)
 		{
-			return new JC(Parse(text, format));
+			return new EngineDateTime(Parse(text, format));
 		}
 
 		protected static DateTime Parse(string text, string format)
@@ -53,13 +53,13 @@ namespace rqo40A
 			return DateTime.IsLeapYear(year);
 		}
 
-		public JC f(int years) { value = value.AddYears(years); return this; }
-		public JC i(int months) { value = value.AddMonths(months); return this; }
-		public JC U(int days) { value = value.AddDays(days); return this; }
-		public JC T(int hours) { value = value.AddHours(hours); return this; }
-		public JC r(int minutes) { value = value.AddMinutes(minutes); return this; }
-		public JC J(int seconds) { value = value.AddSeconds(seconds); return this; }
-		public JC E(int milliseconds) { value = value.AddMilliseconds(milliseconds); return this; }
+		public EngineDateTime f(int years) { value = value.AddYears(years); return this; }
+		public EngineDateTime i(int months) { value = value.AddMonths(months); return this; }
+		public EngineDateTime U(int days) { value = value.AddDays(days); return this; }
+		public EngineDateTime T(int hours) { value = value.AddHours(hours); return this; }
+		public EngineDateTime r(int minutes) { value = value.AddMinutes(minutes); return this; }
+		public EngineDateTime J(int seconds) { value = value.AddSeconds(seconds); return this; }
+		public EngineDateTime E(int milliseconds) { value = value.AddMilliseconds(milliseconds); return this; }
 
 		/// <summary>Day of the month.</summary>
 		public int i() { return value.Day; }
@@ -71,7 +71,7 @@ namespace rqo40A
 		public int J() { return value.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)value.DayOfWeek; }
 
 		/// <summary>The sign of other less this: below 0 when this is after other.</summary>
-		public int a(JC other)
+		public int a(EngineDateTime other)
 		{
 			return other.value.CompareTo(value);
 		}
@@ -79,7 +79,7 @@ namespace rqo40A
 		/// <summary>
 		/// Other less this in days (0), hours (1), minutes (2), seconds (3) or milliseconds (4).
 		/// </summary>
-		public long U(JC other, int interval)
+		public long U(EngineDateTime other, int interval)
 		{
 			TimeSpan span = other.value - value;
 			switch (interval)
