@@ -122,7 +122,7 @@ namespace rqo40A
 				catch (Exception error)
 				{
 					this.v = requestedVerb;
-					throw new JE(error.Message);
+					throw new EngineException(error.Message);
 				}
 				http.Na(stream);
 			}
@@ -494,7 +494,7 @@ namespace rqo40A
 				// The response text is still captured before rethrowing, so callers can see any
 				// body the server returned with the error.
 				this.o = Jr.NE(http.J(), this.NN);
-				throw new JE(error);
+				throw new EngineException(error);
 			}
 			finally
 			{

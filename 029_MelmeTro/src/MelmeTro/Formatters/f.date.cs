@@ -173,7 +173,7 @@ namespace MelmeTro.Formatters {
 				throw new RSBException("dateadd", "Nanosecond is not yet supported.");
 			// Unknown or null dateparts, where null becomes an empty string, throw.
 			default:
-				throw new JE("Invalid date part string. [" + part + "].");
+				throw new EngineException("Invalid date part string. [" + part + "].");
 			}
 
 			String result;

@@ -17,7 +17,7 @@ namespace MelmeTro.QbOps
         // finally block that closes it.
         OpenQBConnection(ctx, accountobject);
 
-        if(Jr.NU(ctx.GetInput("name"))) throw new JE("Item name is missing.");
+        if(Jr.NU(ctx.GetInput("name"))) throw new EngineException("Item name is missing.");
         accountobject.Name = ctx.GetInput("name");
 
         GetData(ctx, accountobject);
@@ -43,7 +43,7 @@ namespace MelmeTro.QbOps
       }
       catch (Exception er)
       {
-        throw new JE(er);
+        throw new EngineException(er);
       }
       finally
       {

@@ -9,7 +9,7 @@ namespace MelmeTro.QbOps {
              OpenQBConnection(ctx, soadd);
              AddOperation(ctx, soadd);
       }catch(Exception x) {
-        throw new rqo40A.JE(x);
+        throw new rqo40A.EngineException(x);
       } finally {
        // The sales order connection is closed on every path, including after a failed open.
        CloseQBConnection(ctx, soadd);
@@ -44,7 +44,7 @@ namespace MelmeTro.QbOps {
                 // At least one of customername or customerid is required; when both are given, the
                 // name wins and the id is ignored.
                 if (rqo40A.Jr.NU(customer) && rqo40A.Jr.NU(custid)) {
-                    throw new rqo40A.JE("Customer name or id is missing.");
+                    throw new rqo40A.EngineException("Customer name or id is missing.");
                 }
                 if (rqo40A.Jr.NU(customer) == false) {
                     cstmr.NY(customer);
@@ -76,7 +76,7 @@ namespace MelmeTro.QbOps {
                     soadd.UB("FullRequest=True");
                     WriteToFile(ctx, soadd.NH());
                 }
-            } catch (Exception e) { throw new rqo40A.JE(e); } finally {
+            } catch (Exception e) { throw new rqo40A.EngineException(e); } finally {
                 CloseQBConnection(ctx, cstmr);
             }
             

@@ -45,14 +45,14 @@ namespace MelmeTro.QbOps
                 }
                 else
                 {
-                    throw new JE("Please enter the ID of the Sales Receipt you want to retrieve.");
+                    throw new EngineException("Please enter the ID of the Sales Receipt you want to retrieve.");
                 }
             }
             catch (Exception ex)
             {
                 // Every failure, including the missing-ID error just thrown, is wrapped again in
-                // JE before it leaves this method.
-                throw new JE(ex);
+                // EngineException before it leaves this method.
+                throw new EngineException(ex);
             }
             finally
             {
@@ -101,7 +101,7 @@ namespace MelmeTro.QbOps
                 }
                 else
                 {
-                    throw new JE("Please enter the ID of the Sales Receipt you want to update.");
+                    throw new EngineException("Please enter the ID of the Sales Receipt you want to update.");
                 }
 
                 //Get the Name and the ID 
@@ -155,7 +155,7 @@ namespace MelmeTro.QbOps
             }
             catch (Exception e)
             {
-                throw new JE(e);
+                throw new EngineException(e);
             }
             finally
             {

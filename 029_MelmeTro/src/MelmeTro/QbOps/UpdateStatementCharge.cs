@@ -40,7 +40,7 @@ namespace MelmeTro.QbOps
             }
             catch (Exception ex)
             {
-                throw new JE(ex);
+                throw new EngineException(ex);
             }
             finally
             {
@@ -85,7 +85,7 @@ namespace MelmeTro.QbOps
                 // record.
                 if (Jr.NU(id))
                 {
-                    throw new JE("Please enter the ID of the StatementCharge you want to update.");
+                    throw new EngineException("Please enter the ID of the StatementCharge you want to update.");
                 }
                 else
                 {
@@ -107,7 +107,7 @@ namespace MelmeTro.QbOps
             }
             catch (Exception e)
             {
-                throw new JE(e);
+                throw new EngineException(e);
             }
             finally
             {

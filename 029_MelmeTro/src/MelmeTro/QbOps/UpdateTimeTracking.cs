@@ -39,7 +39,7 @@ namespace MelmeTro.QbOps
                 // block still closes the connection.
                 if (Jr.NU(ctx.GetInput("id")))
                 {
-                    throw new JE("Please enter the ID of the TimeTracking you want to update.");
+                    throw new EngineException("Please enter the ID of the TimeTracking you want to update.");
                 }
                 else
                 {
@@ -61,7 +61,7 @@ namespace MelmeTro.QbOps
             }
             catch (Exception ex)
             {
-                throw new JE(ex);
+                throw new EngineException(ex);
             }
             finally
             {

@@ -43,7 +43,7 @@ namespace MelmeTro.QbOps
                 }
                 else
                 {
-                    throw new JE("Please enter the ID of the Vendor you want to update.");
+                    throw new EngineException("Please enter the ID of the Vendor you want to update.");
                 }
 
                 GetData(ctx, inqbObj);
@@ -60,7 +60,7 @@ namespace MelmeTro.QbOps
             }
             catch (Exception ex)
             {
-                throw new JE(ex);
+                throw new EngineException(ex);
             }
             finally
             {

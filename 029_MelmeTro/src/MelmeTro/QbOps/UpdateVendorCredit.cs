@@ -40,7 +40,7 @@ namespace MelmeTro.QbOps
                 // operations use.
                 if(string.IsNullOrEmpty(id))
                 {
-                    throw new JE("You must specify the id of the VendorCredit to update.");
+                    throw new EngineException("You must specify the id of the VendorCredit to update.");
                 }
                 else
                 {

@@ -20,7 +20,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new JE(Jr.NS(e));
+				throw new EngineException(Jr.NS(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -55,13 +55,13 @@ namespace MelmeTro.QbippOps {
 				// A non-empty response body after a failed request means the server answered, so
 				// its status is reported instead of the transport exception.
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new JE(Jr.NS(e));
+				else throw new EngineException(Jr.NS(e));
 			} 
 
 			// Request returns an empty string on any non-200 status, so GetError sees that case as
 			// well.
 			errorMsg = GetError(responseData);
-			if(!Jr.NU(errorMsg)) throw new JE(errorMsg);
+			if(!Jr.NU(errorMsg)) throw new EngineException(errorMsg);
 
 			reader = new TextReader(_ctx);
 

@@ -132,7 +132,7 @@ namespace MelmeTro.QbippOps {
 				_qbOAuthContext = new QuickBooksOAuthContext(_ctx);
 
 				if(rqo40A.Jr.NU(token) || rqo40A.Jr.NU(secret_key)) {
-					throw new rqo40A.JE("A token/secret_key must be specified.");
+					throw new rqo40A.EngineException("A token/secret_key must be specified.");
 				}
 			}else {
 				_qbOAuthContext = new QuickBooksOAuthContext(_ctx);
@@ -741,7 +741,7 @@ namespace MelmeTro.QbippOps {
 			}
 
 			if(!found) {
-				throw new rqo40A.JE("Unable to recognize Aggregate column. Please verify that the scheme fits the QuickBooks Online model.");
+				throw new rqo40A.EngineException("Unable to recognize Aggregate column. Please verify that the scheme fits the QuickBooks Online model.");
 			}
 		}
 

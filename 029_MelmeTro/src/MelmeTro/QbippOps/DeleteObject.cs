@@ -17,7 +17,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new JE(Jr.NS(e));
+				throw new EngineException(Jr.NS(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -53,11 +53,11 @@ namespace MelmeTro.QbippOps {
 					if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 					errorMsg = GetError(responseData);
-					if(!Jr.NU(errorMsg)) throw new JE(errorMsg);
+					if(!Jr.NU(errorMsg)) throw new EngineException(errorMsg);
 
 					reader = new XMLReader(_ctx);
 					reader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), responseData);
-					if(reader.GetRootElements().x()<1) throw new JE("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
+					if(reader.GetRootElements().x()<1) throw new EngineException("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
 
 					// The opening tag may carry attributes ("<Entity ") or none ("<Entity>"); the
 					// first form is tried first.
@@ -79,7 +79,7 @@ namespace MelmeTro.QbippOps {
 
 				} catch(Exception e) {
 					if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-					else throw new JE(Jr.NS(e));
+					else throw new EngineException(Jr.NS(e));
 				} 
 				
 			} else {
@@ -103,7 +103,7 @@ namespace MelmeTro.QbippOps {
 
 			} catch(Exception e) {
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new JE(Jr.NS(e));
+				else throw new EngineException(Jr.NS(e));
 			} 
 
 			textReader = new TextReader(this._ctx);

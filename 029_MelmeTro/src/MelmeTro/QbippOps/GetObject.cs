@@ -17,7 +17,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new JE(Jr.NS(e));
+				throw new EngineException(Jr.NS(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -48,11 +48,11 @@ namespace MelmeTro.QbippOps {
 
 			} catch(Exception e) {
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new JE(Jr.NS(e));
+				else throw new EngineException(Jr.NS(e));
 			} 
 
 			errorMsg = GetError(responseData);
-			if(!Jr.NU(errorMsg)) throw new JE(errorMsg);
+			if(!Jr.NU(errorMsg)) throw new EngineException(errorMsg);
 
 			reader = new TextReader(_ctx);
 

@@ -610,7 +610,7 @@ public class RenewAuthToken : Base, RSBOperation {
       if (_https.J() != null && _https.J().Length > 0) {
         ThrowHttpStatusError();
       } else {
-        throw new JE(Jr.NS(e));
+        throw new EngineException(Jr.NS(e));
       }
     }
 
@@ -651,7 +651,7 @@ public class RenewAuthToken : Base, RSBOperation {
         error = t;
       }
 
-      throw new JE("Invalid response or error detected when attempting to renew the Access Token: " + error);
+      throw new EngineException("Invalid response or error detected when attempting to renew the Access Token: " + error);
     }
   }
 
@@ -685,7 +685,7 @@ public class UpdateObject : Base, RSBOperation {
       _ctx = ctx;
       DoWork();
     } catch (Exception e) {
-      throw new JE(Jr.NS(e));
+      throw new EngineException(Jr.NS(e));
     } finally {
       // The connection is disposed even when the update fails.
       _https.Dispose();
@@ -716,13 +716,13 @@ public class UpdateObject : Base, RSBOperation {
       if (_https.J() != null && _https.J().Length > 0) {
         ThrowHttpStatusError();
       } else {
-        throw new JE(Jr.NS(e));
+        throw new EngineException(Jr.NS(e));
       }
     }
 
     string error = GetError(s);
     if (!(Jr.NU(error))) {
-      throw new JE(error);
+      throw new EngineException(error);
     }
 
     XMLReader reader = new XMLReader(this._ctx);
@@ -730,7 +730,7 @@ public class UpdateObject : Base, RSBOperation {
 
     // No top-level field under the entity means the Id matched nothing.
     if (!(reader.GetRootElements().x() >= 1)) {
-      throw new JE("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
+      throw new EngineException("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
     }
 
     url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + (Jr.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower();
@@ -750,7 +750,7 @@ public class UpdateObject : Base, RSBOperation {
 
     error = GetError(s);
     if (!(Jr.NU(error))) {
-      throw new JE(error);
+      throw new EngineException(error);
     }
 
     // The updated record returned by the POST is read into output rows just like query results.

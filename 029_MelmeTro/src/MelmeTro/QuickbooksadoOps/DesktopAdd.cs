@@ -38,7 +38,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 			if (String.IsNullOrEmpty(resultOperation))
 			{
-				throw new rqo40A.JE("The ObjectType must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
+				throw new rqo40A.EngineException("The ObjectType must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
 			}
 
             // this is used for aggregate properties, insert or update, in case they are not specified with a Pseudo Column
@@ -62,7 +62,7 @@ namespace MelmeTro.QuickbooksadoOps
 			{
 				if (!objectType.Equals("LineItem"))
 				{
-					throw new rqo40A.JE("Bulk inserts to the " + query.GetAttr("table") + " are not allowed at this time. Only bulk inserts to line-item tables are currently available.");
+					throw new rqo40A.EngineException("Bulk inserts to the " + query.GetAttr("table") + " are not allowed at this time. Only bulk inserts to line-item tables are currently available.");
 				}
 
 				rsb.RSBItem columnInput = ctx.CreateItem();
@@ -112,7 +112,7 @@ namespace MelmeTro.QuickbooksadoOps
 								{
 									if (!fieldsUpdated.x(column).Equals(result.E(column)))
 									{
-										throw new rqo40A.JE("Multiple values found for the " + column + " column. Please specify only a single value.");
+										throw new rqo40A.EngineException("Multiple values found for the " + column + " column. Please specify only a single value.");
 									}
 								}
 							}

@@ -15,7 +15,7 @@ namespace MelmeTro.QuickbooksadoOps
             String schema = connection.E("schema");
             if (!(rqo40A.Jr.NU(connection.E("url")) || rqo40A.Jr.NU(connection.E("companyfile"))))
             {
-                throw new rqo40A.JE("You may specify only a URL or a company file. If you are using the RemoteConnector, the Company File parameter will be ignored. Set the company file in the Remote Connector.");
+                throw new rqo40A.EngineException("You may specify only a URL or a company file. If you are using the RemoteConnector, the Company File parameter will be ignored. Set the company file in the Remote Connector.");
             }
 
             String conn = "";
@@ -40,7 +40,7 @@ namespace MelmeTro.QuickbooksadoOps
                 && rqo40A.Jr.NU(connection.E("oauthaccesstoken")) && rqo40A.Jr.NU(connection.E("oauthaccesstokensecret"))
                 && rqo40A.Jr.NU(connection.E("companyid"))))
             {
-                throw new rqo40A.JE("Please set the Schema connection property to Online to make a connection to QuickBooks Online Edition.");
+                throw new rqo40A.EngineException("Please set the Schema connection property to Online to make a connection to QuickBooks Online Edition.");
             }
             if (!rqo40A.Jr.NU(connection.E("timeout"))) { conn += "Timeout=\"" + connection.E("timeout") + "\" "; }
             if (!rqo40A.Jr.NU(connection.E("delayafterclose"))) { conn += "DelayAfterClose=\"" + connection.E("delayafterclose") + "\" "; }
@@ -315,11 +315,11 @@ namespace MelmeTro.QuickbooksadoOps
                 }
                 catch (Exception exc)
                 {
-                    throw new rqo40A.JE(exc);
+                    throw new rqo40A.EngineException(exc);
                 }
                 finally
                 {
-                    if (sw != null) { try { sw.gC(); } catch (IOException exc) { throw new rqo40A.JE(exc); } }
+                    if (sw != null) { try { sw.gC(); } catch (IOException exc) { throw new rqo40A.EngineException(exc); } }
                 }
 
                 // Expire the old Service.
@@ -388,7 +388,7 @@ namespace MelmeTro.QuickbooksadoOps
             }
             catch (Exception exc)
             {
-                throw new rqo40A.JE(exc);
+                throw new rqo40A.EngineException(exc);
             }
         }
 

@@ -10,7 +10,7 @@ namespace MelmeTro.QuickbooksadoOps
 		{
 			if (String.IsNullOrEmpty(ctx.GetInput("id")))
 			{
-				throw new rqo40A.JE("The Id must be specified to perform a delete.");
+				throw new rqo40A.EngineException("The Id must be specified to perform a delete.");
 			}
 	
 			base.CommonSetup(ctx);
@@ -45,7 +45,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 			if (String.IsNullOrEmpty(resultOperation))
 			{
-				throw new rqo40A.JE("The ObjectType must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
+				throw new rqo40A.EngineException("The ObjectType must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
 			}
 
 			results.Clear();

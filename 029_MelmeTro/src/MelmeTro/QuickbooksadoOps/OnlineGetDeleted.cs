@@ -53,7 +53,7 @@ namespace MelmeTro.QuickbooksadoOps
       string table = ctx.GetInput("table");
       if (Jr.NU(table))
       {
-        throw new JE("The table must be specified to perform the get.");
+        throw new EngineException("The table must be specified to perform the get.");
       }
 
       // Each table maps to three values: the entity name sent to QuickBooks, the kind of row
@@ -308,7 +308,7 @@ namespace MelmeTro.QuickbooksadoOps
 
       if (Jr.NU(command))
       {
-        throw new JE("The table may not get deleted items.");
+        throw new EngineException("The table may not get deleted items.");
       }
 
       // The same entity name goes in both attributes so either search command finds its filter.

@@ -101,7 +101,7 @@ namespace MelmeTro.QuickbooksadoOps
 			// An unsupported object type leaves entityType empty.
 			if (Jr.NU(entityType))
 			{
-				throw new JE("The object type must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
+				throw new EngineException("The object type must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
 			}
 
 

@@ -22,7 +22,7 @@ namespace MelmeTro.QuickbooksadoOps
             // verify that the companyid is set
             if (Jr.NU(connItem.GetAttr("companyid")))
             {
-                throw new JE("The company Id must be specified in the connection.");
+                throw new EngineException("The company Id must be specified in the connection.");
             }
 
             // Empty callback and auth mode settings make the test use the stored token and never

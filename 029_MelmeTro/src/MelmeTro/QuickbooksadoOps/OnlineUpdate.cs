@@ -44,7 +44,7 @@ namespace MelmeTro.QuickbooksadoOps
 
       if (Jr.NU(entityType))
       {
-        throw new JE("The object type must be IPPTransaction, IPPEntity, or IPPLineItem.");
+        throw new EngineException("The object type must be IPPTransaction, IPPEntity, or IPPLineItem.");
       }
 
       results.Clear();
