@@ -6,7 +6,7 @@ namespace MelmeTro
 	/// The runtime's conversion and string helpers as the formatters call them; dates come back
 	/// as DateValue.
 	/// </summary>
-	public class Helpers : rqo40A.Jr
+	public class Helpers : rqo40A.EngineHelpers
 	{
 		public static new DateValue U(string value, rqo40A.EngineDateTime defaultValue, string format)
 		{

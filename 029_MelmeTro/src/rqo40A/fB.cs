@@ -85,7 +85,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				throw new RSBException("500", Jr.NS(ex));
+				throw new RSBException("500", EngineHelpers.NS(ex));
 			}
 			if (wl.U(attr, StartModifiedDateAttr))
 			{
@@ -295,7 +295,7 @@ namespace rqo40A
 				// A missing country code is treated as "US". That turns on the per-column US
 				// availability checks below.
 				string countrycode = config.pd.T("countrycode");
-				if (Jr.NU(countrycode))
+				if (EngineHelpers.NU(countrycode))
 				{
 					countrycode = "US";
 				}
@@ -311,7 +311,7 @@ namespace rqo40A
 			if (wl.U(attr, WhereAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
-				if (Jr.NU(countrycode))
+				if (EngineHelpers.NU(countrycode))
 				{
 					countrycode = "US";
 				}
@@ -326,7 +326,7 @@ namespace rqo40A
 			if (wl.U(attr, SelectAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
-				if (Jr.NU(countrycode))
+				if (EngineHelpers.NU(countrycode))
 				{
 					countrycode = "US";
 				}
@@ -337,7 +337,7 @@ namespace rqo40A
 				string selectColumns = base.GetAttr("SelectColumns", config);
 				if (selectColumns.Length > 0)
 				{
-					string[] columns = Jr.NN(selectColumns, ",");
+					string[] columns = EngineHelpers.NN(selectColumns, ",");
 					BuildSelect(stringBuilder, columns, dbFields, countrycode);
 				}
 				return stringBuilder.ToString();
@@ -1310,7 +1310,7 @@ namespace rqo40A
 					{
 						// A column can be sorted only when its metadata sets "other:orderby". A
 						// missing flag counts as false.
-						bool canOrderBy = Jr.v(rSBItem.GetAttr("other:orderby"), false);
+						bool canOrderBy = EngineHelpers.v(rSBItem.GetAttr("other:orderby"), false);
 						if (!canOrderBy)
 						{
 							throw new RSBException("Error", "The column " + rSBItem.GetAttr(UD.acr) + " cannot be used in the ORDER BY clause.");
@@ -1443,7 +1443,7 @@ namespace rqo40A
 					if (rSBItem.GetAttr(UD.acr) != null && Bw.a(rSBItem.GetAttr(UD.acr), column))
 					{
 						column = rSBItem.GetAttr("columnname");
-						bool isKey = Jr.v(rSBItem.GetAttr("iskey"), false);
+						bool isKey = EngineHelpers.v(rSBItem.GetAttr("iskey"), false);
 						if (isKey)
 						{
 							column = rSBItem.GetAttr("other:selectname");
@@ -1451,7 +1451,7 @@ namespace rqo40A
 						dataType = rSBItem.GetAttr("other:datasourcedatatype");
 						// Columns whose metadata lacks "other:whereclause" are refused for
 						// filtering. A missing flag counts as false.
-						bool canFilter = Jr.v(rSBItem.GetAttr("other:whereclause"), false);
+						bool canFilter = EngineHelpers.v(rSBItem.GetAttr("other:whereclause"), false);
 						if (!canFilter)
 						{
 							throw new RSBException("Error", "The column " + rSBItem.GetAttr(UD.acr) + " cannot be used in the WHERE clause.");

@@ -25,7 +25,7 @@ namespace rqo40A
 		private void NewBoundary()
 		{
 			this.Y = "####MelmeTro.IHttpService." + Convert.ToString(System.DateTime.Now.Ticks) + ".MelmeTro.IHttpService####";
-			dhl = Jr.NC("--" + this.Y, this.NN);
+			dhl = EngineHelpers.NC("--" + this.Y, this.NN);
 		}
 		protected internal override void Ds()
 		{
@@ -33,16 +33,16 @@ namespace rqo40A
 			http.NB("OutBufferSize=0x10100");
 			http.NB("InBufferSize=0x10100");
 			http.N(true);
-			if (Jr.N())
+			if (EngineHelpers.N())
 			{
 				http.NB("UsePlatformHTTPClient=true");
 			}
 			http.NB("UserAgent=" + this.N());
-			if (!Jr.NU(this.Nx))
+			if (!EngineHelpers.NU(this.Nx))
 			{
 				http.NB("RecordToFile=\"" + this.Nx + "\"");
 			}
-			if (!Jr.NU(this.Nw))
+			if (!EngineHelpers.NU(this.Nw))
 			{
 				http.NB("Authorization=\"" + this.Nw + "\"");
 			}
@@ -60,7 +60,7 @@ namespace rqo40A
 			dhg = new wi();
 			dhh = new wi();
 			http.Nw(dgr);
-			if (!Jr.NU(this.H))
+			if (!EngineHelpers.NU(this.H))
 			{
 				if (wl.U(this.H, "basic"))
 				{
@@ -95,7 +95,7 @@ namespace rqo40A
 					}
 				}
 			}
-			if (!Jr.NU(this.M))
+			if (!EngineHelpers.NU(this.M))
 			{
 				http.NB("KerberosSPN=\"" + this.M + "\"");
 			}
@@ -105,7 +105,7 @@ namespace rqo40A
 			wT requestedVerb = this.v;
 			if (wl.U(this.v, "post"))
 			{
-				if (!Jr.NU(this.Z) && wl.U(this.Z, "querystring"))
+				if (!EngineHelpers.NU(this.Z) && wl.U(this.Z, "querystring"))
 				{
 					this.v = "get";
 					http.Nw(dgr + "?" + this.x(dhk));
@@ -117,7 +117,7 @@ namespace rqo40A
 				Stream stream = null;
 				try
 				{
-					stream = Jr.x(dgq, this.NT);
+					stream = EngineHelpers.x(dgq, this.NT);
 				}
 				catch (Exception error)
 				{
@@ -153,7 +153,7 @@ namespace rqo40A
 					wT value = (wT)dgs.x((object)name);
 					headers.gH(name);
 					headers.gH(": ");
-					if (Jr.NU(value))
+					if (EngineHelpers.NU(value))
 					{
 						// A header with an empty value is sent as two literal quote characters, so
 						// the header line itself is kept.
@@ -169,20 +169,20 @@ namespace rqo40A
 				// For example, "A: 1\r\nB: 2\r\n" is passed on as "A: 1\r\nB: 2".
 				http.v(headers.U().Substring(0, headers.x() - 2));
 			}
-			if (!Jr.NU(this.p))
+			if (!EngineHelpers.NU(this.p))
 			{
 				http.p(this.p);
 			}
 			http.Nr(dhd);
-			if (!Jr.NU(this.NU))
+			if (!EngineHelpers.NU(this.NU))
 			{
 				http.ND(this.NU);
 			}
-			if (!Jr.NU(dgw))
+			if (!EngineHelpers.NU(dgw))
 			{
 				http.NK(dgw);
 			}
-			if (!Jr.NU(dgx))
+			if (!EngineHelpers.NU(dgx))
 			{
 				http.o(dgx);
 			}
@@ -193,11 +193,11 @@ namespace rqo40A
 				http.NB("RaiseProxyReadErrors=false");
 				http.NU(true);
 			}
-			if (!Jr.NU(dgz) && !D.Equals("true"))
+			if (!EngineHelpers.NU(dgz) && !D.Equals("true"))
 			{
 				http.N(dgz, dha);
 				wT proxyAuthScheme = this.DD();
-				if (!Jr.NU(proxyAuthScheme))
+				if (!EngineHelpers.NU(proxyAuthScheme))
 				{
 					if (wl.U(proxyAuthScheme, "basic"))
 					{
@@ -239,16 +239,16 @@ namespace rqo40A
 						}
 					}
 				}
-				if (!Jr.NU(this.r))
+				if (!EngineHelpers.NU(this.r))
 				{
 					http.NE(this.r);
 				}
-				if (!Jr.NU(this.i))
+				if (!EngineHelpers.NU(this.i))
 				{
 					http.NH(this.i);
 				}
 				wT proxyAuthorization = DP();
-				if (!Jr.NU(proxyAuthorization))
+				if (!EngineHelpers.NU(proxyAuthorization))
 				{
 					http.NB("ProxyAuthorization=" + proxyAuthorization);
 				}
@@ -280,13 +280,13 @@ namespace rqo40A
 				}
 			}
 			wT firewallHost = this.DB();
-			if (!Jr.NU(firewallHost))
+			if (!EngineHelpers.NU(firewallHost))
 			{
 				http.U();
 				http.r(this.DB());
 				http.J(this.DM());
 				wT firewallUser = this.DH();
-				if (!Jr.NU(firewallUser))
+				if (!EngineHelpers.NU(firewallUser))
 				{
 					http.f(firewallUser);
 					http.i(this.DK());
@@ -318,7 +318,7 @@ namespace rqo40A
 					}
 				}
 			}
-			byte[] body = Jr.NC(this.S, this.NN);
+			byte[] body = EngineHelpers.NC(this.S, this.NN);
 			if (wl.U(this.v, "patch"))
 			{
 				http.S("PATCH");
@@ -347,7 +347,7 @@ namespace rqo40A
 						{
 							if (wl.U(this.Z, "multipartformdata"))
 							{
-								if (Jr.NU(this.Y))
+								if (EngineHelpers.NU(this.Y))
 								{
 									this.NewBoundary();
 								}
@@ -366,7 +366,7 @@ namespace rqo40A
 								// Every field that BuildFormFields emits ends with a delimiter
 								// line. The delimiter written above therefore opens the first
 								// part, and each following delimiter separates the parts.
-								byte[] formBytes = Jr.NC(this.BuildFormFields(dhk), this.NN);
+								byte[] formBytes = EngineHelpers.NC(this.BuildFormFields(dhk), this.NN);
 								offset = body.Length;
 								body = this.x(body, body.Length + formBytes.Length);
 								this.x(formBytes, body, offset);
@@ -380,10 +380,10 @@ namespace rqo40A
 								// was set earlier.
 								if (body == null || body.Length == 0)
 								{
-									body = Jr.NC(this.x(dhk), this.NN);
+									body = EngineHelpers.NC(this.x(dhk), this.NN);
 								}
 								wT contentType = http.N();
-								if (Jr.NU(contentType))
+								if (EngineHelpers.NU(contentType))
 								{
 									http.T("application/x-www-form-urlencoded");
 								}
@@ -407,7 +407,7 @@ namespace rqo40A
 							{
 								if (wl.U(this.v, "upload"))
 								{
-									if (Jr.NU(this.Y))
+									if (EngineHelpers.NU(this.Y))
 									{
 										this.NewBoundary();
 									}
@@ -420,7 +420,7 @@ namespace rqo40A
 									if (dhj != null && dhj.Length > 0)
 									{
 										int offset = uploadBody.Length;
-										byte[] fieldBytes = Jr.NC(this.BuildFormFields(dhk), this.NN);
+										byte[] fieldBytes = EngineHelpers.NC(this.BuildFormFields(dhk), this.NN);
 										uploadBody = this.x(uploadBody, uploadBody.Length + fieldBytes.Length);
 										this.x(fieldBytes, uploadBody, offset);
 									}
@@ -440,13 +440,13 @@ namespace rqo40A
 			try
 			{
 				http.Ni(0L);
-				this.Ni = Jr.Nr(Jr.x(), Jr.dcl);
+				this.Ni = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
 				if (wl.U(this.v, "get"))
 				{
-					if (!Jr.NU(this.NC) && dgq != null)
+					if (!EngineHelpers.NU(this.NC) && dgq != null)
 					{
-						wT timestamp = Jr.Nr(Jr.x(), Jr.dcl);
-						Jr.N(dgq, Jr.Na(timestamp + "\t2\t[Request]GET " + http.a() + "\r\n"), this.NC, false, true);
+						wT timestamp = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
+						EngineHelpers.N(dgq, EngineHelpers.Na(timestamp + "\t2\t[Request]GET " + http.a() + "\r\n"), this.NC, false, true);
 					}
 					http.NJ(http.a());
 				}
@@ -470,30 +470,30 @@ namespace rqo40A
 				}
 				dhe = http.J();
 				wT charset = this.GetCharset(wV());
-				if (!Jr.NU(charset))
+				if (!EngineHelpers.NU(charset))
 				{
 					try
 					{
 						// If the charset named in the response is unknown to the decoder, the body
 						// is decoded with the configured encoding NN instead.
-						this.o = Jr.NE(dhe, charset);
+						this.o = EngineHelpers.NE(dhe, charset);
 					}
 					catch (Exception)
 					{
-						this.o = Jr.NE(dhe, this.NN);
+						this.o = EngineHelpers.NE(dhe, this.NN);
 					}
 
 				}
 				else
 				{
-					this.o = Jr.NE(dhe, this.NN);
+					this.o = EngineHelpers.NE(dhe, this.NN);
 				}
 			}
 			catch (Exception error)
 			{
 				// The response text is still captured before rethrowing, so callers can see any
 				// body the server returned with the error.
-				this.o = Jr.NE(http.J(), this.NN);
+				this.o = EngineHelpers.NE(http.J(), this.NN);
 				throw new EngineException(error);
 			}
 			finally
@@ -502,12 +502,12 @@ namespace rqo40A
 				// if it captured anything; otherwise the detailed request and response log goes to
 				// the NE target. Logging failures are swallowed so they never hide the request
 				// result or its exception.
-				if (!Jr.NU(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
+				if (!EngineHelpers.NU(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
 				{
 					try
 					{
-						Jr.N(dgq, transferLog, this.NC, false, true);
-						Jr.N(dgq, Jr.Na("\r\n"), this.NC, false, true);
+						EngineHelpers.N(dgq, transferLog, this.NC, false, true);
+						EngineHelpers.N(dgq, EngineHelpers.Na("\r\n"), this.NC, false, true);
 						transferLog = null;
 					}
 					catch (Exception)
@@ -516,36 +516,36 @@ namespace rqo40A
 				}
 				else
 				{
-					if (!Jr.NU(this.NE) && dgq != null)
+					if (!EngineHelpers.NU(this.NE) && dgq != null)
 					{
 						try
 						{
-							Jr.N(dgq, Jr.Na(this.Ni + "\t3\t[Request]\r\n"), this.NE, false, true);
-							Jr.N(dgq, Jr.Na("HTTP Auth Scheme: " + http.x()), this.NE, false, true);
-							Jr.N(dgq, Jr.Na("\r\nUser: " + http.S()), this.NE, false, true);
+							EngineHelpers.N(dgq, EngineHelpers.Na(this.Ni + "\t3\t[Request]\r\n"), this.NE, false, true);
+							EngineHelpers.N(dgq, EngineHelpers.Na("HTTP Auth Scheme: " + http.x()), this.NE, false, true);
+							EngineHelpers.N(dgq, EngineHelpers.Na("\r\nUser: " + http.S()), this.NE, false, true);
 							// The password is never written to the log. Only a mask shows that one
 							// was set.
-							Jr.N(dgq, Jr.Na("\r\nPassword: " + (Jr.NU(http.T()) ? "" : "********") + "\r\n"), this.NE, false, true);
-							if (http.x() == 4 && Jr.NU(http.S()) && Jr.NU(http.T()))
+							EngineHelpers.N(dgq, EngineHelpers.Na("\r\nPassword: " + (EngineHelpers.NU(http.T()) ? "" : "********") + "\r\n"), this.NE, false, true);
+							if (http.x() == 4 && EngineHelpers.NU(http.S()) && EngineHelpers.NU(http.T()))
 							{
-								Jr.N(dgq, Jr.Na("NTLM: User and password were not specified, using credentials from the credential cache.\r\n"), this.NE, false, true);
+								EngineHelpers.N(dgq, EngineHelpers.Na("NTLM: User and password were not specified, using credentials from the credential cache.\r\n"), this.NE, false, true);
 								if (statusCode == 401)
 								{
-									Jr.N(dgq, Jr.Na("NTLM: The server requested authentication but credentials were not specified and none were found in credential cache.\r\n"), this.NE, false, true);
+									EngineHelpers.N(dgq, EngineHelpers.Na("NTLM: The server requested authentication but credentials were not specified and none were found in credential cache.\r\n"), this.NE, false, true);
 								}
 							}
-							Jr.N(dgq, Jr.Na(http.NB("SentHeaders")), this.NE, false, true);
-							if (dhm || !Jr.NU(this.ND))
+							EngineHelpers.N(dgq, EngineHelpers.Na(http.NB("SentHeaders")), this.NE, false, true);
+							if (dhm || !EngineHelpers.NU(this.ND))
 							{
-								Jr.N(dgq, http.E(), this.NE, false, true);
+								EngineHelpers.N(dgq, http.E(), this.NE, false, true);
 							}
-							Jr.N(dgq, Jr.Na("\r\n"), this.NE, false, true);
-							if (dhm || !Jr.NU(this.ND))
+							EngineHelpers.N(dgq, EngineHelpers.Na("\r\n"), this.NE, false, true);
+							if (dhm || !EngineHelpers.NU(this.ND))
 							{
-								Jr.N(dgq, Jr.Na(this.Nr + "\t3\t[Response]\r\n" + http.f()), this.NE, false, true);
+								EngineHelpers.N(dgq, EngineHelpers.Na(this.Nr + "\t3\t[Response]\r\n" + http.f()), this.NE, false, true);
 							}
-							Jr.N(dgq, http.J(), this.NE, false, true);
-							Jr.N(dgq, Jr.Na("\r\n"), this.NE, false, true);
+							EngineHelpers.N(dgq, http.J(), this.NE, false, true);
+							EngineHelpers.N(dgq, EngineHelpers.Na("\r\n"), this.NE, false, true);
 						}
 						catch (Exception)
 						{
@@ -663,7 +663,7 @@ namespace rqo40A
 			Stream stream;
 			if (this.o != null)
 			{
-				stream = new MemoryStream(Jr.NC(this.o, this.NN));
+				stream = new MemoryStream(EngineHelpers.NC(this.o, this.NN));
 			}
 			else
 			{
@@ -685,14 +685,14 @@ namespace rqo40A
 			{
 				wT name = (wT)keys.gY();
 				wT header = "Content-Disposition: form-data; name=\"" + name + "\"\n\n";
-				if (Jr.NU(this.Y))
+				if (EngineHelpers.NU(this.Y))
 				{
 					this.NewBoundary();
 				}
 				result.gH(header);
-				result.gH(Jr.NH((wT)fields.x((object)name)));
+				result.gH(EngineHelpers.NH((wT)fields.x((object)name)));
 				result.gH('\n');
-				result.gH(Jr.NE(dhl, this.NN));
+				result.gH(EngineHelpers.NE(dhl, this.NN));
 				result.gH('\n');
 			}
 			wT text = result.U();
@@ -705,17 +705,17 @@ namespace rqo40A
 			// delimiter and a line feed. If the file cannot be read, the part is still added with
 			// empty content.
 			int offset = dhi.Length;
-			if (Jr.NU(this.Y))
+			if (EngineHelpers.NU(this.Y))
 			{
 				this.NewBoundary();
 			}
-			byte[] headerBytes = Jr.NC(header, this.NN);
+			byte[] headerBytes = EngineHelpers.NC(header, this.NN);
 			dhi = this.x(dhi, dhi.Length + headerBytes.Length);
 			this.x(headerBytes, dhi, offset);
 			byte[] content = new byte[0];
 			try
 			{
-				content = Jr.U(dgq, fileName);
+				content = EngineHelpers.U(dgq, fileName);
 			}
 			catch (Exception)
 			{
@@ -762,12 +762,12 @@ namespace rqo40A
 			{
 				eventSink.FireEndTransfer(direction);
 			}
-			if (!Jr.NU(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
+			if (!EngineHelpers.NU(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
 			{
 				try
 				{
-					Jr.N(dgq, transferLog, this.NC, false, true);
-					Jr.N(dgq, Jr.Na("\r\n"), this.NC, false, true);
+					EngineHelpers.N(dgq, transferLog, this.NC, false, true);
+					EngineHelpers.N(dgq, EngineHelpers.Na("\r\n"), this.NC, false, true);
 					transferLog = null;
 				}
 				catch (Exception)
@@ -781,9 +781,9 @@ namespace rqo40A
 			{
 				eventSink.FireError(code, description);
 			}
-			// The status is overwritten by errors only when Jr.N() is false, the same check that
+			// The status is overwritten by errors only when EngineHelpers.N() is false, the same check that
 			// selects UsePlatformHTTPClient.
-			if (!Jr.N())
+			if (!EngineHelpers.N())
 			{
 				statusCode = code;
 				statusText = description;
@@ -846,15 +846,15 @@ namespace rqo40A
 			wT cookie = value;
 			// The cookie is rebuilt as a Set-Cookie style string, for example "v; domain=d;
 			// path=/; secure", and stored under its name in dhg.
-			if (!Jr.NU(expires))
+			if (!EngineHelpers.NU(expires))
 			{
 				cookie = cookie + "; expires=" + expires;
 			}
-			if (!Jr.NU(domain))
+			if (!EngineHelpers.NU(domain))
 			{
 				cookie = cookie + "; domain=" + domain;
 			}
-			if (!Jr.NU(path))
+			if (!EngineHelpers.NU(path))
 			{
 				cookie = cookie + "; path=" + path;
 			}
@@ -903,14 +903,14 @@ namespace rqo40A
 			// detailed log.
 			if (direction == 1)
 			{
-				this.Nr = Jr.Nr(Jr.x(), Jr.dcl);
+				this.Nr = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
 			}
-			if (!Jr.NU(this.NC))
+			if (!EngineHelpers.NU(this.NC))
 			{
 				try
 				{
-					wT timestamp = Jr.Nr(Jr.x(), Jr.dcl);
-					transferLog = Jr.Na(timestamp + "\t2\t[" + ((direction == 0) ? "Request" : "Response") + "]");
+					wT timestamp = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
+					transferLog = EngineHelpers.Na(timestamp + "\t2\t[" + ((direction == 0) ? "Request" : "Response") + "]");
 				}
 				catch (Exception)
 				{
@@ -923,7 +923,7 @@ namespace rqo40A
 			{
 				eventSink.FireTransfer(direction, bytesTransferred, percentDone, text);
 			}
-			if (!Jr.NU(this.NC) && transferLog != null)
+			if (!EngineHelpers.NU(this.NC) && transferLog != null)
 			{
 				try
 				{

@@ -150,7 +150,7 @@ namespace rqo40A
 					value = value.ToLower();
 					try
 					{
-						foreach (string type in Jr.NN(value, ","))
+						foreach (string type in EngineHelpers.NN(value, ","))
 						{
 							ignoredTypes.Add(type);
 						}
@@ -361,7 +361,7 @@ namespace rqo40A
 			{
 				return N();
 			}
-			return Jr.i(N(), schema);
+			return EngineHelpers.i(N(), schema);
 		}
 
 		public string H()
@@ -439,11 +439,11 @@ namespace rqo40A
 		{
 			try
 			{
-				if (Jr.NU(path))
+				if (EngineHelpers.NU(path))
 				{
 					return path;
 				}
-				if (Jr.a(path))
+				if (EngineHelpers.a(path))
 				{
 					return path;
 				}
@@ -452,12 +452,12 @@ namespace rqo40A
 				{
 					return mapped;
 				}
-				string candidate = Jr.i(Directory.GetCurrentDirectory(), path);
-				if (mustExist && Jr.T(candidate))
+				string candidate = EngineHelpers.i(Directory.GetCurrentDirectory(), path);
+				if (mustExist && EngineHelpers.T(candidate))
 				{
 					return candidate;
 				}
-				if (Jr.i(candidate))
+				if (EngineHelpers.i(candidate))
 				{
 					return candidate;
 				}
@@ -498,7 +498,7 @@ namespace rqo40A
 			string cacheOptions = properties.x("cacheoptions");
 			if (!string.IsNullOrEmpty(cacheOptions))
 			{
-				cacheOptions = Jr.T(cacheOptions, "\\s+", "");
+				cacheOptions = EngineHelpers.T(cacheOptions, "\\s+", "");
 				foreach (string option in wl.x(cacheOptions, ","))
 				{
 					if (wl.U(option, "AutoCommit"))
@@ -554,7 +554,7 @@ namespace rqo40A
 
 		public void T(string name, string value)
 		{
-			string key = Jr.T(name.ToLower(), "\\s+", "");
+			string key = EngineHelpers.T(name.ToLower(), "\\s+", "");
 			if (properties == null)
 			{
 				properties = new ww<string, string>();
@@ -616,7 +616,7 @@ namespace rqo40A
 			{
 				throw new Exception("Loading runtime settings failed. The file specified does not exist. File: " + file + ".");
 			}
-			string content = Jr.N(file);
+			string content = EngineHelpers.N(file);
 			int start = 0;
 			while (start < content.Length && char.IsWhiteSpace(content[start]))
 			{
@@ -651,7 +651,7 @@ namespace rqo40A
 					string name = item.GetAttr("info:name");
 					if (name != null)
 					{
-						name = Jr.T(name.ToLower(), "\\s+", "");
+						name = EngineHelpers.T(name.ToLower(), "\\s+", "");
 						if (!properties.ContainsKey(name))
 						{
 							string defaultValue = item.GetAttr("info:default");
@@ -666,7 +666,7 @@ namespace rqo40A
 		{
 			wf<MelmeTro.RSBItem> inputs = new wf<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
-			if (Jr.T(Jr.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
 			{
 				using (wg<MelmeTro.RSBItem> it = E(rqo40A.UD.HS, true).N())
 				{
@@ -693,10 +693,10 @@ namespace rqo40A
 		public string q()
 		{
 			string connection = T("cacheconnection");
-			if (Jr.NU(connection) && f().ToLower().Equals(qk.ToLower()))
+			if (EngineHelpers.NU(connection) && f().ToLower().Equals(qk.ToLower()))
 			{
 				connection = p();
-				if (Jr.NU(connection))
+				if (EngineHelpers.NU(connection))
 				{
 					usesDefaultCacheLocation = true;
 					connection = S();
@@ -714,10 +714,10 @@ namespace rqo40A
 		private void ValidateLocation()
 		{
 			string location = N();
-			if (!Jr.NU(location))
+			if (!EngineHelpers.NU(location))
 			{
-				string directory = Jr.J(location);
-				if (!Jr.T(directory))
+				string directory = EngineHelpers.J(location);
+				if (!EngineHelpers.T(directory))
 				{
 					throw new Exception("The file or the folder provided in the connection string does not exist. Location = " + location);
 				}
@@ -728,10 +728,10 @@ namespace rqo40A
 		{
 			ValidateLocation();
 			string path = "";
-			string directory = Jr.J(N());
-			if (!Jr.NU(directory))
+			string directory = EngineHelpers.J(N());
+			if (!EngineHelpers.NU(directory))
 			{
-				return Jr.i(directory, cacheFileName);
+				return EngineHelpers.i(directory, cacheFileName);
 			}
 			string fileName = "cache.db";
 			bool writable = false;
@@ -885,7 +885,7 @@ namespace rqo40A
 				string value = T("verbosity");
 				if (!string.IsNullOrEmpty(value))
 				{
-					verbosity = Jr.S(value, 1);
+					verbosity = EngineHelpers.S(value, 1);
 				}
 			}
 			catch (MelmeTro.RSBException)
@@ -998,8 +998,8 @@ namespace rqo40A
 					dataType = "string";
 				}
 				dataType = MapIgnoredType(dataType);
-				bool isKey = Jr.v(item.GetAttr("info:iskey"), false);
-				bool isReadOnly = Jr.v(item.GetAttr("info:isreadonly"), false);
+				bool isKey = EngineHelpers.v(item.GetAttr("info:iskey"), false);
+				bool isReadOnly = EngineHelpers.v(item.GetAttr("info:isreadonly"), false);
 				string isNullable = item.GetAttr("info:isnullable");
 				string description = item.GetAttr("info:description");
 				if (string.IsNullOrEmpty(description))
@@ -1065,12 +1065,12 @@ namespace rqo40A
 		public string U(string table, bool isRsd, bool[] usedFallback)
 		{
 			string fileName = table + "." + rqo40A.UD.MN;
-			string path = Jr.i(U(), fileName);
+			string path = EngineHelpers.i(U(), fileName);
 			bool exists = new wU(path).U() || NT().N(fileName);
 			if (!exists && isRsd && rqo40A.UD.U(U(), NT()))
 			{
 				usedFallback[0] = true;
-				return Jr.i(U(), rqo40A.UD.HZ + "." + rqo40A.UD.MN);
+				return EngineHelpers.i(U(), rqo40A.UD.HZ + "." + rqo40A.UD.MN);
 			}
 			usedFallback[0] = false;
 			return r(table, isRsd);
@@ -1147,7 +1147,7 @@ namespace rqo40A
 			{
 				return baseDirectory + path;
 			}
-			if (!Jr.NU(baseDirectory))
+			if (!EngineHelpers.NU(baseDirectory))
 			{
 				return baseDirectory + "/" + path;
 			}
@@ -1159,15 +1159,15 @@ namespace rqo40A
 			string assemblyFolder = null;
 			try
 			{
-				string directory = Jr.J(N());
-				if (!Jr.NU(directory))
+				string directory = EngineHelpers.J(N());
+				if (!EngineHelpers.NU(directory))
 				{
-					string binDirectory = Jr.i(directory, "bin");
-					if (Jr.f(directory, "*.dll").Length != 0)
+					string binDirectory = EngineHelpers.i(directory, "bin");
+					if (EngineHelpers.f(directory, "*.dll").Length != 0)
 					{
 						assemblyFolder = directory;
 					}
-					else if (Jr.i(binDirectory) && Jr.f(binDirectory, "*.dll").Length != 0)
+					else if (EngineHelpers.i(binDirectory) && EngineHelpers.f(binDirectory, "*.dll").Length != 0)
 					{
 						assemblyFolder = binDirectory;
 					}
@@ -1193,7 +1193,7 @@ namespace rqo40A
 			{
 				if (option.x())
 				{
-					return Jr.l(x());
+					return EngineHelpers.l(x());
 				}
 				N(option.r());
 			}
@@ -1215,14 +1215,14 @@ namespace rqo40A
 				return;
 			}
 			changeSetId = DateTime.Now.ToString("yyyy_MM_dd_HHmmss");
-			string path = Jr.i(f(sd, ""), changeSetId + ".log.tmp");
+			string path = EngineHelpers.i(f(sd, ""), changeSetId + ".log.tmp");
 			try
 			{
 				changeLogWriter = new StreamWriter(path, true);
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireBeginChangeSet", Jr.NS(ex));
+				throw new MelmeTro.RSBException("fireBeginChangeSet", EngineHelpers.NS(ex));
 			}
 		}
 
@@ -1235,20 +1235,20 @@ namespace rqo40A
 			try
 			{
 				changeLogWriter.Close();
-				string tempPath = Jr.i(f(sd, ""), changeSetId + ".log.tmp");
-				string finalPath = Jr.i(f(sd, ""), changeSetId + ".log");
+				string tempPath = EngineHelpers.i(f(sd, ""), changeSetId + ".log.tmp");
+				string finalPath = EngineHelpers.i(f(sd, ""), changeSetId + ".log");
 				if (commit)
 				{
 					File.Move(tempPath, finalPath);
 				}
 				else
 				{
-					Jr.r(tempPath);
+					EngineHelpers.r(tempPath);
 				}
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireEndChangeSet", Jr.NS(ex));
+				throw new MelmeTro.RSBException("fireEndChangeSet", EngineHelpers.NS(ex));
 			}
 			finally
 			{
@@ -1288,11 +1288,11 @@ namespace rqo40A
 			}
 			try
 			{
-				changeLogWriter.Write("INSERT OR REPLACE INTO [" + table + "] (" + columns + ") VALUES (" + values + ");" + Jr.dcg);
+				changeLogWriter.Write("INSERT OR REPLACE INTO [" + table + "] (" + columns + ") VALUES (" + values + ");" + EngineHelpers.dcg);
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireInsertOrUpdate", Jr.NS(ex));
+				throw new MelmeTro.RSBException("fireInsertOrUpdate", EngineHelpers.NS(ex));
 			}
 		}
 
@@ -1307,11 +1307,11 @@ namespace rqo40A
 			string value = NormalizeValue(row.A(0), rqo40A.f.H(column[rqo40A.UD.Nv] as Type));
 			try
 			{
-				changeLogWriter.Write("DELETE FROM [" + table + "] WHERE " + columnName + "='" + value + "';" + Jr.dcg);
+				changeLogWriter.Write("DELETE FROM [" + table + "] WHERE " + columnName + "='" + value + "';" + EngineHelpers.dcg);
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireDelete", Jr.NS(ex));
+				throw new MelmeTro.RSBException("fireDelete", EngineHelpers.NS(ex));
 			}
 		}
 
@@ -1321,7 +1321,7 @@ namespace rqo40A
 			{
 				return;
 			}
-			if (!Jr.NU(changeSetId))
+			if (!EngineHelpers.NU(changeSetId))
 			{
 				message = message + " (Transaction: " + changeSetId + ").";
 			}
@@ -1329,11 +1329,11 @@ namespace rqo40A
 			{
 				try
 				{
-					changeLogWriter.Write(message + ";" + Jr.dcg);
+					changeLogWriter.Write(message + ";" + EngineHelpers.dcg);
 				}
 				catch (Exception ex)
 				{
-					throw new MelmeTro.RSBException("fireInfo", Jr.NS(ex));
+					throw new MelmeTro.RSBException("fireInfo", EngineHelpers.NS(ex));
 				}
 			}
 		}
@@ -1341,11 +1341,11 @@ namespace rqo40A
 		private string NormalizeValue(object value, string dataType)
 		{
 			string text = value == null ? "NULL" : value.ToString();
-			if (Jr.NU(text) || wl.U(text, "NULL"))
+			if (EngineHelpers.NU(text) || wl.U(text, "NULL"))
 			{
 				return text;
 			}
-			dataType = Jr.NU(dataType) ? "string" : dataType.ToLower();
+			dataType = EngineHelpers.NU(dataType) ? "string" : dataType.ToLower();
 			if (dataType.Equals("boolean"))
 			{
 				if (text.ToLower().Equals("true"))
@@ -1365,7 +1365,7 @@ namespace rqo40A
 				}
 				catch (Exception ex)
 				{
-					throw new MelmeTro.RSBException("normalizeValue", Jr.NS(ex));
+					throw new MelmeTro.RSBException("normalizeValue", EngineHelpers.NS(ex));
 				}
 			}
 			else if (dataType.Equals("string"))
@@ -1457,9 +1457,9 @@ namespace rqo40A
 				return;
 			}
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
-			if (Jr.T(Jr.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
 			{
-				N(Jr.i(U(), script), null, 0, rqo40A.p.Connect);
+				N(EngineHelpers.i(U(), script), null, 0, rqo40A.p.Connect);
 			}
 			else
 			{
@@ -1491,7 +1491,7 @@ namespace rqo40A
 		{
 			try
 			{
-				return !Jr.NU(f(sd, ""));
+				return !EngineHelpers.NU(f(sd, ""));
 			}
 			catch (Exception)
 			{
@@ -1686,17 +1686,17 @@ namespace rqo40A
 			else
 			{
 				string baseDirectory = H(U(), false);
-				string fileName = Jr.N(sq.N(), script);
-				string scriptName = Jr.J(sq.N(), script);
-				string fullPath = Jr.i(baseDirectory, fileName);
-				if (Jr.T(fullPath))
+				string fileName = EngineHelpers.N(sq.N(), script);
+				string scriptName = EngineHelpers.J(sq.N(), script);
+				string fullPath = EngineHelpers.i(baseDirectory, fileName);
+				if (EngineHelpers.T(fullPath))
 				{
 					sq.E(fullPath);
 				}
 				else
 				{
 					string embedded = NT().x(fileName);
-					if (Jr.NU(embedded))
+					if (EngineHelpers.NU(embedded))
 					{
 						string objectName = scriptName;
 						string schema = GetSchemaName();
@@ -1704,7 +1704,7 @@ namespace rqo40A
 						{
 							objectName = schema + "." + objectName;
 						}
-						throw new Exception(Jr.NT("Invalid object name '{0}'.", new string[] { objectName }));
+						throw new Exception(EngineHelpers.NT("Invalid object name '{0}'.", new string[] { objectName }));
 					}
 					MelmeTro.RSBContext context = sq.N();
 					rM runtime = ((EE)context).x();
@@ -1759,7 +1759,7 @@ namespace rqo40A
 				{
 					builder.Append(";");
 				}
-				builder.Append(Jr.NT("{0}={1}", new string[] { key, value }));
+				builder.Append(EngineHelpers.NT("{0}={1}", new string[] { key, value }));
 			}
 			return builder.ToString();
 		}
@@ -1796,7 +1796,7 @@ namespace rqo40A
 			Kx entry = new Kx();
 			entry.gH("Executed table schema query: Table Pattern: [" + pattern + "], ");
 			long start = wx.x();
-			bool hasPattern = !Jr.NU(pattern);
+			bool hasPattern = !EngineHelpers.NU(pattern);
 			wf<MelmeTro.RSBItem> results = new wf<MelmeTro.RSBItem>();
 			try
 			{
@@ -1853,9 +1853,9 @@ namespace rqo40A
 					{
 						found = names.Count > 0;
 					}
-					if (!found && (Jr.T(Jr.i(U(), script)) || NT().N(script)))
+					if (!found && (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script)))
 					{
-						string path = Jr.i(U(), script);
+						string path = EngineHelpers.i(U(), script);
 						if (hasPattern)
 						{
 							parameters.gq("TableName", pattern);
@@ -1948,7 +1948,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + Jr.NS(ex));
+				entry.gH("Error: " + EngineHelpers.NS(ex));
 				if (writeLog)
 				{
 					A(entry.U(), 1);
@@ -1980,7 +1980,7 @@ namespace rqo40A
 				files = ListScriptFiles();
 			}
 			bool found = false;
-			bool hasName = !Jr.NU(name);
+			bool hasName = !EngineHelpers.NU(name);
 			for (int i = 0; i < files.T(); i++)
 			{
 				MelmeTro.RSBItem file = files.x(i);
@@ -2062,7 +2062,7 @@ namespace rqo40A
 			wf<MelmeTro.RSBItem> results = new wf<MelmeTro.RSBItem>();
 			string[] scriptNames = scripts.x();
 			parameters.gq("@info", "1");
-			bool hasName = !Jr.NU(name);
+			bool hasName = !EngineHelpers.NU(name);
 			foreach (string script in scriptNames)
 			{
 				if (hasName && !GetBaseName(script).ToLower().Equals(name.ToLower()))
@@ -2107,7 +2107,7 @@ namespace rqo40A
 				throw new MelmeTro.RSBException("", "Illegal method " + methods + " found in script.");
 			}
 			wH list = new wH();
-			foreach (string method in Jr.C(methods, true, ", "))
+			foreach (string method in EngineHelpers.C(methods, true, ", "))
 			{
 				list.Add(method.ToUpper());
 			}
@@ -2121,7 +2121,7 @@ namespace rqo40A
 		private wf<MelmeTro.RSBItem> ListScriptFiles()
 		{
 			string schema = GetSchemaName();
-			string directory = Jr.NU(schema) ? Jr.J(N()) : Jr.J(U());
+			string directory = EngineHelpers.NU(schema) ? EngineHelpers.J(N()) : EngineHelpers.J(U());
 			wf<MelmeTro.RSBItem> files = new wf<MelmeTro.RSBItem>();
 			if (!string.IsNullOrEmpty(directory))
 			{
@@ -2181,7 +2181,7 @@ namespace rqo40A
 			else if (type == rqo40A.Uw.Dynamic)
 			{
 				string pseudoColumns = fK.djf.H("PseudoColumns");
-				foreach (string column in Jr.C(pseudoColumns, true, ","))
+				foreach (string column in EngineHelpers.C(pseudoColumns, true, ","))
 				{
 					columns.Add(rqo40A.UD.x(table, column, 0, "string", false, false));
 				}
@@ -2245,7 +2245,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + Jr.NS(ex));
+				entry.gH("Error: " + EngineHelpers.NS(ex));
 				A(entry.U(), 1);
 				throw;
 			}
@@ -2262,9 +2262,9 @@ namespace rqo40A
 			for (int i = 0; i < columns.T(); i++)
 			{
 				MelmeTro.RSBItem column = columns.x(i);
-				bool isKey = Jr.v(column.GetAttr(rqo40A.UD.NS), false);
+				bool isKey = EngineHelpers.v(column.GetAttr(rqo40A.UD.NS), false);
 				string reference = column.GetAttr(rqo40A.UD.Ui);
-				bool hasReference = !Jr.NU(reference);
+				bool hasReference = !EngineHelpers.NU(reference);
 				if (hasReference && reference.IndexOf(".") == -1)
 				{
 					string message = "Reference (" + reference + ") doesn't contain tablename and colname.";
@@ -2280,8 +2280,8 @@ namespace rqo40A
 					if (hasReference)
 					{
 						key.SetAttr(rqo40A.UD.Uw, "True");
-						key.SetAttr(rqo40A.UD.UK, Jr.NN(reference, ".")[0]);
-						key.SetAttr(rqo40A.UD.UB, Jr.NN(reference, ".")[1]);
+						key.SetAttr(rqo40A.UD.UK, EngineHelpers.NN(reference, ".")[0]);
+						key.SetAttr(rqo40A.UD.UB, EngineHelpers.NN(reference, ".")[1]);
 					}
 					keys.Add(key);
 				}
@@ -2316,7 +2316,7 @@ namespace rqo40A
 				}
 				string tableName = includeSchema ? item.GetAttr(rqo40A.UD.acu) : table;
 				string extra = item.GetAttr(rqo40A.UD.Nq);
-				MelmeTro.RSBItem column = rqo40A.UD.x(tableName, item.GetAttr(rqo40A.UD.acr), columnSize, ordinal++, dataType, Jr.v(item.GetAttr(rqo40A.UD.NS), false), Jr.v(item.GetAttr(rqo40A.UD.Ux), false), isNullable, item.GetAttr(rqo40A.UD.UN), item.GetAttr(rqo40A.UD.Ur), scale, Jr.v(item.GetAttr(rqo40A.UD.Nf), false), extra);
+				MelmeTro.RSBItem column = rqo40A.UD.x(tableName, item.GetAttr(rqo40A.UD.acr), columnSize, ordinal++, dataType, EngineHelpers.v(item.GetAttr(rqo40A.UD.NS), false), EngineHelpers.v(item.GetAttr(rqo40A.UD.Ux), false), isNullable, item.GetAttr(rqo40A.UD.UN), item.GetAttr(rqo40A.UD.Ur), scale, EngineHelpers.v(item.GetAttr(rqo40A.UD.Nf), false), extra);
 				if (includeSchema)
 				{
 					column.SetAttr(rqo40A.UD.acu, item.GetAttr(rqo40A.UD.acu));
@@ -2335,7 +2335,7 @@ namespace rqo40A
 		{
 			wf<MelmeTro.RSBItem> columns = new wf<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.Ha + "." + rqo40A.UD.MN;
-			string path = Jr.i(U(), script);
+			string path = EngineHelpers.i(U(), script);
 			wi parameters = new wi();
 			parameters.gq("TableName", table);
 			MY cache = null;
@@ -2388,16 +2388,16 @@ namespace rqo40A
 			long start = wx.x();
 			string script = rqo40A.UD.Hp + "." + rqo40A.UD.MN;
 			NJJ embedded = NT();
-			if (Jr.T(Jr.i(U(), script)) || embedded.N(script))
+			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || embedded.N(script))
 			{
-				string path = Jr.i(U(), script);
+				string path = EngineHelpers.i(U(), script);
 				try
 				{
 					N(path, new wi(), 0, rqo40A.p.Disconnect);
 				}
 				catch (Exception ex)
 				{
-					entry.gH(" Error: " + Jr.NS(ex));
+					entry.gH(" Error: " + EngineHelpers.NS(ex));
 					A(entry.U(), 1);
 					return;
 				}
@@ -2438,7 +2438,7 @@ namespace rqo40A
 					{
 						tableName = "tablename = '" + tableName.Replace("'", "''") + "'";
 					}
-					string sql = Jr.NT("DELETE FROM {0} WHERE ({1})", new string[] { cache.q(cacheTable), tableName });
+					string sql = EngineHelpers.NT("DELETE FROM {0} WHERE ({1})", new string[] { cache.q(cacheTable), tableName });
 					MZ.T(cache, sql);
 				}
 				written = WriteToCache(cache, cacheTable, items);
@@ -2624,11 +2624,11 @@ namespace rqo40A
 			K();
 			string provider = f();
 			string connection = q();
-			if (!wl.U(provider, qk) && Jr.NU(connection))
+			if (!wl.U(provider, qk) && EngineHelpers.NU(connection))
 			{
 				throw new Exception("You must provide the cache connection.");
 			}
-			if (!Jr.NU(connection))
+			if (!EngineHelpers.NU(connection))
 			{
 				qm = UK();
 			}
@@ -2752,7 +2752,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				string message = "Temp database creation failed. Error: " + Jr.NS(ex);
+				string message = "Temp database creation failed. Error: " + EngineHelpers.NS(ex);
 				A(message, 3);
 				throw new Exception(message);
 			}
@@ -2835,7 +2835,7 @@ namespace rqo40A
 				}
 				catch (Exception ex)
 				{
-					string message = "Temp database failed to close. Error: " + Jr.NS(ex);
+					string message = "Temp database failed to close. Error: " + EngineHelpers.NS(ex);
 					A(message, 3);
 					throw new Exception(message);
 				}
@@ -2856,7 +2856,7 @@ namespace rqo40A
 
 		public wf<MelmeTro.RSBItem> NC(string table)
 		{
-			if (!Jr.NU(td) && (string.IsNullOrEmpty(table) || wl.U(table, td)))
+			if (!EngineHelpers.NU(td) && (string.IsNullOrEmpty(table) || wl.U(table, td)))
 			{
 				return pendingItems;
 			}
@@ -2902,7 +2902,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + Jr.NS(ex));
+				entry.gH("Error: " + EngineHelpers.NS(ex));
 				A(entry.U(), 1);
 				throw;
 			}
@@ -3042,7 +3042,7 @@ namespace rqo40A
 			for (int i = 0; i < procedures.T(); i++)
 			{
 				string name = procedures.x(i).GetAttr(rqo40A.UD.Hx);
-				if (Jr.NU(filter) || wl.U(filter, name))
+				if (EngineHelpers.NU(filter) || wl.U(filter, name))
 				{
 					results.Add(rqo40A.UD.x(name));
 				}
@@ -3095,10 +3095,10 @@ namespace rqo40A
 		public wf<MelmeTro.RSBItem> Nw(string procedure)
 		{
 			string script = rqo40A.UD.HY + "." + rqo40A.UD.MN;
-			if (Jr.T(Jr.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
 			{
 				wi parameters = new wi();
-				string path = Jr.i(U(), script);
+				string path = EngineHelpers.i(U(), script);
 				parameters.gq("sp", procedure);
 				return Up.x(N(path, parameters, 0, rqo40A.p.Query));
 			}
@@ -3179,9 +3179,9 @@ namespace rqo40A
 		internal void UB()
 		{
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
-			if (Jr.T(Jr.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
 			{
-				N(Jr.i(U(), script), null, 0, rqo40A.p.Connect);
+				N(EngineHelpers.i(U(), script), null, 0, rqo40A.p.Connect);
 			}
 		}
 

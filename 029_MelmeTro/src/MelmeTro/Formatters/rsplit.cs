@@ -25,17 +25,17 @@ namespace MelmeTro.Formatters {
 			string[] toks;
 			int len;
 			
-			if ( param.Length < 2 ) throw new RSBException(Jr.Nl(this), "You must set two paramters.");
+			if ( param.Length < 2 ) throw new RSBException(EngineHelpers.Nl(this), "You must set two paramters.");
 
-			index = Jr.S(param[1], 1);
+			index = EngineHelpers.S(param[1], 1);
 			
 			/// <value>check whether the attribute value or the index is empty</value>
-			if(index == 0 || Jr.NU(aval))
+			if(index == 0 || EngineHelpers.NU(aval))
 				retval = Core.EMPTY;
 			else {
-				delimiter = Jr.NU(param[0]) ? " ": param[0];
+				delimiter = EngineHelpers.NU(param[0]) ? " ": param[0];
 
-				toks = Jr.C(aval, false, delimiter);
+				toks = EngineHelpers.C(aval, false, delimiter);
 				len = toks.Length;
 				if(index >= 1 && index <= len)
 					retval = toks[len - index];

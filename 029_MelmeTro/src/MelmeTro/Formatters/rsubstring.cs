@@ -23,11 +23,11 @@ namespace MelmeTro.Formatters {
 		public override string Format(string aval, string[] param) {
 			int index, len;
 			
-			if (param.Length < 1) throw new RSBException(Jr.Nl(this), "You must set one parameter.");
+			if (param.Length < 1) throw new RSBException(EngineHelpers.Nl(this), "You must set one parameter.");
 
 			/// <value>extracting the first paramter</value>
-			index = Jr.S(param[0], 0);
-			len = param.Length > 1 ? Jr.S(param[1], -1) : -1;
+			index = EngineHelpers.S(param[0], 0);
+			len = param.Length > 1 ? EngineHelpers.S(param[1], -1) : -1;
 				/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
 			if( index >= 0 && aval.Length > index) {
 					if (len < 0)

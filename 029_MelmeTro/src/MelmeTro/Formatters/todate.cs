@@ -27,13 +27,13 @@ namespace MelmeTro.Formatters {
 				if( param != null ) {
 					if( param.Length > 0 ) returnFormat = param[0];
 					if( param.Length > 1 ) inputFormat = param[1];
-					if(  Jr.NU(returnFormat) )
+					if(  EngineHelpers.NU(returnFormat) )
 						returnFormat = inputFormat;
 				}
 
-				return rqo40A.Jr.U(aval, rqo40A.EngineDateTime.x(), inputFormat).S(returnFormat);
+				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.x(), inputFormat).S(returnFormat);
 			}catch(Exception e){
-				throw new RSBException(Jr.Nl(this), Jr.NS(e));
+				throw new RSBException(EngineHelpers.Nl(this), EngineHelpers.NS(e));
 			}
 
 		}

@@ -20,7 +20,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new EngineException(Jr.NS(e));
+				throw new EngineException(EngineHelpers.NS(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -34,7 +34,7 @@ namespace MelmeTro.QbippOps {
 			SetCommonInput(true);
 			wi parameters = new wi();
 
-			server = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower();
+			server = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower();
 			string postData;
 			string errorMsg;
 			TextReader reader;
@@ -46,27 +46,27 @@ namespace MelmeTro.QbippOps {
 			_qbOAuthContext.SetContentType("application/xml");
 
 			try {
-				LogData("Requesting data from url: " + Jr.NM(server));
-				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
+				LogData("Requesting data from url: " + EngineHelpers.NM(server));
+				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
 				responseData = this._qbOAuthContext.Request(_https, "POST", server, parameters, _ctx.GetInput("qbedition"), postData);
-				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 			} catch(Exception e) {
 				// A non-empty response body after a failed request means the server answered, so
 				// its status is reported instead of the transport exception.
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new EngineException(Jr.NS(e));
+				else throw new EngineException(EngineHelpers.NS(e));
 			} 
 
 			// Request returns an empty string on any non-200 status, so GetError sees that case as
 			// well.
 			errorMsg = GetError(responseData);
-			if(!Jr.NU(errorMsg)) throw new EngineException(errorMsg);
+			if(!EngineHelpers.NU(errorMsg)) throw new EngineException(errorMsg);
 
 			reader = new TextReader(_ctx);
 
-			if(!Jr.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
-			if(!Jr.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
+			if(!EngineHelpers.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
+			if(!EngineHelpers.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
 
 			reader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), responseData);
 

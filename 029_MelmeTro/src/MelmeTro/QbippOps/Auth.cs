@@ -26,13 +26,13 @@ namespace MelmeTro.QbippOps {
 		}
 
 		public void Exec(RSBContext ctx) {
-			if(Jr.N()) Jr.NJ(ctx, (string[])null); 
+			if(EngineHelpers.N()) EngineHelpers.NJ(ctx, (string[])null); 
 
 			QuickBooksOAuthContext OAuthContext = new QuickBooksOAuthContext(ctx);
 
-			if(Jr.NU(ctx.GetInput("oauth_client_id")) || Jr.NU(ctx.GetInput("oauth_client_secret"))) throw new EngineException("A OAuth Client ID and OAuth Client Secret must be specified.");
+			if(EngineHelpers.NU(ctx.GetInput("oauth_client_id")) || EngineHelpers.NU(ctx.GetInput("oauth_client_secret"))) throw new EngineException("A OAuth Client ID and OAuth Client Secret must be specified.");
 
-			string authmode = Jr.l(ctx.GetInput("authmode"), "Web").ToUpper();
+			string authmode = EngineHelpers.l(ctx.GetInput("authmode"), "Web").ToUpper();
 
 			OAuthContext.SetSuccessMsg("QuickBooks Authorization Successful!");
 			OAuthContext.SetFailedMsg("QuickBooks Authorization Failed!");
@@ -43,7 +43,7 @@ namespace MelmeTro.QbippOps {
 				OAuthContext.SetCallbackURL("http://127.0.0.1/");
 				OAuthBase.GetAuth(OAuthContext, ctx, true, 1);
 			} else {
-				if(Jr.NU(ctx.GetInput("token")) || Jr.NU(ctx.GetInput("secret_key"))) throw new EngineException("A token/token_secret must be specified.");
+				if(EngineHelpers.NU(ctx.GetInput("token")) || EngineHelpers.NU(ctx.GetInput("secret_key"))) throw new EngineException("A token/token_secret must be specified.");
 				OAuthBase.GetAuth(OAuthContext, ctx, true, 0);
 			}
 

@@ -54,7 +54,7 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal void CheckFirewall() {
-			if(!rqo40A.Jr.NU(_ctx.GetInput(rqo40A.JN.Z))) {
+			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput(rqo40A.JN.Z))) {
 				string firewallType = _ctx.GetInput(rqo40A.JN.l);
 
 				if(rqo40A.wl.U(firewallType, "none")) {
@@ -68,12 +68,12 @@ namespace MelmeTro.QbippOps {
 				}
 
 				_https.r(_ctx.GetInput(rqo40A.JN.Z));
-				_https.J(rqo40A.Jr.N(_ctx, rqo40A.JN.Nx, "twitterops"));
+				_https.J(rqo40A.EngineHelpers.N(_ctx, rqo40A.JN.Nx, "twitterops"));
 			}		
 		}
 
 		protected internal void CheckProxy() {
-			if(!rqo40A.Jr.NU(_ctx.GetInput(rqo40A.JN.NH))) {
+			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput(rqo40A.JN.NH))) {
 				_https.r();
 
 				_https.NT(_ctx.GetInput(rqo40A.JN.NH));
@@ -120,7 +120,7 @@ namespace MelmeTro.QbippOps {
 		protected internal void SetCommonInput(bool credentialsRequired) {
 			string recordtofile = _ctx.GetInput("recordtofile");
 
-			if(!rqo40A.Jr.NU(recordtofile))
+			if(!rqo40A.EngineHelpers.NU(recordtofile))
 				_https.NB("RecordToFile=\"" + recordtofile + "\"");
 
 			_https.NB("UserAgent=" + rqo40A.JN.Nq);
@@ -131,7 +131,7 @@ namespace MelmeTro.QbippOps {
 
 				_qbOAuthContext = new QuickBooksOAuthContext(_ctx);
 
-				if(rqo40A.Jr.NU(token) || rqo40A.Jr.NU(secret_key)) {
+				if(rqo40A.EngineHelpers.NU(token) || rqo40A.EngineHelpers.NU(secret_key)) {
 					throw new rqo40A.EngineException("A token/secret_key must be specified.");
 				}
 			}else {
@@ -144,7 +144,7 @@ namespace MelmeTro.QbippOps {
 			string message = "";
 			if(_https.J() != null) {
 				string result = ByteArrayToString(_https.J());
-				if(!rqo40A.Jr.NU(result)) {
+				if(!rqo40A.EngineHelpers.NU(result)) {
 					message = " - error message: " + GetError(result);							
 				}
 			}
@@ -179,7 +179,7 @@ namespace MelmeTro.QbippOps {
 			try {
 				rqo40A.wD httpStatus = new rqo40A.wD(httpstatus);
 				httpStatus.U();
-				status = rqo40A.Jr.p(httpStatus.U());
+				status = rqo40A.EngineHelpers.p(httpStatus.U());
 			}catch(Exception) {}
 
 			return status;
@@ -212,18 +212,18 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal string NormalizeDateTime(string value) {
-			return rqo40A.Jr.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("");
+			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("");
 		}
 
 		protected internal string NormalizeDate(string value) {
-			return rqo40A.Jr.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("yyyy-MM-dd");
+			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("yyyy-MM-dd");
 		}
 
 		protected internal string IncludeTagElements(string	ElementName) {
 			StringBuilder elements = new StringBuilder();
 
-			if(!rqo40A.Jr.NU(_ctx.GetInput("includecolumns"))) {	
-				string includecolumns = rqo40A.Jr.E(_ctx.GetInput("includecolumns"), "_", "/");		
+			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput("includecolumns"))) {	
+				string includecolumns = rqo40A.EngineHelpers.E(_ctx.GetInput("includecolumns"), "_", "/");		
 				string[] columns = rqo40A.wl.x(includecolumns, ",");
 				for(int x = 0; x < columns.Length; x++) {
 					//we don't need _id in the select, the query takes care of it
@@ -447,7 +447,7 @@ namespace MelmeTro.QbippOps {
 					}
 				}
 
-				if (rqo40A.Jr.NU(temp.Name)) {
+				if (rqo40A.EngineHelpers.NU(temp.Name)) {
 					temp = new TemplateNode();
 					temp.Name = elements[i];
 					temp.IsAggregate = IsAggregateColumn(elements[i]);
@@ -465,7 +465,7 @@ namespace MelmeTro.QbippOps {
 
 		protected internal string AddUpdateProperties(XMLReader syncedrdr) {		
 			StringBuilder properties = new StringBuilder();		
-			string[] fieldNames = rqo40A.Jr.NN(_ctx.GetInput("includecolumns"), ",");		
+			string[] fieldNames = rqo40A.EngineHelpers.NN(_ctx.GetInput("includecolumns"), ",");		
 
 			StringBuilder replacedFields = new StringBuilder();
 			for(int i = 0; i < fieldNames.Length; i++) {
@@ -482,11 +482,11 @@ namespace MelmeTro.QbippOps {
 				}
 				replacedFields.Append(fieldNames[i] + ",");
 			}
-			fieldNames = rqo40A.Jr.NN(replacedFields.ToString(), ",");
+			fieldNames = rqo40A.EngineHelpers.NN(replacedFields.ToString(), ",");
 
 			rqo40A.wH template = new rqo40A.wH();
 			for(int i = 0; i < fieldNames.Length; i++)		
-				InsertAtEndOfTemplate(template, rqo40A.Jr.NN(fieldNames[i], "_"), "", "");
+				InsertAtEndOfTemplate(template, rqo40A.EngineHelpers.NN(fieldNames[i], "_"), "", "");
 
 			rqo40A.wH synced = syncedrdr.GetRootElements();
 			EditTemplate(template, synced, APPEND_AGGREGATE);
@@ -511,11 +511,11 @@ namespace MelmeTro.QbippOps {
 					rqo40A.wH rootElements = root.GetRootElements();
 					ReplaceAggregate(template, rootElements, name);
 				}else {
-					value = rqo40A.Jr.NE(value);
+					value = rqo40A.EngineHelpers.NE(value);
 				}
 
 				if(name.IndexOf("#") > 0) {
-					string[] path = rqo40A.Jr.NN(rqo40A.wl.U(name, 0, name.IndexOf("#")), "_");
+					string[] path = rqo40A.EngineHelpers.NN(rqo40A.wl.U(name, 0, name.IndexOf("#")), "_");
 					string aggName = "";
 					for(int x = 0; x < path.Length; x++) {
 						if (x > 0)
@@ -547,7 +547,7 @@ namespace MelmeTro.QbippOps {
 
 		protected internal string AddProperties() {		
 			StringBuilder properties = new StringBuilder();		
-			string[] fieldNames = rqo40A.Jr.NN(_ctx.GetInput("includecolumns"), ",");		
+			string[] fieldNames = rqo40A.EngineHelpers.NN(_ctx.GetInput("includecolumns"), ",");		
 
 			StringBuilder replacedFields = new StringBuilder();
 			for(int i = 0; i < fieldNames.Length; i++) {
@@ -564,7 +564,7 @@ namespace MelmeTro.QbippOps {
 				}
 				replacedFields.Append(fieldNames[i] + ",");
 			}
-			fieldNames = rqo40A.Jr.NN(replacedFields.ToString(), ",");
+			fieldNames = rqo40A.EngineHelpers.NN(replacedFields.ToString(), ",");
 
 			rqo40A.wH template = new rqo40A.wH();
 			for(int i = 0; i < fieldNames.Length; i++){
@@ -575,7 +575,7 @@ namespace MelmeTro.QbippOps {
 					fieldNames[i] = fieldNames[i].Replace(".", "_");
 				}
 
-				InsertAtEndOfTemplate(template, rqo40A.Jr.NN(fieldNames[i], "_"), "", attr);
+				InsertAtEndOfTemplate(template, rqo40A.EngineHelpers.NN(fieldNames[i], "_"), "", attr);
 			}
 
 			rqo40A.wH actual = new rqo40A.wH();			
@@ -603,7 +603,7 @@ namespace MelmeTro.QbippOps {
 				}
 
 				if(name.IndexOf("#") > 0) {
-					string[] path = rqo40A.Jr.NN(rqo40A.wl.U(name, 0, name.IndexOf("#")), "_");
+					string[] path = rqo40A.EngineHelpers.NN(rqo40A.wl.U(name, 0, name.IndexOf("#")), "_");
 					string aggName = "";
 					for(int x = 0; x < path.Length; x++) {
 						if (x > 0)
@@ -640,22 +640,22 @@ namespace MelmeTro.QbippOps {
 				StringBuilder element = new StringBuilder();
 				TemplateNode node = (TemplateNode)nodes.T(i);
 					
-				if(!rqo40A.Jr.NU(node.Name)) {
+				if(!rqo40A.EngineHelpers.NU(node.Name)) {
 					element.Append(indent + "<" + node.Name);								
 					
 					for(int j = 0; j < node.Attributes.x(); j++) {
 						TemplateNode attrib = (TemplateNode)node.Attributes.T(j);
-						element.Append(" " + attrib.Name + "=\"" + rqo40A.Jr.NE(attrib.Value) + "\"");
+						element.Append(" " + attrib.Name + "=\"" + rqo40A.EngineHelpers.NE(attrib.Value) + "\"");
 					}						   				
 					element.Append(">");
 				}
-				if(!rqo40A.Jr.NU(node.Value)) {
-					element.Append(rqo40A.Jr.NE(node.Value));								
+				if(!rqo40A.EngineHelpers.NU(node.Value)) {
+					element.Append(rqo40A.EngineHelpers.NE(node.Value));								
 				}
 				else {
 					string val = BuildXml(node.Children, indent + "  ");
 
-					if(!rqo40A.Jr.NU(val)) {			
+					if(!rqo40A.EngineHelpers.NU(val)) {			
 						element.Append("\r\n" + val + indent);
 					}
 					else {
@@ -663,7 +663,7 @@ namespace MelmeTro.QbippOps {
 					}
 				}
 
-				if(!rqo40A.Jr.NU(node.Name) && element.Length > 0)
+				if(!rqo40A.EngineHelpers.NU(node.Name) && element.Length > 0)
 					element.Append("</" + node.Name + ">\r\n");
 
 				result.Append(element);
@@ -674,7 +674,7 @@ namespace MelmeTro.QbippOps {
 
 		protected internal string FormatValue(string name, string value, string type) {			
 			if(type.ToUpper().Equals("DATE")) {
-				value = rqo40A.Jr.NB(value, "yyyy-MM-dd");				
+				value = rqo40A.EngineHelpers.NB(value, "yyyy-MM-dd");				
 			}
 			else if(type.ToUpper().Equals("AGGREGATE")) {
 				int temp = name.IndexOf("#");				
@@ -687,9 +687,9 @@ namespace MelmeTro.QbippOps {
 					value = rqo40A.wl.U(value, start + name.Length + 2, end);			  
 				}
 
-				name = rqo40A.Jr.E(name, "Aggregate", "");
-				value = rqo40A.Jr.E(value, "<Row>", "<" + name + ">");
-				value = rqo40A.Jr.E(value, "</Row>", "</" + name + ">");
+				name = rqo40A.EngineHelpers.E(name, "Aggregate", "");
+				value = rqo40A.EngineHelpers.E(value, "<Row>", "<" + name + ">");
+				value = rqo40A.EngineHelpers.E(value, "</Row>", "</" + name + ">");
 			}	
 
 			return value;
@@ -750,21 +750,21 @@ namespace MelmeTro.QbippOps {
 		}
 
 		public void LogData(string extradata, string data) {		
-			if(!rqo40A.Jr.NU(_ctx.GetInput("logfile"))) {
+			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput("logfile"))) {
 				LogData(_ctx, data, _ctx.GetInput("logfile"));
-				rqo40A.Jr.x(_ctx, extradata + "\r\n", _ctx.GetInput("logfile"));
+				rqo40A.EngineHelpers.x(_ctx, extradata + "\r\n", _ctx.GetInput("logfile"));
 			}
 		}
 
 		public void LogData(RSBContext ctx, string logstring, string logfile) {
-			if(!rqo40A.Jr.NU(logfile)) {
+			if(!rqo40A.EngineHelpers.NU(logfile)) {
 				string verbosity = ctx.GetInput("verbosity");
-				if(rqo40A.Jr.NU(verbosity)) {
+				if(rqo40A.EngineHelpers.NU(verbosity)) {
 					verbosity = "2";
 				}
 
-				string timestamp = rqo40A.Jr.Nr(rqo40A.Jr.x(), rqo40A.Jr.dcl);
-				rqo40A.Jr.x(ctx, timestamp + "\t" + verbosity + "\t[" + logstring + "]\r\n", logfile);
+				string timestamp = rqo40A.EngineHelpers.Nr(rqo40A.EngineHelpers.x(), rqo40A.EngineHelpers.dcl);
+				rqo40A.EngineHelpers.x(ctx, timestamp + "\t" + verbosity + "\t[" + logstring + "]\r\n", logfile);
 			}
 		}
 

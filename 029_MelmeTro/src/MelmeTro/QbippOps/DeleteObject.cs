@@ -17,7 +17,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new EngineException(Jr.NS(e));
+				throw new EngineException(EngineHelpers.NS(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -36,7 +36,7 @@ namespace MelmeTro.QbippOps {
 			XMLReader reader;
 			TextReader textReader;
 
-			server = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower() + "/" +  Jr.NE(this._ctx.GetInput("id"));
+			server = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower() + "/" +  EngineHelpers.NE(this._ctx.GetInput("id"));
 			postData = "";
 
 			int start;
@@ -46,14 +46,14 @@ namespace MelmeTro.QbippOps {
 			string syncToken = this._ctx.GetInput("synctoken");
 			// With no sync token given, a GET by id is made so the body posted below carries the
 			// record's current sync token.
-			if(Jr.NU(syncToken)) {
+			if(EngineHelpers.NU(syncToken)) {
 				try {
-					LogData("Requesting data from url: " + Jr.NM(server));
+					LogData("Requesting data from url: " + EngineHelpers.NM(server));
 					responseData = this._qbOAuthContext.Request(_https, "GET", server, parameters, _ctx.GetInput("qbedition"), postData);
-					if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+					if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 					errorMsg = GetError(responseData);
-					if(!Jr.NU(errorMsg)) throw new EngineException(errorMsg);
+					if(!EngineHelpers.NU(errorMsg)) throw new EngineException(errorMsg);
 
 					reader = new XMLReader(_ctx);
 					reader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), responseData);
@@ -79,31 +79,31 @@ namespace MelmeTro.QbippOps {
 
 				} catch(Exception e) {
 					if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-					else throw new EngineException(Jr.NS(e));
+					else throw new EngineException(EngineHelpers.NS(e));
 				} 
 				
 			} else {
 				postData = "<" + _ctx.GetInput("entityname") + " xmlns=\"http://schema.intuit.com/finance/v3\">\r\n" +
-						   "  <Id>" + Jr.NE(this._ctx.GetInput("id")) + "</Id>\r\n" + 
-						   "  <SyncToken>" + Jr.NE(this._ctx.GetInput("synctoken")) + "</SyncToken>\r\n" +
+						   "  <Id>" + EngineHelpers.NE(this._ctx.GetInput("id")) + "</Id>\r\n" + 
+						   "  <SyncToken>" + EngineHelpers.NE(this._ctx.GetInput("synctoken")) + "</SyncToken>\r\n" +
 						   "</" + _ctx.GetInput("entityname") + ">\r\n";
 			}
 
 			// The delete itself is a POST to the entity path with operation=delete; it is not an
 			// HTTP DELETE.
-			server = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower() + "?operation=delete";
+			server = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower() + "?operation=delete";
 			_https.T("application/xml");
 			_qbOAuthContext.SetContentType("application/xml");
 
 			try {
-				LogData("Requesting data from url: " + Jr.NM(server));
-				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
+				LogData("Requesting data from url: " + EngineHelpers.NM(server));
+				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
 				responseData = this._qbOAuthContext.Request(_https, "POST", server, parameters, _ctx.GetInput("qbedition"), postData);
-				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 			} catch(Exception e) {
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new EngineException(Jr.NS(e));
+				else throw new EngineException(EngineHelpers.NS(e));
 			} 
 
 			textReader = new TextReader(this._ctx);

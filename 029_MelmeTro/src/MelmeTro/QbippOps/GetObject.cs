@@ -17,7 +17,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new EngineException(Jr.NS(e));
+				throw new EngineException(EngineHelpers.NS(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -31,7 +31,7 @@ namespace MelmeTro.QbippOps {
 			SetCommonInput(true);
 			wi parameters = new wi();
 
-			server = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(this._ctx.GetInput("realmid")) + "/query";
+			server = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(this._ctx.GetInput("realmid")) + "/query";
 			// The query is encoded before it goes into the parameters, so "(" turns into "%28";
 			// the count test below relies on that form.
 			string query = OAuthBase.Encode(_ctx.GetInput("query"));
@@ -41,23 +41,23 @@ namespace MelmeTro.QbippOps {
 			TextReader reader;
 
 			try {
-				LogData("Requesting data from url: " + Jr.NM(server));
-				if(!Jr.NU(query)) LogData("Query: " + query);
+				LogData("Requesting data from url: " + EngineHelpers.NM(server));
+				if(!EngineHelpers.NU(query)) LogData("Query: " + query);
 				responseData = this._qbOAuthContext.Request(_https, "GET", server, parameters, _ctx.GetInput("qbedition"), "");
-				if(!Jr.NU(_ctx.GetInput("verbosity")) && Jr.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 			} catch(Exception e) {
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new EngineException(Jr.NS(e));
+				else throw new EngineException(EngineHelpers.NS(e));
 			} 
 
 			errorMsg = GetError(responseData);
-			if(!Jr.NU(errorMsg)) throw new EngineException(errorMsg);
+			if(!EngineHelpers.NU(errorMsg)) throw new EngineException(errorMsg);
 
 			reader = new TextReader(_ctx);
 
-			if(!Jr.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
-			if(!Jr.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
+			if(!EngineHelpers.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
+			if(!EngineHelpers.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
 
 			reader.ReadData("/IntuitResponse/QueryResponse", _ctx.GetInput("entityname"), responseData);
 			// A count query returns no records, only a total, so when nothing was pushed the total

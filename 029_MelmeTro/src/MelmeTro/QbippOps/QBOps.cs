@@ -60,24 +60,24 @@ public class TextReader : Base, IEXMLpEvents {
   public TextReader(RSBContext ctx) {
     _ctx = ctx;
 
-    if (!Jr.NU(_ctx.GetInput("limit")) && limit== (-1) ) {
-      limit = Jr.p(_ctx.GetInput("limit"));
+    if (!EngineHelpers.NU(_ctx.GetInput("limit")) && limit== (-1) ) {
+      limit = EngineHelpers.p(_ctx.GetInput("limit"));
     }
 
-    if (!Jr.NU(_ctx.GetInput("chunksize") )) {
-      chunkSize = Jr.p(_ctx.GetInput("chunksize"));
+    if (!EngineHelpers.NU(_ctx.GetInput("chunksize") )) {
+      chunkSize = EngineHelpers.p(_ctx.GetInput("chunksize"));
     }
 
-    if (!Jr.NU(_ctx.GetInput("page"))) {
+    if (!EngineHelpers.NU(_ctx.GetInput("page"))) {
       // Paging resumes from the given offset: the next page marker is that offset plus one chunk,
       // and the row counter starts at the offset so the limit counts rows across pages. For
       // page=1000 and chunkSize=500, the next marker is 1500.
-      page = Jr.p(_ctx.GetInput("page")) + chunkSize;
-      rowsPushed = Jr.p(_ctx.GetInput("page"));
+      page = EngineHelpers.p(_ctx.GetInput("page")) + chunkSize;
+      rowsPushed = EngineHelpers.p(_ctx.GetInput("page"));
     }
 
-    if (!Jr.NU(_ctx.GetInput("hidelinetotals"))) {
-      hideLineTotals = Jr.v(_ctx.GetInput("hidelinetotals"), false);
+    if (!EngineHelpers.NU(_ctx.GetInput("hidelinetotals"))) {
+      hideLineTotals = EngineHelpers.v(_ctx.GetInput("hidelinetotals"), false);
     }
   }
 
@@ -106,7 +106,7 @@ public class TextReader : Base, IEXMLpEvents {
       if (ex is RSBException) {
         throw ((RSBException) ex);
       } else {
-        throw new RSBException("xml", Jr.NS(ex));
+        throw new RSBException("xml", EngineHelpers.NS(ex));
       }
     }
   }
@@ -116,7 +116,7 @@ public class TextReader : Base, IEXMLpEvents {
       if (ex == null) {
         // Text from one element can arrive in several callbacks, so the pieces are appended.
         if (chars != null) {
-          chars = chars + Jr.NE(text, "utf-8");
+          chars = chars + EngineHelpers.NE(text, "utf-8");
         }
       }
     } catch (Exception e) {
@@ -188,9 +188,9 @@ public class TextReader : Base, IEXMLpEvents {
       try {
         for (int i = 0, loopTo = xml.x() - 1; i <= loopTo; i++) {
           if (xml.T(i).Equals("startPosition"))
-            this.page = Jr.p(xml.E(i)) + this.chunkSize;
+            this.page = EngineHelpers.p(xml.E(i)) + this.chunkSize;
           else if (xml.T(i).Equals("totalCount"))
-            this.totalCount = Jr.p(xml.E(i));
+            this.totalCount = EngineHelpers.p(xml.E(i));
         }
       } catch (Exception e) {
         this.ex = e;
@@ -202,7 +202,7 @@ public class TextReader : Base, IEXMLpEvents {
     if (this.isAggregate && !(this.xpath.Equals(this.baseXPath + "/" + this.entry) || this.xpath.StartsWith(this.baseXPath + "/" + this.entry + "/" + this.aggregateColumn))) {
       var serializedXML = this.SerializeXML(this.aggregateChildren, "  ");
 
-      if (!Jr.NU(serializedXML)) {
+      if (!EngineHelpers.NU(serializedXML)) {
         serializedXML = "<" + this.aggregateColumn + "Aggregate>\r\n" + serializedXML + "</" + this.aggregateColumn + "Aggregate>";
       }
       this.rootManyTags.Add(new Base.ix(this.aggregateColumn + "Aggregate", serializedXML, this.refName));
@@ -215,7 +215,7 @@ public class TextReader : Base, IEXMLpEvents {
 
     // In line-item mode, each direct child of the entry whose name matches pushOnAggregate opens a
     // new line. Its fields are then gathered by the end handler.
-    if (!Jr.NU(this.pushOnAggregate) && this.xpath.StartsWith(this.baseXPath + "/" + this.entry)) {
+    if (!EngineHelpers.NU(this.pushOnAggregate) && this.xpath.StartsWith(this.baseXPath + "/" + this.entry)) {
       if (xpath.Equals(this.baseXPath + "/" + this.entry + "/" + this.pushOnAggregate)) {
         this.workingStack.Add(new Base.ix(attr));
       }
@@ -264,7 +264,7 @@ public class TextReader : Base, IEXMLpEvents {
 
         offset.dqk = this.chars;
 
-        if (!Jr.NU(this.refName)) {
+        if (!EngineHelpers.NU(this.refName)) {
           offset.U = this.refName;
         }
 
@@ -274,7 +274,7 @@ public class TextReader : Base, IEXMLpEvents {
     else {
       // Fields inside a line, or the line element itself closing, go to the most recent line.
       // Other fields under the entry go to the row-level columns.
-      if (!Jr.NU(this.pushOnAggregate) && (this.xpath.StartsWith(this.baseXPath + "/" + this.entry + "/" + this.pushOnAggregate) || (this.xpath.Equals(this.baseXPath + "/" + this.entry) && this.pushOnAggregate.Equals(attr)))) {
+      if (!EngineHelpers.NU(this.pushOnAggregate) && (this.xpath.StartsWith(this.baseXPath + "/" + this.entry + "/" + this.pushOnAggregate) || (this.xpath.Equals(this.baseXPath + "/" + this.entry) && this.pushOnAggregate.Equals(attr)))) {
         Base.ix line = (Base.ix)this.workingStack.N();
         line.x.Add(new Base.ix(this.GetColumn(attr), this.chars, this.refName));
       }
@@ -285,10 +285,10 @@ public class TextReader : Base, IEXMLpEvents {
 
     // The row is only marked ready here. The actual push waits for the next entry start or for the
     // end of the document, so later sibling data can still join it.
-    if (xpath.Equals(baseXPath) && attr.Equals(entry) && Jr.NU(pushOnAggregate)) {
+    if (xpath.Equals(baseXPath) && attr.Equals(entry) && EngineHelpers.NU(pushOnAggregate)) {
       pushData = true;
     }
-    else if (!Jr.NU(pushOnAggregate) && xpath.StartsWith(baseXPath) && pushOnAggregate.Equals(attr)) {
+    else if (!EngineHelpers.NU(pushOnAggregate) && xpath.StartsWith(baseXPath) && pushOnAggregate.Equals(attr)) {
       pushData = true;
     }
 
@@ -297,7 +297,7 @@ public class TextReader : Base, IEXMLpEvents {
     if (this.isAggregate && this.depth < (this.aggregateStartDepth - 1)) {
       var xml = this.SerializeXML(this.aggregateChildren, "  ");
 
-      if (!Jr.NU(xml)) {
+      if (!EngineHelpers.NU(xml)) {
         xml = "<" + this.aggregateColumn + "Aggregate>\r\n" + xml + "</" + this.aggregateColumn + "Aggregate>";
       }
       this.rootManyTags.Add(new Base.ix(this.GetColumn(this.aggregateColumn + "Aggregate"), xml, this.refName));
@@ -320,7 +320,7 @@ public class TextReader : Base, IEXMLpEvents {
     var column = this.GetTag(x);
 
     if (xpath.Length > (baseXPath + "/" + entry).Length) {
-      column = Jr.E(xpath.Substring((baseXPath + "/" + entry).Length + 1), "/", "_") + "_" + column;
+      column = EngineHelpers.E(xpath.Substring((baseXPath + "/" + entry).Length + 1), "/", "_") + "_" + column;
     }
 
     return column;
@@ -335,7 +335,7 @@ public class TextReader : Base, IEXMLpEvents {
       // After the first error nothing more is written, but later calls still run.
       if (!(ex != null)) {
         if (!isAggregate) {
-          chars = Jr.ND(chars);
+          chars = EngineHelpers.ND(chars);
         }
 
         // A name ending in # is added as another value of the column, while a plain name sets the
@@ -358,7 +358,7 @@ public class TextReader : Base, IEXMLpEvents {
   private void pushRow() {
     try {
       if (ex == null) {
-        if (!Jr.NU(pushOnAggregate)) {
+        if (!EngineHelpers.NU(pushOnAggregate)) {
           var underLimit = rowsPushed != this.limit;
           if (underLimit) {
             chunkCount = chunkCount + 1;
@@ -389,7 +389,7 @@ public class TextReader : Base, IEXMLpEvents {
 
               PushColumn(reference.dqj, reference.dqk);
 
-              if (reference.dqj.EndsWith("Ref") && (!Jr.NU(reference.U))) {
+              if (reference.dqj.EndsWith("Ref") && (!EngineHelpers.NU(reference.U))) {
                 PushColumn(reference.dqj + "_Name", reference.U);
               }
             }
@@ -400,7 +400,7 @@ public class TextReader : Base, IEXMLpEvents {
               if (wt.dqj.Equals(this.lineKey)) {
                 // A line is dropped when a lineFilter is set and its key does not equal it. Once
                 // dropped, none of its later fields are pushed.
-                if (!Jr.NU(this.lineFilter) && !wt.dqk.Equals(this.lineFilter)) {
+                if (!EngineHelpers.NU(this.lineFilter) && !wt.dqk.Equals(this.lineFilter)) {
                   pushLine = false;
                 }
 
@@ -410,7 +410,7 @@ public class TextReader : Base, IEXMLpEvents {
                   this.PushColumn("LineId", wt.dqk, false);
                 }
               } else {
-                if (wt.dqj.EndsWith("DetailType") && (!Jr.NU(wt.dqk))) {
+                if (wt.dqj.EndsWith("DetailType") && (!EngineHelpers.NU(wt.dqk))) {
                   lineType = wt.dqk;
 
                   // This strips the Detail suffix, so SalesItemLineDetail becomes SalesItemLine
@@ -424,7 +424,7 @@ public class TextReader : Base, IEXMLpEvents {
               if (pushLine) {
                 this.PushColumn(wt.dqj, wt.dqk);
 
-                if (wt.dqj.EndsWith("Ref") && (!Jr.NU(wt.U))) {
+                if (wt.dqj.EndsWith("Ref") && (!EngineHelpers.NU(wt.U))) {
                   PushColumn(wt.dqj + "_Name", wt.U);
                 }
               }
@@ -461,7 +461,7 @@ public class TextReader : Base, IEXMLpEvents {
             var reference = (Base.ix)rootManyTags.T(i);
             this.PushColumn(reference.dqj, reference.dqk);
 
-            if (reference.dqj.EndsWith("Ref") && (!Jr.NU(reference.U))) {
+            if (reference.dqj.EndsWith("Ref") && (!EngineHelpers.NU(reference.U))) {
               PushColumn(reference.dqj + "_Name", reference.U);
             }
           }
@@ -524,24 +524,24 @@ public class TextReader : Base, IEXMLpEvents {
 
       // The loop stops at the first node that is a Row with no children, so an empty Row and the
       // nodes after it are not written.
-      if (!(Jr.NU(node.dqj) || !node.dqj.Equals("Row") || node.x.x() != 0)) {
+      if (!(EngineHelpers.NU(node.dqj) || !node.dqj.Equals("Row") || node.x.x() != 0)) {
         break;
       }
 
-      if (!Jr.NU(node.dqj)) {
+      if (!EngineHelpers.NU(node.dqj)) {
         serialized.Append(whitespace + "<" + node.dqj + ">");
       }
 
-      if (!Jr.NU(node.dqk)) {
+      if (!EngineHelpers.NU(node.dqk)) {
         serialized.Append(node.dqk);
       } else {
         var child = this.SerializeXML(node.x, whitespace + "  ");
-        if (!Jr.NU(child)) {
+        if (!EngineHelpers.NU(child)) {
           serialized.Append("\r\n" + child + whitespace);
         }
       }
 
-      if (!Jr.NU(node.dqj)) {
+      if (!EngineHelpers.NU(node.dqj)) {
         serialized.Append("</" + node.dqj + ">\r\n");
       }
     }
@@ -597,10 +597,10 @@ public class RenewAuthToken : Base, RSBOperation {
     var url = "https://appcenter.intuit.com/api/v1/connection/reconnect";
 
     try {
-      LogData("Requesting data from url: " + Jr.NM(url));
+      LogData("Requesting data from url: " + EngineHelpers.NM(url));
       t = _qbOAuthContext.Request(_https, "GET", url, hs, _ctx.GetInput("qbedition"), "");
 
-      if (!(Jr.NU(ctx.GetInput("verbosity")) || !(Jr.S(ctx.GetInput("verbosity"), 1) > 1))) {
+      if (!(EngineHelpers.NU(ctx.GetInput("verbosity")) || !(EngineHelpers.S(ctx.GetInput("verbosity"), 1) > 1))) {
         LogData("Response", "<token response redacted>");
       }
     }
@@ -610,7 +610,7 @@ public class RenewAuthToken : Base, RSBOperation {
       if (_https.J() != null && _https.J().Length > 0) {
         ThrowHttpStatusError();
       } else {
-        throw new EngineException(Jr.NS(e));
+        throw new EngineException(EngineHelpers.NS(e));
       }
     }
 
@@ -647,7 +647,7 @@ public class RenewAuthToken : Base, RSBOperation {
       } catch (Exception e2) {
       }
 
-      if (Jr.NU(error)) {
+      if (EngineHelpers.NU(error)) {
         error = t;
       }
 
@@ -685,7 +685,7 @@ public class UpdateObject : Base, RSBOperation {
       _ctx = ctx;
       DoWork();
     } catch (Exception e) {
-      throw new EngineException(Jr.NS(e));
+      throw new EngineException(EngineHelpers.NS(e));
     } finally {
       // The connection is disposed even when the update fails.
       _https.Dispose();
@@ -703,25 +703,25 @@ public class UpdateObject : Base, RSBOperation {
 
     // The current record is read first so that its fields can be merged into the full update body
     // that is posted next.
-    var url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + (Jr.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower() + "/" + Jr.NE(_ctx.GetInput("id"));
+    var url = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(_ctx.GetInput("realmid")) + "/" + (EngineHelpers.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower() + "/" + EngineHelpers.NE(_ctx.GetInput("id"));
 
     try {
-      LogData("Requesting data from url: " + Jr.NM(url));
+      LogData("Requesting data from url: " + EngineHelpers.NM(url));
       s = _qbOAuthContext.Request(_https, "GET", url, hs, _ctx.GetInput("qbedition"), "");
 
-      if (!(Jr.NU(_ctx.GetInput("verbosity")) || !(Jr.S(_ctx.GetInput("verbosity"), 1) > 1))) {
+      if (!(EngineHelpers.NU(_ctx.GetInput("verbosity")) || !(EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1))) {
         LogData("Response", s);
       }
     } catch (Exception e) {
       if (_https.J() != null && _https.J().Length > 0) {
         ThrowHttpStatusError();
       } else {
-        throw new EngineException(Jr.NS(e));
+        throw new EngineException(EngineHelpers.NS(e));
       }
     }
 
     string error = GetError(s);
-    if (!(Jr.NU(error))) {
+    if (!(EngineHelpers.NU(error))) {
       throw new EngineException(error);
     }
 
@@ -733,7 +733,7 @@ public class UpdateObject : Base, RSBOperation {
       throw new EngineException("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
     }
 
-    url = "https://quickbooks.api.intuit.com/v3/company/" + Jr.NH(_ctx.GetInput("realmid")) + "/" + (Jr.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower();
+    url = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(_ctx.GetInput("realmid")) + "/" + (EngineHelpers.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower();
 
     var body = "<" + _ctx.GetInput("entityname") + " xmlns=\"http://schema.intuit.com/finance/v3\">\r\n" + AddUpdateProperties(reader) + "</" + _ctx.GetInput("entityname") + ">\r\n";
 
@@ -741,7 +741,7 @@ public class UpdateObject : Base, RSBOperation {
     _qbOAuthContext.SetContentType("application/xml");
 
     try {
-      LogData("REQUEST: " + Jr.NM(url) + "\r\n" + "REQUEST Post Data:\r\n" + body + "\r\n");
+      LogData("REQUEST: " + EngineHelpers.NM(url) + "\r\n" + "REQUEST Post Data:\r\n" + body + "\r\n");
       s = _qbOAuthContext.Request(_https, "POST", url, hs, _ctx.GetInput("qbedition"), body);
       LogData("RESPONSE: \r\n" + s + "\r\n");
     } catch (Exception e) {
@@ -749,16 +749,16 @@ public class UpdateObject : Base, RSBOperation {
     }
 
     error = GetError(s);
-    if (!(Jr.NU(error))) {
+    if (!(EngineHelpers.NU(error))) {
       throw new EngineException(error);
     }
 
     // The updated record returned by the POST is read into output rows just like query results.
     TextReader textReader = new TextReader(_ctx);
-    if (!(Jr.NU(_ctx.GetInput("pushonaggregate")))) {
+    if (!(EngineHelpers.NU(_ctx.GetInput("pushonaggregate")))) {
       textReader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
     }
-    if (!(Jr.NU(_ctx.GetInput("linekey")))) {
+    if (!(EngineHelpers.NU(_ctx.GetInput("linekey")))) {
       textReader.SetLineKey(_ctx.GetInput("linekey"));
     }
     textReader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), s);
@@ -830,7 +830,7 @@ public class XMLReader : Base, IEXMLpEvents {
       if (ex is RSBException) {
         throw ((RSBException)ex);
       } else {
-        throw new RSBException("xml", Jr.NS(ex));
+        throw new RSBException("xml", EngineHelpers.NS(ex));
       }
     }
   }
@@ -839,7 +839,7 @@ public class XMLReader : Base, IEXMLpEvents {
     try {
       if (ex == null) {
         if (chars != null) {
-          chars = chars + Jr.NE(text, "utf-8");
+          chars = chars + EngineHelpers.NE(text, "utf-8");
 
           // Text goes into the deepest open node that is on the current path. Text arriving before
           // any field under the entry is ignored.
@@ -905,7 +905,7 @@ public class XMLReader : Base, IEXMLpEvents {
       var length = (baseXPath + "/" + entry + "/").Length;
       // Holds the flattened path of the field below the entry. For example, Line/Amount becomes
       // Line_Amount.
-      t.H = Jr.E(xpath.Substring(length), "/", "_");
+      t.H = EngineHelpers.E(xpath.Substring(length), "/", "_");
 
       if (xpath.Equals(baseXPath + "/" + entry + "/" + column)) {
         rootManyTags.Add(t);

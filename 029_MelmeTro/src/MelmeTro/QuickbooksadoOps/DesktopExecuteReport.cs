@@ -10,7 +10,7 @@ namespace MelmeTro.QuickbooksadoOps
 			this._ctx = ctx;
 
 			_input = ctx.CreateItem();
-			rqo40A.Jr.q(ctx.GetInputItem(), _input, false);
+			rqo40A.EngineHelpers.q(ctx.GetInputItem(), _input, false);
 											
 			DesktopConnection.SetupConnection(ctx, _input);
 			DesktopConnection.GetQBXMLVersion(ctx, _input);

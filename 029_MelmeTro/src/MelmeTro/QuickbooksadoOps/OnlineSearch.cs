@@ -36,11 +36,11 @@ namespace MelmeTro.QuickbooksadoOps
 
 				// Without includelineitems, a * select on a transaction or entity keeps only the
 				// header columns.
-				if (selectCols.Equals("*") && (!Jr.v(conn.E("includelineitems"), false) && (objectType.Equals("IPPTransaction") || objectType.Equals("IPPEntity"))))
+				if (selectCols.Equals("*") && (!EngineHelpers.v(conn.E("includelineitems"), false) && (objectType.Equals("IPPTransaction") || objectType.Equals("IPPEntity"))))
 				{
 					selectCols = "*";
 				}
-				else if (selectCols.Equals("*") && (!Jr.NU(ctx.GetInput("childtables")) || objectType.Equals("IPPLineItem")))
+				else if (selectCols.Equals("*") && (!EngineHelpers.NU(ctx.GetInput("childtables")) || objectType.Equals("IPPLineItem")))
 				{
 					// return all columns if specifying either the line items or an object from other code
 					selectCols = "*,Line.*";
@@ -56,7 +56,7 @@ namespace MelmeTro.QuickbooksadoOps
 				// determine if the item is a get operation (we are looking for id or objectname
 				entityType = "qbippGetObject";
 
-				if (!Jr.NU(_ctx.GetInput("id")))
+				if (!EngineHelpers.NU(_ctx.GetInput("id")))
 				{
 					if (objectType.Equals("IPPTransaction"))
 					{
@@ -67,7 +67,7 @@ namespace MelmeTro.QuickbooksadoOps
 						_input.SetAttr("objectid", _ctx.GetInput("id"));
 					}
 				}
-				else if (!Jr.NU(_ctx.GetInput(objectName + "Id")))
+				else if (!EngineHelpers.NU(_ctx.GetInput(objectName + "Id")))
 				{
 					string rid = _ctx.GetInput(objectName + "Id");
 					if ("IPPEntity".Equals(_ctx.GetInput("parenttype")))
@@ -80,7 +80,7 @@ namespace MelmeTro.QuickbooksadoOps
 					}
 					if (objectType.Equals("IPPLineItem"))
 					{
-						if (!Jr.NU(_ctx.GetInput("LineId")))
+						if (!EngineHelpers.NU(_ctx.GetInput("LineId")))
 						{
 							// Line items are addressed as parent id and line id joined by a pipe,
 							// e.g. 145|2.
@@ -99,21 +99,21 @@ namespace MelmeTro.QuickbooksadoOps
 			}
 
 			// An unsupported object type leaves entityType empty.
-			if (Jr.NU(entityType))
+			if (EngineHelpers.NU(entityType))
 			{
 				throw new EngineException("The object type must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
 			}
 
 
 			int limit = 0;
-			if (!Jr.NU(odata.E("limit")))
+			if (!EngineHelpers.NU(odata.E("limit")))
 			{
-				limit = Jr.p(odata.E("limit"));
+				limit = EngineHelpers.p(odata.E("limit"));
 			}
 
 			string QBOWhere = odata.E("QBOWhere");
 			string QBOSelect = odata.E("QBOSelect");
-			if (Jr.NU(QBOSelect))
+			if (EngineHelpers.NU(QBOSelect))
 			{
 				QBOSelect = "*";
 			}
@@ -123,9 +123,9 @@ namespace MelmeTro.QuickbooksadoOps
 			// STARTPOSITION is one-based, so an offset below 1 is raised to 1.
 			int offset = 1;
 			int requestedsize = limit;
-			if (!Jr.NU(odata.E("offset")))
+			if (!EngineHelpers.NU(odata.E("offset")))
 			{
-				offset = Jr.p(odata.E("offset"));
+				offset = EngineHelpers.p(odata.E("offset"));
 				if (offset < 1) offset = 1;
 			}
 			if (limit > 0)
@@ -140,17 +140,17 @@ namespace MelmeTro.QuickbooksadoOps
 			}
 
 			// allow for next command
-			if (!Jr.NU(_ctx.GetInput("rows@next")))
+			if (!EngineHelpers.NU(_ctx.GetInput("rows@next")))
 			{
 				// A rows@next continuation replaces the offset but leaves limit as it was already
 				// worked out.
-				offset = Jr.p(_ctx.GetInput("rows@next"));
+				offset = EngineHelpers.p(_ctx.GetInput("rows@next"));
 			}
 
 			int chunkSize = MAX_RESULTS;
-			if (!Jr.NU(conn.E("pagesize")))
+			if (!EngineHelpers.NU(conn.E("pagesize")))
 			{
-				int ps = Jr.p(conn.E("pagesize"));
+				int ps = EngineHelpers.p(conn.E("pagesize"));
 				if (ps > 0 && ps < MAX_RESULTS)
 				{
 					chunkSize = ps;
@@ -159,11 +159,11 @@ namespace MelmeTro.QuickbooksadoOps
 			// Pages never go past MAX_RESULTS; a smaller positive pagesize is used instead, and a
 			// smaller requested limit shrinks the page further.
 			if (chunkSize > requestedsize && requestedsize > 0) chunkSize = requestedsize; // no need to pull more out than we need
-			if (!Jr.NU(QBOWhere))
+			if (!EngineHelpers.NU(QBOWhere))
 			{
 				QBOQuery += " WHERE " + QBOWhere;
 			}
-			if (!Jr.NU(QBOOrderBy))
+			if (!EngineHelpers.NU(QBOOrderBy))
 			{
 				QBOQuery += " ORDERBY " + QBOOrderBy;
 			}
@@ -184,7 +184,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 			// The line key is turned into the prefixed, lower-case attribute name that PushIPP
 			// reads.
-			if (!Jr.NU(_lineKey))
+			if (!EngineHelpers.NU(_lineKey))
 			{
 				_lineKey = "qb:" + _lineKey.ToLower();
 			}

@@ -12,7 +12,7 @@ namespace rqo40A
 	/// Conversions and string helpers the operations and formatters share: absent or blank values
 	/// fall back to the default given, numbers are read and written in the invariant culture.
 	/// </summary>
-	public class Jr
+	public class EngineHelpers
 	{
 		public static bool NU(string value)
 		{
