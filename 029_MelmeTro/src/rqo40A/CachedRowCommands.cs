@@ -142,7 +142,7 @@ namespace rqo40A {
 			// With no key there is no way to address a single row, so no select is built.
 			if (columns.T() <= 0) { return null; }
 
-			Kx sql = new Kx();
+			TextBuffer sql = new TextBuffer();
 			String prefix = connection.NH();
 			sql.gH("SELECT * FROM ").gH(connection.q(table.N())).gH(" WHERE ");
 

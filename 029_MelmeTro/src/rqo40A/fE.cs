@@ -145,7 +145,7 @@ namespace rqo40A
 			}
 			if (dgs != null && dgs.x() > 0)
 			{
-				Kx headers = new Kx();
+				TextBuffer headers = new TextBuffer();
 				wE keys = dgs.N();
 				while (keys.gj())
 				{
@@ -590,7 +590,7 @@ namespace rqo40A
 		public override wT wH()
 		{
 			int code = 999;
-			Kx text = new Kx();
+			TextBuffer text = new TextBuffer();
 			text.gH("HTTP/");
 			text.gH(httpVersion);
 			text.gH(" ");
@@ -604,7 +604,7 @@ namespace rqo40A
 		public override wT wI()
 		{
 			int code = 999;
-			Kx text = new Kx();
+			TextBuffer text = new TextBuffer();
 			text.gH("HTTP/");
 			text.gH(httpVersion);
 			text.gH(" ");
@@ -678,7 +678,7 @@ namespace rqo40A
 		/// </summary>
 		private wT BuildFormFields(wi fields)
 		{
-			Kx result = new Kx();
+			TextBuffer result = new TextBuffer();
 
 			wE keys = fields.N();
 			while (keys.gj())

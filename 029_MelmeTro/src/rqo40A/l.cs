@@ -1793,7 +1793,7 @@ namespace rqo40A
 
 		public wf<MelmeTro.RSBItem> U(S tableType, string pattern, bool useRawItems, bool writeLog, bool includeHidden)
 		{
-			Kx entry = new Kx();
+			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed table schema query: Table Pattern: [" + pattern + "], ");
 			long start = wx.x();
 			bool hasPattern = !EngineHelpers.NU(pattern);
@@ -2197,7 +2197,7 @@ namespace rqo40A
 
 		public wf<MelmeTro.RSBItem> p(string table, UE.ad kind)
 		{
-			Kx entry = new Kx();
+			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed column schema query: [" + table + "]. ");
 			long start = wx.x();
 			wf<MelmeTro.RSBItem> result = null;
@@ -2383,7 +2383,7 @@ namespace rqo40A
 
 		private void RunDisconnectScript()
 		{
-			Kx entry = new Kx();
+			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed sys_disconnect: ");
 			long start = wx.x();
 			string script = rqo40A.UD.Hp + "." + rqo40A.UD.MN;
@@ -2882,7 +2882,7 @@ namespace rqo40A
 			}
 			so = cursor.x;
 			te = so.uf;
-			Kx entry = new Kx();
+			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed query [" + te.x().x() + "]. NextToken: [" + so.N + "]. ");
 			long start = wx.x();
 			wH results;

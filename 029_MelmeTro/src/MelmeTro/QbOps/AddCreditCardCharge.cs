@@ -64,7 +64,7 @@ namespace MelmeTro.QbOps
 		
 		public string Info()
 		{
-			Kx xml = new Kx();
+			TextBuffer xml = new TextBuffer();
 
 			xml.gH(
 				"<rsb:info" +

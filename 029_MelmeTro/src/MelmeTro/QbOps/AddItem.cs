@@ -53,7 +53,7 @@ namespace MelmeTro.QbOps
 
     public string Info()
     {
-      Kx ss = new Kx();
+      TextBuffer ss = new TextBuffer();
 
       // Define resource
       ss.gH("<rsb:info" +

@@ -17,7 +17,7 @@ namespace MelmeTro.QbOps {
    }
 
     public String Info() {
-            rqo40A.Kx sb = new rqo40A.Kx();
+            rqo40A.TextBuffer sb = new rqo40A.TextBuffer();
             sb.gH("<rsb:info               desc='Adds a Sales Order in QuickBooks. Not supported when using QuickBooks Online Edition.'>");
             sb.gH(NS);
             sb.gH(QBBasic);

@@ -51,7 +51,7 @@ namespace MelmeTro.QbOps
 
         public string Info()
         {
-            Kx SBOut = new Kx();
+            TextBuffer SBOut = new TextBuffer();
 
             SBOut.gH("<rsb:info                   desc='Updates a StatementCharge in QuickBooks.'>");
             SBOut.gH(NS);

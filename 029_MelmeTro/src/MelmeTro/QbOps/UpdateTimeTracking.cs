@@ -73,7 +73,7 @@ namespace MelmeTro.QbOps
 
         public string Info()
         {
-            Kx SBOut = new Kx();
+            TextBuffer SBOut = new TextBuffer();
             SBOut.gH("<rsb:info                      desc='Updates a TimeTracking in QuickBooks.'>");
             SBOut.gH(NS);
             SBOut.gH(QBBasic);

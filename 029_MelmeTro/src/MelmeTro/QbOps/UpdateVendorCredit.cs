@@ -65,7 +65,7 @@ namespace MelmeTro.QbOps
 
         public string Info()
         {
-            Kx SBOut = new Kx();
+            TextBuffer SBOut = new TextBuffer();
 
             SBOut.gH("<rsb:info                   desc='Updates a VendorCredit in QuickBooks.'>");
             SBOut.gH(NS);

@@ -74,7 +74,7 @@ namespace MelmeTro.QbippOps {
 		
 
 		public string Info() {
-			Kx sb = new Kx();
+			TextBuffer sb = new TextBuffer();
 			sb.gH("<rsb:info desc='Add the object to QuickBooks via Intuit Partner Platform.'>");
 			sb.gH(NS);
 			sb.gH(OAUTH_INPUTS);

@@ -7,7 +7,7 @@ using MelmeTro.oputils.oauth;
 namespace MelmeTro.QbippOps {
 	public class Auth:RSBOperation 	{
 		public string Info() {
-					Kx sb = new Kx();
+					TextBuffer sb = new TextBuffer();
 					sb.gH("<rsb:info desc='Authenticate to QuickBooks Intuit Partner Platform services. Gets the OAuth Token given a the oauth client id and oauth client secret.'>");
 					sb.gH("<input name='auth_url' desc='The authorization url. for the service.' default='https://appcenter.intuit.com/Connect/Begin'/>");					
 					sb.gH("<input name='verifier' desc='The verifier code. Only available for OAUTH v1.0.'/>");

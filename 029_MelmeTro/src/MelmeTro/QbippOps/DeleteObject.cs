@@ -113,7 +113,7 @@ namespace MelmeTro.QbippOps {
 		
 
 		public string Info() {
-					Kx sb = new Kx();
+					TextBuffer sb = new TextBuffer();
 					sb.gH("<rsb:info desc='Update an existing object in QuickBooks via Intuit Partner Platform.'>");
 					sb.gH(NS);
 					sb.gH(OAUTH_INPUTS);

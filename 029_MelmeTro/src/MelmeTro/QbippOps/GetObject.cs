@@ -69,7 +69,7 @@ namespace MelmeTro.QbippOps {
 		}
 
 		public string Info() {
-					Kx sb = new Kx();
+					TextBuffer sb = new TextBuffer();
 					sb.gH("<rsb:info desc='Performs retrieve operations against QuickBooks. May be used to retrieve a specific object or several objects based on filter inputs.'>");
 					sb.gH(NS);
 					sb.gH(OAUTH_INPUTS);

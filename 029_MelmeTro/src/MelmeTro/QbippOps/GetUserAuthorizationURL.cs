@@ -6,7 +6,7 @@ using MelmeTro.oputils.oauth;
 namespace MelmeTro.QbippOps {
 	public class GetUserAuthorizationURL:RSBOperation 	{
 		public string Info() {
-					Kx sb = new Kx();
+					TextBuffer sb = new TextBuffer();
 					sb.gH("<rsb:info desc='Generate user authorization url. Only available for OAUTH v1.0.'>");
 					sb.gH(JN.a);
 					sb.gH(JN.o);

@@ -656,7 +656,7 @@ public class RenewAuthToken : Base, RSBOperation {
   }
 
   public string Info() {
-    Kx sb = new Kx();
+    TextBuffer sb = new TextBuffer();
 
     sb.gH("<rsb:info desc='Renews an access token. This will effectively make a request to get a new access token which will replace one that will expire soon. The Access Token used in this request will stop working on a successful response.'>");
     sb.gH(NS);
@@ -765,7 +765,7 @@ public class UpdateObject : Base, RSBOperation {
   }
 
   public string Info() {
-    Kx sb = new Kx();
+    TextBuffer sb = new TextBuffer();
 
     sb.gH("<rsb:info desc='Update an existing object in QuickBooks via Intuit Partner Platform.'>");
 

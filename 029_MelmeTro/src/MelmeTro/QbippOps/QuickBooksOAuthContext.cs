@@ -48,7 +48,7 @@ namespace MelmeTro.QbippOps
             if (parameters != null && parameters.x() > 0)
             {
 
-				Kx parameterBuf = new Kx();
+				TextBuffer parameterBuf = new TextBuffer();
 				foreach (DictionaryEntry parameter in parameters) {
 					parameterBuf.gH(parameter.Key.ToString() + "=");
 					parameterBuf.gH(parameter.Value.ToString());

@@ -164,7 +164,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 		public String Info()
 		{
-			rqo40A.Kx retVal = new rqo40A.Kx();
+			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
 			retVal.gH("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
 			retVal.gH("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");
 			retVal.gH("<input name='objecttype'      desc='The type of object. For instance, KnownTransaction, KnownList, LineItem, List, Transaction, OtherCollection.' value='KnownList, KnownTransaction, LineItem, List, Transaction, OtherCollection' required='true' />");

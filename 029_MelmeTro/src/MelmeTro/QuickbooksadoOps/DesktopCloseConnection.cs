@@ -34,7 +34,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 		public String Info()
 		{
-			rqo40A.Kx retVal = new rqo40A.Kx();
+			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
 			retVal.gH("<rsb:info                     desc='Close any open connections to QuickBooks as the ADO.NET connection is closed.'>");
 			retVal.gH("<output name='success'        desc='Whether the test was successful or not.' />");			
 			retVal.gH("</rsb:info>");

@@ -57,7 +57,7 @@ namespace MelmeTro.QuickbooksadoOps
 		
 		public String Info()
 		{
-			rqo40A.Kx retVal = new rqo40A.Kx();
+			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
 			
 			retVal.gH("<rsb:info                     desc='Deletes a single entity, transaction, or line item from QuickBooks.'>");
 			retVal.gH("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");

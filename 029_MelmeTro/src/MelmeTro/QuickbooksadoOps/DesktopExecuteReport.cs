@@ -40,7 +40,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 		public String Info()
 		{
-			rqo40A.Kx retVal = new rqo40A.Kx();
+			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
 			retVal.gH("<rsb:info                     desc='Executes a stored procedure.'>");
 			retVal.gH("<input name='operationname'   desc='The name of the operation being executed.' required='true' />");
 			retVal.gH("<input name='*'               desc='Inputs may vary for various operations.' />");

@@ -13,7 +13,7 @@ namespace MelmeTro.QuickbooksadoOps
   {
     public string Info()
     {
-      Kx rsb = new Kx();
+      TextBuffer rsb = new TextBuffer();
       rsb.gH("<rsb:info                            desc='Gets the deleted rows from the specified table in QuickBooks.'>");
       rsb.gH("<input name='table'                  desc='The table to get deleted items from.' required='true' />");
       rsb.gH("<input name='endmodifieddate'        desc='Latest modified date to search for. Limits the search to records modified on or before this date.  When setting the value of a date property, the formats MM-DD-YY, MM-DD-YYYY, MM/DD/YY, and MM/DD/YYYY are also acceptable. Dates in these formats will be automatically parsed and stored in YYYY-MM-DD format.'/>");

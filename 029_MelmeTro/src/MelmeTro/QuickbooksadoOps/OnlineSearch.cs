@@ -197,7 +197,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 		public string Info()
 		{
-			Kx rsb = new Kx();
+			TextBuffer rsb = new TextBuffer();
 			rsb.gH("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
 			rsb.gH("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");
 			rsb.gH("<input name='objecttype'      desc='The type of object. For instance, IPPTransaction or IPPEntity.' value='IPPTransaction, IPPEntity, IPPLineItem' required='true' />");

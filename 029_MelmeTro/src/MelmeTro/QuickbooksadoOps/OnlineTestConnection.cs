@@ -41,7 +41,7 @@ namespace MelmeTro.QuickbooksadoOps
 
         public string Info()
         {
-            Kx rsb = new Kx();
+            TextBuffer rsb = new TextBuffer();
             rsb.gH("<rsb:info                     desc='Test the connection to see if we can communicate with QuickBooks IPP.'>");
             rsb.gH("<output name='success'        desc='Whether the test was successful or not.' />");
             rsb.gH("</rsb:info>");

@@ -103,7 +103,7 @@ namespace MelmeTro.QuickbooksadoOps
 
     public string Info()
     {
-      Kx rsb = new Kx();
+      TextBuffer rsb = new TextBuffer();
       rsb.gH("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
       rsb.gH("<input name='entityname'      desc='The name of the entity being updated.' />");
       rsb.gH("<input name='id'              desc='The Id of the object if performing an update on a base object.' />");

@@ -4,11 +4,11 @@ using System.Text;
 namespace rqo40A
 {
 	/// <summary>Text built piece by piece: gH appends, U gives the whole.</summary>
-	public class Kx
+	public class TextBuffer
 	{
 		private readonly StringBuilder text = new StringBuilder();
 
-		public Kx gH(string value)
+		public TextBuffer gH(string value)
 		{
 			text.Append(value);
 			return this;
