@@ -78,9 +78,9 @@ namespace rqo40A
             return char.IsWhiteSpace(c);
         }
 
-        public static wH Parse(string text, char separator)
+        public static ObjectList Parse(string text, char separator)
         {
-            wH list = new wH();
+            ObjectList list = new ObjectList();
             NameValuePair.Parse(list, text, separator);
             return list;
         }
@@ -90,7 +90,7 @@ namespace rqo40A
         /// reads a value up to a separator that is outside quotes. The results are appended to
         /// list. For example, parsing a=1;b="x;y";c with ';' gives a=1, b=x;y, and c="".
         /// </summary>
-        public static wH Parse(wH list, string text, char separator)
+        public static ObjectList Parse(ObjectList list, string text, char separator)
         {
             int state = 0;
             int start = 0;

@@ -37,7 +37,7 @@ namespace rqo40A
 
         public string PartJ = "";
 
-        public wH Parameters = new wH();
+        public ObjectList Parameters = new ObjectList();
 
         public wi RegexParameters = new wi();
 

@@ -1171,7 +1171,7 @@ namespace rqo40A
 		{
 			// selected keeps insertion order and rejects duplicates through Contains. The final
 			// list is joined with ", ".
-			wH selected = new wH();
+			ObjectList selected = new ObjectList();
 			foreach (string column in columns)
 			{
 				string name = column;
@@ -1251,7 +1251,7 @@ namespace rqo40A
 
 		private static void BuildOrderBy(StringBuilder result, wf<Mx> orderBy, wf<RSBItem> fields, string countrycode)
 		{
-			wH ordered = new wH();
+			ObjectList ordered = new ObjectList();
 			// Sort items are written in query order, with underscores turned into dots, as in
 			// Line_Amount ASC becoming Line.Amount ASC.
 			wg<Mx> sortItems = orderBy.N();
@@ -1486,7 +1486,7 @@ namespace rqo40A
 			column = column.Replace("_", ".");
 			// Values stay raw strings until the conversion loop below, which rewrites each entry
 			// in place by index.
-			wH values = new wH();
+			ObjectList values = new ObjectList();
 			if (queryOp.Equals("IN"))
 			{
 				ME me = (ME)hJ.agu;

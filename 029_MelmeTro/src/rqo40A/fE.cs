@@ -13,7 +13,7 @@ namespace rqo40A
 	{
 		protected internal wT dho = "MelmeTro Data Provider Engine - www.melmetro.example";
 		private byte[] serverCertificate = null;
-		private wH sslStatus = new wH();
+		private ObjectList sslStatus = new ObjectList();
 		private byte[] transferLog = null;
 		private wT statusText = "";
 		private int statusCode = 0;
@@ -623,7 +623,7 @@ namespace rqo40A
 		}
 		public override wT wV()
 		{
-			// A header value is stored as a string when it was received once, and as a wH list
+			// A header value is stored as a string when it was received once, and as a ObjectList list
 			// once it repeats. For a repeated header, the first value is used.
 			object header = dhh.x((object)"content-type");
 			wT contentType;
@@ -633,9 +633,9 @@ namespace rqo40A
 			}
 			else
 			{
-				if ((header as wH) != null)
+				if ((header as ObjectList) != null)
 				{
-					contentType = ((wH)header).T(0).ToString();
+					contentType = ((ObjectList)header).T(0).ToString();
 				}
 				else
 				{
@@ -800,16 +800,16 @@ namespace rqo40A
 			if (!wl.U(field, "Set-Cookie"))
 			{
 				// The first value is kept as a plain string. A second value turns the entry into a
-				// wH list holding both, and later values are appended to that list.
+				// ObjectList list holding both, and later values are appended to that list.
 				if (dhh.ContainsKey((object)field))
 				{
-					if ((dhh.x((object)field) as wH) != null)
+					if ((dhh.x((object)field) as ObjectList) != null)
 					{
-						((wH)dhh.x((object)field)).Add((object)value);
+						((ObjectList)dhh.x((object)field)).Add((object)value);
 					}
 					else
 					{
-						wH values = new wH();
+						ObjectList values = new ObjectList();
 						values.Add((object)(wT)dhh.x((object)field));
 						values.Add((object)value);
 						dhh.N((object)field);
@@ -864,13 +864,13 @@ namespace rqo40A
 			}
 			if (dhg.ContainsKey((object)name))
 			{
-				if ((dhg.x((object)name) as wH) != null)
+				if ((dhg.x((object)name) as ObjectList) != null)
 				{
-					((wH)dhg.x((object)name)).Add((object)cookie);
+					((ObjectList)dhg.x((object)name)).Add((object)cookie);
 				}
 				else
 				{
-					wH cookies = new wH();
+					ObjectList cookies = new ObjectList();
 					cookies.Add((object)(wT)dhg.x((object)name));
 					cookies.Add((object)cookie);
 					dhg.N((object)name);

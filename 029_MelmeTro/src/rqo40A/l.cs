@@ -1529,7 +1529,7 @@ namespace rqo40A
 			return names;
 		}
 
-		public wH N(string script, wi parameters, int method, p kind)
+		public ObjectList N(string script, wi parameters, int method, p kind)
 		{
 			bool oauthForSchema = fK.djf.N("UseOAuthForSchemaQuery");
 			bool isSchema = kind == rqo40A.p.Schema;
@@ -1546,7 +1546,7 @@ namespace rqo40A
 			return U(script, parameters, method, kind);
 		}
 
-		internal wH U(string script, wi parameters, int method, p kind)
+		internal ObjectList U(string script, wi parameters, int method, p kind)
 		{
 			if (parameters == null)
 			{
@@ -1647,7 +1647,7 @@ namespace rqo40A
 					object filter = query.C().afi.K(tu);
 					if (filter.Equals(false))
 					{
-						return new wH();
+						return new ObjectList();
 					}
 					if (filter.Equals(true))
 					{
@@ -1716,7 +1716,7 @@ namespace rqo40A
 				}
 			}
 			lastResultInfo = callback.U();
-			wH results = callback.N();
+			ObjectList results = callback.N();
 			callback.x();
 			sq.x();
 			tk = false;
@@ -1735,7 +1735,7 @@ namespace rqo40A
 		internal string o(bool includeHidden)
 		{
 			StringBuilder builder = new StringBuilder();
-			wH keys = new wH();
+			ObjectList keys = new ObjectList();
 			wE it = properties.N();
 			while (it.gj())
 			{
@@ -2069,7 +2069,7 @@ namespace rqo40A
 				{
 					continue;
 				}
-				wH info = N(script, parameters, 1, rqo40A.p.Info);
+				ObjectList info = N(script, parameters, 1, rqo40A.p.Info);
 				if (info.x() <= 0)
 				{
 					throw new Exception("Unable to get the info item.");
@@ -2106,7 +2106,7 @@ namespace rqo40A
 				}
 				throw new MelmeTro.RSBException("", "Illegal method " + methods + " found in script.");
 			}
-			wH list = new wH();
+			ObjectList list = new ObjectList();
 			foreach (string method in EngineHelpers.C(methods, true, ", "))
 			{
 				list.Add(method.ToUpper());
@@ -2472,7 +2472,7 @@ namespace rqo40A
 				string columnDefinitions = "";
 				string columnList = "";
 				string parameterList = "";
-				wH columnNames = new wH();
+				ObjectList columnNames = new ObjectList();
 				foreach (string column in items.x(0).ListAttrs())
 				{
 					if (!columnList.Equals(""))
@@ -2497,7 +2497,7 @@ namespace rqo40A
 					while (it.MoveNext())
 					{
 						MelmeTro.RSBItem item = it.get_Current();
-						wH values = new wH();
+						ObjectList values = new ObjectList();
 						for (int i = 0; i < columnNames.x(); i++)
 						{
 							values.Add(item.GetAttr((string)columnNames.E(i)));
@@ -2885,7 +2885,7 @@ namespace rqo40A
 			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed query [" + te.x().x() + "]. NextToken: [" + so.N + "]. ");
 			long start = wx.x();
-			wH results;
+			ObjectList results;
 			try
 			{
 				results = N(so.x, so.ue, 0, rqo40A.p.Query);

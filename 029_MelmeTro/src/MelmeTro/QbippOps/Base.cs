@@ -25,8 +25,8 @@ namespace MelmeTro.QbippOps {
 		protected internal RSBContext _ctx;
 
 		internal sealed class TemplateNode {
-			public rqo40A.wH Children = new rqo40A.wH();
-			public rqo40A.wH Attributes = new rqo40A.wH();
+			public rqo40A.ObjectList Children = new rqo40A.ObjectList();
+			public rqo40A.ObjectList Attributes = new rqo40A.ObjectList();
 			public string Name = "";
 			public string Value = "";
 			public string Source = "";
@@ -363,7 +363,7 @@ namespace MelmeTro.QbippOps {
 			return copy;
 		}
 
-		protected internal void EditTemplate(rqo40A.wH templates, rqo40A.wH valuesObjects, int aggregatematchtype) {			
+		protected internal void EditTemplate(rqo40A.ObjectList templates, rqo40A.ObjectList valuesObjects, int aggregatematchtype) {			
 			for(int i = 0; i < valuesObjects.x(); i++) { // for each value suppled
 				for(int j = 0; j < templates.x(); j++) { //go through each possible template
 					TemplateNode valuesObject = (TemplateNode)valuesObjects.T(i); // the value supplied
@@ -425,7 +425,7 @@ namespace MelmeTro.QbippOps {
 			}
 		}
 
-		protected internal void FixNames(rqo40A.wH template) {
+		protected internal void FixNames(rqo40A.ObjectList template) {
 			for(int i = 0; i < template.x(); i++) {
 				TemplateNode obj = (TemplateNode)template.T(i);
 				FixNames(obj.Children);
@@ -436,7 +436,7 @@ namespace MelmeTro.QbippOps {
 			}
 		}
 
-		protected internal void InsertAtEndOfTemplate(rqo40A.wH template, string[] elements, string value, string datatype) {
+		protected internal void InsertAtEndOfTemplate(rqo40A.ObjectList template, string[] elements, string value, string datatype) {
 			TemplateNode temp = new TemplateNode();
 
 			for (int i = 0; i < elements.Length; i++) {
@@ -484,14 +484,14 @@ namespace MelmeTro.QbippOps {
 			}
 			fieldNames = rqo40A.EngineHelpers.NN(replacedFields.ToString(), ",");
 
-			rqo40A.wH template = new rqo40A.wH();
+			rqo40A.ObjectList template = new rqo40A.ObjectList();
 			for(int i = 0; i < fieldNames.Length; i++)		
 				InsertAtEndOfTemplate(template, rqo40A.EngineHelpers.NN(fieldNames[i], "_"), "", "");
 
-			rqo40A.wH synced = syncedrdr.GetRootElements();
+			rqo40A.ObjectList synced = syncedrdr.GetRootElements();
 			EditTemplate(template, synced, APPEND_AGGREGATE);
 
-			rqo40A.wH actual = new rqo40A.wH();			
+			rqo40A.ObjectList actual = new rqo40A.ObjectList();			
 			for(int i = 0; i < _ctx.GetInputCount("property"); i++) {
 				string name = _ctx.GetInput("property", i);
 				string value = _ctx.GetInput("propertyvalue", i);
@@ -508,7 +508,7 @@ namespace MelmeTro.QbippOps {
 										
 					XMLReader root = new XMLReader(_ctx);
 					root.ReadData("", "Root", value);							
-					rqo40A.wH rootElements = root.GetRootElements();
+					rqo40A.ObjectList rootElements = root.GetRootElements();
 					ReplaceAggregate(template, rootElements, name);
 				}else {
 					value = rqo40A.EngineHelpers.NE(value);
@@ -566,7 +566,7 @@ namespace MelmeTro.QbippOps {
 			}
 			fieldNames = rqo40A.EngineHelpers.NN(replacedFields.ToString(), ",");
 
-			rqo40A.wH template = new rqo40A.wH();
+			rqo40A.ObjectList template = new rqo40A.ObjectList();
 			for(int i = 0; i < fieldNames.Length; i++){
 				string attr = "";
 
@@ -578,7 +578,7 @@ namespace MelmeTro.QbippOps {
 				InsertAtEndOfTemplate(template, rqo40A.EngineHelpers.NN(fieldNames[i], "_"), "", attr);
 			}
 
-			rqo40A.wH actual = new rqo40A.wH();			
+			rqo40A.ObjectList actual = new rqo40A.ObjectList();			
 			for(int i = 0; i < _ctx.GetInputCount("property"); i++) {
 				string name = _ctx.GetInput("property", i);
 				string value = _ctx.GetInput("propertyvalue", i);
@@ -598,7 +598,7 @@ namespace MelmeTro.QbippOps {
 										
 					XMLReader root = new XMLReader(_ctx);
 					root.ReadData("", "Root", value);							
-					rqo40A.wH rootElements = root.GetRootElements();
+					rqo40A.ObjectList rootElements = root.GetRootElements();
 					ReplaceAggregate(template, rootElements, name);
 				}
 
@@ -633,7 +633,7 @@ namespace MelmeTro.QbippOps {
 			return properties.ToString();
 		}
 
-		private string BuildXml(rqo40A.wH nodes, string indent){
+		private string BuildXml(rqo40A.ObjectList nodes, string indent){
 			StringBuilder result = new StringBuilder();
 
 			for(int i = 0; i < nodes.x(); i++) {
@@ -695,10 +695,10 @@ namespace MelmeTro.QbippOps {
 			return value;
 		}
 
-		private void ReplaceAggregate(rqo40A.wH template, rqo40A.wH values, string path) {
+		private void ReplaceAggregate(rqo40A.ObjectList template, rqo40A.ObjectList values, string path) {
 			bool found = false;
-			rqo40A.wH templateChildren = null;
-			rqo40A.wH valueChildren = null;
+			rqo40A.ObjectList templateChildren = null;
+			rqo40A.ObjectList valueChildren = null;
 
 			string head = path;
 			if(path.IndexOf("_") > 0) {

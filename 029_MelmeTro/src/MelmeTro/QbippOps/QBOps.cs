@@ -15,9 +15,9 @@ public class TextReader : Base, IEXMLpEvents {
   /// is filled in during that one call.
   /// </summary>
   internal EXMLp xml = new nsoftware.IPWorks.EXMLp();
-  private wH rootManyTags = new wH();
-  private wH workingStack = new wH();
-  private wH aggregateChildren = new wH();
+  private ObjectList rootManyTags = new ObjectList();
+  private ObjectList workingStack = new ObjectList();
+  private ObjectList aggregateChildren = new ObjectList();
 
   /// <summary>
   /// Text of the current element. It is reset at every start and end tag, so it holds only the text
@@ -516,7 +516,7 @@ public class TextReader : Base, IEXMLpEvents {
   /// Writes the captured tree as indented XML. A node's text wins over its children. Nodes without
   /// a name write only their content.
   /// </summary>
-  private string SerializeXML(wH list, string whitespace) {
+  private string SerializeXML(ObjectList list, string whitespace) {
     var serialized = new System.Text.StringBuilder();
 
     for (int i = 0, loopTo = list.x() - 1; i <= loopTo; i++) {
@@ -805,7 +805,7 @@ public class XMLReader : Base, IEXMLpEvents {
   /// builds its body from this tree.
   /// </summary>
   private EXMLp xml = new nsoftware.IPWorks.EXMLp();
-  private wH rootManyTags = new wH();
+  private ObjectList rootManyTags = new ObjectList();
   private String baseXPath = "";
   private String entry = "";
   private String column = "";
@@ -925,7 +925,7 @@ public class XMLReader : Base, IEXMLpEvents {
     this.chars = "";
   }
 
-  private void AddXmlChildren(wH list, string path, Base.ix t) {
+  private void AddXmlChildren(ObjectList list, string path, Base.ix t) {
     if (list.x() > 0) {
       var node = (Base.ix)list.N();
 
@@ -943,7 +943,7 @@ public class XMLReader : Base, IEXMLpEvents {
     }
   }
 
-  private void PushValue(wH list, string path, string chars) {
+  private void PushValue(ObjectList list, string path, string chars) {
     var node = (Base.ix)list.N();
     path = path + "/" + node.dqj;
 
@@ -964,7 +964,7 @@ public class XMLReader : Base, IEXMLpEvents {
     return C;
   }
 
-  public wH GetRootElements() {
+  public ObjectList GetRootElements() {
     return rootManyTags;
   }
 }

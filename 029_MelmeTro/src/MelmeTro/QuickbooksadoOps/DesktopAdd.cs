@@ -73,7 +73,7 @@ namespace MelmeTro.QuickbooksadoOps
 				results.Clear();
 				_ctx.Call("quickbooksadoGetTableColumns", columnInput, this);
 
-				rqo40A.wH colList = new rqo40A.wH();
+				rqo40A.ObjectList colList = new rqo40A.ObjectList();
 				for (int i = 0; i < results.x(); i++)
 				{
 					rqo40A.Eq column = (rqo40A.Eq) results.T(i);
@@ -94,7 +94,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 				if (results.x() > 0)
 				{
-					rqo40A.wH innerResults = ((rqo40A.Eq) results.E(0)).i(null);
+					rqo40A.ObjectList innerResults = ((rqo40A.Eq) results.E(0)).i(null);
 					for (int i = 0; i < results.x(); i++)
 					{
 						rqo40A.Eq result = (rqo40A.Eq) results.E(i);
