@@ -20,11 +20,11 @@ namespace rqo40A {
 		private DbCommand updateCommand;
 		private DbCommand deleteCommand;
 		private DbCommand selectCommand;
-		private wf<int> insertColumns;
-		private wf<int> updateColumns;
-		private wf<int> deleteColumns;
-		private wf<int> selectColumns;
-		private wf<Ml> parameters;
+		private TypedList<int> insertColumns;
+		private TypedList<int> updateColumns;
+		private TypedList<int> deleteColumns;
+		private TypedList<int> selectColumns;
+		private TypedList<Ml> parameters;
 		private Tx table;
 		private MY connection;
 		/// <summary>
@@ -36,7 +36,7 @@ namespace rqo40A {
 		public CachedRowCommands(Tx table) {
 			this.table = table;
 			connection = table.r();
-			parameters = new wf<Ml>();
+			parameters = new TypedList<Ml>();
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace rqo40A {
 		/// Parameters are added in column-list order and are bound to the p1, p2 and following
 		/// names only by position, so the lists built with the SQL must keep that order.
 		/// </summary>
-		private void FillParameters(T record, wf<int> columns) {
+		private void FillParameters(T record, TypedList<int> columns) {
 			parameters.Clear();
 			for (int index = 0; index < columns.T(); index++) {
 				parameters.Add(new Ml(ColumnSchema.DbTypeOf(record,columns.x(index)),ColumnSchema.Value(record,columns.x(index))));
@@ -74,7 +74,7 @@ namespace rqo40A {
 
 		public DbCommand InsertCommand(T record) {
 			if (insertCommand == null) {
-				insertColumns = new wf<int>();
+				insertColumns = new TypedList<int>();
 				
 				insertSql = BuildInsert(record, insertColumns);
 				// The column list is filled while the SQL is built and is kept for every later
@@ -88,7 +88,7 @@ namespace rqo40A {
 
 		public DbCommand UpdateCommand(T record) {
 			if (updateCommand == null) {
-				updateColumns = new wf<int>();
+				updateColumns = new TypedList<int>();
 
 				updateSql = BuildUpdate(record, updateColumns, selectOnly);
 				updateCommand = connection.N( updateSql , true);
@@ -100,7 +100,7 @@ namespace rqo40A {
 
 		public DbCommand DeleteCommand(T record) {
 			if (deleteCommand == null) {
-				deleteColumns = new wf<int>();
+				deleteColumns = new TypedList<int>();
 
 				deleteSql = BuildDelete(record, deleteColumns);
 				deleteCommand = connection.N( deleteSql, true);
@@ -116,7 +116,7 @@ namespace rqo40A {
 		/// </summary>
 		public DbCommand SelectCommand(T record) {
 			if (selectCommand == null) {
-				selectColumns = new wf<int>();
+				selectColumns = new TypedList<int>();
 
 				selectSql = BuildSelect(record, selectColumns);
 				if (selectSql != null) {
@@ -130,9 +130,9 @@ namespace rqo40A {
 			return selectCommand;
 		}
 
-		public wf<Ml> Parameters() { return parameters; }
+		public TypedList<Ml> Parameters() { return parameters; }
 
-		private string BuildSelect(T record, wf<int> columns) {
+		private string BuildSelect(T record, TypedList<int> columns) {
 			int count = ColumnSchema.ColumnCount(record);
 			for (int column = 1; column <= count; column++) {
 				if (ColumnSchema.IsKey(table, record, column)) { columns.Add(column); }
@@ -161,7 +161,7 @@ namespace rqo40A {
 		/// Puts the SET columns first and the key columns last, sharing one running parameter
 		/// number. For key A and columns B and C this gives SET B=p1, C=p2 WHERE A=p3.
 		/// </summary>
-		private string BuildUpdate(T record, wf<int> columns, bool[] keysOnly) {
+		private string BuildUpdate(T record, TypedList<int> columns, bool[] keysOnly) {
 			StringBuilder sql = new StringBuilder();
 			keysOnly[0] = false;
 			String prefix = connection.NH();
@@ -169,7 +169,7 @@ namespace rqo40A {
 
 			sql.Append("UPDATE ").Append(connection.q(table.N())).Append(" SET ");
 			bool first = true;
-			wf<int> keys = new wf<int>();
+			TypedList<int> keys = new TypedList<int>();
 			int count = ColumnSchema.ColumnCount(record);
 			for (int column = 1; column <= count; column++) {
 				// Expression columns are left out of both SET and WHERE.
@@ -214,7 +214,7 @@ namespace rqo40A {
 		/// Parameter names follow the column ordinal rather than a running count, so skipping
 		/// expression columns leaves gaps such as p1, p3.
 		/// </summary>
-		private string BuildInsert(T record, wf<int> columns) {
+		private string BuildInsert(T record, TypedList<int> columns) {
 			int count = ColumnSchema.ColumnCount(record);			
 			StringBuilder sql = new StringBuilder();
 			String prefix = connection.NH();
@@ -244,7 +244,7 @@ namespace rqo40A {
 		/// Matches on keys only, or on every column when the table's source chain reports a value.
 		/// Parameter names use the column ordinal.
 		/// </summary>
-		private string BuildDelete(T record, wf<int> columns) {
+		private string BuildDelete(T record, TypedList<int> columns) {
 			int count = ColumnSchema.ColumnCount(record);			
 			StringBuilder sql = new StringBuilder();
 			String prefix = connection.NH();

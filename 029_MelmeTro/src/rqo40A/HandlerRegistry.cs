@@ -2,7 +2,7 @@ using MelmeTro.Formatters;
 
 namespace rqo40A {
 	internal sealed class HandlerRegistry {
-		private static wf<RegisteredHandler> handlers = new wf<RegisteredHandler>();
+		private static TypedList<RegisteredHandler> handlers = new TypedList<RegisteredHandler>();
 
 		/// <summary>
 		/// Returns the earliest registered handler, or null when the registry is empty.

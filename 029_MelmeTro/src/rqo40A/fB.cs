@@ -30,11 +30,11 @@ namespace rqo40A
 		private static string WhereAttr = "QBOWhere";
 		private static string SelectAttr = "QBOSelect";
 
-		public override wf<string> ListAttrs()
+		public override TypedList<string> ListAttrs()
 		{
 			// The base attributes come first and this class's names are appended, so each listed
 			// name is served by GetAttr below.
-			wf<string> mylist = base.ListAttrs();
+			TypedList<string> mylist = base.ListAttrs();
 			mylist.Add(StartModifiedDateAttr);
 			mylist.Add(EndModifiedDateAttr);
 			mylist.Add(StartTxnDateAttr);
@@ -315,7 +315,7 @@ namespace rqo40A
 				{
 					countrycode = "US";
 				}
-				wf<RSBItem> dbFields = config.ou;
+				TypedList<RSBItem> dbFields = config.ou;
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot.C().afi != null)
 				{
@@ -330,7 +330,7 @@ namespace rqo40A
 				{
 					countrycode = "US";
 				}
-				wf<RSBItem> dbFields = config.ou;
+				TypedList<RSBItem> dbFields = config.ou;
 				StringBuilder stringBuilder = new StringBuilder();
 				// The select list comes from the base SelectColumns attribute and is split on
 				// commas. An empty value leaves the clause empty.
@@ -345,7 +345,7 @@ namespace rqo40A
 			return string.Empty;
 		}
 
-		private static void AppendStartModified(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendStartModified(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			// A non-empty result means a value was already found. The first matching condition,
 			// taken left to right through the criteria tree, wins, and later matches are ignored.
@@ -383,7 +383,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendEndModified(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendEndModified(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			// Here the emptiness check runs only before descending into an HK node, not before
 			// handling a leaf.
@@ -417,7 +417,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendStartTxnDate(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendStartTxnDate(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -450,7 +450,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendEndTxnDate(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendEndTxnDate(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -483,7 +483,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendNameMatchType(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendNameMatchType(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -554,7 +554,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendReferenceNumberMatchType(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendReferenceNumberMatchType(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -615,7 +615,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendTotalBalance(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendTotalBalance(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -650,7 +650,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendMinBalance(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendMinBalance(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -685,7 +685,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendMaxBalance(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendMaxBalance(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -718,7 +718,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendName(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendName(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -768,7 +768,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendReferenceNumber(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendReferenceNumber(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -810,7 +810,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendEntity(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendEntity(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -856,7 +856,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendItem(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendItem(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -902,7 +902,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendAccount(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendAccount(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -948,7 +948,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendClass(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendClass(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -994,7 +994,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendEntityMatchType(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendEntityMatchType(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -1033,7 +1033,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendAccountMatchType(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendAccountMatchType(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -1069,7 +1069,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendItemMatchType(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendItemMatchType(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -1105,7 +1105,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void AppendClassMatchType(Hw criteria, StringBuilder result, wf<UC> parameters)
+		private static void AppendClassMatchType(Hw criteria, StringBuilder result, TypedList<UC> parameters)
 		{
 			if (result.Length != 0)
 			{
@@ -1145,7 +1145,7 @@ namespace rqo40A
 		/// This walks the whole criteria tree and throws on the first column that is not allowed as
 		/// criteria. It returns nothing.
 		/// </summary>
-		private static void ValidateCriteria(Hw criteria, wf<UC> parameters)
+		private static void ValidateCriteria(Hw criteria, TypedList<UC> parameters)
 		{
 			if (criteria is HK)
 			{
@@ -1167,7 +1167,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void BuildSelect(StringBuilder result, string[] columns, wf<RSBItem> fields, string countrycode)
+		private static void BuildSelect(StringBuilder result, string[] columns, TypedList<RSBItem> fields, string countrycode)
 		{
 			// selected keeps insertion order and rejects duplicates through Contains. The final
 			// list is joined with ", ".
@@ -1249,7 +1249,7 @@ namespace rqo40A
 			}
 		}
 
-		private static void BuildOrderBy(StringBuilder result, wf<Mx> orderBy, wf<RSBItem> fields, string countrycode)
+		private static void BuildOrderBy(StringBuilder result, TypedList<Mx> orderBy, TypedList<RSBItem> fields, string countrycode)
 		{
 			ObjectList ordered = new ObjectList();
 			// Sort items are written in query order, with underscores turned into dots, as in
@@ -1339,7 +1339,7 @@ namespace rqo40A
 		/// This writes the criteria tree as a flat infix expression: left side, joiner, right side.
 		/// No parentheses are added.
 		/// </summary>
-		private static void BuildWhere(Hw criteria, StringBuilder result, wf<UC> parameters, wf<RSBItem> fields, wf<HE> aliases, string countrycode)
+		private static void BuildWhere(Hw criteria, StringBuilder result, TypedList<UC> parameters, TypedList<RSBItem> fields, TypedList<HE> aliases, string countrycode)
 		{
 			if (criteria is HK)
 			{

@@ -28,7 +28,7 @@ namespace rqo40A
 		private string connectionKey = "";
 		private C activeCursor;
 		private ww<string, string> properties = new ww<string, string>();
-		private wf<MelmeTro.RSBItem> pendingItems;
+		private TypedList<MelmeTro.RSBItem> pendingItems;
 		internal v tc = new v();
 		public string td;
 		public NM te;
@@ -38,7 +38,7 @@ namespace rqo40A
 		public bool tk;
 		private string changeSetId;
 		private string runtimeName;
-		private wf<string> ignoredTypes;
+		private TypedList<string> ignoredTypes;
 		private int maxPrecision;
 		private string runtimeKey;
 		public US tq;
@@ -143,7 +143,7 @@ namespace rqo40A
 		{
 			if (ignoredTypes == null)
 			{
-				ignoredTypes = new wf<string>();
+				ignoredTypes = new TypedList<string>();
 				string value = T("ignoretypes");
 				if (!string.IsNullOrEmpty(value))
 				{
@@ -212,14 +212,14 @@ namespace rqo40A
 			return tc;
 		}
 
-		private wf<MelmeTro.RSBItem> GetCachedColumns(string key, string table, UE.ad kind, int duration)
+		private TypedList<MelmeTro.RSBItem> GetCachedColumns(string key, string table, UE.ad kind, int duration)
 		{
 			v cache = GetSchemaCache(key, duration);
 			if (cache == null)
 			{
 				return null;
 			}
-			wf<MelmeTro.RSBItem> columns;
+			TypedList<MelmeTro.RSBItem> columns;
 			if (kind == rqo40A.UE.ad.InputSchema)
 			{
 				columns = cache.N.x(table.ToUpper());
@@ -280,7 +280,7 @@ namespace rqo40A
 			return item;
 		}
 
-		private void CacheColumns(string key, string table, wf<MelmeTro.RSBItem> columns, UE.ad kind, int duration)
+		private void CacheColumns(string key, string table, TypedList<MelmeTro.RSBItem> columns, UE.ad kind, int duration)
 		{
 			if (columns == null || columns.T() == 0 || string.IsNullOrEmpty(table) || duration <= 0)
 			{
@@ -662,9 +662,9 @@ namespace rqo40A
 			}
 		}
 
-		public wf<MelmeTro.RSBItem> J()
+		public TypedList<MelmeTro.RSBItem> J()
 		{
-			wf<MelmeTro.RSBItem> inputs = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> inputs = new TypedList<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
 			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
 			{
@@ -847,7 +847,7 @@ namespace rqo40A
 			return ParseBool(T("offline"));
 		}
 
-		internal wf<MelmeTro.RSBItem> D(string table)
+		internal TypedList<MelmeTro.RSBItem> D(string table)
 		{
 			return NN(table);
 		}
@@ -954,21 +954,21 @@ namespace rqo40A
 			}
 		}
 
-		public wf<MelmeTro.RSBItem> r(string table)
+		public TypedList<MelmeTro.RSBItem> r(string table)
 		{
 			return C(table, T());
 		}
 
-		public wf<MelmeTro.RSBItem> C(string table, string pseudoColumns)
+		public TypedList<MelmeTro.RSBItem> C(string table, string pseudoColumns)
 		{
-			wf<MelmeTro.RSBItem> items = E(table, true);
+			TypedList<MelmeTro.RSBItem> items = E(table, true);
 			return N(table, items, pseudoColumns);
 		}
 
-		public wf<MelmeTro.RSBItem> N(string table, wf<MelmeTro.RSBItem> items, string pseudoColumns)
+		public TypedList<MelmeTro.RSBItem> N(string table, TypedList<MelmeTro.RSBItem> items, string pseudoColumns)
 		{
-			wf<Ur> pseudo = rqo40A.UD.x(pseudoColumns, table);
-			wf<MelmeTro.RSBItem> columns = new wf<MelmeTro.RSBItem>();
+			TypedList<Ur> pseudo = rqo40A.UD.x(pseudoColumns, table);
+			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			int ordinal = 0;
 			for (int i = 0; i < items.T(); i++)
 			{
@@ -1042,12 +1042,12 @@ namespace rqo40A
 			return columns;
 		}
 
-		public wf<MelmeTro.RSBItem> ND()
+		public TypedList<MelmeTro.RSBItem> ND()
 		{
 			return Y(rqo40A.S.Procedures);
 		}
 
-		public wf<MelmeTro.RSBItem> E(string script, bool isRsd)
+		public TypedList<MelmeTro.RSBItem> E(string script, bool isRsd)
 		{
 			wi parameters = new wi();
 			parameters.gq("@info", "1");
@@ -1055,7 +1055,7 @@ namespace rqo40A
 			return Up.x(N(path, parameters, 1, rqo40A.p.Info));
 		}
 
-		public wf<MelmeTro.RSBItem> i(string path)
+		public TypedList<MelmeTro.RSBItem> i(string path)
 		{
 			wi parameters = new wi();
 			parameters.gq("@info", "1");
@@ -1080,7 +1080,7 @@ namespace rqo40A
 		{
 			functionDefinitions.Clear();
 			textDefinitions.Clear();
-			wf<HE> definitions = null;
+			TypedList<HE> definitions = null;
 			string context = "";
 			if (query.C() != null)
 			{
@@ -1440,12 +1440,12 @@ namespace rqo40A
 			return GetExtensionLower(fileName).Equals(".rsd");
 		}
 
-		public wf<MelmeTro.RSBItem> a(string pattern)
+		public TypedList<MelmeTro.RSBItem> a(string pattern)
 		{
 			return M(rqo40A.S.Views, pattern, false, false);
 		}
 
-		public wf<MelmeTro.RSBItem> S(string pattern)
+		public TypedList<MelmeTro.RSBItem> S(string pattern)
 		{
 			return M(rqo40A.S.Tables, pattern, false, false);
 		}
@@ -1518,9 +1518,9 @@ namespace rqo40A
 			return value ?? defaultValue;
 		}
 
-		public wf<string> NB()
+		public TypedList<string> NB()
 		{
-			wf<string> names = new wf<string>();
+			TypedList<string> names = new TypedList<string>();
 			wE keys = properties.N();
 			while (keys.gj())
 			{
@@ -1781,28 +1781,28 @@ namespace rqo40A
 			so = page;
 		}
 
-		public wf<MelmeTro.RSBItem> q(S tableType, string pattern)
+		public TypedList<MelmeTro.RSBItem> q(S tableType, string pattern)
 		{
 			return M(tableType, pattern, false, false);
 		}
 
-		public wf<MelmeTro.RSBItem> M(S tableType, string pattern, bool useRawItems, bool includeHidden)
+		public TypedList<MelmeTro.RSBItem> M(S tableType, string pattern, bool useRawItems, bool includeHidden)
 		{
 			return U(tableType, pattern, useRawItems, true, includeHidden);
 		}
 
-		public wf<MelmeTro.RSBItem> U(S tableType, string pattern, bool useRawItems, bool writeLog, bool includeHidden)
+		public TypedList<MelmeTro.RSBItem> U(S tableType, string pattern, bool useRawItems, bool writeLog, bool includeHidden)
 		{
 			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed table schema query: Table Pattern: [" + pattern + "], ");
 			long start = wx.x();
 			bool hasPattern = !EngineHelpers.NU(pattern);
-			wf<MelmeTro.RSBItem> results = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			try
 			{
 				wi parameters = new wi();
-				wf<MelmeTro.RSBItem> tables = new wf<MelmeTro.RSBItem>();
-				wf<MelmeTro.RSBItem> rawTables = new wf<MelmeTro.RSBItem>();
+				TypedList<MelmeTro.RSBItem> tables = new TypedList<MelmeTro.RSBItem>();
+				TypedList<MelmeTro.RSBItem> rawTables = new TypedList<MelmeTro.RSBItem>();
 				List<string> names = new List<string>();
 				MelmeTro.RSBItem cachedOutput = GetCachedTable(connectionKey, pattern, rqo40A.UE.ad.OutputSchema, tableType, ub);
 				MelmeTro.RSBItem cachedInput = GetCachedTable(connectionKey, pattern, rqo40A.UE.ad.InputSchema, tableType, ub);
@@ -1860,7 +1860,7 @@ namespace rqo40A
 						{
 							parameters.gq("TableName", pattern);
 						}
-						wf<MelmeTro.RSBItem> listed = null;
+						TypedList<MelmeTro.RSBItem> listed = null;
 						MY cache = null;
 						try
 						{
@@ -1926,7 +1926,7 @@ namespace rqo40A
 				string nameAttribute = rqo40A.UD.Hx;
 				foreach (string name in names)
 				{
-					wf<MelmeTro.RSBItem> source = useRawItems ? rawTables : tables;
+					TypedList<MelmeTro.RSBItem> source = useRawItems ? rawTables : tables;
 					using (wg<MelmeTro.RSBItem> it = source.N())
 					{
 						while (it.MoveNext())
@@ -1964,17 +1964,17 @@ namespace rqo40A
 			return results;
 		}
 
-		public wf<MelmeTro.RSBItem> Y(S tableType)
+		public TypedList<MelmeTro.RSBItem> Y(S tableType)
 		{
 			return a(tableType, null);
 		}
 
-		public wf<MelmeTro.RSBItem> a(S tableType, string name)
+		public TypedList<MelmeTro.RSBItem> a(S tableType, string name)
 		{
 			bool notProcedures = tableType != rqo40A.S.Procedures;
-			wf<string> names = new wf<string>();
-			wf<MelmeTro.RSBItem> results = new wf<MelmeTro.RSBItem>();
-			wf<MelmeTro.RSBItem> files = new wf<MelmeTro.RSBItem>();
+			TypedList<string> names = new TypedList<string>();
+			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> files = new TypedList<MelmeTro.RSBItem>();
 			if (N() != null && N() != "")
 			{
 				files = ListScriptFiles();
@@ -2018,7 +2018,7 @@ namespace rqo40A
 			}
 			if (!found)
 			{
-				wf<MelmeTro.RSBItem> embedded = GetEmbeddedScriptInfo(name);
+				TypedList<MelmeTro.RSBItem> embedded = GetEmbeddedScriptInfo(name);
 				for (int i = 0; i < embedded.T(); i++)
 				{
 					string embeddedName = embedded.x(i).GetAttr("embeddedname");
@@ -2055,11 +2055,11 @@ namespace rqo40A
 			return results;
 		}
 
-		private wf<MelmeTro.RSBItem> GetEmbeddedScriptInfo(string name)
+		private TypedList<MelmeTro.RSBItem> GetEmbeddedScriptInfo(string name)
 		{
 			wi parameters = new wi();
 			NJJ scripts = NT();
-			wf<MelmeTro.RSBItem> results = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			string[] scriptNames = scripts.x();
 			parameters.gq("@info", "1");
 			bool hasName = !EngineHelpers.NU(name);
@@ -2118,11 +2118,11 @@ namespace rqo40A
 			return list.x() > 1 ? rqo40A.S.Tables : rqo40A.S.Views;
 		}
 
-		private wf<MelmeTro.RSBItem> ListScriptFiles()
+		private TypedList<MelmeTro.RSBItem> ListScriptFiles()
 		{
 			string schema = GetSchemaName();
 			string directory = EngineHelpers.NU(schema) ? EngineHelpers.J(N()) : EngineHelpers.J(U());
-			wf<MelmeTro.RSBItem> files = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> files = new TypedList<MelmeTro.RSBItem>();
 			if (!string.IsNullOrEmpty(directory))
 			{
 				foreach (FileInfo file in new DirectoryInfo(directory).GetFiles("*.*"))
@@ -2155,15 +2155,15 @@ namespace rqo40A
 			return files;
 		}
 
-		public wf<MelmeTro.RSBItem> NN(string table)
+		public TypedList<MelmeTro.RSBItem> NN(string table)
 		{
 			return p(table, rqo40A.UE.ad.OutputSchema);
 		}
 
-		public wf<MelmeTro.RSBItem> NU(string table)
+		public TypedList<MelmeTro.RSBItem> NU(string table)
 		{
 			Uw type = rqo40A.UD.N(U(), NT(), table);
-			wf<MelmeTro.RSBItem> columns = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			if (type == rqo40A.Uw.Script)
 			{
 				using (wg<MelmeTro.RSBItem> it = C(table, "*=*").N())
@@ -2189,22 +2189,22 @@ namespace rqo40A
 			return columns;
 		}
 
-		public wf<MelmeTro.RSBItem> S(string table, int schemaType)
+		public TypedList<MelmeTro.RSBItem> S(string table, int schemaType)
 		{
 			UE.ad kind = schemaType == 1 ? rqo40A.UE.ad.InputSchema : rqo40A.UE.ad.OutputSchema;
 			return p(table, kind);
 		}
 
-		public wf<MelmeTro.RSBItem> p(string table, UE.ad kind)
+		public TypedList<MelmeTro.RSBItem> p(string table, UE.ad kind)
 		{
 			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed column schema query: [" + table + "]. ");
 			long start = wx.x();
-			wf<MelmeTro.RSBItem> result = null;
+			TypedList<MelmeTro.RSBItem> result = null;
 			try
 			{
-				wf<MelmeTro.RSBItem> cachedOutput = GetCachedColumns(connectionKey, table, rqo40A.UE.ad.OutputSchema, ub);
-				wf<MelmeTro.RSBItem> cachedInput = GetCachedColumns(connectionKey, table, rqo40A.UE.ad.InputSchema, ub);
+				TypedList<MelmeTro.RSBItem> cachedOutput = GetCachedColumns(connectionKey, table, rqo40A.UE.ad.OutputSchema, ub);
+				TypedList<MelmeTro.RSBItem> cachedInput = GetCachedColumns(connectionKey, table, rqo40A.UE.ad.InputSchema, ub);
 				if (cachedOutput != null && cachedInput != null)
 				{
 					if (te != null)
@@ -2216,8 +2216,8 @@ namespace rqo40A
 				}
 				else
 				{
-					wf<MelmeTro.RSBItem> output = new wf<MelmeTro.RSBItem>();
-					wf<MelmeTro.RSBItem> input = new wf<MelmeTro.RSBItem>();
+					TypedList<MelmeTro.RSBItem> output = new TypedList<MelmeTro.RSBItem>();
+					TypedList<MelmeTro.RSBItem> input = new TypedList<MelmeTro.RSBItem>();
 					Uw type = rqo40A.UD.N(U(), NT(), table);
 					if (type == rqo40A.Uw.Dynamic)
 					{
@@ -2255,10 +2255,10 @@ namespace rqo40A
 			return result;
 		}
 
-		public wf<MelmeTro.RSBItem> v(string table, UE.ad kind)
+		public TypedList<MelmeTro.RSBItem> v(string table, UE.ad kind)
 		{
-			wf<MelmeTro.RSBItem> columns = p(table, kind);
-			wf<MelmeTro.RSBItem> keys = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> columns = p(table, kind);
+			TypedList<MelmeTro.RSBItem> keys = new TypedList<MelmeTro.RSBItem>();
 			for (int i = 0; i < columns.T(); i++)
 			{
 				MelmeTro.RSBItem column = columns.x(i);
@@ -2289,9 +2289,9 @@ namespace rqo40A
 			return keys;
 		}
 
-		public wf<MelmeTro.RSBItem> o(string table, wf<MelmeTro.RSBItem> items)
+		public TypedList<MelmeTro.RSBItem> o(string table, TypedList<MelmeTro.RSBItem> items)
 		{
-			wf<MelmeTro.RSBItem> columns = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			int ordinal = 0;
 			bool includeSchema = fK.djf.N("ResultsIncludeSchema");
 			for (int i = 0; i < items.T(); i++)
@@ -2331,9 +2331,9 @@ namespace rqo40A
 			return columns;
 		}
 
-		public wf<MelmeTro.RSBItem> NH(string table)
+		public TypedList<MelmeTro.RSBItem> NH(string table)
 		{
-			wf<MelmeTro.RSBItem> columns = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.Ha + "." + rqo40A.UD.MN;
 			string path = EngineHelpers.i(U(), script);
 			wi parameters = new wi();
@@ -2415,7 +2415,7 @@ namespace rqo40A
 			}
 		}
 
-		protected internal bool T(MY cache, string cacheTable, wf<MelmeTro.RSBItem> items, string tableName)
+		protected internal bool T(MY cache, string cacheTable, TypedList<MelmeTro.RSBItem> items, string tableName)
 		{
 			if (cache == null || items == null || items.T() == 0 || string.IsNullOrEmpty(cacheTable))
 			{
@@ -2450,7 +2450,7 @@ namespace rqo40A
 			return written;
 		}
 
-		private bool WriteToCache(MY cache, string cacheTable, wf<MelmeTro.RSBItem> items)
+		private bool WriteToCache(MY cache, string cacheTable, TypedList<MelmeTro.RSBItem> items)
 		{
 			if (J(rn, false))
 			{
@@ -2517,13 +2517,13 @@ namespace rqo40A
 			return written;
 		}
 
-		private wf<MelmeTro.RSBItem> ReadFromCache(MY cache, string cacheTable, string tableName)
+		private TypedList<MelmeTro.RSBItem> ReadFromCache(MY cache, string cacheTable, string tableName)
 		{
 			if (string.IsNullOrEmpty(cacheTable) || cache == null)
 			{
 				return null;
 			}
-			wf<MelmeTro.RSBItem> items = new wf<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> items = new TypedList<MelmeTro.RSBItem>();
 			if (tableName == null)
 			{
 				tableName = "";
@@ -2854,31 +2854,31 @@ namespace rqo40A
 			activeCursor = cursor;
 		}
 
-		public wf<MelmeTro.RSBItem> NC(string table)
+		public TypedList<MelmeTro.RSBItem> NC(string table)
 		{
 			if (!EngineHelpers.NU(td) && (string.IsNullOrEmpty(table) || wl.U(table, td)))
 			{
 				return pendingItems;
 			}
-			return new wf<MelmeTro.RSBItem>();
+			return new TypedList<MelmeTro.RSBItem>();
 		}
 
-		public wf<MelmeTro.RSBItem> UN()
+		public TypedList<MelmeTro.RSBItem> UN()
 		{
 			return pendingItems;
 		}
 
-		public void ud(string table, wf<MelmeTro.RSBItem> items)
+		public void ud(string table, TypedList<MelmeTro.RSBItem> items)
 		{
 			td = table;
 			pendingItems = items;
 		}
 
-		public wf<MelmeTro.RSBItem> NE(C cursor)
+		public TypedList<MelmeTro.RSBItem> NE(C cursor)
 		{
 			if (cursor.x == null)
 			{
-				return new wf<MelmeTro.RSBItem>();
+				return new TypedList<MelmeTro.RSBItem>();
 			}
 			so = cursor.x;
 			te = so.uf;
@@ -2912,7 +2912,7 @@ namespace rqo40A
 			return Up.x(results);
 		}
 
-		internal C Z(MN query, wf<UC> conditions)
+		internal C Z(MN query, TypedList<UC> conditions)
 		{
 			return queryPlanner.N(query, conditions);
 		}
@@ -2983,7 +2983,7 @@ namespace rqo40A
 				return;
 			}
 			qs.S();
-			wf<string> tables = new wf<string>();
+			TypedList<string> tables = new TypedList<string>();
 			using (wg<MelmeTro.RSBItem> it = S(null).N())
 			{
 				while (it.MoveNext())
@@ -2999,7 +2999,7 @@ namespace rqo40A
 					qs.r(table, false, D(table));
 				}
 			}
-			wf<string> views = new wf<string>();
+			TypedList<string> views = new TypedList<string>();
 			using (wg<MelmeTro.RSBItem> it = a(null).N())
 			{
 				while (it.MoveNext())
@@ -3035,10 +3035,10 @@ namespace rqo40A
 			return flatProcedureResults;
 		}
 
-		public wf<MelmeTro.RSBItem> Nr(string filter)
+		public TypedList<MelmeTro.RSBItem> Nr(string filter)
 		{
-			wf<MelmeTro.RSBItem> results = new wf<MelmeTro.RSBItem>();
-			wf<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);
+			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);
 			for (int i = 0; i < procedures.T(); i++)
 			{
 				string name = procedures.x(i).GetAttr(rqo40A.UD.Hx);
@@ -3050,10 +3050,10 @@ namespace rqo40A
 			return results;
 		}
 
-		public wf<MelmeTro.RSBItem> Ni(string procedure)
+		public TypedList<MelmeTro.RSBItem> Ni(string procedure)
 		{
-			wf<MelmeTro.RSBItem> parameters = new wf<MelmeTro.RSBItem>();
-			wf<MelmeTro.RSBItem> items = Nw(procedure);
+			TypedList<MelmeTro.RSBItem> parameters = new TypedList<MelmeTro.RSBItem>();
+			TypedList<MelmeTro.RSBItem> items = Nw(procedure);
 			int ordinal = 0;
 			for (int i = 0; i < items.T(); i++)
 			{
@@ -3092,7 +3092,7 @@ namespace rqo40A
 			return parameters;
 		}
 
-		public wf<MelmeTro.RSBItem> Nw(string procedure)
+		public TypedList<MelmeTro.RSBItem> Nw(string procedure)
 		{
 			string script = rqo40A.UD.HY + "." + rqo40A.UD.MN;
 			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
@@ -3102,8 +3102,8 @@ namespace rqo40A
 				parameters.gq("sp", procedure);
 				return Up.x(N(path, parameters, 0, rqo40A.p.Query));
 			}
-			wf<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);
-			wf<string> names = new wf<string>();
+			TypedList<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);
+			TypedList<string> names = new TypedList<string>();
 			for (int i = 0; i < procedures.T(); i++)
 			{
 				names.Add(procedures.x(i).GetAttr(rqo40A.UD.Hx).ToUpper());

@@ -9,7 +9,7 @@ namespace MelmeTro.Formatters {
 		/// Passes the leading values first and then param. aval may be null, but param must not be.
 		/// </summary>
 		public string Format(String[] aval, String[] param) {
-			wf<string> values = new wf<string>();
+			TypedList<string> values = new TypedList<string>();
 			if (aval != null && aval.Length > 0) {
 				foreach (string value in aval) { values.Add(value); }
 			}

@@ -10,9 +10,9 @@ namespace MelmeTro.QuickbooksadoOps
   {
     private static fB baseItem = new fB();
 
-    public override wf<string> ListAttrs()
+    public override TypedList<string> ListAttrs()
     {
-      wf<string> rc = baseItem.ListAttrs();
+      TypedList<string> rc = baseItem.ListAttrs();
       return rc;
     }
 

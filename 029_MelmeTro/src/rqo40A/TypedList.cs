@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace rqo40A
 {
 	/// <summary>A typed list: x reads, T counts, U copies into an array of the type given.</summary>
-	public class wf<E> : List<E>
+	public class TypedList<E> : List<E>
 	{
 		public E x(int index) { return this[index]; }
 		public int T() { return Count; }
