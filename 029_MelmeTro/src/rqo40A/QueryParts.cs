@@ -39,7 +39,7 @@ namespace rqo40A
 
         public ObjectList Parameters = new ObjectList();
 
-        public wi RegexParameters = new wi();
+        public ValueTable RegexParameters = new ValueTable();
 
         public bool FlagC;
     }

@@ -57,8 +57,8 @@ namespace rqo40A
 			// The response text and the header and cookie tables are reset, so nothing carries
 			// over from a previous request on this instance.
 			this.o = null;
-			dhg = new wi();
-			dhh = new wi();
+			dhg = new ValueTable();
+			dhh = new ValueTable();
 			http.Nw(dgr);
 			if (!EngineHelpers.NU(this.H))
 			{
@@ -676,7 +676,7 @@ namespace rqo40A
 		/// feed and a delimiter line. The output relies on a delimiter already having been written
 		/// before the first field.
 		/// </summary>
-		private wT BuildFormFields(wi fields)
+		private wT BuildFormFields(ValueTable fields)
 		{
 			TextBuffer result = new TextBuffer();
 

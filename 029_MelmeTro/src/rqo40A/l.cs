@@ -273,7 +273,7 @@ namespace rqo40A
 			if (item != null)
 			{
 				MelmeTro.RSBItem copy = Up.x();
-				wi attributes = ((rE)item).x().T();
+				ValueTable attributes = ((rE)item).x().T();
 				((rE)copy).x().J(attributes);
 				item = copy;
 			}
@@ -596,7 +596,7 @@ namespace rqo40A
 
 		public void C(string settings)
 		{
-			wi parsed = rqo40A.f.D(settings);
+			ValueTable parsed = rqo40A.f.D(settings);
 			wE keys = parsed.N();
 			while (keys.gj())
 			{
@@ -628,7 +628,7 @@ namespace rqo40A
 				end--;
 			}
 			content = wl.U(content, start, end + 1).Replace("\r\n", "\n").Replace("\n", ";");
-			wi settings = rqo40A.f.D(content);
+			ValueTable settings = rqo40A.f.D(content);
 			wE keys = settings.N();
 			while (keys.gj())
 			{
@@ -1049,7 +1049,7 @@ namespace rqo40A
 
 		public TypedList<MelmeTro.RSBItem> E(string script, bool isRsd)
 		{
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 			parameters.gq("@info", "1");
 			string path = r(script, isRsd);
 			return Up.x(N(path, parameters, 1, rqo40A.p.Info));
@@ -1057,7 +1057,7 @@ namespace rqo40A
 
 		public TypedList<MelmeTro.RSBItem> i(string path)
 		{
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 			parameters.gq("@info", "1");
 			return Up.x(N(path, parameters, 1, rqo40A.p.Info));
 		}
@@ -1529,7 +1529,7 @@ namespace rqo40A
 			return names;
 		}
 
-		public ObjectList N(string script, wi parameters, int method, p kind)
+		public ObjectList N(string script, ValueTable parameters, int method, p kind)
 		{
 			bool oauthForSchema = fK.djf.N("UseOAuthForSchemaQuery");
 			bool isSchema = kind == rqo40A.p.Schema;
@@ -1546,11 +1546,11 @@ namespace rqo40A
 			return U(script, parameters, method, kind);
 		}
 
-		internal ObjectList U(string script, wi parameters, int method, p kind)
+		internal ObjectList U(string script, ValueTable parameters, int method, p kind)
 		{
 			if (parameters == null)
 			{
-				parameters = new wi();
+				parameters = new ValueTable();
 			}
 			if (sq == null)
 			{
@@ -1764,7 +1764,7 @@ namespace rqo40A
 			return builder.ToString();
 		}
 
-		public void H(MelmeTro.RSBItem item, wi parameters, string script, NM query)
+		public void H(MelmeTro.RSBItem item, ValueTable parameters, string script, NM query)
 		{
 			string token = item.GetAttr(rqo40A.a.qc);
 			if (string.IsNullOrEmpty(token) || so != null && token.Equals(so.N))
@@ -1800,7 +1800,7 @@ namespace rqo40A
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			try
 			{
-				wi parameters = new wi();
+				ValueTable parameters = new ValueTable();
 				TypedList<MelmeTro.RSBItem> tables = new TypedList<MelmeTro.RSBItem>();
 				TypedList<MelmeTro.RSBItem> rawTables = new TypedList<MelmeTro.RSBItem>();
 				List<string> names = new List<string>();
@@ -2057,7 +2057,7 @@ namespace rqo40A
 
 		private TypedList<MelmeTro.RSBItem> GetEmbeddedScriptInfo(string name)
 		{
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 			NJJ scripts = NT();
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			string[] scriptNames = scripts.x();
@@ -2336,7 +2336,7 @@ namespace rqo40A
 			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.Ha + "." + rqo40A.UD.MN;
 			string path = EngineHelpers.i(U(), script);
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 			parameters.gq("TableName", table);
 			MY cache = null;
 			try
@@ -2393,7 +2393,7 @@ namespace rqo40A
 				string path = EngineHelpers.i(U(), script);
 				try
 				{
-					N(path, new wi(), 0, rqo40A.p.Disconnect);
+					N(path, new ValueTable(), 0, rqo40A.p.Disconnect);
 				}
 				catch (Exception ex)
 				{
@@ -3097,7 +3097,7 @@ namespace rqo40A
 			string script = rqo40A.UD.HY + "." + rqo40A.UD.MN;
 			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
 			{
-				wi parameters = new wi();
+				ValueTable parameters = new ValueTable();
 				string path = EngineHelpers.i(U(), script);
 				parameters.gq("sp", procedure);
 				return Up.x(N(path, parameters, 0, rqo40A.p.Query));

@@ -60,9 +60,9 @@ namespace MelmeTro.Formatters {
 		/// Maps each datepart name and its aliases to a case number used by Format. Lookups use the
 		/// lowercased input.
 		/// </summary>
-		private static wi dateParts;
+		private static ValueTable dateParts;
 		static dateadd2() {
-			dateParts = new wi();
+			dateParts = new ValueTable();
 			dateParts.gq("year", 0);
 			dateParts.gq("yy", 0);
 			dateParts.gq("yyyy", 0);

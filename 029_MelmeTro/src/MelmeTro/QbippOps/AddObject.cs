@@ -32,7 +32,7 @@ namespace MelmeTro.QbippOps {
 			CheckFirewall();
 			CheckProxy();
 			SetCommonInput(true);
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 
 			server = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(this._ctx.GetInput("realmid")) + "/" + _ctx.GetInput("entityname").ToLower();
 			string postData;

@@ -29,7 +29,7 @@ namespace MelmeTro.QbippOps {
 			CheckFirewall();
 			CheckProxy();
 			SetCommonInput(true);
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 
 			string postData;
 			string errorMsg;

@@ -29,7 +29,7 @@ namespace MelmeTro.QbippOps {
 			CheckFirewall();
 			CheckProxy();
 			SetCommonInput(true);
-			wi parameters = new wi();
+			ValueTable parameters = new ValueTable();
 
 			server = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(this._ctx.GetInput("realmid")) + "/query";
 			// The query is encoded before it goes into the parameters, so "(" turns into "%28";

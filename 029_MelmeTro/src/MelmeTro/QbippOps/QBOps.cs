@@ -590,7 +590,7 @@ public class RenewAuthToken : Base, RSBOperation {
     CheckProxy();
     SetCommonInput(true);
 
-    wi hs = new wi();
+    ValueTable hs = new ValueTable();
 
     // The reconnect call returns a new token and secret. The old token stops working once this
     // succeeds.
@@ -699,7 +699,7 @@ public class UpdateObject : Base, RSBOperation {
     CheckProxy();
     SetCommonInput(true);
 
-    wi hs = new wi();
+    ValueTable hs = new ValueTable();
 
     // The current record is read first so that its fields can be merged into the full update body
     // that is posted next.

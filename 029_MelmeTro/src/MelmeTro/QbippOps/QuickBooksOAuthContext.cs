@@ -41,7 +41,7 @@ namespace MelmeTro.QbippOps
 		/// Sends one OAuth 1.0 signed request. It returns the body as UTF-8 only when the status
 		/// text contains "200", and an empty string otherwise.
 		/// </summary>
-		public string Request(EHTTPS https, string method, string url, wi parameters, string QBMethod, string postData) {
+		public string Request(EHTTPS https, string method, string url, ValueTable parameters, string QBMethod, string postData) {
 			https.x(this);
 			string requestData = "";
 

@@ -83,7 +83,7 @@ namespace MelmeTro.QuickbooksadoOps
                     }
 				}
 				
-				rqo40A.wi fieldsUpdated = new rqo40A.wi();
+				rqo40A.ValueTable fieldsUpdated = new rqo40A.ValueTable();
 
 				string tableBehavior = GetBehaviorAttr(this._lineKey);
 				rsb.RSBItem queryItem = ctx.CreateItem();
