@@ -4,8 +4,8 @@ using System.Text.RegularExpressions;
 
 namespace MelmeTro
 {
-	/// <summary>The index-based string helpers (see rqo40A.wl) as the path formatters call them.</summary>
-	public class StringHelper : rqo40A.wl
+	/// <summary>The index-based string helpers (see rqo40A.StringPieces) as the path formatters call them.</summary>
+	public class StringHelper : rqo40A.StringPieces
 	{
 	}
 

@@ -87,7 +87,7 @@ namespace rqo40A
 			{
 				throw new RSBException("500", EngineHelpers.NS(ex));
 			}
-			if (wl.U(attr, StartModifiedDateAttr))
+			if (StringPieces.U(attr, StartModifiedDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				// For the Templates table, modified-date and name criteria are never derived, even
@@ -105,7 +105,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, EndModifiedDateAttr))
+			if (StringPieces.U(attr, EndModifiedDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (!tableName.Equals("Templates"))
@@ -121,7 +121,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, StartTxnDateAttr))
+			if (StringPieces.U(attr, StartTxnDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -130,7 +130,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, EndTxnDateAttr))
+			if (StringPieces.U(attr, EndTxnDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -139,7 +139,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, NameMatchTypeAttr))
+			if (StringPieces.U(attr, NameMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (!tableName.Equals("Templates"))
@@ -151,7 +151,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ReferenceNumberMatchTypeAttr))
+			if (StringPieces.U(attr, ReferenceNumberMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -160,7 +160,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, TotalBalanceAttr))
+			if (StringPieces.U(attr, TotalBalanceAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -169,7 +169,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, MaxBalanceAttr))
+			if (StringPieces.U(attr, MaxBalanceAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -178,7 +178,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, MinBalanceAttr))
+			if (StringPieces.U(attr, MinBalanceAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -187,7 +187,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, NameAttr))
+			if (StringPieces.U(attr, NameAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (!tableName.Equals("Templates"))
@@ -199,7 +199,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, EntityAttr))
+			if (StringPieces.U(attr, EntityAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -208,7 +208,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ItemAttr))
+			if (StringPieces.U(attr, ItemAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -217,7 +217,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, AccountAttr))
+			if (StringPieces.U(attr, AccountAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -226,7 +226,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ClassAttr))
+			if (StringPieces.U(attr, ClassAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -235,7 +235,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ReferenceNumberAttr))
+			if (StringPieces.U(attr, ReferenceNumberAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -244,7 +244,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, AccountMatchTypeAttr))
+			if (StringPieces.U(attr, AccountMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -253,7 +253,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, EntityMatchTypeAttr))
+			if (StringPieces.U(attr, EntityMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -262,7 +262,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ItemMatchTypeAttr))
+			if (StringPieces.U(attr, ItemMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -271,7 +271,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ClassMatchTypeAttr))
+			if (StringPieces.U(attr, ClassMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -280,7 +280,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, ValidateQueryAttr))
+			if (StringPieces.U(attr, ValidateQueryAttr))
 			{
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
 				{
@@ -290,7 +290,7 @@ namespace rqo40A
 				}
 				return string.Empty;
 			}
-			if (wl.U(attr, OrderByAttr))
+			if (StringPieces.U(attr, OrderByAttr))
 			{
 				// A missing country code is treated as "US". That turns on the per-column US
 				// availability checks below.
@@ -308,7 +308,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, WhereAttr))
+			if (StringPieces.U(attr, WhereAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
 				if (EngineHelpers.NU(countrycode))
@@ -323,7 +323,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (wl.U(attr, SelectAttr))
+			if (StringPieces.U(attr, SelectAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
 				if (EngineHelpers.NU(countrycode))
@@ -751,11 +751,11 @@ namespace rqo40A
 					// becomes "Acme". The match type carries the wildcard meaning separately.
 					if (text.EndsWith("%"))
 					{
-						text = wl.U(text, 0, text.Length - 1);
+						text = StringPieces.U(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = wl.U(text, 1, text.Length);
+						text = StringPieces.U(text, 1, text.Length);
 					}
 					// Parent names are sent with a trailing colon, so "Acme" becomes "Acme:". A
 					// value that already ends in ":" is left as it is.
@@ -799,11 +799,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = wl.U(text, 0, text.Length - 1);
+						text = StringPieces.U(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = wl.U(text, 1, text.Length);
+						text = StringPieces.U(text, 1, text.Length);
 					}
 					result.Append(text);
 				}
@@ -841,11 +841,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = wl.U(text, 0, text.Length - 1);
+						text = StringPieces.U(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = wl.U(text, 1, text.Length);
+						text = StringPieces.U(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -887,11 +887,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = wl.U(text, 0, text.Length - 1);
+						text = StringPieces.U(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = wl.U(text, 1, text.Length);
+						text = StringPieces.U(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -933,11 +933,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = wl.U(text, 0, text.Length - 1);
+						text = StringPieces.U(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = wl.U(text, 1, text.Length);
+						text = StringPieces.U(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -979,11 +979,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = wl.U(text, 0, text.Length - 1);
+						text = StringPieces.U(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = wl.U(text, 1, text.Length);
+						text = StringPieces.U(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -1219,7 +1219,7 @@ namespace rqo40A
 				// "Line", "Line.Detail" and "Line.Detail.Amount". Paths already added are skipped,
 				// and first-seen order is kept.
 				name = name.Replace("_", ".");
-				string[] parts = wl.x(name, ".");
+				string[] parts = StringPieces.x(name, ".");
 				for (int j = 0; j < parts.Length; j++)
 				{
 					string path = "";

@@ -62,31 +62,31 @@ namespace rqo40A
 			http.Nw(dgr);
 			if (!EngineHelpers.NU(this.H))
 			{
-				if (wl.U(this.H, "basic"))
+				if (StringPieces.U(this.H, "basic"))
 				{
 					http.U(0);
 				}
 				else
 				{
-					if (wl.U(this.H, "digest"))
+					if (StringPieces.U(this.H, "digest"))
 					{
 						http.U(1);
 					}
 					else
 					{
-						if (wl.U(this.H, "none"))
+						if (StringPieces.U(this.H, "none"))
 						{
 							http.U(3);
 						}
 						else
 						{
-							if (wl.U(this.H, "ntlm"))
+							if (StringPieces.U(this.H, "ntlm"))
 							{
 								http.U(4);
 							}
 							else
 							{
-								if (wl.U(this.H, "negotiate"))
+								if (StringPieces.U(this.H, "negotiate"))
 								{
 									http.U(5);
 								}
@@ -103,9 +103,9 @@ namespace rqo40A
 			// before the method dispatch further down. Such a request therefore takes the GET
 			// branch and the GET request-log line.
 			wT requestedVerb = this.v;
-			if (wl.U(this.v, "post"))
+			if (StringPieces.U(this.v, "post"))
 			{
-				if (!EngineHelpers.NU(this.Z) && wl.U(this.Z, "querystring"))
+				if (!EngineHelpers.NU(this.Z) && StringPieces.U(this.Z, "querystring"))
 				{
 					this.v = "get";
 					http.Nw(dgr + "?" + this.x(dhk));
@@ -199,37 +199,37 @@ namespace rqo40A
 				wT proxyAuthScheme = this.DD();
 				if (!EngineHelpers.NU(proxyAuthScheme))
 				{
-					if (wl.U(proxyAuthScheme, "basic"))
+					if (StringPieces.U(proxyAuthScheme, "basic"))
 					{
 						http.NN(0);
 					}
 					else
 					{
-						if (wl.U(proxyAuthScheme, "digest"))
+						if (StringPieces.U(proxyAuthScheme, "digest"))
 						{
 							http.NN(1);
 						}
 						else
 						{
-							if (wl.U(proxyAuthScheme, "proprietary"))
+							if (StringPieces.U(proxyAuthScheme, "proprietary"))
 							{
 								http.NN(2);
 							}
 							else
 							{
-								if (wl.U(proxyAuthScheme, "none"))
+								if (StringPieces.U(proxyAuthScheme, "none"))
 								{
 									http.NN(3);
 								}
 								else
 								{
-									if (wl.U(proxyAuthScheme, "ntlm"))
+									if (StringPieces.U(proxyAuthScheme, "ntlm"))
 									{
 										http.NN(4);
 									}
 									else
 									{
-										if (wl.U(proxyAuthScheme, "negotiate"))
+										if (StringPieces.U(proxyAuthScheme, "negotiate"))
 										{
 											http.NN(5);
 										}
@@ -253,25 +253,25 @@ namespace rqo40A
 					http.NB("ProxyAuthorization=" + proxyAuthorization);
 				}
 				wT proxySsl = Dn();
-				if (wl.U(proxySsl, "auto"))
+				if (StringPieces.U(proxySsl, "auto"))
 				{
 					http.NC(0);					
 				}
 				else
 				{
-					if (wl.U(proxySsl, "always"))
+					if (StringPieces.U(proxySsl, "always"))
 					{
 						http.NC(1);
 					}
 					else
 					{
-						if (wl.U(proxySsl, "never"))
+						if (StringPieces.U(proxySsl, "never"))
 						{
 							http.NC(2);
 						}
 						else
 						{
-							if (wl.U(proxySsl, "tunnel"))
+							if (StringPieces.U(proxySsl, "tunnel"))
 							{
 								http.NC(3);
 							}
@@ -292,25 +292,25 @@ namespace rqo40A
 					http.i(this.DK());
 				}
 				wT firewallType = DI();
-				if (wl.U(firewallType, "none"))
+				if (StringPieces.U(firewallType, "none"))
 				{
 					http.E(JN.dbe);
 				}
 				else
 				{
-					if (wl.U(firewallType, "tunnel"))
+					if (StringPieces.U(firewallType, "tunnel"))
 					{
 						http.E(JN.dbf);
 					}
 					else
 					{
-						if (wl.U(firewallType, "socks4"))
+						if (StringPieces.U(firewallType, "socks4"))
 						{
 							http.E(JN.dbg);
 						}
 						else
 						{
-							if (wl.U(firewallType, "socks5"))
+							if (StringPieces.U(firewallType, "socks5"))
 							{
 								http.E(JN.dbh);
 							}
@@ -319,7 +319,7 @@ namespace rqo40A
 				}
 			}
 			byte[] body = EngineHelpers.NC(this.S, this.NN);
-			if (wl.U(this.v, "patch"))
+			if (StringPieces.U(this.v, "patch"))
 			{
 				http.S("PATCH");
 				http.T(this.a);
@@ -327,7 +327,7 @@ namespace rqo40A
 			}
 			else
 			{
-				if (wl.U(this.v, "put"))
+				if (StringPieces.U(this.v, "put"))
 				{
 					http.S("PUT");
 					http.T(this.a);
@@ -335,17 +335,17 @@ namespace rqo40A
 				}
 				else
 				{
-					if (wl.U(this.v, "post"))
+					if (StringPieces.U(this.v, "post"))
 					{
 						http.T(this.a);
-						if (wl.U(this.Z, "querystring"))
+						if (StringPieces.U(this.Z, "querystring"))
 						{
 							http.Nw(dgr + "?" + this.x(dhk));
 							http.S("GET");
 						}
 						else
 						{
-							if (wl.U(this.Z, "multipartformdata"))
+							if (StringPieces.U(this.Z, "multipartformdata"))
 							{
 								if (EngineHelpers.NU(this.Y))
 								{
@@ -393,19 +393,19 @@ namespace rqo40A
 					}
 					else
 					{
-						if (wl.U(this.v, "get"))
+						if (StringPieces.U(this.v, "get"))
 						{
 							http.S("GET");
 						}
 						else
 						{
-							if (wl.U(this.v, "delete"))
+							if (StringPieces.U(this.v, "delete"))
 							{
 								http.S("DELETE");
 							}
 							else
 							{
-								if (wl.U(this.v, "upload"))
+								if (StringPieces.U(this.v, "upload"))
 								{
 									if (EngineHelpers.NU(this.Y))
 									{
@@ -441,7 +441,7 @@ namespace rqo40A
 			{
 				http.Ni(0L);
 				this.Ni = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
-				if (wl.U(this.v, "get"))
+				if (StringPieces.U(this.v, "get"))
 				{
 					if (!EngineHelpers.NU(this.NC) && dgq != null)
 					{
@@ -452,13 +452,13 @@ namespace rqo40A
 				}
 				else
 				{
-					if (wl.U(this.v, "head"))
+					if (StringPieces.U(this.v, "head"))
 					{
 						http.Nf(http.a());
 					}
 					else
 					{
-						if (wl.U(this.v, "put"))
+						if (StringPieces.U(this.v, "put"))
 						{
 							http.Ng(http.a());
 						}
@@ -565,13 +565,13 @@ namespace rqo40A
 				// example, "text/xml; charset=utf-8" yields "utf-8". A part that does not split
 				// into exactly one name and one value is skipped, and an empty string is returned
 				// when no charset is found.
-				wT[] parts = wl.x(contentType, ";");
+				wT[] parts = StringPieces.x(contentType, ";");
 				for (int i = 0; i < parts.Length; i++)
 				{
 					wT part = parts[i].Trim();
 					if (part.ToLower().StartsWith("charset"))
 					{
-						wT[] pair = wl.x(part, "=");
+						wT[] pair = StringPieces.x(part, "=");
 						if (pair.Length == 2)
 						{
 							charset = pair[1].Trim();
@@ -797,7 +797,7 @@ namespace rqo40A
 			}
 			// Header names are stored in lower case, which is why wV looks up "content-type".
 			field = field.ToLower();
-			if (!wl.U(field, "Set-Cookie"))
+			if (!StringPieces.U(field, "Set-Cookie"))
 			{
 				// The first value is kept as a plain string. A second value turns the entry into a
 				// ObjectList list holding both, and later values are appended to that list.

@@ -104,7 +104,7 @@ namespace rqo40A
 				{
 					size = int.Parse(result);
 				}
-				if (size <= 0 && wl.U(dataType, "string"))
+				if (size <= 0 && StringPieces.U(dataType, "string"))
 				{
 					result = NN().ToString();
 				}
@@ -357,7 +357,7 @@ namespace rqo40A
 		public string U()
 		{
 			string schema = NH();
-			if (wl.U(schema, "QuickBooks"))
+			if (StringPieces.U(schema, "QuickBooks"))
 			{
 				return N();
 			}
@@ -499,41 +499,41 @@ namespace rqo40A
 			if (!string.IsNullOrEmpty(cacheOptions))
 			{
 				cacheOptions = EngineHelpers.T(cacheOptions, "\\s+", "");
-				foreach (string option in wl.x(cacheOptions, ","))
+				foreach (string option in StringPieces.x(cacheOptions, ","))
 				{
-					if (wl.U(option, "AutoCommit"))
+					if (StringPieces.U(option, "AutoCommit"))
 					{
 						options.C(true);
 					}
-					else if (wl.U(option, "AlterSchema"))
+					else if (StringPieces.U(option, "AlterSchema"))
 					{
 						options.T(true);
 					}
-					else if (wl.U(option, "WithTruncate"))
+					else if (StringPieces.U(option, "WithTruncate"))
 					{
 						options.E(true);
 					}
-					else if (wl.U(option, "DropExisting"))
+					else if (StringPieces.U(option, "DropExisting"))
 					{
 						options.r(true);
 					}
-					else if (wl.U(option, "EnforcePrimaryKeys"))
+					else if (StringPieces.U(option, "EnforcePrimaryKeys"))
 					{
 						options.J(true);
 					}
-					else if (wl.U(option, "ReplaceInvalidDatesWithNull"))
+					else if (StringPieces.U(option, "ReplaceInvalidDatesWithNull"))
 					{
 						options.i(true);
 					}
-					else if (wl.U(option, "StoresUppercaseIdentifiers"))
+					else if (StringPieces.U(option, "StoresUppercaseIdentifiers"))
 					{
 						options.N(true);
 					}
-					else if (wl.U(option, "StoresLowercaseIdentifiers"))
+					else if (StringPieces.U(option, "StoresLowercaseIdentifiers"))
 					{
 						options.U(true);
 					}
-					else if (wl.U(option, "ContinueOnError"))
+					else if (StringPieces.U(option, "ContinueOnError"))
 					{
 						options.f(true);
 					}
@@ -627,7 +627,7 @@ namespace rqo40A
 			{
 				end--;
 			}
-			content = wl.U(content, start, end + 1).Replace("\r\n", "\n").Replace("\n", ";");
+			content = StringPieces.U(content, start, end + 1).Replace("\r\n", "\n").Replace("\n", ";");
 			ValueTable settings = rqo40A.f.D(content);
 			wE keys = settings.N();
 			while (keys.gj())
@@ -674,7 +674,7 @@ namespace rqo40A
 					{
 						MelmeTro.RSBItem item = it.get_Current();
 						string type = item.GetAttr("info:type");
-						if (type != null && wl.U(type, "input"))
+						if (type != null && StringPieces.U(type, "input"))
 						{
 							inputs.Add(item);
 						}
@@ -989,7 +989,7 @@ namespace rqo40A
 				}
 				if (name.EndsWith("#"))
 				{
-					name = wl.U(name, 0, name.Length - 1);
+					name = StringPieces.U(name, 0, name.Length - 1);
 					isList = "true";
 				}
 				string dataType = item.GetAttr("info:datatype");
@@ -1137,11 +1137,11 @@ namespace rqo40A
 		{
 			if (baseDirectory.EndsWith("/"))
 			{
-				baseDirectory = wl.U(baseDirectory, 0, baseDirectory.Length - 1);
+				baseDirectory = StringPieces.U(baseDirectory, 0, baseDirectory.Length - 1);
 			}
 			if (baseDirectory.EndsWith("db.rsc"))
 			{
-				baseDirectory = wl.U(baseDirectory, 0, baseDirectory.Length - "db.rsc".Length);
+				baseDirectory = StringPieces.U(baseDirectory, 0, baseDirectory.Length - "db.rsc".Length);
 			}
 			if (path.StartsWith("/"))
 			{
@@ -1341,7 +1341,7 @@ namespace rqo40A
 		private string NormalizeValue(object value, string dataType)
 		{
 			string text = value == null ? "NULL" : value.ToString();
-			if (EngineHelpers.NU(text) || wl.U(text, "NULL"))
+			if (EngineHelpers.NU(text) || StringPieces.U(text, "NULL"))
 			{
 				return text;
 			}
@@ -1484,7 +1484,7 @@ namespace rqo40A
 			{
 				return "";
 			}
-			return wl.U(fileName, index, fileName.Length);
+			return StringPieces.U(fileName, index, fileName.Length);
 		}
 
 		private bool IsReplicationLogEnabled()
@@ -1636,7 +1636,7 @@ namespace rqo40A
 				string key = (string)propertyKeys.gY();
 				if (key.ToLower().StartsWith("pseudo:"))
 				{
-					sq.U().SetAttr(wl.N(key, "pseudo:".Length), properties.x(key));
+					sq.U().SetAttr(StringPieces.N(key, "pseudo:".Length), properties.x(key));
 				}
 			}
 			if (kind == rqo40A.p.Query && te != null)
@@ -2100,7 +2100,7 @@ namespace rqo40A
 			}
 			if (!methods.Contains(","))
 			{
-				if (wl.U(methods, "GET"))
+				if (StringPieces.U(methods, "GET"))
 				{
 					return rqo40A.S.Views;
 				}
@@ -2624,7 +2624,7 @@ namespace rqo40A
 			K();
 			string provider = f();
 			string connection = q();
-			if (!wl.U(provider, qk) && EngineHelpers.NU(connection))
+			if (!StringPieces.U(provider, qk) && EngineHelpers.NU(connection))
 			{
 				throw new Exception("You must provide the cache connection.");
 			}
@@ -2714,23 +2714,23 @@ namespace rqo40A
 			{
 				return Mw.Generic;
 			}
-			if (wl.U(value, "MySQL"))
+			if (StringPieces.U(value, "MySQL"))
 			{
 				return Mw.MySQL;
 			}
-			if (wl.U(value, "SQLServer"))
+			if (StringPieces.U(value, "SQLServer"))
 			{
 				return Mw.SQLServer;
 			}
-			if (wl.U(value, "Oracle"))
+			if (StringPieces.U(value, "Oracle"))
 			{
 				return Mw.Oracle;
 			}
-			if (wl.U(value, "PostgreSQL"))
+			if (StringPieces.U(value, "PostgreSQL"))
 			{
 				return Mw.PostgreSQL;
 			}
-			if (wl.U(value, "Generic"))
+			if (StringPieces.U(value, "Generic"))
 			{
 				return Mw.Generic;
 			}
@@ -2856,7 +2856,7 @@ namespace rqo40A
 
 		public TypedList<MelmeTro.RSBItem> NC(string table)
 		{
-			if (!EngineHelpers.NU(td) && (string.IsNullOrEmpty(table) || wl.U(table, td)))
+			if (!EngineHelpers.NU(td) && (string.IsNullOrEmpty(table) || StringPieces.U(table, td)))
 			{
 				return pendingItems;
 			}
@@ -3042,7 +3042,7 @@ namespace rqo40A
 			for (int i = 0; i < procedures.T(); i++)
 			{
 				string name = procedures.x(i).GetAttr(rqo40A.UD.Hx);
-				if (EngineHelpers.NU(filter) || wl.U(filter, name))
+				if (EngineHelpers.NU(filter) || StringPieces.U(filter, name))
 				{
 					results.Add(rqo40A.UD.x(name));
 				}

@@ -31,10 +31,10 @@ namespace MelmeTro.Formatters {
 				/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
 			if( index >= 0 && aval.Length > index) {
 					if (len < 0)
-						aval = wl.U(aval, 0, aval.Length - index);
+						aval = StringPieces.U(aval, 0, aval.Length - index);
 					else{
 						len = Math.Min(aval.Length, index + len);
-						aval = wl.U(aval, aval.Length - len, aval.Length - index);
+						aval = StringPieces.U(aval, aval.Length - len, aval.Length - index);
 					}
 			}
 

@@ -32,10 +32,10 @@ namespace MelmeTro.Formatters {
 			/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
 			if( index >= 0 && aval.Length > index) {
 				if (len < 0)
-					aval = wl.N(aval, index);
+					aval = StringPieces.N(aval, index);
 				else{
 					len = Math.Min(aval.Length, index + len);
-					aval = wl.U(aval, index, len);
+					aval = StringPieces.U(aval, index, len);
 				}
 			}
 

@@ -55,7 +55,7 @@ namespace MelmeTro.QbippOps
 					parameterBuf.gH("&");
 				}
 				// The trailing "&" is left off; for example "query=x&" becomes "query=x".
-				requestData = wl.N(parameterBuf, 0, parameterBuf.x()-1);
+				requestData = StringPieces.N(parameterBuf, 0, parameterBuf.x()-1);
             }
 			
 			method = method.ToUpper();

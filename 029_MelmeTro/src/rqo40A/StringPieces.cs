@@ -5,7 +5,7 @@ namespace rqo40A
 	/// <summary>
 	/// String pieces by start and end index, case-blind comparison and splitting.
 	/// </summary>
-	public class wl
+	public class StringPieces
 	{
 		/// <summary>The characters from start up to, not including, end.</summary>
 		public static string U(string value, int start, int end)
