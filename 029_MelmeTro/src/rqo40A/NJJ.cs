@@ -6,9 +6,9 @@ namespace rqo40A
 {
 	public partial class NJJ
 	{
-		private static ww<string, ww<string, string>> sharedTables;
+		private static TypedTable<string, TypedTable<string, string>> sharedTables;
 
-		private ww<string, string> entries = new ww<string, string>();
+		private TypedTable<string, string> entries = new TypedTable<string, string>();
 
 		private NJJ()
 		{

@@ -9,7 +9,7 @@ namespace rqo40A
     public static string DATE_FORMAT = "yyyy-MM-dd'T'HH:mm:sszzz;yyyy-MM-dd";
     public static string[] AGGREGATES = new string[] { "COUNT" };
     public static string[] EXTRA_AGGREGATES = null;
-    public static ww<string, Type> TYPE_MAP = null;
+    public static TypedTable<string, Type> TYPE_MAP = null;
 
     /// <summary>
     /// Defaults applied to every connection unless overridden.

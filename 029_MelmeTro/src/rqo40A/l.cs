@@ -27,7 +27,7 @@ namespace rqo40A
 		private MelmeTro.RSBItem lastResultInfo;
 		private string connectionKey = "";
 		private C activeCursor;
-		private ww<string, string> properties = new ww<string, string>();
+		private TypedTable<string, string> properties = new TypedTable<string, string>();
 		private TypedList<MelmeTro.RSBItem> pendingItems;
 		internal v tc = new v();
 		public string td;
@@ -42,8 +42,8 @@ namespace rqo40A
 		private int maxPrecision;
 		private string runtimeKey;
 		public US tq;
-		private ww<string, Nf> functionDefinitions;
-		private ww<string, MT> textDefinitions;
+		private TypedTable<string, Nf> functionDefinitions;
+		private TypedTable<string, MT> textDefinitions;
 		private NJJ embeddedScripts;
 		internal Ng tu;
 		internal Nr tv;
@@ -557,7 +557,7 @@ namespace rqo40A
 			string key = EngineHelpers.T(name.ToLower(), "\\s+", "");
 			if (properties == null)
 			{
-				properties = new ww<string, string>();
+				properties = new TypedTable<string, string>();
 			}
 			if (value != null)
 			{
@@ -926,8 +926,8 @@ namespace rqo40A
 			ignoredTypes = null;
 			maxPrecision = -1;
 			runtimeKey = null;
-			functionDefinitions = new ww<string, Nf>();
-			textDefinitions = new ww<string, MT>();
+			functionDefinitions = new TypedTable<string, Nf>();
+			textDefinitions = new TypedTable<string, MT>();
 			tu = null;
 			tv = rqo40A.Nr.wz;
 			tw = rqo40A.Nr.wy;
@@ -2809,7 +2809,7 @@ namespace rqo40A
 			{
 				qy.E();
 			}
-			properties = new ww<string, string>();
+			properties = new TypedTable<string, string>();
 		}
 
 		protected internal void Ux()
@@ -3212,7 +3212,7 @@ namespace rqo40A
 		public static string sk = "profilesettings";
 		public static string sl = "maxlogfilesize";
 		public static string sm = "culture";
-		internal static ww<string, v> tb = new ww<string, v>();
+		internal static TypedTable<string, v> tb = new TypedTable<string, v>();
 		public static string th = "connectionobject";
 		public static string ti = "connectionuid";
 		private static char[] hexDigits = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace rqo40A
 {
 	/// <summary>A typed table of values by key.</summary>
-	public class ww<K, V> : Dictionary<K, V>
+	public class TypedTable<K, V> : Dictionary<K, V>
 	{
 	}
 }
