@@ -44,7 +44,7 @@ namespace rqo40A
 		public US tq;
 		private TypedTable<string, Nf> functionDefinitions;
 		private TypedTable<string, MT> textDefinitions;
-		private NJJ embeddedScripts;
+		private EmbeddedScripts embeddedScripts;
 		internal Ng tu;
 		internal Nr tv;
 		internal Nr tw;
@@ -868,11 +868,11 @@ namespace rqo40A
 			return schema;
 		}
 
-		public NJJ NT()
+		public EmbeddedScripts NT()
 		{
 			if (embeddedScripts == null)
 			{
-				embeddedScripts = NJJ.U(NH());
+				embeddedScripts = EmbeddedScripts.U(NH());
 			}
 			return embeddedScripts;
 		}
@@ -2058,7 +2058,7 @@ namespace rqo40A
 		private TypedList<MelmeTro.RSBItem> GetEmbeddedScriptInfo(string name)
 		{
 			ValueTable parameters = new ValueTable();
-			NJJ scripts = NT();
+			EmbeddedScripts scripts = NT();
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			string[] scriptNames = scripts.x();
 			parameters.gq("@info", "1");
@@ -2387,7 +2387,7 @@ namespace rqo40A
 			entry.gH("Executed sys_disconnect: ");
 			long start = wx.x();
 			string script = rqo40A.UD.Hp + "." + rqo40A.UD.MN;
-			NJJ embedded = NT();
+			EmbeddedScripts embedded = NT();
 			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || embedded.N(script))
 			{
 				string path = EngineHelpers.i(U(), script);

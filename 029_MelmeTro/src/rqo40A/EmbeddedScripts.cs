@@ -4,13 +4,13 @@ using System.Runtime.CompilerServices;
 
 namespace rqo40A
 {
-	public partial class NJJ
+	public partial class EmbeddedScripts
 	{
 		private static TypedTable<string, TypedTable<string, string>> sharedTables;
 
 		private TypedTable<string, string> entries = new TypedTable<string, string>();
 
-		private NJJ()
+		private EmbeddedScripts()
 		{
 		}
 
