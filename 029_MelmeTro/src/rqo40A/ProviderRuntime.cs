@@ -8,7 +8,7 @@ using System.Text;
 
 namespace rqo40A
 {
-	public class l : o, Y
+	public class ProviderRuntime : o, Y
 	{
 		internal Tx qm;
 		internal Tx qn;
@@ -900,7 +900,7 @@ namespace rqo40A
 			return T(sl);
 		}
 
-		public l()
+		public ProviderRuntime()
 		{
 			qm = null;
 			qn = null;
@@ -938,7 +938,7 @@ namespace rqo40A
 			ub = 3600;
 		}
 
-		public l(string location, string name, string key) : this()
+		public ProviderRuntime(string location, string name, string key) : this()
 		{
 			runtimeName = name;
 			runtimeKey = key;
