@@ -8,7 +8,7 @@ namespace MelmeTro.QuickbooksadoOps
   /// </summary>
   public class QuickBooksQueryItem : NY
   {
-    private static fB baseItem = new fB();
+    private static CriteriaWriter baseItem = new CriteriaWriter();
 
     public override TypedList<string> ListAttrs()
     {

@@ -4,7 +4,7 @@ using MelmeTro;
 
 namespace rqo40A
 {
-	internal class fB:Nl
+	internal class CriteriaWriter:Nl
 	{
 		private static string StartModifiedDateAttr = "QBStartModifiedDate";
 		private static string EndModifiedDateAttr = "QBEndModifiedDate";
@@ -1580,7 +1580,7 @@ namespace rqo40A
 				{
 					// Text is escaped before it is wrapped in single quotes, so embedded quotes
 					// cannot end the literal.
-					values.U(j, fB.x((string)values.T(j)));
+					values.U(j, CriteriaWriter.x((string)values.T(j)));
 				}
 				if (!dataType.Equals("boolean"))
 				{
