@@ -9,7 +9,7 @@ using wT=System.String;
 
 namespace rqo40A
 {
-	internal class fE : fC, IEHTTPSEvents
+	internal class HttpsWrapper : fC, IEHTTPSEvents
 	{
 		protected internal wT dho = "MelmeTro Data Provider Engine - www.melmetro.example";
 		private byte[] serverCertificate = null;
@@ -19,7 +19,7 @@ namespace rqo40A
 		private int statusCode = 0;
 		private wT httpVersion = "1.1";
 		private IEHTTPSEvents eventSink = null;
-		public fE()
+		public HttpsWrapper()
 		{
 		}
 		private void NewBoundary()
