@@ -7,12 +7,12 @@ namespace MelmeTro
 	{
 		public DateValue(DateTime value) : base(value) { }
 
-		public static new DateValue x()
+		public static new DateValue Current()
 		{
 			return new DateValue(DateTime.Now);
 		}
 
-		public static new DateValue N(string text, string format)
+		public static new DateValue FromString(string text, string format)
 		{
 			return new DateValue(Parse(text, format));
 		}

@@ -10,7 +10,7 @@ namespace MelmeTro
 	{
 		public static new DateValue U(string value, rqo40A.EngineDateTime defaultValue, string format)
 		{
-			return NU(value) ? new DateValue(defaultValue.Value) : DateValue.N(value, format);
+			return NU(value) ? new DateValue(defaultValue.Value) : DateValue.FromString(value, format);
 		}
 	}
 
@@ -32,9 +32,9 @@ namespace MelmeTro
 		/// <summary>Parses a date in the format given, else in the default format.</summary>
 		public static Formatters.Core.i U(string value, string defaultFormat, string format)
 		{
-			if (!string.IsNullOrEmpty(format)) return Formatters.Core.i.N(value, format);
-			try { return Formatters.Core.i.N(value, defaultFormat); }
-			catch (FormatException) { return Formatters.Core.i.N(value, null); }
+			if (!string.IsNullOrEmpty(format)) return Formatters.Core.i.FromString(value, format);
+			try { return Formatters.Core.i.FromString(value, defaultFormat); }
+			catch (FormatException) { return Formatters.Core.i.FromString(value, null); }
 		}
 	}
 }

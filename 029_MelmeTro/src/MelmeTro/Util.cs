@@ -56,7 +56,7 @@ namespace MelmeTro
 		/// </summary>
 		public static string FormatDate(string value, string inputFormat, string outputFormat)
 		{
-			return rqo40A.EngineDateTime.N(value, string.IsNullOrEmpty(inputFormat) ? null : inputFormat).S(outputFormat);
+			return rqo40A.EngineDateTime.FromString(value, string.IsNullOrEmpty(inputFormat) ? null : inputFormat).Format(outputFormat);
 		}
 
 		public class OpFrameworkUtilities

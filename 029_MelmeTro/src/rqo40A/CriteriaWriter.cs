@@ -1561,14 +1561,14 @@ namespace rqo40A
 					// Datetimes are formatted to the second and suffixed with "Z". For example, a
 					// value parsed as 2020-01-02 03:04:05 becomes 2020-01-02T03:04:05Z.
 					string format = "yyyy-MM-dd'T'HH:mm:ss";
-					EngineDateTime date = EngineDateTime.x((string)values.T(j)).N();
-					values.U(j, date.S(format) + "Z");
+					EngineDateTime date = EngineDateTime.FromString((string)values.T(j)).N();
+					values.U(j, date.Format(format) + "Z");
 				}
 				else if (dataType.Equals("date"))
 				{
 					string format = "yyyy-MM-dd";
-					EngineDateTime date = EngineDateTime.x((string)values.T(j)).N();
-					values.U(j, date.S(format));
+					EngineDateTime date = EngineDateTime.FromString((string)values.T(j)).N();
+					values.U(j, date.Format(format));
 				}
 				else if (dataType.Equals("boolean"))
 				{

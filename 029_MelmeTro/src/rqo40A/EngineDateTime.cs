@@ -22,17 +22,17 @@ namespace rqo40A
 			get { return value; }
 		}
 
-		public static EngineDateTime x()
+		public static EngineDateTime Current()
 		{
 			return new EngineDateTime(DateTime.Now);
 		}
 
-		public static EngineDateTime x(string text)
+		public static EngineDateTime FromString(string text)
 		{
 			return new EngineDateTime(Parse(text, null));
 		}
 
-		public static EngineDateTime N(string text, string format)
+		public static EngineDateTime FromString(string text, string format)
 		{
 			return new EngineDateTime(Parse(text, format));
 		}
@@ -48,27 +48,27 @@ namespace rqo40A
 		}
 
 		/// <summary>Whether the year is a leap year.</summary>
-		public static bool N(int year)
+		public static bool IsLeapYear(int year)
 		{
 			return DateTime.IsLeapYear(year);
 		}
 
-		public EngineDateTime f(int years) { value = value.AddYears(years); return this; }
-		public EngineDateTime i(int months) { value = value.AddMonths(months); return this; }
-		public EngineDateTime U(int days) { value = value.AddDays(days); return this; }
-		public EngineDateTime T(int hours) { value = value.AddHours(hours); return this; }
-		public EngineDateTime r(int minutes) { value = value.AddMinutes(minutes); return this; }
-		public EngineDateTime J(int seconds) { value = value.AddSeconds(seconds); return this; }
-		public EngineDateTime E(int milliseconds) { value = value.AddMilliseconds(milliseconds); return this; }
+		public EngineDateTime AddYears(int years) { value = value.AddYears(years); return this; }
+		public EngineDateTime AddMonths(int months) { value = value.AddMonths(months); return this; }
+		public EngineDateTime AddDays(int days) { value = value.AddDays(days); return this; }
+		public EngineDateTime AddHours(int hours) { value = value.AddHours(hours); return this; }
+		public EngineDateTime AddMinutes(int minutes) { value = value.AddMinutes(minutes); return this; }
+		public EngineDateTime AddSeconds(int seconds) { value = value.AddSeconds(seconds); return this; }
+		public EngineDateTime AddMilliseconds(int milliseconds) { value = value.AddMilliseconds(milliseconds); return this; }
 
 		/// <summary>Day of the month.</summary>
-		public int i() { return value.Day; }
+		public int Day() { return value.Day; }
 		/// <summary>Month, 1 to 12.</summary>
-		public int r() { return value.Month; }
+		public int Month() { return value.Month; }
 		/// <summary>Day of the year.</summary>
-		public int f() { return value.DayOfYear; }
+		public int DayOfYear() { return value.DayOfYear; }
 		/// <summary>Day of the week, Monday 1 to Sunday 7.</summary>
-		public int J() { return value.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)value.DayOfWeek; }
+		public int Weekday() { return value.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)value.DayOfWeek; }
 
 		/// <summary>The sign of other less this: below 0 when this is after other.</summary>
 		public int a(EngineDateTime other)
@@ -79,7 +79,7 @@ namespace rqo40A
 		/// <summary>
 		/// Other less this in days (0), hours (1), minutes (2), seconds (3) or milliseconds (4).
 		/// </summary>
-		public long U(EngineDateTime other, int interval)
+		public long DifferenceTo(EngineDateTime other, int interval)
 		{
 			TimeSpan span = other.value - value;
 			switch (interval)
@@ -93,7 +93,7 @@ namespace rqo40A
 			}
 		}
 
-		public string S(string format)
+		public string Format(string format)
 		{
 			if (format == "file") return value.ToFileTime().ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(format)) return value.ToString("s", CultureInfo.InvariantCulture);
@@ -102,7 +102,7 @@ namespace rqo40A
 
 		public override string ToString()
 		{
-			return S(null);
+			return Format(null);
 		}
 	}
 }

@@ -149,7 +149,7 @@ namespace rqo40A
 		public static EngineDateTime U(string value, EngineDateTime defaultValue, string format)
 		{
 			if (NU(value)) return defaultValue;
-			return EngineDateTime.N(value, format);
+			return EngineDateTime.FromString(value, format);
 		}
 
 		/// <summary>Joins the values of nested lists with the delimiter.</summary>

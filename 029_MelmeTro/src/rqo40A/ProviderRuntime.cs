@@ -1361,7 +1361,7 @@ namespace rqo40A
 			{
 				try
 				{
-					text = EngineDateTime.x(text, text.EndsWith("Z"), true).S("");
+					text = EngineDateTime.x(text, text.EndsWith("Z"), true).Format("");
 				}
 				catch (Exception ex)
 				{

@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 		{
 			public i(DateTime value) : base(value) { }
 
-			public static new i N(string text, string format)
+			public static new i FromString(string text, string format)
 			{
 				return new i(Parse(text, format));
 			}

@@ -30,10 +30,10 @@ public class compare : SingleValueNotNullFormatter, RSBFormatter {
 
     public override String Format(String aval, String[] param) {
         try {
-            DateValue left = DateValue.x();
+            DateValue left = DateValue.Current();
             String fp = null;
 
-            // A null param is allowed and leaves left at DateValue.x().
+            // A null param is allowed and leaves left at DateValue.Current().
             if (param != null) {
                 // The format is read first because it applies to both param[0] and the attribute
                 // value.
@@ -43,11 +43,11 @@ public class compare : SingleValueNotNullFormatter, RSBFormatter {
                 // A first parameter rejected by Helpers.NU is ignored, so left keeps its initial
                 // value.
                 if (param.Length > 0 && !Helpers.NU(param[0])) {
-                    left = DateValue.N(param[0], fp);
+                    left = DateValue.FromString(param[0], fp);
                 }
             }
 
-            DateValue right = Helpers.U(aval, DateValue.x(), fp);
+            DateValue right = Helpers.U(aval, DateValue.Current(), fp);
 
             String val = Helpers.l(right.a(left));
             return val;

@@ -54,7 +54,7 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
 
             // The attribute value is parsed with informat, which may also have become the output
             // format above.
-            DateValue jc = Helpers.U(aval, DateValue.x(), informat);
+            DateValue jc = Helpers.U(aval, DateValue.Current(), informat);
 
             // Interval names match case-insensitively, so "DAY" and "day" both work.
             interval = interval.ToLower();
@@ -62,25 +62,25 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
             // Each branch calls a different DateValue member with value. Their return values are
             // ignored and only jc is formatted afterwards.
             if (interval.Equals("year")) {
-                jc.f(value);
+                jc.AddYears(value);
             }
             else if (interval.Equals("month")) {
-                jc.i(value);
+                jc.AddMonths(value);
             }
             else if (interval.Equals("day")) {
-                jc.U(value);
+                jc.AddDays(value);
             }
             else if (interval.Equals("hour")) {
-                jc.T(value);
+                jc.AddHours(value);
             }
             else if (interval.Equals("minute")) {
-                jc.r(value);
+                jc.AddMinutes(value);
             }
             else if (interval.Equals("second")) {
-                jc.J(value);
+                jc.AddSeconds(value);
             }
             else if (interval.Equals("millisecond")) {
-                jc.E(value);
+                jc.AddMilliseconds(value);
             }
             else {
                 // This exception is caught by the handler below and wrapped again in a second
@@ -88,7 +88,7 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
                 throw new RSBException(Helpers.Nl(this), "Wrong interval specified.");
             }
             
-            String val = jc.S(outformat);
+            String val = jc.Format(outformat);
             return val;
         }
         catch (Exception e) {

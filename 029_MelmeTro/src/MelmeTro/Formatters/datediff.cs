@@ -29,7 +29,7 @@ public class datediff : SingleValueNotNullFormatter, RSBFormatter {
         try{
             String interval = "Minute";
             String inputformat = null;
-            DateValue last = DateValue.x();
+            DateValue last = DateValue.Current();
 
             if (param != null) {
                 if (param.Length > 0) {
@@ -40,9 +40,9 @@ public class datediff : SingleValueNotNullFormatter, RSBFormatter {
                 if (param.Length > 2) {
                     inputformat = param[2];
                 }
-                // Without a second parameter, last stays DateValue.x().
+                // Without a second parameter, last stays DateValue.Current().
                 if (param.Length > 1) {
-                    last = DateValue.N(param[1], inputformat);
+                    last = DateValue.FromString(param[1], inputformat);
                 }
             }
 
@@ -65,14 +65,14 @@ public class datediff : SingleValueNotNullFormatter, RSBFormatter {
                 ip = 4;
             }
             else {
-                // An unknown interval does not throw here; -1 is passed on to jc.U as is.
+                // An unknown interval does not throw here; -1 is passed on to jc.DifferenceTo as is.
                 ip = -1;
             }
 
             // The attribute value is parsed with the same input format as the second parameter.
-            DateValue jc = Helpers.U(aval, DateValue.x(), inputformat);
+            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
 
-            String val = Helpers.Nx(jc.U(last, ip));
+            String val = Helpers.Nx(jc.DifferenceTo(last, ip));
             return val;
         }
         catch (Exception e) {

@@ -33,11 +33,11 @@ public class day :  SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.U(aval, DateValue.x(), inputformat);
+            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
 
-            // The value from jc.i() is converted with Helpers.l. Any failure above is rethrown
+            // The value from jc.Day() is converted with Helpers.l. Any failure above is rethrown
             // under this formatter's name.
-            String val = Helpers.l(jc.i());
+            String val = Helpers.l(jc.Day());
             return val;
         }
         catch (Exception e) {

@@ -32,11 +32,11 @@ public class dayofweek : SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.U(aval, DateValue.x(), inputformat);
+            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
 
             // Shifts so that J() of 1 maps to Monday, and 0 or anything below becomes 6, Sunday.
             // J() of 7 also gives Sunday. Values above 7 reach the default branch.
-            int dow = jc.J() - 1;
+            int dow = jc.Weekday() - 1;
             if (dow < 0) {
                 dow = 6;
             }

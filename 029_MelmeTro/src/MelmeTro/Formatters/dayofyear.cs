@@ -23,7 +23,7 @@ public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
 
 
     /// <summary>
-    /// A null param array is allowed and leaves the input format null. The result is jc.f() through
+    /// A null param array is allowed and leaves the input format null. The result is jc.DayOfYear() through
     /// Helpers.l, and any failure is rethrown as RSBException with this formatter's name.
     /// </summary>
     public override String Format(String aval, String[] param) {
@@ -36,9 +36,9 @@ public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.U(aval, DateValue.x(), inputformat);
+            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
 
-            String val = Helpers.l(jc.f());
+            String val = Helpers.l(jc.DayOfYear());
             return val;
         }
         catch (Exception e) {

@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters {
 			// Allows zero or one argument, the output format, which defaults to "G".
 			if (param.Length > 1) { throw new RSBException("current_date", "You must set one parameter."); }
 
-			return EngineDateTime.x().S((param != null && param.Length > 0) ? param[0] : "G");
+			return EngineDateTime.Current().Format((param != null && param.Length > 0) ? param[0] : "G");
 		}
 		#endregion
 	}
@@ -123,7 +123,7 @@ namespace MelmeTro.Formatters {
 			int number = 0;
 			try { number = int.Parse(param[1]); } catch (Exception) { throw new RSBException(EngineHelpers.Nl(this), "You must provide an integer. Provided: [" + param[1] + "]."); }
 			EngineDateTime date;
-			try { date = EngineDateTime.x(param[2]); } catch (Exception) { throw new RSBException(EngineHelpers.Nl(this), "The value is not a valid datetime string. Provided: [" + param[2] + "]."); }
+			try { date = EngineDateTime.FromString(param[2]); } catch (Exception) { throw new RSBException(EngineHelpers.Nl(this), "The value is not a valid datetime string. Provided: [" + param[2] + "]."); }
 			String dateformat = null;
 			if (param.Length > 3) { dateformat = param[3]; }
 
@@ -133,39 +133,39 @@ namespace MelmeTro.Formatters {
 
 			switch (datepart) {
 			case 0:
-				date.f(number);
+				date.AddYears(number);
 				break;
 			case 1:
 				// A quarter is added as three months, so 2 quarters adds 6 months.
-				date.i(number * 3);
+				date.AddMonths(number * 3);
 				break;
 			case 2:
-				date.i(number);
+				date.AddMonths(number);
 				break;
 			// Dayofyear and day both add whole days.
 			case 3://dayofyear
 			case 4://day
-				date.U(number);
+				date.AddDays(number);
 				break;
 			case 5:
 				// A week is added as seven days.
-				date.U(7 * number);
+				date.AddDays(7 * number);
 				break;
 			// Weekday also adds plain days.
 			case 6:
-				date.U(number);
+				date.AddDays(number);
 				break;
 			case 7:
-				date.T(number);
+				date.AddHours(number);
 				break;
 			case 8:
-				date.r(number);
+				date.AddMinutes(number);
 				break;
 			case 9:
-				date.J(number);
+				date.AddSeconds(number);
 				break;
 			case 10:
-				date.E(number);
+				date.AddMilliseconds(number);
 				break;
 			case 11:
 				throw new RSBException("dateadd", "Microsecond is not yet supported.");
@@ -177,7 +177,7 @@ namespace MelmeTro.Formatters {
 			}
 
 			String result;
-			if (dateformat == null) { result = date.ToString(); } else { result = date.S(dateformat); }
+			if (dateformat == null) { result = date.ToString(); } else { result = date.Format(dateformat); }
 			return result;
 		}
 

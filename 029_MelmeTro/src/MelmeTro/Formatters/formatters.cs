@@ -72,7 +72,7 @@ namespace MelmeTro.Formatters
 				return falseVal;
 			
 			int fYear = i.S(aval,1);
-			string retVal = Core.i.N(fYear) ? trueVal : falseVal;
+			string retVal = Core.i.IsLeapYear(fYear) ? trueVal : falseVal;
 			
 			return retVal;
 
@@ -586,7 +586,7 @@ namespace MelmeTro.Formatters
 				// The XSD format is passed along with the optional input format. Any failure
 				// during parsing is rethrown as an RSBException carrying this formatter's name.
 				Core.i j = i.U(aval, Core.XSDFORMAT, format);
-				return i.l(j.r());			
+				return i.l(j.Month());			
 			}
 			catch(System.Exception e)
 			{

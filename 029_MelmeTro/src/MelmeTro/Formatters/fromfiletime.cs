@@ -18,7 +18,7 @@ namespace MelmeTro.Formatters
 				// When the value cannot be converted, the current time is used instead of failing.
 				CustomDateTime dt = U.o(aval, CustomDateTime.Now);
 				// A null format is passed through when no parameter is given.
-				return dt.S(param != null && param.Length > 0 ? param[0] : null);
+				return dt.Format(param != null && param.Length > 0 ? param[0] : null);
 			}
 			catch (Exception e)
 			{

@@ -24,11 +24,11 @@ public class now : SingleValueFormatter, RSBFormatter {
 
     /// <summary>
     /// The attribute value is never read, so the result depends only on the format and the
-    /// DateValue.x() value. With no parameter or a null array, null is passed as the format. The
+    /// DateValue.Current() value. With no parameter or a null array, null is passed as the format. The
     /// date formatter inherits this unchanged.
     /// </summary>
     public override String Format(String aval, String[] param) {
-        String val = DateValue.x().S((param != null && param.Length > 0) ? param[0] : null);
+        String val = DateValue.Current().Format((param != null && param.Length > 0) ? param[0] : null);
         return val;
     }
 }

@@ -31,7 +31,7 @@ namespace MelmeTro.Formatters {
 						returnFormat = inputFormat;
 				}
 
-				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.x(), inputFormat).S(returnFormat);
+				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.Current(), inputFormat).Format(returnFormat);
 			}catch(Exception e){
 				throw new RSBException(EngineHelpers.Nl(this), EngineHelpers.NS(e));
 			}

@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters {
 
 				if( param != null ) if( param.Length > 0 ) inputFormat = param[0];
 
-				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.x(), inputFormat).S("file");
+				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.Current(), inputFormat).Format("file");
 			}catch(Exception e){
 				throw new RSBException(EngineHelpers.Nl(this), EngineHelpers.NS(e));
 			}

@@ -20,7 +20,7 @@ namespace MelmeTro.Formatters
 			try
 			{
 				string inputformat = (param != null && param.Length > 0) ? param[0] : null;
-				DateValue jc = Helpers.U(aval, DateValue.x(), inputformat);
+				DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
 				return Helpers.l(jc.Value.Year);
 			}
 			catch (Exception e)

@@ -212,11 +212,11 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal string NormalizeDateTime(string value) {
-			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("");
+			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.FromString(value).Format("");
 		}
 
 		protected internal string NormalizeDate(string value) {
-			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.x(value).S("yyyy-MM-dd");
+			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.FromString(value).Format("yyyy-MM-dd");
 		}
 
 		protected internal string IncludeTagElements(string	ElementName) {
