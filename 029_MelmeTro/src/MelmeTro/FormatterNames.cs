@@ -7,12 +7,12 @@ namespace MelmeTro
 	{
 		public static string MyName(this RSBFormatter formatter)
 		{
-			return Helpers.Nl(formatter);
+			return Helpers.NameOf(formatter);
 		}
 
 		public static string LongName(this RSBFormatter formatter)
 		{
-			return Helpers.Nl(formatter).ToUpperInvariant();
+			return Helpers.NameOf(formatter).ToUpperInvariant();
 		}
 	}
 }

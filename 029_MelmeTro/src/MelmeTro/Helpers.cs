@@ -8,9 +8,9 @@ namespace MelmeTro
 	/// </summary>
 	public class Helpers : rqo40A.EngineHelpers
 	{
-		public static new DateValue U(string value, rqo40A.EngineDateTime defaultValue, string format)
+		public static new DateValue ToDate(string value, rqo40A.EngineDateTime defaultValue, string format)
 		{
-			return NU(value) ? new DateValue(defaultValue.Value) : DateValue.FromString(value, format);
+			return IsEmpty(value) ? new DateValue(defaultValue.Value) : DateValue.FromString(value, format);
 		}
 	}
 
@@ -18,10 +18,10 @@ namespace MelmeTro
 	public class U : Helpers
 	{
 		/// <summary>Reads a Windows file time, else the default.</summary>
-		public static Cdt.CustomDateTime o(string value, Cdt.CustomDateTime defaultValue)
+		public static Cdt.CustomDateTime FromFileTime(string value, Cdt.CustomDateTime defaultValue)
 		{
 			long fileTime;
-			if (NU(value) || !long.TryParse(value.Trim(), out fileTime)) return defaultValue;
+			if (IsEmpty(value) || !long.TryParse(value.Trim(), out fileTime)) return defaultValue;
 			return new Cdt.CustomDateTime(DateTime.FromFileTime(fileTime));
 		}
 	}
@@ -30,7 +30,7 @@ namespace MelmeTro
 	public class i : Helpers
 	{
 		/// <summary>Parses a date in the format given, else in the default format.</summary>
-		public static Formatters.Core.i U(string value, string defaultFormat, string format)
+		public static Formatters.Core.i ParseDate(string value, string defaultFormat, string format)
 		{
 			if (!string.IsNullOrEmpty(format)) return Formatters.Core.i.FromString(value, format);
 			try { return Formatters.Core.i.FromString(value, defaultFormat); }

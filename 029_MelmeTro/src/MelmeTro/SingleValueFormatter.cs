@@ -11,7 +11,7 @@ namespace MelmeTro
 
         public string MyName()
         {
-            return Helpers.Nl(this);
+            return Helpers.NameOf(this);
         }
 
         public string Format(string[] values, string[] param)
@@ -27,7 +27,7 @@ namespace MelmeTro
         public new string Format(string[] values, string[] param)
         {
             if (values == null || values.Length < 1 || values[0] == null)
-                throw new RSBException(Helpers.Nl(this), "Attribute value is required.");
+                throw new RSBException(Helpers.NameOf(this), "Attribute value is required.");
             return Format(values[0], param ?? new string[0]);
         }
     }

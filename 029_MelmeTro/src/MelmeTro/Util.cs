@@ -94,7 +94,7 @@ namespace MelmeTro
 	{
 		public static bool GetAsBool(string value)
 		{
-			return rqo40A.EngineHelpers.v(value, false);
+			return rqo40A.EngineHelpers.ToBool(value, false);
 		}
 	}
 }

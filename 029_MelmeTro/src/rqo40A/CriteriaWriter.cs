@@ -85,7 +85,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				throw new RSBException("500", EngineHelpers.NS(ex));
+				throw new RSBException("500", EngineHelpers.MessageOf(ex));
 			}
 			if (StringPieces.U(attr, StartModifiedDateAttr))
 			{
@@ -295,7 +295,7 @@ namespace rqo40A
 				// A missing country code is treated as "US". That turns on the per-column US
 				// availability checks below.
 				string countrycode = config.pd.T("countrycode");
-				if (EngineHelpers.NU(countrycode))
+				if (EngineHelpers.IsEmpty(countrycode))
 				{
 					countrycode = "US";
 				}
@@ -311,7 +311,7 @@ namespace rqo40A
 			if (StringPieces.U(attr, WhereAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
-				if (EngineHelpers.NU(countrycode))
+				if (EngineHelpers.IsEmpty(countrycode))
 				{
 					countrycode = "US";
 				}
@@ -326,7 +326,7 @@ namespace rqo40A
 			if (StringPieces.U(attr, SelectAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
-				if (EngineHelpers.NU(countrycode))
+				if (EngineHelpers.IsEmpty(countrycode))
 				{
 					countrycode = "US";
 				}
@@ -1310,7 +1310,7 @@ namespace rqo40A
 					{
 						// A column can be sorted only when its metadata sets "other:orderby". A
 						// missing flag counts as false.
-						bool canOrderBy = EngineHelpers.v(rSBItem.GetAttr("other:orderby"), false);
+						bool canOrderBy = EngineHelpers.ToBool(rSBItem.GetAttr("other:orderby"), false);
 						if (!canOrderBy)
 						{
 							throw new RSBException("Error", "The column " + rSBItem.GetAttr(UD.acr) + " cannot be used in the ORDER BY clause.");
@@ -1443,7 +1443,7 @@ namespace rqo40A
 					if (rSBItem.GetAttr(UD.acr) != null && Bw.a(rSBItem.GetAttr(UD.acr), column))
 					{
 						column = rSBItem.GetAttr("columnname");
-						bool isKey = EngineHelpers.v(rSBItem.GetAttr("iskey"), false);
+						bool isKey = EngineHelpers.ToBool(rSBItem.GetAttr("iskey"), false);
 						if (isKey)
 						{
 							column = rSBItem.GetAttr("other:selectname");
@@ -1451,7 +1451,7 @@ namespace rqo40A
 						dataType = rSBItem.GetAttr("other:datasourcedatatype");
 						// Columns whose metadata lacks "other:whereclause" are refused for
 						// filtering. A missing flag counts as false.
-						bool canFilter = EngineHelpers.v(rSBItem.GetAttr("other:whereclause"), false);
+						bool canFilter = EngineHelpers.ToBool(rSBItem.GetAttr("other:whereclause"), false);
 						if (!canFilter)
 						{
 							throw new RSBException("Error", "The column " + rSBItem.GetAttr(UD.acr) + " cannot be used in the WHERE clause.");

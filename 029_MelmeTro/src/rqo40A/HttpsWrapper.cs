@@ -38,11 +38,11 @@ namespace rqo40A
 				http.NB("UsePlatformHTTPClient=true");
 			}
 			http.NB("UserAgent=" + this.N());
-			if (!EngineHelpers.NU(this.Nx))
+			if (!EngineHelpers.IsEmpty(this.Nx))
 			{
 				http.NB("RecordToFile=\"" + this.Nx + "\"");
 			}
-			if (!EngineHelpers.NU(this.Nw))
+			if (!EngineHelpers.IsEmpty(this.Nw))
 			{
 				http.NB("Authorization=\"" + this.Nw + "\"");
 			}
@@ -60,7 +60,7 @@ namespace rqo40A
 			dhg = new ValueTable();
 			dhh = new ValueTable();
 			http.Nw(dgr);
-			if (!EngineHelpers.NU(this.H))
+			if (!EngineHelpers.IsEmpty(this.H))
 			{
 				if (StringPieces.U(this.H, "basic"))
 				{
@@ -95,7 +95,7 @@ namespace rqo40A
 					}
 				}
 			}
-			if (!EngineHelpers.NU(this.M))
+			if (!EngineHelpers.IsEmpty(this.M))
 			{
 				http.NB("KerberosSPN=\"" + this.M + "\"");
 			}
@@ -105,7 +105,7 @@ namespace rqo40A
 			wT requestedVerb = this.v;
 			if (StringPieces.U(this.v, "post"))
 			{
-				if (!EngineHelpers.NU(this.Z) && StringPieces.U(this.Z, "querystring"))
+				if (!EngineHelpers.IsEmpty(this.Z) && StringPieces.U(this.Z, "querystring"))
 				{
 					this.v = "get";
 					http.Nw(dgr + "?" + this.x(dhk));
@@ -153,7 +153,7 @@ namespace rqo40A
 					wT value = (wT)dgs.x((object)name);
 					headers.gH(name);
 					headers.gH(": ");
-					if (EngineHelpers.NU(value))
+					if (EngineHelpers.IsEmpty(value))
 					{
 						// A header with an empty value is sent as two literal quote characters, so
 						// the header line itself is kept.
@@ -169,20 +169,20 @@ namespace rqo40A
 				// For example, "A: 1\r\nB: 2\r\n" is passed on as "A: 1\r\nB: 2".
 				http.v(headers.U().Substring(0, headers.x() - 2));
 			}
-			if (!EngineHelpers.NU(this.p))
+			if (!EngineHelpers.IsEmpty(this.p))
 			{
 				http.p(this.p);
 			}
 			http.Nr(dhd);
-			if (!EngineHelpers.NU(this.NU))
+			if (!EngineHelpers.IsEmpty(this.NU))
 			{
 				http.ND(this.NU);
 			}
-			if (!EngineHelpers.NU(dgw))
+			if (!EngineHelpers.IsEmpty(dgw))
 			{
 				http.NK(dgw);
 			}
-			if (!EngineHelpers.NU(dgx))
+			if (!EngineHelpers.IsEmpty(dgx))
 			{
 				http.o(dgx);
 			}
@@ -193,11 +193,11 @@ namespace rqo40A
 				http.NB("RaiseProxyReadErrors=false");
 				http.NU(true);
 			}
-			if (!EngineHelpers.NU(dgz) && !D.Equals("true"))
+			if (!EngineHelpers.IsEmpty(dgz) && !D.Equals("true"))
 			{
 				http.N(dgz, dha);
 				wT proxyAuthScheme = this.DD();
-				if (!EngineHelpers.NU(proxyAuthScheme))
+				if (!EngineHelpers.IsEmpty(proxyAuthScheme))
 				{
 					if (StringPieces.U(proxyAuthScheme, "basic"))
 					{
@@ -239,16 +239,16 @@ namespace rqo40A
 						}
 					}
 				}
-				if (!EngineHelpers.NU(this.r))
+				if (!EngineHelpers.IsEmpty(this.r))
 				{
 					http.NE(this.r);
 				}
-				if (!EngineHelpers.NU(this.i))
+				if (!EngineHelpers.IsEmpty(this.i))
 				{
 					http.NH(this.i);
 				}
 				wT proxyAuthorization = DP();
-				if (!EngineHelpers.NU(proxyAuthorization))
+				if (!EngineHelpers.IsEmpty(proxyAuthorization))
 				{
 					http.NB("ProxyAuthorization=" + proxyAuthorization);
 				}
@@ -280,13 +280,13 @@ namespace rqo40A
 				}
 			}
 			wT firewallHost = this.DB();
-			if (!EngineHelpers.NU(firewallHost))
+			if (!EngineHelpers.IsEmpty(firewallHost))
 			{
 				http.U();
 				http.r(this.DB());
 				http.J(this.DM());
 				wT firewallUser = this.DH();
-				if (!EngineHelpers.NU(firewallUser))
+				if (!EngineHelpers.IsEmpty(firewallUser))
 				{
 					http.f(firewallUser);
 					http.i(this.DK());
@@ -347,7 +347,7 @@ namespace rqo40A
 						{
 							if (StringPieces.U(this.Z, "multipartformdata"))
 							{
-								if (EngineHelpers.NU(this.Y))
+								if (EngineHelpers.IsEmpty(this.Y))
 								{
 									this.NewBoundary();
 								}
@@ -383,7 +383,7 @@ namespace rqo40A
 									body = EngineHelpers.NC(this.x(dhk), this.NN);
 								}
 								wT contentType = http.N();
-								if (EngineHelpers.NU(contentType))
+								if (EngineHelpers.IsEmpty(contentType))
 								{
 									http.T("application/x-www-form-urlencoded");
 								}
@@ -407,7 +407,7 @@ namespace rqo40A
 							{
 								if (StringPieces.U(this.v, "upload"))
 								{
-									if (EngineHelpers.NU(this.Y))
+									if (EngineHelpers.IsEmpty(this.Y))
 									{
 										this.NewBoundary();
 									}
@@ -443,7 +443,7 @@ namespace rqo40A
 				this.Ni = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
 				if (StringPieces.U(this.v, "get"))
 				{
-					if (!EngineHelpers.NU(this.NC) && dgq != null)
+					if (!EngineHelpers.IsEmpty(this.NC) && dgq != null)
 					{
 						wT timestamp = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
 						EngineHelpers.N(dgq, EngineHelpers.Na(timestamp + "\t2\t[Request]GET " + http.a() + "\r\n"), this.NC, false, true);
@@ -470,7 +470,7 @@ namespace rqo40A
 				}
 				dhe = http.J();
 				wT charset = this.GetCharset(wV());
-				if (!EngineHelpers.NU(charset))
+				if (!EngineHelpers.IsEmpty(charset))
 				{
 					try
 					{
@@ -502,7 +502,7 @@ namespace rqo40A
 				// if it captured anything; otherwise the detailed request and response log goes to
 				// the NE target. Logging failures are swallowed so they never hide the request
 				// result or its exception.
-				if (!EngineHelpers.NU(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
+				if (!EngineHelpers.IsEmpty(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
 				{
 					try
 					{
@@ -516,7 +516,7 @@ namespace rqo40A
 				}
 				else
 				{
-					if (!EngineHelpers.NU(this.NE) && dgq != null)
+					if (!EngineHelpers.IsEmpty(this.NE) && dgq != null)
 					{
 						try
 						{
@@ -525,8 +525,8 @@ namespace rqo40A
 							EngineHelpers.N(dgq, EngineHelpers.Na("\r\nUser: " + http.S()), this.NE, false, true);
 							// The password is never written to the log. Only a mask shows that one
 							// was set.
-							EngineHelpers.N(dgq, EngineHelpers.Na("\r\nPassword: " + (EngineHelpers.NU(http.T()) ? "" : "********") + "\r\n"), this.NE, false, true);
-							if (http.x() == 4 && EngineHelpers.NU(http.S()) && EngineHelpers.NU(http.T()))
+							EngineHelpers.N(dgq, EngineHelpers.Na("\r\nPassword: " + (EngineHelpers.IsEmpty(http.T()) ? "" : "********") + "\r\n"), this.NE, false, true);
+							if (http.x() == 4 && EngineHelpers.IsEmpty(http.S()) && EngineHelpers.IsEmpty(http.T()))
 							{
 								EngineHelpers.N(dgq, EngineHelpers.Na("NTLM: User and password were not specified, using credentials from the credential cache.\r\n"), this.NE, false, true);
 								if (statusCode == 401)
@@ -535,12 +535,12 @@ namespace rqo40A
 								}
 							}
 							EngineHelpers.N(dgq, EngineHelpers.Na(http.NB("SentHeaders")), this.NE, false, true);
-							if (dhm || !EngineHelpers.NU(this.ND))
+							if (dhm || !EngineHelpers.IsEmpty(this.ND))
 							{
 								EngineHelpers.N(dgq, http.E(), this.NE, false, true);
 							}
 							EngineHelpers.N(dgq, EngineHelpers.Na("\r\n"), this.NE, false, true);
-							if (dhm || !EngineHelpers.NU(this.ND))
+							if (dhm || !EngineHelpers.IsEmpty(this.ND))
 							{
 								EngineHelpers.N(dgq, EngineHelpers.Na(this.Nr + "\t3\t[Response]\r\n" + http.f()), this.NE, false, true);
 							}
@@ -685,7 +685,7 @@ namespace rqo40A
 			{
 				wT name = (wT)keys.gY();
 				wT header = "Content-Disposition: form-data; name=\"" + name + "\"\n\n";
-				if (EngineHelpers.NU(this.Y))
+				if (EngineHelpers.IsEmpty(this.Y))
 				{
 					this.NewBoundary();
 				}
@@ -705,7 +705,7 @@ namespace rqo40A
 			// delimiter and a line feed. If the file cannot be read, the part is still added with
 			// empty content.
 			int offset = dhi.Length;
-			if (EngineHelpers.NU(this.Y))
+			if (EngineHelpers.IsEmpty(this.Y))
 			{
 				this.NewBoundary();
 			}
@@ -762,7 +762,7 @@ namespace rqo40A
 			{
 				eventSink.FireEndTransfer(direction);
 			}
-			if (!EngineHelpers.NU(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
+			if (!EngineHelpers.IsEmpty(this.NC) && dgq != null && transferLog != null && transferLog.Length > 0)
 			{
 				try
 				{
@@ -846,15 +846,15 @@ namespace rqo40A
 			wT cookie = value;
 			// The cookie is rebuilt as a Set-Cookie style string, for example "v; domain=d;
 			// path=/; secure", and stored under its name in dhg.
-			if (!EngineHelpers.NU(expires))
+			if (!EngineHelpers.IsEmpty(expires))
 			{
 				cookie = cookie + "; expires=" + expires;
 			}
-			if (!EngineHelpers.NU(domain))
+			if (!EngineHelpers.IsEmpty(domain))
 			{
 				cookie = cookie + "; domain=" + domain;
 			}
-			if (!EngineHelpers.NU(path))
+			if (!EngineHelpers.IsEmpty(path))
 			{
 				cookie = cookie + "; path=" + path;
 			}
@@ -905,7 +905,7 @@ namespace rqo40A
 			{
 				this.Nr = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
 			}
-			if (!EngineHelpers.NU(this.NC))
+			if (!EngineHelpers.IsEmpty(this.NC))
 			{
 				try
 				{
@@ -923,7 +923,7 @@ namespace rqo40A
 			{
 				eventSink.FireTransfer(direction, bytesTransferred, percentDone, text);
 			}
-			if (!EngineHelpers.NU(this.NC) && transferLog != null)
+			if (!EngineHelpers.IsEmpty(this.NC) && transferLog != null)
 			{
 				try
 				{

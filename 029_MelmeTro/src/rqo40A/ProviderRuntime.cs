@@ -361,7 +361,7 @@ namespace rqo40A
 			{
 				return N();
 			}
-			return EngineHelpers.i(N(), schema);
+			return EngineHelpers.CombinePath(N(), schema);
 		}
 
 		public string H()
@@ -439,7 +439,7 @@ namespace rqo40A
 		{
 			try
 			{
-				if (EngineHelpers.NU(path))
+				if (EngineHelpers.IsEmpty(path))
 				{
 					return path;
 				}
@@ -452,12 +452,12 @@ namespace rqo40A
 				{
 					return mapped;
 				}
-				string candidate = EngineHelpers.i(Directory.GetCurrentDirectory(), path);
-				if (mustExist && EngineHelpers.T(candidate))
+				string candidate = EngineHelpers.CombinePath(Directory.GetCurrentDirectory(), path);
+				if (mustExist && EngineHelpers.DirectoryExists(candidate))
 				{
 					return candidate;
 				}
-				if (EngineHelpers.i(candidate))
+				if (EngineHelpers.PathExists(candidate))
 				{
 					return candidate;
 				}
@@ -666,7 +666,7 @@ namespace rqo40A
 		{
 			TypedList<MelmeTro.RSBItem> inputs = new TypedList<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
-			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.DirectoryExists(EngineHelpers.CombinePath(U(), script)) || NT().N(script))
 			{
 				using (wg<MelmeTro.RSBItem> it = E(rqo40A.UD.HS, true).N())
 				{
@@ -693,10 +693,10 @@ namespace rqo40A
 		public string q()
 		{
 			string connection = T("cacheconnection");
-			if (EngineHelpers.NU(connection) && f().ToLower().Equals(qk.ToLower()))
+			if (EngineHelpers.IsEmpty(connection) && f().ToLower().Equals(qk.ToLower()))
 			{
 				connection = p();
-				if (EngineHelpers.NU(connection))
+				if (EngineHelpers.IsEmpty(connection))
 				{
 					usesDefaultCacheLocation = true;
 					connection = S();
@@ -714,10 +714,10 @@ namespace rqo40A
 		private void ValidateLocation()
 		{
 			string location = N();
-			if (!EngineHelpers.NU(location))
+			if (!EngineHelpers.IsEmpty(location))
 			{
-				string directory = EngineHelpers.J(location);
-				if (!EngineHelpers.T(directory))
+				string directory = EngineHelpers.GetFullPath(location);
+				if (!EngineHelpers.DirectoryExists(directory))
 				{
 					throw new Exception("The file or the folder provided in the connection string does not exist. Location = " + location);
 				}
@@ -728,10 +728,10 @@ namespace rqo40A
 		{
 			ValidateLocation();
 			string path = "";
-			string directory = EngineHelpers.J(N());
-			if (!EngineHelpers.NU(directory))
+			string directory = EngineHelpers.GetFullPath(N());
+			if (!EngineHelpers.IsEmpty(directory))
 			{
-				return EngineHelpers.i(directory, cacheFileName);
+				return EngineHelpers.CombinePath(directory, cacheFileName);
 			}
 			string fileName = "cache.db";
 			bool writable = false;
@@ -885,7 +885,7 @@ namespace rqo40A
 				string value = T("verbosity");
 				if (!string.IsNullOrEmpty(value))
 				{
-					verbosity = EngineHelpers.S(value, 1);
+					verbosity = EngineHelpers.ToInt(value, 1);
 				}
 			}
 			catch (MelmeTro.RSBException)
@@ -998,8 +998,8 @@ namespace rqo40A
 					dataType = "string";
 				}
 				dataType = MapIgnoredType(dataType);
-				bool isKey = EngineHelpers.v(item.GetAttr("info:iskey"), false);
-				bool isReadOnly = EngineHelpers.v(item.GetAttr("info:isreadonly"), false);
+				bool isKey = EngineHelpers.ToBool(item.GetAttr("info:iskey"), false);
+				bool isReadOnly = EngineHelpers.ToBool(item.GetAttr("info:isreadonly"), false);
 				string isNullable = item.GetAttr("info:isnullable");
 				string description = item.GetAttr("info:description");
 				if (string.IsNullOrEmpty(description))
@@ -1065,12 +1065,12 @@ namespace rqo40A
 		public string U(string table, bool isRsd, bool[] usedFallback)
 		{
 			string fileName = table + "." + rqo40A.UD.MN;
-			string path = EngineHelpers.i(U(), fileName);
+			string path = EngineHelpers.CombinePath(U(), fileName);
 			bool exists = new wU(path).U() || NT().N(fileName);
 			if (!exists && isRsd && rqo40A.UD.U(U(), NT()))
 			{
 				usedFallback[0] = true;
-				return EngineHelpers.i(U(), rqo40A.UD.HZ + "." + rqo40A.UD.MN);
+				return EngineHelpers.CombinePath(U(), rqo40A.UD.HZ + "." + rqo40A.UD.MN);
 			}
 			usedFallback[0] = false;
 			return r(table, isRsd);
@@ -1147,7 +1147,7 @@ namespace rqo40A
 			{
 				return baseDirectory + path;
 			}
-			if (!EngineHelpers.NU(baseDirectory))
+			if (!EngineHelpers.IsEmpty(baseDirectory))
 			{
 				return baseDirectory + "/" + path;
 			}
@@ -1159,15 +1159,15 @@ namespace rqo40A
 			string assemblyFolder = null;
 			try
 			{
-				string directory = EngineHelpers.J(N());
-				if (!EngineHelpers.NU(directory))
+				string directory = EngineHelpers.GetFullPath(N());
+				if (!EngineHelpers.IsEmpty(directory))
 				{
-					string binDirectory = EngineHelpers.i(directory, "bin");
+					string binDirectory = EngineHelpers.CombinePath(directory, "bin");
 					if (EngineHelpers.f(directory, "*.dll").Length != 0)
 					{
 						assemblyFolder = directory;
 					}
-					else if (EngineHelpers.i(binDirectory) && EngineHelpers.f(binDirectory, "*.dll").Length != 0)
+					else if (EngineHelpers.PathExists(binDirectory) && EngineHelpers.f(binDirectory, "*.dll").Length != 0)
 					{
 						assemblyFolder = binDirectory;
 					}
@@ -1193,7 +1193,7 @@ namespace rqo40A
 			{
 				if (option.x())
 				{
-					return EngineHelpers.l(x());
+					return EngineHelpers.FormatInteger(x());
 				}
 				N(option.r());
 			}
@@ -1215,14 +1215,14 @@ namespace rqo40A
 				return;
 			}
 			changeSetId = DateTime.Now.ToString("yyyy_MM_dd_HHmmss");
-			string path = EngineHelpers.i(f(sd, ""), changeSetId + ".log.tmp");
+			string path = EngineHelpers.CombinePath(f(sd, ""), changeSetId + ".log.tmp");
 			try
 			{
 				changeLogWriter = new StreamWriter(path, true);
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireBeginChangeSet", EngineHelpers.NS(ex));
+				throw new MelmeTro.RSBException("fireBeginChangeSet", EngineHelpers.MessageOf(ex));
 			}
 		}
 
@@ -1235,8 +1235,8 @@ namespace rqo40A
 			try
 			{
 				changeLogWriter.Close();
-				string tempPath = EngineHelpers.i(f(sd, ""), changeSetId + ".log.tmp");
-				string finalPath = EngineHelpers.i(f(sd, ""), changeSetId + ".log");
+				string tempPath = EngineHelpers.CombinePath(f(sd, ""), changeSetId + ".log.tmp");
+				string finalPath = EngineHelpers.CombinePath(f(sd, ""), changeSetId + ".log");
 				if (commit)
 				{
 					File.Move(tempPath, finalPath);
@@ -1248,7 +1248,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireEndChangeSet", EngineHelpers.NS(ex));
+				throw new MelmeTro.RSBException("fireEndChangeSet", EngineHelpers.MessageOf(ex));
 			}
 			finally
 			{
@@ -1292,7 +1292,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireInsertOrUpdate", EngineHelpers.NS(ex));
+				throw new MelmeTro.RSBException("fireInsertOrUpdate", EngineHelpers.MessageOf(ex));
 			}
 		}
 
@@ -1311,7 +1311,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				throw new MelmeTro.RSBException("fireDelete", EngineHelpers.NS(ex));
+				throw new MelmeTro.RSBException("fireDelete", EngineHelpers.MessageOf(ex));
 			}
 		}
 
@@ -1321,7 +1321,7 @@ namespace rqo40A
 			{
 				return;
 			}
-			if (!EngineHelpers.NU(changeSetId))
+			if (!EngineHelpers.IsEmpty(changeSetId))
 			{
 				message = message + " (Transaction: " + changeSetId + ").";
 			}
@@ -1333,7 +1333,7 @@ namespace rqo40A
 				}
 				catch (Exception ex)
 				{
-					throw new MelmeTro.RSBException("fireInfo", EngineHelpers.NS(ex));
+					throw new MelmeTro.RSBException("fireInfo", EngineHelpers.MessageOf(ex));
 				}
 			}
 		}
@@ -1341,11 +1341,11 @@ namespace rqo40A
 		private string NormalizeValue(object value, string dataType)
 		{
 			string text = value == null ? "NULL" : value.ToString();
-			if (EngineHelpers.NU(text) || StringPieces.U(text, "NULL"))
+			if (EngineHelpers.IsEmpty(text) || StringPieces.U(text, "NULL"))
 			{
 				return text;
 			}
-			dataType = EngineHelpers.NU(dataType) ? "string" : dataType.ToLower();
+			dataType = EngineHelpers.IsEmpty(dataType) ? "string" : dataType.ToLower();
 			if (dataType.Equals("boolean"))
 			{
 				if (text.ToLower().Equals("true"))
@@ -1365,7 +1365,7 @@ namespace rqo40A
 				}
 				catch (Exception ex)
 				{
-					throw new MelmeTro.RSBException("normalizeValue", EngineHelpers.NS(ex));
+					throw new MelmeTro.RSBException("normalizeValue", EngineHelpers.MessageOf(ex));
 				}
 			}
 			else if (dataType.Equals("string"))
@@ -1457,9 +1457,9 @@ namespace rqo40A
 				return;
 			}
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
-			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.DirectoryExists(EngineHelpers.CombinePath(U(), script)) || NT().N(script))
 			{
-				N(EngineHelpers.i(U(), script), null, 0, rqo40A.p.Connect);
+				N(EngineHelpers.CombinePath(U(), script), null, 0, rqo40A.p.Connect);
 			}
 			else
 			{
@@ -1491,7 +1491,7 @@ namespace rqo40A
 		{
 			try
 			{
-				return !EngineHelpers.NU(f(sd, ""));
+				return !EngineHelpers.IsEmpty(f(sd, ""));
 			}
 			catch (Exception)
 			{
@@ -1688,15 +1688,15 @@ namespace rqo40A
 				string baseDirectory = H(U(), false);
 				string fileName = EngineHelpers.N(sq.N(), script);
 				string scriptName = EngineHelpers.J(sq.N(), script);
-				string fullPath = EngineHelpers.i(baseDirectory, fileName);
-				if (EngineHelpers.T(fullPath))
+				string fullPath = EngineHelpers.CombinePath(baseDirectory, fileName);
+				if (EngineHelpers.DirectoryExists(fullPath))
 				{
 					sq.E(fullPath);
 				}
 				else
 				{
 					string embedded = NT().x(fileName);
-					if (EngineHelpers.NU(embedded))
+					if (EngineHelpers.IsEmpty(embedded))
 					{
 						string objectName = scriptName;
 						string schema = GetSchemaName();
@@ -1796,7 +1796,7 @@ namespace rqo40A
 			TextBuffer entry = new TextBuffer();
 			entry.gH("Executed table schema query: Table Pattern: [" + pattern + "], ");
 			long start = wx.x();
-			bool hasPattern = !EngineHelpers.NU(pattern);
+			bool hasPattern = !EngineHelpers.IsEmpty(pattern);
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			try
 			{
@@ -1853,9 +1853,9 @@ namespace rqo40A
 					{
 						found = names.Count > 0;
 					}
-					if (!found && (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script)))
+					if (!found && (EngineHelpers.DirectoryExists(EngineHelpers.CombinePath(U(), script)) || NT().N(script)))
 					{
-						string path = EngineHelpers.i(U(), script);
+						string path = EngineHelpers.CombinePath(U(), script);
 						if (hasPattern)
 						{
 							parameters.gq("TableName", pattern);
@@ -1948,7 +1948,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + EngineHelpers.NS(ex));
+				entry.gH("Error: " + EngineHelpers.MessageOf(ex));
 				if (writeLog)
 				{
 					A(entry.U(), 1);
@@ -1980,7 +1980,7 @@ namespace rqo40A
 				files = ListScriptFiles();
 			}
 			bool found = false;
-			bool hasName = !EngineHelpers.NU(name);
+			bool hasName = !EngineHelpers.IsEmpty(name);
 			for (int i = 0; i < files.T(); i++)
 			{
 				MelmeTro.RSBItem file = files.x(i);
@@ -2062,7 +2062,7 @@ namespace rqo40A
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			string[] scriptNames = scripts.x();
 			parameters.gq("@info", "1");
-			bool hasName = !EngineHelpers.NU(name);
+			bool hasName = !EngineHelpers.IsEmpty(name);
 			foreach (string script in scriptNames)
 			{
 				if (hasName && !GetBaseName(script).ToLower().Equals(name.ToLower()))
@@ -2107,7 +2107,7 @@ namespace rqo40A
 				throw new MelmeTro.RSBException("", "Illegal method " + methods + " found in script.");
 			}
 			ObjectList list = new ObjectList();
-			foreach (string method in EngineHelpers.C(methods, true, ", "))
+			foreach (string method in EngineHelpers.Split(methods, true, ", "))
 			{
 				list.Add(method.ToUpper());
 			}
@@ -2121,7 +2121,7 @@ namespace rqo40A
 		private TypedList<MelmeTro.RSBItem> ListScriptFiles()
 		{
 			string schema = GetSchemaName();
-			string directory = EngineHelpers.NU(schema) ? EngineHelpers.J(N()) : EngineHelpers.J(U());
+			string directory = EngineHelpers.IsEmpty(schema) ? EngineHelpers.GetFullPath(N()) : EngineHelpers.GetFullPath(U());
 			TypedList<MelmeTro.RSBItem> files = new TypedList<MelmeTro.RSBItem>();
 			if (!string.IsNullOrEmpty(directory))
 			{
@@ -2181,7 +2181,7 @@ namespace rqo40A
 			else if (type == rqo40A.Uw.Dynamic)
 			{
 				string pseudoColumns = fK.djf.H("PseudoColumns");
-				foreach (string column in EngineHelpers.C(pseudoColumns, true, ","))
+				foreach (string column in EngineHelpers.Split(pseudoColumns, true, ","))
 				{
 					columns.Add(rqo40A.UD.x(table, column, 0, "string", false, false));
 				}
@@ -2245,7 +2245,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + EngineHelpers.NS(ex));
+				entry.gH("Error: " + EngineHelpers.MessageOf(ex));
 				A(entry.U(), 1);
 				throw;
 			}
@@ -2262,9 +2262,9 @@ namespace rqo40A
 			for (int i = 0; i < columns.T(); i++)
 			{
 				MelmeTro.RSBItem column = columns.x(i);
-				bool isKey = EngineHelpers.v(column.GetAttr(rqo40A.UD.NS), false);
+				bool isKey = EngineHelpers.ToBool(column.GetAttr(rqo40A.UD.NS), false);
 				string reference = column.GetAttr(rqo40A.UD.Ui);
-				bool hasReference = !EngineHelpers.NU(reference);
+				bool hasReference = !EngineHelpers.IsEmpty(reference);
 				if (hasReference && reference.IndexOf(".") == -1)
 				{
 					string message = "Reference (" + reference + ") doesn't contain tablename and colname.";
@@ -2316,7 +2316,7 @@ namespace rqo40A
 				}
 				string tableName = includeSchema ? item.GetAttr(rqo40A.UD.acu) : table;
 				string extra = item.GetAttr(rqo40A.UD.Nq);
-				MelmeTro.RSBItem column = rqo40A.UD.x(tableName, item.GetAttr(rqo40A.UD.acr), columnSize, ordinal++, dataType, EngineHelpers.v(item.GetAttr(rqo40A.UD.NS), false), EngineHelpers.v(item.GetAttr(rqo40A.UD.Ux), false), isNullable, item.GetAttr(rqo40A.UD.UN), item.GetAttr(rqo40A.UD.Ur), scale, EngineHelpers.v(item.GetAttr(rqo40A.UD.Nf), false), extra);
+				MelmeTro.RSBItem column = rqo40A.UD.x(tableName, item.GetAttr(rqo40A.UD.acr), columnSize, ordinal++, dataType, EngineHelpers.ToBool(item.GetAttr(rqo40A.UD.NS), false), EngineHelpers.ToBool(item.GetAttr(rqo40A.UD.Ux), false), isNullable, item.GetAttr(rqo40A.UD.UN), item.GetAttr(rqo40A.UD.Ur), scale, EngineHelpers.ToBool(item.GetAttr(rqo40A.UD.Nf), false), extra);
 				if (includeSchema)
 				{
 					column.SetAttr(rqo40A.UD.acu, item.GetAttr(rqo40A.UD.acu));
@@ -2335,7 +2335,7 @@ namespace rqo40A
 		{
 			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			string script = rqo40A.UD.Ha + "." + rqo40A.UD.MN;
-			string path = EngineHelpers.i(U(), script);
+			string path = EngineHelpers.CombinePath(U(), script);
 			ValueTable parameters = new ValueTable();
 			parameters.gq("TableName", table);
 			MY cache = null;
@@ -2388,16 +2388,16 @@ namespace rqo40A
 			long start = wx.x();
 			string script = rqo40A.UD.Hp + "." + rqo40A.UD.MN;
 			EmbeddedScripts embedded = NT();
-			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || embedded.N(script))
+			if (EngineHelpers.DirectoryExists(EngineHelpers.CombinePath(U(), script)) || embedded.N(script))
 			{
-				string path = EngineHelpers.i(U(), script);
+				string path = EngineHelpers.CombinePath(U(), script);
 				try
 				{
 					N(path, new ValueTable(), 0, rqo40A.p.Disconnect);
 				}
 				catch (Exception ex)
 				{
-					entry.gH(" Error: " + EngineHelpers.NS(ex));
+					entry.gH(" Error: " + EngineHelpers.MessageOf(ex));
 					A(entry.U(), 1);
 					return;
 				}
@@ -2624,11 +2624,11 @@ namespace rqo40A
 			K();
 			string provider = f();
 			string connection = q();
-			if (!StringPieces.U(provider, qk) && EngineHelpers.NU(connection))
+			if (!StringPieces.U(provider, qk) && EngineHelpers.IsEmpty(connection))
 			{
 				throw new Exception("You must provide the cache connection.");
 			}
-			if (!EngineHelpers.NU(connection))
+			if (!EngineHelpers.IsEmpty(connection))
 			{
 				qm = UK();
 			}
@@ -2752,7 +2752,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				string message = "Temp database creation failed. Error: " + EngineHelpers.NS(ex);
+				string message = "Temp database creation failed. Error: " + EngineHelpers.MessageOf(ex);
 				A(message, 3);
 				throw new Exception(message);
 			}
@@ -2835,7 +2835,7 @@ namespace rqo40A
 				}
 				catch (Exception ex)
 				{
-					string message = "Temp database failed to close. Error: " + EngineHelpers.NS(ex);
+					string message = "Temp database failed to close. Error: " + EngineHelpers.MessageOf(ex);
 					A(message, 3);
 					throw new Exception(message);
 				}
@@ -2856,7 +2856,7 @@ namespace rqo40A
 
 		public TypedList<MelmeTro.RSBItem> NC(string table)
 		{
-			if (!EngineHelpers.NU(td) && (string.IsNullOrEmpty(table) || StringPieces.U(table, td)))
+			if (!EngineHelpers.IsEmpty(td) && (string.IsNullOrEmpty(table) || StringPieces.U(table, td)))
 			{
 				return pendingItems;
 			}
@@ -2902,7 +2902,7 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + EngineHelpers.NS(ex));
+				entry.gH("Error: " + EngineHelpers.MessageOf(ex));
 				A(entry.U(), 1);
 				throw;
 			}
@@ -3042,7 +3042,7 @@ namespace rqo40A
 			for (int i = 0; i < procedures.T(); i++)
 			{
 				string name = procedures.x(i).GetAttr(rqo40A.UD.Hx);
-				if (EngineHelpers.NU(filter) || StringPieces.U(filter, name))
+				if (EngineHelpers.IsEmpty(filter) || StringPieces.U(filter, name))
 				{
 					results.Add(rqo40A.UD.x(name));
 				}
@@ -3095,10 +3095,10 @@ namespace rqo40A
 		public TypedList<MelmeTro.RSBItem> Nw(string procedure)
 		{
 			string script = rqo40A.UD.HY + "." + rqo40A.UD.MN;
-			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.DirectoryExists(EngineHelpers.CombinePath(U(), script)) || NT().N(script))
 			{
 				ValueTable parameters = new ValueTable();
-				string path = EngineHelpers.i(U(), script);
+				string path = EngineHelpers.CombinePath(U(), script);
 				parameters.gq("sp", procedure);
 				return Up.x(N(path, parameters, 0, rqo40A.p.Query));
 			}
@@ -3179,9 +3179,9 @@ namespace rqo40A
 		internal void UB()
 		{
 			string script = rqo40A.UD.HS + "." + rqo40A.UD.MN;
-			if (EngineHelpers.T(EngineHelpers.i(U(), script)) || NT().N(script))
+			if (EngineHelpers.DirectoryExists(EngineHelpers.CombinePath(U(), script)) || NT().N(script))
 			{
-				N(EngineHelpers.i(U(), script), null, 0, rqo40A.p.Connect);
+				N(EngineHelpers.CombinePath(U(), script), null, 0, rqo40A.p.Connect);
 			}
 		}
 

@@ -21,9 +21,9 @@ namespace MelmeTro.Formatters
 			double addval = 1;
 			if (param != null && param.Length > 0)
 			{
-				addval = i.a(param[0], 1.0);
+				addval = i.ToDouble(param[0], 1.0);
 			}
-			return i.NN(i.a(aval, 0.0) + addval);
+			return i.FormatDouble(i.ToDouble(aval, 0.0) + addval);
 		}
 	}
 }

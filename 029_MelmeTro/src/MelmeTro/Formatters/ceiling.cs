@@ -15,7 +15,7 @@ public class ceiling :   SingleValueNotNullFormatter, RSBFormatter {
 
   public string Info() {
         string s = "<rsb:info title='[rss:attr | "
-            + Helpers.Nl(this)
+            + Helpers.NameOf(this)
             + "()]' "
             + "desc='Returns the smallest integer greater than or equal to a numeric attribute value.'>"
             + Core.FMATHNS
@@ -27,8 +27,8 @@ public class ceiling :   SingleValueNotNullFormatter, RSBFormatter {
 
     public override string Format(String aval, String[] param) {
         // Math.Ceiling rounds toward positive infinity, so 2.1 gives 3 and -2.5 gives -2. The
-        // result goes through Helpers.NN before being returned.
-        String val = Helpers.NN(Math.Ceiling(Helpers.a(aval, 0D)));
+        // result goes through Helpers.FormatDouble before being returned.
+        String val = Helpers.FormatDouble(Math.Ceiling(Helpers.ToDouble(aval, 0D)));
         return val;
     }
 

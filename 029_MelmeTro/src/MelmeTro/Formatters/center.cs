@@ -24,7 +24,7 @@ public class center : SingleValueNotNullFormatter, RSBFormatter {
 	public override String Format(String aval, String[] param) {
 
 		if (param.Length < 1) {
-			throw new RSBException(Helpers.Nl(this), "You must set one parameter.");
+			throw new RSBException(Helpers.NameOf(this), "You must set one parameter.");
 		}
     
 		char character = ' ';
@@ -34,7 +34,7 @@ public class center : SingleValueNotNullFormatter, RSBFormatter {
 			character = param[1][0];
 		}
 
-		long characterCount = Helpers.S(param[0], 0);
+		long characterCount = Helpers.ToInt(param[0], 0);
 
 		// Values already as wide as width, or wider, come back unchanged.
 		if (aval.Length < characterCount) {

@@ -15,7 +15,7 @@ public class compare : SingleValueNotNullFormatter, RSBFormatter {
 
   public string Info() {
         string s = "<rsb:info title='[rss:attr | "
-                       + Helpers.Nl(this) + "([value][, inputformat])]' "
+                       + Helpers.NameOf(this) + "([value][, inputformat])]' "
                        + "desc='Returns a signed number indicating the relative values of dates represented by the attribute value and parameter value.'>"
                        + Core.FDATENS
                        + "<input name='value' desc='String representation of the date that will be compared with the attribute value. Default is now.'/>"
@@ -40,20 +40,20 @@ public class compare : SingleValueNotNullFormatter, RSBFormatter {
                 if (param.Length > 1) {
                     fp = param[1];
                 }
-                // A first parameter rejected by Helpers.NU is ignored, so left keeps its initial
+                // A first parameter rejected by Helpers.IsEmpty is ignored, so left keeps its initial
                 // value.
-                if (param.Length > 0 && !Helpers.NU(param[0])) {
+                if (param.Length > 0 && !Helpers.IsEmpty(param[0])) {
                     left = DateValue.FromString(param[0], fp);
                 }
             }
 
-            DateValue right = Helpers.U(aval, DateValue.Current(), fp);
+            DateValue right = Helpers.ToDate(aval, DateValue.Current(), fp);
 
-            String val = Helpers.l(right.a(left));
+            String val = Helpers.FormatInteger(right.a(left));
             return val;
         }
         catch (Exception e) {
-            throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+            throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
         }
 
     }

@@ -15,7 +15,7 @@ public class contains: SingleValueNotNullFormatter, RSBFormatter {
 
     public string Info() {
          return "<rsb:info title='[rss:attr | "
-             + Helpers.Nl(this) + "(value[, ifcontains][, ifnotcontains])]' "
+             + Helpers.NameOf(this) + "(value[, ifcontains][, ifnotcontains])]' "
              + "desc='Returns true(or ifcontains) if the attribute value contains the parameter value, false(or ifnotcontains) otherwise.'>"
              + Core.FSTRINGNS
              + "<input name='value' desc='The string to find from the attribute value.' required='true' />"
@@ -32,7 +32,7 @@ public class contains: SingleValueNotNullFormatter, RSBFormatter {
 
         // param must not be null here, since Length is read without a check.
         if (param.Length < 1) {
-            throw new RSBException(Helpers.Nl(this), "You must set at least one parameter.");
+            throw new RSBException(Helpers.NameOf(this), "You must set at least one parameter.");
         }
 
         if (param.Length > 1) {

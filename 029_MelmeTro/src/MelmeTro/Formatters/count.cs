@@ -23,7 +23,7 @@ public class count : SingleValueNotNullFormatter, RSBFormatter {
 	public override String Format(String aval, String[] param) {
     
 		if (param.Length < 1) {
-			throw new RSBException(Helpers.Nl(this), "You must set at least one parameter.");
+			throw new RSBException(Helpers.NameOf(this), "You must set at least one parameter.");
 		}
 
 		String substring = param[0];
@@ -31,16 +31,16 @@ public class count : SingleValueNotNullFormatter, RSBFormatter {
         int start = 0;
 
 
-        // The Helpers.NU test runs first on each pass. An empty substring reaching IndexOf would
+        // The Helpers.IsEmpty test runs first on each pass. An empty substring reaching IndexOf would
         // return start every time and, with start += 0, the loop would never end.
-        while (!Helpers.NU(substring) && !((start = aval.IndexOf(substring, start)) == -1)) {
+        while (!Helpers.IsEmpty(substring) && !((start = aval.IndexOf(substring, start)) == -1)) {
             // Skipping the whole match counts non-overlapping hits, so "aa" in "aaaa" gives 2, not
             // 3.
             start += substring.Length;
             count++;
         }
 
-		String val = Helpers.l(count);
+		String val = Helpers.FormatInteger(count);
 		return val;
 	}
 }

@@ -33,10 +33,10 @@ public class currency :  SingleValueNotNullFormatter, RSBFormatter {
 
         if (param != null) {
             if (param.Length > 0) {
-                count = Helpers.S(param[0], 2);
+                count = Helpers.ToInt(param[0], 2);
             }
         }
-        double val = Helpers.a(aval, 0D);
+        double val = Helpers.ToDouble(aval, 0D);
 
         // A newly constructed CultureInfo has a writable NumberFormat. Passing false ignores user
         // overrides of the machine settings.

@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
     
      public string Info() {
-             return "<rsb:info title='[rss:attr | " + Helpers.Nl(this) + "([interval][, value][, outputformat][, inputformat])]' " +
+             return "<rsb:info title='[rss:attr | " + Helpers.NameOf(this) + "([interval][, value][, outputformat][, inputformat])]' " +
              "desc='Returns a string value of the datetime that results from adding the specified number interval (a signed integer) to the specified date part of the date.'>" +
              Core.FDATENS +
              "<input name='interval' desc='The interval you want to add.  Specify Year, Month, Day, Hour, Minute, second, millisecond.' default='Minute' values='Year,Month,Day,Hour,Minute,Second,Millisecond'/>" +
@@ -34,10 +34,10 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
             // With a null param all defaults hold: one Minute is added and both formats stay null.
             if (param != null) {
                 if (param.Length > 0) {
-                    interval = Helpers.l(param[0], "Minute");
+                    interval = Helpers.OrDefault(param[0], "Minute");
                 }
                 if (param.Length > 1) {
-                    value = Helpers.S(param[1], 1);
+                    value = Helpers.ToInt(param[1], 1);
                 }
                 if (param.Length > 2) {
                     outformat = param[2];
@@ -45,16 +45,16 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
                 if (param.Length > 3) {
                     informat = param[3];
                 }
-                // An output format that is missing or rejected by Helpers.NU falls back to the
+                // An output format that is missing or rejected by Helpers.IsEmpty falls back to the
                 // input format, so the result is written the way it was read.
-                if (Helpers.NU(outformat)) {
+                if (Helpers.IsEmpty(outformat)) {
                     outformat = informat;
                 }
             }
 
             // The attribute value is parsed with informat, which may also have become the output
             // format above.
-            DateValue jc = Helpers.U(aval, DateValue.Current(), informat);
+            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), informat);
 
             // Interval names match case-insensitively, so "DAY" and "day" both work.
             interval = interval.ToLower();
@@ -85,14 +85,14 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
             else {
                 // This exception is caught by the handler below and wrapped again in a second
                 // RSBException.
-                throw new RSBException(Helpers.Nl(this), "Wrong interval specified.");
+                throw new RSBException(Helpers.NameOf(this), "Wrong interval specified.");
             }
             
             String val = jc.Format(outformat);
             return val;
         }
         catch (Exception e) {
-            throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+            throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
         }
 
     }

@@ -13,7 +13,7 @@ namespace MelmeTro.Formatters
 public class datediff : SingleValueNotNullFormatter, RSBFormatter {
     
  public string Info() {
-        return "<rsb:info title='[rss:attr | " + Helpers.Nl(this)
+        return "<rsb:info title='[rss:attr | " + Helpers.NameOf(this)
             + "([interval][, value][, inputformat])]' "
             + "desc='Returns the difference (in units specified by the first parameter) between now and the date specified by the second parameter.'>"
             + Core.FDATENS
@@ -33,7 +33,7 @@ public class datediff : SingleValueNotNullFormatter, RSBFormatter {
 
             if (param != null) {
                 if (param.Length > 0) {
-                    interval = Helpers.l(param[0], "Minute");
+                    interval = Helpers.OrDefault(param[0], "Minute");
                 }
                 // The input format is read before the second parameter so it can be used to parse
                 // that date.
@@ -70,13 +70,13 @@ public class datediff : SingleValueNotNullFormatter, RSBFormatter {
             }
 
             // The attribute value is parsed with the same input format as the second parameter.
-            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
+            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
-            String val = Helpers.Nx(jc.DifferenceTo(last, ip));
+            String val = Helpers.FormatLong(jc.DifferenceTo(last, ip));
             return val;
         }
         catch (Exception e) {
-            throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+            throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
         }
 
     }

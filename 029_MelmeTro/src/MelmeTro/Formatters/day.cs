@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 public class day :  SingleValueNotNullFormatter, RSBFormatter {
 
   public string Info() {
-        string s = "<rsb:info title='[rss:attr | " + Helpers.Nl(this) + "([inputformat])]' "
+        string s = "<rsb:info title='[rss:attr | " + Helpers.NameOf(this) + "([inputformat])]' "
             + "desc='Returns the day component, expressed as a value between 1 and 31, of the date represented by the attribute value.'>"
             + Core.FDATENS +
             "<input name='inputformat' desc='The input format specifier. Default is autodetected.'>"
@@ -33,15 +33,15 @@ public class day :  SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
+            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
-            // The value from jc.Day() is converted with Helpers.l. Any failure above is rethrown
+            // The value from jc.Day() is converted with Helpers.FormatInteger. Any failure above is rethrown
             // under this formatter's name.
-            String val = Helpers.l(jc.Day());
+            String val = Helpers.FormatInteger(jc.Day());
             return val;
         }
         catch (Exception e) {
-            throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+            throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
         }
 
     }

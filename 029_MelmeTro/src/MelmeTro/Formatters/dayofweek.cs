@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 public class dayofweek : SingleValueNotNullFormatter, RSBFormatter {
   
  public string Info() {
-        string s = "<rsb:info title='[rss:attr | " + Helpers.Nl(this) + "([inputformat])]' "
+        string s = "<rsb:info title='[rss:attr | " + Helpers.NameOf(this) + "([inputformat])]' "
             + "desc='Returns the day of week for the date represented by attribute value.'>"
             + Core.FDATENS 
             + "<input name='inputformat' desc='The input format specifier. Default is autodetected.'>"
@@ -32,7 +32,7 @@ public class dayofweek : SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
+            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
             // Shifts so that J() of 1 maps to Monday, and 0 or anything below becomes 6, Sunday.
             // J() of 7 also gives Sunday. Values above 7 reach the default branch.
@@ -51,13 +51,13 @@ public class dayofweek : SingleValueNotNullFormatter, RSBFormatter {
                 case 6: return "Sunday";
                 default:
                     // This throw is caught below and wrapped in a second RSBException.
-                    throw new RSBException(Helpers.Nl(this), "Unknown day of week.");
+                    throw new RSBException(Helpers.NameOf(this), "Unknown day of week.");
             }
            
 
         }
         catch (Exception e) {
-            throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+            throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
         }
 
     }

@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
 
  public string Info() {
-        string s = "<rsb:info title='[rss:attr | " + Helpers.Nl(this) + "([inputformat])]' "
+        string s = "<rsb:info title='[rss:attr | " + Helpers.NameOf(this) + "([inputformat])]' "
             + "desc='Returns the day of year for the date represented by the attribute value expressed as a value between 1 and 366.'>"
             + Core.FDATENS
             + "<input name='inputformat' desc='The input format specifier. Default is autodetected.'>"
@@ -24,7 +24,7 @@ public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
 
     /// <summary>
     /// A null param array is allowed and leaves the input format null. The result is jc.DayOfYear() through
-    /// Helpers.l, and any failure is rethrown as RSBException with this formatter's name.
+    /// Helpers.FormatInteger, and any failure is rethrown as RSBException with this formatter's name.
     /// </summary>
     public override String Format(String aval, String[] param) {
         try {
@@ -36,13 +36,13 @@ public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
+            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
-            String val = Helpers.l(jc.DayOfYear());
+            String val = Helpers.FormatInteger(jc.DayOfYear());
             return val;
         }
         catch (Exception e) {
-            throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+            throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
         }
 
     }

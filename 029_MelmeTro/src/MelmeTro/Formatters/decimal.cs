@@ -36,10 +36,10 @@ public class Decimal : SingleValueNotNullFormatter, RSBFormatter {
 
         if (param != null) {
             if (param.Length > 0) {
-                count = Helpers.S(param[0], 2);
+                count = Helpers.ToInt(param[0], 2);
             }
         }
-        double val = Helpers.a(aval, 0D);
+        double val = Helpers.ToDouble(aval, 0D);
 
         CultureInfo culture = new CultureInfo("en-US", false);
         NumberFormatInfo nfi = culture.NumberFormat;

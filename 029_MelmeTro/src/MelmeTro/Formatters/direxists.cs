@@ -30,9 +30,9 @@ public class direxists : SingleValueNotNullFormatter, RSBFormatter {
         String ifexist = (param != null && param.Length > 0) ? param[0] : Core.TRUE;
         String ifnotexist = (param != null && param.Length > 1) ? param[1] : Core.FALSE;
 
-        // The && chain short-circuits. Helpers.i runs only for values Helpers.NU accepts, and
-        // Helpers.T only when i returned true.
-        String val = (!Helpers.NU(aval) && Helpers.i(aval) && Helpers.T(aval)) ? ifexist : ifnotexist;
+        // The && chain short-circuits. Helpers.PathExists runs only for values Helpers.IsEmpty accepts, and
+        // Helpers.DirectoryExists only when PathExists returned true.
+        String val = (!Helpers.IsEmpty(aval) && Helpers.PathExists(aval) && Helpers.DirectoryExists(aval)) ? ifexist : ifnotexist;
         return val;
     }
 }

@@ -26,7 +26,7 @@ public class empty :  SingleValueNotNullFormatter, RSBFormatter {
     public override String Format(String value, String[] param) {
 
         if (param.Length < 1) {
-            throw new RSBException(Helpers.Nl(this), "You must set one parameter.");
+            throw new RSBException(Helpers.NameOf(this), "You must set one parameter.");
         }
 
         // Only a zero-length value is replaced; whitespace such as " " is returned unchanged.

@@ -28,7 +28,7 @@ public class endswith :  SingleValueNotNullFormatter, RSBFormatter {
         
         // param must not be null here, since Length is read before any null test.
         if (param.Length < 1) {
-            throw new RSBException(Helpers.Nl(this), "You must set at least one parameter.");
+            throw new RSBException(Helpers.NameOf(this), "You must set at least one parameter.");
         }
 
         String iftrue = (param!=null && param.Length > 1) ? param[1] : Core.TRUE;

@@ -46,7 +46,7 @@ namespace MelmeTro.Formatters {
 
 		public override string Format(String[] param) {
 			// Any argument is rejected.
-			if (param.Length > 0) { throw new RSBException(EngineHelpers.Nl(this), "Has accepted."); }
+			if (param.Length > 0) { throw new RSBException(EngineHelpers.NameOf(this), "Has accepted."); }
 
 			return formatter.Format("", new String[] { });
 		}
@@ -117,13 +117,13 @@ namespace MelmeTro.Formatters {
 		/// fourth argument picks the output format.
 		/// </summary>
 		public override string Format(String[] param) {
-			if (param.Length < 3) { throw new RSBException(EngineHelpers.Nl(this), "You must set at least three parameters."); }
-			if (param.Length > 4) { throw new RSBException(EngineHelpers.Nl(this), "You can set at most four parameters."); }
+			if (param.Length < 3) { throw new RSBException(EngineHelpers.NameOf(this), "You must set at least three parameters."); }
+			if (param.Length > 4) { throw new RSBException(EngineHelpers.NameOf(this), "You can set at most four parameters."); }
 
 			int number = 0;
-			try { number = int.Parse(param[1]); } catch (Exception) { throw new RSBException(EngineHelpers.Nl(this), "You must provide an integer. Provided: [" + param[1] + "]."); }
+			try { number = int.Parse(param[1]); } catch (Exception) { throw new RSBException(EngineHelpers.NameOf(this), "You must provide an integer. Provided: [" + param[1] + "]."); }
 			EngineDateTime date;
-			try { date = EngineDateTime.FromString(param[2]); } catch (Exception) { throw new RSBException(EngineHelpers.Nl(this), "The value is not a valid datetime string. Provided: [" + param[2] + "]."); }
+			try { date = EngineDateTime.FromString(param[2]); } catch (Exception) { throw new RSBException(EngineHelpers.NameOf(this), "The value is not a valid datetime string. Provided: [" + param[2] + "]."); }
 			String dateformat = null;
 			if (param.Length > 3) { dateformat = param[3]; }
 

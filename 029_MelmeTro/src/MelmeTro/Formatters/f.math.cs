@@ -279,8 +279,8 @@ namespace MelmeTro.Formatters {
 		}
 
 		public override string Format(String[] param) {
-			if (param.Length < 2) { throw new RSBException(EngineHelpers.Nl(this), "You must set at least two parameters."); }
-			if (param.Length > 3) { throw new RSBException(EngineHelpers.Nl(this), "You can set at most three parameters."); }
+			if (param.Length < 2) { throw new RSBException(EngineHelpers.NameOf(this), "You must set at least two parameters."); }
+			if (param.Length > 3) { throw new RSBException(EngineHelpers.NameOf(this), "You can set at most three parameters."); }
 
 			string result;
 			// The arguments are reordered: the searched string is passed first, then the needle
@@ -319,7 +319,7 @@ namespace MelmeTro.Formatters {
 		}
 
 		public override string Format(String[] param) {
-			return EngineHelpers.NH("", param);
+			return EngineHelpers.Join("", param);
 		}
 
 		#endregion

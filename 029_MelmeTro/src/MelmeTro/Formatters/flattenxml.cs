@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters
 			var flattenedvalues = new ArrayList();
 			string delimiter = ",";
 
-			if ( !U.NU(xmlinput) && param.Length > 0 )
+			if ( !U.IsEmpty(xmlinput) && param.Length > 0 )
 			{
 				if ( param.Length > 1 )
 				{
@@ -53,7 +53,7 @@ namespace MelmeTro.Formatters
 				{
 					// Any parse or XPath error is rethrown with the xpath appended so the failing
 					// expression can be seen.
-					throw new RSException(U.NS(e) + " For xpath = " + param[0]);
+					throw new RSException(U.MessageOf(e) + " For xpath = " + param[0]);
 				}
 
 			}
@@ -62,7 +62,7 @@ namespace MelmeTro.Formatters
 			// The list is wrapped in an outer list before joining.
 			res.Add(flattenedvalues);
 
-			return U.f(res, delimiter, false);
+			return U.JoinNested(res, delimiter, false);
 		}
 	}
 }

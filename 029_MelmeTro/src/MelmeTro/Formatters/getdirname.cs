@@ -15,7 +15,7 @@ public class getdirname : SingleValueNotNullFormatter, RSBFormatter {
 
  public string Info() {
         string s = "<rsb:info title='[rss:attr | "
-            + Helpers.Nl(this) + "()]' "
+            + Helpers.NameOf(this) + "()]' "
             + "desc='Returns the directory name from the path represented by the attribute value.'>"
             + Core.FPATHNS
             + "<output desc='The directory name.'/>"
@@ -26,13 +26,13 @@ public class getdirname : SingleValueNotNullFormatter, RSBFormatter {
 
     public override String Format(String aval, String[] param) {
         String val;
-        if (Helpers.NU(aval)) {
+        if (Helpers.IsEmpty(aval)) {
             val = Core.EMPTY;
         } else {
-            // Helpers.E is tried first. Any exception from it switches to splitting on the last
+            // Helpers.GetDirectoryName is tried first. Any exception from it switches to splitting on the last
             // slash or backslash.
             try {
-                val = Helpers.E(aval);
+                val = Helpers.GetDirectoryName(aval);
             } catch (Exception) {
                 // Max picks whichever separator comes later, so mixed separators work. With
                 // neither present, index is -1 and the whole value is kept.

@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// Null and empty both report a length of zero.
-			return U.NU(aval) ? U.l(0) : U.l(aval.Length);
+			return U.IsEmpty(aval) ? U.FormatInteger(0) : U.FormatInteger(aval.Length);
 		}
 	}
 }

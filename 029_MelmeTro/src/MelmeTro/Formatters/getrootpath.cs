@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// An empty or null path returns empty instead of computing a root.
-			return U.NU(aval) ? Core.EMPTY : U.f(aval);
+			return U.IsEmpty(aval) ? Core.EMPTY : U.GetPathRoot(aval);
 		}
 	}
 }

@@ -11,13 +11,13 @@ namespace MelmeTro.Formatters
 	 
 		public override string Format(string aval, string[] param) 
 		{
-			if(U.NU(aval))
+			if(U.IsEmpty(aval))
 				return Core.EMPTY;
 
 			if ( param != null && param.Length > 0 )
-				return U.NM(aval, param[0].ToLower().Equals("true"));
+				return U.HtmlEncode(aval, param[0].ToLower().Equals("true"));
 
-			return U.NM(aval, false);
+			return U.HtmlEncode(aval, false);
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace MelmeTro.Formatters
         {
             if (param.Length != 1)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "You must set one parameter.");
+                throw new RSBException(EngineHelpers.NameOf(this), "You must set one parameter.");
             }
             string result;
             // A null argument gives "0000". An empty string has no first character and throws.

@@ -29,7 +29,7 @@ namespace MelmeTro.Formatters
             // replacement.
             if (param == null || param.Length != 4)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "You must set four parameters.");
+                throw new RSBException(EngineHelpers.NameOf(this), "You must set four parameters.");
             }
             string result;
             if (param[0] == null)
@@ -49,7 +49,7 @@ namespace MelmeTro.Formatters
                 }
                 catch (Exception)
                 {
-                    throw new RSBException(EngineHelpers.Nl(this), "You must specify an integer for the start position.");
+                    throw new RSBException(EngineHelpers.NameOf(this), "You must specify an integer for the start position.");
                 }
                 int length;
                 try
@@ -58,7 +58,7 @@ namespace MelmeTro.Formatters
                 }
                 catch (Exception)
                 {
-                    throw new RSBException(EngineHelpers.Nl(this), "You must specify an integer for the length.");
+                    throw new RSBException(EngineHelpers.NameOf(this), "You must specify an integer for the length.");
                 }
                 // Out-of-range start or length gives null, as the Info text describes. A start
                 // equal to the length falls in this case too.

@@ -22,7 +22,7 @@ namespace MelmeTro.Formatters
         {
             if (param == null || param.Length != 3)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "You must set three parameters.");
+                throw new RSBException(EngineHelpers.NameOf(this), "You must set three parameters.");
             }
             string result;
             if (param[0] == null)
@@ -65,7 +65,7 @@ namespace MelmeTro.Formatters
                     }
                     if (length < 0)
                     {
-                        throw new RSBException(EngineHelpers.Nl(this), "You must specify a positive number for the length.");
+                        throw new RSBException(EngineHelpers.NameOf(this), "You must specify a positive number for the length.");
                     }
                     // The end index is capped at the text length. For example,
                     // SUBSTRING("hello",2,10) gives "ello".

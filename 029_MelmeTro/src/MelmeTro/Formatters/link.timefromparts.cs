@@ -24,7 +24,7 @@ namespace MelmeTro.Formatters
         {
             if (param.Length != 5)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "You must set five parameters.");
+                throw new RSBException(EngineHelpers.NameOf(this), "You must set five parameters.");
             }
             int hour;
             try
@@ -33,7 +33,7 @@ namespace MelmeTro.Formatters
             }
             catch (Exception)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Hour is not a valid value.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Hour is not a valid value.");
             }
             int minute;
             try
@@ -42,7 +42,7 @@ namespace MelmeTro.Formatters
             }
             catch (Exception)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Minute is not a valid value.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Minute is not a valid value.");
             }
             int seconds;
             try
@@ -51,7 +51,7 @@ namespace MelmeTro.Formatters
             }
             catch (Exception)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Seconds is not a valid value.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Seconds is not a valid value.");
             }
             int fractions;
             try
@@ -60,7 +60,7 @@ namespace MelmeTro.Formatters
             }
             catch (Exception)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Fractions is not a valid value.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Fractions is not a valid value.");
             }
             int precision;
             try
@@ -69,24 +69,24 @@ namespace MelmeTro.Formatters
             }
             catch (Exception)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Precision is not a valid value.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Precision is not a valid value.");
             }
             if (hour < 0 || hour > 23)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Value of hour does not fall into the valid range.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Value of hour does not fall into the valid range.");
             }
             if (minute < 0 || minute > 59)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Value of minute does not fall into the valid range.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Value of minute does not fall into the valid range.");
             }
             if (seconds < 0 || seconds > 59)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Value of seconds does not fall into the valid range.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Value of seconds does not fall into the valid range.");
             }
             // Precision is limited to 0 through 7 digits. Fractions is not range-checked at all.
             if (precision < 0 || precision > 7)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "Value of precision does not fall into the valid range.");
+                throw new RSBException(EngineHelpers.NameOf(this), "Value of precision does not fall into the valid range.");
             }
             // The parts are not zero-padded. For example, 9,5,3 gives "9:5:3".
             string text = hour + ":" + minute + ":" + seconds;

@@ -18,7 +18,7 @@ namespace MelmeTro.Formatters
         {
             if (param.Length != 1)
             {
-                throw new RSBException(EngineHelpers.Nl(this), "You must set one parameter.");
+                throw new RSBException(EngineHelpers.NameOf(this), "You must set one parameter.");
             }
             string result;
             if (param[0] == null)

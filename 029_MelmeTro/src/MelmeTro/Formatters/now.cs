@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 public class now : SingleValueFormatter, RSBFormatter {
 
     public string Info() {
-        string s = "<rsb:info title='[rss:attr | " + Helpers.Nl(this).ToLower() + "([outputformat])]' "
+        string s = "<rsb:info title='[rss:attr | " + Helpers.NameOf(this).ToLower() + "([outputformat])]' "
             + "desc='Returns the current system date and time in the format specified by the parameter if one was provided.'>"
             + Core.FDATENS
             + "<input name='outputformat' desc='The format specifier. Valid specifiers include d (short date pattern), D (long date pattern), f (long date/short time pattern), F (long date/time pattern), g (general short date/time pattern), G (general short date/long time pattern), r or R (RFC1123 pattern), s (sortable date/time pattern), t (short time pattern), T long time pattern), file (windows file time), 'MM/dd/yy', etc.' default=' ' />"

@@ -22,7 +22,7 @@ namespace MelmeTro.Formatters {
 
             if (param.Length == 1) {
                 try {
-                    count = EngineHelpers.S(param[0], 8);
+                    count = EngineHelpers.ToInt(param[0], 8);
                 } catch {;}
             }
 

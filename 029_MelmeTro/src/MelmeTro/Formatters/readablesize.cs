@@ -7,7 +7,7 @@ namespace MelmeTro.Formatters {
     /// </summary>
     public class readablesize : SingleValueNotNullFormatter, RSBFormatter {
         public string Info() {
-            string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) + "()]' " + "desc='Returns a readable, formatted size.'>" + "  <input name='bytes' desc='The size in bytes.'/>" + "  <output desc='The formatted size.'/>" + "</rsb:info>";
+            string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) + "()]' " + "desc='Returns a readable, formatted size.'>" + "  <input name='bytes' desc='The size in bytes.'/>" + "  <output desc='The formatted size.'/>" + "</rsb:info>";
             return result;
         }
 

@@ -11,13 +11,13 @@ namespace MelmeTro.Formatters {
       }
 
       public override string Format(string aval, string[] param) {
-        if(param.Length < 2) throw new RSBException(EngineHelpers.Nl(this), "You must provide both the search string and the replacement text to regexreplace.");
+        if(param.Length < 2) throw new RSBException(EngineHelpers.NameOf(this), "You must provide both the search string and the replacement text to regexreplace.");
 
         // Optimise
-        if(EngineHelpers.NU(aval)) return aval;
+        if(EngineHelpers.IsEmpty(aval)) return aval;
 
         int startat = 0;
-        if(param.Length > 2) {startat = EngineHelpers.S(param[2], 0);}
+        if(param.Length > 2) {startat = EngineHelpers.ToInt(param[2], 0);}
         if(param[0] == "") return param[1];
 
         string check1 = StringPieces.U(aval, 0, startat);

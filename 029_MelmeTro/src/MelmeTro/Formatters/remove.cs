@@ -25,19 +25,19 @@ namespace MelmeTro.Formatters {
 			int len, i;
 			string retval;
 			
-			if (param.Length < 1) throw new RSBException(EngineHelpers.Nl(this), "You must set at least one parameter.");
+			if (param.Length < 1) throw new RSBException(EngineHelpers.NameOf(this), "You must set at least one parameter.");
 
 			/// <value>check wether the attribute value is empty</value>
-			if( EngineHelpers.NU(aval) )
+			if( EngineHelpers.IsEmpty(aval) )
 				retval = Core.EMPTY;
 			else {
 				/// <value>get the index from where to remove deleted characters</value>
-				i = Math.Max(EngineHelpers.S(param[0], 0), 0);
+				i = Math.Max(EngineHelpers.ToInt(param[0], 0), 0);
 				if(i >= aval.Length)
 					retval = aval;
 				else {
 					/// <value>get the number of characters to be deleted. This has a default value equal to the length of the attribute value</value>
-					len = param.Length > 1 ? EngineHelpers.S(param[1], aval.Length) : aval.Length;
+					len = param.Length > 1 ? EngineHelpers.ToInt(param[1], aval.Length) : aval.Length;
 					if( len <= 0)
 						retval = aval;
 					else 

@@ -17,10 +17,10 @@ namespace MelmeTro.Formatters {
 		public override string Format(string aval, string[] param) {
 			string returnVal;
 			
-			if (param.Length < 2) throw new RSBException(EngineHelpers.Nl(this), "You must set at least one parameter.");
+			if (param.Length < 2) throw new RSBException(EngineHelpers.NameOf(this), "You must set at least one parameter.");
 
 			/// <value>check whether the attribute value is empty</value>
-			if( EngineHelpers.NU(aval) )
+			if( EngineHelpers.IsEmpty(aval) )
 				returnVal = aval;
 			else {
 				if( param.Length > 2 && "true".Equals(param[2].ToLower()))
@@ -30,7 +30,7 @@ namespace MelmeTro.Formatters {
 				if( param[0] == "")
 					returnVal = param[1];
 				else {
-					aval = EngineHelpers.E(aval, param[0], param[1]);
+					aval = EngineHelpers.Replace(aval, param[0], param[1]);
 					returnVal = aval;
 				}
 			}

@@ -27,13 +27,13 @@ namespace MelmeTro.Formatters
 			int start;
 			string retval;
 			
-			if ( param.Length < 1 ) throw new RSBException(EngineHelpers.Nl(this), "You must set at least one parameter.");
+			if ( param.Length < 1 ) throw new RSBException(EngineHelpers.NameOf(this), "You must set at least one parameter.");
 
-			start = param.Length > 1 ? EngineHelpers.S(param[1], aval.Length - 1) : aval.Length - 1 ;
+			start = param.Length > 1 ? EngineHelpers.ToInt(param[1], aval.Length - 1) : aval.Length - 1 ;
 			start = Math.Min(start, aval.Length - 1);
 			start = Math.Max(start, 0);
 
-			retval = EngineHelpers.l( aval.LastIndexOf(param[0], start) );
+			retval = EngineHelpers.FormatInteger( aval.LastIndexOf(param[0], start) );
 			
 			return retval;
 		}

@@ -25,10 +25,10 @@ namespace MelmeTro.Formatters
 			int totalLen, padLen;
 			string pad, returnVal;
 			
-			if (param.Length < 1) throw new RSBException(EngineHelpers.Nl(this), "You must set at least one parameter.");
+			if (param.Length < 1) throw new RSBException(EngineHelpers.NameOf(this), "You must set at least one parameter.");
 
 			if (param.Length > 1) padChar = param[1][0];
-			totalLen = EngineHelpers.S(param[0], 0);
+			totalLen = EngineHelpers.ToInt(param[0], 0);
 			if (aval.Length < totalLen) {
 				padLen = totalLen - aval.Length;
 				pad = Core.EMPTY;

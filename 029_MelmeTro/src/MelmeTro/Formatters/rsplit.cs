@@ -25,17 +25,17 @@ namespace MelmeTro.Formatters {
 			string[] toks;
 			int len;
 			
-			if ( param.Length < 2 ) throw new RSBException(EngineHelpers.Nl(this), "You must set two paramters.");
+			if ( param.Length < 2 ) throw new RSBException(EngineHelpers.NameOf(this), "You must set two paramters.");
 
-			index = EngineHelpers.S(param[1], 1);
+			index = EngineHelpers.ToInt(param[1], 1);
 			
 			/// <value>check whether the attribute value or the index is empty</value>
-			if(index == 0 || EngineHelpers.NU(aval))
+			if(index == 0 || EngineHelpers.IsEmpty(aval))
 				retval = Core.EMPTY;
 			else {
-				delimiter = EngineHelpers.NU(param[0]) ? " ": param[0];
+				delimiter = EngineHelpers.IsEmpty(param[0]) ? " ": param[0];
 
-				toks = EngineHelpers.C(aval, false, delimiter);
+				toks = EngineHelpers.Split(aval, false, delimiter);
 				len = toks.Length;
 				if(index >= 1 && index <= len)
 					retval = toks[len - index];

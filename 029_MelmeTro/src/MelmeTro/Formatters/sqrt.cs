@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 	{
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) + "()]' desc='Returns the square root of the numeric attribute value.'>" + Core.FMATHNS +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) + "()]' desc='Returns the square root of the numeric attribute value.'>" + Core.FMATHNS +
 		 "<output desc='The square root of the attribute value.'/></rsb:info>";
       return result;
     }
@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters
 		{
 			string retval;
 			
-			retval = EngineHelpers.NN( Math.Sqrt( EngineHelpers.a(aval, 0.0) ) );
+			retval = EngineHelpers.FormatDouble( Math.Sqrt( EngineHelpers.ToDouble(aval, 0.0) ) );
 			
 			return retval;
 		}

@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters {
 		  string iftrue, iffalse, retval;
 
 			/// <value>extracting the parameters if they <strong>are</strong> supplied.</value>
-			if (param.Length < 1) throw new RSBException(EngineHelpers.Nl(this), "You must set one parameter.");
+			if (param.Length < 1) throw new RSBException(EngineHelpers.NameOf(this), "You must set one parameter.");
 			iftrue = param != null && param.Length > 1 ? param[1] : Core.TRUE;
 			iffalse = param != null && param.Length > 2 ? param[2] : Core.FALSE;
 

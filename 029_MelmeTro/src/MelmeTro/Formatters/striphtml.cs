@@ -9,7 +9,7 @@ namespace MelmeTro.Formatters {
 
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) +"()]' desc='Returns the string with any HTML markup removed.'>" + Core.FSTRINGNS +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) +"()]' desc='Returns the string with any HTML markup removed.'>" + Core.FSTRINGNS +
 		 "<output desc='Returns the original string with any HTML markup removed.'/></rsb:info>";
       return result;
     }

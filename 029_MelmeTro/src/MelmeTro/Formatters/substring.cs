@@ -23,11 +23,11 @@ namespace MelmeTro.Formatters {
 		public override string Format(string aval, string[] param) {
 			int index, len;
 			
-			if (param.Length < 1) throw new RSBException(EngineHelpers.Nl(this), "You must set one parameter.");
+			if (param.Length < 1) throw new RSBException(EngineHelpers.NameOf(this), "You must set one parameter.");
 
 			/// <value>extracting the first paramter</value>
-			index = EngineHelpers.S(param[0], 0);
-			len = param.Length > 1 ? EngineHelpers.S(param[1], -1) : -1;
+			index = EngineHelpers.ToInt(param[0], 0);
+			len = param.Length > 1 ? EngineHelpers.ToInt(param[1], -1) : -1;
 			
 			/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
 			if( index >= 0 && aval.Length > index) {

@@ -8,7 +8,7 @@ namespace MelmeTro.Formatters {
 
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) +"()]' desc='Returns only the letters in a string.'>" + Core.FSTRINGNS +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) +"()]' desc='Returns only the letters in a string.'>" + Core.FSTRINGNS +
 		 "<output desc='A string of letters.'/></rsb:info>";
       return result;
     }

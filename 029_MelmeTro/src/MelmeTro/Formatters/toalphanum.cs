@@ -8,7 +8,7 @@ namespace MelmeTro.Formatters {
 
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) +"()]' desc='Returns only the alphanumeric characters in a string.'>" + Core.FSTRINGNS +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) +"()]' desc='Returns only the alphanumeric characters in a string.'>" + Core.FSTRINGNS +
 		   "<output desc='An alphanumeric string.'/></rsb:info>";
       return result;
     }

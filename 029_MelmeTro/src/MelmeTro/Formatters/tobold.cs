@@ -8,7 +8,7 @@ namespace MelmeTro.Formatters {
 
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) +"()]' desc='Renders the text represented by the attribute value in bold typeface.'>" + Core.FHTMLNS +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) +"()]' desc='Renders the text represented by the attribute value in bold typeface.'>" + Core.FHTMLNS +
 		    "<output desc='The text rendered in bold typeface.' /></rsb:info>";
       return result;
     }

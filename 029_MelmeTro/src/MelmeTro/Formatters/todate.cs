@@ -27,13 +27,13 @@ namespace MelmeTro.Formatters {
 				if( param != null ) {
 					if( param.Length > 0 ) returnFormat = param[0];
 					if( param.Length > 1 ) inputFormat = param[1];
-					if(  EngineHelpers.NU(returnFormat) )
+					if(  EngineHelpers.IsEmpty(returnFormat) )
 						returnFormat = inputFormat;
 				}
 
-				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.Current(), inputFormat).Format(returnFormat);
+				return rqo40A.EngineHelpers.ToDate(aval, rqo40A.EngineDateTime.Current(), inputFormat).Format(returnFormat);
 			}catch(Exception e){
-				throw new RSBException(EngineHelpers.Nl(this), EngineHelpers.NS(e));
+				throw new RSBException(EngineHelpers.NameOf(this), EngineHelpers.MessageOf(e));
 			}
 
 		}

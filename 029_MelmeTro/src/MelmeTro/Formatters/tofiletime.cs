@@ -25,9 +25,9 @@ namespace MelmeTro.Formatters {
 
 				if( param != null ) if( param.Length > 0 ) inputFormat = param[0];
 
-				return rqo40A.EngineHelpers.U(aval, rqo40A.EngineDateTime.Current(), inputFormat).Format("file");
+				return rqo40A.EngineHelpers.ToDate(aval, rqo40A.EngineDateTime.Current(), inputFormat).Format("file");
 			}catch(Exception e){
-				throw new RSBException(EngineHelpers.Nl(this), EngineHelpers.NS(e));
+				throw new RSBException(EngineHelpers.NameOf(this), EngineHelpers.MessageOf(e));
 			}
 		}
 	}

@@ -8,7 +8,7 @@ namespace MelmeTro.Formatters {
 
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) +"()]' desc='Renderes the text represented by the attribute value in italics.'>" + Core.FHTMLNS +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) +"()]' desc='Renderes the text represented by the attribute value in italics.'>" + Core.FHTMLNS +
 		    "<output desc='The text rendered in italic typeface.' /></rsb:info>";
       return result;
     }

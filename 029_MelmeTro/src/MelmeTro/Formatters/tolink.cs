@@ -8,7 +8,7 @@ namespace MelmeTro.Formatters {
 
     public string Info(){
       // Return help info for this RSSFormatter
-      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.Nl(this) +"(url)]' desc='Creates a link to the resource specified by the parameter.'>" + Core.FHTMLNS + "<input name='url' desc='The location of the resource.' required='true' />" +
+      string result = "<rsb:info title='[rss:attr | " + EngineHelpers.NameOf(this) +"(url)]' desc='Creates a link to the resource specified by the parameter.'>" + Core.FHTMLNS + "<input name='url' desc='The location of the resource.' required='true' />" +
 		   " <output desc='The text represented by the attribute value displayed as a hyperlink.' /></rsb:info>";
       return result;
     }
@@ -21,7 +21,7 @@ namespace MelmeTro.Formatters {
 		public override string Format(string aval, string[] param) {
 			string str;
 			
-			if (param.Length < 1) throw new RSBException(EngineHelpers.Nl(this), "You must set one parameter.");
+			if (param.Length < 1) throw new RSBException(EngineHelpers.NameOf(this), "You must set one parameter.");
 				
 			/// <value>display the attribute value as a link to the url in param[0]</value>
 			str = "<a href=\"" + param[0] + "\">" + aval + "</a>";

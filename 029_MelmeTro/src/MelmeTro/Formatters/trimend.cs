@@ -17,7 +17,7 @@ namespace MelmeTro.Formatters
 
 		public override string Format(string aval, string[] param)
 		{
-			if (param != null && param.Length > 0 && !Helpers.NU(param[0]))
+			if (param != null && param.Length > 0 && !Helpers.IsEmpty(param[0]))
 				return aval.TrimEnd(param[0].ToCharArray());
 			return aval.TrimEnd();
 		}

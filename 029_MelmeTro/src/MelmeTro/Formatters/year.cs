@@ -20,12 +20,12 @@ namespace MelmeTro.Formatters
 			try
 			{
 				string inputformat = (param != null && param.Length > 0) ? param[0] : null;
-				DateValue jc = Helpers.U(aval, DateValue.Current(), inputformat);
-				return Helpers.l(jc.Value.Year);
+				DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
+				return Helpers.FormatInteger(jc.Value.Year);
 			}
 			catch (Exception e)
 			{
-				throw new RSBException(Helpers.Nl(this), Helpers.NS(e));
+				throw new RSBException(Helpers.NameOf(this), Helpers.MessageOf(e));
 			}
 		}
 	}

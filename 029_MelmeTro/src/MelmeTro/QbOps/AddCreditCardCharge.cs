@@ -31,7 +31,7 @@ namespace MelmeTro.QbOps
 				LogRequest(ctx, cccharge);
 				
 				// check whether output must go to a file
-				bool writetofile = !EngineHelpers.NU(ctx.GetInput("writetofile"));
+				bool writetofile = !EngineHelpers.IsEmpty(ctx.GetInput("writetofile"));
 					
 				// Any non-empty "writetofile" input, even a value like "false", takes the file
 				// branch, since only null/empty counts as unset.

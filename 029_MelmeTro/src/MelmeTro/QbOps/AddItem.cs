@@ -17,7 +17,7 @@ namespace MelmeTro.QbOps
         // finally block that closes it.
         OpenQBConnection(ctx, accountobject);
 
-        if(EngineHelpers.NU(ctx.GetInput("name"))) throw new EngineException("Item name is missing.");
+        if(EngineHelpers.IsEmpty(ctx.GetInput("name"))) throw new EngineException("Item name is missing.");
         accountobject.Name = ctx.GetInput("name");
 
         GetData(ctx, accountobject);
@@ -25,7 +25,7 @@ namespace MelmeTro.QbOps
 
         // With no writetofile input the item is added to the company file. Otherwise the request
         // is only written out and nothing is added.
-        if (EngineHelpers.NU(ctx.GetInput("writetofile")))
+        if (EngineHelpers.IsEmpty(ctx.GetInput("writetofile")))
         {
           accountobject.AddItem();
           // Custom fields are updated only after AddItem succeeds, so they are never set on the

@@ -43,10 +43,10 @@ namespace MelmeTro.QbOps {
                 String custid = ctx.GetInput("customerid");
                 // At least one of customername or customerid is required; when both are given, the
                 // name wins and the id is ignored.
-                if (rqo40A.EngineHelpers.NU(customer) && rqo40A.EngineHelpers.NU(custid)) {
+                if (rqo40A.EngineHelpers.IsEmpty(customer) && rqo40A.EngineHelpers.IsEmpty(custid)) {
                     throw new rqo40A.EngineException("Customer name or id is missing.");
                 }
-                if (rqo40A.EngineHelpers.NU(customer) == false) {
+                if (rqo40A.EngineHelpers.IsEmpty(customer) == false) {
                     cstmr.NY(customer);
                     soadd.E(customer);
                 } else {
@@ -68,7 +68,7 @@ namespace MelmeTro.QbOps {
                 
                 // An empty or missing writetofile input submits the order to the company file; any
                 // other value writes the full request to a file and nothing is submitted.
-                if (rqo40A.EngineHelpers.NU(ctx.GetInput("writetofile"))) {
+                if (rqo40A.EngineHelpers.IsEmpty(ctx.GetInput("writetofile"))) {
                     soadd.Nv();
                     UpdateCustomFields(ctx, soadd);
                     PushSalesOrder(ctx, soadd);

@@ -39,7 +39,7 @@ namespace MelmeTro.QbOps
 
                 // The ID is checked here before any work starts, and it is checked again inside
                 // PerformQBOperation.
-                if (!EngineHelpers.NU(ctx.GetInput("id")))	// all the data is there
+                if (!EngineHelpers.IsEmpty(ctx.GetInput("id")))	// all the data is there
                 {
                     PerformQBOperation(ctx, inqbObj);
                 }
@@ -95,7 +95,7 @@ namespace MelmeTro.QbOps
 
                 string sBillingAddressLine1, sShippingAddressLine1, sName, sCustomerID;
 
-                if (!EngineHelpers.NU(ctx.GetInput("id")))
+                if (!EngineHelpers.IsEmpty(ctx.GetInput("id")))
                 {
                     sr.setID(ctx.GetInput("id"));
                 }
@@ -111,9 +111,9 @@ namespace MelmeTro.QbOps
 
                 // This branch is taken when either customername or customerid is given. When both
                 // are given, the name wins and the ID is ignored.
-                if (!(EngineHelpers.NU(sName) && EngineHelpers.NU(sCustomerID)))	//The Admin has input either the customer name or the customer ID
+                if (!(EngineHelpers.IsEmpty(sName) && EngineHelpers.IsEmpty(sCustomerID)))	//The Admin has input either the customer name or the customer ID
                 {
-                    if (!EngineHelpers.NU(sName)) //Admin has input the name
+                    if (!EngineHelpers.IsEmpty(sName)) //Admin has input the name
                     {
                         customer.SetName(sName);
                         sr.setCustomerName(sName);

@@ -83,7 +83,7 @@ namespace MelmeTro.QbOps
 
                 // A missing ID throws before any data is read, so nothing is sent without a target
                 // record.
-                if (EngineHelpers.NU(id))
+                if (EngineHelpers.IsEmpty(id))
                 {
                     throw new EngineException("Please enter the ID of the StatementCharge you want to update.");
                 }

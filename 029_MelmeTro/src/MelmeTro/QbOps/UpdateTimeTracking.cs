@@ -37,7 +37,7 @@ namespace MelmeTro.QbOps
 
                 // The ID is required: without it the method throws before GetData, and the finally
                 // block still closes the connection.
-                if (EngineHelpers.NU(ctx.GetInput("id")))
+                if (EngineHelpers.IsEmpty(ctx.GetInput("id")))
                 {
                     throw new EngineException("Please enter the ID of the TimeTracking you want to update.");
                 }

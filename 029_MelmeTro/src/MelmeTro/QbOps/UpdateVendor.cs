@@ -37,7 +37,7 @@ namespace MelmeTro.QbOps
 
                 // Every field is applied to the record with this ID; without an ID the method
                 // throws and nothing is pushed.
-                if (!EngineHelpers.NU(ctx.GetInput("id")))
+                if (!EngineHelpers.IsEmpty(ctx.GetInput("id")))
                 {
                     inqbObj.setID(ctx.GetInput("id"));
                 }

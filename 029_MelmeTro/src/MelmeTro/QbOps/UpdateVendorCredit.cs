@@ -36,7 +36,7 @@ namespace MelmeTro.QbOps
                 OpenQBConnection(ctx, inqbObj);
                 string id = ctx.GetInput("id");
 
-                // This checks the ID with string.IsNullOrEmpty rather than EngineHelpers.NU, which the other
+                // This checks the ID with string.IsNullOrEmpty rather than EngineHelpers.IsEmpty, which the other
                 // operations use.
                 if(string.IsNullOrEmpty(id))
                 {

@@ -20,7 +20,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new EngineException(EngineHelpers.NS(e));
+				throw new EngineException(EngineHelpers.MessageOf(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -47,26 +47,26 @@ namespace MelmeTro.QbippOps {
 
 			try {
 				LogData("Requesting data from url: " + EngineHelpers.NM(server));
-				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
+				if(!EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) && EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
 				responseData = this._qbOAuthContext.Request(_https, "POST", server, parameters, _ctx.GetInput("qbedition"), postData);
-				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+				if(!EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) && EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 			} catch(Exception e) {
 				// A non-empty response body after a failed request means the server answered, so
 				// its status is reported instead of the transport exception.
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new EngineException(EngineHelpers.NS(e));
+				else throw new EngineException(EngineHelpers.MessageOf(e));
 			} 
 
 			// Request returns an empty string on any non-200 status, so GetError sees that case as
 			// well.
 			errorMsg = GetError(responseData);
-			if(!EngineHelpers.NU(errorMsg)) throw new EngineException(errorMsg);
+			if(!EngineHelpers.IsEmpty(errorMsg)) throw new EngineException(errorMsg);
 
 			reader = new TextReader(_ctx);
 
-			if(!EngineHelpers.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
-			if(!EngineHelpers.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
+			if(!EngineHelpers.IsEmpty(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
+			if(!EngineHelpers.IsEmpty(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
 
 			reader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), responseData);
 

@@ -30,9 +30,9 @@ namespace MelmeTro.QbippOps {
 
 			QuickBooksOAuthContext OAuthContext = new QuickBooksOAuthContext(ctx);
 
-			if(EngineHelpers.NU(ctx.GetInput("oauth_client_id")) || EngineHelpers.NU(ctx.GetInput("oauth_client_secret"))) throw new EngineException("A OAuth Client ID and OAuth Client Secret must be specified.");
+			if(EngineHelpers.IsEmpty(ctx.GetInput("oauth_client_id")) || EngineHelpers.IsEmpty(ctx.GetInput("oauth_client_secret"))) throw new EngineException("A OAuth Client ID and OAuth Client Secret must be specified.");
 
-			string authmode = EngineHelpers.l(ctx.GetInput("authmode"), "Web").ToUpper();
+			string authmode = EngineHelpers.OrDefault(ctx.GetInput("authmode"), "Web").ToUpper();
 
 			OAuthContext.SetSuccessMsg("QuickBooks Authorization Successful!");
 			OAuthContext.SetFailedMsg("QuickBooks Authorization Failed!");
@@ -43,7 +43,7 @@ namespace MelmeTro.QbippOps {
 				OAuthContext.SetCallbackURL("http://127.0.0.1/");
 				OAuthBase.GetAuth(OAuthContext, ctx, true, 1);
 			} else {
-				if(EngineHelpers.NU(ctx.GetInput("token")) || EngineHelpers.NU(ctx.GetInput("secret_key"))) throw new EngineException("A token/token_secret must be specified.");
+				if(EngineHelpers.IsEmpty(ctx.GetInput("token")) || EngineHelpers.IsEmpty(ctx.GetInput("secret_key"))) throw new EngineException("A token/token_secret must be specified.");
 				OAuthBase.GetAuth(OAuthContext, ctx, true, 0);
 			}
 

@@ -54,7 +54,7 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal void CheckFirewall() {
-			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput(rqo40A.JN.Z))) {
+			if(!rqo40A.EngineHelpers.IsEmpty(_ctx.GetInput(rqo40A.JN.Z))) {
 				string firewallType = _ctx.GetInput(rqo40A.JN.l);
 
 				if(rqo40A.StringPieces.U(firewallType, "none")) {
@@ -73,7 +73,7 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal void CheckProxy() {
-			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput(rqo40A.JN.NH))) {
+			if(!rqo40A.EngineHelpers.IsEmpty(_ctx.GetInput(rqo40A.JN.NH))) {
 				_https.r();
 
 				_https.NT(_ctx.GetInput(rqo40A.JN.NH));
@@ -120,7 +120,7 @@ namespace MelmeTro.QbippOps {
 		protected internal void SetCommonInput(bool credentialsRequired) {
 			string recordtofile = _ctx.GetInput("recordtofile");
 
-			if(!rqo40A.EngineHelpers.NU(recordtofile))
+			if(!rqo40A.EngineHelpers.IsEmpty(recordtofile))
 				_https.NB("RecordToFile=\"" + recordtofile + "\"");
 
 			_https.NB("UserAgent=" + rqo40A.JN.Nq);
@@ -131,7 +131,7 @@ namespace MelmeTro.QbippOps {
 
 				_qbOAuthContext = new QuickBooksOAuthContext(_ctx);
 
-				if(rqo40A.EngineHelpers.NU(token) || rqo40A.EngineHelpers.NU(secret_key)) {
+				if(rqo40A.EngineHelpers.IsEmpty(token) || rqo40A.EngineHelpers.IsEmpty(secret_key)) {
 					throw new rqo40A.EngineException("A token/secret_key must be specified.");
 				}
 			}else {
@@ -144,7 +144,7 @@ namespace MelmeTro.QbippOps {
 			string message = "";
 			if(_https.J() != null) {
 				string result = ByteArrayToString(_https.J());
-				if(!rqo40A.EngineHelpers.NU(result)) {
+				if(!rqo40A.EngineHelpers.IsEmpty(result)) {
 					message = " - error message: " + GetError(result);							
 				}
 			}
@@ -212,18 +212,18 @@ namespace MelmeTro.QbippOps {
 		}
 
 		protected internal string NormalizeDateTime(string value) {
-			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.FromString(value).Format("");
+			return rqo40A.EngineHelpers.IsEmpty(value) ? "" : rqo40A.EngineDateTime.FromString(value).Format("");
 		}
 
 		protected internal string NormalizeDate(string value) {
-			return rqo40A.EngineHelpers.NU(value) ? "" : rqo40A.EngineDateTime.FromString(value).Format("yyyy-MM-dd");
+			return rqo40A.EngineHelpers.IsEmpty(value) ? "" : rqo40A.EngineDateTime.FromString(value).Format("yyyy-MM-dd");
 		}
 
 		protected internal string IncludeTagElements(string	ElementName) {
 			StringBuilder elements = new StringBuilder();
 
-			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput("includecolumns"))) {	
-				string includecolumns = rqo40A.EngineHelpers.E(_ctx.GetInput("includecolumns"), "_", "/");		
+			if(!rqo40A.EngineHelpers.IsEmpty(_ctx.GetInput("includecolumns"))) {	
+				string includecolumns = rqo40A.EngineHelpers.Replace(_ctx.GetInput("includecolumns"), "_", "/");		
 				string[] columns = rqo40A.StringPieces.x(includecolumns, ",");
 				for(int x = 0; x < columns.Length; x++) {
 					//we don't need _id in the select, the query takes care of it
@@ -447,7 +447,7 @@ namespace MelmeTro.QbippOps {
 					}
 				}
 
-				if (rqo40A.EngineHelpers.NU(temp.Name)) {
+				if (rqo40A.EngineHelpers.IsEmpty(temp.Name)) {
 					temp = new TemplateNode();
 					temp.Name = elements[i];
 					temp.IsAggregate = IsAggregateColumn(elements[i]);
@@ -640,7 +640,7 @@ namespace MelmeTro.QbippOps {
 				StringBuilder element = new StringBuilder();
 				TemplateNode node = (TemplateNode)nodes.T(i);
 					
-				if(!rqo40A.EngineHelpers.NU(node.Name)) {
+				if(!rqo40A.EngineHelpers.IsEmpty(node.Name)) {
 					element.Append(indent + "<" + node.Name);								
 					
 					for(int j = 0; j < node.Attributes.x(); j++) {
@@ -649,13 +649,13 @@ namespace MelmeTro.QbippOps {
 					}						   				
 					element.Append(">");
 				}
-				if(!rqo40A.EngineHelpers.NU(node.Value)) {
+				if(!rqo40A.EngineHelpers.IsEmpty(node.Value)) {
 					element.Append(rqo40A.EngineHelpers.NE(node.Value));								
 				}
 				else {
 					string val = BuildXml(node.Children, indent + "  ");
 
-					if(!rqo40A.EngineHelpers.NU(val)) {			
+					if(!rqo40A.EngineHelpers.IsEmpty(val)) {			
 						element.Append("\r\n" + val + indent);
 					}
 					else {
@@ -663,7 +663,7 @@ namespace MelmeTro.QbippOps {
 					}
 				}
 
-				if(!rqo40A.EngineHelpers.NU(node.Name) && element.Length > 0)
+				if(!rqo40A.EngineHelpers.IsEmpty(node.Name) && element.Length > 0)
 					element.Append("</" + node.Name + ">\r\n");
 
 				result.Append(element);
@@ -687,9 +687,9 @@ namespace MelmeTro.QbippOps {
 					value = rqo40A.StringPieces.U(value, start + name.Length + 2, end);			  
 				}
 
-				name = rqo40A.EngineHelpers.E(name, "Aggregate", "");
-				value = rqo40A.EngineHelpers.E(value, "<Row>", "<" + name + ">");
-				value = rqo40A.EngineHelpers.E(value, "</Row>", "</" + name + ">");
+				name = rqo40A.EngineHelpers.Replace(name, "Aggregate", "");
+				value = rqo40A.EngineHelpers.Replace(value, "<Row>", "<" + name + ">");
+				value = rqo40A.EngineHelpers.Replace(value, "</Row>", "</" + name + ">");
 			}	
 
 			return value;
@@ -750,16 +750,16 @@ namespace MelmeTro.QbippOps {
 		}
 
 		public void LogData(string extradata, string data) {		
-			if(!rqo40A.EngineHelpers.NU(_ctx.GetInput("logfile"))) {
+			if(!rqo40A.EngineHelpers.IsEmpty(_ctx.GetInput("logfile"))) {
 				LogData(_ctx, data, _ctx.GetInput("logfile"));
 				rqo40A.EngineHelpers.x(_ctx, extradata + "\r\n", _ctx.GetInput("logfile"));
 			}
 		}
 
 		public void LogData(RSBContext ctx, string logstring, string logfile) {
-			if(!rqo40A.EngineHelpers.NU(logfile)) {
+			if(!rqo40A.EngineHelpers.IsEmpty(logfile)) {
 				string verbosity = ctx.GetInput("verbosity");
-				if(rqo40A.EngineHelpers.NU(verbosity)) {
+				if(rqo40A.EngineHelpers.IsEmpty(verbosity)) {
 					verbosity = "2";
 				}
 

@@ -17,7 +17,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new EngineException(EngineHelpers.NS(e));
+				throw new EngineException(EngineHelpers.MessageOf(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -46,14 +46,14 @@ namespace MelmeTro.QbippOps {
 			string syncToken = this._ctx.GetInput("synctoken");
 			// With no sync token given, a GET by id is made so the body posted below carries the
 			// record's current sync token.
-			if(EngineHelpers.NU(syncToken)) {
+			if(EngineHelpers.IsEmpty(syncToken)) {
 				try {
 					LogData("Requesting data from url: " + EngineHelpers.NM(server));
 					responseData = this._qbOAuthContext.Request(_https, "GET", server, parameters, _ctx.GetInput("qbedition"), postData);
-					if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+					if(!EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) && EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 					errorMsg = GetError(responseData);
-					if(!EngineHelpers.NU(errorMsg)) throw new EngineException(errorMsg);
+					if(!EngineHelpers.IsEmpty(errorMsg)) throw new EngineException(errorMsg);
 
 					reader = new XMLReader(_ctx);
 					reader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), responseData);
@@ -79,7 +79,7 @@ namespace MelmeTro.QbippOps {
 
 				} catch(Exception e) {
 					if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-					else throw new EngineException(EngineHelpers.NS(e));
+					else throw new EngineException(EngineHelpers.MessageOf(e));
 				} 
 				
 			} else {
@@ -97,13 +97,13 @@ namespace MelmeTro.QbippOps {
 
 			try {
 				LogData("Requesting data from url: " + EngineHelpers.NM(server));
-				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
+				if(!EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) && EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1) LogData("Post Data", postData);
 				responseData = this._qbOAuthContext.Request(_https, "POST", server, parameters, _ctx.GetInput("qbedition"), postData);
-				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+				if(!EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) && EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 			} catch(Exception e) {
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new EngineException(EngineHelpers.NS(e));
+				else throw new EngineException(EngineHelpers.MessageOf(e));
 			} 
 
 			textReader = new TextReader(this._ctx);

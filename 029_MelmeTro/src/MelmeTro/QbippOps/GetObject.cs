@@ -17,7 +17,7 @@ namespace MelmeTro.QbippOps {
 				_ctx = ctx;
 				DoWork();
 			} catch(Exception e) {
-				throw new EngineException(EngineHelpers.NS(e));
+				throw new EngineException(EngineHelpers.MessageOf(e));
 			} finally {
 				_https.Dispose();
 			}
@@ -42,22 +42,22 @@ namespace MelmeTro.QbippOps {
 
 			try {
 				LogData("Requesting data from url: " + EngineHelpers.NM(server));
-				if(!EngineHelpers.NU(query)) LogData("Query: " + query);
+				if(!EngineHelpers.IsEmpty(query)) LogData("Query: " + query);
 				responseData = this._qbOAuthContext.Request(_https, "GET", server, parameters, _ctx.GetInput("qbedition"), "");
-				if(!EngineHelpers.NU(_ctx.GetInput("verbosity")) && EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
+				if(!EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) && EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1) LogData("Response", responseData);
 
 			} catch(Exception e) {
 				if(_https.J() != null && _https.J().Length > 0) ThrowHttpStatusError();
-				else throw new EngineException(EngineHelpers.NS(e));
+				else throw new EngineException(EngineHelpers.MessageOf(e));
 			} 
 
 			errorMsg = GetError(responseData);
-			if(!EngineHelpers.NU(errorMsg)) throw new EngineException(errorMsg);
+			if(!EngineHelpers.IsEmpty(errorMsg)) throw new EngineException(errorMsg);
 
 			reader = new TextReader(_ctx);
 
-			if(!EngineHelpers.NU(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
-			if(!EngineHelpers.NU(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
+			if(!EngineHelpers.IsEmpty(_ctx.GetInput("pushonaggregate"))) reader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
+			if(!EngineHelpers.IsEmpty(_ctx.GetInput("linekey"))) reader.SetLineKey(_ctx.GetInput("linekey"));
 
 			reader.ReadData("/IntuitResponse/QueryResponse", _ctx.GetInput("entityname"), responseData);
 			// A count query returns no records, only a total, so when nothing was pushed the total

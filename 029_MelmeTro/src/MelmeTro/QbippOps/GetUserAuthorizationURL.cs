@@ -30,7 +30,7 @@ namespace MelmeTro.QbippOps {
 			// missing credentials may fail inside that call first.
 			string authorizationURL = OAuthBase.GetUserAuthorizationURL(OAuthContext, ctx, true);
 
-			if(EngineHelpers.NU(ctx.GetInput("oauth_client_id")) || EngineHelpers.NU(ctx.GetInput("oauth_client_secret"))) throw new EngineException("An OAuth Client ID and OAuth Client Secret must be specified.");
+			if(EngineHelpers.IsEmpty(ctx.GetInput("oauth_client_id")) || EngineHelpers.IsEmpty(ctx.GetInput("oauth_client_secret"))) throw new EngineException("An OAuth Client ID and OAuth Client Secret must be specified.");
 
 			ctx.SetOutput("url", authorizationURL);
 			// The request token and its secret go to "token" and "secret_key", where Auth reads

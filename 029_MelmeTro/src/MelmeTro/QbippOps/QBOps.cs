@@ -60,15 +60,15 @@ public class TextReader : Base, IEXMLpEvents {
   public TextReader(RSBContext ctx) {
     _ctx = ctx;
 
-    if (!EngineHelpers.NU(_ctx.GetInput("limit")) && limit== (-1) ) {
+    if (!EngineHelpers.IsEmpty(_ctx.GetInput("limit")) && limit== (-1) ) {
       limit = EngineHelpers.p(_ctx.GetInput("limit"));
     }
 
-    if (!EngineHelpers.NU(_ctx.GetInput("chunksize") )) {
+    if (!EngineHelpers.IsEmpty(_ctx.GetInput("chunksize") )) {
       chunkSize = EngineHelpers.p(_ctx.GetInput("chunksize"));
     }
 
-    if (!EngineHelpers.NU(_ctx.GetInput("page"))) {
+    if (!EngineHelpers.IsEmpty(_ctx.GetInput("page"))) {
       // Paging resumes from the given offset: the next page marker is that offset plus one chunk,
       // and the row counter starts at the offset so the limit counts rows across pages. For
       // page=1000 and chunkSize=500, the next marker is 1500.
@@ -76,8 +76,8 @@ public class TextReader : Base, IEXMLpEvents {
       rowsPushed = EngineHelpers.p(_ctx.GetInput("page"));
     }
 
-    if (!EngineHelpers.NU(_ctx.GetInput("hidelinetotals"))) {
-      hideLineTotals = EngineHelpers.v(_ctx.GetInput("hidelinetotals"), false);
+    if (!EngineHelpers.IsEmpty(_ctx.GetInput("hidelinetotals"))) {
+      hideLineTotals = EngineHelpers.ToBool(_ctx.GetInput("hidelinetotals"), false);
     }
   }
 
@@ -106,7 +106,7 @@ public class TextReader : Base, IEXMLpEvents {
       if (ex is RSBException) {
         throw ((RSBException) ex);
       } else {
-        throw new RSBException("xml", EngineHelpers.NS(ex));
+        throw new RSBException("xml", EngineHelpers.MessageOf(ex));
       }
     }
   }
@@ -202,7 +202,7 @@ public class TextReader : Base, IEXMLpEvents {
     if (this.isAggregate && !(this.xpath.Equals(this.baseXPath + "/" + this.entry) || this.xpath.StartsWith(this.baseXPath + "/" + this.entry + "/" + this.aggregateColumn))) {
       var serializedXML = this.SerializeXML(this.aggregateChildren, "  ");
 
-      if (!EngineHelpers.NU(serializedXML)) {
+      if (!EngineHelpers.IsEmpty(serializedXML)) {
         serializedXML = "<" + this.aggregateColumn + "Aggregate>\r\n" + serializedXML + "</" + this.aggregateColumn + "Aggregate>";
       }
       this.rootManyTags.Add(new Base.ix(this.aggregateColumn + "Aggregate", serializedXML, this.refName));
@@ -215,7 +215,7 @@ public class TextReader : Base, IEXMLpEvents {
 
     // In line-item mode, each direct child of the entry whose name matches pushOnAggregate opens a
     // new line. Its fields are then gathered by the end handler.
-    if (!EngineHelpers.NU(this.pushOnAggregate) && this.xpath.StartsWith(this.baseXPath + "/" + this.entry)) {
+    if (!EngineHelpers.IsEmpty(this.pushOnAggregate) && this.xpath.StartsWith(this.baseXPath + "/" + this.entry)) {
       if (xpath.Equals(this.baseXPath + "/" + this.entry + "/" + this.pushOnAggregate)) {
         this.workingStack.Add(new Base.ix(attr));
       }
@@ -264,7 +264,7 @@ public class TextReader : Base, IEXMLpEvents {
 
         offset.dqk = this.chars;
 
-        if (!EngineHelpers.NU(this.refName)) {
+        if (!EngineHelpers.IsEmpty(this.refName)) {
           offset.U = this.refName;
         }
 
@@ -274,7 +274,7 @@ public class TextReader : Base, IEXMLpEvents {
     else {
       // Fields inside a line, or the line element itself closing, go to the most recent line.
       // Other fields under the entry go to the row-level columns.
-      if (!EngineHelpers.NU(this.pushOnAggregate) && (this.xpath.StartsWith(this.baseXPath + "/" + this.entry + "/" + this.pushOnAggregate) || (this.xpath.Equals(this.baseXPath + "/" + this.entry) && this.pushOnAggregate.Equals(attr)))) {
+      if (!EngineHelpers.IsEmpty(this.pushOnAggregate) && (this.xpath.StartsWith(this.baseXPath + "/" + this.entry + "/" + this.pushOnAggregate) || (this.xpath.Equals(this.baseXPath + "/" + this.entry) && this.pushOnAggregate.Equals(attr)))) {
         Base.ix line = (Base.ix)this.workingStack.N();
         line.x.Add(new Base.ix(this.GetColumn(attr), this.chars, this.refName));
       }
@@ -285,10 +285,10 @@ public class TextReader : Base, IEXMLpEvents {
 
     // The row is only marked ready here. The actual push waits for the next entry start or for the
     // end of the document, so later sibling data can still join it.
-    if (xpath.Equals(baseXPath) && attr.Equals(entry) && EngineHelpers.NU(pushOnAggregate)) {
+    if (xpath.Equals(baseXPath) && attr.Equals(entry) && EngineHelpers.IsEmpty(pushOnAggregate)) {
       pushData = true;
     }
-    else if (!EngineHelpers.NU(pushOnAggregate) && xpath.StartsWith(baseXPath) && pushOnAggregate.Equals(attr)) {
+    else if (!EngineHelpers.IsEmpty(pushOnAggregate) && xpath.StartsWith(baseXPath) && pushOnAggregate.Equals(attr)) {
       pushData = true;
     }
 
@@ -297,7 +297,7 @@ public class TextReader : Base, IEXMLpEvents {
     if (this.isAggregate && this.depth < (this.aggregateStartDepth - 1)) {
       var xml = this.SerializeXML(this.aggregateChildren, "  ");
 
-      if (!EngineHelpers.NU(xml)) {
+      if (!EngineHelpers.IsEmpty(xml)) {
         xml = "<" + this.aggregateColumn + "Aggregate>\r\n" + xml + "</" + this.aggregateColumn + "Aggregate>";
       }
       this.rootManyTags.Add(new Base.ix(this.GetColumn(this.aggregateColumn + "Aggregate"), xml, this.refName));
@@ -320,7 +320,7 @@ public class TextReader : Base, IEXMLpEvents {
     var column = this.GetTag(x);
 
     if (xpath.Length > (baseXPath + "/" + entry).Length) {
-      column = EngineHelpers.E(xpath.Substring((baseXPath + "/" + entry).Length + 1), "/", "_") + "_" + column;
+      column = EngineHelpers.Replace(xpath.Substring((baseXPath + "/" + entry).Length + 1), "/", "_") + "_" + column;
     }
 
     return column;
@@ -358,7 +358,7 @@ public class TextReader : Base, IEXMLpEvents {
   private void pushRow() {
     try {
       if (ex == null) {
-        if (!EngineHelpers.NU(pushOnAggregate)) {
+        if (!EngineHelpers.IsEmpty(pushOnAggregate)) {
           var underLimit = rowsPushed != this.limit;
           if (underLimit) {
             chunkCount = chunkCount + 1;
@@ -389,7 +389,7 @@ public class TextReader : Base, IEXMLpEvents {
 
               PushColumn(reference.dqj, reference.dqk);
 
-              if (reference.dqj.EndsWith("Ref") && (!EngineHelpers.NU(reference.U))) {
+              if (reference.dqj.EndsWith("Ref") && (!EngineHelpers.IsEmpty(reference.U))) {
                 PushColumn(reference.dqj + "_Name", reference.U);
               }
             }
@@ -400,7 +400,7 @@ public class TextReader : Base, IEXMLpEvents {
               if (wt.dqj.Equals(this.lineKey)) {
                 // A line is dropped when a lineFilter is set and its key does not equal it. Once
                 // dropped, none of its later fields are pushed.
-                if (!EngineHelpers.NU(this.lineFilter) && !wt.dqk.Equals(this.lineFilter)) {
+                if (!EngineHelpers.IsEmpty(this.lineFilter) && !wt.dqk.Equals(this.lineFilter)) {
                   pushLine = false;
                 }
 
@@ -410,7 +410,7 @@ public class TextReader : Base, IEXMLpEvents {
                   this.PushColumn("LineId", wt.dqk, false);
                 }
               } else {
-                if (wt.dqj.EndsWith("DetailType") && (!EngineHelpers.NU(wt.dqk))) {
+                if (wt.dqj.EndsWith("DetailType") && (!EngineHelpers.IsEmpty(wt.dqk))) {
                   lineType = wt.dqk;
 
                   // This strips the Detail suffix, so SalesItemLineDetail becomes SalesItemLine
@@ -424,7 +424,7 @@ public class TextReader : Base, IEXMLpEvents {
               if (pushLine) {
                 this.PushColumn(wt.dqj, wt.dqk);
 
-                if (wt.dqj.EndsWith("Ref") && (!EngineHelpers.NU(wt.U))) {
+                if (wt.dqj.EndsWith("Ref") && (!EngineHelpers.IsEmpty(wt.U))) {
                   PushColumn(wt.dqj + "_Name", wt.U);
                 }
               }
@@ -461,7 +461,7 @@ public class TextReader : Base, IEXMLpEvents {
             var reference = (Base.ix)rootManyTags.T(i);
             this.PushColumn(reference.dqj, reference.dqk);
 
-            if (reference.dqj.EndsWith("Ref") && (!EngineHelpers.NU(reference.U))) {
+            if (reference.dqj.EndsWith("Ref") && (!EngineHelpers.IsEmpty(reference.U))) {
               PushColumn(reference.dqj + "_Name", reference.U);
             }
           }
@@ -524,24 +524,24 @@ public class TextReader : Base, IEXMLpEvents {
 
       // The loop stops at the first node that is a Row with no children, so an empty Row and the
       // nodes after it are not written.
-      if (!(EngineHelpers.NU(node.dqj) || !node.dqj.Equals("Row") || node.x.x() != 0)) {
+      if (!(EngineHelpers.IsEmpty(node.dqj) || !node.dqj.Equals("Row") || node.x.x() != 0)) {
         break;
       }
 
-      if (!EngineHelpers.NU(node.dqj)) {
+      if (!EngineHelpers.IsEmpty(node.dqj)) {
         serialized.Append(whitespace + "<" + node.dqj + ">");
       }
 
-      if (!EngineHelpers.NU(node.dqk)) {
+      if (!EngineHelpers.IsEmpty(node.dqk)) {
         serialized.Append(node.dqk);
       } else {
         var child = this.SerializeXML(node.x, whitespace + "  ");
-        if (!EngineHelpers.NU(child)) {
+        if (!EngineHelpers.IsEmpty(child)) {
           serialized.Append("\r\n" + child + whitespace);
         }
       }
 
-      if (!EngineHelpers.NU(node.dqj)) {
+      if (!EngineHelpers.IsEmpty(node.dqj)) {
         serialized.Append("</" + node.dqj + ">\r\n");
       }
     }
@@ -600,7 +600,7 @@ public class RenewAuthToken : Base, RSBOperation {
       LogData("Requesting data from url: " + EngineHelpers.NM(url));
       t = _qbOAuthContext.Request(_https, "GET", url, hs, _ctx.GetInput("qbedition"), "");
 
-      if (!(EngineHelpers.NU(ctx.GetInput("verbosity")) || !(EngineHelpers.S(ctx.GetInput("verbosity"), 1) > 1))) {
+      if (!(EngineHelpers.IsEmpty(ctx.GetInput("verbosity")) || !(EngineHelpers.ToInt(ctx.GetInput("verbosity"), 1) > 1))) {
         LogData("Response", "<token response redacted>");
       }
     }
@@ -610,7 +610,7 @@ public class RenewAuthToken : Base, RSBOperation {
       if (_https.J() != null && _https.J().Length > 0) {
         ThrowHttpStatusError();
       } else {
-        throw new EngineException(EngineHelpers.NS(e));
+        throw new EngineException(EngineHelpers.MessageOf(e));
       }
     }
 
@@ -647,7 +647,7 @@ public class RenewAuthToken : Base, RSBOperation {
       } catch (Exception e2) {
       }
 
-      if (EngineHelpers.NU(error)) {
+      if (EngineHelpers.IsEmpty(error)) {
         error = t;
       }
 
@@ -685,7 +685,7 @@ public class UpdateObject : Base, RSBOperation {
       _ctx = ctx;
       DoWork();
     } catch (Exception e) {
-      throw new EngineException(EngineHelpers.NS(e));
+      throw new EngineException(EngineHelpers.MessageOf(e));
     } finally {
       // The connection is disposed even when the update fails.
       _https.Dispose();
@@ -703,25 +703,25 @@ public class UpdateObject : Base, RSBOperation {
 
     // The current record is read first so that its fields can be merged into the full update body
     // that is posted next.
-    var url = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(_ctx.GetInput("realmid")) + "/" + (EngineHelpers.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower() + "/" + EngineHelpers.NE(_ctx.GetInput("id"));
+    var url = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(_ctx.GetInput("realmid")) + "/" + (EngineHelpers.IsEmpty(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower() + "/" + EngineHelpers.NE(_ctx.GetInput("id"));
 
     try {
       LogData("Requesting data from url: " + EngineHelpers.NM(url));
       s = _qbOAuthContext.Request(_https, "GET", url, hs, _ctx.GetInput("qbedition"), "");
 
-      if (!(EngineHelpers.NU(_ctx.GetInput("verbosity")) || !(EngineHelpers.S(_ctx.GetInput("verbosity"), 1) > 1))) {
+      if (!(EngineHelpers.IsEmpty(_ctx.GetInput("verbosity")) || !(EngineHelpers.ToInt(_ctx.GetInput("verbosity"), 1) > 1))) {
         LogData("Response", s);
       }
     } catch (Exception e) {
       if (_https.J() != null && _https.J().Length > 0) {
         ThrowHttpStatusError();
       } else {
-        throw new EngineException(EngineHelpers.NS(e));
+        throw new EngineException(EngineHelpers.MessageOf(e));
       }
     }
 
     string error = GetError(s);
-    if (!(EngineHelpers.NU(error))) {
+    if (!(EngineHelpers.IsEmpty(error))) {
       throw new EngineException(error);
     }
 
@@ -733,7 +733,7 @@ public class UpdateObject : Base, RSBOperation {
       throw new EngineException("Unable to locate a match for the specified " + _ctx.GetInput("entityname") + " Id.");
     }
 
-    url = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(_ctx.GetInput("realmid")) + "/" + (EngineHelpers.NU(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower();
+    url = "https://quickbooks.api.intuit.com/v3/company/" + EngineHelpers.NH(_ctx.GetInput("realmid")) + "/" + (EngineHelpers.IsEmpty(_ctx.GetInput("urlentity")) ? _ctx.GetInput("entityname") : _ctx.GetInput("urlentity")).ToLower();
 
     var body = "<" + _ctx.GetInput("entityname") + " xmlns=\"http://schema.intuit.com/finance/v3\">\r\n" + AddUpdateProperties(reader) + "</" + _ctx.GetInput("entityname") + ">\r\n";
 
@@ -749,16 +749,16 @@ public class UpdateObject : Base, RSBOperation {
     }
 
     error = GetError(s);
-    if (!(EngineHelpers.NU(error))) {
+    if (!(EngineHelpers.IsEmpty(error))) {
       throw new EngineException(error);
     }
 
     // The updated record returned by the POST is read into output rows just like query results.
     TextReader textReader = new TextReader(_ctx);
-    if (!(EngineHelpers.NU(_ctx.GetInput("pushonaggregate")))) {
+    if (!(EngineHelpers.IsEmpty(_ctx.GetInput("pushonaggregate")))) {
       textReader.SetPushOnAggregate(_ctx.GetInput("pushonaggregate"));
     }
-    if (!(EngineHelpers.NU(_ctx.GetInput("linekey")))) {
+    if (!(EngineHelpers.IsEmpty(_ctx.GetInput("linekey")))) {
       textReader.SetLineKey(_ctx.GetInput("linekey"));
     }
     textReader.ReadData("/IntuitResponse", _ctx.GetInput("entityname"), s);
@@ -830,7 +830,7 @@ public class XMLReader : Base, IEXMLpEvents {
       if (ex is RSBException) {
         throw ((RSBException)ex);
       } else {
-        throw new RSBException("xml", EngineHelpers.NS(ex));
+        throw new RSBException("xml", EngineHelpers.MessageOf(ex));
       }
     }
   }
@@ -905,7 +905,7 @@ public class XMLReader : Base, IEXMLpEvents {
       var length = (baseXPath + "/" + entry + "/").Length;
       // Holds the flattened path of the field below the entry. For example, Line/Amount becomes
       // Line_Amount.
-      t.H = EngineHelpers.E(xpath.Substring(length), "/", "_");
+      t.H = EngineHelpers.Replace(xpath.Substring(length), "/", "_");
 
       if (xpath.Equals(baseXPath + "/" + entry + "/" + column)) {
         rootManyTags.Add(t);

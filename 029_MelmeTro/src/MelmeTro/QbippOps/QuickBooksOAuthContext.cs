@@ -18,7 +18,7 @@ namespace MelmeTro.QbippOps
 
 			SetAccessTokenURL("https://oauth.intuit.com/oauth/v1/get_access_token");
 			
-			if(!EngineHelpers.NU(x.GetInput("auth_url"))) {
+			if(!EngineHelpers.IsEmpty(x.GetInput("auth_url"))) {
 				SetAuthorizeURL(x.GetInput("auth_url"));
 			} else {
 				SetAuthorizeURL("https://appcenter.intuit.com/Connect/Begin");
@@ -27,7 +27,7 @@ namespace MelmeTro.QbippOps
 			SetRequestTokenURL("https://oauth.intuit.com/oauth/v1/get_request_token");
 			SetCallbackURL(x.GetInput("callbackurl"));
 
-			string authmode = EngineHelpers.l(x.GetInput("authmode"), "Web").ToUpper();
+			string authmode = EngineHelpers.OrDefault(x.GetInput("authmode"), "Web").ToUpper();
 			// Only Web mode takes its token, secret and verifier from the inputs; App mode gets
 			// them during the browser flow.
 			if(!authmode.Equals("APP")) {
@@ -98,10 +98,10 @@ namespace MelmeTro.QbippOps
 		public void FireSSLServerAuthentication(byte[] arg0, string arg1, string arg2, string arg3, bool[] accept){
 			try {
 				// Any server certificate is accepted only when "sslcert" is exactly "*".
-				if(!EngineHelpers.NU(x.GetInput("sslcert")) && x.GetInput("sslcert").Equals("*")) accept[0] = true;
+				if(!EngineHelpers.IsEmpty(x.GetInput("sslcert")) && x.GetInput("sslcert").Equals("*")) accept[0] = true;
 			} catch(System.Exception e) {
 				try {
-					LogData("Error", EngineHelpers.NS(e)); 
+					LogData("Error", EngineHelpers.MessageOf(e)); 
 				} catch(System.Exception) {}
 			}
 		}		
@@ -112,15 +112,15 @@ namespace MelmeTro.QbippOps
 		public void FireTransfer(int arg0, long arg1, int arg2, byte[] arg3){}
 
 		public void LogData(string extradata, string data) {
-			if(!EngineHelpers.NU(x.GetInput("logfile"))) {
+			if(!EngineHelpers.IsEmpty(x.GetInput("logfile"))) {
 				LogData(x, data, x.GetInput("logfile"));
 				EngineHelpers.x(x, extradata, x.GetInput("logfile"));
 			}
 		}
 		public void LogData(RSBContext ctx, string logstring, string logfile) {
-			if(!EngineHelpers.NU(logfile)) {
+			if(!EngineHelpers.IsEmpty(logfile)) {
 				String verbosity = ctx.GetInput("verbosity");
-				if(EngineHelpers.NU(verbosity)) {
+				if(EngineHelpers.IsEmpty(verbosity)) {
 					// When no verbosity is given, log lines are written with level 2.
 					verbosity = "2";
 				}

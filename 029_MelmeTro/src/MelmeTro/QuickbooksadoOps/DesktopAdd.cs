@@ -77,7 +77,7 @@ namespace MelmeTro.QuickbooksadoOps
 				for (int i = 0; i < results.x(); i++)
 				{
 					rqo40A.Eq column = (rqo40A.Eq) results.T(i);
-					if (rqo40A.EngineHelpers.v(column.E("islist"), false))
+					if (rqo40A.EngineHelpers.ToBool(column.E("islist"), false))
                     {
 						colList.Add(column.E("columnname").ToLower());
                     }

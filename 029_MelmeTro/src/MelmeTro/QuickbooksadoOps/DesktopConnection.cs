@@ -13,52 +13,52 @@ namespace MelmeTro.QuickbooksadoOps
             rqo40A.Eq connection = m.r("_connection");
 
             String schema = connection.E("schema");
-            if (!(rqo40A.EngineHelpers.NU(connection.E("url")) || rqo40A.EngineHelpers.NU(connection.E("companyfile"))))
+            if (!(rqo40A.EngineHelpers.IsEmpty(connection.E("url")) || rqo40A.EngineHelpers.IsEmpty(connection.E("companyfile"))))
             {
                 throw new rqo40A.EngineException("You may specify only a URL or a company file. If you are using the RemoteConnector, the Company File parameter will be ignored. Set the company file in the Remote Connector.");
             }
 
             String conn = "";
 
-            if (rqo40A.EngineHelpers.NU(connection.E("url")) && !rqo40A.EngineHelpers.NU(connection.E("autostartremoteconnector")) &&
+            if (rqo40A.EngineHelpers.IsEmpty(connection.E("url")) && !rqo40A.EngineHelpers.IsEmpty(connection.E("autostartremoteconnector")) &&
                 connection.E("autostartremoteconnector").ToLower().Equals("true"))
             {
                 conn += setRCDataFile(connection);
             }
             else
             {
-                if (!rqo40A.EngineHelpers.NU(connection.E("url"))) { conn += "URL=\"" + connection.E("url") + "\" "; }
-                if (!rqo40A.EngineHelpers.NU(connection.E("user"))) { conn += "User=\"" + connection.E("user") + "\" "; }
-                if (!rqo40A.EngineHelpers.NU(connection.E("password"))) { conn += "Password=\"" + connection.E("password") + "\" "; }
+                if (!rqo40A.EngineHelpers.IsEmpty(connection.E("url"))) { conn += "URL=\"" + connection.E("url") + "\" "; }
+                if (!rqo40A.EngineHelpers.IsEmpty(connection.E("user"))) { conn += "User=\"" + connection.E("user") + "\" "; }
+                if (!rqo40A.EngineHelpers.IsEmpty(connection.E("password"))) { conn += "Password=\"" + connection.E("password") + "\" "; }
 
-                if (!rqo40A.EngineHelpers.NU(connection.E("applicationname"))) { conn += "ApplicationName=\"" + connection.E("applicationname") + "\" "; }
-                if (!rqo40A.EngineHelpers.NU(connection.E("companyfile"))) { conn += "CompanyFile=\"" + connection.E("companyfile") + "\" "; }
+                if (!rqo40A.EngineHelpers.IsEmpty(connection.E("applicationname"))) { conn += "ApplicationName=\"" + connection.E("applicationname") + "\" "; }
+                if (!rqo40A.EngineHelpers.IsEmpty(connection.E("companyfile"))) { conn += "CompanyFile=\"" + connection.E("companyfile") + "\" "; }
             }
 
-            if (rqo40A.EngineHelpers.NU(connection.E("url")) && rqo40A.EngineHelpers.NU(connection.E("companyfile"))
-                && !(rqo40A.EngineHelpers.NU(connection.E("oauthclientid")) && rqo40A.EngineHelpers.NU(connection.E("oauthclientsecret"))
-                && rqo40A.EngineHelpers.NU(connection.E("oauthaccesstoken")) && rqo40A.EngineHelpers.NU(connection.E("oauthaccesstokensecret"))
-                && rqo40A.EngineHelpers.NU(connection.E("companyid"))))
+            if (rqo40A.EngineHelpers.IsEmpty(connection.E("url")) && rqo40A.EngineHelpers.IsEmpty(connection.E("companyfile"))
+                && !(rqo40A.EngineHelpers.IsEmpty(connection.E("oauthclientid")) && rqo40A.EngineHelpers.IsEmpty(connection.E("oauthclientsecret"))
+                && rqo40A.EngineHelpers.IsEmpty(connection.E("oauthaccesstoken")) && rqo40A.EngineHelpers.IsEmpty(connection.E("oauthaccesstokensecret"))
+                && rqo40A.EngineHelpers.IsEmpty(connection.E("companyid"))))
             {
                 throw new rqo40A.EngineException("Please set the Schema connection property to Online to make a connection to QuickBooks Online Edition.");
             }
-            if (!rqo40A.EngineHelpers.NU(connection.E("timeout"))) { conn += "Timeout=\"" + connection.E("timeout") + "\" "; }
-            if (!rqo40A.EngineHelpers.NU(connection.E("delayafterclose"))) { conn += "DelayAfterClose=\"" + connection.E("delayafterclose") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("timeout"))) { conn += "Timeout=\"" + connection.E("timeout") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("delayafterclose"))) { conn += "DelayAfterClose=\"" + connection.E("delayafterclose") + "\" "; }
 
-            if (!rqo40A.EngineHelpers.NU(connection.E("firewallhost"))) { conn += "FirewallHost=\"" + connection.E("firewallhost") + "\" "; }
-            if (!rqo40A.EngineHelpers.NU(connection.E("firewallpassword"))) { conn += "FirewallPassword=\"" + connection.E("firewallpassword") + "\" "; }
-            if (!rqo40A.EngineHelpers.NU(connection.E("firewallport"))) { conn += "FirewallPort=\"" + connection.E("firewallport") + "\" ";  }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("firewallhost"))) { conn += "FirewallHost=\"" + connection.E("firewallhost") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("firewallpassword"))) { conn += "FirewallPassword=\"" + connection.E("firewallpassword") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("firewallport"))) { conn += "FirewallPort=\"" + connection.E("firewallport") + "\" ";  }
 
-            if (!rqo40A.EngineHelpers.NU(connection.E("firewalltype")))
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("firewalltype")))
             {
                 String firewallType = connection.E("firewalltype").ToUpper();
                 if (firewallType.Equals("TUNNEL")) { conn += "FirewallType=\"1\" "; }
                 else if (firewallType.Equals("SOCKS4")) { conn += "FirewallType=\"2\" "; }
                 else if (firewallType.Equals("SOCKS5")) { conn += "FirewallType=\"3\" "; }                
             }
-            if (!rqo40A.EngineHelpers.NU(connection.E("firewalluser"))) { conn += "FirewallUser=\"" + connection.E("firewalluser") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("firewalluser"))) { conn += "FirewallUser=\"" + connection.E("firewalluser") + "\" "; }
             
-            if (!rqo40A.EngineHelpers.NU(connection.E("proxyauthorization")))
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("proxyauthorization")))
             {
                 String proxyAuth = connection.E("proxyauthorization").ToUpper();
                 if (proxyAuth.Equals("BASIC")) { conn += "ProxyAuthorization=\"0\" "; }
@@ -66,9 +66,9 @@ namespace MelmeTro.QuickbooksadoOps
                 else if (proxyAuth.Equals("NONE")) { conn += "ProxyAuthorization=\"3\" "; }
                 else if (proxyAuth.Equals("NTLM")) { conn += "ProxyAuthorization=\"4\" "; }
             }
-            if (!rqo40A.EngineHelpers.NU(connection.E("proxypassword"))) { conn += "ProxyPassword=\"" + connection.E("proxypassword") + "\" "; }
-            if (!rqo40A.EngineHelpers.NU(connection.E("proxyport"))) { conn += "ProxyPort=\"" + connection.E("proxyport") + "\" "; }
-            if (!rqo40A.EngineHelpers.NU(connection.E("proxyssl"))) 
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("proxypassword"))) { conn += "ProxyPassword=\"" + connection.E("proxypassword") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("proxyport"))) { conn += "ProxyPort=\"" + connection.E("proxyport") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("proxyssl"))) 
             {
                 String proxySSL = connection.E("proxyssl").ToUpper();
                 if (proxySSL.Equals("AUTO")) { conn += "ProxySSL=\"0\" ";  }
@@ -76,65 +76,65 @@ namespace MelmeTro.QuickbooksadoOps
                 else if (proxySSL.Equals("NEVER")) { conn += "ProxySSL=\"2\" "; }
                 else if (proxySSL.Equals("TUNNEL")) { conn += "ProxySSL=\"3\" "; }
             }
-            if (!rqo40A.EngineHelpers.NU(connection.E("proxyserver"))) { conn += "ProxyServer=\"" + connection.E("proxyserver") + "\" "; }
-            if (!rqo40A.EngineHelpers.NU(connection.E("proxyuser"))) { conn += "ProxyUser=\"" + connection.E("proxyuser") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("proxyserver"))) { conn += "ProxyServer=\"" + connection.E("proxyserver") + "\" "; }
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("proxyuser"))) { conn += "ProxyUser=\"" + connection.E("proxyuser") + "\" "; }
 			
 			item.SetAttr("conn", conn);
 			
-            if (!rqo40A.EngineHelpers.NU(connection.E("sslacceptservercert")))
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("sslacceptservercert")))
             {
 				item.SetAttr("SSLServerCert", connection.E("sslacceptservercert"));
             }
 			
 			//Set the input page size for large result sets. 
 			String pageSize = "500";
-            if (!rqo40A.EngineHelpers.NU(connection.E("pagesize")))
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("pagesize")))
             {
 				pageSize = connection.E("pagesize");
             }
 			item.SetAttr("pagesize", pageSize);
 
 			int verbosity = 1;
-			if (!rqo40A.EngineHelpers.NU(connection.E("verbosity")))
+			if (!rqo40A.EngineHelpers.IsEmpty(connection.E("verbosity")))
 			{
 				verbosity = rqo40A.EngineHelpers.p(connection.E("verbosity"));
 			}
 			item.SetAttr("Verbosity", verbosity + "");
 
-			if (!rqo40A.EngineHelpers.NU(connection.E("logfile")) && verbosity > 1)
+			if (!rqo40A.EngineHelpers.IsEmpty(connection.E("logfile")) && verbosity > 1)
 			{
 				item.SetAttr("Logfile", connection.E("logfile"));
 			}
 
-			if (!rqo40A.EngineHelpers.NU(connection.E("Timeout"))) 
+			if (!rqo40A.EngineHelpers.IsEmpty(connection.E("Timeout"))) 
 			{
 				item.SetAttr("timeout", connection.E("Timeout"));
 			}
 
             // Note: The simple case of setting this on a connection level exists. This seems more safe. 
-            if (!rqo40A.EngineHelpers.NU(connection.E("IncludeLineItems")))
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("IncludeLineItems")))
             {
                 // if the query is being driven by an id grab, this can't be overriden
-                if (rqo40A.EngineHelpers.NU(item.GetAttr("includelineitems")) && rqo40A.EngineHelpers.NU(item.GetAttr("id")))
+                if (rqo40A.EngineHelpers.IsEmpty(item.GetAttr("includelineitems")) && rqo40A.EngineHelpers.IsEmpty(item.GetAttr("id")))
                 {
                     item.SetAttr("includelineitems", connection.E("IncludeLineItems").ToLower());
                 }
             }
 
-            if (!rqo40A.EngineHelpers.NU(connection.E("IncludeLinkedTxns")))
+            if (!rqo40A.EngineHelpers.IsEmpty(connection.E("IncludeLinkedTxns")))
             {
                 // if the query is being driven by an id grab, this can't be overriden
-                if (rqo40A.EngineHelpers.NU(item.GetAttr("includelinkedtxns")) && rqo40A.EngineHelpers.NU(item.GetAttr("id")))
+                if (rqo40A.EngineHelpers.IsEmpty(item.GetAttr("includelinkedtxns")) && rqo40A.EngineHelpers.IsEmpty(item.GetAttr("id")))
                 {
                     item.SetAttr("includelinkedtxns", connection.E("IncludeLinkedTxns").ToLower());
                 }
             }
 
-			if (!rqo40A.EngineHelpers.NU(connection.E("WriteToFile"))) 
+			if (!rqo40A.EngineHelpers.IsEmpty(connection.E("WriteToFile"))) 
 			{
 				item.SetAttr("writetofile", connection.E("WriteToFile"));
 			}
-			if (!rqo40A.EngineHelpers.NU(connection.E("RecordToFile"))) 
+			if (!rqo40A.EngineHelpers.IsEmpty(connection.E("RecordToFile"))) 
 			{
 				item.SetAttr("recordtofile", connection.E("RecordToFile"));
 			}
@@ -146,9 +146,9 @@ namespace MelmeTro.QuickbooksadoOps
 			rqo40A.Eq connection = m.r("_connection");	
 
 			String qbXMLVersion = connection.E("");
-			if (rqo40A.EngineHelpers.NU(qbXMLVersion) || qbXMLVersion.ToUpper().Equals("QBDEFAULT"))
+			if (rqo40A.EngineHelpers.IsEmpty(qbXMLVersion) || qbXMLVersion.ToUpper().Equals("QBDEFAULT"))
 			{
-				if (rqo40A.EngineHelpers.NU(connection.E("")))
+				if (rqo40A.EngineHelpers.IsEmpty(connection.E("")))
 				{
 					DesktopExtraActions ext = new DesktopExtraActions();
 					connection.gu("_temp_qbxmlversion", ext.GetLatestQBXMLVersion(ctx, item));
@@ -175,7 +175,7 @@ namespace MelmeTro.QuickbooksadoOps
 			for (int i = 0; i < DesktopCore.PSEUDO_COLUMNS.Length; i++)
 			{
 				String temp = DesktopCore.PSEUDO_COLUMNS[i];
-				if (!rqo40A.EngineHelpers.NU(ctx.GetInput(temp))) 
+				if (!rqo40A.EngineHelpers.IsEmpty(ctx.GetInput(temp))) 
 				{
 					pseudoColumns.SetAttr(temp, ctx.GetInput(temp));
 				}

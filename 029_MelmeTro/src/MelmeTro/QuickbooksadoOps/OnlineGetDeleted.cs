@@ -51,7 +51,7 @@ namespace MelmeTro.QuickbooksadoOps
       string location = conn.E("location");
 
       string table = ctx.GetInput("table");
-      if (EngineHelpers.NU(table))
+      if (EngineHelpers.IsEmpty(table))
       {
         throw new EngineException("The table must be specified to perform the get.");
       }
@@ -306,7 +306,7 @@ namespace MelmeTro.QuickbooksadoOps
         command = "qbSearchDeletedTransactions";
       }
 
-      if (EngineHelpers.NU(command))
+      if (EngineHelpers.IsEmpty(command))
       {
         throw new EngineException("The table may not get deleted items.");
       }
@@ -339,7 +339,7 @@ namespace MelmeTro.QuickbooksadoOps
         // stays empty and the cache and index steps run with an empty id.
         if (command.Equals("qbSearchDeletedEntities"))
         {
-          if (!EngineHelpers.NU(item.GetAttr("qb:listid")))
+          if (!EngineHelpers.IsEmpty(item.GetAttr("qb:listid")))
           {
             id = item.GetAttr("qb:listid");
             ctx.SetOutput("id", id);
@@ -347,7 +347,7 @@ namespace MelmeTro.QuickbooksadoOps
         }
         else if (command.Equals("qbSearchDeletedTransactions"))
         {
-          if (!EngineHelpers.NU(item.GetAttr("qb:txnid")))
+          if (!EngineHelpers.IsEmpty(item.GetAttr("qb:txnid")))
           {
             id = item.GetAttr("qb:txnid");
             ctx.SetOutput("id", id);

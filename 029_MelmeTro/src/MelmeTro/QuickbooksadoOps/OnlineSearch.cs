@@ -36,11 +36,11 @@ namespace MelmeTro.QuickbooksadoOps
 
 				// Without includelineitems, a * select on a transaction or entity keeps only the
 				// header columns.
-				if (selectCols.Equals("*") && (!EngineHelpers.v(conn.E("includelineitems"), false) && (objectType.Equals("IPPTransaction") || objectType.Equals("IPPEntity"))))
+				if (selectCols.Equals("*") && (!EngineHelpers.ToBool(conn.E("includelineitems"), false) && (objectType.Equals("IPPTransaction") || objectType.Equals("IPPEntity"))))
 				{
 					selectCols = "*";
 				}
-				else if (selectCols.Equals("*") && (!EngineHelpers.NU(ctx.GetInput("childtables")) || objectType.Equals("IPPLineItem")))
+				else if (selectCols.Equals("*") && (!EngineHelpers.IsEmpty(ctx.GetInput("childtables")) || objectType.Equals("IPPLineItem")))
 				{
 					// return all columns if specifying either the line items or an object from other code
 					selectCols = "*,Line.*";
@@ -56,7 +56,7 @@ namespace MelmeTro.QuickbooksadoOps
 				// determine if the item is a get operation (we are looking for id or objectname
 				entityType = "qbippGetObject";
 
-				if (!EngineHelpers.NU(_ctx.GetInput("id")))
+				if (!EngineHelpers.IsEmpty(_ctx.GetInput("id")))
 				{
 					if (objectType.Equals("IPPTransaction"))
 					{
@@ -67,7 +67,7 @@ namespace MelmeTro.QuickbooksadoOps
 						_input.SetAttr("objectid", _ctx.GetInput("id"));
 					}
 				}
-				else if (!EngineHelpers.NU(_ctx.GetInput(objectName + "Id")))
+				else if (!EngineHelpers.IsEmpty(_ctx.GetInput(objectName + "Id")))
 				{
 					string rid = _ctx.GetInput(objectName + "Id");
 					if ("IPPEntity".Equals(_ctx.GetInput("parenttype")))
@@ -80,7 +80,7 @@ namespace MelmeTro.QuickbooksadoOps
 					}
 					if (objectType.Equals("IPPLineItem"))
 					{
-						if (!EngineHelpers.NU(_ctx.GetInput("LineId")))
+						if (!EngineHelpers.IsEmpty(_ctx.GetInput("LineId")))
 						{
 							// Line items are addressed as parent id and line id joined by a pipe,
 							// e.g. 145|2.
@@ -99,21 +99,21 @@ namespace MelmeTro.QuickbooksadoOps
 			}
 
 			// An unsupported object type leaves entityType empty.
-			if (EngineHelpers.NU(entityType))
+			if (EngineHelpers.IsEmpty(entityType))
 			{
 				throw new EngineException("The object type must be KnownList, KnownTransaction, LineItem, List, or Transaction.");
 			}
 
 
 			int limit = 0;
-			if (!EngineHelpers.NU(odata.E("limit")))
+			if (!EngineHelpers.IsEmpty(odata.E("limit")))
 			{
 				limit = EngineHelpers.p(odata.E("limit"));
 			}
 
 			string QBOWhere = odata.E("QBOWhere");
 			string QBOSelect = odata.E("QBOSelect");
-			if (EngineHelpers.NU(QBOSelect))
+			if (EngineHelpers.IsEmpty(QBOSelect))
 			{
 				QBOSelect = "*";
 			}
@@ -123,7 +123,7 @@ namespace MelmeTro.QuickbooksadoOps
 			// STARTPOSITION is one-based, so an offset below 1 is raised to 1.
 			int offset = 1;
 			int requestedsize = limit;
-			if (!EngineHelpers.NU(odata.E("offset")))
+			if (!EngineHelpers.IsEmpty(odata.E("offset")))
 			{
 				offset = EngineHelpers.p(odata.E("offset"));
 				if (offset < 1) offset = 1;
@@ -140,7 +140,7 @@ namespace MelmeTro.QuickbooksadoOps
 			}
 
 			// allow for next command
-			if (!EngineHelpers.NU(_ctx.GetInput("rows@next")))
+			if (!EngineHelpers.IsEmpty(_ctx.GetInput("rows@next")))
 			{
 				// A rows@next continuation replaces the offset but leaves limit as it was already
 				// worked out.
@@ -148,7 +148,7 @@ namespace MelmeTro.QuickbooksadoOps
 			}
 
 			int chunkSize = MAX_RESULTS;
-			if (!EngineHelpers.NU(conn.E("pagesize")))
+			if (!EngineHelpers.IsEmpty(conn.E("pagesize")))
 			{
 				int ps = EngineHelpers.p(conn.E("pagesize"));
 				if (ps > 0 && ps < MAX_RESULTS)
@@ -159,11 +159,11 @@ namespace MelmeTro.QuickbooksadoOps
 			// Pages never go past MAX_RESULTS; a smaller positive pagesize is used instead, and a
 			// smaller requested limit shrinks the page further.
 			if (chunkSize > requestedsize && requestedsize > 0) chunkSize = requestedsize; // no need to pull more out than we need
-			if (!EngineHelpers.NU(QBOWhere))
+			if (!EngineHelpers.IsEmpty(QBOWhere))
 			{
 				QBOQuery += " WHERE " + QBOWhere;
 			}
-			if (!EngineHelpers.NU(QBOOrderBy))
+			if (!EngineHelpers.IsEmpty(QBOOrderBy))
 			{
 				QBOQuery += " ORDERBY " + QBOOrderBy;
 			}
@@ -184,7 +184,7 @@ namespace MelmeTro.QuickbooksadoOps
 
 			// The line key is turned into the prefixed, lower-case attribute name that PushIPP
 			// reads.
-			if (!EngineHelpers.NU(_lineKey))
+			if (!EngineHelpers.IsEmpty(_lineKey))
 			{
 				_lineKey = "qb:" + _lineKey.ToLower();
 			}

@@ -20,7 +20,7 @@ namespace MelmeTro.QuickbooksadoOps
             string access_secret = OnlineConnection.GetOAuthSecret(ctx);
 
             // verify that the companyid is set
-            if (EngineHelpers.NU(connItem.GetAttr("companyid")))
+            if (EngineHelpers.IsEmpty(connItem.GetAttr("companyid")))
             {
                 throw new EngineException("The company Id must be specified in the connection.");
             }

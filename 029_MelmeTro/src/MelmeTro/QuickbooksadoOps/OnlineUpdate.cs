@@ -29,7 +29,7 @@ namespace MelmeTro.QuickbooksadoOps
         string uid = _ctx.GetInput("id");
         // A line item update takes its id from the parent id and line id joined by a pipe, e.g.
         // 145|2; otherwise the plain id input is used.
-        if (!EngineHelpers.NU(_ctx.GetInput("lineid")) && !EngineHelpers.NU(_ctx.GetInput(objectName + "id")) && objectType.Equals("IPPLineItem"))
+        if (!EngineHelpers.IsEmpty(_ctx.GetInput("lineid")) && !EngineHelpers.IsEmpty(_ctx.GetInput(objectName + "id")) && objectType.Equals("IPPLineItem"))
         {
           uid = _ctx.GetInput(objectName + "id") + "|" + _ctx.GetInput("lineid");
         }
@@ -42,7 +42,7 @@ namespace MelmeTro.QuickbooksadoOps
         _input.SetAttr("includecolumns", incols);
       }
 
-      if (EngineHelpers.NU(entityType))
+      if (EngineHelpers.IsEmpty(entityType))
       {
         throw new EngineException("The object type must be IPPTransaction, IPPEntity, or IPPLineItem.");
       }
@@ -51,17 +51,17 @@ namespace MelmeTro.QuickbooksadoOps
 
       ctx.Call(entityType, _input, this);
 
-      if (!EngineHelpers.NU(_lineKey))
+      if (!EngineHelpers.IsEmpty(_lineKey))
       {
         string lineId = ctx.GetInput("LineId");
-        if (EngineHelpers.NU(lineId)) lineId = ctx.GetInput("lineid");
+        if (EngineHelpers.IsEmpty(lineId)) lineId = ctx.GetInput("lineid");
         _lineKey = "qb:" + _lineKey.ToLower();
 
         // strip out the line item results that aren't the line qb:txnlineid
         for (int rr = 0; rr < results.x(); rr++)
         {
           Eq item = (Eq)results.T(rr);
-          if (!EngineHelpers.NU(item.E(_lineKey)))
+          if (!EngineHelpers.IsEmpty(item.E(_lineKey)))
           {
             if (item.E(_lineKey).Equals(lineId))
             {
