@@ -144,17 +144,17 @@ namespace rqo40A {
 
 			TextBuffer sql = new TextBuffer();
 			String prefix = connection.NH();
-			sql.gH("SELECT * FROM ").gH(connection.q(table.N())).gH(" WHERE ");
+			sql.Append("SELECT * FROM ").Append(connection.q(table.N())).Append(" WHERE ");
 
 			int number = 1;
 			for (int index = 0; index < columns.T(); index++) {
-				if (index > 0) { sql.gH(" AND "); }
+				if (index > 0) { sql.Append(" AND "); }
 				int column = columns.x(index);
 				String name = ColumnSchema.ColumnName(record,column);
-				sql.gH(connection.q(name)).gH("=").gH(prefix + "p" + number++);
+				sql.Append(connection.q(name)).Append("=").Append(prefix + "p" + number++);
 			}
 
-			return sql.U();
+			return sql.GetText();
 		}
 
 		/// <summary>

@@ -151,23 +151,23 @@ namespace rqo40A
 				{
 					wT name = (wT)keys.gY();
 					wT value = (wT)dgs.x((object)name);
-					headers.gH(name);
-					headers.gH(": ");
+					headers.Append(name);
+					headers.Append(": ");
 					if (EngineHelpers.IsEmpty(value))
 					{
 						// A header with an empty value is sent as two literal quote characters, so
 						// the header line itself is kept.
-						headers.gH("\"\"");
+						headers.Append("\"\"");
 					}
 					else
 					{
-						headers.gH(value);
+						headers.Append(value);
 					}
-					headers.gH("\r\n");
+					headers.Append("\r\n");
 				}
 				// Each header line is written with a trailing "\r\n", and the last one is cut off.
 				// For example, "A: 1\r\nB: 2\r\n" is passed on as "A: 1\r\nB: 2".
-				http.v(headers.U().Substring(0, headers.x() - 2));
+				http.v(headers.GetText().Substring(0, headers.x() - 2));
 			}
 			if (!EngineHelpers.IsEmpty(this.p))
 			{
@@ -591,29 +591,29 @@ namespace rqo40A
 		{
 			int code = 999;
 			TextBuffer text = new TextBuffer();
-			text.gH("HTTP/");
-			text.gH(httpVersion);
-			text.gH(" ");
+			text.Append("HTTP/");
+			text.Append(httpVersion);
+			text.Append(" ");
 			code = statusCode;
 			text.gH(code);
-			text.gH(" ");
-			text.gH(statusText);
-			wT result = text.U();
+			text.Append(" ");
+			text.Append(statusText);
+			wT result = text.GetText();
 			return result;
 		}
 		public override wT wI()
 		{
 			int code = 999;
 			TextBuffer text = new TextBuffer();
-			text.gH("HTTP/");
-			text.gH(httpVersion);
-			text.gH(" ");
+			text.Append("HTTP/");
+			text.Append(httpVersion);
+			text.Append(" ");
 			code = statusCode;
 			text.gH(code);
-			text.gH(" ");
-			text.gH(statusText);
+			text.Append(" ");
+			text.Append(statusText);
 
-			wT result = text.U();
+			wT result = text.GetText();
 			return result;
 		}
 		public override int wK()
@@ -689,13 +689,13 @@ namespace rqo40A
 				{
 					this.NewBoundary();
 				}
-				result.gH(header);
-				result.gH(EngineHelpers.NH((wT)fields.x((object)name)));
+				result.Append(header);
+				result.Append(EngineHelpers.NH((wT)fields.x((object)name)));
 				result.gH('\n');
-				result.gH(EngineHelpers.NE(dhl, this.NN));
+				result.Append(EngineHelpers.NE(dhl, this.NN));
 				result.gH('\n');
 			}
-			wT text = result.U();
+			wT text = result.GetText();
 			return text;
 		}
 		public override void gO(wT fieldName, wT fileName)

@@ -1794,7 +1794,7 @@ namespace rqo40A
 		public TypedList<MelmeTro.RSBItem> U(S tableType, string pattern, bool useRawItems, bool writeLog, bool includeHidden)
 		{
 			TextBuffer entry = new TextBuffer();
-			entry.gH("Executed table schema query: Table Pattern: [" + pattern + "], ");
+			entry.Append("Executed table schema query: Table Pattern: [" + pattern + "], ");
 			long start = wx.x();
 			bool hasPattern = !EngineHelpers.IsEmpty(pattern);
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
@@ -1948,18 +1948,18 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + EngineHelpers.MessageOf(ex));
+				entry.Append("Error: " + EngineHelpers.MessageOf(ex));
 				if (writeLog)
 				{
-					A(entry.U(), 1);
+					A(entry.GetText(), 1);
 				}
 				throw;
 			}
 			long end = wx.x();
-			entry.gH("Success: " + results.T() + " results (" + (end - start) + " ms)");
+			entry.Append("Success: " + results.T() + " results (" + (end - start) + " ms)");
 			if (writeLog)
 			{
-				A(entry.U(), 1);
+				A(entry.GetText(), 1);
 			}
 			return results;
 		}
@@ -2198,7 +2198,7 @@ namespace rqo40A
 		public TypedList<MelmeTro.RSBItem> p(string table, UE.ad kind)
 		{
 			TextBuffer entry = new TextBuffer();
-			entry.gH("Executed column schema query: [" + table + "]. ");
+			entry.Append("Executed column schema query: [" + table + "]. ");
 			long start = wx.x();
 			TypedList<MelmeTro.RSBItem> result = null;
 			try
@@ -2245,13 +2245,13 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + EngineHelpers.MessageOf(ex));
-				A(entry.U(), 1);
+				entry.Append("Error: " + EngineHelpers.MessageOf(ex));
+				A(entry.GetText(), 1);
 				throw;
 			}
 			long end = wx.x();
-			entry.gH("Success: " + result.T() + " results (" + (end - start) + " ms)");
-			A(entry.U(), 1);
+			entry.Append("Success: " + result.T() + " results (" + (end - start) + " ms)");
+			A(entry.GetText(), 1);
 			return result;
 		}
 
@@ -2384,7 +2384,7 @@ namespace rqo40A
 		private void RunDisconnectScript()
 		{
 			TextBuffer entry = new TextBuffer();
-			entry.gH("Executed sys_disconnect: ");
+			entry.Append("Executed sys_disconnect: ");
 			long start = wx.x();
 			string script = rqo40A.UD.Hp + "." + rqo40A.UD.MN;
 			EmbeddedScripts embedded = NT();
@@ -2397,14 +2397,14 @@ namespace rqo40A
 				}
 				catch (Exception ex)
 				{
-					entry.gH(" Error: " + EngineHelpers.MessageOf(ex));
-					A(entry.U(), 1);
+					entry.Append(" Error: " + EngineHelpers.MessageOf(ex));
+					A(entry.GetText(), 1);
 					return;
 				}
 			}
 			long end = wx.x();
-			entry.gH("Success: (" + (end - start) + " ms)");
-			A(entry.U(), 1);
+			entry.Append("Success: (" + (end - start) + " ms)");
+			A(entry.GetText(), 1);
 		}
 
 		private void CloseCacheConnection(MY cache)
@@ -2883,7 +2883,7 @@ namespace rqo40A
 			so = cursor.x;
 			te = so.uf;
 			TextBuffer entry = new TextBuffer();
-			entry.gH("Executed query [" + te.x().x() + "]. NextToken: [" + so.N + "]. ");
+			entry.Append("Executed query [" + te.x().x() + "]. NextToken: [" + so.N + "]. ");
 			long start = wx.x();
 			ObjectList results;
 			try
@@ -2902,13 +2902,13 @@ namespace rqo40A
 			}
 			catch (Exception ex)
 			{
-				entry.gH("Error: " + EngineHelpers.MessageOf(ex));
-				A(entry.U(), 1);
+				entry.Append("Error: " + EngineHelpers.MessageOf(ex));
+				A(entry.GetText(), 1);
 				throw;
 			}
 			long end = wx.x();
-			entry.gH("Success: (" + (end - start) + " ms)");
-			A(entry.U(), 1);
+			entry.Append("Success: (" + (end - start) + " ms)");
+			A(entry.GetText(), 1);
 			return Up.x(results);
 		}
 

@@ -3,25 +3,25 @@ using System.Text;
 
 namespace rqo40A
 {
-	/// <summary>Text built piece by piece: gH appends, U gives the whole.</summary>
+	/// <summary>Text built piece by piece: Append appends, GetText gives the whole.</summary>
 	public class TextBuffer
 	{
 		private readonly StringBuilder text = new StringBuilder();
 
-		public TextBuffer gH(string value)
+		public TextBuffer Append(string value)
 		{
 			text.Append(value);
 			return this;
 		}
 
-		public string U()
+		public string GetText()
 		{
 			return text.ToString();
 		}
 
 		public override string ToString()
 		{
-			return U();
+			return GetText();
 		}
 	}
 }

@@ -66,21 +66,21 @@ namespace MelmeTro.QbOps
 		{
 			TextBuffer xml = new TextBuffer();
 
-			xml.gH(
+			xml.Append(
 				"<rsb:info" +
 				"             desc='Adds a Credit card charge in QuickBooks.'>"
 				);
 
-			xml.gH("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,expenseitem'/>");
-			xml.gH(NS);
-			xml.gH(QBBasic);
-			xml.gH(InWriteToFile);
-			xml.gH(GetInCCChargeInfo());
-			xml.gH(OutCCChargeInfo);
+			xml.Append("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,expenseitem'/>");
+			xml.Append(NS);
+			xml.Append(QBBasic);
+			xml.Append(InWriteToFile);
+			xml.Append(GetInCCChargeInfo());
+			xml.Append(OutCCChargeInfo);
 
-			xml.gH("</rsb:info>");
+			xml.Append("</rsb:info>");
 
-			return(xml.U());
+			return(xml.GetText());
 
 		}
 

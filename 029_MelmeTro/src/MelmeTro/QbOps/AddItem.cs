@@ -56,26 +56,26 @@ namespace MelmeTro.QbOps
       TextBuffer ss = new TextBuffer();
 
       // Define resource
-      ss.gH("<rsb:info" +
+      ss.Append("<rsb:info" +
                           "                      desc='Adds an Item in QuickBooks.'>");
-      ss.gH(QBBase.NS);
-      ss.gH(QBBase.QBBasic);
-      ss.gH(QBBase.InWriteToFile);
-      ss.gH("<input name=name               desc='The name of the item.' required=true/>");
-      ss.gH("<input name=account            desc='Account name this item is associated with. " +
+      ss.Append(QBBase.NS);
+      ss.Append(QBBase.QBBasic);
+      ss.Append(QBBase.InWriteToFile);
+      ss.Append("<input name=name               desc='The name of the item.' required=true/>");
+      ss.Append("<input name=account            desc='Account name this item is associated with. " +
                                 "This must exist in QuickBooks (in Chart of Accounts).'/>");
-      ss.gH("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item" +
+      ss.Append("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item" +
         " will be an entity.' default='entity' values='entity,lineitem,salestaxitem'/>");
-      ss.gH(InItemInfo);
-      ss.gH("<input name=type               desc='Item type to add.' required='true' />");
-      ss.gH(string.Format("<input name=cogsaccount        desc='Cost of Goods Sold account for this item.' />"));
-      ss.gH(string.Format("<input name=assetaccount       desc='Inventory asset account for this item (if this is an inventory item).' />"));
-      ss.gH(QBBase.InCustomField);
+      ss.Append(InItemInfo);
+      ss.Append("<input name=type               desc='Item type to add.' required='true' />");
+      ss.Append(string.Format("<input name=cogsaccount        desc='Cost of Goods Sold account for this item.' />"));
+      ss.Append(string.Format("<input name=assetaccount       desc='Inventory asset account for this item (if this is an inventory item).' />"));
+      ss.Append(QBBase.InCustomField);
       // Output
-      ss.gH(OutItemInfo);
-      ss.gH("</rsb:info>");
+      ss.Append(OutItemInfo);
+      ss.Append("</rsb:info>");
 
-      return ss.U();
+      return ss.GetText();
     }
 
     #endregion

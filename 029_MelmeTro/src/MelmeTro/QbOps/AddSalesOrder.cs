@@ -18,20 +18,20 @@ namespace MelmeTro.QbOps {
 
     public String Info() {
             rqo40A.TextBuffer sb = new rqo40A.TextBuffer();
-            sb.gH("<rsb:info               desc='Adds a Sales Order in QuickBooks. Not supported when using QuickBooks Online Edition.'>");
-            sb.gH(NS);
-            sb.gH(QBBasic);
-            sb.gH(InWriteToFile);
-            sb.gH("<input name=customername  desc='Customer name this Sales Order is to be recorded under. Customer must exist in QuickBooks (in Customer list).' />");
-            sb.gH("<input name=customerid  desc='Customer id this Sales Order is to be recorded under. Customer must exist in QuickBooks (in Customer list).'/>");
-            sb.gH("<input name=referencenumber   desc='Reference number.'/>");
-            sb.gH("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,linkedtxn'/>");
-            sb.gH(GetInSalesOrderInfo());
-            sb.gH(InCustomField);
-            sb.gH(OutSalesOrderInfo);
-            sb.gH("</rsb:info>");
+            sb.Append("<rsb:info               desc='Adds a Sales Order in QuickBooks. Not supported when using QuickBooks Online Edition.'>");
+            sb.Append(NS);
+            sb.Append(QBBasic);
+            sb.Append(InWriteToFile);
+            sb.Append("<input name=customername  desc='Customer name this Sales Order is to be recorded under. Customer must exist in QuickBooks (in Customer list).' />");
+            sb.Append("<input name=customerid  desc='Customer id this Sales Order is to be recorded under. Customer must exist in QuickBooks (in Customer list).'/>");
+            sb.Append("<input name=referencenumber   desc='Reference number.'/>");
+            sb.Append("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,linkedtxn'/>");
+            sb.Append(GetInSalesOrderInfo());
+            sb.Append(InCustomField);
+            sb.Append(OutSalesOrderInfo);
+            sb.Append("</rsb:info>");
   
-            String strRet = sb.U();
+            String strRet = sb.GetText();
             return strRet;
         }
 

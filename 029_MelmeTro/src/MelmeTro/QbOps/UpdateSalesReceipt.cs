@@ -67,19 +67,19 @@ namespace MelmeTro.QbOps
         {
             TextBuffer SBOut = new TextBuffer();
 
-            SBOut.gH("<rsb:info                       desc='Updates a Sales Receipt in QuickBooks.'>");
-            SBOut.gH(NS);
-            SBOut.gH(QBBasic);
-            SBOut.gH("<input name=id              desc='The sales receipt ID. The sales receipt must exist in QuickBooks.' required=true/>");
-            SBOut.gH("<input name=customername    desc='New customer name this Sales Receipt is to be recorded under.'/>");
-            SBOut.gH("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem'/>");
-            SBOut.gH("<input name=deleteabsentlines     desc='A comma separated list of line item or other 1-n collections that individual line items should be deleted from if they are absent in the update. Valid entries include: SalesReceiptLineItems.' />");
-            SBOut.gH(GetInSalesReceiptInfo());
-            SBOut.gH(InCustomField);
-            SBOut.gH(OutSalesReceiptInfo);
-            SBOut.gH("</rsb:info>");
+            SBOut.Append("<rsb:info                       desc='Updates a Sales Receipt in QuickBooks.'>");
+            SBOut.Append(NS);
+            SBOut.Append(QBBasic);
+            SBOut.Append("<input name=id              desc='The sales receipt ID. The sales receipt must exist in QuickBooks.' required=true/>");
+            SBOut.Append("<input name=customername    desc='New customer name this Sales Receipt is to be recorded under.'/>");
+            SBOut.Append("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem'/>");
+            SBOut.Append("<input name=deleteabsentlines     desc='A comma separated list of line item or other 1-n collections that individual line items should be deleted from if they are absent in the update. Valid entries include: SalesReceiptLineItems.' />");
+            SBOut.Append(GetInSalesReceiptInfo());
+            SBOut.Append(InCustomField);
+            SBOut.Append(OutSalesReceiptInfo);
+            SBOut.Append("</rsb:info>");
 
-            return SBOut.U();
+            return SBOut.GetText();
         }
 
 

@@ -53,22 +53,22 @@ namespace MelmeTro.QbOps
         {
             TextBuffer SBOut = new TextBuffer();
 
-            SBOut.gH("<rsb:info                   desc='Updates a StatementCharge in QuickBooks.'>");
-            SBOut.gH(NS);
-            SBOut.gH(QBBasic);
-            SBOut.gH("<input name=id              desc='The StatementCharge ID. The StatementCharge must exist in QuickBooks StatementCharge list.' required=true/>");
+            SBOut.Append("<rsb:info                   desc='Updates a StatementCharge in QuickBooks.'>");
+            SBOut.Append(NS);
+            SBOut.Append(QBBasic);
+            SBOut.Append("<input name=id              desc='The StatementCharge ID. The StatementCharge must exist in QuickBooks StatementCharge list.' required=true/>");
             // Setting editsequence makes the update fail if the record was changed since that
             // value was read. Leaving it unset lets this update overwrite other edits.
-            SBOut.gH("<input name=editsequence    desc='Quickbooks assigned value used for versioning. If set, the request will only be accepted if the editsequence is current, preventing the op from overwriting data entered by another user since the editsequence was last obtained. If not set, changes entered here will overwrite any conflicting data.' required=false/>");
-            SBOut.gH("<input name=name            desc='The name of the StatementCharge.' />");
+            SBOut.Append("<input name=editsequence    desc='Quickbooks assigned value used for versioning. If set, the request will only be accepted if the editsequence is current, preventing the op from overwriting data entered by another user since the editsequence was last obtained. If not set, changes entered here will overwrite any conflicting data.' required=false/>");
+            SBOut.Append("<input name=name            desc='The name of the StatementCharge.' />");
 
-            SBOut.gH(InStatementChargeInfo());
-            SBOut.gH(InCustomField);
-            SBOut.gH(OutStatementChargeInfo);
+            SBOut.Append(InStatementChargeInfo());
+            SBOut.Append(InCustomField);
+            SBOut.Append(OutStatementChargeInfo);
 
-            SBOut.gH("</rsb:info>");
+            SBOut.Append("</rsb:info>");
 
-            return SBOut.U();
+            return SBOut.GetText();
         }
 
         private void performQBOperation(RSBContext ctx, EStatementCharge vc)

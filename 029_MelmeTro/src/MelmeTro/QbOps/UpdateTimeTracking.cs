@@ -74,24 +74,24 @@ namespace MelmeTro.QbOps
         public string Info()
         {
             TextBuffer SBOut = new TextBuffer();
-            SBOut.gH("<rsb:info                      desc='Updates a TimeTracking in QuickBooks.'>");
-            SBOut.gH(NS);
-            SBOut.gH(QBBasic);
+            SBOut.Append("<rsb:info                      desc='Updates a TimeTracking in QuickBooks.'>");
+            SBOut.Append(NS);
+            SBOut.Append(QBBasic);
 
-            SBOut.gH("<input name=id                 desc='The TimeTracking ID. The TimeTracking must exist in QuickBooks TimeTracking list.' required=true/>");
+            SBOut.Append("<input name=id                 desc='The TimeTracking ID. The TimeTracking must exist in QuickBooks TimeTracking list.' required=true/>");
             // Duration is given as hours:minutes, so two and a half hours is "2:30".
-            SBOut.gH("<input name='duration'         desc='The duration of time being tracked.Time is represented in hours followed by minutes, with the character \":\" (colon) separating them. For instance, two hours and thirty minutes is represented as \"2:30\".' />");
+            SBOut.Append("<input name='duration'         desc='The duration of time being tracked.Time is represented in hours followed by minutes, with the character \":\" (colon) separating them. For instance, two hours and thirty minutes is represented as \"2:30\".' />");
             // Dates use YYYY-MM-DD, so September 2, 2002 is 2002-09-02.
-            SBOut.gH("<input name='transactiondate'  desc='The date of the transaction. The standard formatting for dates is YYYY-MM-DD; i.e., September 2, 2002 is formatted as 2002-09-02. When getting the value of a date property, the date will always be in this format.' />");
+            SBOut.Append("<input name='transactiondate'  desc='The date of the transaction. The standard formatting for dates is YYYY-MM-DD; i.e., September 2, 2002 is formatted as 2002-09-02. When getting the value of a date property, the date will always be in this format.' />");
 
 
-            SBOut.gH(InTimeInfo);
-            SBOut.gH(InCustomField);
-            SBOut.gH(OutTimeInfo);
+            SBOut.Append(InTimeInfo);
+            SBOut.Append(InCustomField);
+            SBOut.Append(OutTimeInfo);
 
-            SBOut.gH("</rsb:info>");
+            SBOut.Append("</rsb:info>");
 
-            return SBOut.U();
+            return SBOut.GetText();
         }
 
         protected internal override int GetJobType()

@@ -73,18 +73,18 @@ namespace MelmeTro.QbOps
         {
             TextBuffer SBOut = new TextBuffer();
 
-            SBOut.gH("<rsb:info            desc='Updates a Vendor in QuickBooks.'>");
-            SBOut.gH(NS);
-            SBOut.gH(QBBasic);
-            SBOut.gH("<input name=id       desc='The vendor ID. The vendor must exist in QuickBooks Vendor list.' required=true/>");
-            SBOut.gH("<input name=name     desc='The name of the vendor.'/>");
-            SBOut.gH(InVendorInfo);
-            SBOut.gH(InCustomField);
-            SBOut.gH(OutVendorInfo);
-            SBOut.gH("</rsb:info>");
+            SBOut.Append("<rsb:info            desc='Updates a Vendor in QuickBooks.'>");
+            SBOut.Append(NS);
+            SBOut.Append(QBBasic);
+            SBOut.Append("<input name=id       desc='The vendor ID. The vendor must exist in QuickBooks Vendor list.' required=true/>");
+            SBOut.Append("<input name=name     desc='The name of the vendor.'/>");
+            SBOut.Append(InVendorInfo);
+            SBOut.Append(InCustomField);
+            SBOut.Append(OutVendorInfo);
+            SBOut.Append("</rsb:info>");
 
 
-            return SBOut.U();
+            return SBOut.GetText();
         }
 
         protected internal override int GetJobType()

@@ -67,30 +67,30 @@ namespace MelmeTro.QbOps
         {
             TextBuffer SBOut = new TextBuffer();
 
-            SBOut.gH("<rsb:info                   desc='Updates a VendorCredit in QuickBooks.'>");
-            SBOut.gH(NS);
-            SBOut.gH(QBBasic);
-            SBOut.gH("<input name=id              desc='The VendorCredit ID. The VendorCredit must exist in QuickBooks.' required=true/>");
-            SBOut.gH("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,expenseitem,linkedtxn'/>");
+            SBOut.Append("<rsb:info                   desc='Updates a VendorCredit in QuickBooks.'>");
+            SBOut.Append(NS);
+            SBOut.Append(QBBasic);
+            SBOut.Append("<input name=id              desc='The VendorCredit ID. The VendorCredit must exist in QuickBooks.' required=true/>");
+            SBOut.Append("<input name='outputitem'         desc='The type of item to output. Unless otherwise specified, each output item will be a transaction.' default='transaction' values='transaction,lineitem,expenseitem,linkedtxn'/>");
             // deleteabsentlines names the collections, VendorCreditLineItems and
             // VendorCreditExpenseItems, whose lines are deleted if they are left out of the
             // update.
-            SBOut.gH("<input name=deleteabsentlines     desc='A comma separated list of line item or other 1-n collections that individual line items should be deleted from if they are absent in the update. Valid entries include: VendorCreditLineItems, VendorCreditExpenseItems.' />");
+            SBOut.Append("<input name=deleteabsentlines     desc='A comma separated list of line item or other 1-n collections that individual line items should be deleted from if they are absent in the update. Valid entries include: VendorCreditLineItems, VendorCreditExpenseItems.' />");
 
-            SBOut.gH(GetInVendorCreditInfo());
-            SBOut.gH(InCustomField);
+            SBOut.Append(GetInVendorCreditInfo());
+            SBOut.Append(InCustomField);
             // The expense and item line descriptions follow the custom-field description, and the
             // outputs are listed after them in the same grouping.
-            SBOut.gH(GetInExpenseLineInfo());
-            SBOut.gH(GetInItemLineInfo());
+            SBOut.Append(GetInExpenseLineInfo());
+            SBOut.Append(GetInItemLineInfo());
 
-            SBOut.gH(OutVendorCreditInfo);
-            SBOut.gH(OutExpenseLineInfo);
-            SBOut.gH(OutItemLineInfo);
-            SBOut.gH(OutLinkedTxnInfo);
-            SBOut.gH("</rsb:info>");
+            SBOut.Append(OutVendorCreditInfo);
+            SBOut.Append(OutExpenseLineInfo);
+            SBOut.Append(OutItemLineInfo);
+            SBOut.Append(OutLinkedTxnInfo);
+            SBOut.Append("</rsb:info>");
 
-            return SBOut.U();
+            return SBOut.GetText();
         }
 
         protected internal override int GetJobType()

@@ -75,22 +75,22 @@ namespace MelmeTro.QbippOps {
 
 		public string Info() {
 			TextBuffer sb = new TextBuffer();
-			sb.gH("<rsb:info desc='Add the object to QuickBooks via Intuit Partner Platform.'>");
-			sb.gH(NS);
-			sb.gH(OAUTH_INPUTS);
-			sb.gH(IPP_INPUTS);
-			sb.gH(OTHER_COMMON_INPUTS);
-			sb.gH("<rsb:input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
-			sb.gH("<rsb:input  name=property#         desc='The name of the property to be added.' />");
-			sb.gH("<rsb:input  name=propertyvalue#    desc='The value of the property to be added.' />");
-			sb.gH("<rsb:input  name=propertytype#     desc='The type of the property to update.' values='string,date,datetime,double,integer,boolean,aggregate,guid,attr,reference' default='string'/>");
-			sb.gH("<rsb:input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
-			sb.gH(JN.a);
-			sb.gH(JN.o);
-			sb.gH(JN.v);
-			sb.gH("<output name='*' desc='*'/>");
-			sb.gH("</rsb:info>");
-			string r = sb.U();
+			sb.Append("<rsb:info desc='Add the object to QuickBooks via Intuit Partner Platform.'>");
+			sb.Append(NS);
+			sb.Append(OAUTH_INPUTS);
+			sb.Append(IPP_INPUTS);
+			sb.Append(OTHER_COMMON_INPUTS);
+			sb.Append("<rsb:input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
+			sb.Append("<rsb:input  name=property#         desc='The name of the property to be added.' />");
+			sb.Append("<rsb:input  name=propertyvalue#    desc='The value of the property to be added.' />");
+			sb.Append("<rsb:input  name=propertytype#     desc='The type of the property to update.' values='string,date,datetime,double,integer,boolean,aggregate,guid,attr,reference' default='string'/>");
+			sb.Append("<rsb:input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
+			sb.Append(JN.a);
+			sb.Append(JN.o);
+			sb.Append(JN.v);
+			sb.Append("<output name='*' desc='*'/>");
+			sb.Append("</rsb:info>");
+			string r = sb.GetText();
 			return r;
 		}
 

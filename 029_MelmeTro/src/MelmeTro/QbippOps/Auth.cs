@@ -8,20 +8,20 @@ namespace MelmeTro.QbippOps {
 	public class Auth:RSBOperation 	{
 		public string Info() {
 					TextBuffer sb = new TextBuffer();
-					sb.gH("<rsb:info desc='Authenticate to QuickBooks Intuit Partner Platform services. Gets the OAuth Token given a the oauth client id and oauth client secret.'>");
-					sb.gH("<input name='auth_url' desc='The authorization url. for the service.' default='https://appcenter.intuit.com/Connect/Begin'/>");					
-					sb.gH("<input name='verifier' desc='The verifier code. Only available for OAUTH v1.0.'/>");
-					sb.gH("<input name='token' desc='The request token. Only available for OAUTH v1.0.'/>");
-					sb.gH("<input name='secret_key' desc='The request token secret. Only available for OAUTH v1.0.'/>");
-					sb.gH("<input name='oauth_client_id' desc='The consumer key for your Intuit Partner Platform app.'/>");
-					sb.gH("<input name='oauth_client_secret' desc='The consumer secret key for your Intuit Partner Platform app.'/>");
-					sb.gH("<input name='authmode' desc='The mode to get auth request. If you choose the App mode, you do not need specify the verifier, token, secret_key both. It will launch your browser and auth your account. Only available for OAUTH v1.0.' values='App,Web' def='Web'/>");
-					sb.gH(JN.a);
-					sb.gH(JN.o);
-					sb.gH(JN.v);
-					sb.gH(JN.w);
-					sb.gH("</rsb:info>");
-					string r = sb.U();
+					sb.Append("<rsb:info desc='Authenticate to QuickBooks Intuit Partner Platform services. Gets the OAuth Token given a the oauth client id and oauth client secret.'>");
+					sb.Append("<input name='auth_url' desc='The authorization url. for the service.' default='https://appcenter.intuit.com/Connect/Begin'/>");					
+					sb.Append("<input name='verifier' desc='The verifier code. Only available for OAUTH v1.0.'/>");
+					sb.Append("<input name='token' desc='The request token. Only available for OAUTH v1.0.'/>");
+					sb.Append("<input name='secret_key' desc='The request token secret. Only available for OAUTH v1.0.'/>");
+					sb.Append("<input name='oauth_client_id' desc='The consumer key for your Intuit Partner Platform app.'/>");
+					sb.Append("<input name='oauth_client_secret' desc='The consumer secret key for your Intuit Partner Platform app.'/>");
+					sb.Append("<input name='authmode' desc='The mode to get auth request. If you choose the App mode, you do not need specify the verifier, token, secret_key both. It will launch your browser and auth your account. Only available for OAUTH v1.0.' values='App,Web' def='Web'/>");
+					sb.Append(JN.a);
+					sb.Append(JN.o);
+					sb.Append(JN.v);
+					sb.Append(JN.w);
+					sb.Append("</rsb:info>");
+					string r = sb.GetText();
 					return r;
 		}
 

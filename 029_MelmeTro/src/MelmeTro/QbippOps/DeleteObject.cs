@@ -114,20 +114,20 @@ namespace MelmeTro.QbippOps {
 
 		public string Info() {
 					TextBuffer sb = new TextBuffer();
-					sb.gH("<rsb:info desc='Update an existing object in QuickBooks via Intuit Partner Platform.'>");
-					sb.gH(NS);
-					sb.gH(OAUTH_INPUTS);
-					sb.gH(IPP_INPUTS);
-					sb.gH(OTHER_COMMON_INPUTS);
-					sb.gH("<input  name=id                desc='The id of the object using the format iddomain-id.' required=true");
-					sb.gH("<input  name=synctoken         desc='The id of the object using the format iddomain-id.' required=true");
-					sb.gH("<input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
-					sb.gH(JN.a);
-					sb.gH(JN.o);
-					sb.gH(JN.v);
-					sb.gH("<output name='*' desc='*'/>");
-					sb.gH("</rsb:info>");
-					string r = sb.U();
+					sb.Append("<rsb:info desc='Update an existing object in QuickBooks via Intuit Partner Platform.'>");
+					sb.Append(NS);
+					sb.Append(OAUTH_INPUTS);
+					sb.Append(IPP_INPUTS);
+					sb.Append(OTHER_COMMON_INPUTS);
+					sb.Append("<input  name=id                desc='The id of the object using the format iddomain-id.' required=true");
+					sb.Append("<input  name=synctoken         desc='The id of the object using the format iddomain-id.' required=true");
+					sb.Append("<input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
+					sb.Append(JN.a);
+					sb.Append(JN.o);
+					sb.Append(JN.v);
+					sb.Append("<output name='*' desc='*'/>");
+					sb.Append("</rsb:info>");
+					string r = sb.GetText();
 					return r;
 		}
 

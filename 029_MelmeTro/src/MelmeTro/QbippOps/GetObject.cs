@@ -70,24 +70,24 @@ namespace MelmeTro.QbippOps {
 
 		public string Info() {
 					TextBuffer sb = new TextBuffer();
-					sb.gH("<rsb:info desc='Performs retrieve operations against QuickBooks. May be used to retrieve a specific object or several objects based on filter inputs.'>");
-					sb.gH(NS);
-					sb.gH(OAUTH_INPUTS);
-					sb.gH(IPP_INPUTS);
-					sb.gH(IPP_SEARCH_INPUTS);
-					sb.gH(OTHER_COMMON_INPUTS);
-					sb.gH("<rsb:input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
-					sb.gH("<rsb:input  name=urlentity         desc='An alternative entity to use in the url if the entityname does not match the entity used in the url. For example, you use Terms in the url but the response entity is SalesTerms.'");
-					sb.gH("<rsb:input  name=queryobject       desc='The name of the query object if it does not match the entityname. For instance, TermsQuery is used to request SalesTerms entities.'");
-					sb.gH("<rsb:input  name=page              desc='The page number to begin returning results on.' />");
-					sb.gH("<rsb:input  name=sort              desc='How to sort the results. Only used for QuickBooks Online.' />");
-					sb.gH("<rsb:input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
-					sb.gH(JN.a);
-					sb.gH(JN.o);
-					sb.gH(JN.v);
-					sb.gH("<output name='*' desc='*'/>");
-					sb.gH("</rsb:info>");
-					string r = sb.U();
+					sb.Append("<rsb:info desc='Performs retrieve operations against QuickBooks. May be used to retrieve a specific object or several objects based on filter inputs.'>");
+					sb.Append(NS);
+					sb.Append(OAUTH_INPUTS);
+					sb.Append(IPP_INPUTS);
+					sb.Append(IPP_SEARCH_INPUTS);
+					sb.Append(OTHER_COMMON_INPUTS);
+					sb.Append("<rsb:input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
+					sb.Append("<rsb:input  name=urlentity         desc='An alternative entity to use in the url if the entityname does not match the entity used in the url. For example, you use Terms in the url but the response entity is SalesTerms.'");
+					sb.Append("<rsb:input  name=queryobject       desc='The name of the query object if it does not match the entityname. For instance, TermsQuery is used to request SalesTerms entities.'");
+					sb.Append("<rsb:input  name=page              desc='The page number to begin returning results on.' />");
+					sb.Append("<rsb:input  name=sort              desc='How to sort the results. Only used for QuickBooks Online.' />");
+					sb.Append("<rsb:input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
+					sb.Append(JN.a);
+					sb.Append(JN.o);
+					sb.Append(JN.v);
+					sb.Append("<output name='*' desc='*'/>");
+					sb.Append("</rsb:info>");
+					string r = sb.GetText();
 					return r;
 		}
 

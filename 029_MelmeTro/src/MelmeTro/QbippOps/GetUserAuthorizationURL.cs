@@ -7,19 +7,19 @@ namespace MelmeTro.QbippOps {
 	public class GetUserAuthorizationURL:RSBOperation 	{
 		public string Info() {
 					TextBuffer sb = new TextBuffer();
-					sb.gH("<rsb:info desc='Generate user authorization url. Only available for OAUTH v1.0.'>");
-					sb.gH(JN.a);
-					sb.gH(JN.o);
-					sb.gH(JN.v);
-					sb.gH(JN.w);
-					sb.gH("<input name='callbackurl' desc='For OAuth 1.0a compliance, The value you specify here will be used as the URL a user is redirected to should they approve your application's access to their account.' />");
-					sb.gH("<input name='oauth_client_id' desc='The consumer key for your twitter app.'/>");
-					sb.gH("<input name='oauth_client_secret' desc='The consumer secret key for your twitter app.'/>");
-					sb.gH("<output name='url' desc='The URL used to be user authorization.'/>");
-					sb.gH("<output name='token' desc='The request token.'/>");
-					sb.gH("<output name='secret_key' desc='The request token secret.'/>");
-					sb.gH("</rsb:info>");
-					string r = sb.U();
+					sb.Append("<rsb:info desc='Generate user authorization url. Only available for OAUTH v1.0.'>");
+					sb.Append(JN.a);
+					sb.Append(JN.o);
+					sb.Append(JN.v);
+					sb.Append(JN.w);
+					sb.Append("<input name='callbackurl' desc='For OAuth 1.0a compliance, The value you specify here will be used as the URL a user is redirected to should they approve your application's access to their account.' />");
+					sb.Append("<input name='oauth_client_id' desc='The consumer key for your twitter app.'/>");
+					sb.Append("<input name='oauth_client_secret' desc='The consumer secret key for your twitter app.'/>");
+					sb.Append("<output name='url' desc='The URL used to be user authorization.'/>");
+					sb.Append("<output name='token' desc='The request token.'/>");
+					sb.Append("<output name='secret_key' desc='The request token secret.'/>");
+					sb.Append("</rsb:info>");
+					string r = sb.GetText();
 					return r;
 		}
 

@@ -658,23 +658,23 @@ public class RenewAuthToken : Base, RSBOperation {
   public string Info() {
     TextBuffer sb = new TextBuffer();
 
-    sb.gH("<rsb:info desc='Renews an access token. This will effectively make a request to get a new access token which will replace one that will expire soon. The Access Token used in this request will stop working on a successful response.'>");
-    sb.gH(NS);
-    sb.gH(OAUTH_INPUTS);
-    sb.gH(IPP_INPUTS);
-    sb.gH(IPP_SEARCH_INPUTS);
-    sb.gH(Base.OTHER_COMMON_INPUTS);
+    sb.Append("<rsb:info desc='Renews an access token. This will effectively make a request to get a new access token which will replace one that will expire soon. The Access Token used in this request will stop working on a successful response.'>");
+    sb.Append(NS);
+    sb.Append(OAUTH_INPUTS);
+    sb.Append(IPP_INPUTS);
+    sb.Append(IPP_SEARCH_INPUTS);
+    sb.Append(Base.OTHER_COMMON_INPUTS);
 
-    sb.gH(JN.a);
-    sb.gH(JN.o);
-    sb.gH(JN.v);
+    sb.Append(JN.a);
+    sb.Append(JN.o);
+    sb.Append(JN.v);
 
-    sb.gH("<output name='oauthaccesstoken' desc='The new access token.'/>");
-    sb.gH("<output name='oauthaccesstokensecret' desc='The new access token secret.'/>");
-    sb.gH("<output name='expiresin' desc='When the new token expires.'/>");
+    sb.Append("<output name='oauthaccesstoken' desc='The new access token.'/>");
+    sb.Append("<output name='oauthaccesstokensecret' desc='The new access token secret.'/>");
+    sb.Append("<output name='expiresin' desc='When the new token expires.'/>");
 
-    sb.gH("</rsb:info>");
-    return sb.U();
+    sb.Append("</rsb:info>");
+    return sb.GetText();
   }
 }
 // ----------
@@ -767,29 +767,29 @@ public class UpdateObject : Base, RSBOperation {
   public string Info() {
     TextBuffer sb = new TextBuffer();
 
-    sb.gH("<rsb:info desc='Update an existing object in QuickBooks via Intuit Partner Platform.'>");
+    sb.Append("<rsb:info desc='Update an existing object in QuickBooks via Intuit Partner Platform.'>");
 
-    sb.gH(NS);
-    sb.gH(OAUTH_INPUTS);
-    sb.gH(IPP_INPUTS);
-    sb.gH(OTHER_COMMON_INPUTS);
+    sb.Append(NS);
+    sb.Append(OAUTH_INPUTS);
+    sb.Append(IPP_INPUTS);
+    sb.Append(OTHER_COMMON_INPUTS);
 
-    sb.gH("<input  name=urlentity         desc='An alternative entity to use in the url if the entityname does not match the entity used in the url. For example, you use Terms in the url but the response entity is SalesTerms.'");
-    sb.gH("<input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
-    sb.gH("<input  name=property#         desc='The name of the property to be added.' />");
-    sb.gH("<input  name=propertyvalue#    desc='The value of the property to be added.' />");
-    sb.gH("<input  name=propertytype#     desc='The type of the property to update.' values='string,date,datetime,double,integer,boolean,aggregate,guid,attr,reference' default='string'/>");
-    sb.gH("<input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
+    sb.Append("<input  name=urlentity         desc='An alternative entity to use in the url if the entityname does not match the entity used in the url. For example, you use Terms in the url but the response entity is SalesTerms.'");
+    sb.Append("<input  name=entityname        desc='The name of the object in QuickBooks. Casing does matter.' required=true");
+    sb.Append("<input  name=property#         desc='The name of the property to be added.' />");
+    sb.Append("<input  name=propertyvalue#    desc='The value of the property to be added.' />");
+    sb.Append("<input  name=propertytype#     desc='The type of the property to update.' values='string,date,datetime,double,integer,boolean,aggregate,guid,attr,reference' default='string'/>");
+    sb.Append("<input  name=pushonaggregate        desc='The name of an aggregate element to push on. Useful for making pushes at the pushing LineItem level.'/>");
 
-    sb.gH(JN.a);
-    sb.gH(JN.o);
-    sb.gH(JN.v);
+    sb.Append(JN.a);
+    sb.Append(JN.o);
+    sb.Append(JN.v);
 
-    sb.gH("<output name='*' desc='*'/>");
+    sb.Append("<output name='*' desc='*'/>");
 
-    sb.gH("</rsb:info>");
+    sb.Append("</rsb:info>");
 
-    return sb.U();
+    return sb.GetText();
   }
 
   internal protected override int GetJobType() {

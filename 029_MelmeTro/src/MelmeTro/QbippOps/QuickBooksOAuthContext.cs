@@ -50,9 +50,9 @@ namespace MelmeTro.QbippOps
 
 				TextBuffer parameterBuf = new TextBuffer();
 				foreach (DictionaryEntry parameter in parameters) {
-					parameterBuf.gH(parameter.Key.ToString() + "=");
-					parameterBuf.gH(parameter.Value.ToString());
-					parameterBuf.gH("&");
+					parameterBuf.Append(parameter.Key.ToString() + "=");
+					parameterBuf.Append(parameter.Value.ToString());
+					parameterBuf.Append("&");
 				}
 				// The trailing "&" is left off; for example "query=x&" becomes "query=x".
 				requestData = StringPieces.N(parameterBuf, 0, parameterBuf.x()-1);

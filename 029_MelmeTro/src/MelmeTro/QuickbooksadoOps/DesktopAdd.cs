@@ -165,16 +165,16 @@ namespace MelmeTro.QuickbooksadoOps
 		public String Info()
 		{
 			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
-			retVal.gH("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
-			retVal.gH("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");
-			retVal.gH("<input name='objecttype'      desc='The type of object. For instance, KnownTransaction, KnownList, LineItem, List, Transaction, OtherCollection.' value='KnownList, KnownTransaction, LineItem, List, Transaction, OtherCollection' required='true' />");
-			retVal.gH("<input name='conn'            desc='The connection property.' />");
-			retVal.gH("<input name='tablename'       desc='Optional input in case the table name is different from the entity name.' />");
-			retVal.gH("<input name='*'               desc='Inputs may vary for various operations.' />");
-			retVal.gH("<output name='id'             desc='Id of the returned entity.' />");
-			retVal.gH("<output name='*'              desc='Entities may be returned with many values.' />");
-			retVal.gH("</rsb:info>");
-			return retVal.U();
+			retVal.Append("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
+			retVal.Append("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");
+			retVal.Append("<input name='objecttype'      desc='The type of object. For instance, KnownTransaction, KnownList, LineItem, List, Transaction, OtherCollection.' value='KnownList, KnownTransaction, LineItem, List, Transaction, OtherCollection' required='true' />");
+			retVal.Append("<input name='conn'            desc='The connection property.' />");
+			retVal.Append("<input name='tablename'       desc='Optional input in case the table name is different from the entity name.' />");
+			retVal.Append("<input name='*'               desc='Inputs may vary for various operations.' />");
+			retVal.Append("<output name='id'             desc='Id of the returned entity.' />");
+			retVal.Append("<output name='*'              desc='Entities may be returned with many values.' />");
+			retVal.Append("</rsb:info>");
+			return retVal.GetText();
 		}
 		
 		public void FireItem(rsb.RSBItem item)

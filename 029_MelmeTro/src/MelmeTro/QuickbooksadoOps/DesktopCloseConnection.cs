@@ -35,10 +35,10 @@ namespace MelmeTro.QuickbooksadoOps
 		public String Info()
 		{
 			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
-			retVal.gH("<rsb:info                     desc='Close any open connections to QuickBooks as the ADO.NET connection is closed.'>");
-			retVal.gH("<output name='success'        desc='Whether the test was successful or not.' />");			
-			retVal.gH("</rsb:info>");
-			return retVal.U();
+			retVal.Append("<rsb:info                     desc='Close any open connections to QuickBooks as the ADO.NET connection is closed.'>");
+			retVal.Append("<output name='success'        desc='Whether the test was successful or not.' />");			
+			retVal.Append("</rsb:info>");
+			return retVal.GetText();
 		}		
 	}
 }

@@ -59,17 +59,17 @@ namespace MelmeTro.QuickbooksadoOps
 		{
 			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
 			
-			retVal.gH("<rsb:info                     desc='Deletes a single entity, transaction, or line item from QuickBooks.'>");
-			retVal.gH("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");
-			retVal.gH("<input name='id'              desc='The Id of the object if performing a get operation.' required='true' />");
-			retVal.gH("<input name='objecttype'      desc='The type of object. For instance, KnownTransaction, KnownList, LineItem, List, Transaction, or OtherCollection.' value='KnownList, KnownTransaction, LineItem, List, Transaction, OtherCollection' required='true' />");
-			retVal.gH("<input name='conn'            desc='The connection property.' />");
-			retVal.gH("<input name='*'               desc='Inputs may vary for various operations.' />");
+			retVal.Append("<rsb:info                     desc='Deletes a single entity, transaction, or line item from QuickBooks.'>");
+			retVal.Append("<input name='entityname'      desc='The name of the entity being searched for.' required='true' />");
+			retVal.Append("<input name='id'              desc='The Id of the object if performing a get operation.' required='true' />");
+			retVal.Append("<input name='objecttype'      desc='The type of object. For instance, KnownTransaction, KnownList, LineItem, List, Transaction, or OtherCollection.' value='KnownList, KnownTransaction, LineItem, List, Transaction, OtherCollection' required='true' />");
+			retVal.Append("<input name='conn'            desc='The connection property.' />");
+			retVal.Append("<input name='*'               desc='Inputs may vary for various operations.' />");
 
-			retVal.gH("<output name='id'             desc='Id of the returned entity.' />");
-			retVal.gH("<output name='*'              desc='Entities may be returned with many values.' />");
-			retVal.gH("</rsb:info>");
-			return retVal.U();
+			retVal.Append("<output name='id'             desc='Id of the returned entity.' />");
+			retVal.Append("<output name='*'              desc='Entities may be returned with many values.' />");
+			retVal.Append("</rsb:info>");
+			return retVal.GetText();
 		}
 		
 		public void FireItem(rsb.RSBItem item)

@@ -41,14 +41,14 @@ namespace MelmeTro.QuickbooksadoOps
 		public String Info()
 		{
 			rqo40A.TextBuffer retVal = new rqo40A.TextBuffer();
-			retVal.gH("<rsb:info                     desc='Executes a stored procedure.'>");
-			retVal.gH("<input name='operationname'   desc='The name of the operation being executed.' required='true' />");
-			retVal.gH("<input name='*'               desc='Inputs may vary for various operations.' />");
+			retVal.Append("<rsb:info                     desc='Executes a stored procedure.'>");
+			retVal.Append("<input name='operationname'   desc='The name of the operation being executed.' required='true' />");
+			retVal.Append("<input name='*'               desc='Inputs may vary for various operations.' />");
 			
-			retVal.gH("<output name='id'             desc='Id of the returned entity.' />");
-			retVal.gH("<output name='*'              desc='Entities may be returned with many values.' />");
-			retVal.gH("</rsb:info>");
-			return retVal.U();
+			retVal.Append("<output name='id'             desc='Id of the returned entity.' />");
+			retVal.Append("<output name='*'              desc='Entities may be returned with many values.' />");
+			retVal.Append("</rsb:info>");
+			return retVal.GetText();
 		}
 		
 		public void FireItem(rsb.RSBItem item)

@@ -14,13 +14,13 @@ namespace MelmeTro.QuickbooksadoOps
     public string Info()
     {
       TextBuffer rsb = new TextBuffer();
-      rsb.gH("<rsb:info                            desc='Gets the deleted rows from the specified table in QuickBooks.'>");
-      rsb.gH("<input name='table'                  desc='The table to get deleted items from.' required='true' />");
-      rsb.gH("<input name='endmodifieddate'        desc='Latest modified date to search for. Limits the search to records modified on or before this date.  When setting the value of a date property, the formats MM-DD-YY, MM-DD-YYYY, MM/DD/YY, and MM/DD/YYYY are also acceptable. Dates in these formats will be automatically parsed and stored in YYYY-MM-DD format.'/>");
-      rsb.gH("<input name='startmodifieddate'      desc='Earliest modified date to search for. Limits the search to records modified on or after this date. When setting the value of a date property, the formats MM-DD-YY, MM-DD-YYYY, MM/DD/YY, and MM/DD/YYYY are also acceptable. Dates in these formats will be automatically parsed and stored in YYYY-MM-DD format.'/>");
-      rsb.gH("<output name='*'              desc='Entities may be returned with many values.' />");
-      rsb.gH("</rsb:info>");
-      string info = rsb.U();
+      rsb.Append("<rsb:info                            desc='Gets the deleted rows from the specified table in QuickBooks.'>");
+      rsb.Append("<input name='table'                  desc='The table to get deleted items from.' required='true' />");
+      rsb.Append("<input name='endmodifieddate'        desc='Latest modified date to search for. Limits the search to records modified on or before this date.  When setting the value of a date property, the formats MM-DD-YY, MM-DD-YYYY, MM/DD/YY, and MM/DD/YYYY are also acceptable. Dates in these formats will be automatically parsed and stored in YYYY-MM-DD format.'/>");
+      rsb.Append("<input name='startmodifieddate'      desc='Earliest modified date to search for. Limits the search to records modified on or after this date. When setting the value of a date property, the formats MM-DD-YY, MM-DD-YYYY, MM/DD/YY, and MM/DD/YYYY are also acceptable. Dates in these formats will be automatically parsed and stored in YYYY-MM-DD format.'/>");
+      rsb.Append("<output name='*'              desc='Entities may be returned with many values.' />");
+      rsb.Append("</rsb:info>");
+      string info = rsb.GetText();
       return info;
     }
 

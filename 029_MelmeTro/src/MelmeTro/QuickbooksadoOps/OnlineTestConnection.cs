@@ -42,10 +42,10 @@ namespace MelmeTro.QuickbooksadoOps
         public string Info()
         {
             TextBuffer rsb = new TextBuffer();
-            rsb.gH("<rsb:info                     desc='Test the connection to see if we can communicate with QuickBooks IPP.'>");
-            rsb.gH("<output name='success'        desc='Whether the test was successful or not.' />");
-            rsb.gH("</rsb:info>");
-            string info = rsb.U();
+            rsb.Append("<rsb:info                     desc='Test the connection to see if we can communicate with QuickBooks IPP.'>");
+            rsb.Append("<output name='success'        desc='Whether the test was successful or not.' />");
+            rsb.Append("</rsb:info>");
+            string info = rsb.GetText();
             return info;
         }
     }

@@ -104,18 +104,18 @@ namespace MelmeTro.QuickbooksadoOps
     public string Info()
     {
       TextBuffer rsb = new TextBuffer();
-      rsb.gH("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
-      rsb.gH("<input name='entityname'      desc='The name of the entity being updated.' />");
-      rsb.gH("<input name='id'              desc='The Id of the object if performing an update on a base object.' />");
-      rsb.gH("<input name='lineid'          desc='The line Id of a line item object.' />");
-      rsb.gH("<input name='objecttype'      desc='The type of object. For instance, IPPTransaction, IPPEntity.' value='IPPTransaction, IPPEntity, IPPLineItem' required='true' />");
-      rsb.gH("<input name='linekey'         desc='The line item key if the object type requires it.' />");
-      rsb.gH("<input name='conn'            desc='The connection property.' />");
-      rsb.gH("<input name='*'               desc='Inputs may vary for various operations.' />");
-      rsb.gH("<output name='id'             desc='Id of the returned entity.' />");
-      rsb.gH("<output name='*'              desc='Entities may be returned with many values.' />");
-      rsb.gH("</rsb:info>");
-      string info = rsb.U();
+      rsb.Append("<rsb:info                     desc='Searches for an entity in QuickBooks given an object type and entity name.'>");
+      rsb.Append("<input name='entityname'      desc='The name of the entity being updated.' />");
+      rsb.Append("<input name='id'              desc='The Id of the object if performing an update on a base object.' />");
+      rsb.Append("<input name='lineid'          desc='The line Id of a line item object.' />");
+      rsb.Append("<input name='objecttype'      desc='The type of object. For instance, IPPTransaction, IPPEntity.' value='IPPTransaction, IPPEntity, IPPLineItem' required='true' />");
+      rsb.Append("<input name='linekey'         desc='The line item key if the object type requires it.' />");
+      rsb.Append("<input name='conn'            desc='The connection property.' />");
+      rsb.Append("<input name='*'               desc='Inputs may vary for various operations.' />");
+      rsb.Append("<output name='id'             desc='Id of the returned entity.' />");
+      rsb.Append("<output name='*'              desc='Entities may be returned with many values.' />");
+      rsb.Append("</rsb:info>");
+      string info = rsb.GetText();
       return info;
     }
 
