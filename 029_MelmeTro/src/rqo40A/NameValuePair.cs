@@ -118,7 +118,7 @@ namespace rqo40A
                         if (c == separator)
                         {
                             name = NameValuePair.Slice(array, start, pos, true, false);
-                            list.N(new NameValuePair(name, ""));
+                            list.Append(new NameValuePair(name, ""));
                             start = pos + 1;
                             break;
                         }
@@ -134,7 +134,7 @@ namespace rqo40A
                         if (c == separator && !inQuotes)
                         {
                             value = NameValuePair.Slice(array, start, pos, true, true);
-                            list.N(new NameValuePair(name, value));
+                            list.Append(new NameValuePair(name, value));
                             start = pos + 1;
                             state = 0;
                         }
@@ -147,14 +147,14 @@ namespace rqo40A
             if (state == 1)
             {
                 value = NameValuePair.Slice(array, start, pos, true, true);
-                list.N(new NameValuePair(name, value));
+                list.Append(new NameValuePair(name, value));
             }
             else
             {
                 if (pos > start)
                 {
                     name = NameValuePair.Slice(array, start, pos, true, false);
-                    list.N(new NameValuePair(name, ""));
+                    list.Append(new NameValuePair(name, ""));
                 }
             }
             return list;

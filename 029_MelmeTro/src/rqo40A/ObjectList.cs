@@ -3,9 +3,9 @@ using System.Collections;
 
 namespace rqo40A
 {
-	/// <summary>A list of objects: N adds one.</summary>
+	/// <summary>A list of objects: Append adds one.</summary>
 	public class ObjectList : ArrayList
 	{
-		public void N(object item) { Add(item); }
+		public void Append(object item) { Add(item); }
 	}
 }
