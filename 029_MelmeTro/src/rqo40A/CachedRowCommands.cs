@@ -62,8 +62,8 @@ namespace rqo40A {
 		/// </summary>
 		private void FillParameters(T record, TypedList<int> columns) {
 			parameters.Clear();
-			for (int index = 0; index < columns.T(); index++) {
-				parameters.Add(new Ml(ColumnSchema.DbTypeOf(record,columns.x(index)),ColumnSchema.Value(record,columns.x(index))));
+			for (int index = 0; index < columns.GetCount(); index++) {
+				parameters.Add(new Ml(ColumnSchema.DbTypeOf(record,columns.ItemAt(index)),ColumnSchema.Value(record,columns.ItemAt(index))));
 			}
 		}
 
@@ -140,16 +140,16 @@ namespace rqo40A {
 
 
 			// With no key there is no way to address a single row, so no select is built.
-			if (columns.T() <= 0) { return null; }
+			if (columns.GetCount() <= 0) { return null; }
 
 			TextBuffer sql = new TextBuffer();
 			String prefix = connection.NH();
 			sql.Append("SELECT * FROM ").Append(connection.q(table.N())).Append(" WHERE ");
 
 			int number = 1;
-			for (int index = 0; index < columns.T(); index++) {
+			for (int index = 0; index < columns.GetCount(); index++) {
 				if (index > 0) { sql.Append(" AND "); }
-				int column = columns.x(index);
+				int column = columns.ItemAt(index);
 				String name = ColumnSchema.ColumnName(record,column);
 				sql.Append(connection.q(name)).Append("=").Append(prefix + "p" + number++);
 			}
@@ -185,7 +185,7 @@ namespace rqo40A {
 				columns.Add(column);
 				first = false;
 			}
-			if (keys.T() <= 0) { throw new Exception("Primary keys are required to update cached rows."); }
+			if (keys.GetCount() <= 0) { throw new Exception("Primary keys are required to update cached rows."); }
 			// Every column is a key, so there is nothing to SET. The statement is replaced by a
 			// select on the keys and keysOnly tells the caller.
 			if (first) {//只有主键变化了.
@@ -199,9 +199,9 @@ namespace rqo40A {
 			}
 			first = true;
 			sql.Append(" WHERE ");
-			for (int index = 0; index < keys.T(); index++) {
+			for (int index = 0; index < keys.GetCount(); index++) {
 				if (!first) { sql.Append(" AND "); }
-				int key = keys.x(index);
+				int key = keys.ItemAt(index);
 				sql.Append(connection.q(ColumnSchema.ColumnName(record,key))).Append(" = ").Append(prefix).Append("p").Append(number++);
 				columns.Add(key);
 				first = false;
@@ -230,7 +230,7 @@ namespace rqo40A {
 			sql.Append(") VALUES (");
 			for ( var column = 1; column <= count; column++) {
 				if (ColumnSchema.IsExpression(record,column)) { continue; }
-				if (columns.T() > 0) { sql.Append(", "); }
+				if (columns.GetCount() > 0) { sql.Append(", "); }
 				sql.Append(prefix).Append("p").Append(column);
 				columns.Add(column);
 			}

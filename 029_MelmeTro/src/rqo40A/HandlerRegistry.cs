@@ -8,7 +8,7 @@ namespace rqo40A {
 		/// Returns the earliest registered handler, or null when the registry is empty.
 		/// </summary>
 		public static RegisteredHandler First() {
-			return (handlers.T() <= 0 ? null : handlers.x(0));
+			return (handlers.GetCount() <= 0 ? null : handlers.ItemAt(0));
 		}
 	}
 }

@@ -161,7 +161,7 @@ namespace rqo40A
 					}
 				}
 			}
-			if (ignoredTypes.T() > 0 && ignoredTypes.Contains(dataType.ToLower()))
+			if (ignoredTypes.GetCount() > 0 && ignoredTypes.Contains(dataType.ToLower()))
 			{
 				return "string";
 			}
@@ -282,7 +282,7 @@ namespace rqo40A
 
 		private void CacheColumns(string key, string table, TypedList<MelmeTro.RSBItem> columns, UE.ad kind, int duration)
 		{
-			if (columns == null || columns.T() == 0 || string.IsNullOrEmpty(table) || duration <= 0)
+			if (columns == null || columns.GetCount() == 0 || string.IsNullOrEmpty(table) || duration <= 0)
 			{
 				return;
 			}
@@ -970,10 +970,10 @@ namespace rqo40A
 			TypedList<Ur> pseudo = rqo40A.UD.x(pseudoColumns, table);
 			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			int ordinal = 0;
-			for (int i = 0; i < items.T(); i++)
+			for (int i = 0; i < items.GetCount(); i++)
 			{
 				string isList = "false";
-				MelmeTro.RSBItem item = items.x(i);
+				MelmeTro.RSBItem item = items.ItemAt(i);
 				string type = item.GetAttr("info:type").ToUpper();
 				if (!type.Equals("OUTPUT") && !type.Equals("DATA"))
 				{
@@ -1816,7 +1816,7 @@ namespace rqo40A
 						names.Add(pattern.ToUpper());
 					}
 				}
-				if (tables.T() <= 0 || rawTables.T() <= 0)
+				if (tables.GetCount() <= 0 || rawTables.GetCount() <= 0)
 				{
 					string script;
 					string cacheTable;
@@ -1876,7 +1876,7 @@ namespace rqo40A
 									listed = null;
 								}
 							}
-							if (listed == null || listed.T() < 1)
+							if (listed == null || listed.GetCount() < 1)
 							{
 								listed = Up.x(N(path, parameters, 0, rqo40A.p.Schema));
 								if (v())
@@ -1940,7 +1940,7 @@ namespace rqo40A
 							}
 						}
 					}
-					if (hasPattern && results.T() > 0)
+					if (hasPattern && results.GetCount() > 0)
 					{
 						break;
 					}
@@ -1956,7 +1956,7 @@ namespace rqo40A
 				throw;
 			}
 			long end = wx.x();
-			entry.Append("Success: " + results.T() + " results (" + (end - start) + " ms)");
+			entry.Append("Success: " + results.GetCount() + " results (" + (end - start) + " ms)");
 			if (writeLog)
 			{
 				A(entry.GetText(), 1);
@@ -1981,9 +1981,9 @@ namespace rqo40A
 			}
 			bool found = false;
 			bool hasName = !EngineHelpers.IsEmpty(name);
-			for (int i = 0; i < files.T(); i++)
+			for (int i = 0; i < files.GetCount(); i++)
 			{
-				MelmeTro.RSBItem file = files.x(i);
+				MelmeTro.RSBItem file = files.ItemAt(i);
 				string baseName = GetBaseName(file.GetAttr("rsb:filename"));
 				if (hasName && !baseName.ToLower().Equals(name.ToLower()))
 				{
@@ -2019,9 +2019,9 @@ namespace rqo40A
 			if (!found)
 			{
 				TypedList<MelmeTro.RSBItem> embedded = GetEmbeddedScriptInfo(name);
-				for (int i = 0; i < embedded.T(); i++)
+				for (int i = 0; i < embedded.GetCount(); i++)
 				{
-					string embeddedName = embedded.x(i).GetAttr("embeddedname");
+					string embeddedName = embedded.ItemAt(i).GetAttr("embeddedname");
 					if (names.Contains(GetBaseName(embeddedName.ToUpper())))
 					{
 						continue;
@@ -2032,13 +2032,13 @@ namespace rqo40A
 					}
 					if (notProcedures && embeddedName.EndsWith(".RSD"))
 					{
-						S type = GetTableType(embedded.x(i).GetAttr("info:methods"));
+						S type = GetTableType(embedded.ItemAt(i).GetAttr("info:methods"));
 						if (tableType == type)
 						{
 							MelmeTro.RSBItem entry = Up.x();
 							names.Add(GetBaseName(embeddedName).ToUpper());
 							entry.SetAttr(rqo40A.UD.Hx, GetBaseName(embeddedName));
-							entry.SetAttr(rqo40A.UD.Ul, embedded.x(i).GetAttr("info:properties"));
+							entry.SetAttr(rqo40A.UD.Ul, embedded.ItemAt(i).GetAttr("info:properties"));
 							results.Add(entry);
 						}
 					}
@@ -2047,7 +2047,7 @@ namespace rqo40A
 						MelmeTro.RSBItem entry = Up.x();
 						names.Add(GetBaseName(embeddedName).ToUpper());
 						entry.SetAttr(rqo40A.UD.Hx, GetBaseName(embeddedName));
-						entry.SetAttr(rqo40A.UD.Ul, embedded.x(i).GetAttr("info:properties"));
+						entry.SetAttr(rqo40A.UD.Ul, embedded.ItemAt(i).GetAttr("info:properties"));
 						results.Add(entry);
 					}
 				}
@@ -2238,7 +2238,7 @@ namespace rqo40A
 					CacheColumns(connectionKey, table, input, rqo40A.UE.ad.InputSchema, ub);
 					result = kind == rqo40A.UE.ad.InputSchema ? input : output;
 				}
-				if (result.T() <= 0)
+				if (result.GetCount() <= 0)
 				{
 					throw new Exception("Unable to retrieve columns for table [" + table + "].");
 				}
@@ -2250,7 +2250,7 @@ namespace rqo40A
 				throw;
 			}
 			long end = wx.x();
-			entry.Append("Success: " + result.T() + " results (" + (end - start) + " ms)");
+			entry.Append("Success: " + result.GetCount() + " results (" + (end - start) + " ms)");
 			A(entry.GetText(), 1);
 			return result;
 		}
@@ -2259,9 +2259,9 @@ namespace rqo40A
 		{
 			TypedList<MelmeTro.RSBItem> columns = p(table, kind);
 			TypedList<MelmeTro.RSBItem> keys = new TypedList<MelmeTro.RSBItem>();
-			for (int i = 0; i < columns.T(); i++)
+			for (int i = 0; i < columns.GetCount(); i++)
 			{
-				MelmeTro.RSBItem column = columns.x(i);
+				MelmeTro.RSBItem column = columns.ItemAt(i);
 				bool isKey = EngineHelpers.ToBool(column.GetAttr(rqo40A.UD.NS), false);
 				string reference = column.GetAttr(rqo40A.UD.Ui);
 				bool hasReference = !EngineHelpers.IsEmpty(reference);
@@ -2294,9 +2294,9 @@ namespace rqo40A
 			TypedList<MelmeTro.RSBItem> columns = new TypedList<MelmeTro.RSBItem>();
 			int ordinal = 0;
 			bool includeSchema = fK.djf.N("ResultsIncludeSchema");
-			for (int i = 0; i < items.T(); i++)
+			for (int i = 0; i < items.GetCount(); i++)
 			{
-				MelmeTro.RSBItem item = items.x(i);
+				MelmeTro.RSBItem item = items.ItemAt(i);
 				string dataType = MapIgnoredType(item.GetAttr(rqo40A.UD.Nv));
 				string scale = item.GetAttr(rqo40A.UD.abz);
 				if (scale == null)
@@ -2352,7 +2352,7 @@ namespace rqo40A
 					{
 					}
 				}
-				if (columns.T() == 0 && !NU())
+				if (columns.GetCount() == 0 && !NU())
 				{
 					columns = Up.x(N(path, parameters, 0, rqo40A.p.Schema));
 					if (v())
@@ -2417,7 +2417,7 @@ namespace rqo40A
 
 		protected internal bool T(MY cache, string cacheTable, TypedList<MelmeTro.RSBItem> items, string tableName)
 		{
-			if (cache == null || items == null || items.T() == 0 || string.IsNullOrEmpty(cacheTable))
+			if (cache == null || items == null || items.GetCount() == 0 || string.IsNullOrEmpty(cacheTable))
 			{
 				return false;
 			}
@@ -2463,7 +2463,7 @@ namespace rqo40A
 			bool written = false;
 			string parameterPrefix = cache.NH();
 			int parameterIndex = 1;
-			if (cache == null || items == null || items.T() == 0 || string.IsNullOrEmpty(cacheTable))
+			if (cache == null || items == null || items.GetCount() == 0 || string.IsNullOrEmpty(cacheTable))
 			{
 				return written;
 			}
@@ -2473,7 +2473,7 @@ namespace rqo40A
 				string columnList = "";
 				string parameterList = "";
 				ObjectList columnNames = new ObjectList();
-				foreach (string column in items.x(0).ListAttrs())
+				foreach (string column in items.ItemAt(0).ListAttrs())
 				{
 					if (!columnList.Equals(""))
 					{
@@ -3039,9 +3039,9 @@ namespace rqo40A
 		{
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			TypedList<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);
-			for (int i = 0; i < procedures.T(); i++)
+			for (int i = 0; i < procedures.GetCount(); i++)
 			{
-				string name = procedures.x(i).GetAttr(rqo40A.UD.Hx);
+				string name = procedures.ItemAt(i).GetAttr(rqo40A.UD.Hx);
 				if (EngineHelpers.IsEmpty(filter) || StringPieces.U(filter, name))
 				{
 					results.Add(rqo40A.UD.x(name));
@@ -3055,9 +3055,9 @@ namespace rqo40A
 			TypedList<MelmeTro.RSBItem> parameters = new TypedList<MelmeTro.RSBItem>();
 			TypedList<MelmeTro.RSBItem> items = Nw(procedure);
 			int ordinal = 0;
-			for (int i = 0; i < items.T(); i++)
+			for (int i = 0; i < items.GetCount(); i++)
 			{
-				MelmeTro.RSBItem item = items.x(i);
+				MelmeTro.RSBItem item = items.ItemAt(i);
 				if (!item.GetAttr("info:type").ToUpper().Equals("INPUT"))
 				{
 					continue;
@@ -3104,9 +3104,9 @@ namespace rqo40A
 			}
 			TypedList<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);
 			TypedList<string> names = new TypedList<string>();
-			for (int i = 0; i < procedures.T(); i++)
+			for (int i = 0; i < procedures.GetCount(); i++)
 			{
-				names.Add(procedures.x(i).GetAttr(rqo40A.UD.Hx).ToUpper());
+				names.Add(procedures.ItemAt(i).GetAttr(rqo40A.UD.Hx).ToUpper());
 			}
 			if (names.Contains(procedure.ToUpper()))
 			{

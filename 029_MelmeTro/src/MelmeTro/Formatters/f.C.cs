@@ -16,7 +16,7 @@ namespace MelmeTro.Formatters {
 			if (param.Length > 0) {
 				foreach (string value in param) { values.Add(value); }
 			}
-			string[] all = (string[])values.U(typeof(string));
+			string[] all = (string[])values.ToArray(typeof(string));
 			return Format(all);
 		}
 
