@@ -690,7 +690,7 @@ namespace rqo40A
 					this.NewBoundary();
 				}
 				result.Append(header);
-				result.Append(EngineHelpers.NH((wT)fields.x((object)name)));
+				result.Append(EngineHelpers.NH((wT)fields.Get((object)name)));
 				result.gH('\n');
 				result.Append(EngineHelpers.NE(dhl, this.NN));
 				result.gH('\n');

@@ -601,7 +601,7 @@ namespace rqo40A
 			while (keys.gj())
 			{
 				string key = (string)keys.gY();
-				T(key, (string)parsed.x(key));
+				T(key, (string)parsed.Get(key));
 			}
 		}
 
@@ -633,7 +633,7 @@ namespace rqo40A
 			while (keys.gj())
 			{
 				string key = (string)keys.gY();
-				M(key, (string)settings.x(key));
+				M(key, (string)settings.Get(key));
 			}
 		}
 
@@ -1050,7 +1050,7 @@ namespace rqo40A
 		public TypedList<MelmeTro.RSBItem> E(string script, bool isRsd)
 		{
 			ValueTable parameters = new ValueTable();
-			parameters.gq("@info", "1");
+			parameters.Put("@info", "1");
 			string path = r(script, isRsd);
 			return Up.x(N(path, parameters, 1, rqo40A.p.Info));
 		}
@@ -1058,7 +1058,7 @@ namespace rqo40A
 		public TypedList<MelmeTro.RSBItem> i(string path)
 		{
 			ValueTable parameters = new ValueTable();
-			parameters.gq("@info", "1");
+			parameters.Put("@info", "1");
 			return Up.x(N(path, parameters, 1, rqo40A.p.Info));
 		}
 
@@ -1572,7 +1572,7 @@ namespace rqo40A
 					while (keys.gj())
 					{
 						string key = (string)keys.gY();
-						parameters.gq(key, properties.x(key));
+						parameters.Put(key, properties.x(key));
 					}
 				}
 				int count = 1;
@@ -1613,19 +1613,19 @@ namespace rqo40A
 			switch (method)
 			{
 				case 0:
-					parameters.gq("@x-http-method", "GET");
+					parameters.Put("@x-http-method", "GET");
 					break;
 				case 1:
-					parameters.gq("@x-http-method", "POST");
+					parameters.Put("@x-http-method", "POST");
 					break;
 				case 2:
-					parameters.gq("@x-http-method", "MERGE");
+					parameters.Put("@x-http-method", "MERGE");
 					break;
 				case 3:
-					parameters.gq("@x-http-method", "DELETE");
+					parameters.Put("@x-http-method", "DELETE");
 					break;
 				case 4:
-					parameters.gq("@x-http-method", "GETDELETED");
+					parameters.Put("@x-http-method", "GETDELETED");
 					break;
 			}
 			sq.N(parameters);
@@ -1772,7 +1772,7 @@ namespace rqo40A
 				so = null;
 				return;
 			}
-			parameters.gq(rqo40A.a.qc, token);
+			parameters.Put(rqo40A.a.qc, token);
 			Z page = new Z();
 			page.N = token;
 			page.ue = parameters;
@@ -1858,7 +1858,7 @@ namespace rqo40A
 						string path = EngineHelpers.CombinePath(U(), script);
 						if (hasPattern)
 						{
-							parameters.gq("TableName", pattern);
+							parameters.Put("TableName", pattern);
 						}
 						TypedList<MelmeTro.RSBItem> listed = null;
 						MY cache = null;
@@ -2061,7 +2061,7 @@ namespace rqo40A
 			EmbeddedScripts scripts = NT();
 			TypedList<MelmeTro.RSBItem> results = new TypedList<MelmeTro.RSBItem>();
 			string[] scriptNames = scripts.x();
-			parameters.gq("@info", "1");
+			parameters.Put("@info", "1");
 			bool hasName = !EngineHelpers.IsEmpty(name);
 			foreach (string script in scriptNames)
 			{
@@ -2337,7 +2337,7 @@ namespace rqo40A
 			string script = rqo40A.UD.Ha + "." + rqo40A.UD.MN;
 			string path = EngineHelpers.CombinePath(U(), script);
 			ValueTable parameters = new ValueTable();
-			parameters.gq("TableName", table);
+			parameters.Put("TableName", table);
 			MY cache = null;
 			try
 			{
@@ -3099,7 +3099,7 @@ namespace rqo40A
 			{
 				ValueTable parameters = new ValueTable();
 				string path = EngineHelpers.CombinePath(U(), script);
-				parameters.gq("sp", procedure);
+				parameters.Put("sp", procedure);
 				return Up.x(N(path, parameters, 0, rqo40A.p.Query));
 			}
 			TypedList<MelmeTro.RSBItem> procedures = Y(rqo40A.S.Procedures);

@@ -3,10 +3,10 @@ using System.Collections;
 
 namespace rqo40A
 {
-	/// <summary>A table of values by key: gq puts, x reads (null when absent).</summary>
+	/// <summary>A table of values by key: Put puts, Get reads (null when absent).</summary>
 	public class ValueTable : Hashtable
 	{
-		public void gq(object key, object value) { this[key] = value; }
-		public object x(object key) { return this[key]; }
+		public void Put(object key, object value) { this[key] = value; }
+		public object Get(object key) { return this[key]; }
 	}
 }

@@ -63,40 +63,40 @@ namespace MelmeTro.Formatters {
 		private static ValueTable dateParts;
 		static dateadd2() {
 			dateParts = new ValueTable();
-			dateParts.gq("year", 0);
-			dateParts.gq("yy", 0);
-			dateParts.gq("yyyy", 0);
-			dateParts.gq("quarter", 1);
-			dateParts.gq("qq", 1);
-			dateParts.gq("q", 1);
-			dateParts.gq("month", 2);
-			dateParts.gq("mm", 2);
-			dateParts.gq("m", 2);
-			dateParts.gq("dayofyear", 3);
-			dateParts.gq("dy", 3);
-			dateParts.gq("y", 3);
-			dateParts.gq("day", 4);
-			dateParts.gq("dd", 4);
-			dateParts.gq("d", 4);
-			dateParts.gq("week", 5);
-			dateParts.gq("wk", 5);
-			dateParts.gq("ww", 5);
-			dateParts.gq("weekday", 6);
-			dateParts.gq("dw", 6);
-			dateParts.gq("hour", 7);
-			dateParts.gq("hh", 7);
-			dateParts.gq("minute", 8);
-			dateParts.gq("mi", 8);
-			dateParts.gq("n", 8);
-			dateParts.gq("second", 9);
-			dateParts.gq("ss", 9);
-			dateParts.gq("s", 9);
-			dateParts.gq("millisecond", 10);
-			dateParts.gq("ms", 10);
-			dateParts.gq("microsecond", 11);
-			dateParts.gq("mcs", 11);
-			dateParts.gq("nanosecond", 12);
-			dateParts.gq("ns", 12);
+			dateParts.Put("year", 0);
+			dateParts.Put("yy", 0);
+			dateParts.Put("yyyy", 0);
+			dateParts.Put("quarter", 1);
+			dateParts.Put("qq", 1);
+			dateParts.Put("q", 1);
+			dateParts.Put("month", 2);
+			dateParts.Put("mm", 2);
+			dateParts.Put("m", 2);
+			dateParts.Put("dayofyear", 3);
+			dateParts.Put("dy", 3);
+			dateParts.Put("y", 3);
+			dateParts.Put("day", 4);
+			dateParts.Put("dd", 4);
+			dateParts.Put("d", 4);
+			dateParts.Put("week", 5);
+			dateParts.Put("wk", 5);
+			dateParts.Put("ww", 5);
+			dateParts.Put("weekday", 6);
+			dateParts.Put("dw", 6);
+			dateParts.Put("hour", 7);
+			dateParts.Put("hh", 7);
+			dateParts.Put("minute", 8);
+			dateParts.Put("mi", 8);
+			dateParts.Put("n", 8);
+			dateParts.Put("second", 9);
+			dateParts.Put("ss", 9);
+			dateParts.Put("s", 9);
+			dateParts.Put("millisecond", 10);
+			dateParts.Put("ms", 10);
+			dateParts.Put("microsecond", 11);
+			dateParts.Put("mcs", 11);
+			dateParts.Put("nanosecond", 12);
+			dateParts.Put("ns", 12);
 		}
 
 		#region RSBFunction
@@ -129,7 +129,7 @@ namespace MelmeTro.Formatters {
 
 			String part = param[0] == null ? "" : param[0].ToLower();
 			int datepart = -1;
-			if (dateParts.ContainsKey(part)) { datepart = (int)dateParts.x(part); }
+			if (dateParts.ContainsKey(part)) { datepart = (int)dateParts.Get(part); }
 
 			switch (datepart) {
 			case 0:

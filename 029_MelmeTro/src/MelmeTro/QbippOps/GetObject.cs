@@ -35,7 +35,7 @@ namespace MelmeTro.QbippOps {
 			// The query is encoded before it goes into the parameters, so "(" turns into "%28";
 			// the count test below relies on that form.
 			string query = OAuthBase.Encode(_ctx.GetInput("query"));
-			parameters.gq("query", query);
+			parameters.Put("query", query);
 
 			string errorMsg;
 			TextReader reader;

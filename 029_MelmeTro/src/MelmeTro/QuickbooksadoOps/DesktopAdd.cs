@@ -106,11 +106,11 @@ namespace MelmeTro.QuickbooksadoOps
 								if (!fieldsUpdated.ContainsKey(column))
 								{
 									this._input.SetAttr(column, result.E(column));
-									fieldsUpdated.gq(column, result.E(column));
+									fieldsUpdated.Put(column, result.E(column));
 								}
 								else
 								{
-									if (!fieldsUpdated.x(column).Equals(result.E(column)))
+									if (!fieldsUpdated.Get(column).Equals(result.E(column)))
 									{
 										throw new rqo40A.EngineException("Multiple values found for the " + column + " column. Please specify only a single value.");
 									}
@@ -127,7 +127,7 @@ namespace MelmeTro.QuickbooksadoOps
 					if (fieldsUpdated.Contains(this.objectName.ToLower() + "id"))
 					{
 						resultOperation = "qbUpdate" + this.objectName;
-						this._input.SetAttr("id", (String) fieldsUpdated.x(this.objectName.ToLower() + "id"));
+						this._input.SetAttr("id", (String) fieldsUpdated.Get(this.objectName.ToLower() + "id"));
 					}
 				}
 			}
