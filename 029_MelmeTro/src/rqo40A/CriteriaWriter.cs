@@ -87,7 +87,7 @@ namespace rqo40A
 			{
 				throw new RSBException("500", EngineHelpers.MessageOf(ex));
 			}
-			if (StringPieces.U(attr, StartModifiedDateAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, StartModifiedDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				// For the Templates table, modified-date and name criteria are never derived, even
@@ -105,7 +105,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, EndModifiedDateAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, EndModifiedDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (!tableName.Equals("Templates"))
@@ -121,7 +121,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, StartTxnDateAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, StartTxnDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -130,7 +130,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, EndTxnDateAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, EndTxnDateAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -139,7 +139,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, NameMatchTypeAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, NameMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (!tableName.Equals("Templates"))
@@ -151,7 +151,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ReferenceNumberMatchTypeAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ReferenceNumberMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -160,7 +160,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, TotalBalanceAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, TotalBalanceAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -169,7 +169,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, MaxBalanceAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, MaxBalanceAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -178,7 +178,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, MinBalanceAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, MinBalanceAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -187,7 +187,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, NameAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, NameAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (!tableName.Equals("Templates"))
@@ -199,7 +199,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, EntityAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, EntityAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -208,7 +208,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ItemAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ItemAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -217,7 +217,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, AccountAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, AccountAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -226,7 +226,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ClassAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ClassAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -235,7 +235,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ReferenceNumberAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ReferenceNumberAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -244,7 +244,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, AccountMatchTypeAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, AccountMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -253,7 +253,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, EntityMatchTypeAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, EntityMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -262,7 +262,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ItemMatchTypeAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ItemMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -271,7 +271,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ClassMatchTypeAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ClassMatchTypeAttr))
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
@@ -280,7 +280,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, ValidateQueryAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, ValidateQueryAttr))
 			{
 				if (config.ot != null && config.ot.C() != null && config.ot.C().afi != null)
 				{
@@ -290,7 +290,7 @@ namespace rqo40A
 				}
 				return string.Empty;
 			}
-			if (StringPieces.U(attr, OrderByAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, OrderByAttr))
 			{
 				// A missing country code is treated as "US". That turns on the per-column US
 				// availability checks below.
@@ -308,7 +308,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, WhereAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, WhereAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
 				if (EngineHelpers.IsEmpty(countrycode))
@@ -323,7 +323,7 @@ namespace rqo40A
 				}
 				return stringBuilder.ToString();
 			}
-			if (StringPieces.U(attr, SelectAttr))
+			if (StringPieces.EqualsIgnoreCase(attr, SelectAttr))
 			{
 				string countrycode = config.pd.T("countrycode");
 				if (EngineHelpers.IsEmpty(countrycode))
@@ -751,11 +751,11 @@ namespace rqo40A
 					// becomes "Acme". The match type carries the wildcard meaning separately.
 					if (text.EndsWith("%"))
 					{
-						text = StringPieces.U(text, 0, text.Length - 1);
+						text = StringPieces.Slice(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = StringPieces.U(text, 1, text.Length);
+						text = StringPieces.Slice(text, 1, text.Length);
 					}
 					// Parent names are sent with a trailing colon, so "Acme" becomes "Acme:". A
 					// value that already ends in ":" is left as it is.
@@ -799,11 +799,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = StringPieces.U(text, 0, text.Length - 1);
+						text = StringPieces.Slice(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = StringPieces.U(text, 1, text.Length);
+						text = StringPieces.Slice(text, 1, text.Length);
 					}
 					result.Append(text);
 				}
@@ -841,11 +841,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = StringPieces.U(text, 0, text.Length - 1);
+						text = StringPieces.Slice(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = StringPieces.U(text, 1, text.Length);
+						text = StringPieces.Slice(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -887,11 +887,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = StringPieces.U(text, 0, text.Length - 1);
+						text = StringPieces.Slice(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = StringPieces.U(text, 1, text.Length);
+						text = StringPieces.Slice(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -933,11 +933,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = StringPieces.U(text, 0, text.Length - 1);
+						text = StringPieces.Slice(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = StringPieces.U(text, 1, text.Length);
+						text = StringPieces.Slice(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -979,11 +979,11 @@ namespace rqo40A
 					string text = value.aho;
 					if (text.EndsWith("%"))
 					{
-						text = StringPieces.U(text, 0, text.Length - 1);
+						text = StringPieces.Slice(text, 0, text.Length - 1);
 					}
 					if (text.StartsWith("%"))
 					{
-						text = StringPieces.U(text, 1, text.Length);
+						text = StringPieces.Slice(text, 1, text.Length);
 					}
 					if (Bw.a(hJ.ags.aho, "parentname") && !text.EndsWith(":"))
 					{
@@ -1219,7 +1219,7 @@ namespace rqo40A
 				// "Line", "Line.Detail" and "Line.Detail.Amount". Paths already added are skipped,
 				// and first-seen order is kept.
 				name = name.Replace("_", ".");
-				string[] parts = StringPieces.x(name, ".");
+				string[] parts = StringPieces.Split(name, ".");
 				for (int j = 0; j < parts.Length; j++)
 				{
 					string path = "";

@@ -62,31 +62,31 @@ namespace rqo40A
 			http.Nw(dgr);
 			if (!EngineHelpers.IsEmpty(this.H))
 			{
-				if (StringPieces.U(this.H, "basic"))
+				if (StringPieces.EqualsIgnoreCase(this.H, "basic"))
 				{
 					http.U(0);
 				}
 				else
 				{
-					if (StringPieces.U(this.H, "digest"))
+					if (StringPieces.EqualsIgnoreCase(this.H, "digest"))
 					{
 						http.U(1);
 					}
 					else
 					{
-						if (StringPieces.U(this.H, "none"))
+						if (StringPieces.EqualsIgnoreCase(this.H, "none"))
 						{
 							http.U(3);
 						}
 						else
 						{
-							if (StringPieces.U(this.H, "ntlm"))
+							if (StringPieces.EqualsIgnoreCase(this.H, "ntlm"))
 							{
 								http.U(4);
 							}
 							else
 							{
-								if (StringPieces.U(this.H, "negotiate"))
+								if (StringPieces.EqualsIgnoreCase(this.H, "negotiate"))
 								{
 									http.U(5);
 								}
@@ -103,9 +103,9 @@ namespace rqo40A
 			// before the method dispatch further down. Such a request therefore takes the GET
 			// branch and the GET request-log line.
 			wT requestedVerb = this.v;
-			if (StringPieces.U(this.v, "post"))
+			if (StringPieces.EqualsIgnoreCase(this.v, "post"))
 			{
-				if (!EngineHelpers.IsEmpty(this.Z) && StringPieces.U(this.Z, "querystring"))
+				if (!EngineHelpers.IsEmpty(this.Z) && StringPieces.EqualsIgnoreCase(this.Z, "querystring"))
 				{
 					this.v = "get";
 					http.Nw(dgr + "?" + this.x(dhk));
@@ -199,37 +199,37 @@ namespace rqo40A
 				wT proxyAuthScheme = this.DD();
 				if (!EngineHelpers.IsEmpty(proxyAuthScheme))
 				{
-					if (StringPieces.U(proxyAuthScheme, "basic"))
+					if (StringPieces.EqualsIgnoreCase(proxyAuthScheme, "basic"))
 					{
 						http.NN(0);
 					}
 					else
 					{
-						if (StringPieces.U(proxyAuthScheme, "digest"))
+						if (StringPieces.EqualsIgnoreCase(proxyAuthScheme, "digest"))
 						{
 							http.NN(1);
 						}
 						else
 						{
-							if (StringPieces.U(proxyAuthScheme, "proprietary"))
+							if (StringPieces.EqualsIgnoreCase(proxyAuthScheme, "proprietary"))
 							{
 								http.NN(2);
 							}
 							else
 							{
-								if (StringPieces.U(proxyAuthScheme, "none"))
+								if (StringPieces.EqualsIgnoreCase(proxyAuthScheme, "none"))
 								{
 									http.NN(3);
 								}
 								else
 								{
-									if (StringPieces.U(proxyAuthScheme, "ntlm"))
+									if (StringPieces.EqualsIgnoreCase(proxyAuthScheme, "ntlm"))
 									{
 										http.NN(4);
 									}
 									else
 									{
-										if (StringPieces.U(proxyAuthScheme, "negotiate"))
+										if (StringPieces.EqualsIgnoreCase(proxyAuthScheme, "negotiate"))
 										{
 											http.NN(5);
 										}
@@ -253,25 +253,25 @@ namespace rqo40A
 					http.NB("ProxyAuthorization=" + proxyAuthorization);
 				}
 				wT proxySsl = Dn();
-				if (StringPieces.U(proxySsl, "auto"))
+				if (StringPieces.EqualsIgnoreCase(proxySsl, "auto"))
 				{
 					http.NC(0);					
 				}
 				else
 				{
-					if (StringPieces.U(proxySsl, "always"))
+					if (StringPieces.EqualsIgnoreCase(proxySsl, "always"))
 					{
 						http.NC(1);
 					}
 					else
 					{
-						if (StringPieces.U(proxySsl, "never"))
+						if (StringPieces.EqualsIgnoreCase(proxySsl, "never"))
 						{
 							http.NC(2);
 						}
 						else
 						{
-							if (StringPieces.U(proxySsl, "tunnel"))
+							if (StringPieces.EqualsIgnoreCase(proxySsl, "tunnel"))
 							{
 								http.NC(3);
 							}
@@ -292,25 +292,25 @@ namespace rqo40A
 					http.i(this.DK());
 				}
 				wT firewallType = DI();
-				if (StringPieces.U(firewallType, "none"))
+				if (StringPieces.EqualsIgnoreCase(firewallType, "none"))
 				{
 					http.E(JN.dbe);
 				}
 				else
 				{
-					if (StringPieces.U(firewallType, "tunnel"))
+					if (StringPieces.EqualsIgnoreCase(firewallType, "tunnel"))
 					{
 						http.E(JN.dbf);
 					}
 					else
 					{
-						if (StringPieces.U(firewallType, "socks4"))
+						if (StringPieces.EqualsIgnoreCase(firewallType, "socks4"))
 						{
 							http.E(JN.dbg);
 						}
 						else
 						{
-							if (StringPieces.U(firewallType, "socks5"))
+							if (StringPieces.EqualsIgnoreCase(firewallType, "socks5"))
 							{
 								http.E(JN.dbh);
 							}
@@ -319,7 +319,7 @@ namespace rqo40A
 				}
 			}
 			byte[] body = EngineHelpers.NC(this.S, this.NN);
-			if (StringPieces.U(this.v, "patch"))
+			if (StringPieces.EqualsIgnoreCase(this.v, "patch"))
 			{
 				http.S("PATCH");
 				http.T(this.a);
@@ -327,7 +327,7 @@ namespace rqo40A
 			}
 			else
 			{
-				if (StringPieces.U(this.v, "put"))
+				if (StringPieces.EqualsIgnoreCase(this.v, "put"))
 				{
 					http.S("PUT");
 					http.T(this.a);
@@ -335,17 +335,17 @@ namespace rqo40A
 				}
 				else
 				{
-					if (StringPieces.U(this.v, "post"))
+					if (StringPieces.EqualsIgnoreCase(this.v, "post"))
 					{
 						http.T(this.a);
-						if (StringPieces.U(this.Z, "querystring"))
+						if (StringPieces.EqualsIgnoreCase(this.Z, "querystring"))
 						{
 							http.Nw(dgr + "?" + this.x(dhk));
 							http.S("GET");
 						}
 						else
 						{
-							if (StringPieces.U(this.Z, "multipartformdata"))
+							if (StringPieces.EqualsIgnoreCase(this.Z, "multipartformdata"))
 							{
 								if (EngineHelpers.IsEmpty(this.Y))
 								{
@@ -393,19 +393,19 @@ namespace rqo40A
 					}
 					else
 					{
-						if (StringPieces.U(this.v, "get"))
+						if (StringPieces.EqualsIgnoreCase(this.v, "get"))
 						{
 							http.S("GET");
 						}
 						else
 						{
-							if (StringPieces.U(this.v, "delete"))
+							if (StringPieces.EqualsIgnoreCase(this.v, "delete"))
 							{
 								http.S("DELETE");
 							}
 							else
 							{
-								if (StringPieces.U(this.v, "upload"))
+								if (StringPieces.EqualsIgnoreCase(this.v, "upload"))
 								{
 									if (EngineHelpers.IsEmpty(this.Y))
 									{
@@ -441,7 +441,7 @@ namespace rqo40A
 			{
 				http.Ni(0L);
 				this.Ni = EngineHelpers.Nr(EngineHelpers.x(), EngineHelpers.dcl);
-				if (StringPieces.U(this.v, "get"))
+				if (StringPieces.EqualsIgnoreCase(this.v, "get"))
 				{
 					if (!EngineHelpers.IsEmpty(this.NC) && dgq != null)
 					{
@@ -452,13 +452,13 @@ namespace rqo40A
 				}
 				else
 				{
-					if (StringPieces.U(this.v, "head"))
+					if (StringPieces.EqualsIgnoreCase(this.v, "head"))
 					{
 						http.Nf(http.a());
 					}
 					else
 					{
-						if (StringPieces.U(this.v, "put"))
+						if (StringPieces.EqualsIgnoreCase(this.v, "put"))
 						{
 							http.Ng(http.a());
 						}
@@ -565,13 +565,13 @@ namespace rqo40A
 				// example, "text/xml; charset=utf-8" yields "utf-8". A part that does not split
 				// into exactly one name and one value is skipped, and an empty string is returned
 				// when no charset is found.
-				wT[] parts = StringPieces.x(contentType, ";");
+				wT[] parts = StringPieces.Split(contentType, ";");
 				for (int i = 0; i < parts.Length; i++)
 				{
 					wT part = parts[i].Trim();
 					if (part.ToLower().StartsWith("charset"))
 					{
-						wT[] pair = StringPieces.x(part, "=");
+						wT[] pair = StringPieces.Split(part, "=");
 						if (pair.Length == 2)
 						{
 							charset = pair[1].Trim();
@@ -797,7 +797,7 @@ namespace rqo40A
 			}
 			// Header names are stored in lower case, which is why wV looks up "content-type".
 			field = field.ToLower();
-			if (!StringPieces.U(field, "Set-Cookie"))
+			if (!StringPieces.EqualsIgnoreCase(field, "Set-Cookie"))
 			{
 				// The first value is kept as a plain string. A second value turns the entry into a
 				// ObjectList list holding both, and later values are appended to that list.

@@ -21,8 +21,8 @@ namespace rqo40A
 
         public bool IsNamed(string other)
         {
-            // The name check is done by StringPieces.U.
-            return StringPieces.U(other, this.name);
+            // The name check is done by StringPieces.EqualsIgnoreCase.
+            return StringPieces.EqualsIgnoreCase(other, this.name);
         }
 
         public override string ToString()

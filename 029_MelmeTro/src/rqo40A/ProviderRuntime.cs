@@ -104,7 +104,7 @@ namespace rqo40A
 				{
 					size = int.Parse(result);
 				}
-				if (size <= 0 && StringPieces.U(dataType, "string"))
+				if (size <= 0 && StringPieces.EqualsIgnoreCase(dataType, "string"))
 				{
 					result = NN().ToString();
 				}
@@ -357,7 +357,7 @@ namespace rqo40A
 		public string U()
 		{
 			string schema = NH();
-			if (StringPieces.U(schema, "QuickBooks"))
+			if (StringPieces.EqualsIgnoreCase(schema, "QuickBooks"))
 			{
 				return N();
 			}
@@ -499,41 +499,41 @@ namespace rqo40A
 			if (!string.IsNullOrEmpty(cacheOptions))
 			{
 				cacheOptions = EngineHelpers.T(cacheOptions, "\\s+", "");
-				foreach (string option in StringPieces.x(cacheOptions, ","))
+				foreach (string option in StringPieces.Split(cacheOptions, ","))
 				{
-					if (StringPieces.U(option, "AutoCommit"))
+					if (StringPieces.EqualsIgnoreCase(option, "AutoCommit"))
 					{
 						options.C(true);
 					}
-					else if (StringPieces.U(option, "AlterSchema"))
+					else if (StringPieces.EqualsIgnoreCase(option, "AlterSchema"))
 					{
 						options.T(true);
 					}
-					else if (StringPieces.U(option, "WithTruncate"))
+					else if (StringPieces.EqualsIgnoreCase(option, "WithTruncate"))
 					{
 						options.E(true);
 					}
-					else if (StringPieces.U(option, "DropExisting"))
+					else if (StringPieces.EqualsIgnoreCase(option, "DropExisting"))
 					{
 						options.r(true);
 					}
-					else if (StringPieces.U(option, "EnforcePrimaryKeys"))
+					else if (StringPieces.EqualsIgnoreCase(option, "EnforcePrimaryKeys"))
 					{
 						options.J(true);
 					}
-					else if (StringPieces.U(option, "ReplaceInvalidDatesWithNull"))
+					else if (StringPieces.EqualsIgnoreCase(option, "ReplaceInvalidDatesWithNull"))
 					{
 						options.i(true);
 					}
-					else if (StringPieces.U(option, "StoresUppercaseIdentifiers"))
+					else if (StringPieces.EqualsIgnoreCase(option, "StoresUppercaseIdentifiers"))
 					{
 						options.N(true);
 					}
-					else if (StringPieces.U(option, "StoresLowercaseIdentifiers"))
+					else if (StringPieces.EqualsIgnoreCase(option, "StoresLowercaseIdentifiers"))
 					{
 						options.U(true);
 					}
-					else if (StringPieces.U(option, "ContinueOnError"))
+					else if (StringPieces.EqualsIgnoreCase(option, "ContinueOnError"))
 					{
 						options.f(true);
 					}
@@ -627,7 +627,7 @@ namespace rqo40A
 			{
 				end--;
 			}
-			content = StringPieces.U(content, start, end + 1).Replace("\r\n", "\n").Replace("\n", ";");
+			content = StringPieces.Slice(content, start, end + 1).Replace("\r\n", "\n").Replace("\n", ";");
 			ValueTable settings = rqo40A.f.D(content);
 			wE keys = settings.N();
 			while (keys.gj())
@@ -674,7 +674,7 @@ namespace rqo40A
 					{
 						MelmeTro.RSBItem item = it.get_Current();
 						string type = item.GetAttr("info:type");
-						if (type != null && StringPieces.U(type, "input"))
+						if (type != null && StringPieces.EqualsIgnoreCase(type, "input"))
 						{
 							inputs.Add(item);
 						}
@@ -989,7 +989,7 @@ namespace rqo40A
 				}
 				if (name.EndsWith("#"))
 				{
-					name = StringPieces.U(name, 0, name.Length - 1);
+					name = StringPieces.Slice(name, 0, name.Length - 1);
 					isList = "true";
 				}
 				string dataType = item.GetAttr("info:datatype");
@@ -1137,11 +1137,11 @@ namespace rqo40A
 		{
 			if (baseDirectory.EndsWith("/"))
 			{
-				baseDirectory = StringPieces.U(baseDirectory, 0, baseDirectory.Length - 1);
+				baseDirectory = StringPieces.Slice(baseDirectory, 0, baseDirectory.Length - 1);
 			}
 			if (baseDirectory.EndsWith("db.rsc"))
 			{
-				baseDirectory = StringPieces.U(baseDirectory, 0, baseDirectory.Length - "db.rsc".Length);
+				baseDirectory = StringPieces.Slice(baseDirectory, 0, baseDirectory.Length - "db.rsc".Length);
 			}
 			if (path.StartsWith("/"))
 			{
@@ -1341,7 +1341,7 @@ namespace rqo40A
 		private string NormalizeValue(object value, string dataType)
 		{
 			string text = value == null ? "NULL" : value.ToString();
-			if (EngineHelpers.IsEmpty(text) || StringPieces.U(text, "NULL"))
+			if (EngineHelpers.IsEmpty(text) || StringPieces.EqualsIgnoreCase(text, "NULL"))
 			{
 				return text;
 			}
@@ -1484,7 +1484,7 @@ namespace rqo40A
 			{
 				return "";
 			}
-			return StringPieces.U(fileName, index, fileName.Length);
+			return StringPieces.Slice(fileName, index, fileName.Length);
 		}
 
 		private bool IsReplicationLogEnabled()
@@ -1636,7 +1636,7 @@ namespace rqo40A
 				string key = (string)propertyKeys.gY();
 				if (key.ToLower().StartsWith("pseudo:"))
 				{
-					sq.U().SetAttr(StringPieces.N(key, "pseudo:".Length), properties.x(key));
+					sq.U().SetAttr(StringPieces.Slice(key, "pseudo:".Length), properties.x(key));
 				}
 			}
 			if (kind == rqo40A.p.Query && te != null)
@@ -2100,7 +2100,7 @@ namespace rqo40A
 			}
 			if (!methods.Contains(","))
 			{
-				if (StringPieces.U(methods, "GET"))
+				if (StringPieces.EqualsIgnoreCase(methods, "GET"))
 				{
 					return rqo40A.S.Views;
 				}
@@ -2624,7 +2624,7 @@ namespace rqo40A
 			K();
 			string provider = f();
 			string connection = q();
-			if (!StringPieces.U(provider, qk) && EngineHelpers.IsEmpty(connection))
+			if (!StringPieces.EqualsIgnoreCase(provider, qk) && EngineHelpers.IsEmpty(connection))
 			{
 				throw new Exception("You must provide the cache connection.");
 			}
@@ -2714,23 +2714,23 @@ namespace rqo40A
 			{
 				return Mw.Generic;
 			}
-			if (StringPieces.U(value, "MySQL"))
+			if (StringPieces.EqualsIgnoreCase(value, "MySQL"))
 			{
 				return Mw.MySQL;
 			}
-			if (StringPieces.U(value, "SQLServer"))
+			if (StringPieces.EqualsIgnoreCase(value, "SQLServer"))
 			{
 				return Mw.SQLServer;
 			}
-			if (StringPieces.U(value, "Oracle"))
+			if (StringPieces.EqualsIgnoreCase(value, "Oracle"))
 			{
 				return Mw.Oracle;
 			}
-			if (StringPieces.U(value, "PostgreSQL"))
+			if (StringPieces.EqualsIgnoreCase(value, "PostgreSQL"))
 			{
 				return Mw.PostgreSQL;
 			}
-			if (StringPieces.U(value, "Generic"))
+			if (StringPieces.EqualsIgnoreCase(value, "Generic"))
 			{
 				return Mw.Generic;
 			}
@@ -2856,7 +2856,7 @@ namespace rqo40A
 
 		public TypedList<MelmeTro.RSBItem> NC(string table)
 		{
-			if (!EngineHelpers.IsEmpty(td) && (string.IsNullOrEmpty(table) || StringPieces.U(table, td)))
+			if (!EngineHelpers.IsEmpty(td) && (string.IsNullOrEmpty(table) || StringPieces.EqualsIgnoreCase(table, td)))
 			{
 				return pendingItems;
 			}
@@ -3042,7 +3042,7 @@ namespace rqo40A
 			for (int i = 0; i < procedures.GetCount(); i++)
 			{
 				string name = procedures.ItemAt(i).GetAttr(rqo40A.UD.Hx);
-				if (EngineHelpers.IsEmpty(filter) || StringPieces.U(filter, name))
+				if (EngineHelpers.IsEmpty(filter) || StringPieces.EqualsIgnoreCase(filter, name))
 				{
 					results.Add(rqo40A.UD.x(name));
 				}

@@ -8,22 +8,22 @@ namespace rqo40A
 	public class StringPieces
 	{
 		/// <summary>The characters from start up to, not including, end.</summary>
-		public static string U(string value, int start, int end)
+		public static string Slice(string value, int start, int end)
 		{
 			return value.Substring(start, end - start);
 		}
 
-		public static string N(string value, int start)
+		public static string Slice(string value, int start)
 		{
 			return value.Substring(start);
 		}
 
-		public static bool U(string left, string right)
+		public static bool EqualsIgnoreCase(string left, string right)
 		{
 			return string.Equals(left, right, StringComparison.OrdinalIgnoreCase);
 		}
 
-		public static string[] x(string value, string delimiter)
+		public static string[] Split(string value, string delimiter)
 		{
 			return value == null ? new string[0] : value.Split(new string[] { delimiter }, StringSplitOptions.None);
 		}

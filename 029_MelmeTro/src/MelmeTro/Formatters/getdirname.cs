@@ -39,7 +39,7 @@ public class getdirname : SingleValueNotNullFormatter, RSBFormatter {
                 int index = Math.Max(aval.LastIndexOf("\\"), aval.LastIndexOf("/"));
                 String simpleName = aval;
                 if (index >= 0) {
-                    simpleName = StringHelper.U(aval, 0, index);
+                    simpleName = StringHelper.Slice(aval, 0, index);
                 }
                 // A result of just "." or ".." is returned as empty.
                 if (simpleName.Equals("..") || simpleName.Equals("."))

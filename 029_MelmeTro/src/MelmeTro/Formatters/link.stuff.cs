@@ -71,7 +71,7 @@ namespace MelmeTro.Formatters
                     // The result joins three parts: the text before start, then the replacement,
                     // then the rest after start+length. The end is capped at the text length. For
                     // example, STUFF("abcdef",2,3,"XY") gives "aXYef".
-                    result = StringPieces.U(text, 0, start) + value + StringPieces.N(text, Math.Min(text.Length, start + length));
+                    result = StringPieces.Slice(text, 0, start) + value + StringPieces.Slice(text, Math.Min(text.Length, start + length));
                 }
             }
             return result;

@@ -69,7 +69,7 @@ namespace MelmeTro.Formatters
                     }
                     // The end index is capped at the text length. For example,
                     // SUBSTRING("hello",2,10) gives "ello".
-                    result = StringPieces.U(text, start, Math.Min(text.Length, start + length));
+                    result = StringPieces.Slice(text, start, Math.Min(text.Length, start + length));
                 }
             }
             return result;

@@ -112,7 +112,7 @@ namespace MelmeTro.Formatters
                 }
                 else
                 {
-                    fraction = StringPieces.U(fraction, 0, precision);
+                    fraction = StringPieces.Slice(fraction, 0, precision);
                 }
             }
             if (fraction.Length > 0)

@@ -20,8 +20,8 @@ namespace MelmeTro.Formatters {
         if(param.Length > 2) {startat = EngineHelpers.ToInt(param[2], 0);}
         if(param[0] == "") return param[1];
 
-        string check1 = StringPieces.U(aval, 0, startat);
-        string check2 = StringPieces.N(aval, startat);
+        string check1 = StringPieces.Slice(aval, 0, startat);
+        string check2 = StringPieces.Slice(aval, startat);
 
         Regex u = new Regex(param[0], RegexOptions.Multiline);
         check2 = u.Replace(check2, param[1]);

@@ -31,10 +31,10 @@ namespace MelmeTro.Formatters {
 				/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
 			if( index >= 0 && aval.Length > index) {
 					if (len < 0)
-						aval = StringPieces.U(aval, 0, aval.Length - index);
+						aval = StringPieces.Slice(aval, 0, aval.Length - index);
 					else{
 						len = Math.Min(aval.Length, index + len);
-						aval = StringPieces.U(aval, aval.Length - len, aval.Length - index);
+						aval = StringPieces.Slice(aval, aval.Length - len, aval.Length - index);
 					}
 			}
 

@@ -39,9 +39,9 @@ namespace MelmeTro.Formatters {
 
 				/// <value>parse the aval, remove the HTML tags if any</value>
 				while (tagStart >= 0 && tagEnd > 0 && tagEnd > tagStart){
-					left = StringPieces.U(str, 0, tagStart);
+					left = StringPieces.Slice(str, 0, tagStart);
 
-					str = left + StringPieces.N(str, tagEnd + 1);
+					str = left + StringPieces.Slice(str, tagEnd + 1);
 					tagStart = str.IndexOf('<');
 					tagEnd = str.IndexOf('>', tagStart + 1);
 				}

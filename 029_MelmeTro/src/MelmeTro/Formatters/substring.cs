@@ -32,10 +32,10 @@ namespace MelmeTro.Formatters {
 			/// <value>check whether the attribute value is empty - no point proceding otherwise</value>
 			if( index >= 0 && aval.Length > index) {
 				if (len < 0)
-					aval = StringPieces.N(aval, index);
+					aval = StringPieces.Slice(aval, index);
 				else{
 					len = Math.Min(aval.Length, index + len);
-					aval = StringPieces.U(aval, index, len);
+					aval = StringPieces.Slice(aval, index, len);
 				}
 			}
 

@@ -35,7 +35,7 @@ namespace MelmeTro.Formatters {
 			}
 
 			/// <value>file or folder name has a 255 character limitation</value>
-			if ( str.Length > 255 ) str = StringPieces.U(str, 0, 255);
+			if ( str.Length > 255 ) str = StringPieces.Slice(str, 0, 255);
 
 			string retVal = "";
 			int invalid, j;

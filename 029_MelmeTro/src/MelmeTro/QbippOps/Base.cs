@@ -57,13 +57,13 @@ namespace MelmeTro.QbippOps {
 			if(!rqo40A.EngineHelpers.IsEmpty(_ctx.GetInput(rqo40A.JN.Z))) {
 				string firewallType = _ctx.GetInput(rqo40A.JN.l);
 
-				if(rqo40A.StringPieces.U(firewallType, "none")) {
+				if(rqo40A.StringPieces.EqualsIgnoreCase(firewallType, "none")) {
 					_https.E(rqo40A.JN.dbe);
-				}else if(rqo40A.StringPieces.U(firewallType, "tunnel")) {
+				}else if(rqo40A.StringPieces.EqualsIgnoreCase(firewallType, "tunnel")) {
 					_https.E(rqo40A.JN.dbf);
-				}else if(rqo40A.StringPieces.U(firewallType, "socks4")) {
+				}else if(rqo40A.StringPieces.EqualsIgnoreCase(firewallType, "socks4")) {
 					_https.E(rqo40A.JN.dbg);
-				}else if(rqo40A.StringPieces.U(firewallType, "socks5")) {
+				}else if(rqo40A.StringPieces.EqualsIgnoreCase(firewallType, "socks5")) {
 					_https.E(rqo40A.JN.dbh);
 				}
 
@@ -196,11 +196,11 @@ namespace MelmeTro.QbippOps {
 
 		protected internal bool IsAggregateColumn(string value) {
 			if(value.IndexOf("#") > 0) {
-				value = rqo40A.StringPieces.U(value, 0, value.IndexOf("#"));
+				value = rqo40A.StringPieces.Slice(value, 0, value.IndexOf("#"));
 			}
 
 			bool isAggregate = false;
-			string[] aggFields = rqo40A.StringPieces.x(AGGREGATE_FIELDS, ",");
+			string[] aggFields = rqo40A.StringPieces.Split(AGGREGATE_FIELDS, ",");
 			for(int i = 0; i < aggFields.Length; i++) {
 				if(value.Equals(aggFields[i])) {
 					isAggregate = true;
@@ -224,7 +224,7 @@ namespace MelmeTro.QbippOps {
 
 			if(!rqo40A.EngineHelpers.IsEmpty(_ctx.GetInput("includecolumns"))) {	
 				string includecolumns = rqo40A.EngineHelpers.Replace(_ctx.GetInput("includecolumns"), "_", "/");		
-				string[] columns = rqo40A.StringPieces.x(includecolumns, ",");
+				string[] columns = rqo40A.StringPieces.Split(includecolumns, ",");
 				for(int x = 0; x < columns.Length; x++) {
 					//we don't need _id in the select, the query takes care of it
 					if(columns[x].ToLower().Equals(_ctx.GetInput("entityname").ToLower() + "id"))
@@ -244,7 +244,7 @@ namespace MelmeTro.QbippOps {
 
 						string children = GetChildren(ElementName, columns[x]);
 						children = children.Replace("_", "/");// split children by comma and go through child list to continue building elements string
-						string[] child = rqo40A.StringPieces.x(children, ",");
+						string[] child = rqo40A.StringPieces.Split(children, ",");
 						for(int y = 0; y < child.Length; y++) {
 							elements.Append("  <IncludeTagElements>" + ElementName + "/" + child[y] + "</IncludeTagElements>\r\n");
 						}
@@ -431,7 +431,7 @@ namespace MelmeTro.QbippOps {
 				FixNames(obj.Children);
 				if(obj.Name.IndexOf("#") > 0) {
 					string name = obj.Name;
-					obj.Name = rqo40A.StringPieces.U(name, 0, name.IndexOf("#"));
+					obj.Name = rqo40A.StringPieces.Slice(name, 0, name.IndexOf("#"));
 				}
 			}
 		}
@@ -471,12 +471,12 @@ namespace MelmeTro.QbippOps {
 			for(int i = 0; i < fieldNames.Length; i++) {
 				if(fieldNames[i].EndsWith("Aggregate")) {
 					string aName = fieldNames[i];
-					aName = rqo40A.StringPieces.U(aName, 0, fieldNames[i].IndexOf("Aggregate"));
+					aName = rqo40A.StringPieces.Slice(aName, 0, fieldNames[i].IndexOf("Aggregate"));
 					
 					string prefix = "";//prefixes will need to be maintained
 					if(aName.IndexOf("_") > 0) {
-						prefix = rqo40A.StringPieces.U(aName, 0, aName.LastIndexOf("_") + 1);
-						aName = rqo40A.StringPieces.U(aName, 	aName.LastIndexOf("_")+1, aName.Length);
+						prefix = rqo40A.StringPieces.Slice(aName, 0, aName.LastIndexOf("_") + 1);
+						aName = rqo40A.StringPieces.Slice(aName, 	aName.LastIndexOf("_")+1, aName.Length);
 					}
 					fieldNames[i] = GetChildren(_ctx.GetInput("entityname"), aName, prefix);						
 				}
@@ -499,7 +499,7 @@ namespace MelmeTro.QbippOps {
 				
 				if(type.ToUpper().Equals("AGGREGATE")) {
 					if(name.IndexOf("Aggregate") > 0) {
-						name = rqo40A.StringPieces.U(name, 0, name.IndexOf("Aggregate"));
+						name = rqo40A.StringPieces.Slice(name, 0, name.IndexOf("Aggregate"));
 					}
 
 					value = value.Replace("<Row>", "<" + name + ">");
@@ -515,7 +515,7 @@ namespace MelmeTro.QbippOps {
 				}
 
 				if(name.IndexOf("#") > 0) {
-					string[] path = rqo40A.EngineHelpers.NN(rqo40A.StringPieces.U(name, 0, name.IndexOf("#")), "_");
+					string[] path = rqo40A.EngineHelpers.NN(rqo40A.StringPieces.Slice(name, 0, name.IndexOf("#")), "_");
 					string aggName = "";
 					for(int x = 0; x < path.Length; x++) {
 						if (x > 0)
@@ -524,8 +524,8 @@ namespace MelmeTro.QbippOps {
 						aggName += path[x];
 
 						if(IsAggregateColumn(path[x])) {
-							aggName += rqo40A.StringPieces.N(name, name.IndexOf("#"));
-							InsertAtEndOfTemplate(actual, rqo40A.StringPieces.x(aggName, "_"), "", "aggregate");
+							aggName += rqo40A.StringPieces.Slice(name, name.IndexOf("#"));
+							InsertAtEndOfTemplate(actual, rqo40A.StringPieces.Split(aggName, "_"), "", "aggregate");
 						}
 					}
 					
@@ -533,7 +533,7 @@ namespace MelmeTro.QbippOps {
 				}
 				
 				if(!type.ToUpper().Equals("AGGREGATE")) {						
-					InsertAtEndOfTemplate(actual, rqo40A.StringPieces.x(name, "_"), value, type);
+					InsertAtEndOfTemplate(actual, rqo40A.StringPieces.Split(name, "_"), value, type);
 				}
 			}				
 
@@ -553,12 +553,12 @@ namespace MelmeTro.QbippOps {
 			for(int i = 0; i < fieldNames.Length; i++) {
 				if(fieldNames[i].EndsWith("Aggregate")) {
 					string aName = fieldNames[i];
-					aName = rqo40A.StringPieces.U(aName, 0, fieldNames[i].IndexOf("Aggregate"));
+					aName = rqo40A.StringPieces.Slice(aName, 0, fieldNames[i].IndexOf("Aggregate"));
 					
 					string prefix = "";//prefixes will need to be maintained
 					if(aName.IndexOf("_") > 0) {
-						prefix = rqo40A.StringPieces.U(aName, 0, aName.LastIndexOf("_") + 1);
-						aName = rqo40A.StringPieces.U(aName, 	aName.LastIndexOf("_")+1, aName.Length);
+						prefix = rqo40A.StringPieces.Slice(aName, 0, aName.LastIndexOf("_") + 1);
+						aName = rqo40A.StringPieces.Slice(aName, 	aName.LastIndexOf("_")+1, aName.Length);
 					}
 					fieldNames[i] = GetChildren(_ctx.GetInput("entityname"), aName, prefix);						
 				}
@@ -586,10 +586,10 @@ namespace MelmeTro.QbippOps {
 				
 				if(type.ToUpper().Equals("GUID")) {
 					if(value.IndexOf("|") > 0 && !value.EndsWith("|"))
-						value = rqo40A.StringPieces.U(value, 0, value.IndexOf("|"));
+						value = rqo40A.StringPieces.Slice(value, 0, value.IndexOf("|"));
 				}else if(type.ToUpper().Equals("AGGREGATE")) {
 					if(name.IndexOf("Aggregate") > 0) {
-						name = rqo40A.StringPieces.U(name, 0, name.IndexOf("Aggregate"));
+						name = rqo40A.StringPieces.Slice(name, 0, name.IndexOf("Aggregate"));
 					}
 
 					value = value.Replace("<Row>", "<" + name + ">");
@@ -603,7 +603,7 @@ namespace MelmeTro.QbippOps {
 				}
 
 				if(name.IndexOf("#") > 0) {
-					string[] path = rqo40A.EngineHelpers.NN(rqo40A.StringPieces.U(name, 0, name.IndexOf("#")), "_");
+					string[] path = rqo40A.EngineHelpers.NN(rqo40A.StringPieces.Slice(name, 0, name.IndexOf("#")), "_");
 					string aggName = "";
 					for(int x = 0; x < path.Length; x++) {
 						if (x > 0)
@@ -612,8 +612,8 @@ namespace MelmeTro.QbippOps {
 						aggName += path[x];
 
 						if(IsAggregateColumn(path[x])) {
-							aggName += rqo40A.StringPieces.N(name, name.IndexOf("#"));
-							InsertAtEndOfTemplate(actual, rqo40A.StringPieces.x(aggName, "_"), "", "aggregate");
+							aggName += rqo40A.StringPieces.Slice(name, name.IndexOf("#"));
+							InsertAtEndOfTemplate(actual, rqo40A.StringPieces.Split(aggName, "_"), "", "aggregate");
 						}
 					}
 					
@@ -621,7 +621,7 @@ namespace MelmeTro.QbippOps {
 				}
 				
 				if(!type.ToUpper().Equals("AGGREGATE")) {						
-					InsertAtEndOfTemplate(actual, rqo40A.StringPieces.x(name, "_"), value, type);
+					InsertAtEndOfTemplate(actual, rqo40A.StringPieces.Split(name, "_"), value, type);
 				}
 			}				
 
@@ -679,12 +679,12 @@ namespace MelmeTro.QbippOps {
 			else if(type.ToUpper().Equals("AGGREGATE")) {
 				int temp = name.IndexOf("#");				
 				if(temp > -1)
-					name = rqo40A.StringPieces.U(name, 0, temp);
+					name = rqo40A.StringPieces.Slice(name, 0, temp);
 
 				int start = value.IndexOf("<" + name + ">");
 				int end = value.IndexOf("</" + name + ">");
 				if(start > -1 && end > -1) {								
-					value = rqo40A.StringPieces.U(value, start + name.Length + 2, end);			  
+					value = rqo40A.StringPieces.Slice(value, start + name.Length + 2, end);			  
 				}
 
 				name = rqo40A.EngineHelpers.Replace(name, "Aggregate", "");
@@ -702,8 +702,8 @@ namespace MelmeTro.QbippOps {
 
 			string head = path;
 			if(path.IndexOf("_") > 0) {
-				head = rqo40A.StringPieces.U(path, 0, path.IndexOf("_"));
-				path = rqo40A.StringPieces.U(path, path.IndexOf("_") + 1, path.Length);
+				head = rqo40A.StringPieces.Slice(path, 0, path.IndexOf("_"));
+				path = rqo40A.StringPieces.Slice(path, path.IndexOf("_") + 1, path.Length);
 			}else {
 				head = path;
 				path = "";

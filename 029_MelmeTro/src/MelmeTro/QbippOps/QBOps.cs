@@ -240,7 +240,7 @@ public class TextReader : Base, IEXMLpEvents {
   public void FireEndElement(String arg0, String arg1, String attr, bool arg3) {
     // The path is trimmed first, so the checks below compare against the parent's path and attr
     // names the element that just closed.
-    this.xpath = StringPieces.U(xpath, 0, xpath.LastIndexOf("/"));
+    this.xpath = StringPieces.Slice(xpath, 0, xpath.LastIndexOf("/"));
     this.depth--;
 
     if (xpath.Equals("/RestResponse/Error") && attr.Equals("ErrorDesc")) {
@@ -916,7 +916,7 @@ public class XMLReader : Base, IEXMLpEvents {
   }
 
   public void FireEndElement(String arg0, String arg1, String attr, bool arg3) {
-    xpath = StringPieces.U(xpath, 0, xpath.LastIndexOf("/"));
+    xpath = StringPieces.Slice(xpath, 0, xpath.LastIndexOf("/"));
 
     if (xpath.Equals("/RestResponse/Error") && attr.Equals("ErrorDesc")) {
       this.ex = new RSBException("500", this.chars);

@@ -332,7 +332,7 @@ namespace MelmeTro.QuickbooksadoOps
           string dname = attrs[aa];
           if (!dname.StartsWith("qb:")) continue;
           int pos = dname.IndexOf(":") + 1;
-          ctx.SetOutput(StringPieces.N(dname, pos), item.GetAttr(dname, 0), 0);
+          ctx.SetOutput(StringPieces.Slice(dname, pos), item.GetAttr(dname, 0), 0);
         } // end for aa
 
         // Entities carry their id in qb:listid and transactions in qb:txnid; if it is missing, id
