@@ -1580,7 +1580,7 @@ namespace rqo40A
 				{
 					// Text is escaped before it is wrapped in single quotes, so embedded quotes
 					// cannot end the literal.
-					values.U(j, CriteriaWriter.x((string)values.T(j)));
+					values.U(j, CriteriaWriter.EscapeLiteral((string)values.T(j)));
 				}
 				if (!dataType.Equals("boolean"))
 				{
@@ -1618,7 +1618,7 @@ namespace rqo40A
 		/// This escapes a value for a single-quoted literal. Each backslash is doubled, and each
 		/// quote gets a backslash in front of it.
 		/// </summary>
-		public static string x(string value)
+		public static string EscapeLiteral(string value)
 		{
 			// Backslashes must be doubled before quotes are escaped. Otherwise the backslash added
 			// in front of each quote would be doubled too. For example, a\b becomes a\\b and
