@@ -287,27 +287,27 @@ namespace QuabeRa.Diagram.Core.Tools
                         // Captured before the command so undo can restore the previous modified
                         // flag.
                         bool oldIsModified = connection.IsModified;
-                        int index2 = new Rect(new Point(p.X - 8.0, p.Y - 8.0), new Size(16.0, 16.0)).IntersectsLineAtIndex(manyPoints);
-                        if (index2 > -1)
+                        int segmentIndex = new Rect(new Point(p.X - 8.0, p.Y - 8.0), new Size(16.0, 16.0)).IntersectsLineAtIndex(manyPoints);
+                        if (segmentIndex > -1)
                         {
-                            IList<Point> oldPoints3 = connection.ConnectionPoints.Clone();
-                            IList<Point> newPoints3 = connection.ConnectionPoints.Clone();
+                            IList<Point> oldPoints = connection.ConnectionPoints.Clone();
+                            IList<Point> newPoints = connection.ConnectionPoints.Clone();
 
-                            newPoints3.Insert(index2, p);
+                            newPoints.Insert(segmentIndex, p);
 
-                            var command2 = new UndoableDelegateCommand("Modify Connection Points", x =>
+                            var command = new UndoableDelegateCommand("Modify Connection Points", x =>
                             {
-                                ConnectionUtilities.SetConnectionPoints(connection, newPoints3);
+                                ConnectionUtilities.SetConnectionPoints(connection, newPoints);
                                 connection.IsModified = true;
                                 connection.Update();
                             }, x =>
                             {
-                                ConnectionUtilities.SetConnectionPoints(connection, oldPoints3);
+                                ConnectionUtilities.SetConnectionPoints(connection, oldPoints);
                                 connection.IsModified = oldIsModified;
                                 connection.Update();
                             }, null);
 
-                            this.UndoRedoService.ExecuteCommand(command2, null);
+                            this.UndoRedoService.ExecuteCommand(command, null);
                         }
                         break;
                     }
@@ -340,10 +340,10 @@ namespace QuabeRa.Diagram.Core.Tools
                         manyPoints.Insert(index, p);
                         foreach (Point connectionPoint in connection.ConnectionPoints)
                         {
-                            var temp = connectionPoint.X - connection.Position.X - 8.0;
-                            var temp2 = connectionPoint.Y - connection.Position.Y - 8.0;
+                            var left = connectionPoint.X - connection.Position.X - 8.0;
+                            var top = connectionPoint.Y - connection.Position.Y - 8.0;
                             index = new Rect(
-                                new Point(temp, temp2),
+                                new Point(left, top),
                                 new Size(16.0, 16.0)).IntersectsLineAtIndex(manyPoints);
                             
                             // A bend point that cannot be placed stops the ordering, so the
@@ -358,30 +358,30 @@ namespace QuabeRa.Diagram.Core.Tools
                         {
                             manyPoints.Remove(z);
                         });
-                        int num2 = manyPoints.IndexOf(p);
+                        int pointIndex = manyPoints.IndexOf(p);
                         
-                        if (num2 == -1)
+                        if (pointIndex == -1)
                         {
                             break;
                         }
-                        IList<Point> oldPoints4 = connection.ConnectionPoints.Clone();
-                        IList<Point> newPoints4 = connection.ConnectionPoints.Clone();
+                        IList<Point> oldPoints = connection.ConnectionPoints.Clone();
+                        IList<Point> newPoints = connection.ConnectionPoints.Clone();
 
                         var oldIsModified = connection.IsModified;
-                        newPoints4.Insert(num2, p);
-                        var command3 = new UndoableDelegateCommand("Modify Connection Points", x =>
+                        newPoints.Insert(pointIndex, p);
+                        var command = new UndoableDelegateCommand("Modify Connection Points", x =>
                         {
-                            ConnectionUtilities.SetConnectionPoints(connection, newPoints4);
+                            ConnectionUtilities.SetConnectionPoints(connection, newPoints);
                             connection.IsModified = true;
                             connection.Update();
                         }, x =>
                         {
-                            ConnectionUtilities.SetConnectionPoints(connection, oldPoints4);
+                            ConnectionUtilities.SetConnectionPoints(connection, oldPoints);
                             connection.IsModified = oldIsModified;
                             connection.Update();
                         }, null);
 
-                        this.UndoRedoService.ExecuteCommand(command3, null);
+                        this.UndoRedoService.ExecuteCommand(command, null);
                         break;
                     }
                 case ConnectionType.Bezier:
