@@ -102,10 +102,9 @@ namespace GKReportViewer
 				if (Hermes.IsEmailValid(pAddress) && this.IsUniqueAddress(pAddress))
 				{
 					// Values other than Recipient and CarbonCopy add nothing.
-					Message.AddressType addressType = pAddressType;
-					if (addressType != Message.AddressType.Recipient)
+					if (pAddressType != Message.AddressType.Recipient)
 					{
-						if (addressType == Message.AddressType.CarbonCopy)
+						if (pAddressType == Message.AddressType.CarbonCopy)
 						{
 							this.CarbonCopies.Add(pAddress.ToLower());
 						}
@@ -125,11 +124,9 @@ namespace GKReportViewer
 
 		internal void Add(string[] pAddress, Message.AddressType pAddressType)
 		{
-			string[] array = pAddress;
-			for (int i = 0; i < array.Length; i = checked(i + 1))
+			for (int i = 0; i < pAddress.Length; i = checked(i + 1))
 			{
-				string pAddress2 = array[i];
-				this.Add(pAddress2, pAddressType);
+				this.Add(pAddress[i], pAddressType);
 			}
 		}
 
@@ -197,24 +194,24 @@ namespace GKReportViewer
 			{
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					mailMessage.To.Add(current);
+					string recipient = enumerator.Current;
+					mailMessage.To.Add(recipient);
 				}
 			}
-			using (List<string>.Enumerator enumerator2 = this.CarbonCopies.GetEnumerator())
+			using (List<string>.Enumerator enumerator = this.CarbonCopies.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					string current2 = enumerator2.Current;
-					mailMessage.CC.Add(current2);
+					string carbonCopy = enumerator.Current;
+					mailMessage.CC.Add(carbonCopy);
 				}
 			}
-			using (List<string>.Enumerator enumerator3 = this.Attachments.GetEnumerator())
+			using (List<string>.Enumerator enumerator = this.Attachments.GetEnumerator())
 			{
-				while (enumerator3.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					string current3 = enumerator3.Current;
-					mailMessage.Attachments.Add(new Attachment(current3));
+					string attachmentPath = enumerator.Current;
+					mailMessage.Attachments.Add(new Attachment(attachmentPath));
 				}
 			}
 			// The body is HTML, which the <br> tags in the test message need.
@@ -235,8 +232,8 @@ namespace GKReportViewer
 			{
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					stringBuilder.Append(current + " ");
+					string recipient = enumerator.Current;
+					stringBuilder.Append(recipient + " ");
 				}
 			}
 			return stringBuilder.ToString();
@@ -250,20 +247,20 @@ namespace GKReportViewer
 		internal static Message CreateTestMessage(string ReplyToEMail)
 		{
 			Message message = new Message();
-			string text = "Test eMail from [APPNAME] ";
-			string text2 = "This is a test eMail with an attached (.PDF) file. <br>It was sent automatically by the [APPNAME] eMail account configuration utility.<br><br>";
+			string subject = "Test eMail from [APPNAME] ";
+			string body = "This is a test eMail with an attached (.PDF) file. <br>It was sent automatically by the [APPNAME] eMail account configuration utility.<br><br>";
 			try
 			{
-				text = text.Replace("[APPNAME]", Viewer.AppName);
-				text2 = text2.Replace("[APPNAME]", Viewer.AppName);
+				subject = subject.Replace("[APPNAME]", Viewer.AppName);
+				body = body.Replace("[APPNAME]", Viewer.AppName);
 				string pFileLocation = Path.Combine(AppConnect.AppPath, "TestEmailAttachment.pdf");
 				message.Add(Viewer.CompanyEmail, Message.AddressType.Recipient);
 				if (Operators.CompareString(ReplyToEMail, "", false) != 0 && Operators.CompareString(Viewer.CompanyEmail, ReplyToEMail, false) != 0)
 				{
 					message.Add(ReplyToEMail, Message.AddressType.Recipient);
 				}
-				message.Subject = text;
-				message.Body = text2;
+				message.Subject = subject;
+				message.Body = body;
 				message.AddAttachment(pFileLocation);
 			}
 			catch (Exception ex)
