@@ -356,17 +356,17 @@ namespace GKReportViewer
 		{
 			bool result = false;
 			int serverPort = this.ServerPort;
-			int num = 0;
-			bool flag = false;
-			string text = string.Empty;
-			List<int> list = new List<int>();
+			int foundPort = 0;
+			bool connected = false;
+			string prompt = string.Empty;
+			List<int> ports = new List<int>();
 			if (Viewer.UsingAMS)
 			{
 				result = true;
 			}
 			else
 			{
-				list.AddRange(new int[]
+				ports.AddRange(new int[]
 				{
 					587,
 					2525,
@@ -377,51 +377,51 @@ namespace GKReportViewer
 				// hit then differs from the stored value and asks the user.
 				if (serverPort > 0)
 				{
-					list.Insert(0, this.ServerPort);
+					ports.Insert(0, this.ServerPort);
 				}
-				using (List<int>.Enumerator enumerator = list.GetEnumerator())
+				using (List<int>.Enumerator enumerator = ports.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
-						int current = enumerator.Current;
+						int port = enumerator.Current;
 						try
 						{
 							Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-							flag = socket.BeginConnect(this.ServerURL, current, null, null).AsyncWaitHandle.WaitOne(1500, true) && socket.Connected;
-							if (flag)
+							connected = socket.BeginConnect(this.ServerURL, port, null, null).AsyncWaitHandle.WaitOne(1500, true) && socket.Connected;
+							if (connected)
 							{
-								num = current;
+								foundPort = port;
 								break;
 							}
 						}
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
-							flag = false;
+							connected = false;
 							ProjectData.ClearProjectError();
 						}
 					}
 				}
-				// flag holds the result of the last attempt, so true here means the loop broke on
-				// a port that connected.
-				if (flag)
+				// connected holds the result of the last attempt, so true here means the loop broke
+				// on a port that connected.
+				if (connected)
 				{
 					// If the port found matches the stored one, it is accepted silently. A
 					// different port needs the user's OK before ServerPort changes.
-					if (num == serverPort)
+					if (foundPort == serverPort)
 					{
-						this.ServerPort = num;
+						this.ServerPort = foundPort;
 						result = true;
 					}
 					else
 					{
 						// Fills the [PORT_NUMBER] and [ALT_PORT_NUMBER] placeholders with the
 						// stored port and the port found.
-						text = GKReportViewer.My.Resources.Resources.MSG_PORT_ALTERNATE.Replace("[PORT_NUMBER]", Conversions.ToString(serverPort));
-						text = text.Replace("[ALT_PORT_NUMBER]", Conversions.ToString(num));
-						if (frmGenericDialog.Display(DialogType.Confirm, text) == DialogResult.OK)
+						prompt = GKReportViewer.My.Resources.Resources.MSG_PORT_ALTERNATE.Replace("[PORT_NUMBER]", Conversions.ToString(serverPort));
+						prompt = prompt.Replace("[ALT_PORT_NUMBER]", Conversions.ToString(foundPort));
+						if (frmGenericDialog.Display(DialogType.Confirm, prompt) == DialogResult.OK)
 						{
-							this.ServerPort = num;
+							this.ServerPort = foundPort;
 							result = true;
 						}
 						else
@@ -434,8 +434,8 @@ namespace GKReportViewer
 				}
 				else
 				{
-					text = GKReportViewer.My.Resources.Resources.MSG_PORT_NONE.Replace("[PORT_NUMBER]", Conversions.ToString(serverPort));
-					frmGenericDialog.Display(DialogType.Failure, text);
+					prompt = GKReportViewer.My.Resources.Resources.MSG_PORT_NONE.Replace("[PORT_NUMBER]", Conversions.ToString(serverPort));
+					frmGenericDialog.Display(DialogType.Failure, prompt);
 					this.ServerPort = serverPort;
 					result = false;
 				}
