@@ -409,20 +409,20 @@ namespace GKReportViewer
             {
                 // Software is opened writable so the subkey can be created. CreateSubKey opens the
                 // key without error when it already exists.
-                RegistryKey key = Registry.CurrentUser.OpenSubKey("Software", true);
-                key.CreateSubKey("Fentadex PDF");
-                key.Close();
+                RegistryKey softwareKey = Registry.CurrentUser.OpenSubKey("Software", true);
+                softwareKey.CreateSubKey("Fentadex PDF");
+                softwareKey.Close();
 
-                RegistryKey key2 = Registry.CurrentUser.OpenSubKey("Software\\Fentadex PDF", true);
-                key2.SetValue("BypassSaveAs", "1");
-                key2.SetValue("CombinePDFs", "1");
+                RegistryKey pdfKey = Registry.CurrentUser.OpenSubKey("Software\\Fentadex PDF", true);
+                pdfKey.SetValue("BypassSaveAs", "1");
+                pdfKey.SetValue("CombinePDFs", "1");
                 // Cleared here, then overwritten by SetOutputFileName below through its own key
                 // handle.
-                key2.SetValue("OutputFile", "");
+                pdfKey.SetValue("OutputFile", "");
                 // Stored as a string, e.g. 2 becomes "2".
-                key2.SetValue("Scale", PrintScale.ToString());
+                pdfKey.SetValue("Scale", PrintScale.ToString());
                 SetOutputFileName("FentadexPDFDocument");
-                key2.Close();
+                pdfKey.Close();
             }
             catch (Exception ex)
             {
