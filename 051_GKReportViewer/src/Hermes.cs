@@ -46,7 +46,7 @@ namespace GKReportViewer
                     // address goes in reply-to so replies still reach it.
                     if (pAccount.IsFentadexService)
                     {
-                        lMailMessage.From = new MailAddress((string)Viewer.SMTPLogin, pAccount.FriendlyName);
+                        lMailMessage.From = new MailAddress(Viewer.SMTPLogin, pAccount.FriendlyName);
                         lMailMessage.ReplyToList.Add(new MailAddress(pAccount.ReplyToAddress));
                     }
                     else
@@ -123,7 +123,7 @@ namespace GKReportViewer
                             _name = strLastName.Trim() + ", " + strFirstName.Trim() + " " + strMiddleName.Trim();
                         }
 
-                        if (Operators.CompareString(strLastName, string.Empty, false) != 0 && !Information.IsDBNull(dr["Field1"]) && !Operators.ConditionalCompareObjectEqual(dr["Field1"], (object)string.Empty, false))
+                        if (Operators.CompareString(strLastName, string.Empty, false) != 0 && !Information.IsDBNull(dr["Field1"]) && !Operators.ConditionalCompareObjectEqual(dr["Field1"], string.Empty, false))
                         {
                             ComboItem item = new ComboItem()
                             {

@@ -238,7 +238,7 @@ namespace GKReportViewer
 			if (Viewer.UsingAMS)
 			{
 				smtpClient.Host = Viewer.SMTPHost;
-				smtpClient.Port = (int)Viewer.SMTPPort;
+				smtpClient.Port = Viewer.SMTPPort;
 				smtpClient.EnableSsl = Viewer.SMTPIsSsl;
 				smtpClient.UseDefaultCredentials = false;
 				smtpClient.Credentials = new NetworkCredential(Viewer.SMTPLogin, Viewer.SMTPPassword);
@@ -467,7 +467,7 @@ namespace GKReportViewer
 			}
 			else
 			{
-                result = ((int)AccountID > 0) ? this.UpdateRecord(AccountID) : this.InsertRecord();
+                result = (AccountID > 0) ? this.UpdateRecord(AccountID) : this.InsertRecord();
             }
 			return result;
 		}
@@ -604,8 +604,7 @@ namespace GKReportViewer
 				{
 					if (oleDbConnection != null)
 					{
-						IDisposable disposable= (IDisposable)oleDbConnection;
-						disposable.Dispose();
+						((IDisposable)oleDbConnection).Dispose();
 					}
 				}
 				return result;

@@ -690,7 +690,7 @@ namespace GKReportViewer
             txtAccountName.Enabled = !isFentadex;
 
             // reposition the user account stuff
-            txtAccountName.Top = Conversions.ToInteger(Interaction.IIf(isFentadex, (object)cboAccounts.Top, 81));
+            txtAccountName.Top = Conversions.ToInteger(Interaction.IIf(isFentadex, cboAccounts.Top, 81));
             // Rows are 35 px apart, and labels and info icons sit 4 px below their box. In the
             // normal layout the name box is at 81, reply-to at 116 and friendly name at 151, with
             // labels at 85, 120 and 155. In service mode the name row moves up to the combo's row.
@@ -711,9 +711,9 @@ namespace GKReportViewer
             txtServerPort.Enabled = !isFentadex;
             chkEncrypted.Enabled = !isFentadex;
             // In service mode the server address, login and port are masked as well as disabled.
-            txtServerURL.Properties.PasswordChar = Conversions.ToChar(Interaction.IIf(isFentadex, (object)"*", (object)string.Empty));
-            txtEmailLogin.Properties.PasswordChar = Conversions.ToChar(Interaction.IIf(isFentadex, (object)"*", (object)string.Empty));
-            txtServerPort.Properties.PasswordChar = Conversions.ToChar(Interaction.IIf(isFentadex, (object)"*", (object)string.Empty));
+            txtServerURL.Properties.PasswordChar = Conversions.ToChar(Interaction.IIf(isFentadex, "*", string.Empty));
+            txtEmailLogin.Properties.PasswordChar = Conversions.ToChar(Interaction.IIf(isFentadex, "*", string.Empty));
+            txtServerPort.Properties.PasswordChar = Conversions.ToChar(Interaction.IIf(isFentadex, "*", string.Empty));
 
             // reposition the save button
             cmdSave.Left = Conversions.ToInteger(Interaction.IIf(isFentadex, 176, 39));
