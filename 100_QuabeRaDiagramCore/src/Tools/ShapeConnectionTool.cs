@@ -127,13 +127,13 @@ namespace QuabeRa.Diagram.Core.Tools
 				activeConnection.ZIndex = initialZIndex;
 				ManipulationStatus status = ((Graph.ActiveConnector != null && Graph.ActiveConnector.Shape != null) ? ManipulationStatus.Attaching : ManipulationStatus.Detached);
 				ManipulationEventArgs args = new ManipulationEventArgs(activeConnection.ManipulationPoints.FirstOrDefault((IConnectionEditPoint x) => x.Type == ManipulationPointType.Target), Graph.ActiveConnector, e.TransformedPoint, status);
-				bool flag = false;
+				bool removeConnection = false;
 				CompositeCommand compositeCommand = new CompositeCommand("Add Connection");
 				// An invalid target or a refused completion removes the connection rather than
 				// leaving it half-built.
 				if (!ConnectionUtilities.IsTargetShapeValid(Graph.ActiveConnector, activeConnection.Source, activeConnection.ConnectionType) || !ManipulationService.OnManipulationCompleted(args))
 				{
-					flag = true;
+					removeConnection = true;
 				}
 				else
 				{
@@ -146,7 +146,7 @@ namespace QuabeRa.Diagram.Core.Tools
 						compositeCommand.AddCommand(manipulationCommand);
 					}
 				}
-				if (flag)
+				if (removeConnection)
 				{
 					UndoToolAction();
 				}
