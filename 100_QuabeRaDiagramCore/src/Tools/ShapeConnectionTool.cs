@@ -212,22 +212,22 @@ namespace QuabeRa.Diagram.Core.Tools
 			}
 			case ManipulationPointType.First:
 			{
-				List<Point> oldPoints2 = new List<Point>(connection.ConnectionPoints);
+				List<Point> oldPoints = new List<Point>(connection.ConnectionPoints);
 				// Replaces every point with just two: the First and Last handle positions. First()
 				// throws if either handle is absent.
-				Point[] newPoints2 = new Point[2]
+				Point[] newPoints = new Point[2]
 				{
 					connection.ManipulationPoints.First((IConnectionEditPoint x) => x.Type == ManipulationPointType.First).Position,
 					connection.ManipulationPoints.First((IConnectionEditPoint x) => x.Type == ManipulationPointType.Last).Position
 				};
 				command = new UndoableDelegateCommand("Modify Connection", delegate
 					{
-						ConnectionUtilities.SetConnectionPoints(connection, newPoints2);
+						ConnectionUtilities.SetConnectionPoints(connection, newPoints);
 						connection.IsModified = true;
 						connection.Update(true);
 					}, delegate
 					{
-						ConnectionUtilities.SetConnectionPoints(connection, oldPoints2);
+						ConnectionUtilities.SetConnectionPoints(connection, oldPoints);
 						connection.IsModified = oldIsModified;
 						connection.Update();
 					});
@@ -235,7 +235,7 @@ namespace QuabeRa.Diagram.Core.Tools
 			}
 			case ManipulationPointType.Intermediate:
 			{
-				List<Point> oldPoints3 = new List<Point>(connection.ConnectionPoints);
+				List<Point> oldPoints = new List<Point>(connection.ConnectionPoints);
 				// The handle positions are copied when the command is built, so a redo restores
 				// the same points.
 				IEnumerable<Point> points = (from x in connection.ManipulationPoints
@@ -248,7 +248,7 @@ namespace QuabeRa.Diagram.Core.Tools
 						connection.Update();
 					}, delegate
 					{
-						ConnectionUtilities.SetConnectionPoints(connection, oldPoints3);
+						ConnectionUtilities.SetConnectionPoints(connection, oldPoints);
 						connection.IsModified = oldIsModified;
 						connection.Update();
 					});
