@@ -60,34 +60,34 @@ namespace QuabeRa.Diagram.Core.ViewModels
             var source = "QuabeRa.Diagram.Core";
             var path = source + ".Images";
 
-            var item1 = new ContainerToolboxItem();
-            item1.ContainerShape = new Telerik.Windows.Controls.RadDiagramContainerShape()
+            var containerItem = new ContainerToolboxItem();
+            containerItem.ContainerShape = new Telerik.Windows.Controls.RadDiagramContainerShape()
             {
                 Height = 100,
                 Width = 100
             };
 
-            var image1 = ResourceHelper.GetResourceBitmap(source, $"{path}.container.png");
+            var containerImage = ResourceHelper.GetResourceBitmap(source, $"{path}.container.png");
 
-            item1.ToolImage = new Image()
+            containerItem.ToolImage = new Image()
             {
-                Source = image1
+                Source = containerImage
             };
-            GalleryItems.Add(item1);
+            GalleryItems.Add(containerItem);
 
-            var item2 = new ContainerToolboxItem();
-            item2.ContainerShape = new Telerik.Windows.Controls.RadDiagramContainerShape()
+            var collapsibleItem = new ContainerToolboxItem();
+            collapsibleItem.ContainerShape = new Telerik.Windows.Controls.RadDiagramContainerShape()
             {
                 IsCollapsible = true
             };
 
-            var image2 = ResourceHelper.GetResourceBitmap(source, $"{path}.containercollapse.png");
+            var collapsibleImage = ResourceHelper.GetResourceBitmap(source, $"{path}.containercollapse.png");
 
-            item2.ToolImage = new Image()
+            collapsibleItem.ToolImage = new Image()
             {
-                Source = image2,
+                Source = collapsibleImage,
             };
-            GalleryItems.Add(item2);
+            GalleryItems.Add(collapsibleItem);
         }
 
         private void AddGallery(SymbolGroup gallery)
