@@ -381,7 +381,7 @@ namespace ValmeDor.Calc {
         // Bs is the chord between adjacent bolts, C·sin(π/n). For example, C = 20 and n = 20 give
         // 20·sin(9°) ≈ 3.13.
         CodeCalc.Bs = Bolting.C_BoltCircle
-          * System.Math.Sin(3.141592653589793 / Bolting.PartCountPerExch.GetValueOrDefault(0));
+          * System.Math.Sin(System.Math.PI / Bolting.PartCountPerExch.GetValueOrDefault(0));
         if (FlangeType == FlangeType.WeldNeck) {
           // The hub length is the standard overall length minus the ring thickness, so hub and
           // ring are never counted twice.
@@ -441,12 +441,12 @@ namespace ValmeDor.Calc {
       // The hub length is taken out of the rough ring thickness because the hub is added
       // separately below.
       var roughRingVolume = (PurchasedRing.OutsideDiameter.Square() - PurchasedRing.InsideDiameter.Square()) 
-        * (PurchasedRing.Thickness - HubLength.GetValueOrDefault(0)) * 3.141592653589793 / 4.0;
+        * (PurchasedRing.Thickness - HubLength.GetValueOrDefault(0)) * System.Math.PI / 4.0;
       // The rough hub radii carry the same oversizing as the ring, so the forging envelope grows
       // uniformly.
       var hubBaseRadius = (B_Cor / 2.0 + g1Cor) + ringOversizing;
       var hubEndRadius = (B_Cor / 2.0 + g0Cor) + ringOversizing;
-      var roughHubFactor = 3.141592653589793 * HubLength.GetValueOrDefault(0);
+      var roughHubFactor = System.Math.PI * HubLength.GetValueOrDefault(0);
       // Together with the factor above this is a frustum, πh(R1² + R1R2 + R2²)/3. The bore area
       // below is then taken off to leave the hub wall only.
       var roughMeanRadiusSquared = (hubBaseRadius * hubBaseRadius + hubBaseRadius * hubEndRadius + hubEndRadius * hubEndRadius) / 3.0;
@@ -462,15 +462,15 @@ namespace ValmeDor.Calc {
         diameterAllowance = ((CylinderInsideDiameter + (2.0 * g0New)) < 6.0) ? 0.01 : 0.03;
       }
       if (Facing == FlangeFacing.RecessedFace) {
-        facingVolume = ((RecessDiameter * RecessDiameter - InsideDiameter * InsideDiameter) * RecessDepth * 3.141592653589793 / 4.0).GetValueOrDefault();
+        facingVolume = ((RecessDiameter * RecessDiameter - InsideDiameter * InsideDiameter) * RecessDepth * System.Math.PI / 4.0).GetValueOrDefault();
       }
       else if (Facing == FlangeFacing.RaisedFace) {
         var raisedFaceDiameterSquared = (A_OD + diameterAllowance) * (A_OD + diameterAllowance);
-        facingVolume = ((raisedFaceDiameterSquared - RecessDiameter * RecessDiameter) * RecessDepth * 3.141592653589793 / 4.0).GetValueOrDefault();
+        facingVolume = ((raisedFaceDiameterSquared - RecessDiameter * RecessDiameter) * RecessDepth * System.Math.PI / 4.0).GetValueOrDefault();
       }
       var boltingThickness = (Facing == FlangeFacing.RecessedFace) ? MaximumThickness : Thickness;
-      var boltHoleVolume = (Bolting.HoleDiameter * Bolting.HoleDiameter * 3.141592653589793 / 4.0 * Bolting.PartCountPerExch) * boltingThickness;
-      var ringVolume = ((A_OD + diameterAllowance) * (A_OD + diameterAllowance) - InsideDiameter * InsideDiameter) * (MaximumThickness + 0.06) * 3.141592653589793 / 4.0;
+      var boltHoleVolume = (Bolting.HoleDiameter * Bolting.HoleDiameter * System.Math.PI / 4.0 * Bolting.PartCountPerExch) * boltingThickness;
+      var ringVolume = ((A_OD + diameterAllowance) * (A_OD + diameterAllowance) - InsideDiameter * InsideDiameter) * (MaximumThickness + 0.06) * System.Math.PI / 4.0;
       // For standard non-weld-neck flanges both hub radii use g1, so the hub is treated as a
       // straight cylinder rather than a taper.
       if (IsAnsiFlange && FlangeType != FlangeType.WeldNeck) {
@@ -481,7 +481,7 @@ namespace ValmeDor.Calc {
         hubBaseRadius = B_Cor / 2.0 + g1Cor;
         hubEndRadius = B_Cor / 2.0 + g0Cor;
       }
-      var finishedHubFactor = 3.141592653589793 * HubLength.GetValueOrDefault(0);
+      var finishedHubFactor = System.Math.PI * HubLength.GetValueOrDefault(0);
       var finishedHubAreaTerm = (hubBaseRadius * hubBaseRadius + hubBaseRadius * hubEndRadius + hubEndRadius * hubEndRadius) / 3.0 - InsideDiameter * InsideDiameter / 4.0;
       var finishedHubVolume = finishedHubFactor * finishedHubAreaTerm;
       var finishedVolume = ringVolume + finishedHubVolume - facingVolume - boltHoleVolume;

@@ -181,7 +181,6 @@ namespace ValmeDor.Calc
             // Ag next sums the annular gasket area and half the rib area. The rib term falls back
             // to 0 when rib data is missing, but a missing OD or ID leaves Ag and all later
             // results null.
-            double pi = 3.141592653589793;
 
             /* Ag: gasket seating area used in stress equations below. */
             Ag = (Math.PI / 4.0) * (GasketOD * GasketOD - GasketID * GasketID) + (0.5 * GasketEffectiveRibWidth * GasketRibLength).GetValueOrDefault();
@@ -227,9 +226,8 @@ namespace ValmeDor.Calc
             Pass_O7_MinGasketSeating = (SbSel.HasValue && Sb_Check_O7_min_gasket_seating.HasValue) ? SbSel >= Sb_Check_O7_min_gasket_seating : (bool?)null;
 
             /* O-8 check: operating gasket stress versus required minimum operating load. */
-            Sb_Check_O8_min_gasket_operating = (Sg_min_o * Ag + P_max * pi / 4 * GasketID * GasketID) / (Phi_g * nb * Ab);
-            // Adds the pressure end load over the gasket ID area and divides by Phi_g. The local
-            // pi literal has the same double value as Math.PI used for Ag.
+            Sb_Check_O8_min_gasket_operating = (Sg_min_o * Ag + P_max * Math.PI / 4 * GasketID * GasketID) / (Phi_g * nb * Ab);
+            // Adds the pressure end load over the gasket ID area and divides by Phi_g.
             Pass_O8_MinGasketOperating = (SbSel.HasValue && Sb_Check_O8_min_gasket_operating.HasValue) ? SbSel >= Sb_Check_O8_min_gasket_operating : (bool?)null;
 
             /* O-9 check: gasket maximum allowed stress. */

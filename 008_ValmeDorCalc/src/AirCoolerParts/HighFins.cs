@@ -86,14 +86,14 @@ namespace ValmeDor.Calc.AirCoolerParts
                     // is 1.34² − 1.0² = 0.7956.
                     double squaredDiameterDifference = (tubes.OutsideDiameter + 2.0 * finThickness) * (tubes.OutsideDiameter + 2.0 * finThickness) - tubes.OutsideDiameter * tubes.OutsideDiameter;
                     // A null hole count or a null straight length leaves the weight null.
-                    this.WeightRoughSingleCalc = tubesheetHoleCount * tubes.StraightLengthFeet * 3.1415926535897931 / 4.0 * squaredDiameterDifference;
+                    this.WeightRoughSingleCalc = tubesheetHoleCount * tubes.StraightLengthFeet * System.Math.PI / 4.0 * squaredDiameterDifference;
                 }
                 else if (this.HighFinType == HighFinType.Serrated)
                 {
                     // The fin count is fins per inch times tubes times tube length in inches. At
                     // 10 per inch, 100 tubes and 30 ft, that is 10 × 100 × 360 = 360,000.
                     double? finCount = this.FinsPerInch * tubesheetHoleCount * tubes.StraightLengthFeet * 12.0;
-                    double? stripLength = OptimizerMath.Pow((3.1415926535897931 * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
+                    double? stripLength = OptimizerMath.Pow((System.Math.PI * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
                     // The strip width is the fin height taken from the over-fin and bare
                     // diameters, plus an allowance. The allowance is 0.012 for serrated, 0.068 for
                     // tension-wound and 0.136 for overlapped fins.
@@ -103,14 +103,14 @@ namespace ValmeDor.Calc.AirCoolerParts
                 else if (this.HighFinType == HighFinType.TensionWound)
                 {
                     double? finCount = this.FinsPerInch * tubesheetHoleCount * tubes.StraightLengthFeet * 12.0;
-                    double? stripLength = OptimizerMath.Pow((3.1415926535897931 * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
+                    double? stripLength = OptimizerMath.Pow((System.Math.PI * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
                     double stripWidth = (this.OverFinDiameter - tubes.OutsideDiameter) / 2.0 + 0.068;
                     this.WeightRoughSingleCalc = stripLength * stripWidth * stripThickness * aluminumDensity;
                 }
                 else if (this.HighFinType == HighFinType.TensionWoundOverlapped)
                 {
                     double? finCount = this.FinsPerInch * tubesheetHoleCount * tubes.StraightLengthFeet * 12.0;
-                    double? stripLength = OptimizerMath.Pow((3.1415926535897931 * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
+                    double? stripLength = OptimizerMath.Pow((System.Math.PI * tubes.OutsideDiameter * finCount).Square() + tubesheetHoleCount * tubes.StraightLengthFeet, 0.5);
                     double stripWidth = (this.OverFinDiameter - tubes.OutsideDiameter) / 2.0 + 0.136;
                     this.WeightRoughSingleCalc = stripLength * stripWidth * stripThickness * aluminumDensity;
                 }

@@ -44,7 +44,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 // A helical baffle cut length is 1.3 × (quarter circumference + diameter) of the
                 // outside diameter.
-                return this.BaffleType != BaffleType.Helical ? 3.141592653589793 * this.OutsideDiameter : 1.3 * (this.OutsideDiameter*3.141592653589793/4 + this.OutsideDiameter);
+                return this.BaffleType != BaffleType.Helical ? Math.PI * this.OutsideDiameter : 1.3 * (this.OutsideDiameter*Math.PI/4 + this.OutsideDiameter);
             }
         }
 
@@ -1316,8 +1316,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             // under 36 and the tube OD is at most 1.25. Otherwise the clearance is 1/32.
             this.TubeToBaffleClearance = !(centralSpacing < num3) || this.TubeOD > 1.25 ? new double?(0.03125) : new double?(0.015625);
             double plateDiskDiameterAdder = this.ShopConfiguration.PlateDiskDiameterAdder;
-            double? diskArea = this.OutsideDiameter * this.OutsideDiameter * 3.141592653589793 / 4.0;
-            double? tubeHolesArea = this.TubeHoleCount * this.TubeHoleDiameter * this.TubeHoleDiameter * 3.141592653589793 / 4.0;
+            double? diskArea = this.OutsideDiameter * this.OutsideDiameter * Math.PI / 4.0;
+            double? tubeHolesArea = this.TubeHoleCount * this.TubeHoleDiameter * this.TubeHoleDiameter * Math.PI / 4.0;
             if (this.BaffleType == BaffleType.Helical)
             {
                 // Helical quadrants are a quarter disk with a 1.2 allowance. Example: a finished
