@@ -14,8 +14,8 @@ namespace MelmeTro
 		}
 	}
 
-	/// <summary>The same helpers under the short name some formatters use.</summary>
-	public class U : Helpers
+	/// <summary>The same helpers with the reading of Windows file times, as some formatters use them.</summary>
+	public class FileTimeHelpers : Helpers
 	{
 		/// <summary>Reads a Windows file time, else the default.</summary>
 		public static Cdt.CustomDateTime FromFileTime(string value, Cdt.CustomDateTime defaultValue)

@@ -25,7 +25,7 @@ namespace MelmeTro.Formatters
 			var flattenedvalues = new ArrayList();
 			string delimiter = ",";
 
-			if ( !U.IsEmpty(xmlinput) && param.Length > 0 )
+			if ( !FileTimeHelpers.IsEmpty(xmlinput) && param.Length > 0 )
 			{
 				if ( param.Length > 1 )
 				{
@@ -53,7 +53,7 @@ namespace MelmeTro.Formatters
 				{
 					// Any parse or XPath error is rethrown with the xpath appended so the failing
 					// expression can be seen.
-					throw new RSException(U.MessageOf(e) + " For xpath = " + param[0]);
+					throw new RSException(FileTimeHelpers.MessageOf(e) + " For xpath = " + param[0]);
 				}
 
 			}
@@ -62,7 +62,7 @@ namespace MelmeTro.Formatters
 			// The list is wrapped in an outer list before joining.
 			res.Add(flattenedvalues);
 
-			return U.JoinNested(res, delimiter, false);
+			return FileTimeHelpers.JoinNested(res, delimiter, false);
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// Text that cannot be parsed as a number is treated as 0.0, so it floors to 0.
-			return U.FormatDouble(Math.Floor(U.ToDouble(aval, 0.0)));
+			return FileTimeHelpers.FormatDouble(Math.Floor(FileTimeHelpers.ToDouble(aval, 0.0)));
 		}
 	}
 }

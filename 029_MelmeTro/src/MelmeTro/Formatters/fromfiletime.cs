@@ -16,13 +16,13 @@ namespace MelmeTro.Formatters
 			try
 			{
 				// When the value cannot be converted, the current time is used instead of failing.
-				CustomDateTime dt = U.FromFileTime(aval, CustomDateTime.Now);
+				CustomDateTime dt = FileTimeHelpers.FromFileTime(aval, CustomDateTime.Now);
 				// A null format is passed through when no parameter is given.
 				return dt.Format(param != null && param.Length > 0 ? param[0] : null);
 			}
 			catch (Exception e)
 			{
-				throw new RSBException(MyName(), U.MessageOf(e));
+				throw new RSBException(MyName(), FileTimeHelpers.MessageOf(e));
 			}
 		}
 	}

@@ -19,7 +19,7 @@ namespace MelmeTro.Formatters
 			}
 			catch (IOException e)
 			{
-				throw new RSBException(this.MyName(), "Could not get current directory: " + U.MessageOf(e));
+				throw new RSBException(this.MyName(), "Could not get current directory: " + FileTimeHelpers.MessageOf(e));
 			}
 		}
 	}

@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// An empty or null path returns empty rather than being resolved.
-			return U.IsEmpty(aval) ? Core.EMPTY : U.GetFullPath(aval);
+			return FileTimeHelpers.IsEmpty(aval) ? Core.EMPTY : FileTimeHelpers.GetFullPath(aval);
 		}
 	}
 }

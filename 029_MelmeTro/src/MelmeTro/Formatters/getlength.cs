@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// Null and empty both report a length of zero.
-			return U.IsEmpty(aval) ? U.FormatInteger(0) : U.FormatInteger(aval.Length);
+			return FileTimeHelpers.IsEmpty(aval) ? FileTimeHelpers.FormatInteger(0) : FileTimeHelpers.FormatInteger(aval.Length);
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// An empty or null path returns empty instead of computing a root.
-			return U.IsEmpty(aval) ? Core.EMPTY : U.GetPathRoot(aval);
+			return FileTimeHelpers.IsEmpty(aval) ? Core.EMPTY : FileTimeHelpers.GetPathRoot(aval);
 		}
 	}
 }

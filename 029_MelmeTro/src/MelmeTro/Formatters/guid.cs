@@ -16,7 +16,7 @@ namespace MelmeTro.Formatters
 		{
 			bool printslashes = false;
 			if(param != null && param.Length > 0)
-				printslashes = U.ToBool(param[0], false);
+				printslashes = FileTimeHelpers.ToBool(param[0], false);
 
 			string newguid = Guid.NewGuid().ToString();
 			if(!printslashes)

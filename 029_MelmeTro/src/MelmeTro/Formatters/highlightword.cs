@@ -17,12 +17,12 @@ namespace MelmeTro.Formatters
 				throw new RSBException(MyName(), "You must set one parameter.");
 
 			// An empty keyword returns the text unchanged rather than wrapping empty matches.
-			if ( U.IsEmpty(param[0]) ) return aval;
+			if ( FileTimeHelpers.IsEmpty(param[0]) ) return aval;
 
 			string sSubstrToReplace_WithPreamble = "<span style='background-color:#FFFF00'>" + param[0] + "</span>";
-			// The keyword is passed through U.RegexEscape before it goes into the pattern, and the \b
+			// The keyword is passed through FileTimeHelpers.RegexEscape before it goes into the pattern, and the \b
 			// anchors limit matches to whole words.
-			string sSubstrToReplace = @"\b" + U.RegexEscape(param[0]) + @"\b";
+			string sSubstrToReplace = @"\b" + FileTimeHelpers.RegexEscape(param[0]) + @"\b";
 
 			return Regex.Replace(aval, sSubstrToReplace, sSubstrToReplace_WithPreamble, RegexOptions.IgnoreCase);
 		}

@@ -10,7 +10,7 @@ namespace MelmeTro.Formatters
 		public override string Format(string aval, string[] param) 
 		{
 			// Null or empty input gives empty output.
-			return U.IsEmpty(aval) ? Core.EMPTY : U.HtmlDecode(aval);
+			return FileTimeHelpers.IsEmpty(aval) ? Core.EMPTY : FileTimeHelpers.HtmlDecode(aval);
 		}
 	}
 }

@@ -11,13 +11,13 @@ namespace MelmeTro.Formatters
 	 
 		public override string Format(string aval, string[] param) 
 		{
-			if(U.IsEmpty(aval))
+			if(FileTimeHelpers.IsEmpty(aval))
 				return Core.EMPTY;
 
 			if ( param != null && param.Length > 0 )
-				return U.HtmlEncode(aval, param[0].ToLower().Equals("true"));
+				return FileTimeHelpers.HtmlEncode(aval, param[0].ToLower().Equals("true"));
 
-			return U.HtmlEncode(aval, false);
+			return FileTimeHelpers.HtmlEncode(aval, false);
 		}
 	}
 }

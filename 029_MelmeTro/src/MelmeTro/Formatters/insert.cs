@@ -16,7 +16,7 @@ namespace MelmeTro.Formatters
 
 			// A non-numeric index counts as 0; for example, index 99 on "abc" clamps to 3 and
 			// appends.
-			int startindex = U.ToInt(param[0], 0);
+			int startindex = FileTimeHelpers.ToInt(param[0], 0);
 
 			startindex = Math.Max(startindex, 0);
 			startindex = Math.Min(startindex, aval.Length);

@@ -17,7 +17,7 @@ namespace MelmeTro.Formatters
 			string ifalpha    = param != null && param.Length > 0 ? param[0] : Core.TRUE;
 			string ifnotalpha = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 
-			if ( U.IsEmpty(aval) ) return ifnotalpha;
+			if ( FileTimeHelpers.IsEmpty(aval) ) return ifnotalpha;
 
 			for(int i = 0; i < aval.Length; i++) 
 			{

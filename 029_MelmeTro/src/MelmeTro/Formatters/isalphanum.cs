@@ -14,7 +14,7 @@ namespace MelmeTro.Formatters
 			string ifalphanum    = param != null && param.Length > 0 ? param[0] : Core.TRUE;
 			string ifnotalphanum = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 
-			if ( U.IsEmpty(aval) ) return ifnotalphanum;
+			if ( FileTimeHelpers.IsEmpty(aval) ) return ifnotalphanum;
 
 			for(int i = 0; i < aval.Length; i++) 
 			{

@@ -14,9 +14,9 @@ namespace MelmeTro.Formatters
 				throw new RSBException(MyName(), "You must set two parameters.");
 
 			// Non-numeric input counts as 0.0.
-			double val =	U.ToDouble(aval,		0.0);
-			double param1 =	U.ToDouble(param[0],	0.0);
-			double param2 =	U.ToDouble(param[1],	0.0);
+			double val =	FileTimeHelpers.ToDouble(aval,		0.0);
+			double param1 =	FileTimeHelpers.ToDouble(param[0],	0.0);
+			double param2 =	FileTimeHelpers.ToDouble(param[1],	0.0);
 
 			string ifbetween = param != null && param.Length > 2 ? param[2] : Core.TRUE;
 			string ifnotbetween = param != null && param.Length > 3 ? param[3] : Core.FALSE;

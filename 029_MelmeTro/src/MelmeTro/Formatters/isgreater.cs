@@ -16,8 +16,8 @@ namespace MelmeTro.Formatters
 
 			// A non-numeric value or parameter counts as 0.0, so "abc" compared with "-1" is
 			// greater.
-			double val =	U.ToDouble(aval,		0.0);
-			double param1 =	U.ToDouble(param[0],	0.0);
+			double val =	FileTimeHelpers.ToDouble(aval,		0.0);
+			double param1 =	FileTimeHelpers.ToDouble(param[0],	0.0);
 
 			string ifgreater = param != null && param.Length > 1 ? param[1] : Core.TRUE;
 			string ifnotgreater = param != null && param.Length > 2 ? param[2] : Core.FALSE;

@@ -14,7 +14,7 @@ namespace MelmeTro.Formatters
 			string ifnum    = param != null && param.Length > 0 ? param[0] : Core.TRUE;
 			string ifnotnum = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 
-			if ( U.IsEmpty(aval) ) return ifnotnum;
+			if ( FileTimeHelpers.IsEmpty(aval) ) return ifnotnum;
 
 			for(int i = 0; i < aval.Length; i++) 
 			{

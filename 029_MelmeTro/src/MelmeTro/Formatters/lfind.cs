@@ -18,7 +18,7 @@ namespace MelmeTro.Formatters
 			if(param.Length < 1)
 				throw new RSBException(MyName(), "You must set at least one parameter.");
 
-			int startindex = param.Length>1 ? U.ToInt(param[1], 0) : 0;
+			int startindex = param.Length>1 ? FileTimeHelpers.ToInt(param[1], 0) : 0;
 	
 			// Clamping keeps IndexOf from throwing: a start index past the end is pulled back to
 			// the last character, and a negative one up to zero.
@@ -27,7 +27,7 @@ namespace MelmeTro.Formatters
 			// to zero.
 			startindex = Math.Max(startindex, 0);
 			
-			return U.FormatInteger(aval.IndexOf(param[0], startindex));
+			return FileTimeHelpers.FormatInteger(aval.IndexOf(param[0], startindex));
 		}
 	}
 }
