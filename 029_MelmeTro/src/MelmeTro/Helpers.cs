@@ -30,11 +30,11 @@ namespace MelmeTro
 	public class i : Helpers
 	{
 		/// <summary>Parses a date in the format given, else in the default format.</summary>
-		public static Formatters.Core.i ParseDate(string value, string defaultFormat, string format)
+		public static Formatters.Core.Date ParseDate(string value, string defaultFormat, string format)
 		{
-			if (!string.IsNullOrEmpty(format)) return Formatters.Core.i.FromString(value, format);
-			try { return Formatters.Core.i.FromString(value, defaultFormat); }
-			catch (FormatException) { return Formatters.Core.i.FromString(value, null); }
+			if (!string.IsNullOrEmpty(format)) return Formatters.Core.Date.FromString(value, format);
+			try { return Formatters.Core.Date.FromString(value, defaultFormat); }
+			catch (FormatException) { return Formatters.Core.Date.FromString(value, null); }
 		}
 	}
 }

@@ -8,13 +8,13 @@ namespace MelmeTro.Formatters
 		public static String XSDFORMAT = "yyyy-MM-ddTHH:mm:ss";
 
 		/// <summary>The date value of the formatters that read it through Core.</summary>
-		public class i : rqo40A.EngineDateTime
+		public class Date : rqo40A.EngineDateTime
 		{
-			public i(DateTime value) : base(value) { }
+			public Date(DateTime value) : base(value) { }
 
-			public static new i FromString(string text, string format)
+			public static new Date FromString(string text, string format)
 			{
-				return new i(Parse(text, format));
+				return new Date(Parse(text, format));
 			}
 		}
 	}

@@ -72,7 +72,7 @@ namespace MelmeTro.Formatters
 				return falseVal;
 			
 			int fYear = i.ToInt(aval,1);
-			string retVal = Core.i.IsLeapYear(fYear) ? trueVal : falseVal;
+			string retVal = Core.Date.IsLeapYear(fYear) ? trueVal : falseVal;
 			
 			return retVal;
 
@@ -585,7 +585,7 @@ namespace MelmeTro.Formatters
 				
 				// The XSD format is passed along with the optional input format. Any failure
 				// during parsing is rethrown as an RSBException carrying this formatter's name.
-				Core.i j = i.ParseDate(aval, Core.XSDFORMAT, format);
+				Core.Date j = i.ParseDate(aval, Core.XSDFORMAT, format);
 				return i.FormatInteger(j.Month());			
 			}
 			catch(System.Exception e)
