@@ -26,8 +26,8 @@ namespace MelmeTro
 		}
 	}
 
-	/// <summary>The same helpers under the short name other formatters use.</summary>
-	public class i : Helpers
+	/// <summary>The same helpers with the parsing of dates, as other formatters use them.</summary>
+	public class DateHelpers : Helpers
 	{
 		/// <summary>Parses a date in the format given, else in the default format.</summary>
 		public static Formatters.Core.Date ParseDate(string value, string defaultFormat, string format)

@@ -21,9 +21,9 @@ namespace MelmeTro.Formatters
 			double addval = 1;
 			if (param != null && param.Length > 0)
 			{
-				addval = i.ToDouble(param[0], 1.0);
+				addval = DateHelpers.ToDouble(param[0], 1.0);
 			}
-			return i.FormatDouble(i.ToDouble(aval, 0.0) + addval);
+			return DateHelpers.FormatDouble(DateHelpers.ToDouble(aval, 0.0) + addval);
 		}
 	}
 }

@@ -33,9 +33,9 @@ namespace MelmeTro.Formatters
 				throw new RSBException(this.GetType().Name, "You must set one parameter.");
 
 			double val,myval;
-			val = i.ToDouble(aval,0.0);
+			val = DateHelpers.ToDouble(aval,0.0);
 
-			myval = i.ToDouble(param[0],0.0); 
+			myval = DateHelpers.ToDouble(param[0],0.0); 
 
 			string trueval = (param != null && param.Length > 1) ? param[1] : Core.TRUE;
 			string falseval = (param != null && param.Length > 2) ? param[2] : Core.FALSE;
@@ -68,10 +68,10 @@ namespace MelmeTro.Formatters
 			string trueVal = param != null && param.Length > 0 ? param[0] : Core.TRUE;
 			string falseVal = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 			
-			if (i.IsEmpty(aval))
+			if (DateHelpers.IsEmpty(aval))
 				return falseVal;
 			
-			int fYear = i.ToInt(aval,1);
+			int fYear = DateHelpers.ToInt(aval,1);
 			string retVal = Core.Date.IsLeapYear(fYear) ? trueVal : falseVal;
 			
 			return retVal;
@@ -97,9 +97,9 @@ namespace MelmeTro.Formatters
 				throw new RSBException(this.GetType().Name, "You must set one parameter.");
 
 			double val,myval;
-			val = i.ToDouble(aval,0.0);
+			val = DateHelpers.ToDouble(aval,0.0);
 
-			myval = i.ToDouble(param[0],0.0); 
+			myval = DateHelpers.ToDouble(param[0],0.0); 
 
 			string trueval = (param != null && param.Length > 1) ? param[1] : Core.TRUE;
 			string falseval = (param != null && param.Length > 2) ? param[2] : Core.FALSE;
@@ -127,7 +127,7 @@ namespace MelmeTro.Formatters
 			string isTrue = param != null && param.Length > 0 ? param[0] : Core.TRUE;
 			string isFalse = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 			
-			if (i.IsEmpty(aval))
+			if (DateHelpers.IsEmpty(aval))
 				return isFalse;
 
 			// Every character must be lowercase, not only the letters: "abc" gives the true value,
@@ -163,7 +163,7 @@ namespace MelmeTro.Formatters
 			string isFalse = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 			
 
-			if (i.IsEmpty(aval))
+			if (DateHelpers.IsEmpty(aval))
 			{
 				return isFalse;
 			}
@@ -197,7 +197,7 @@ namespace MelmeTro.Formatters
 			string isTrue = param != null && param.Length > 0  ? param[0] : Core.TRUE;
 			string isFalse = param != null && param.Length > 1 ? param[1] : Core.FALSE;
 
-			if (i.IsEmpty(aval))
+			if (DateHelpers.IsEmpty(aval))
 				return isFalse;
 
 			// Every character must be uppercase, so digits and spaces make the result false.
@@ -242,7 +242,7 @@ namespace MelmeTro.Formatters
 			if (param.Length > 1)
 				fillchar = param[1][0];
 
-			int wid = i.ToInt(param[0],0);
+			int wid = DateHelpers.ToInt(param[0],0);
 
 			// A width no greater than the current length returns the value unchanged. For example,
 			// "ab" with width 5 and "*" gives "ab***".
@@ -282,17 +282,17 @@ namespace MelmeTro.Formatters
 			if (param.Length < 2)
 				throw new RSBException(this.GetType().Name, "FYou must set two parameters.");
 
-			int tokenIndex = i.ToInt(param[1],1);
+			int tokenIndex = DateHelpers.ToInt(param[1],1);
 			// Index 0 has no token under the 1-based scheme, so it gives an empty string, as does
 			// an empty attribute value.
-			if (tokenIndex == 0 || i.IsEmpty(aval))
+			if (tokenIndex == 0 || DateHelpers.IsEmpty(aval))
 			{
 				return Core.EMPTY;
 			}
 			// An empty delimiter is replaced by a single space, so tokens are then split on
 			// spaces.
-			string delim = i.IsEmpty(param[0]) ? " " : param[0];
-			string[] tokens = i.Split(aval, false, delim);
+			string delim = DateHelpers.IsEmpty(param[0]) ? " " : param[0];
+			string[] tokens = DateHelpers.Split(aval, false, delim);
 			int count = tokens.Length;
 
 			// Make sure index is in range, index's first value is 1 if it is above zero
@@ -335,16 +335,16 @@ namespace MelmeTro.Formatters
 			if (param.Length < 1)
 				throw new RSBException(this.GetType().Name, "You must set at least one parameter.");
 
-			if (i.IsEmpty(aval))
+			if (DateHelpers.IsEmpty(aval))
 				return aval;
 
-			if (i.IsEmpty(param[0]))
+			if (DateHelpers.IsEmpty(param[0]))
 				return Core.EMPTY;
 
 			int index = -1;
 			if (param.Length > 1)
 			{
-				index = i.ToInt(param[1], 0);
+				index = DateHelpers.ToInt(param[1], 0);
 			}
 
 			RegexOptions regOptions = RegexOptions.None;
@@ -419,7 +419,7 @@ namespace MelmeTro.Formatters
 
 			// The C# remainder on doubles keeps the sign of the dividend, so -7 mod 3 gives -1. A
 			// zero divisor gives NaN rather than an exception.
-			return i.FormatDouble(i.ToDouble(aval, 0) % i.ToDouble(param[0], 1));
+			return DateHelpers.FormatDouble(DateHelpers.ToDouble(aval, 0) % DateHelpers.ToDouble(param[0], 1));
 		}
 	}
 
@@ -449,10 +449,10 @@ namespace MelmeTro.Formatters
 
 			if (param != null && param.Length > 0)
 			{
-				powval = i.ToDouble(param[0],2.0);
+				powval = DateHelpers.ToDouble(param[0],2.0);
 			}
 
-			return i.FormatDouble(System.Math.Pow(i.ToDouble(aval,0), powval));
+			return DateHelpers.FormatDouble(System.Math.Pow(DateHelpers.ToDouble(aval,0), powval));
 		}
 	}
 
@@ -483,12 +483,12 @@ namespace MelmeTro.Formatters
 
 			if (param != null && param.Length > 0)
 			{
-				rounder = i.ToInt(param[0],2);
+				rounder = DateHelpers.ToInt(param[0],2);
 			}
 
 			// Scales up, rounds to a whole number and scales back: 3.14159 with 2 places becomes
 			// 314.159, then 314, then 3.14.
-			double retval = i.ToDouble(aval,0);
+			double retval = DateHelpers.ToDouble(aval,0);
 			retval *= System.Math.Pow(10, rounder);
 			// Math.Round without a MidpointRounding argument rounds halves to the even neighbour,
 			// so 0.125 at 2 places gives 0.12 and 0.135 gives 0.14, subject to the scaled double
@@ -496,7 +496,7 @@ namespace MelmeTro.Formatters
 			retval = System.Math.Round(retval);
 			retval /= System.Math.Pow(10, rounder);
 
-			return i.FormatDouble(retval);
+			return DateHelpers.FormatDouble(retval);
 		}
 	}
 
@@ -526,10 +526,10 @@ namespace MelmeTro.Formatters
 
 			if (param != null && param.Length > 0)
 			{
-				subval = i.ToDouble(param[0],1.0);
+				subval = DateHelpers.ToDouble(param[0],1.0);
 			}
 
-			return i.FormatDouble(i.ToDouble(aval,0.0) - subval);
+			return DateHelpers.FormatDouble(DateHelpers.ToDouble(aval,0.0) - subval);
 		}
 	}
 
@@ -585,12 +585,12 @@ namespace MelmeTro.Formatters
 				
 				// The XSD format is passed along with the optional input format. Any failure
 				// during parsing is rethrown as an RSBException carrying this formatter's name.
-				Core.Date j = i.ParseDate(aval, Core.XSDFORMAT, format);
-				return i.FormatInteger(j.Month());			
+				Core.Date j = DateHelpers.ParseDate(aval, Core.XSDFORMAT, format);
+				return DateHelpers.FormatInteger(j.Month());			
 			}
 			catch(System.Exception e)
 			{
-				throw new RSBException(this.GetType().Name, i.MessageOf(e));
+				throw new RSBException(this.GetType().Name, DateHelpers.MessageOf(e));
 			}
 		}
 	}
@@ -610,17 +610,17 @@ namespace MelmeTro.Formatters
 
 		public override string Format(string aval, string[] param)
 		{
-			double aval2 = i.ToDouble(aval, 0);
+			double aval2 = DateHelpers.ToDouble(aval, 0);
 
 			// Without a parameter the value is doubled.
 			double val = 2.0;
 
 			if (param != null && param.Length > 0)
 			{
-				val = i.ToDouble(param[0],2.0);
+				val = DateHelpers.ToDouble(param[0],2.0);
 			}
 
-			return i.FormatDouble(aval2 * val);
+			return DateHelpers.FormatDouble(aval2 * val);
 		}
 	}
 
@@ -700,7 +700,7 @@ namespace MelmeTro.Formatters
 
 			try
 			{
-				if (i.ToBool(aval, false)) 
+				if (DateHelpers.ToBool(aval, false)) 
 					return Core.TRUE;
 			}
 			catch(Exception ex)
@@ -709,7 +709,7 @@ namespace MelmeTro.Formatters
 			}
 			try
 			{
-				if (i.ToBool(param[0], false)) 
+				if (DateHelpers.ToBool(param[0], false)) 
 					return Core.TRUE;
 			}
 			catch(Exception ex)
@@ -774,7 +774,7 @@ namespace MelmeTro.Formatters
 			}
 			else
 			{
-				leftPath = i.CombinePath(leftPath, rightPath);
+				leftPath = DateHelpers.CombinePath(leftPath, rightPath);
 				// GetFullPath resolves a relative result against the process's current directory
 				// and normalises "." and ".." segments.
 				leftPath = Path.GetFullPath(leftPath);
@@ -822,9 +822,9 @@ namespace MelmeTro.Formatters
 			int format = 2;
 			if (param != null && param.Length > 0)
 			{
-				format = i.ToInt(param[0],2);
+				format = DateHelpers.ToInt(param[0],2);
 			}
-            double val = i.ToDouble(aval, 0);
+            double val = DateHelpers.ToDouble(aval, 0);
             
             // A fresh en-US culture with user overrides off keeps the output independent of the
             // thread culture and machine settings. A newly constructed culture has a writable
@@ -868,7 +868,7 @@ namespace MelmeTro.Formatters
 			{
 				string var = param[0];
 
-				if (i.IsEmpty(var))
+				if (DateHelpers.IsEmpty(var))
 				{
 					rtn = ".net";
 				}
@@ -965,7 +965,7 @@ namespace MelmeTro.Formatters
 			int range = 100;
 			if (param != null && param.Length > 0)
 			{
-				range = i.ToInt(param[0],100);
+				range = DateHelpers.ToInt(param[0],100);
 			}
 
 			// The upper bound of Random.Next is exclusive, so the default of 100 yields 0 to 99. A
@@ -973,7 +973,7 @@ namespace MelmeTro.Formatters
 			// ArgumentOutOfRangeException.
 			lock (generator)
 			{
-				return i.FormatInteger(generator.Next(0, range));
+				return DateHelpers.FormatInteger(generator.Next(0, range));
 			}
 		}
 
