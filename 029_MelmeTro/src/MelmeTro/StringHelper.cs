@@ -20,7 +20,7 @@ namespace MelmeTro
 		}
 	}
 
-	/// <summary>A file system path; J gives it in full.</summary>
+	/// <summary>A file system path; GetFullPath gives it in full.</summary>
 	public class IOPath
 	{
 		private readonly string path;
@@ -30,7 +30,7 @@ namespace MelmeTro
 			this.path = path;
 		}
 
-		public string J()
+		public string GetFullPath()
 		{
 			return Path.GetFullPath(path);
 		}

@@ -24,7 +24,7 @@ namespace MelmeTro.Formatters
 			{
 				// This is a plain prefix test on the resolved strings, so "C:\ab" counts as a
 				// child of "C:\a". Any error means not a child.
-				startswith = aPath.J().StartsWith(bPath.J());
+				startswith = aPath.GetFullPath().StartsWith(bPath.GetFullPath());
 			} catch (Exception)
 			{
 				startswith = false;
