@@ -71,7 +71,7 @@ namespace rqo40A
 		public int Weekday() { return value.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)value.DayOfWeek; }
 
 		/// <summary>The sign of other less this: below 0 when this is after other.</summary>
-		public int a(EngineDateTime other)
+		public int SignOfDifferenceTo(EngineDateTime other)
 		{
 			return other.value.CompareTo(value);
 		}

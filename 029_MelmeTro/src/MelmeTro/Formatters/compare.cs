@@ -49,7 +49,7 @@ public class compare : SingleValueNotNullFormatter, RSBFormatter {
 
             DateValue right = Helpers.ToDate(aval, DateValue.Current(), fp);
 
-            String val = Helpers.FormatInteger(right.a(left));
+            String val = Helpers.FormatInteger(right.SignOfDifferenceTo(left));
             return val;
         }
         catch (Exception e) {
