@@ -54,33 +54,33 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
 
             // The attribute value is parsed with informat, which may also have become the output
             // format above.
-            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), informat);
+            DateValue date = Helpers.ToDate(aval, DateValue.Current(), informat);
 
             // Interval names match case-insensitively, so "DAY" and "day" both work.
             interval = interval.ToLower();
 
             // Each branch calls a different DateValue member with value. Their return values are
-            // ignored and only jc is formatted afterwards.
+            // ignored and only date is formatted afterwards.
             if (interval.Equals("year")) {
-                jc.AddYears(value);
+                date.AddYears(value);
             }
             else if (interval.Equals("month")) {
-                jc.AddMonths(value);
+                date.AddMonths(value);
             }
             else if (interval.Equals("day")) {
-                jc.AddDays(value);
+                date.AddDays(value);
             }
             else if (interval.Equals("hour")) {
-                jc.AddHours(value);
+                date.AddHours(value);
             }
             else if (interval.Equals("minute")) {
-                jc.AddMinutes(value);
+                date.AddMinutes(value);
             }
             else if (interval.Equals("second")) {
-                jc.AddSeconds(value);
+                date.AddSeconds(value);
             }
             else if (interval.Equals("millisecond")) {
-                jc.AddMilliseconds(value);
+                date.AddMilliseconds(value);
             }
             else {
                 // This exception is caught by the handler below and wrapped again in a second
@@ -88,7 +88,7 @@ public class dateadd : SingleValueNotNullFormatter, RSBFormatter {
                 throw new RSBException(Helpers.NameOf(this), "Wrong interval specified.");
             }
             
-            String val = jc.Format(outformat);
+            String val = date.Format(outformat);
             return val;
         }
         catch (Exception e) {

@@ -65,14 +65,14 @@ public class datediff : SingleValueNotNullFormatter, RSBFormatter {
                 ip = 4;
             }
             else {
-                // An unknown interval does not throw here; -1 is passed on to jc.DifferenceTo as is.
+                // An unknown interval does not throw here; -1 is passed on to date.DifferenceTo as is.
                 ip = -1;
             }
 
             // The attribute value is parsed with the same input format as the second parameter.
-            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
+            DateValue date = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
-            String val = Helpers.FormatLong(jc.DifferenceTo(last, ip));
+            String val = Helpers.FormatLong(date.DifferenceTo(last, ip));
             return val;
         }
         catch (Exception e) {

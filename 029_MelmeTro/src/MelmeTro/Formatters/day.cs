@@ -33,11 +33,11 @@ public class day :  SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
+            DateValue date = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
-            // The value from jc.Day() is converted with Helpers.FormatInteger. Any failure above is rethrown
+            // The value from date.Day() is converted with Helpers.FormatInteger. Any failure above is rethrown
             // under this formatter's name.
-            String val = Helpers.FormatInteger(jc.Day());
+            String val = Helpers.FormatInteger(date.Day());
             return val;
         }
         catch (Exception e) {

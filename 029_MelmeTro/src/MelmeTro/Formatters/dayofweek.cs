@@ -32,11 +32,11 @@ public class dayofweek : SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
+            DateValue date = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
             // Shifts so that J() of 1 maps to Monday, and 0 or anything below becomes 6, Sunday.
             // J() of 7 also gives Sunday. Values above 7 reach the default branch.
-            int dow = jc.Weekday() - 1;
+            int dow = date.Weekday() - 1;
             if (dow < 0) {
                 dow = 6;
             }

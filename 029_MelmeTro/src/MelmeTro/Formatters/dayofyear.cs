@@ -23,7 +23,7 @@ public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
 
 
     /// <summary>
-    /// A null param array is allowed and leaves the input format null. The result is jc.DayOfYear() through
+    /// A null param array is allowed and leaves the input format null. The result is date.DayOfYear() through
     /// Helpers.FormatInteger, and any failure is rethrown as RSBException with this formatter's name.
     /// </summary>
     public override String Format(String aval, String[] param) {
@@ -36,9 +36,9 @@ public class dayofyear :  SingleValueNotNullFormatter, RSBFormatter {
                 }
             }
 
-            DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
+            DateValue date = Helpers.ToDate(aval, DateValue.Current(), inputformat);
 
-            String val = Helpers.FormatInteger(jc.DayOfYear());
+            String val = Helpers.FormatInteger(date.DayOfYear());
             return val;
         }
         catch (Exception e) {

@@ -20,8 +20,8 @@ namespace MelmeTro.Formatters
 			try
 			{
 				string inputformat = (param != null && param.Length > 0) ? param[0] : null;
-				DateValue jc = Helpers.ToDate(aval, DateValue.Current(), inputformat);
-				return Helpers.FormatInteger(jc.Value.Year);
+				DateValue date = Helpers.ToDate(aval, DateValue.Current(), inputformat);
+				return Helpers.FormatInteger(date.Value.Year);
 			}
 			catch (Exception e)
 			{
