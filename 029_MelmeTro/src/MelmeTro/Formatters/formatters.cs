@@ -585,8 +585,8 @@ namespace MelmeTro.Formatters
 				
 				// The XSD format is passed along with the optional input format. Any failure
 				// during parsing is rethrown as an RSBException carrying this formatter's name.
-				Core.Date j = DateHelpers.ParseDate(aval, Core.XSDFORMAT, format);
-				return DateHelpers.FormatInteger(j.Month());			
+				Core.Date date = DateHelpers.ParseDate(aval, Core.XSDFORMAT, format);
+				return DateHelpers.FormatInteger(date.Month());			
 			}
 			catch(System.Exception e)
 			{
