@@ -71,7 +71,7 @@ namespace MelmeTro.QbOps
             return SBOut.GetText();
         }
 
-        private void performQBOperation(RSBContext ctx, EStatementCharge vc)
+        private void performQBOperation(RSBContext ctx, EStatementCharge statementCharge)
         {
             // This object is never opened or filled, but it is still passed to CloseQBConnection
             // in the finally block.
@@ -89,20 +89,20 @@ namespace MelmeTro.QbOps
                 }
                 else
                 {
-                    vc.setID(ctx.GetInput("id"));
+                    statementCharge.setID(ctx.GetInput("id"));
                 }
 
-                GetData(ctx, vc);
+                GetData(ctx, statementCharge);
 
-                LogRequest(ctx, vc);
+                LogRequest(ctx, statementCharge);
 
-				vc.buildRow();
-
-
-                UpdateCustomFields(ctx, vc);
+				statementCharge.buildRow();
 
 
-                PushStatementCharge(ctx, vc);
+                UpdateCustomFields(ctx, statementCharge);
+
+
+                PushStatementCharge(ctx, statementCharge);
 
             }
             catch (Exception e)
@@ -111,7 +111,7 @@ namespace MelmeTro.QbOps
             }
             finally
             {
-                // The charge object vc is not closed here; Exec closes it in its own finally
+                // The charge object statementCharge is not closed here; Exec closes it in its own finally
                 // block.
                 CloseQBConnection(ctx, o);
             }
