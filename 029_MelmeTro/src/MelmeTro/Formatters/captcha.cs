@@ -47,7 +47,6 @@ public class captcha : SingleValueNotNullFormatter, RSBFormatter {
     }
 
     public override string Format(string aval, string[] param) {         
-        string nn = aval;      
         string fn = "";       
         // The file name is taken only when exactly one parameter is given. With none or several,
         // fn stays empty and Format throws after drawing.
@@ -75,7 +74,7 @@ public class captcha : SingleValueNotNullFormatter, RSBFormatter {
             fontSize--;
             if (font != null) font.Dispose();
             font = new Font("Verdana", fontSize, FontStyle.Bold);
-            size = gfx.MeasureString(nn, font);
+            size = gfx.MeasureString(aval, font);
         } while (size.Width > rect.Width);
 
         // The path is built five points above the size that fit, so the text can run past the
@@ -88,7 +87,7 @@ public class captcha : SingleValueNotNullFormatter, RSBFormatter {
         format.LineAlignment = StringAlignment.Center;
 
         GraphicsPath path = new GraphicsPath();
-        path.AddString(nn, font.FontFamily, (int)font.Style,font.Size, rect, format);
+        path.AddString(aval, font.FontFamily, (int)font.Style,font.Size, rect, format);
    
         // Each corner moves inward by up to a quarter of the side: at most 139 / 4 = 34.75 pixels
         // across and 49 / 4 = 12.25 pixels down.
