@@ -23,8 +23,8 @@ namespace MelmeTro.Formatters {
         string check1 = StringPieces.Slice(aval, 0, startat);
         string check2 = StringPieces.Slice(aval, startat);
 
-        Regex u = new Regex(param[0], RegexOptions.Multiline);
-        check2 = u.Replace(check2, param[1]);
+        Regex regex = new Regex(param[0], RegexOptions.Multiline);
+        check2 = regex.Replace(check2, param[1]);
 
         string value = check1 + check2;
 
