@@ -25,15 +25,13 @@ namespace CydeRex.Pos.Ibm
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool IsConnected()
         {
-            bool flag = _connected;
-            return flag;
+            return _connected;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool IsItemFileOpen()
         {
-            bool flag = _itemFileOpen;
-            return flag;
+            return _itemFileOpen;
         }
 
         public unsafe static void OpenItemFile()
