@@ -97,24 +97,24 @@ namespace CydeRex.Pos.Ibm4690 {
             StringBuilder sb = new StringBuilder();
             for(int i = 0; i < temp_bytes.Length; i++) {
                 string nibble = temp_bytes[i].ToString("X");
-                int num = 0;
+                int val = 0;
                 // 0xFF is treated as zero, giving "00".
                 if(nibble == "FF") {
-                    num = 0;
+                    val = 0;
                 }
                 else if(nibble.Substring(0, 1) == "F") {
                     // A byte with an F high nibble keeps only the low digit. For example, 0xF7
                     // gives "07".
                     string ones = nibble.Length > 1 ? nibble.Substring(1, 1) : "0";
-                    num = int.Parse(ones);
+                    val = int.Parse(ones);
                 }
                 else {
                     // The hex text is parsed as a decimal number, so 0x12 gives 12. A byte with a
                     // letter elsewhere, such as 0x0A or 0x3F, makes int.Parse throw
                     // FormatException.
-                    num = int.Parse(nibble);
+                    val = int.Parse(nibble);
                 }
-                sb.Append(num.ToString("00"));
+                sb.Append(val.ToString("00"));
             }
             // Empty input gives "0", one character, not "00" as in DecodePackedDecimal2.
             if(sb.Length == 0)
