@@ -774,7 +774,7 @@ namespace CydeRex.Pos.Ace.Tlog
                                         {
                                             // search in reverse order through items, finding a match on department will be sufficient
                                             // for tying the coupon to a specific item
-                                            int idx = (int)CurrHeader.Items.Count - 1;
+                                            int idx = CurrHeader.Items.Count - 1;
                                             while (idx >= 0)
                                             {
                                                 ItemEntryString itemx = CurrHeader.Items[idx] as ItemEntryString;
