@@ -1773,11 +1773,11 @@ namespace CydeRex.Pos.Ace.Tlog
 
             // figure out multiplier for later calcultions
             int multiplier = -1;
-            int neg1 = 1;
+            int quantitySign = 1;
             if (!(!coupon.CancelKeyPressed && !coupon.RefundKeyPressed) || coupon.DepositKeyPressed)
             {
                 multiplier = 1;
-                neg1 = -1;
+                quantitySign = -1;
             }
 
 
@@ -1807,7 +1807,7 @@ namespace CydeRex.Pos.Ace.Tlog
                 return;
             }
 
-            IESummary.SalesQuantity += (defaultQty * neg1);
+            IESummary.SalesQuantity += (defaultQty * quantitySign);
 
             if (!IncludeStoreCouponInSales)
             {
