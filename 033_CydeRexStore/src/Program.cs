@@ -481,7 +481,7 @@ from
             {
                 while (rs.Read())
                 {
-                    int key = (int)rs.GetInt32(0);
+                    int key = rs.GetInt32(0);
                     string plu = rs.GetString(1).Trim();
                     _subdepartmentPluMap.Add(key, plu);
                 }
