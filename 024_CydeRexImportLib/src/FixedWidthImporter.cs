@@ -284,7 +284,7 @@ namespace CydeRex.ImportLib {
 			bool itemsOK = true;
 			bool costChangesOK = true;
 			bool allowancesOK = true;
-			bool viaCodesOK = true;
+			bool priceBatchesOK = true;
 
 			// A read-only connection type is used because the option checks only look data up.
 			using (DataAccessAdapter adap = CydeRex.Shared.Biz.Utils.NewAdapter(ConnectionType.WebRead)) {
@@ -309,12 +309,12 @@ namespace CydeRex.ImportLib {
 
 				if (ImportFormat.HasPriceBatchBlock) {
 					var retval = ImportFormat.PriceBatchOptions.IsValid(adap);
-					viaCodesOK = retval.IsValid;
+					priceBatchesOK = retval.IsValid;
 					foreach (var ev in retval.Warnings) OnImportWarning(ev);
 				}
 			}
 
-			return (itemsOK && costChangesOK && allowancesOK && viaCodesOK);
+			return (itemsOK && costChangesOK && allowancesOK && priceBatchesOK);
 		}
 
 		/// <summary>
