@@ -387,17 +387,17 @@ namespace CydeRex.ImportLib
 		public bool IsValidImportFormat()
 		{
 			// Disabled blocks count as valid; labor blocks are not checked here.
-			bool test = true;
-			bool test2 = true;
-			bool test3 = true;
-			bool test4 = true;
+			bool itemsOK = true;
+			bool costChangesOK = true;
+			bool allowancesOK = true;
+			bool priceBatchesOK = true;
 
 			using (CydeRex.Shared.Dal.DatabaseSpecific.DataAccessAdapter adapter = Utils.NewAdapter(ConnectionType.Import))
 			{
 				if (ImportFormat.HasItemBlock)
 				{
 					ValidateResponse vr = ImportFormat.ItemOptions.IsValid(adapter);
-					test = vr.IsValid;
+					itemsOK = vr.IsValid;
 
 					foreach (ImportWarningEventArgs e in vr.Warnings)
 						OnImportWarning(e);
@@ -406,7 +406,7 @@ namespace CydeRex.ImportLib
 				if (ImportFormat.HasCostChangeBlock)
 				{
 					ValidateResponse vr = ImportFormat.CostChangeOptions.IsValid(adapter);
-					test2 = vr.IsValid;
+					costChangesOK = vr.IsValid;
 
 					foreach (ImportWarningEventArgs e in vr.Warnings)
 						OnImportWarning(e);
@@ -415,7 +415,7 @@ namespace CydeRex.ImportLib
 				if (ImportFormat.HasAllowanceBlock)
 				{
 					ValidateResponse vr = ImportFormat.AllowanceOptions.IsValid(adapter);
-					test3 = vr.IsValid;
+					allowancesOK = vr.IsValid;
 
 					foreach (ImportWarningEventArgs e in vr.Warnings)
 						OnImportWarning(e);
@@ -424,14 +424,14 @@ namespace CydeRex.ImportLib
 				if (ImportFormat.HasPriceBatchBlock)
 				{
 					ValidateResponse vr = ImportFormat.PriceBatchOptions.IsValid(adapter);
-					test4 = vr.IsValid;
+					priceBatchesOK = vr.IsValid;
 
 					foreach (ImportWarningEventArgs e in vr.Warnings)
 						OnImportWarning(e);
 				}
 			}
 
-			return test && test2 && test3 && test4;
+			return itemsOK && costChangesOK && allowancesOK && priceBatchesOK;
 		}
 
 		/// <summary>
