@@ -484,13 +484,13 @@ WHERE pbh.StartDate = '{1:MM/dd/yyyy}' AND pbh.EndDate IS NULL", upc, allowance.
 
                 short currentDigit, swapDigit;
 
-                bool r1 = short.TryParse(penny[0], out currentDigit);
-                if (r1 == false)
+                bool parsed = short.TryParse(penny[0], out currentDigit);
+                if (parsed == false)
                     continue;
 
-                r1 = short.TryParse(penny[1], out swapDigit);
+                parsed = short.TryParse(penny[1], out swapDigit);
 
-                if (r1 == false)
+                if (parsed == false)
                     continue;
 
                 if (pennyRules.ContainsKey(currentDigit) == false)
