@@ -333,10 +333,10 @@ namespace CydeRex
                             // Lines with the same invoice number and delivery date share one
                             // header. A header already in the database from an earlier run is
                             // reused, not duplicated.
-                            var id1 = db.Cn.ExecuteScalar<int?>("select invoice_id from invoice..invoice_header where invoice_no=@p1 and delivery_date=@p2", new { p1 = INVNUM, p2 = dtInvdate });
-                            if ((id1 != null) && (id1 > 0))
+                            var existingId = db.Cn.ExecuteScalar<int?>("select invoice_id from invoice..invoice_header where invoice_no=@p1 and delivery_date=@p2", new { p1 = INVNUM, p2 = dtInvdate });
+                            if ((existingId != null) && (existingId > 0))
                             {
-                                id = (int)id1;
+                                id = (int)existingId;
                             }
                             else
                             {
