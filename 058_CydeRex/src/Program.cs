@@ -121,8 +121,8 @@ namespace CydeRex
                     var byteArray = Encoding.ASCII.GetBytes(line);
 
                     using (var stream = new MemoryStream(byteArray))
-                    using (var reader2 = new StreamReader(stream))
-                    using (var csv = new CsvReader(reader2, config))
+                    using (var lineReader = new StreamReader(stream))
+                    using (var csv = new CsvReader(lineReader, config))
                     {
                         // With HasHeaderRecord on a one-line stream, CsvHelper takes this line as
                         // the header. GetField by index still returns its fields, and asking for a
