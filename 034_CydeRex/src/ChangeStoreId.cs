@@ -369,16 +369,16 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
           Log.Information($"     >> {sw4.Elapsed.Hours}h {sw4.Elapsed.Minutes}m {sw4.Elapsed.Seconds}.{sw4.Elapsed.Milliseconds:00}s");
         } else {
           Log.Information($"updating {src.TableName}.{src.ColumnName}");
-          var sb4 = new StringBuilder();
+          var sbu = new StringBuilder();
           switch(vrs.Major) {
             case 8:
               // Argument {0} is passed but not used in this format, so both branches share one
               // argument list. The store ids are shorts formatted as plain integers, and the table
               // and column names come from GetDataSourcesByStoreTypeConnectionType.
-              sb4.AppendFormat("UPDATE {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
+              sbu.AppendFormat("UPDATE {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
               break;
             default:
-              sb4.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
+              sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
               break;
           }
           sw4.Reset();
@@ -393,7 +393,7 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
           // then 0. Ending the loop depends on newStoreId differing from oldStoreId, which DoWork
           // checks before any database work.
           do {
-            frct = cn.Execute(sb4.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+            frct = cn.Execute(sbu.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
             trw += frct;
             if(frct == 0)
               break;
