@@ -351,7 +351,7 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
 
       // One stopwatch is reused for each table. It is reset and started before each table, so the
       // elapsed time logged covers that table only.
-      var sw4 = new Stopwatch();
+      var sw = new Stopwatch();
       foreach(var src in sources) {
         // A TruncateData source is emptied completely instead of having its store column
         // rewritten. Rows for every store are removed, not just the old one.
@@ -359,14 +359,14 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
           Log.Information($"clearing {src.TableName}");
           var sbt = new StringBuilder();
           sbt.AppendFormat("TRUNCATE TABLE {0}", src.TableName);
-          sw4.Reset();
-          sw4.Start();
+          sw.Reset();
+          sw.Start();
           // ADO.NET returns -1 from a non-query command that is not INSERT, UPDATE or DELETE. The
           // logged count below is what Execute returned, not the number of rows removed.
           var trcnt = cn.Execute(sbt.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-          sw4.Stop();
+          sw.Stop();
           Log.Debug($"     > {trcnt:n0} Total Rows");
-          Log.Information($"     >> {sw4.Elapsed.Hours}h {sw4.Elapsed.Minutes}m {sw4.Elapsed.Seconds}.{sw4.Elapsed.Milliseconds:00}s");
+          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
         } else {
           Log.Information($"updating {src.TableName}.{src.ColumnName}");
           var sbu = new StringBuilder();
@@ -381,8 +381,8 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
               sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
               break;
           }
-          sw4.Reset();
-          sw4.Start();
+          sw.Reset();
+          sw.Start();
           var frct = 0;
           var trw = 0;
           if(vrs.Major == 8)
@@ -404,8 +404,8 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
           // table's TRUNCATE handling, the description updates and the StoreConfig delete.
           if(vrs.Major == 8)
             cn.Execute("SET ROWCOUNT 0");
-          sw4.Stop();
-          Log.Information($"     >> {sw4.Elapsed.Hours}h {sw4.Elapsed.Minutes}m {sw4.Elapsed.Seconds}.{sw4.Elapsed.Milliseconds:00}s");
+          sw.Stop();
+          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
         }
       }
 
@@ -502,18 +502,18 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
       } else
         Log.Warning(string.Format("Store number {0:g0} already found in system", newStoreId));
 
-      var sw4 = new Stopwatch();
+      var sw = new Stopwatch();
       foreach(var src in sources) {
         if(src.TruncateData) {
           Log.Information($"clearing {src.TableName}");
           var sbt = new StringBuilder();
           sbt.AppendFormat("TRUNCATE TABLE {0}", src.TableName);
-          sw4.Reset();
-          sw4.Start();
+          sw.Reset();
+          sw.Start();
           var trcnt = cn.Execute(sbt.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-          sw4.Stop();
+          sw.Stop();
           Log.Debug($"     > {trcnt:n0} Total Rows");
-          Log.Information($"     >> {sw4.Elapsed.Hours}h {sw4.Elapsed.Minutes}m {sw4.Elapsed.Seconds}.{sw4.Elapsed.Milliseconds:00}s");
+          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
         } else {
           Log.Information($"updating {src.TableName}.{src.ColumnName}");
           var sbu = new StringBuilder();
@@ -525,8 +525,8 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
               sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
               break;
           }
-          sw4.Reset();
-          sw4.Start();
+          sw.Reset();
+          sw.Start();
           var frct = 0;
           var trw = 0;
           if(vrs.Major == 8)
@@ -544,8 +544,8 @@ WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newS
           // checks that follow.
           if(vrs.Major == 8)
             cn.Execute("SET ROWCOUNT 0");
-          sw4.Stop();
-          Log.Information($"     >> {sw4.Elapsed.Hours}h {sw4.Elapsed.Minutes}m {sw4.Elapsed.Seconds}.{sw4.Elapsed.Milliseconds:00}s");
+          sw.Stop();
+          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
         }
       }
 
