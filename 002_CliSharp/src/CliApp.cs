@@ -182,8 +182,8 @@ namespace CliSharp
         static int ShowCommandUsage(string groupName, string commandName, IEnumerable<PropertyInfo> propInfos)
         {
             var sb = new StringBuilder();
-            var sb2 = new StringBuilder();
-            sb2.AppendLine();
+            var paramDescriptions = new StringBuilder();
+            paramDescriptions.AppendLine();
 
             sb.AppendFormat("Usage: {0} {1}", groupName, commandName);
             foreach (var propInfo in propInfos)
@@ -196,10 +196,10 @@ namespace CliSharp
 
                 // Names pad to two characters, so "-n : text"; a default shows only when its text
                 // is non-empty.
-                sb2.AppendFormat("\r\n-{0,-2}: {1} {2}", attr.Name, attr.Description, defaultValue);
+                paramDescriptions.AppendFormat("\r\n-{0,-2}: {1} {2}", attr.Name, attr.Description, defaultValue);
             }
 
-            sb.Append(sb2.ToString());
+            sb.Append(paramDescriptions.ToString());
             Console.WriteLine(sb.ToString());
             Console.WriteLine("");
             return 0;
