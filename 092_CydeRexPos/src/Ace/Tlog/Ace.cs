@@ -230,10 +230,10 @@ namespace CydeRex.Pos.Ace.Tlog {
         public int TimeKey {
             get {
                 // Midnight of the same day. The difference from it gives the time of day.
-                DateTime dt1 = new DateTime(this._transDate.Year,
+                DateTime midnight = new DateTime(this._transDate.Year,
                                             this._transDate.Month,
                                             this._transDate.Day); //Midnight
-                TimeSpan t = this._transDate.Subtract(dt1);
+                TimeSpan t = this._transDate.Subtract(midnight);
                 // Whole minutes since midnight, with seconds truncated. For example, 14:35:50
                 // gives 14*60+35 = 875.
                 decimal min = decimal.Truncate((decimal)t.TotalMinutes);
