@@ -44,8 +44,8 @@ namespace CydeRex.Pos.Ibm4690
         {
             get
             {
-                DateTime justYear = new DateTime(_transDate.Year, _transDate.Month, _transDate.Day);
-                TimeSpan ts = _transDate.Subtract(justYear);
+                DateTime midnight = new DateTime(_transDate.Year, _transDate.Month, _transDate.Day);
+                TimeSpan ts = _transDate.Subtract(midnight);
                 decimal minDecimal = decimal.Truncate((decimal)ts.TotalMinutes);
                 return (int)minDecimal;
             }
