@@ -177,9 +177,9 @@ namespace CydeRex
 
 			try
 			{
-				var state2 = JsonSerializer.DeserializeFromString<WindowsUserState>(File.ReadAllText(path));
+				var savedState = JsonSerializer.DeserializeFromString<WindowsUserState>(File.ReadAllText(path));
 				
-				return state2 ?? state;
+				return savedState ?? state;
 			}
 			catch (Exception)
 			{
