@@ -47,8 +47,8 @@ namespace CydeRex.Data.AppDb.Repos {
             entity.SupplierCase = 0;
             entity.InvoiceNumber = "";
             entity.PONumber = "";
-            entity.DocType = 1;     //inbound
-            entity.DocStatus = 1;   //Open
+            entity.DocType = (int)ReceivingDocType.Inbound;     //inbound
+            entity.DocStatus = (int)ReceivingDocStatus.Open;   //Open
             entity.ExportStatus = 0;
             entity.ExportCount = 0;
             var appVer = "";
@@ -109,8 +109,8 @@ namespace CydeRex.Data.AppDb.Repos {
             entity.SupplierCase = 0;
             entity.InvoiceNumber = "";
             entity.PONumber = "";
-            entity.DocType = 2;     //outbound(return)
-            entity.DocStatus = 1;   //Open
+            entity.DocType = (int)ReceivingDocType.Outbound;     //outbound(return)
+            entity.DocStatus = (int)ReceivingDocStatus.Open;   //Open
             entity.ExportStatus = 0;
             entity.ExportCount = 0;
             if (supplier.IsTotalsOnly != null)
