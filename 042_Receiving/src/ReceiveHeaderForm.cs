@@ -1028,7 +1028,7 @@ namespace Receiving
                 }
             }
             // A DocType of 1 is labelled I. Any other value is labelled R.
-            docTypeLabel.Text = String.Format("[{0}]", (_receiveHeaderDto.DocType == 1) ? "I" : "R");
+            docTypeLabel.Text = String.Format("[{0}]", (_receiveHeaderDto.DocType == (int)CydeRex.ReceivingDocType.Inbound) ? "I" : "R");
         }
 
         private void HandleBack()
