@@ -452,9 +452,8 @@ namespace Receiving
           foreach (ReceiveHeaderListDto item in resp.ReceiveHeaders)
           {
             string type = item.DocTypeDescription;
-            // A status of 2 is marked with " [x]" in the type column; the shown code gives no
-            // other meaning for the value.
-            if (item.DocStatus == 2)
+            // A closed document is marked with " [x]" in the type column.
+            if (item.DocStatus == (int)CydeRex.ReceivingDocStatus.Closed)
               type += " [x]";
 
             string[] cols = new string[4];
