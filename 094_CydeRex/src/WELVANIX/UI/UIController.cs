@@ -325,7 +325,7 @@ namespace WELVANIX.UI
                     var configType = regModule.ModuleType.GetNestedType(configClassName, BindingFlags.NonPublic);
                     if (configType != null)
                     {
-                        var obj = Activator.CreateInstance(configType);
+                        var userConfig = Activator.CreateInstance(configType);
 
                         var fieldConfigClassName = regModule.ModuleType.Namespace + "." + configClassName;
                         var userPropertySet = db.UserPropertySet.Get(UserName, fieldConfigClassName);
@@ -334,15 +334,15 @@ namespace WELVANIX.UI
                             using (XmlDeserializer xd = new XmlDeserializer())
                             {
                                 xd.IgnoreCreationErrors = true;
-                                obj = xd.Deserialize(userPropertySet.prop_set_value);
-                                if (obj == null)
-                                    obj = Activator.CreateInstance(configType);
+                                userConfig = xd.Deserialize(userPropertySet.prop_set_value);
+                                if (userConfig == null)
+                                    userConfig = Activator.CreateInstance(configType);
                             }
                         }
 
                         var bindingFlags = BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic;
                         var fieldInfo = regModule.ModuleType.GetField("UserConfig", bindingFlags);
-                        fieldInfo.SetValue(module, obj);
+                        fieldInfo.SetValue(module, userConfig);
                     }
 
                     RegisteredModule rm = RegisteredPluginModules[startArgs.GetType()];
