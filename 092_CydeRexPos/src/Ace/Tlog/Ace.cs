@@ -665,7 +665,7 @@ namespace CydeRex.Pos.Ace.Tlog {
                 // The unpacked indicator digits are parsed as a decimal number and then tested
                 // against a bit mask. All the key flags below read the same field 6.
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[6]));
-                int k = c & 128;
+                int k = c & (int)ItemIndicat2Enum.CancelKeyPressed;
                 return k != 0;
             }
         }
@@ -673,7 +673,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool RefundKeyPressed {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[6]));
-                int k = c & 0x0040;
+                int k = c & (int)ItemIndicat2Enum.RefundKeyPressed;
                 return k != 0;
             }
         }
@@ -681,7 +681,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool StoreCouponKeyPressed {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[6]));
-                int k = c & 0x0020;
+                int k = c & (int)ItemIndicat2Enum.StoreCouponKeyPressed;
                 return k != 0;
             }
         }
@@ -689,7 +689,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool ManufacturerCouponKeyPressed {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[6]));
-                int k = c & 0x0010;
+                int k = c & (int)ItemIndicat2Enum.ManufacturerCouponKeyPressed;
                 return k != 0;
             }
         }
@@ -697,7 +697,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool DepositKeyPressed {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[6]));
-                int k = c & 0x0008;
+                int k = c & (int)ItemIndicat2Enum.DepositKeyPressed;
                 return k != 0;
             }
         }
@@ -705,7 +705,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool StoreCouponCreatedByCouponMultiplier {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[6]));
-                int k = c & 0x400;
+                int k = c & (int)ItemIndicat2Enum.StoreCouponCreatedByCouponMultiplier;
                 return k != 0;
             }
         }
