@@ -814,7 +814,7 @@ namespace CydeRex.Pos.Ace.Tlog {
             get {
                 // The flags below all test bits of the number parsed from the unpacked field 7.
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0040;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.WeightKeyed;
                 return i != 0;
             }
         }
@@ -822,7 +822,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool QtyKey {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0020;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.QuantityKeyed;
                 return i != 0;
             }
         }
@@ -830,7 +830,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool TareKey {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0010;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.TareCodeKeyed;
                 return i != 0;
             }
         }
@@ -838,7 +838,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool ScaleWeight {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0008;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.WeightFromScale;
                 return i != 0;
             }
         }
@@ -846,7 +846,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool QtyReqd {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0004;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.QuantityRequired;
                 return i != 0;
             }
         }
@@ -854,7 +854,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool RepeatQty {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0002;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.QuantityThroughMergeConsecutiveIdenticalEntries;
                 return i != 0;
             }
         }
@@ -862,7 +862,7 @@ namespace CydeRex.Pos.Ace.Tlog {
         public bool CouponQty {
             get {
                 ushort c = ushort.Parse(TlogHelpers.Unpack(this._substrs[7]));
-                int i = c & 0x0001;
+                int i = c & (int)ItemEntryExtensionIndicat1Enum.CouponEnlargedQuantity;
                 return i != 0;
             }
         }
