@@ -240,10 +240,10 @@ namespace DbSetup
 			{
 				using (Stream output = File.Create(scriptpath))
 				{
-					byte[] array = new byte[8192];
+					byte[] buffer = new byte[8192];
 					int count;
-					while ((count = input.Read(array, 0, array.Length)) > 0)
-						output.Write(array, 0, count);
+					while ((count = input.Read(buffer, 0, buffer.Length)) > 0)
+						output.Write(buffer, 0, count);
 				}
 			}
 
