@@ -1493,7 +1493,7 @@ namespace AcePosUpdate
                 _posQueueService.LogToMonitor(pmm);
 
                 ready = false;
-                var timer2 = Stopwatch.StartNew();
+                var pickupTimer = Stopwatch.StartNew();
                 // The controller picks the file up by removing it, so polling until it disappears
                 // is how the job knows the maintenance was accepted. Like the first wait, this
                 // loop has no time limit.
@@ -1503,20 +1503,20 @@ namespace AcePosUpdate
                     ready = sftp.TryGetFileInfo(remoteFileName, out remoteTest);
                     if (ready)
                     {
-                        pmm = new PosMonitorMessage(string.Format("POS controller has not detected EAMMAINT.DAT yet, {0:00}:{1:00}:{2:00}", timer2.Elapsed.Hours, timer2.Elapsed.Minutes, timer2.Elapsed.Seconds), Color.Black, Color.White);
+                        pmm = new PosMonitorMessage(string.Format("POS controller has not detected EAMMAINT.DAT yet, {0:00}:{1:00}:{2:00}", pickupTimer.Elapsed.Hours, pickupTimer.Elapsed.Minutes, pickupTimer.Elapsed.Seconds), Color.Black, Color.White);
                         pmm.SignalRefresh = true;
                         _posQueueService.LogToMonitor(pmm);
                     }
-                    string status = ready ? string.Format("undetected after {0:00}:{1:00}:{2:00}", timer2.Elapsed.Hours, timer2.Elapsed.Minutes, timer2.Elapsed.Seconds) : "PROCESSED";
+                    string status = ready ? string.Format("undetected after {0:00}:{1:00}:{2:00}", pickupTimer.Elapsed.Hours, pickupTimer.Elapsed.Minutes, pickupTimer.Elapsed.Seconds) : "PROCESSED";
                     Log.Debug(@"eammaint.dat {0}", status);
                     Thread.Sleep(5000);
 
                 } while (ready);
 
-                timer2.Stop();
+                pickupTimer.Stop();
 
-                Log.Debug("eammaint.dat detected after {0:00}:{1:00}:{2:00}", timer2.Elapsed.Hours, timer2.Elapsed.Minutes, timer2.Elapsed.Seconds);
-                pmm = new PosMonitorMessage(string.Format("EAMMAINT.DAT detected after {0:00}:{1:00}:{2:00}, please allow up to 1 minute for POS controller to begin applying maintenance", timer2.Elapsed.Hours, timer2.Elapsed.Minutes, timer2.Elapsed.Seconds), Color.Black, Color.White);
+                Log.Debug("eammaint.dat detected after {0:00}:{1:00}:{2:00}", pickupTimer.Elapsed.Hours, pickupTimer.Elapsed.Minutes, pickupTimer.Elapsed.Seconds);
+                pmm = new PosMonitorMessage(string.Format("EAMMAINT.DAT detected after {0:00}:{1:00}:{2:00}, please allow up to 1 minute for POS controller to begin applying maintenance", pickupTimer.Elapsed.Hours, pickupTimer.Elapsed.Minutes, pickupTimer.Elapsed.Seconds), Color.Black, Color.White);
                 pmm.IsError = true;
                 pmm.SignalRefresh = true;
                 _posQueueService.LogToMonitor(pmm);
