@@ -30,9 +30,9 @@ namespace QuabeRa.Activities.DateTimeActivities {
             // The text is negated by prefixing a minus sign, so "5" becomes "-5" and moves the
             // date back five days. Parsing is culture-invariant, so "1.5" subtracts thirty-six
             // hours; an already negative "-2" becomes "--2" and fails to parse.
-            double value2 = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            double days = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
 
-            Result.Set(context, date.AddDays(value2));
+            Result.Set(context, date.AddDays(days));
         }
     }
 }

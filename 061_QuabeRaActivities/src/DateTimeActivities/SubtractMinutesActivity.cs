@@ -30,9 +30,9 @@ namespace QuabeRa.Activities.DateTimeActivities {
             // The minus prefix makes "30" into "-30" minutes. Invariant parsing takes "." as the
             // decimal separator, so "1.5" goes back ninety seconds; a leading sign in the input
             // yields "--" and a parse failure.
-            double value2 = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            double minutes = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
 
-            Result.Set(context, date.AddMinutes(value2));
+            Result.Set(context, date.AddMinutes(minutes));
         }
     }
 }

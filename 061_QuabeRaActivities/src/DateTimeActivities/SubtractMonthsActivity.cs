@@ -30,9 +30,9 @@ namespace QuabeRa.Activities.DateTimeActivities {
             // The minus prefix turns "3" into "-3" months back. Convert.ToInt32 accepts whole
             // numbers only, so "1.5" throws; AddMonths clamps the day, so March 31 minus one month
             // lands on the last day of February.
-            int value2 = System.Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            int months = System.Convert.ToInt32(value, CultureInfo.InvariantCulture);
 
-            Result.Set(context, date.AddMonths(value2));
+            Result.Set(context, date.AddMonths(months));
         }
     }
 }

@@ -30,9 +30,9 @@ namespace QuabeRa.Activities.DateTimeActivities {
             // The minus prefix turns "90" into "-90", moving the time back a minute and a half.
             // Parsing is culture-invariant, so fractions use "."; negative input text cannot be
             // parsed after the prefix.
-            double value2 = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            double seconds = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
 
-            Result.Set(context, date.AddSeconds(value2));
+            Result.Set(context, date.AddSeconds(seconds));
         }
     }
 }

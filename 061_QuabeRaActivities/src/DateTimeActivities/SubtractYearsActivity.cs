@@ -29,9 +29,9 @@ namespace QuabeRa.Activities.DateTimeActivities {
 
             // The minus prefix turns "2" into "-2" years. Only whole numbers parse; February 29
             // moved to a non-leap year becomes February 28.
-            int value2 = System.Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            int years = System.Convert.ToInt32(value, CultureInfo.InvariantCulture);
 
-            Result.Set(context, date.AddYears(value2));
+            Result.Set(context, date.AddYears(years));
         }
     }
 }
