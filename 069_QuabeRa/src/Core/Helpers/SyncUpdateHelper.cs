@@ -65,11 +65,11 @@ namespace QuabeRa.Core.Helpers
                 // soft-deleted rows are returned.
                 foreach (var item in this.sourceSession.GetObjects(sourceSession.GetClassInfo(type), (new OperandProperty("GCRecord")).IsNotNull(), null, 0, true, true))
                 {
-                    var name = sourceSession.GetKeyValue(item);
-                    var obj = uow.GetObjectByKey(type, name);
-                    if (obj != null)
+                    var key = sourceSession.GetKeyValue(item);
+                    var targetObject = uow.GetObjectByKey(type, key);
+                    if (targetObject != null)
                     {
-                        uow.Delete(obj);
+                        uow.Delete(targetObject);
                     }
                 }
             }
@@ -102,19 +102,19 @@ namespace QuabeRa.Core.Helpers
                 }
             }
             //Items
-            foreach (var item in source.Forms)
+            foreach (var sourceForm in source.Forms)
             {
                 // Child items are pruned only in forms present on both sides, paired by Oid.
-                foreach (var item2 in destination.Forms)
+                foreach (var destinationForm in destination.Forms)
                 {
-                    if (item.Oid == item2.Oid)
+                    if (sourceForm.Oid == destinationForm.Oid)
                     {
-                        for (var i = item2.Hyperlinks.Count - 1; i >= 0; i--)
+                        for (var i = destinationForm.Hyperlinks.Count - 1; i >= 0; i--)
                         {
                             var isExist = false;
-                            foreach (var item3 in item.Hyperlinks)
+                            foreach (var sourceHyperlink in sourceForm.Hyperlinks)
                             {
-                                if (item3.Oid == item2.Hyperlinks[i].Oid)
+                                if (sourceHyperlink.Oid == destinationForm.Hyperlinks[i].Oid)
                                 {
                                     isExist = true;
                                     break;
@@ -123,16 +123,16 @@ namespace QuabeRa.Core.Helpers
 
                             if (!isExist)
                             {
-                                item2.Hyperlinks.Remove(item2.Hyperlinks[i]);
+                                destinationForm.Hyperlinks.Remove(destinationForm.Hyperlinks[i]);
                             }
                         }
 
-                        for (var i = item2.StaticImages.Count - 1; i >= 0; i--)
+                        for (var i = destinationForm.StaticImages.Count - 1; i >= 0; i--)
                         {
                             var isExist = false;
-                            foreach (var item3 in item.StaticImages)
+                            foreach (var sourceStaticImage in sourceForm.StaticImages)
                             {
-                                if (item3.Oid == item2.StaticImages[i].Oid)
+                                if (sourceStaticImage.Oid == destinationForm.StaticImages[i].Oid)
                                 {
                                     isExist = true;
                                     break;
@@ -141,16 +141,16 @@ namespace QuabeRa.Core.Helpers
 
                             if (!isExist)
                             {
-                                item2.StaticImages.Remove(item2.StaticImages[i]);
+                                destinationForm.StaticImages.Remove(destinationForm.StaticImages[i]);
                             }
                         }
 
-                        for (var i = item2.StaticTexts.Count - 1; i >= 0; i--)
+                        for (var i = destinationForm.StaticTexts.Count - 1; i >= 0; i--)
                         {
                             var isExist = false;
-                            foreach (var item3 in item.StaticTexts)
+                            foreach (var sourceStaticText in sourceForm.StaticTexts)
                             {
-                                if (item3.Oid == item2.StaticTexts[i].Oid)
+                                if (sourceStaticText.Oid == destinationForm.StaticTexts[i].Oid)
                                 {
                                     isExist = true;
                                     break;
@@ -159,16 +159,16 @@ namespace QuabeRa.Core.Helpers
 
                             if (!isExist)
                             {
-                                item2.StaticTexts.Remove(item2.StaticTexts[i]);
+                                destinationForm.StaticTexts.Remove(destinationForm.StaticTexts[i]);
                             }
                         }
 
-                        for (var i = item2.WebBrowser.Count - 1; i >= 0; i--)
+                        for (var i = destinationForm.WebBrowser.Count - 1; i >= 0; i--)
                         {
                             var isExist = false;
-                            foreach (var item3 in item.WebBrowser)
+                            foreach (var sourceWebBrowser in sourceForm.WebBrowser)
                             {
-                                if (item3.Oid == item2.WebBrowser[i].Oid)
+                                if (sourceWebBrowser.Oid == destinationForm.WebBrowser[i].Oid)
                                 {
                                     isExist = true;
                                     break;
@@ -177,7 +177,7 @@ namespace QuabeRa.Core.Helpers
 
                             if (!isExist)
                             {
-                                item2.WebBrowser.Remove(item2.WebBrowser[i]);
+                                destinationForm.WebBrowser.Remove(destinationForm.WebBrowser[i]);
                             }
                         }
                     }
