@@ -54,9 +54,9 @@ namespace QuabeRa.Core.Extensions
 
                 // Nulling the back-reference may remove the item from the collection, so walking
                 // from the end keeps the remaining indexes valid.
-                for (var num = collection.Count - 1; num >= 0; num--)
+                for (var index = collection.Count - 1; index >= 0; index--)
                 {
-                    inverseMemberInfo.SetValue(((IList)collection)[num], null);
+                    inverseMemberInfo.SetValue(((IList)collection)[index], null);
                 }
             }
         }
