@@ -71,18 +71,18 @@ namespace QuabeRa.Modules.Controls
             // name, e.g. "Due Date" matches DueDate.
             foreach (var form in software.Forms)
             {
-                foreach (var item1 in form.Properties)
+                foreach (var property in form.Properties)
                 {
                     // The break stops after the first match in a form only, so a matching field in
                     // each further form adds the items not yet listed.
-                    if (PropertyName == item1.PropertyName.Replace(" ", ""))
+                    if (PropertyName == property.PropertyName.Replace(" ", ""))
                     {
-                        foreach (var item2 in item1.PropertyItems)
+                        foreach (var propertyItem in property.PropertyItems)
                         {
                             // The value stored has the spaces removed while the caption shows
                             // them, e.g. value "LowRisk" displayed as "Low Risk".
-                            if (!combo.Items.Cast<CheckedListBoxItem>().Any(c => Equals(c.Value, item2.Caption.Replace(" ", ""))))
-                                combo.Items.Add(item2.Caption.Replace(" ", ""), item2.Caption);
+                            if (!combo.Items.Cast<CheckedListBoxItem>().Any(c => Equals(c.Value, propertyItem.Caption.Replace(" ", ""))))
+                                combo.Items.Add(propertyItem.Caption.Replace(" ", ""), propertyItem.Caption);
                         }
                         break;
                     }

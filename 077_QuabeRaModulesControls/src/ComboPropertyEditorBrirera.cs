@@ -65,14 +65,14 @@ namespace QuabeRa.Modules.Controls
             // spaces included.
             foreach (var form in software.Forms)
             {
-                foreach (var item1 in form.Properties)
+                foreach (var property in form.Properties)
                 {
-                    if (PropertyName == item1.PropertyName.Replace(" ", ""))
+                    if (PropertyName == property.PropertyName.Replace(" ", ""))
                     {
-                        foreach (var item2 in item1.PropertyItems)
+                        foreach (var propertyItem in property.PropertyItems)
                         {
-                            if (!combo.Items.Contains(item2.Caption))
-                                combo.Items.Add(item2.Caption);
+                            if (!combo.Items.Contains(propertyItem.Caption))
+                                combo.Items.Add(propertyItem.Caption);
                         }
                         // Ends the search in this form only; later forms with a matching field
                         // append the items not yet listed.
