@@ -206,13 +206,13 @@ namespace QuabeRa.Modules.Controls {
             } else {
                 // Any item that is not a string edit is cast to a breadcrumb item and throws if it
                 // is neither.
-                RepositoryItemBreadCrumbEdit item2 = (RepositoryItemBreadCrumbEdit)item;
-                item2.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-                item2.Appearance.Font = font;
-                item2.AppearanceDisabled.Font = font;
-                item2.AppearanceDropDown.Font = font;
-                item2.AppearanceFocused.Font = font;
-                item2.AppearanceReadOnly.Font = font;
+                RepositoryItemBreadCrumbEdit breadCrumbEditItem = (RepositoryItemBreadCrumbEdit)item;
+                breadCrumbEditItem.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+                breadCrumbEditItem.Appearance.Font = font;
+                breadCrumbEditItem.AppearanceDisabled.Font = font;
+                breadCrumbEditItem.AppearanceDropDown.Font = font;
+                breadCrumbEditItem.AppearanceFocused.Font = font;
+                breadCrumbEditItem.AppearanceReadOnly.Font = font;
             }
             base.SetupRepositoryItem(item);
         }
