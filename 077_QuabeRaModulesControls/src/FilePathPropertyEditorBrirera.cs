@@ -87,8 +87,8 @@ namespace QuabeRa.Modules.Controls {
                 // The text is measured in the current font, so the hand cursor appears only over
                 // the text itself, not the empty space after it. With a mouse button held the
                 // I-beam is kept, so drag-selecting text still works.
-                float num = this.CreateGraphics().MeasureString(this.MaskBox.MaskBoxText, this.ViewInfo.Appearance.Font).Width;
-                if (e.X < num && e.Button == MouseButtons.None) {
+                float textWidth = this.CreateGraphics().MeasureString(this.MaskBox.MaskBoxText, this.ViewInfo.Appearance.Font).Width;
+                if (e.X < textWidth && e.Button == MouseButtons.None) {
                     this.MaskBox.Cursor = Cursors.Hand;
                     return;
                 }
