@@ -38,9 +38,9 @@ namespace QuabeRa.Core.Builder
             var attrib = property.PropertyEditor.GetAttribute<PropertyTypeAttribute>();
             string initName = (property.PropertyEditor == PropertyEditorType.CalculationEditor ? property.PropertyType.GetAttribute<PropertyTypeAttribute>().EditorType.Name : property.PropertyEditor.GetAttribute<PropertyTypeAttribute>().EditorType.ToString());
             string attribStr = "";
-            foreach (string attrib2 in attributes)
+            foreach (string attribute in attributes)
             {
-                attribStr += space + attrib2;
+                attribStr += space + attribute;
             }
             // Every non-string type is made nullable, so a missing JSON value can stay null; for
             // example "System.Int32" becomes "System.Int32?".

@@ -37,9 +37,9 @@ namespace QuabeRa.Core.Builder
             string initName = this.property.PropertyEditor.GetAttribute<PropertyTypeAttribute>().EditorType.ToString();
             string name = GetConcatName(this.property.PropertyName);
             string attribStr = "";
-            foreach (string attrib2 in attributes)
+            foreach (string attribute in attributes)
             {
-                attribStr += space + attrib2;
+                attribStr += space + attribute;
             }
             initName = (initName != typeof(string).ToString() ? initName + "?" : initName);
             return QuabeRa.CodeParser.PropertyStatements.GetNonPersistentPropertyCode(name, initName, baseDataType, attribStr);
