@@ -155,13 +155,13 @@ namespace ValmeDor.ViewModels
             // a null P compares false and skips it.
             if (ExternalPressureCodeCalcViewModel?.P > 0)
             {
-                using (var stream2 = new MemoryStream())
+                using (var externalReportStream = new MemoryStream())
                 {
-                    ExternalPressureCodeCalcViewModel.CreateOutputReport(stream2);
+                    ExternalPressureCodeCalcViewModel.CreateOutputReport(externalReportStream);
                     // The stream is rewound so AppendDocument reads the nested report from its
                     // start.
-                    stream2.Position = 0;
-                    s.AppendDocument(stream2);
+                    externalReportStream.Position = 0;
+                    s.AppendDocument(externalReportStream);
                 }
             }
 

@@ -201,12 +201,12 @@ namespace ValmeDor.ViewModels
             s.AddWhiteSpace(10);
             // Unlike the shell report, this always appends the external report and does not test
             // for null or P > 0 first.
-            using (var stream2 = new MemoryStream())
+            using (var externalReportStream = new MemoryStream())
             {
-                ExternalPressureCodeCalcViewModel.CreateOutputReport(stream2);
+                ExternalPressureCodeCalcViewModel.CreateOutputReport(externalReportStream);
 
-                stream2.Position = 0;
-                s.AppendDocument(stream2);
+                externalReportStream.Position = 0;
+                s.AppendDocument(externalReportStream);
             }
 
             s.SaveToStream(stream);
