@@ -321,10 +321,10 @@ namespace ValmeDor.DataMapping
             // The header box is mapped after the workbook and before the events.
             MapHeaderBoxInput(airCooler, airCoolerViewModel);
 
-            foreach (var event1 in airCoolerViewModel.OperatingEventsInput)
+            foreach (var operatingEvent in airCoolerViewModel.OperatingEventsInput)
             {
-                var iter = event1 as MotorPowerEventViewModel;
-                if (iter != null)
+                var motorPowerEvent = operatingEvent as MotorPowerEventViewModel;
+                if (motorPowerEvent != null)
                 {
                     // Only motor power events are mapped. Other event types are skipped.
                     var airCoolerEventInput =
@@ -332,15 +332,15 @@ namespace ValmeDor.DataMapping
                         {
                             SingleMotorAvgPowerHP =
                                 airCoolerViewModel.MotorDesignPower.GetValueOrDefault() *
-                                iter.MotorTurndownFactor.GetValueOrDefault(1),
-                            MotorTurndownFactor = iter.MotorTurndownFactor.GetValueOrDefault(1),
-                            ElectricityUnitPrice = iter.ElectricityUnitPriceInput.HasValue
-                                ? iter.ElectricityUnitPriceInput.GetValueOrDefault()
+                                motorPowerEvent.MotorTurndownFactor.GetValueOrDefault(1),
+                            MotorTurndownFactor = motorPowerEvent.MotorTurndownFactor.GetValueOrDefault(1),
+                            ElectricityUnitPrice = motorPowerEvent.ElectricityUnitPriceInput.HasValue
+                                ? motorPowerEvent.ElectricityUnitPriceInput.GetValueOrDefault()
                                 : PlantSiteViewModel.ElectricityRate,
-                            StartDelay = iter.StartDelay,
-                            Name = iter.Name,
-                            Id = iter.Id,
-                            EmissionsFactor = iter.EmissionsFactorInput ?? PlantSiteViewModel.ElectricityEmissionsFactor,
+                            StartDelay = motorPowerEvent.StartDelay,
+                            Name = motorPowerEvent.Name,
+                            Id = motorPowerEvent.Id,
+                            EmissionsFactor = motorPowerEvent.EmissionsFactorInput ?? PlantSiteViewModel.ElectricityEmissionsFactor,
                         };
                     airCooler.OperatingEvents.Add(airCoolerEventInput);
                 }
