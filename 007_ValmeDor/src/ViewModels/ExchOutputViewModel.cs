@@ -428,13 +428,13 @@ namespace ValmeDor.ViewModels
         protected string NozzleString(ExchViewModel exchViewModel, string nozzlePosition)
         {
             var text = (string)null;
-            var list1 = exchViewModel.Nozzles.Where(x => x.Service == nozzlePosition).ToList();
-            foreach (var nozzle in list1)
+            var nozzles = exchViewModel.Nozzles.Where(x => x.Service == nozzlePosition).ToList();
+            foreach (var nozzle in nozzles)
             {
-                // The first line is detected by reference equality with list1[0]. A repeated
+                // The first line is detected by reference equality with nozzles[0]. A repeated
                 // reference to that same nozzle later in the list would also get no leading
                 // newline.
-                text = text + ((nozzle == list1[0] ? (string)null : "\n") + (nozzle.Mark == null ? null : nozzle.Mark + ": ")) + string.Format("{0} x {1} {2} - {3}", nozzle.QuantityPerExch, nozzle.NominalSize, exchViewModel.PipelineSizeUom, nozzle.OutputFlangeClass);
+                text = text + ((nozzle == nozzles[0] ? (string)null : "\n") + (nozzle.Mark == null ? null : nozzle.Mark + ": ")) + string.Format("{0} x {1} {2} - {3}", nozzle.QuantityPerExch, nozzle.NominalSize, exchViewModel.PipelineSizeUom, nozzle.OutputFlangeClass);
             }
             return text;
         }
@@ -517,44 +517,44 @@ namespace ValmeDor.ViewModels
         /// </summary>
         private void AddComprisonBomItems(ExchOutputViewModel exch1, ExchOutputViewModel exch2)
         {
-            var list1 = exch1.ExchViewModel?.PartsIncludedInEstimate?.ToList() ?? new List<PartViewModel>();
-            var list2 = exch2.ExchViewModel?.PartsIncludedInEstimate?.ToList() ?? new List<PartViewModel>();
+            var firstParts = exch1.ExchViewModel?.PartsIncludedInEstimate?.ToList() ?? new List<PartViewModel>();
+            var secondParts = exch2.ExchViewModel?.PartsIncludedInEstimate?.ToList() ?? new List<PartViewModel>();
 
-            foreach (var item1 in list1)
+            foreach (var firstPart in firstParts)
             {
-                exch1.BomItems.Add(GetPartViewModelText(item1));
-                // Parts are matched by Id first. Each matched part is removed from list2, so one
-                // part of the second design can pair with at most one part of the first.
-                var part = list2.FirstOrDefault(x => x.Id == item1.Id);
+                exch1.BomItems.Add(GetPartViewModelText(firstPart));
+                // Parts are matched by Id first. Each matched part is removed from secondParts, so
+                // one part of the second design can pair with at most one part of the first.
+                var part = secondParts.FirstOrDefault(x => x.Id == firstPart.Id);
                 // The fallback match only applies to nozzle-owned parts. It pairs a part of the
                 // same runtime type whose price and weight agree after rounding to one decimal.
                 // For example, 1234.56 and 1234.61 both round to 1234.6 and match. If several
                 // candidates qualify, the first in list order wins.
-                if (part == null && item1.ParentNozzleId != null)
+                if (part == null && firstPart.ParentNozzleId != null)
                 {
-                    part = list2.FirstOrDefault(x =>
+                    part = secondParts.FirstOrDefault(x =>
                     x.ParentNozzleId != null
-                    && x.GetType() == item1.GetType()
-                    && OptimizerMath.Rnd(x.MaterialPricePerUnit, 1) == OptimizerMath.Rnd(item1.MaterialPricePerUnit, 1)
-                    && OptimizerMath.Rnd(x.RoughWeightPerUnit, 1) == OptimizerMath.Rnd(item1.RoughWeightPerUnit, 1)
+                    && x.GetType() == firstPart.GetType()
+                    && OptimizerMath.Rnd(x.MaterialPricePerUnit, 1) == OptimizerMath.Rnd(firstPart.MaterialPricePerUnit, 1)
+                    && OptimizerMath.Rnd(x.RoughWeightPerUnit, 1) == OptimizerMath.Rnd(firstPart.RoughWeightPerUnit, 1)
                     );
                 }
                 // Adding the text even when part is null keeps both columns the same length.
                 // GetPartViewModelText(null) returns null, which leaves a blank cell opposite
-                // item1.
+                // firstPart.
                 exch2.BomItems.Add(GetPartViewModelText(part));
                 if (part != null)
                 {
-                    list2.Remove(part);
+                    secondParts.Remove(part);
                 }
             }
 
-            // Whatever remains in list2 had no partner in the first design. It is appended with a
-            // null placeholder in exch1's column so the rows stay aligned.
-            foreach (var item2 in list2)
+            // Whatever remains in secondParts had no partner in the first design. It is appended
+            // with a null placeholder in exch1's column so the rows stay aligned.
+            foreach (var unmatchedPart in secondParts)
             {
                 exch1.BomItems.Add(null);
-                exch2.BomItems.Add(GetPartViewModelText(item2));
+                exch2.BomItems.Add(GetPartViewModelText(unmatchedPart));
             }
         }
 
@@ -565,36 +565,36 @@ namespace ValmeDor.ViewModels
         /// </summary>
         private void AddComprisonActivityItems(ExchOutputViewModel exch1, ExchOutputViewModel exch2)
         {
-            var list1 = exch1.ExchViewModel?.FabricationActivityOutput?.ToList() ?? new List<ActivityViewModel>();
-            var list2 = exch2.ExchViewModel?.FabricationActivityOutput?.ToList() ?? new List<ActivityViewModel>();
+            var firstActivities = exch1.ExchViewModel?.FabricationActivityOutput?.ToList() ?? new List<ActivityViewModel>();
+            var secondActivities = exch2.ExchViewModel?.FabricationActivityOutput?.ToList() ?? new List<ActivityViewModel>();
 
-            foreach (var item1 in list1)
+            foreach (var firstActivity in firstActivities)
             {
-                exch1.ActivityItems.Add(GetActivityViewModelText(item1));
-                var activity = list2.FirstOrDefault(x => x.Id == item1.Id);
+                exch1.ActivityItems.Add(GetActivityViewModelText(firstActivity));
+                var activity = secondActivities.FirstOrDefault(x => x.Id == firstActivity.Id);
 
                 // Any unmatched activity reaches this fallback, not only nozzle-related ones,
                 // unlike the part comparison.
                 if (activity == null)
                 {
-                    activity = list2.FirstOrDefault(x => x.EntityDescription == item1.EntityDescription
-                    && x.Description == item1.Description
-                    && OptimizerMath.Rnd(x.Price, 1) == OptimizerMath.Rnd(item1.Price, 1)
+                    activity = secondActivities.FirstOrDefault(x => x.EntityDescription == firstActivity.EntityDescription
+                    && x.Description == firstActivity.Description
+                    && OptimizerMath.Rnd(x.Price, 1) == OptimizerMath.Rnd(firstActivity.Price, 1)
                     );
                 }
                 exch2.ActivityItems.Add(GetActivityViewModelText(activity));
                 if (activity != null)
                 {
-                    list2.Remove(activity);
+                    secondActivities.Remove(activity);
                 }
             }
 
             // Leftover activities of the second design go opposite a null in exch1's column, so
             // the two columns stay the same length.
-            foreach (var item2 in list2)
+            foreach (var unmatchedActivity in secondActivities)
             {
                 exch1.ActivityItems.Add(null);
-                exch2.ActivityItems.Add(GetActivityViewModelText(item2));
+                exch2.ActivityItems.Add(GetActivityViewModelText(unmatchedActivity));
             }
         }
 
@@ -605,10 +605,10 @@ namespace ValmeDor.ViewModels
         protected string PipelineString(ExchViewModel exchViewModel, string pipePosition)
         {
             var text = (string)null;
-            var list1 = exchViewModel.Pipelines.Where(x => x.Service == pipePosition).ToList();
-            foreach (var pipeline in list1)
+            var pipelines = exchViewModel.Pipelines.Where(x => x.Service == pipePosition).ToList();
+            foreach (var pipeline in pipelines)
             {
-                text += (pipeline == list1[0] ? (string)null : "\n") + "Main line: ";
+                text += (pipeline == pipelines[0] ? (string)null : "\n") + "Main line: ";
                 if (pipeline.MaxNominalSizeOutput.HasValue)
                 {
                     text = text + pipeline.MaxNominalSizeOutput.Value.ToString("#,##0.####") + " " + exchViewModel.PipelineSizeUom;
