@@ -42,7 +42,7 @@ namespace QuabeRa.Activities.RestActivities
 		{
 			var item = Record.Get(context);
 
-			var apiObject = (object)item as IRestApiObject;
+			var apiObject = item as IRestApiObject;
 
 			// The form definition is found from the record's compile-time type T, not from its
 			// run-time type.

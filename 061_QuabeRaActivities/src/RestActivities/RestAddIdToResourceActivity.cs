@@ -31,8 +31,8 @@ namespace QuabeRa.Activities.RestActivities
 
 			var item = Record.Get(context);
 
-			var apiObject = (object)item as IRestApiObject;
-			var key = apiObject != null ? apiObject.GetKey().ToString() : System.Convert.ToString((object)item);
+			var apiObject = item as IRestApiObject;
+			var key = apiObject != null ? apiObject.GetKey().ToString() : System.Convert.ToString(item);
 
 			// Example: "orders/" and key 5 give "orders/5". "orders" and key 5 also give
 			// "orders/5".

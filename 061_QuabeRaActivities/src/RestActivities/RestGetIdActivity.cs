@@ -28,7 +28,7 @@ namespace QuabeRa.Activities.RestActivities
 			var item = Record.Get(context);
 
 			// The "as" cast gives null when the record is not an IRestApiObject.
-			var apiObject = (object)item as IRestApiObject;
+			var apiObject = item as IRestApiObject;
 
 			// GetKey() is turned into text with ToString().
 			var value = apiObject.GetKey().ToString();
