@@ -80,9 +80,9 @@ namespace ValmeDor.View
             shellThicknessEditor.BindData(nameof(vesselViewModel.IsShellThicknessVaribleInput), vesselViewModel, false);
 
             //Is Shell Diam Inside
-            var items1 = isVesselDiamInsideEdit.Editor.Properties.Items;
+            var diamInsideItems = isVesselDiamInsideEdit.Editor.Properties.Items;
             // True means the entered diameter is the inside diameter, false the outside diameter.
-            items1.AddRange(
+            diamInsideItems.AddRange(
             new[]
             {
                 new ImageComboBoxItem { Description = "ID", Value = true },
@@ -98,13 +98,13 @@ namespace ValmeDor.View
             this.ExecuteOnPropertyChanged(vesselViewModel, nameof(vesselViewModel.IsOrientationHorizontal), () => EnableSupportControls(_vesselViewModel));
             this.ExecuteOnPropertyChanged(vesselViewModel, nameof(vesselViewModel.SupportTypeInput), () => EnableSupportControls(_vesselViewModel));
 
-            var imageCBitems2 = new[]{
+            var orientationItems = new[]{
                 new ImageComboBoxItem { Description = "Horizontal", Value = true },
                 new ImageComboBoxItem { Description = "Vertical", Value = false }
             };
             // True selects horizontal and false selects vertical, matching the flag that drives
             // the support choices.
-            orientationEdit.Editor.Properties.Items.AddRange(imageCBitems2);
+            orientationEdit.Editor.Properties.Items.AddRange(orientationItems);
             orientationEdit.BindData(nameof(vesselViewModel.IsOrientationHorizontal), vesselViewModel, false);
 
             vesselLengthEdit.BindData(nameof(vesselViewModel.VesselLengthInput), "LengthU", _vesselViewModel, false);
@@ -141,10 +141,10 @@ namespace ValmeDor.View
                 // The list is cleared first so repeated orientation changes replace the choices
                 // instead of adding to them.
                 supportTypeEdit.Editor.Properties.Items.Clear();
-                var imageCBitems2 = new[]{
+                var supportTypeItems = new[]{
                     new ImageComboBoxItem { Description = "Saddles", Value = VesselSupportType.Saddles.Description() }
                 };
-                supportTypeEdit.Editor.Properties.Items.AddRange(imageCBitems2);
+                supportTypeEdit.Editor.Properties.Items.AddRange(supportTypeItems);
                 head1TypeEdit.CaptionText = "Front head";
                 head2TypeEdit.CaptionText = "Rear head";
                 supportHeightEdit.Enabled = false;
@@ -152,11 +152,11 @@ namespace ValmeDor.View
             else
             {
                 supportTypeEdit.Editor.Properties.Items.Clear();
-                var imageCBitems2 = new[]{
+                var supportTypeItems = new[]{
                     new ImageComboBoxItem { Description = "Skirt", Value = VesselSupportType.Skirt.Description() },
                     new ImageComboBoxItem { Description = "Lugs", Value = VesselSupportType.Lugs.Description() }
                 };
-                supportTypeEdit.Editor.Properties.Items.AddRange(imageCBitems2);
+                supportTypeEdit.Editor.Properties.Items.AddRange(supportTypeItems);
                 head1TypeEdit.CaptionText = "Bottom head";
                 head2TypeEdit.CaptionText = "Top head";
                 // Support type is held as the description string, so lugs are detected by
