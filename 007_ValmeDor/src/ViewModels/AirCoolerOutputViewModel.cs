@@ -131,9 +131,9 @@ namespace ValmeDor.ViewModels
             WalkwayPosition = airCoolerViewModel.WalkwayPosition;
             NumLadders = airCoolerViewModel.NumLadders;
             TubeRows = airCoolerViewModel.TubeRows;
-            // The fan count is converted through object, so a missing count gives an empty string
-            // rather than a failure.
-            FanSummary = Convert.ToString((object)airCoolerViewModel.FansPerBay);
+            // The nullable fan count goes to Convert.ToString(object), so a missing count gives an
+            // empty string rather than a failure.
+            FanSummary = Convert.ToString(airCoolerViewModel.FansPerBay);
 
             // The diameter part is appended only when a diameter exists, leaving just the fan
             // count otherwise.
