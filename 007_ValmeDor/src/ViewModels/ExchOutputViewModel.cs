@@ -434,7 +434,7 @@ namespace ValmeDor.ViewModels
                 // The first line is detected by reference equality with nozzles[0]. A repeated
                 // reference to that same nozzle later in the list would also get no leading
                 // newline.
-                text = text + ((nozzle == nozzles[0] ? (string)null : "\n") + (nozzle.Mark == null ? null : nozzle.Mark + ": ")) + string.Format("{0} x {1} {2} - {3}", nozzle.QuantityPerExch, nozzle.NominalSize, exchViewModel.PipelineSizeUom, nozzle.OutputFlangeClass);
+                text = text + ((nozzle == nozzles[0] ? null : "\n") + (nozzle.Mark == null ? null : nozzle.Mark + ": ")) + string.Format("{0} x {1} {2} - {3}", nozzle.QuantityPerExch, nozzle.NominalSize, exchViewModel.PipelineSizeUom, nozzle.OutputFlangeClass);
             }
             return text;
         }
@@ -608,7 +608,7 @@ namespace ValmeDor.ViewModels
             var pipelines = exchViewModel.Pipelines.Where(x => x.Service == pipePosition).ToList();
             foreach (var pipeline in pipelines)
             {
-                text += (pipeline == pipelines[0] ? (string)null : "\n") + "Main line: ";
+                text += (pipeline == pipelines[0] ? null : "\n") + "Main line: ";
                 if (pipeline.MaxNominalSizeOutput.HasValue)
                 {
                     text = text + pipeline.MaxNominalSizeOutput.Value.ToString("#,##0.####") + " " + exchViewModel.PipelineSizeUom;
