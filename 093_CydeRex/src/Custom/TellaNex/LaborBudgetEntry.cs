@@ -349,11 +349,11 @@ WHERE sd.store_id = @storeId
                 for (int i = 0; i < view.DataRowCount; i++) {
                     // make sure you're looking at valid stuff
                     if (!view.IsDataRow(i)) continue;
-                    object obj;
+                    object plannedHours;
                     decimal current = 0.00m;
-                    obj = view.GetRowCellValue(i, colPlannedHours);
-                    if (obj == DBNull.Value || obj == null) { current = 0.00m; }
-                    else { current = Convert.ToDecimal(obj); }
+                    plannedHours = view.GetRowCellValue(i, colPlannedHours);
+                    if (plannedHours == DBNull.Value || plannedHours == null) { current = 0.00m; }
+                    else { current = Convert.ToDecimal(plannedHours); }
                     sum = sum + current;
                 }
                 return sum;
