@@ -100,9 +100,9 @@ namespace CydeRex.Shared.FileImportUtility
             // Truncating log base 1024 picks the largest unit not above the size, so 1536 gives
             // place 1 and 1.5KB. Zero returns early because the log of zero is not finite.
             int place = Convert.ToInt32(Math.Floor(Math.Log(bytes, 1024)));
-            double num = Math.Round(bytes / Math.Pow(1024, place), 1);
+            double scaledSize = Math.Round(bytes / Math.Pow(1024, place), 1);
             // The sign is put back after scaling the absolute value, so -2048 gives -2KB.
-            return (Math.Sign(byteCount) * num).ToString() + suf[place];
+            return (Math.Sign(byteCount) * scaledSize).ToString() + suf[place];
         }
         ParseUpcResult CheckUpc(string upcInput, int rowIndex)
         {
