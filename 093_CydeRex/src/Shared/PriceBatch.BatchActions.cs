@@ -667,15 +667,15 @@ namespace CydeRex.Shared
                     // each shows 3 and 0.30.
                     EntityCollection<ProductCostAdjustmentEntity> entities = productService.GetCostAdjustmentsByUpcStartDate(upc, this.startDateDateEdit.DateTime);
 
-                    int num = 0;
+                    int adjustmentCount = 0;
                     decimal total = 0.0m;
                     for (int indx = 0; indx < entities.Count; indx++)
                     {
-                        num += 1;
+                        adjustmentCount += 1;
                         total += entities[indx].Amount;
                     }
 
-                    itemsGridView.SetRowCellValue(selRow, numCostAdjCol, num);
+                    itemsGridView.SetRowCellValue(selRow, numCostAdjCol, adjustmentCount);
                     itemsGridView.SetRowCellValue(selRow, totalCostAdjCol, total);
                 }
 

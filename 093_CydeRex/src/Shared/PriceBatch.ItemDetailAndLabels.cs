@@ -521,7 +521,7 @@ namespace CydeRex.Shared
 			// selected row, and produces a list of non-duplicated child rows
 			int[] selectedRows = itemsGridView.GetSelectedRows();
 			List<int> selectedDataRows = selectedRows.Where(x => x >= 0).ToList();
-			foreach (int groupRowHandle in selectedRows.Where(x => x < 0).OrderBy(num => num))
+			foreach (int groupRowHandle in selectedRows.Where(x => x < 0).OrderBy(handle => handle))
 			{
 				List<int> groupChildren = GetChildRowHandles(itemsGridView, groupRowHandle);
 				foreach (int groupChild in groupChildren) selectedDataRows.Add(groupChild);
