@@ -639,8 +639,8 @@ namespace CydeRex.Store
                     // The old detail is read before the delete because its line number is reused
                     // for the replacement line, so the swapped item keeps its place in the order.
                     var oldDet = db.OrdDetail.Get (oh.OrdId, gridRow.OrderCd, trans); // get it before we delete it
-                    int num = db.OrdDetail.Delete (this.Args.OrdId, gridRow.OrderCd, trans);
-                    if (num != 0)
+                    int deletedCount = db.OrdDetail.Delete (this.Args.OrdId, gridRow.OrderCd, trans);
+                    if (deletedCount != 0)
                     {
                         // backout the detail entries in the header to be updated later
                         oh.CaseCount -= gridRow.OrderQty;
