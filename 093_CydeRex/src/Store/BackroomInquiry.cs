@@ -262,10 +262,10 @@ namespace CydeRex.Store
                 if (!this.itemGridView.IsDataRow(rowHandle))
                     continue;
 
-                object obj = this.itemGridView.GetRowCellValue(rowHandle, this.colUPC);
+                object upcValue = this.itemGridView.GetRowCellValue(rowHandle, this.colUPC);
                 // Blank UPC cells are skipped so that no empty string goes to ZeroQtys.
-                if (obj != null && obj != System.DBNull.Value)
-                    itemList.Add(obj.ToString());
+                if (upcValue != null && upcValue != System.DBNull.Value)
+                    itemList.Add(upcValue.ToString());
             }
 
             ZeroQtys(itemList);
