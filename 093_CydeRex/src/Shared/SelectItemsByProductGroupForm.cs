@@ -207,14 +207,14 @@ namespace CydeRex.Shared
 					return;
 
 				string value = StringUtils.IfNull(e.Value, "");
-				string flag = "";
+				string notIncludedMarker = "";
 
 				// The trailing " *" marks a UPC that is not in IncludedItems. It ties to the "*"
 				// that opens NotInBatchMessageTemplate.
 				if (!IncludedItems.Contains(value))
-					flag = " *";
+					notIncludedMarker = " *";
 
-				e.DisplayText = string.Format("{0}{1}", StringUtils.FormatUpc(value), flag);
+				e.DisplayText = string.Format("{0}{1}", StringUtils.FormatUpc(value), notIncludedMarker);
 			}
 		}
 
