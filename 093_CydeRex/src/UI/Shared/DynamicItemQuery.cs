@@ -195,14 +195,14 @@ WHERE {0}", WhereClause);
 
         private int GetUpcCount(DataTable table)
         {
-            var dictionary = new List<string>();
+            var distinctUpcs = new List<string>();
             foreach (DataRow row in table.Rows)
             {
                 var upc = String.Format("{0}", row["upc"]);
-                if (!dictionary.Contains(upc))
-                    dictionary.Add(upc);
+                if (!distinctUpcs.Contains(upc))
+                    distinctUpcs.Add(upc);
             }
-            return dictionary.Count;
+            return distinctUpcs.Count;
         }
     }
 }
