@@ -20,8 +20,7 @@ namespace CydeRex.UI.Shared
                 var binaryFormatter = new BinaryFormatter(null, new StreamingContext(StreamingContextStates.Clone));
                 binaryFormatter.Serialize(mc, o);
                 mc.Seek( 0, SeekOrigin.Begin );
-                object obj = binaryFormatter.Deserialize(mc);
-                return obj;
+                return binaryFormatter.Deserialize(mc);
             }
         }
 
