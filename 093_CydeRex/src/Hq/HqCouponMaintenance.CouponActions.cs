@@ -91,26 +91,26 @@ namespace CydeRex.Hq {
 		}
 
 		private void refreshMovementButton_Click(object sender, EventArgs e) {
-			if (((BaseEdit)couponUpcTextEdit).EditValue == null || ((Control)couponUpcTextEdit).Text == "") return;
-			string upc = (string)((BaseEdit)couponUpcTextEdit).EditValue;
+			if (couponUpcTextEdit.EditValue == null || couponUpcTextEdit.Text == "") return;
+			string upc = (string)couponUpcTextEdit.EditValue;
 			upc = StringUtils.ExpandUpc(upc);
 			RefreshMovement(upc);
 		}
 
 		private void printMovementButton_Click(object sender, EventArgs e) {
-			var header = (PageHeaderFooter)((LinkBase)this.printableComponentLink1).PageHeaderFooter;
+			var header = (PageHeaderFooter)this.printableComponentLink1.PageHeaderFooter;
 			header.Header.Font =  new Font("Arial", 12f, FontStyle.Bold);
 			header.Header.Content.Clear();			
 			header.Header.Content.Add(string.Format("Coupon Movement: {0}\r\n{1}\r\n{2:MM/dd/yyyy}-{3:MM/dd/yyyy}",
-				((BaseEdit)couponUpcTextEdit).EditValue, ((BaseEdit)brandItemDescriptionTextEdit).EditValue, ((BaseEdit)startDateDateEdit).EditValue, 
-				((BaseEdit)endDateDateEdit).EditValue));
+				couponUpcTextEdit.EditValue, brandItemDescriptionTextEdit.EditValue, startDateDateEdit.EditValue, 
+				endDateDateEdit.EditValue));
 
 			header.Footer.Content.Clear();
 			header.Footer.Content.Add(Settings.WinAppSystem.GridReportFooter1Left);
 			header.Footer.Content.Add(Settings.WinAppSystem.GridReportFooter2Center);
 			header.Footer.Content.Add(Settings.WinAppSystem.GridReportFooter3Right);
 
-			((LinkBase)this.printableComponentLink1).CreateDocument();
+			this.printableComponentLink1.CreateDocument();
 			this.printableComponentLink1.ShowRibbonPreview(null);
 		}
 
@@ -119,9 +119,9 @@ namespace CydeRex.Hq {
 		private void escapeButton_Click(object sender, EventArgs e) {
 			// The first Escape returns focus to the UPC box and selects its text; a second Escape,
 			// with the box already focused, clears the screen.
-			if (!((Control)couponUpcTextEdit).Focused) {
-				((Control)couponUpcTextEdit).Focus();
-				((BaseEdit)couponUpcTextEdit).SelectAll();
+			if (!couponUpcTextEdit.Focused) {
+				couponUpcTextEdit.Focus();
+				couponUpcTextEdit.SelectAll();
 			}
 			else {
 				ClearScreen();
@@ -390,7 +390,7 @@ namespace CydeRex.Hq {
 				ps.DeleteProduct(upc, this.Name, WELVANIX.UI.UIController.UserName);
 				
 				ClearScreen();
-				((Control)couponUpcTextEdit).Focus();
+				couponUpcTextEdit.Focus();
 			}
 
 		}
@@ -507,7 +507,7 @@ namespace CydeRex.Hq {
 		}
 
 		private void couponUpcTextEdit_CustomDisplayText(object sender, CustomDisplayTextEventArgs e) {
-			if (e.Value == null || e.Value == DBNull.Value || ((object)e.Value).ToString() == string.Empty) return;
+			if (e.Value == null || e.Value == DBNull.Value || e.Value.ToString() == string.Empty) return;
 			e.DisplayText = StringUtils.FormatUpc(string.Format("{0}", e.Value));
 		}
 
