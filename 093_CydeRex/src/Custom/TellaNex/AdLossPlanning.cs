@@ -2681,7 +2681,7 @@ LEFT OUTER JOIN #foo f ON
             if (e.Column == colAdSalesSalesQuantityCases)
             {
                 DataRow row = ((DataTable)adSalesGrid.DataSource).Rows[e.ListSourceRowIndex];
-                DataRow detailRow = (DataRow)detailGridView.GetFocusedDataRow();
+                DataRow detailRow = detailGridView.GetFocusedDataRow();
 
 
                 // Cases use the pack of the detail row that is currently focused, since both sales
@@ -2710,7 +2710,7 @@ LEFT OUTER JOIN #foo f ON
             if (e.Column == colRegularSalesCases)
             {
                 DataRow row = ((DataTable)regularSalesGrid.DataSource).Rows[e.ListSourceRowIndex];
-                DataRow detailRow = (DataRow)detailGridView.GetFocusedDataRow();
+                DataRow detailRow = detailGridView.GetFocusedDataRow();
 
 
 
@@ -3010,7 +3010,7 @@ LEFT OUTER JOIN #foo f ON
                 return;
             if (e.Column == colDetailUpc)
             {
-                e.DisplayText = StringUtils.FormatUpc(((object)e.Value).ToString());
+                e.DisplayText = StringUtils.FormatUpc(e.Value.ToString());
             }
         }
 
