@@ -321,7 +321,7 @@ namespace CydeRex.Store
                     // has the same columns as the grid's source table.
                     if(resultsGridView.IsDataRow(rh))
                     {
-                        var dr = (DataRow)resultsGridView.GetDataRow(rh);
+                        var dr = resultsGridView.GetDataRow(rh);
                         dt.Rows.Add(dr.ItemArray);
                     }
                 }
