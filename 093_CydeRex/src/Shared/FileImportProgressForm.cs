@@ -114,7 +114,7 @@ namespace CydeRex.Shared
 		private void importer_ImportProgress(object sender, ImportProgressEventArgs e)
 		{
 			// Tasks with no case here step no bar but still trigger the repaint below.
-			switch ((ImportEventTask) e.Task)
+			switch (e.Task)
 			{
 				case ImportEventTask.Reading_File:
 				case ImportEventTask.Parsing_File:
@@ -155,7 +155,7 @@ namespace CydeRex.Shared
 			// Have to force the 0 in front of the value otherwise 10+ are
 			// not sorted properly. It's a hack but it will work.
 			object taskVal = string.Format("{1:000} {0}",
-				(ImportEventTask) e.Task, ((int) e.Task + 1));
+				e.Task, ((int) e.Task + 1));
 			// The numeric prefix makes the grid's string sort follow task order. For example, Task
 			// 9 becomes "010 <name>", which sorts after "002 <name>" where "10" alone would sort
 			// before "2".
