@@ -328,12 +328,12 @@ namespace CydeRex.Shared.FileImportUtility
 			// if set, must exist.
 			using (var dal = new AppDb(NewConnection(), Name, null, false, false))
 			{
-				Product p = (Product)dal.Product.Get(_settings.TemplateUpc);
+				Product p = dal.Product.Get(_settings.TemplateUpc);
 				if (p is null)
 					return new ValidateSettingsResult { Message = "Template Upc '" + _settings.TemplateUpc.FormatUpc() + "' is not valid" };
 				if (_settings.DepartmentId.HasValue)
 				{
-					Department d = (Department)dal.Department.Get((int)_settings.DepartmentId.Value);
+					Department d = dal.Department.Get((int)_settings.DepartmentId.Value);
 					if (d is null) return new ValidateSettingsResult { Message = $"Override Department '{_settings.DepartmentId.Value}' is not valid" };
 				}
 			}
