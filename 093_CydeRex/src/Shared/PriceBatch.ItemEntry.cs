@@ -218,7 +218,7 @@ namespace CydeRex.Shared
 						        {
 							        List<string> items = f.GetSelectedUpcs();
 							        var ps = new ProductService();
-							        DataTable dt = ((GridView)gv).GridControl.DataSource as DataTable;
+							        DataTable dt = gv.GridControl.DataSource as DataTable;
 							        DataRow origRow = null;
 							        // Row values go into the filter string quoted but not escaped,
 							        // so a UPC that contains a single quote would break the Select
