@@ -72,7 +72,7 @@ namespace CydeRex.Store
         /// </summary>
         public new CydeRex.Store.Args.UnappliedBatches Args
         {
-            get { return (CydeRex.Store.Args.UnappliedBatches)_args; }
+            get { return _args; }
             set { base.Args = _args = value; }
         }
 
