@@ -88,8 +88,8 @@ namespace CydeRex.Shared
 			_report.LabelSize = (string)this.labelSizeLookupEdit.EditValue;
 			// The masks allow one or two digits and the validator requires a value above zero, so
 			// a saved value is 1-99; 1 is used when the editor holds null.
-			_report.RowsPerPage = (short)MathUtils.IfNull( this.rowsPerPageTextEdit.EditValue, (short)1 );
-			_report.ColsPerPage = (short)MathUtils.IfNull( this.colsPerPageTextEdit.EditValue, (short)1 );
+			_report.RowsPerPage = MathUtils.IfNull( this.rowsPerPageTextEdit.EditValue, (short)1 );
+			_report.ColsPerPage = MathUtils.IfNull( this.colsPerPageTextEdit.EditValue, (short)1 );
 			_report.Disabled = this.disabledCheckEdit.Checked;
 
 			// Inform user we're OK
