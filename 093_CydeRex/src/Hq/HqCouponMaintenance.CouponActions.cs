@@ -564,7 +564,7 @@ namespace CydeRex.Hq {
 				/// Promo codes must fit in 1-32,767, which is Int16.MaxValue; zero never reaches
 				/// here because all-zero values are skipped above.
 				/// </summary>
-				if (i > 32767) {
+				if (i > Int16.MaxValue) {
 					Messenger.Warn("Promo code must be between 1-32,767", this.ParentForm);
 					return false;
 				}

@@ -97,7 +97,7 @@ namespace CydeRex.Shared
                 int promoCode = 0;
                 // Rejects non-numeric text and anything above 32767. The editor mask allows up to
                 // 5 digits, so input like 40000 gets past the mask and is stopped here.
-                if (!int.TryParse(promoTextEdit.Text ?? "", out promoCode) || promoCode > 32767)
+                if (!int.TryParse(promoTextEdit.Text ?? "", out promoCode) || promoCode > short.MaxValue)
                 {
                     Messenger.Warn("Promo Code must be between 1-32,767", this);
                     return;

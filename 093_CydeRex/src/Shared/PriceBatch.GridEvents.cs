@@ -293,7 +293,7 @@ namespace CydeRex.Shared {
                     int val = 0;
                     // The upper bound 32767 is the largest value of a 16-bit signed integer. A
                     // value that does not parse as an int is rejected too.
-                    if (!int.TryParse(string.Format("{0}", e.Value), out val) || val > 32767)
+                    if (!int.TryParse(string.Format("{0}", e.Value), out val) || val > short.MaxValue)
                     {
                         e.Valid = false; ;
                         e.ErrorText = "Promo code must be between 1-32,767";

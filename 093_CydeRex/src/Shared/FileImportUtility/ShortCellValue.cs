@@ -27,7 +27,7 @@ namespace CydeRex.Shared.FileImportUtility
         /// Defaults 0 and 32767 accept any non-negative short; colName is converted to an index
         /// before reading the cell.
         /// </summary>
-        public ShortCellValue(Worksheet sheet, int rowNum, string colName, short min = 0, short max = 32767)
+        public ShortCellValue(Worksheet sheet, int rowNum, string colName, short min = 0, short max = short.MaxValue)
         {
             Min = min;
             Max = max;
