@@ -418,10 +418,10 @@ namespace CydeRex.Store
 				return true;
 
 			// If more than 2 bytes - show warning message and fail validation
-			int dummy = 0;
+			int promoCode = 0;
 			// The parse runs on the expanded UPC text, which has leading zeros. Leading zeros
 			// still parse to the same number, for example 0000000000123 gives 123.
-			if (!int.TryParse(upc, out dummy) || dummy > 32767)
+			if (!int.TryParse(upc, out promoCode) || promoCode > short.MaxValue)
 			{
 				Messenger.Warn("Promo code must be between 1-32,767", ParentForm);
 				return false;
@@ -435,14 +435,14 @@ namespace CydeRex.Store
 				{
 					if (product.ProductType != "6" && product.ProductType != "7")
 					{
-						Messenger.Warn(string.Format("{0} cannot be used as a promo code - already defined as an item", dummy), ParentForm);
+						Messenger.Warn(string.Format("{0} cannot be used as a promo code - already defined as an item", promoCode), ParentForm);
 						return false;
 					}
 			}
 			else
 			{
 					// A code with no matching product is allowed only after the user confirms it.
-					var result = Messenger.AskOkCancel(string.Format("Promo code {0} is not setup as a coupon.\r\n\r\nUse anyway?", dummy), ParentForm);
+					var result = Messenger.AskOkCancel(string.Format("Promo code {0} is not setup as a coupon.\r\n\r\nUse anyway?", promoCode), ParentForm);
 					if (result == DialogResult.Cancel)
 						return false;
 				}
