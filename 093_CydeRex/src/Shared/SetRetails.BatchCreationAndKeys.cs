@@ -542,8 +542,8 @@ namespace CydeRex.Shared
             GridView view = sender as GridView;
 
             int rowHandle = storePricingGridView.FocusedRowHandle;
-            // -2147483646 is checked so that row handle is ignored, and the flag stays cleared.
-            if (rowHandle == -2147483646) return;
+            // The auto-filter row is ignored, and the flag stays cleared.
+            if (rowHandle == GridControl.AutoFilterRowHandle) return;
 
             if (view.FocusedColumn == gcNewRetail)
             {
