@@ -319,12 +319,10 @@ namespace CydeRex.Hq
                     // MSRP zero, flags false, container UPC empty.
                     spe.PackageSize = MathUtils.IfNull(dr["packagesize"], (short) 1);
                     spe.ProductCost = MathUtils.IfNull(dr["productcost"], decimal.Zero);
-                    //PYX-6031
                     spe.ContainerUpc = StringUtils.IfNull(dr["ContainerUpc"], "");
                     spe.IsAuthorizedForOrdering = BooleanUtils.IfNull(dr["IsAuthorizedForOrdering"], false);
                     spe.IsAuthorizedForReceiving = BooleanUtils.IfNull(dr["IsAuthorizedForReceiving"], false);
 
-                    //PYX-5490
                     if (dr["MarkupId"] != DBNull.Value)
                         spe.MarkupId = (int) dr["MarkupId"];
                     else
