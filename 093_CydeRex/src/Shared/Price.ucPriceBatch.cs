@@ -117,12 +117,12 @@ namespace CydeRex.Shared
                     LockDownEditor(isReadOnlyCheckEdit, isReadOnly);
                     LockDownEditor(showInProcessItemUpdatesCheckEdit, isReadOnly);
 
-                    //70481 - Delete Scheduled & Completed Batches cannot be deleted
+                    // Scheduled & Completed Batches cannot be deleted
                     saveButton.Visibility = BarItemVisibility.Never;
                     deleteBatchButton.Visibility = BarItemVisibility.Never;
                 }
 
-                //70481- At Store, Split Copy to Stores cannot be applied to both Scheduled & Completed Batches (#70481) 
+                // At Store, Split Copy to Stores cannot be applied to both Scheduled & Completed Batches
                 grdStores.Enabled = false;
                 allStoresButton.Enabled = false;
                 noStoresButton.Enabled = false;
