@@ -46,17 +46,15 @@ namespace CydeRex.Custom.TellaNex.Biz
 	    public static SqlConnection NewConnection()
 	    {
 	        string connectString = ConnectionManager.AppendAppNameToConnectString(WELVANIX.Data.DataController.DefaultConnection.ConnectString);
-            var t = new SqlConnection(connectString);
-	        return t;
+	        return new SqlConnection(connectString);
 	    }
 
 	    public static SqlConnection NewConnection(string name)
 	    {
 	        // The name must exist in the connection profile.
-	        DataConnection x = DataController.ConnectionProfile.Connections[name];
-	        string connectString = ConnectionManager.AppendAppNameToConnectString(x.ConnectString);
-            var t = new SqlConnection(connectString);
-	        return t;
+	        DataConnection dataConnection = DataController.ConnectionProfile.Connections[name];
+	        string connectString = ConnectionManager.AppendAppNameToConnectString(dataConnection.ConnectString);
+	        return new SqlConnection(connectString);
 	    }
 
         /// <summary>
