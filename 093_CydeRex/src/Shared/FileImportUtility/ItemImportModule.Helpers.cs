@@ -115,8 +115,7 @@ namespace CydeRex.Shared.FileImportUtility
                 return result;
             }
 
-            ParseUpcResult pur = new ParseUpcResult(upcInput, false, _settings.StripCheckDigit);
-            return pur;
+            return new ParseUpcResult(upcInput, false, _settings.StripCheckDigit);
         }
         string ColIndexToName(int index)
         {
