@@ -286,8 +286,7 @@ namespace CydeRex.Shared
 			controls.Add(txtQ4P2);
 			controls.Add(txtQ4P3);
 			controls.Add(txtQ4P4);
-			var result = controls.Where(x => x.Enabled).ToList();
-			return result;
+			return controls.Where(x => x.Enabled).ToList();
 		}
 
 		private bool Is13()
