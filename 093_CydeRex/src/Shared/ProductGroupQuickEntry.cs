@@ -61,8 +61,7 @@ namespace CydeRex.Shared
             var ps = new ProductService();
             ProductEntity lookup = ps.GetProductByUpc(link);
             msgLabel.Visible = lookup.IsNew;
-            bool ret = !lookup.IsNew;
-            return ret;
+            return !lookup.IsNew;
         }
         void closeButton_Click(object sender, EventArgs e)
         {
