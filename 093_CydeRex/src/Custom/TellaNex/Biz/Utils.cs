@@ -18,29 +18,29 @@ namespace CydeRex.Custom.TellaNex.Biz
         public static DataAccessAdapter NewAdapter()
         {
             string connectString = ConnectionManager.AppendAppNameToConnectString(WELVANIX.Data.DataController.DefaultConnection.ConnectString);
-            var t = new DataAccessAdapter(connectString, false,
+            var adapter = new DataAccessAdapter(connectString, false,
                 SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear, SqlHelper.ParseDatabaseFromConnectString(connectString));
 
             // Keeping the connection open makes every call on this adapter share one connection
             // until it is disposed.
-            t.KeepConnectionOpen =true;
-            t.OpenConnection();
+            adapter.KeepConnectionOpen =true;
+            adapter.OpenConnection();
             // Applied after opening; the adapter uses it for the commands it runs, a 300-second
             // limit.
-            t.CommandTimeOut = 300;
-            return t;
+            adapter.CommandTimeOut = 300;
+            return adapter;
         }
 
         public static DataAccessAdapter NewAdapter(string connectString)
         {
             string cs = ConnectionManager.AppendAppNameToConnectString(connectString);
-            var t = new DataAccessAdapter(cs, false, SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear,
+            var adapter = new DataAccessAdapter(cs, false, SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear,
                 SqlHelper.ParseDatabaseFromConnectString(cs));
 
-	        t.KeepConnectionOpen = true;
-	        t.OpenConnection();
-	        t.CommandTimeOut = 300;
-	        return t;
+	        adapter.KeepConnectionOpen = true;
+	        adapter.OpenConnection();
+	        adapter.CommandTimeOut = 300;
+	        return adapter;
         }
 
 	    public static SqlConnection NewConnection()
@@ -94,13 +94,13 @@ namespace CydeRex.Custom.TellaNex.Biz
             DataConnection conn = GetDataConnection(connectionType);
             
             string connectString = ConnectionManager.AppendAppNameToConnectString(conn.ConnectString);
-            var t = new DataAccessAdapter(connectString, false,
+            var adapter = new DataAccessAdapter(connectString, false,
                 SD.LLBLGen.Pro.ORMSupportClasses.CatalogNameUsage.Clear, SqlHelper.ParseDatabaseFromConnectString(connectString));
 
-            t.KeepConnectionOpen = true;
-            t.OpenConnection();
-            t.CommandTimeOut = 300;
-            return t;
+            adapter.KeepConnectionOpen = true;
+            adapter.OpenConnection();
+            adapter.CommandTimeOut = 300;
+            return adapter;
         }
 
         public static SqlConnection NewConnection(CydeRex.ConnectionType connType)
