@@ -123,16 +123,16 @@ namespace CydeRex.Hq
                 return string.Empty;
             else
             {
-                string t = str;
+                string displayText = str;
                 // TitleCase is the unset value, so the text is title-cased unless set otherwise;
                 // any case other than UpperCase, LeaveAsIs too, falls through to lower case.
                 if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.TitleCase)
-                    t = str.ConvertToTitleCase();
+                    displayText = str.ConvertToTitleCase();
                 else if (Settings.Shared.Labels_TextCaseUsedWhenCopyingFromItem == TextCaseEnum.UpperCase)
-                    t = str.ToUpper();
+                    displayText = str.ToUpper();
                 else
-                    t = str.ToLower();
-                return t;
+                    displayText = str.ToLower();
+                return displayText;
             }
         }
     }
