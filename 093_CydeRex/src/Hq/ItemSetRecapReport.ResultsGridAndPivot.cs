@@ -558,11 +558,11 @@ namespace CydeRex.Hq {
             // Pads to 13 digits. When the first seven are zeros, the last six become
             // manufacturer-symbol. Example: "101123" pads to "0000000101123" and shows as
             // "101-123". Longer codes come back unchanged.
-            string item = sku.PadLeft(13, '0');
-            if (WELVANIX.Common.StringUtils.Left(item, 7) == "0000000") {
+            string paddedSku = sku.PadLeft(13, '0');
+            if (WELVANIX.Common.StringUtils.Left(paddedSku, 7) == "0000000") {
                 // Format as manufacturer-symbol sku (e.g., starts with zeros)
-                string mfg = item.Substring(7, 3);
-                string sym = item.Substring(10, 3);
+                string mfg = paddedSku.Substring(7, 3);
+                string sym = paddedSku.Substring(10, 3);
                 return string.Format("{0}-{1}", mfg, sym);
             }
             else
