@@ -432,12 +432,12 @@ namespace CydeRex.Shared
 			// Pads to 13 digits so a short code lines up with a full one. A code whose first seven
 			// digits are zero prints as two groups of three, e.g. "123456" -> "0000000123456" ->
 			// "123-456". Any other code is returned unpadded.
-			string temp = sku.PadLeft(13, '0');
-			if (StringUtils.Left(temp, 7) == "0000000")
+			string paddedSku = sku.PadLeft(13, '0');
+			if (StringUtils.Left(paddedSku, 7) == "0000000")
 			{
-				string sku3 = temp.Substring(7, 3);
-				string sku4 = temp.Substring(10, 3);
-				return $"{sku3}-{sku4}";
+				string mfg = paddedSku.Substring(7, 3);
+				string sym = paddedSku.Substring(10, 3);
+				return $"{mfg}-{sym}";
 			}
 			return sku;
 		}
