@@ -213,8 +213,8 @@ namespace CydeRex.Hq {
 			else {
 				mp.EditMask = @"\d{0,13}";
 			}
-			DialogResult result1 = Messenger.AskOkCancelStringMasked("New Coupon Upc:", "Clone Coupon", mp, this.ParentForm, ref newUpc);
-			if (result1 == DialogResult.Cancel)
+			DialogResult answer = Messenger.AskOkCancelStringMasked("New Coupon Upc:", "Clone Coupon", mp, this.ParentForm, ref newUpc);
+			if (answer == DialogResult.Cancel)
 				return;
 			if (newUpc == "")
 				return;
@@ -225,10 +225,10 @@ namespace CydeRex.Hq {
 			
 			using (IProgressReporter pr = CreateProgressReporter("Cloning...", "")) {
 				var ps = new ProductService();
-				ServiceResult result2 = ps.CloneItem(srcUpc, newUpc, this.Name);
-				if (!result2.Successful) {
+				ServiceResult cloneResult = ps.CloneItem(srcUpc, newUpc, this.Name);
+				if (!cloneResult.Successful) {
 					pr.HideProgress();
-					Messenger.Warn(result2.MessagesToString(), ParentForm);
+					Messenger.Warn(cloneResult.MessagesToString(), ParentForm);
 					return;
 				}
 				// The clone opens in a new plugin instance, and this screen keeps showing the
@@ -264,8 +264,8 @@ namespace CydeRex.Hq {
 			var mp = new MaskProperties();
 			mp.MaskType = MaskType.RegEx;
 			mp.EditMask = string.Format(@"\d{{0,{0}}}", Settings.Shared.StoreCoupon_UpcMaxLength);
-			DialogResult result0 = Messenger.AskOkCancelStringMasked("New Coupon Upc:", "Clone Coupon", mp, this.ParentForm, ref upc);
-			if (result0 == DialogResult.Cancel)
+			DialogResult answer = Messenger.AskOkCancelStringMasked("New Coupon Upc:", "Clone Coupon", mp, this.ParentForm, ref upc);
+			if (answer == DialogResult.Cancel)
 				return;
 			if (upc == "")
 				return;
@@ -326,8 +326,8 @@ namespace CydeRex.Hq {
 			var mp = new MaskProperties();
 			mp.MaskType = MaskType.RegEx;
 			mp.EditMask = @"\d{0,13}";
-			DialogResult result0 = Messenger.AskOkCancelStringMasked("New Mfg Coupon Upc:", "New Mfg Coupon", mp, this.ParentForm, ref upc);
-			if (result0 == DialogResult.Cancel)
+			DialogResult answer = Messenger.AskOkCancelStringMasked("New Mfg Coupon Upc:", "New Mfg Coupon", mp, this.ParentForm, ref upc);
+			if (answer == DialogResult.Cancel)
 				return;
 			if (upc == "")
 				return;
