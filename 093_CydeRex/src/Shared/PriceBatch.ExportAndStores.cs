@@ -43,9 +43,9 @@ namespace CydeRex.Shared
         /// </summary>
         private void itemsGridView_LayoutUpgrade(object sender, DevExpress.Utils.LayoutUpgradeEventArgs e)
         {
-            bool result0 = int.TryParse(e.PreviousVersion, out int previousVersion);
-            bool result1 = int.TryParse(itemsGridView.OptionsLayout.LayoutVersion, out int currentVersion);
-            if ((result0 == false) || (result1 == false))
+            bool previousIsNumeric = int.TryParse(e.PreviousVersion, out int previousVersion);
+            bool currentIsNumeric = int.TryParse(itemsGridView.OptionsLayout.LayoutVersion, out int currentVersion);
+            if ((previousIsNumeric == false) || (currentIsNumeric == false))
                 return;
 
             // This block applies only when the saved layout had no version and the current version
