@@ -205,8 +205,8 @@ namespace CydeRex.Shared {
 				DataRow dr = grdWeeksView1.GetDataRow(grdWeeksView1.FocusedRowHandle);
 				// The date keys bound the event query, and the calendar dates feed StartDate and
 				// EndDate for the caller.
-				int dt = (int)dr["start_date_key"];
-				int dt2 = (int)dr["end_date_key"];
+				int startDateKey = (int)dr["start_date_key"];
+				int endDateKey = (int)dr["end_date_key"];
 				_startDate = (DateTime)dr["start_cal_date"];
 				_endDate = (DateTime)dr["end_cal_date"];
 
@@ -229,13 +229,13 @@ namespace CydeRex.Shared {
 					expiration_date_key";
 
 				SqlCommand cmd = new SqlCommand(sql, cn);
-				cmd.Parameters.AddWithValue("@eff", dt);
-				cmd.Parameters.AddWithValue("@exp", dt2);
+				cmd.Parameters.AddWithValue("@eff", startDateKey);
+				cmd.Parameters.AddWithValue("@exp", endDateKey);
 				SqlDataAdapter ad = new SqlDataAdapter(cmd);
-				DataTable dt3 = new DataTable();
-				ad.Fill(dt3);
+				DataTable eventsTable = new DataTable();
+				ad.Fill(eventsTable);
 
-				grdEvents.DataSource = dt3;
+				grdEvents.DataSource = eventsTable;
 			}
 		}
 
