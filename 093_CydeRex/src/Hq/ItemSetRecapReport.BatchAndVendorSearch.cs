@@ -36,16 +36,16 @@ namespace CydeRex.Hq
 			DateDimEntity currentDate = dateDimService.GetByDate(DateTime.Today);
 			// Weeks are picked by subtracting from AbsoluteWeek rather than from calendar dates,
 			// so the default is always the retail week before the current one.
-			DateRange dr = dateDimService.GetDateRangeByAbsoluteWeek(currentDate.AbsoluteWeek - 1);
+			DateRange lastWeek = dateDimService.GetDateRangeByAbsoluteWeek(currentDate.AbsoluteWeek - 1);
 
-			beginDateDateEdit.EditValue = dr.StartDate;
-			endDateDateEdit.EditValue = dr.EndDate;
+			beginDateDateEdit.EditValue = lastWeek.StartDate;
+			endDateDateEdit.EditValue = lastWeek.EndDate;
 
 			//Default the range of items viewed as new to the weeks from five weeks back through two weeks back
-			DateRange dr2 = dateDimService.GetDateRangeByAbsoluteWeekRange(currentDate.AbsoluteWeek - 5, currentDate.AbsoluteWeek - 2);
+			DateRange newItemWeeks = dateDimService.GetDateRangeByAbsoluteWeekRange(currentDate.AbsoluteWeek - 5, currentDate.AbsoluteWeek - 2);
 
-			newItemStartDate.EditValue = dr2.StartDate;
-			newItemEndDate.EditValue = dr2.EndDate;
+			newItemStartDate.EditValue = newItemWeeks.StartDate;
+			newItemEndDate.EditValue = newItemWeeks.EndDate;
 		}
 
 		private void LoadSuppliers()
