@@ -290,8 +290,8 @@ FROM
                 if (dr == DialogResult.No) return;
                 using (NewPriceBatchForm f = new NewPriceBatchForm(DateTime.Today, DateTime.Today))
                 {
-                    DialogResult dr2 = f.ShowDialog(ParentForm);
-                    if (dr2 != DialogResult.OK) return;
+                    DialogResult newBatchResult = f.ShowDialog(ParentForm);
+                    if (newBatchResult != DialogResult.OK) return;
                     // An empty description stops here, before any batch row is created.
                     if (f.BatchDescription == "") return;
                     batchId = svcB.CreateBatch(f.BatchDescription, UIController.CurrentPrincipal.Identity.Name, this.Name, f.ProductBatchTypeId, f.StartDate, f.EndDate);
@@ -315,10 +315,10 @@ FROM
                 _batchPriceMethods = svcPriceMethod.GetForPriceBatch();
             }
 
-            BatchPricingInputForm f2 = new BatchPricingInputForm(Settings.Shared.StoreNumber, _batchPriceMethods);
+            BatchPricingInputForm pricingForm = new BatchPricingInputForm(Settings.Shared.StoreNumber, _batchPriceMethods);
 
-            DialogResult drf2 = f2.ShowDialog(ParentForm);
-            if (drf2 != DialogResult.OK) return;
+            DialogResult pricingResult = pricingForm.ShowDialog(ParentForm);
+            if (pricingResult != DialogResult.OK) return;
 
             var n = 0;
             using (var progress = CreateProgressReporter("Adding items to batch...", ""))
@@ -339,16 +339,16 @@ FROM
                     // Every item gets the same pricing mode. Any mode that leaves priceMethod
                     // empty or dealQty zero is caught by the fallbacks below, so each row still
                     // saves with method "A" and a quantity of at least 1.
-                    switch (f2.PricingMode)
+                    switch (pricingForm.PricingMode)
                     {
                         case ItemPricingMode.SpecifyPricing:
-                            priceMethod = f2.PriceMethod;
-                            price = f2.Price;
+                            priceMethod = pricingForm.PriceMethod;
+                            price = pricingForm.Price;
                             // The form's Multiple and MpGroup are cast straight to short, so
                             // values beyond the short range do not fit.
-                            dealQty = (short)f2.Multiple;
-                            dealPrice = f2.DealPrice;
-                            mpGroup = (short)f2.MpGroup;
+                            dealQty = (short)pricingForm.Multiple;
+                            dealPrice = pricingForm.DealPrice;
+                            mpGroup = (short)pricingForm.MpGroup;
                             break;
                         case ItemPricingMode.RegularRetail:
                             // In RegularRetail mode the price is copied from the item's "N" price
@@ -431,7 +431,7 @@ FROM
                         pbde.HasStarted = false;
                         pbde.HasEnded = false;
 
-                        pbde.Advertised = f2.Advertised;
+                        pbde.Advertised = pricingForm.Advertised;
                         pbde.BatchPriceMethod = priceMethod;
                         pbde.BatchDealQty = dealQty;
                         pbde.BatchSpecialPrice = price;
@@ -439,18 +439,18 @@ FROM
                         pbde.BatchMultiPriceGroup = mpGroup;
                         // ExpandUpc is applied so the coupon UPC is stored in the same form as
                         // item UPCs.
-                        if (!String.IsNullOrEmpty(f2.CouponUpc)) pbde.CouponUpc = StringUtils.ExpandUpc(f2.CouponUpc);
-                        if (!String.IsNullOrEmpty(f2.PromoCode))
+                        if (!String.IsNullOrEmpty(pricingForm.CouponUpc)) pbde.CouponUpc = StringUtils.ExpandUpc(pricingForm.CouponUpc);
+                        if (!String.IsNullOrEmpty(pricingForm.PromoCode))
                         {
                             int promoCode = 0;
                             // A promo code that is not an integer is silently dropped and no
                             // warning is recorded.
-                            bool isInt = Int32.TryParse(f2.PromoCode, out promoCode);
+                            bool isInt = Int32.TryParse(pricingForm.PromoCode, out promoCode);
                             if (isInt) pbde.PromoCode = promoCode;
                         }
 
                         pbde.AuditSource = this.Name;
-                        if (f2.PricingMode == ItemPricingMode.Msrp) pbde.AuditRowDescr = "MSRP";
+                        if (pricingForm.PricingMode == ItemPricingMode.Msrp) pbde.AuditRowDescr = "MSRP";
                         svcB.SaveEntity(pbde);
                     }
 
