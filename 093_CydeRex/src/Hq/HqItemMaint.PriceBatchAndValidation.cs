@@ -123,8 +123,8 @@ FROM
 
             // Get pricing information.
             BatchPricingInputForm form = new BatchPricingInputForm(defaultStoreId, this._batchPriceMethods);
-            DialogResult dr2 = form.ShowDialog(this.ParentForm);
-            if (dr2 != DialogResult.OK) return;
+            DialogResult pricingResult = form.ShowDialog(this.ParentForm);
+            if (pricingResult != DialogResult.OK) return;
 
             ProductService productService = new ProductService();
             int counter = 0;
