@@ -406,8 +406,8 @@ namespace CydeRex.Shared
             if (result == DialogResult.Cancel) return;
             if (vendorForm.SelectedItems == null || vendorForm.SelectedItems.Rows.Count == 0) return;
 
-            DataTable dt1 = vendorForm.SelectedItems;
-            if (dt1 == null || dt1.Rows.Count == 0) return;
+            DataTable selectedItems = vendorForm.SelectedItems;
+            if (selectedItems == null || selectedItems.Rows.Count == 0) return;
 
             string newCost = "";
             DevExpress.XtraEditors.Mask.MaskProperties mp = new DevExpress.XtraEditors.Mask.MaskProperties();
@@ -446,7 +446,7 @@ namespace CydeRex.Shared
 
                     int cnt = 0;
 
-                    foreach (DataRow dr in dt1.Rows)
+                    foreach (DataRow dr in selectedItems.Rows)
                     {
 
                         string newUpc = dr["Upc"].ToString();
@@ -465,36 +465,36 @@ namespace CydeRex.Shared
 
                         }
 
-                        DataRow dr2 = dtGL.NewRow();
-                        dr2["upc"] = newUpc;
-                        dr2["Cost"] = newCostAsNum;
+                        DataRow newRow = dtGL.NewRow();
+                        newRow["upc"] = newUpc;
+                        newRow["Cost"] = newCostAsNum;
                         // Each selected item is loaded again by UPC and supplier to fill in brand,
                         // size and the current supplier terms.
                         ProductEntity p = ps2.GetProductByUpcSupplierId(newUpc, string.Format("{0}", supplierIdButtonEdit.EditValue) );
 
-                        dr2["BrandName"] = p.Brand.BrandName;
-                        dr2["BrandItemDescription"] = p.BrandItemDescription;
-                        dr2["ProductSize"] = p.ProductSize;
-                        dr2["ProductUom"] = p.ProductUom;
+                        newRow["BrandName"] = p.Brand.BrandName;
+                        newRow["BrandItemDescription"] = p.BrandItemDescription;
+                        newRow["ProductSize"] = p.ProductSize;
+                        newRow["ProductUom"] = p.ProductUom;
 
                         // The current SKU, cost, pack and MSRP are all taken from the first
                         // supplier product entry.
                         var supp = p.SupplierProduct[0];
-                        dr2["CurrentSku"] = supp.SupplierSku;
-                        dr2["CurrentCost"] = supp.ProductCost;
+                        newRow["CurrentSku"] = supp.SupplierSku;
+                        newRow["CurrentCost"] = supp.ProductCost;
                         // Unit cost is case cost over pack size, e.g. a cost of 12.00 with a pack
                         // of 6 gives 2.00.
-                        dr2["CurrentUnitCost"] = supp.ProductCost / supp.PackageSize;
-                        dr2["CurrentPack"] = supp.PackageSize;
+                        newRow["CurrentUnitCost"] = supp.ProductCost / supp.PackageSize;
+                        newRow["CurrentPack"] = supp.PackageSize;
 
                         // A new line starts with the supplier's current pack size. Only the cost
                         // comes from the prompt.
-                        dr2["PackSize"] = supp.PackageSize;
-                        dr2["CurrentMsrp"] = supp.Msrp;
+                        newRow["PackSize"] = supp.PackageSize;
+                        newRow["CurrentMsrp"] = supp.Msrp;
 
 
                         cnt++;
-                        dtGL.Rows.Add(dr2);
+                        dtGL.Rows.Add(newRow);
 
                     }
                     // All new lines reach the grid table together, after the loop, so an exception
