@@ -193,12 +193,12 @@ namespace CydeRex.Hq
 
                 var dt = posDescrGrid.DataSource as DataTable;
 
-                var dt2 = pricingVertGrid.DataSource as DataTable;
+                var pricingTable = pricingVertGrid.DataSource as DataTable;
 
                 // One pricing row per store. A store is written only if its pricing row was
                 // modified or its POS description row is no longer Unchanged. Otherwise that
                 // store's price, store, register and supplier records are left alone.
-                foreach (DataRow row in dt2.Rows)
+                foreach (DataRow row in pricingTable.Rows)
                 {
                     if (row["storeid"] == DBNull.Value)
                         continue;
