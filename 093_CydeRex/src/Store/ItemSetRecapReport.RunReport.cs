@@ -274,7 +274,7 @@ namespace CydeRex.Store
 					var dt = this.ExecuteDataTable("Dw", CommandType.StoredProcedure, "CreateSessionKey");
 					var sessionKey = (string)dt.Rows[0]["session_key"];
 					
-					DataTable dt2 = null;
+					DataTable upcTable = null;
 					string reportInfoString = "";
 					
 					// A focused data row means one tag was chosen, so its UPCs are read by tagid.
@@ -283,14 +283,14 @@ namespace CydeRex.Store
 					if (groupGridView.IsDataRow(groupGridView.FocusedRowHandle))
 					{
 						var tagId = (int)groupGridView.GetFocusedRowCellValue(colTagId);
-						dt2 = this.ExecuteDataTable(CommandType.Text, String.Format("select upc from producttag where tagid={0}", tagId));
+						upcTable = this.ExecuteDataTable(CommandType.Text, String.Format("select upc from producttag where tagid={0}", tagId));
 						// CleanPathChars is applied to the tag name before it goes into the label.
 						reportInfoString = String.Format("Product Group - {0}", CleanPathChars((string)groupGridView.GetFocusedRowCellValue(colTagName), "-"));
 					}
 					else
 					{
 						var category = String.Format("{0}", groupGridView.GetGroupRowValue(groupGridView.FocusedRowHandle, colTagGroup));
-						dt2 = this.ExecuteDataTable(CommandType.Text,
+						upcTable = this.ExecuteDataTable(CommandType.Text,
 						                            @"SELECT DISTINCT 
 	upc 
 FROM
@@ -310,7 +310,7 @@ WHERE
 						cmd.Parameters.AddWithValue("@sessionKey", sessionKey);
 						cmd.Parameters.Add("@upc", SqlDbType.Char);
 
-						foreach (System.Data.DataRow row in dt2.Rows)
+						foreach (System.Data.DataRow row in upcTable.Rows)
 						{
 							cmd.Parameters["@upc"].Value = row["upc"];
 							cmd.ExecuteNonQuery();
