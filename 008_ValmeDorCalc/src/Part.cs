@@ -50,21 +50,21 @@ namespace ValmeDor.Calc
         {
             get
             {
-                double? nullable1 = this.WeightFinishedSingle;
-                double? nullable;
+                double? weightFinishedSingle = this.WeightFinishedSingle;
+                double? convertedCount;
                 int? partCountPerExch = this.PartCountPerExch;
                 if (!partCountPerExch.HasValue)
                 {
-                    nullable = new double?();
+                    convertedCount = new double?();
                 }
                 else
                 {
-                    nullable = new double?((double)partCountPerExch.GetValueOrDefault());
+                    convertedCount = new double?((double)partCountPerExch.GetValueOrDefault());
                 }
-                double? nullable2 = nullable;
-                if (!(nullable1.HasValue & nullable2.HasValue))
+                double? partCountPerExchValue = convertedCount;
+                if (!(weightFinishedSingle.HasValue & partCountPerExchValue.HasValue))
                     return new double?();
-                return new double?(nullable1.GetValueOrDefault() * nullable2.GetValueOrDefault());
+                return new double?(weightFinishedSingle.GetValueOrDefault() * partCountPerExchValue.GetValueOrDefault());
             }
         }
 
@@ -72,21 +72,21 @@ namespace ValmeDor.Calc
         {
             get
             {
-                double? nullable1 = this.WeightRoughSingle;
-                double? nullable;
+                double? weightRoughSingle = this.WeightRoughSingle;
+                double? convertedCount;
                 int? partCountPerExch = this.PartCountPerExch;
                 if (!partCountPerExch.HasValue)
                 {
-                    nullable = new double?();
+                    convertedCount = new double?();
                 }
                 else
                 {
-                    nullable = new double?((double)partCountPerExch.GetValueOrDefault());
+                    convertedCount = new double?((double)partCountPerExch.GetValueOrDefault());
                 }
-                double? nullable2 = nullable;
-                if (!(nullable1.HasValue & nullable2.HasValue))
+                double? partCountPerExchValue = convertedCount;
+                if (!(weightRoughSingle.HasValue & partCountPerExchValue.HasValue))
                     return new double?();
-                return new double?(nullable1.GetValueOrDefault() * nullable2.GetValueOrDefault());
+                return new double?(weightRoughSingle.GetValueOrDefault() * partCountPerExchValue.GetValueOrDefault());
             }
         }
 
@@ -97,21 +97,21 @@ namespace ValmeDor.Calc
         {
             get
             {
-                double? nullable1 = this.WeightFinishedSingle;
-                double? nullable;
+                double? weightFinishedSingle = this.WeightFinishedSingle;
+                double? convertedCount;
                 int? partCountTotal = this.PartCountTotal;
                 if (!partCountTotal.HasValue)
                 {
-                    nullable = new double?();
+                    convertedCount = new double?();
                 }
                 else
                 {
-                    nullable = new double?((double)partCountTotal.GetValueOrDefault());
+                    convertedCount = new double?((double)partCountTotal.GetValueOrDefault());
                 }
-                double? nullable2 = nullable;
-                if (!(nullable1.HasValue & nullable2.HasValue))
+                double? partCountTotalValue = convertedCount;
+                if (!(weightFinishedSingle.HasValue & partCountTotalValue.HasValue))
                     return new double?();
-                return new double?(nullable1.GetValueOrDefault() * nullable2.GetValueOrDefault());
+                return new double?(weightFinishedSingle.GetValueOrDefault() * partCountTotalValue.GetValueOrDefault());
             }
         }
 
@@ -119,21 +119,21 @@ namespace ValmeDor.Calc
         {
             get
             {
-                double? nullable1 = this.WeightRoughSingle;
-                double? nullable;
+                double? weightRoughSingle = this.WeightRoughSingle;
+                double? convertedCount;
                 int? partCountTotal = this.PartCountTotal;
                 if (!partCountTotal.HasValue)
                 {
-                    nullable = new double?();
+                    convertedCount = new double?();
                 }
                 else
                 {
-                    nullable = new double?((double)partCountTotal.GetValueOrDefault());
+                    convertedCount = new double?((double)partCountTotal.GetValueOrDefault());
                 }
-                double? nullable2 = nullable;
-                if (!(nullable1.HasValue & nullable2.HasValue))
+                double? partCountTotalValue = convertedCount;
+                if (!(weightRoughSingle.HasValue & partCountTotalValue.HasValue))
                     return new double?();
-                return new double?(nullable1.GetValueOrDefault() * nullable2.GetValueOrDefault());
+                return new double?(weightRoughSingle.GetValueOrDefault() * partCountTotalValue.GetValueOrDefault());
             }
         }
 
@@ -146,11 +146,11 @@ namespace ValmeDor.Calc
             get
             {
                 double? weightFinishedTotal = this.WeightFinishedTotal;
-                double? nullable1 = this.Nozzles.Sum(
+                double? nozzleCutoutWeight = this.Nozzles.Sum(
                     x => x.ParentCutoutWeightTotal);
-                if (!(weightFinishedTotal.HasValue & nullable1.HasValue))
+                if (!(weightFinishedTotal.HasValue & nozzleCutoutWeight.HasValue))
                     return new double?();
-                return new double?(weightFinishedTotal.GetValueOrDefault() - nullable1.GetValueOrDefault());
+                return new double?(weightFinishedTotal.GetValueOrDefault() - nozzleCutoutWeight.GetValueOrDefault());
             }
         }
 
@@ -165,57 +165,57 @@ namespace ValmeDor.Calc
             get
             {
                 double? weightFinishedPerExch = this.WeightFinishedPerExch;
-                double? nullable1 = this.Nozzles.Sum(
+                double? nozzleCutoutWeight = this.Nozzles.Sum(
                     x => x.ParentCutoutWeightTotal);
                 double? nullable2, nullable3;
                 int? partCountPerExch = PartCountPerExch;
-                double? nullable4;
+                double? partCountPerExchValue;
                 if (!partCountPerExch.HasValue)
                 {
                     nullable2 = new double?();
-                    nullable4 = nullable2;
+                    partCountPerExchValue = nullable2;
                 }
                 else
                 {
-                    nullable4 = new double?((double)partCountPerExch.GetValueOrDefault());
+                    partCountPerExchValue = new double?((double)partCountPerExch.GetValueOrDefault());
                 }
-                nullable3 = nullable4;
-                double? nullable5;
-                if (!(nullable1.HasValue & nullable3.HasValue))
+                nullable3 = partCountPerExchValue;
+                double? scaledCutoutWeight;
+                if (!(nozzleCutoutWeight.HasValue & nullable3.HasValue))
                 {
                     nullable2 = new double?();
-                    nullable5 = nullable2;
+                    scaledCutoutWeight = nullable2;
                 }
                 else
-                    nullable5 = new double?(nullable1.GetValueOrDefault() * nullable3.GetValueOrDefault());
+                    scaledCutoutWeight = new double?(nozzleCutoutWeight.GetValueOrDefault() * nullable3.GetValueOrDefault());
 
-                nullable1 = nullable5;
+                nozzleCutoutWeight = scaledCutoutWeight;
                 
                 // The local is reused here to hold PartCountTotal, not the per-exchanger count.
                 partCountPerExch = PartCountTotal;
-                double? nullable6;
-                int? num;
+                double? partCountTotalValue;
+                int? partCountTotal;
                 if (!partCountPerExch.HasValue)
                 {
                     nullable3 = new double?();
-                    nullable6 = nullable3;
+                    partCountTotalValue = nullable3;
                 }
                 else
                 {
-                    num = partCountPerExch;
-                    double num1 = (double)num.GetValueOrDefault();
-                    nullable6 = new double?(num1);
+                    partCountTotal = partCountPerExch;
+                    double partCountTotalAsDouble = (double)partCountTotal.GetValueOrDefault();
+                    partCountTotalValue = new double?(partCountTotalAsDouble);
                 }
-                nullable2 = nullable6;
-                double? nullable7;
-                if (!(nullable1.HasValue & nullable2.HasValue))
+                nullable2 = partCountTotalValue;
+                double? cutoutWeightShare;
+                if (!(nozzleCutoutWeight.HasValue & nullable2.HasValue))
                 {
                     nullable3 = new double?();
-                    nullable7 = nullable3;
+                    cutoutWeightShare = nullable3;
                 }
                 else
-                    nullable7 = new double?(nullable1.GetValueOrDefault() / nullable2.GetValueOrDefault());
-                nullable2 = nullable7;
+                    cutoutWeightShare = new double?(nozzleCutoutWeight.GetValueOrDefault() / nullable2.GetValueOrDefault());
+                nullable2 = cutoutWeightShare;
                 if (!(weightFinishedPerExch.HasValue & nullable2.HasValue))
                 {
                     return new double?();
@@ -362,22 +362,22 @@ namespace ValmeDor.Calc
                         return CostCalcTotal;
                     }
                     double? costSingleSpreasdheetCalc = CostSingleSpreasdheetCalc;
-                    double? nullable;
+                    double? partCountTotalValue;
                     int? partCountTotal = PartCountTotal;
-                    double? nullable2;
+                    double? convertedCount;
                     if (!partCountTotal.HasValue)
                     {
-                        nullable = new double?();
-                        nullable2 = nullable;
+                        partCountTotalValue = new double?();
+                        convertedCount = partCountTotalValue;
                     }
                     else
                     {
-                        nullable2 = new double?((double)partCountTotal.GetValueOrDefault());
+                        convertedCount = new double?((double)partCountTotal.GetValueOrDefault());
                     }
-                    nullable = nullable2;
-                    if (!(costSingleSpreasdheetCalc.HasValue & nullable.HasValue))
+                    partCountTotalValue = convertedCount;
+                    if (!(costSingleSpreasdheetCalc.HasValue & partCountTotalValue.HasValue))
                         return new double?();
-                    return new double?(costSingleSpreasdheetCalc.GetValueOrDefault() * nullable.GetValueOrDefault());
+                    return new double?(costSingleSpreasdheetCalc.GetValueOrDefault() * partCountTotalValue.GetValueOrDefault());
                 }
                 return costQuotedTotal;
             }
@@ -440,22 +440,22 @@ namespace ValmeDor.Calc
             get
             {
                 double? priceTotal = PriceTotal;
-                double? nullable;
+                double? partCountTotalValue;
                 int? partCountTotal = PartCountTotal;
-                double? nullable2;
+                double? convertedCount;
                 if (!partCountTotal.HasValue)
                 {
-                    nullable = new double?();
-                    nullable2 = nullable;
+                    partCountTotalValue = new double?();
+                    convertedCount = partCountTotalValue;
                 }
                 else
                 {
-                    nullable2 = new double?((double)partCountTotal.GetValueOrDefault());
+                    convertedCount = new double?((double)partCountTotal.GetValueOrDefault());
                 }
-                nullable = nullable2;
-                if (!(priceTotal.HasValue & nullable.HasValue))
+                partCountTotalValue = convertedCount;
+                if (!(priceTotal.HasValue & partCountTotalValue.HasValue))
                     return new double?();
-                return new double?(priceTotal.GetValueOrDefault() / nullable.GetValueOrDefault());
+                return new double?(priceTotal.GetValueOrDefault() / partCountTotalValue.GetValueOrDefault());
             }
         }
 
@@ -467,22 +467,22 @@ namespace ValmeDor.Calc
             get
             {
                 double? priceSingle = PriceSingle;
-                double? nullable;
+                double? partCountPerExchValue;
                 int? partCountPerExch = PartCountPerExch;
-                double? nullable2;
+                double? convertedCount;
                 if (!partCountPerExch.HasValue)
                 {
-                    nullable = new double?();
-                    nullable2 = nullable;
+                    partCountPerExchValue = new double?();
+                    convertedCount = partCountPerExchValue;
                 }
                 else
                 {
-                    nullable2 = new double?((double)partCountPerExch.GetValueOrDefault());
+                    convertedCount = new double?((double)partCountPerExch.GetValueOrDefault());
                 }
-                nullable = nullable2;
-                if (!(priceSingle.HasValue & nullable.HasValue))
+                partCountPerExchValue = convertedCount;
+                if (!(priceSingle.HasValue & partCountPerExchValue.HasValue))
                     return new double?();
-                return new double?(priceSingle.GetValueOrDefault() * nullable.GetValueOrDefault());
+                return new double?(priceSingle.GetValueOrDefault() * partCountPerExchValue.GetValueOrDefault());
             }
         }
 
@@ -559,9 +559,9 @@ namespace ValmeDor.Calc
         {
             get
             {
-                int valueOrDefault1 = ((PartCountPerExch * _heatExch?.ExchCount).GetValueOrDefault());
-                int? nullable = AdditionalPartCount;
-                return !nullable.HasValue ? new int?() : new int?(valueOrDefault1 + nullable.GetValueOrDefault());
+                int exchangerPartCount = ((PartCountPerExch * _heatExch?.ExchCount).GetValueOrDefault());
+                int? additionalPartCount = AdditionalPartCount;
+                return !additionalPartCount.HasValue ? new int?() : new int?(exchangerPartCount + additionalPartCount.GetValueOrDefault());
             }
         }
 
@@ -577,12 +577,12 @@ namespace ValmeDor.Calc
         {
             get
             {
-                double? nullable = DeliveryWeeksInput;
-                if (!nullable.HasValue)
+                double? deliveryWeeksInput = DeliveryWeeksInput;
+                if (!deliveryWeeksInput.HasValue)
                 {
                     return DeliveryWeeksCalc;
                 }
-                return nullable;
+                return deliveryWeeksInput;
             }
         }
 
@@ -663,17 +663,17 @@ namespace ValmeDor.Calc
             {
                 double? emissionsFactor = Emissions_Factor;
                 double? emissionsFactorQuantity = Emissions_Factor_Quantity;
-                double?  stateSnapshot;
-                double? nullable;
+                double?  emissionsTotal;
+                double? noEmissionsTotal;
                 if (!(emissionsFactor.HasValue & emissionsFactorQuantity.HasValue))
                 {
-                    nullable = new double?();
-                    stateSnapshot = nullable;
+                    noEmissionsTotal = new double?();
+                    emissionsTotal = noEmissionsTotal;
                 }
                 else
-                    stateSnapshot = new double?(emissionsFactor.GetValueOrDefault() * emissionsFactorQuantity.GetValueOrDefault());
+                    emissionsTotal = new double?(emissionsFactor.GetValueOrDefault() * emissionsFactorQuantity.GetValueOrDefault());
 
-                return stateSnapshot;
+                return emissionsTotal;
             }
         }
 
