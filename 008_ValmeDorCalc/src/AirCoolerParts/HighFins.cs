@@ -29,38 +29,37 @@ namespace ValmeDor.Calc.AirCoolerParts
         {
             double carbonSteelMaterialFactor = this.HeatExch.ShopSite.CarbonSteelMaterialFactor;
             double aluminumPricePerPound = this.AluminumPricePerPound;
-            double? nullable1 = this.WeightRoughPerExch;
-            double? nullable2;
-            if (!nullable1.HasValue)
+            double? weightRoughPerExch = this.WeightRoughPerExch;
+            double? materialCost;
+            if (!weightRoughPerExch.HasValue)
             {
-                nullable1 = new double?();
-                nullable2 = nullable1;
+                weightRoughPerExch = new double?();
+                materialCost = weightRoughPerExch;
             }
             else
-                nullable2 = new double?(aluminumPricePerPound * nullable1.GetValueOrDefault());
-            double? nullable3 = nullable2;
+                materialCost = new double?(aluminumPricePerPound * weightRoughPerExch.GetValueOrDefault());
+            double? costBeforeMarkup = materialCost;
             double aluminumMarkup = this.AluminumMarkup;
-            double? nullable4;
-            if (!nullable3.HasValue)
+            double? markedUpCost;
+            if (!costBeforeMarkup.HasValue)
             {
-                nullable1 = new double?();
-                nullable4 = nullable1;
+                weightRoughPerExch = new double?();
+                markedUpCost = weightRoughPerExch;
             }
             else
-                nullable4 = new double?(nullable3.GetValueOrDefault() * aluminumMarkup);
-            double? nullable5 = nullable4;
-            double num = carbonSteelMaterialFactor;
-            double? nullable6;
-            if (!nullable5.HasValue)
+                markedUpCost = new double?(costBeforeMarkup.GetValueOrDefault() * aluminumMarkup);
+            double? costBeforeSiteFactor = markedUpCost;
+            double? costPerExch;
+            if (!costBeforeSiteFactor.HasValue)
             {
-                nullable1 = new double?();
-                nullable6 = nullable1;
+                weightRoughPerExch = new double?();
+                costPerExch = weightRoughPerExch;
             }
             else
-                nullable6 = new double?(nullable5.GetValueOrDefault() * num);
+                costPerExch = new double?(costBeforeSiteFactor.GetValueOrDefault() * carbonSteelMaterialFactor);
             // GetValueOrDefault turns a null chain into a cost of 0 rather than leaving the cost
             // unset.
-            this.CostCalcPerExch = new double?(nullable6.GetValueOrDefault());
+            this.CostCalcPerExch = new double?(costPerExch.GetValueOrDefault());
             this.Emissions_Factor_Input = new double?(AirCoolerEmissionFactors.AluminumHighFins);
         }
 
