@@ -29,18 +29,17 @@ namespace ValmeDor.Calc.AirCoolerParts
         internal override void CalcWeight()
         {
             this.SetUserDefinedProperties();
-            Ladder ladder = this;
             double? lengthFeet = this.LengthFeet;
             double? weightPerFoot = this.WeightPerFoot;
-            double? nullable;
+            double? weightFinished;
             if (!(lengthFeet.HasValue & weightPerFoot.HasValue))
             {
                 weightPerFoot = new double?();
-                nullable = weightPerFoot;
+                weightFinished = weightPerFoot;
             }
             else
-                nullable = new double?(lengthFeet.GetValueOrDefault() * weightPerFoot.GetValueOrDefault());
-            ladder.WeightFinishedSingleCalc = nullable;
+                weightFinished = new double?(lengthFeet.GetValueOrDefault() * weightPerFoot.GetValueOrDefault());
+            this.WeightFinishedSingleCalc = weightFinished;
             this.WeightRoughSingleCalc = this.WeightFinishedSingle;
         }
     }
