@@ -851,7 +851,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             this.FullSupportUnderNozzleRefDistances.Clear();
             this.BaffleLocations.Clear();
             double baffleStart = this.BaffleStart;
-            double num1 = this.FirstBaffleDistance.GetValueOrDefault();
+            double baffleMidpoint = this.FirstBaffleDistance.GetValueOrDefault();
             this.CentralSpanCount = new int?(0);
             this.TurnaroundSpacing = new double?(0.0);
             this.TurnaroundSpanCount = new int?(0);
@@ -867,7 +867,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 // The E shell has CrosspassesPerShellpassInput - 1 ordinary baffles, plus the
@@ -876,10 +876,10 @@ namespace ValmeDor.Calc.ShellTubeParts
                 for (int index = 0; index < this.CrosspassesPerShellpassInput - 2 + this.FrontNozzleAdditonalBaffles + this.RearNozzleAdditionalBaffles; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
 
@@ -929,16 +929,16 @@ namespace ValmeDor.Calc.ShellTubeParts
                 this.InletAndOutletSpanCount = new int?(1);
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput - 2 + this.FrontNozzleAdditonalBaffles + this.RearNozzleAdditionalBaffles; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
                 
@@ -972,7 +972,7 @@ namespace ValmeDor.Calc.ShellTubeParts
                 this.InletAndOutletSpacing = 0.5 * (this._totalLengthForBaffles - this.CentralSpacing * (this.CrosspassesPerShellpassInput - 4) - this.TurnaroundSpacing * this.TurnaroundSpanCount);
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 // Each half of the G shell holds crosspasses / 2 - 2 central spans, which uses
@@ -980,32 +980,32 @@ namespace ValmeDor.Calc.ShellTubeParts
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
-                num1 += this.InletAndOutletSpacing.GetValueOrDefault();
+                baffleMidpoint += this.InletAndOutletSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
-                FullSupportUnderNozzleRefDistances.Add(new double?(num1));
-                num1 += this.InletAndOutletSpacing.GetValueOrDefault();
+                FullSupportUnderNozzleRefDistances.Add(new double?(baffleMidpoint));
+                baffleMidpoint += this.InletAndOutletSpacing.GetValueOrDefault();
                 BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
                 this.AddFullSupportIfRequired();
@@ -1022,81 +1022,81 @@ namespace ValmeDor.Calc.ShellTubeParts
                 this.InletAndOutletSpanCount = new int?(4);
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
-                num1 += this.InletAndOutletSpacing.GetValueOrDefault();
+                baffleMidpoint += this.InletAndOutletSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
-                FullSupportUnderNozzleRefDistances.Add(new double?(num1));
-                num1 += this.InletAndOutletSpacing.GetValueOrDefault();
+                FullSupportUnderNozzleRefDistances.Add(new double?(baffleMidpoint));
+                baffleMidpoint += this.InletAndOutletSpacing.GetValueOrDefault();
                 BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
-                num1 += this.TurnaroundSpacing.GetValueOrDefault();
+                baffleMidpoint += this.TurnaroundSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
-                num1 += this.TurnaroundSpacing.GetValueOrDefault();
+                baffleMidpoint += this.TurnaroundSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
-                num1 += this.InletAndOutletSpacing.GetValueOrDefault();
+                baffleMidpoint += this.InletAndOutletSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
-                FullSupportUnderNozzleRefDistances.Add(new double?(num1));
-                num1 += this.InletAndOutletSpacing.GetValueOrDefault();
+                FullSupportUnderNozzleRefDistances.Add(new double?(baffleMidpoint));
+                baffleMidpoint += this.InletAndOutletSpacing.GetValueOrDefault();
                 BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
                 this.AddFullSupportIfRequired();
@@ -1107,21 +1107,21 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 // K and X shells divide the length evenly across plates + 1 spaces. A null plate
                 // count gives a spacing of 0, so every location collapses onto BaffleStart.
-                double num12 = (this._totalLengthForBaffles / (this.SupportPlatesPerBaffleSpaceInput + 1)).GetValueOrDefault();
-                num1 = baffleStart + num12;
-                this.CentralSpacingCalc = new double?(num12);
+                double plateSpacing = (this._totalLengthForBaffles / (this.SupportPlatesPerBaffleSpaceInput + 1)).GetValueOrDefault();
+                baffleMidpoint = baffleStart + plateSpacing;
+                this.CentralSpacingCalc = new double?(plateSpacing);
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.SupportPlatesPerBaffleSpaceInput - 1; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += num12;
+                    baffleMidpoint += plateSpacing;
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1,
+                        DatumToBaffleMidpoint = baffleMidpoint,
                         BaffleLocationType = BaffleLocationType.FullSupport
                     });
                 }
@@ -1131,11 +1131,11 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 // J shells split the leftover length into two nozzle spans, one on each side of
                 // the full support under the centre nozzle.
-                double? num12 = 0.5 * (this._totalLengthForBaffles - this.CentralSpacing * (this.CrosspassesPerShellpassInput - 4 + this.FrontNozzleAdditonalBaffles + this.RearNozzleAdditionalBaffles) - this.FirstBaffleSpan * (this.HasRearSpace ? 2 : 1));
+                double? nozzleSpanSpacing = 0.5 * (this._totalLengthForBaffles - this.CentralSpacing * (this.CrosspassesPerShellpassInput - 4 + this.FrontNozzleAdditonalBaffles + this.RearNozzleAdditionalBaffles) - this.FirstBaffleSpan * (this.HasRearSpace ? 2 : 1));
                 if (ShellTube.TemaShell == TemaShellType.J12)
                 {
                     this.InletSpanCount = new int?(2);
-                    this.InletSpacing = num12;
+                    this.InletSpacing = nozzleSpanSpacing;
                     this.OutletSpanCount = new int?(this.HasRearSpace ? 2 : 1);
                     this.OutletSpacing = this.FirstBaffleSpan;
                 }
@@ -1145,44 +1145,44 @@ namespace ValmeDor.Calc.ShellTubeParts
                     this.InletSpanCount = new int?(this.HasRearSpace ? 2 : 1);
                     this.InletSpacing = this.FirstBaffleSpan;
                     this.OutletSpanCount = new int?(2);
-                    this.OutletSpacing = num12;
+                    this.OutletSpacing = nozzleSpanSpacing;
                 }
 
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2 + this.FrontNozzleAdditonalBaffles; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
-                num1 += num12.GetValueOrDefault();
+                baffleMidpoint += nozzleSpanSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1,
+                    DatumToBaffleMidpoint = baffleMidpoint,
                     BaffleLocationType = BaffleLocationType.FullSupport
                 });
 
-                FullSupportUnderNozzleRefDistances.Add(new double?(num1));
-                num1 += num12.GetValueOrDefault();
+                FullSupportUnderNozzleRefDistances.Add(new double?(baffleMidpoint));
+                baffleMidpoint += nozzleSpanSpacing.GetValueOrDefault();
                 this.BaffleLocations.Add(new BaffleLocation()
                 {
-                    DatumToBaffleMidpoint = num1
+                    DatumToBaffleMidpoint = baffleMidpoint
                 });
 
                 for (int index = 0; index < this.CrosspassesPerShellpassInput / 2 - 2 + this.RearNozzleAdditionalBaffles; ++index)
                 {
                     this.CentralSpanCount = this.CentralSpanCount + 1;
-                    num1 += this.CentralSpacing.GetValueOrDefault();
+                    baffleMidpoint += this.CentralSpacing.GetValueOrDefault();
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num1
+                        DatumToBaffleMidpoint = baffleMidpoint
                     });
                 }
                 this.AddFullSupportIfRequired();
