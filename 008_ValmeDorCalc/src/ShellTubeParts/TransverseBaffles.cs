@@ -57,8 +57,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             get
             {
                 double tubeOd = this.TubeOD;
-                double? baffleToBaffleClearance = this.TubeToBaffleClearance;
-                return baffleToBaffleClearance.HasValue ? tubeOd + baffleToBaffleClearance.GetValueOrDefault() : new double?();
+                double? tubeToBaffleClearance = this.TubeToBaffleClearance;
+                return tubeToBaffleClearance.HasValue ? tubeOd + tubeToBaffleClearance.GetValueOrDefault() : new double?();
             }
         }
 
@@ -67,8 +67,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             get
             {
                 double? outsideDiameter = this.SealRods?.OutsideDiameter;
-                double? baffleToBaffleClearance = this.TubeToBaffleClearance;
-                return outsideDiameter.HasValue & baffleToBaffleClearance.HasValue ? outsideDiameter.GetValueOrDefault() + baffleToBaffleClearance.GetValueOrDefault() : new double?();
+                double? tubeToBaffleClearance = this.TubeToBaffleClearance;
+                return outsideDiameter.HasValue & tubeToBaffleClearance.HasValue ? outsideDiameter.GetValueOrDefault() + tubeToBaffleClearance.GetValueOrDefault() : new double?();
             }
         }
 
@@ -77,8 +77,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             get
             {
                 double? outsideDiameter = this.TieRods?.OutsideDiameter;
-                double? baffleToBaffleClearance = this.TubeToBaffleClearance;
-                return outsideDiameter.HasValue & baffleToBaffleClearance.HasValue ? outsideDiameter.GetValueOrDefault() + baffleToBaffleClearance.GetValueOrDefault() : new double?();
+                double? tubeToBaffleClearance = this.TubeToBaffleClearance;
+                return outsideDiameter.HasValue & tubeToBaffleClearance.HasValue ? outsideDiameter.GetValueOrDefault() + tubeToBaffleClearance.GetValueOrDefault() : new double?();
             }
         }
 
@@ -94,9 +94,9 @@ namespace ValmeDor.Calc.ShellTubeParts
                 }
                 else
                 {
-                    double? vs = RequiredFrontBaffleSpaceForVibrationSupport;
-                    double fs = BaffleStart;
-                    return vs.HasValue ? vs.GetValueOrDefault() + fs : default(double?);
+                    double? frontVibrationSupportSpace = RequiredFrontBaffleSpaceForVibrationSupport;
+                    double baffleStart = BaffleStart;
+                    return frontVibrationSupportSpace.HasValue ? frontVibrationSupportSpace.GetValueOrDefault() + baffleStart : default(double?);
                 }
             }
         }
@@ -1282,8 +1282,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             get
             {
                 double? weightFinishedSingle = this.WeightFinishedSingle;
-                double num = this.Material.Density;
-                return weightFinishedSingle.HasValue ? new double?(weightFinishedSingle.GetValueOrDefault() / num) : new double?();
+                double density = this.Material.Density;
+                return weightFinishedSingle.HasValue ? new double?(weightFinishedSingle.GetValueOrDefault() / density) : new double?();
             }
         }
         #endregion
@@ -1307,14 +1307,14 @@ namespace ValmeDor.Calc.ShellTubeParts
             this.CalcBaffleSpacing();
             // When the central spacing is unknown, half the shell diameter is used for the TEMA
             // thickness lookup. The larger of the TEMA and API 660 minimums is taken.
-            double num1 = Tema.MinBaffleThickness(this.TemaClass, this.ShellDiameter, this.CentralSpacing ?? this.ShellDiameter / 2.0);
-            double num2 = API660.MinBaffleThickness(this.Api660Requirement, this.IsLowAlloy, this.CorrosionAllowance);
-            this.ThicknessCalc = new double?(Math.Max(num1, num2));
+            double temaMinThickness = Tema.MinBaffleThickness(this.TemaClass, this.ShellDiameter, this.CentralSpacing ?? this.ShellDiameter / 2.0);
+            double api660MinThickness = API660.MinBaffleThickness(this.Api660Requirement, this.IsLowAlloy, this.CorrosionAllowance);
+            this.ThicknessCalc = new double?(Math.Max(temaMinThickness, api660MinThickness));
             double? centralSpacing = this.CentralSpacing;
-            double num3 = 36.0;
+            double tightClearanceSpacingLimit = 36.0;
             // The tighter clearance of 1/64 applies only when the central spacing is known and
             // under 36 and the tube OD is at most 1.25. Otherwise the clearance is 1/32.
-            this.TubeToBaffleClearance = !(centralSpacing < num3) || this.TubeOD > 1.25 ? new double?(0.03125) : new double?(0.015625);
+            this.TubeToBaffleClearance = !(centralSpacing < tightClearanceSpacingLimit) || this.TubeOD > 1.25 ? new double?(0.03125) : new double?(0.015625);
             double plateDiskDiameterAdder = this.ShopConfiguration.PlateDiskDiameterAdder;
             double? diskArea = this.OutsideDiameter * this.OutsideDiameter * Math.PI / 4.0;
             double? tubeHolesArea = this.TubeHoleCount * this.TubeHoleDiameter * this.TubeHoleDiameter * Math.PI / 4.0;
