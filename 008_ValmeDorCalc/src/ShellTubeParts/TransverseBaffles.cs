@@ -277,7 +277,7 @@ namespace ValmeDor.Calc.ShellTubeParts
                 text.AppendLine("FINISHED BAFFLES, " + matl);
                 text.AppendLine(EnumExtensions.UpperDescription(this.BaffleType) + " BAFFLES");
                 text.AppendLine(this.OutsideDiameter.ToLength(usUnits, 6) + " O.D. " + this.Thickness.ToLength(usUnits, 6) + " THK.");
-                text.AppendLine(string.Format("({0}) {1} TUBE HOLES", (object)this.TubeHoleCount, (object)this.TubeHoleDiameter?.ToLength(usUnits, 6)));
+                text.AppendLine(string.Format("({0}) {1} TUBE HOLES", this.TubeHoleCount, this.TubeHoleDiameter?.ToLength(usUnits, 6)));
                 
                 // SealRods is dereferenced here without a null check, even though the next line
                 // uses ?.
@@ -289,8 +289,8 @@ namespace ValmeDor.Calc.ShellTubeParts
             {
                 if (this.ProcurementForm != PartProcurementForm.RectangularPlate)
                     throw new InvalidOperationException("Unknown procurement form");
-                text.AppendLine(string.Format("RECTANGULAR PLATE, {0}, {1} THK.", (object)matl, (object)this.Thickness));
-                text.AppendLine(string.Format("(PURCHASER TO CUT AND MACHINE TO ({0}) {1})", (object)this.PartCountPerExch, (object)(usUnits ? this.UsFinishedDimensions : this.MetricFinishedDimensions)));
+                text.AppendLine(string.Format("RECTANGULAR PLATE, {0}, {1} THK.", matl, this.Thickness));
+                text.AppendLine(string.Format("(PURCHASER TO CUT AND MACHINE TO ({0}) {1})", this.PartCountPerExch, (usUnits ? this.UsFinishedDimensions : this.MetricFinishedDimensions)));
             }
             return text.ToString();
         }
