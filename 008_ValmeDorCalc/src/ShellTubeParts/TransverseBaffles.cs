@@ -412,27 +412,27 @@ namespace ValmeDor.Calc.ShellTubeParts
                 this.IncludeFullSupportAtUBend = false;
             if (this.TemaShell == TemaShellType.J12 || this.TemaShell == TemaShellType.J21)
             {
-                int? crossesInput1 = this.CrosspassesPerShellpassInput;
+                int? crosspassesInput = this.CrosspassesPerShellpassInput;
                 // A null count fails the % 2 == 0 test and so enters this branch, where Max(2,
                 // null - 1) decides the result. An odd count is lowered by one, but never below 2.
                 // Example: 7 becomes 6, and 1 becomes 2.
-                if (!(crossesInput1 % 2 == 0))
+                if (!(crosspassesInput % 2 == 0))
                 {
-                    int? nullable1 = new int?(2);
-                    int? num1 = this.CrosspassesPerShellpassInput - 1;
-                    this.CrosspassesPerShellpassInput = new int?(OptimizerMath.Max(nullable1, num1));
+                    int? minimumCrosspasses = new int?(2);
+                    int? oneFewerCrosspasses = this.CrosspassesPerShellpassInput - 1;
+                    this.CrosspassesPerShellpassInput = new int?(OptimizerMath.Max(minimumCrosspasses, oneFewerCrosspasses));
                 }
             }
             if ((this.TemaShell == TemaShellType.H | this.TemaShell == TemaShellType.G))
             {
-                int? crossesInput1 = this.CrosspassesPerShellpassInput;
-                if (!(crossesInput1 % 2 == 0))
+                int? crosspassesInput = this.CrosspassesPerShellpassInput;
+                if (!(crosspassesInput % 2 == 0))
                 {
                     // H and G shells need an even count of at least 4. Example: 5 becomes 4, and 3
                     // becomes 4.
-                    int? nullable1 = new int?(4);
-                    int? num1 = this.CrosspassesPerShellpassInput - 1;
-                    this.CrosspassesPerShellpassInput = new int?(OptimizerMath.Max(nullable1, num1));
+                    int? minimumCrosspasses = new int?(4);
+                    int? oneFewerCrosspasses = this.CrosspassesPerShellpassInput - 1;
+                    this.CrosspassesPerShellpassInput = new int?(OptimizerMath.Max(minimumCrosspasses, oneFewerCrosspasses));
                 }
             }
             if (this.TemaShell == TemaShellType.K | this.TemaShell == TemaShellType.X)
@@ -450,8 +450,8 @@ namespace ValmeDor.Calc.ShellTubeParts
 
             if (this.BaffleType == BaffleType.NoTubesInWindow)
             {
-                int? nullable = this.SupportPlatesPerBaffleSpaceInput;
-                if (!nullable.HasValue)
+                int? supportPlatesPerBaffleSpaceInput = this.SupportPlatesPerBaffleSpaceInput;
+                if (!supportPlatesPerBaffleSpaceInput.HasValue)
                     this.SupportPlatesPerBaffleSpaceInput = new int?(1);
             }
             
@@ -465,8 +465,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                 this.FullSupportDistanceToUBendTangentInput = new double?(0.0);
             if (this.IncludeFullSupportAtUBend)
             {
-                double? nullable = this.FullSupportDistanceToUBendTangentInput;
-                if (!nullable.HasValue)
+                double? fullSupportDistanceToUBendTangentInput = this.FullSupportDistanceToUBendTangentInput;
+                if (!fullSupportDistanceToUBendTangentInput.HasValue)
                     this.FullSupportDistanceToUBendTangentInput = new double?(1.0);
             }
             if (this.ShellTube.TemaShell == TemaShellType.K || this.ShellTube.TemaShell == TemaShellType.X)
@@ -503,70 +503,70 @@ namespace ValmeDor.Calc.ShellTubeParts
                 double baffleStart = this.BaffleStart;
                 double totalLengthForBaffles = this._totalLengthForBaffles;
                 double? nullable2;
-                double? nullable3;
+                double? bendAllowance;
                 // With no baffles, a U-tube that has a full support at the bend adds no extra
                 // length. Otherwise the largest outside bend radius is added to the straight
                 // length. If that radius is null, the spacing is left null.
                 if (this.ShellTube.IsUTube && this.IncludeFullSupportAtUBend)
                 {
                     nullable2 = new double?(0.0);
-                    nullable3 = nullable2;
+                    bendAllowance = nullable2;
                 }
                 else
-                    nullable3 = this.ShellTube.Bundle.Tubes.LargestOutsideBendRadius;
-                nullable2 = nullable3;
-                double? nullable6;
+                    bendAllowance = this.ShellTube.Bundle.Tubes.LargestOutsideBendRadius;
+                nullable2 = bendAllowance;
+                double? totalLengthWithBend;
                 if (!nullable2.HasValue)
                 {
                     nullable5 = new double?();
-                    nullable6 = nullable5;
+                    totalLengthWithBend = nullable5;
                 }
                 else
-                    nullable6 = new double?(totalLengthForBaffles + nullable2.GetValueOrDefault());
-                double? nullable7 = nullable6;
+                    totalLengthWithBend = new double?(totalLengthForBaffles + nullable2.GetValueOrDefault());
+                double? lengthToSpace = totalLengthWithBend;
                 if (this.TemaShell == TemaShellType.H)
                 {
                     this.CrosspassesPerShellpassInput = new int?(4);
-                    nullable2 = nullable7;
-                    double num3 = 4.0;
-                    double? nullable8;
+                    nullable2 = lengthToSpace;
+                    double spanCount = 4.0;
+                    double? calculatedSpacing;
                     if (!nullable2.HasValue)
                     {
                         nullable5 = new double?();
-                        nullable8 = nullable5;
+                        calculatedSpacing = nullable5;
                     }
                     else
-                        nullable8 = new double?(nullable2.GetValueOrDefault() / num3);
-                    this.CentralSpacingCalc = nullable8;
-                    double num4 = baffleStart;
+                        calculatedSpacing = new double?(nullable2.GetValueOrDefault() / spanCount);
+                    this.CentralSpacingCalc = calculatedSpacing;
+                    double positionBeforeFirst = baffleStart;
                     nullable2 = this.CentralSpacing;
-                    double num5 = nullable2.GetValueOrDefault();
-                    double num6 = num4 + num5;
-                    baffleStart = num6;
+                    double firstSpacing = nullable2.GetValueOrDefault();
+                    double firstBaffleMidpoint = positionBeforeFirst + firstSpacing;
+                    baffleStart = firstBaffleMidpoint;
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num6,
+                        DatumToBaffleMidpoint = firstBaffleMidpoint,
                         BaffleLocationType = BaffleLocationType.FullSupport
                     });
                     this.FullSupportUnderNozzleRefDistances.Add(new double?(baffleStart));
-                    double num7 = baffleStart;
+                    double positionBeforeSecond = baffleStart;
                     nullable2 = this.CentralSpacing;
-                    double num8 = nullable2.GetValueOrDefault();
-                    double num9 = num7 + num8;
-                    baffleStart = num9;
+                    double secondSpacing = nullable2.GetValueOrDefault();
+                    double secondBaffleMidpoint = positionBeforeSecond + secondSpacing;
+                    baffleStart = secondBaffleMidpoint;
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num9,
+                        DatumToBaffleMidpoint = secondBaffleMidpoint,
                         BaffleLocationType = BaffleLocationType.FullSupport
                     });
-                    double num10 = baffleStart;
+                    double positionBeforeThird = baffleStart;
                     nullable2 = this.CentralSpacing;
-                    double num11 = nullable2.GetValueOrDefault();
-                    double num12 = num10 + num11;
-                    baffleStart = num12;
+                    double thirdSpacing = nullable2.GetValueOrDefault();
+                    double thirdBaffleMidpoint = positionBeforeThird + thirdSpacing;
+                    baffleStart = thirdBaffleMidpoint;
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num12,
+                        DatumToBaffleMidpoint = thirdBaffleMidpoint,
                         BaffleLocationType = BaffleLocationType.FullSupport
                     });
                     this.FullSupportUnderNozzleRefDistances.Add(new double?(baffleStart));
@@ -579,25 +579,25 @@ namespace ValmeDor.Calc.ShellTubeParts
                 if (this.TemaShell == TemaShellType.G || this.TemaShell == TemaShellType.J12 || this.TemaShell == TemaShellType.J21)
                 {
                     this.CrosspassesPerShellpassInput = new int?(2);
-                    nullable2 = nullable7;
-                    double num3 = 2.0;
-                    double? nullable8;
+                    nullable2 = lengthToSpace;
+                    double spanCount = 2.0;
+                    double? calculatedSpacing;
                     if (!nullable2.HasValue)
                     {
                         nullable5 = new double?();
-                        nullable8 = nullable5;
+                        calculatedSpacing = nullable5;
                     }
                     else
-                        nullable8 = new double?(nullable2.GetValueOrDefault() / num3);
-                    this.CentralSpacingCalc = nullable8;
-                    double num13 = baffleStart;
+                        calculatedSpacing = new double?(nullable2.GetValueOrDefault() / spanCount);
+                    this.CentralSpacingCalc = calculatedSpacing;
+                    double positionBeforeBaffle = baffleStart;
                     nullable2 = this.CentralSpacing;
-                    double num8 = nullable2.GetValueOrDefault();
-                    double num14 = num13 + num8;
-                    baffleStart = num14;
+                    double spacing = nullable2.GetValueOrDefault();
+                    double baffleMidpoint = positionBeforeBaffle + spacing;
+                    baffleStart = baffleMidpoint;
                     this.BaffleLocations.Add(new BaffleLocation()
                     {
-                        DatumToBaffleMidpoint = num14,
+                        DatumToBaffleMidpoint = baffleMidpoint,
                         BaffleLocationType = BaffleLocationType.FullSupport
                     });
                     this.FullSupportUnderNozzleRefDistances.Add(new double?(baffleStart));
@@ -613,7 +613,7 @@ namespace ValmeDor.Calc.ShellTubeParts
                 {
                     this.CentralSpacingInput = new double?();
                     this.CrosspassesPerShellpassInput = new int?(1);
-                    this.CentralSpacingCalc = nullable7;
+                    this.CentralSpacingCalc = lengthToSpace;
                     if (this.TemaShell == TemaShellType.F)
                     {
                         double halfShellDiameter = this.ShellDiameter * 0.5;
@@ -653,10 +653,10 @@ namespace ValmeDor.Calc.ShellTubeParts
                             // CalcBaffleLocations call, for both its central spacing and its first
                             // span.
                             this.CentralSpacingCalc = this.AverageSpan;
-                            double num13 = this.BaffleStart;
+                            double baffleStart = this.BaffleStart;
                             nullable2 = this.CentralSpacingCalc;
-                            double? nullable6 = nullable2.HasValue ? new double?(num13 + nullable2.GetValueOrDefault()) : new double?();
-                            this.FirstBaffleDistanceCalc = nullable6;
+                            double? firstBaffleDistance = nullable2.HasValue ? new double?(baffleStart + nullable2.GetValueOrDefault()) : new double?();
+                            this.FirstBaffleDistanceCalc = firstBaffleDistance;
                         }
                         if (this.TemaShell == TemaShellType.J12 || this.TemaShell == TemaShellType.J21)
                         {
@@ -673,10 +673,10 @@ namespace ValmeDor.Calc.ShellTubeParts
                         }
                         if (this.TemaShell == TemaShellType.E)
                         {
-                            double num13 = this.BaffleStart;
+                            double baffleStart = this.BaffleStart;
                             nullable2 = this.MinFrontBaffleSpace;
-                            double? nullable6 = nullable2.HasValue ? new double?(num13 + nullable2.GetValueOrDefault()) : new double?();
-                            this.FirstBaffleDistanceCalc = nullable6;
+                            double? firstBaffleDistance = nullable2.HasValue ? new double?(baffleStart + nullable2.GetValueOrDefault()) : new double?();
+                            this.FirstBaffleDistanceCalc = firstBaffleDistance;
                         }
                     }
                 }
@@ -716,48 +716,48 @@ namespace ValmeDor.Calc.ShellTubeParts
                     {
                         if (this.TemaShell == TemaShellType.J12 || this.TemaShell == TemaShellType.J21)
                         {
-                            double num13 = this.BaffleStart;
+                            double baffleStart = this.BaffleStart;
                             nullable4 = this.RequiredFrontBaffleSpaceForVibrationSupport;
-                            double? nullable14;
+                            double? firstBaffleDistance;
                             if (!nullable4.HasValue)
                             {
                                 nullable5 = new double?();
-                                nullable14 = nullable5;
+                                firstBaffleDistance = nullable5;
                             }
                             else
-                                nullable14 = new double?(num13 + nullable4.GetValueOrDefault());
-                            nullable2 = nullable14;
+                                firstBaffleDistance = new double?(baffleStart + nullable4.GetValueOrDefault());
+                            nullable2 = firstBaffleDistance;
                             // If no vibration-support spacing applies, the fallback Max of the two
                             // minimums is added to BaffleStart, as in the E and F branches.
-                            this.FirstBaffleDistanceCalc = new double?(nullable2.HasValue ? nullable2.GetValueOrDefault() : num13 + OptimizerMath.Max(this.MinFrontBaffleSpace, this.MinRearBaffleSpace));
+                            this.FirstBaffleDistanceCalc = new double?(nullable2.HasValue ? nullable2.GetValueOrDefault() : baffleStart + OptimizerMath.Max(this.MinFrontBaffleSpace, this.MinRearBaffleSpace));
                         }
                         if (this.TemaShell == TemaShellType.F)
                         {
-                            double num13 = this.BaffleStart;
+                            double baffleStart = this.BaffleStart;
                             nullable2 = this.MinFrontBaffleSpace;
-                            double? nullable14;
+                            double? firstBaffleDistance;
                             if (!nullable2.HasValue)
                             {
                                 nullable4 = new double?();
-                                nullable14 = nullable4;
+                                firstBaffleDistance = nullable4;
                             }
                             else
-                                nullable14 = new double?(num13 + nullable2.GetValueOrDefault());
-                            this.FirstBaffleDistanceCalc = nullable14;
+                                firstBaffleDistance = new double?(baffleStart + nullable2.GetValueOrDefault());
+                            this.FirstBaffleDistanceCalc = firstBaffleDistance;
                         }
                         if (this.TemaShell == TemaShellType.E)
                         {
-                            double num13 = this.BaffleStart;
+                            double baffleStart = this.BaffleStart;
                             nullable2 = this.MinFrontBaffleSpace;
-                            double? nullable14;
+                            double? firstBaffleDistance;
                             if (!nullable2.HasValue)
                             {
                                 nullable4 = new double?();
-                                nullable14 = nullable4;
+                                firstBaffleDistance = nullable4;
                             }
                             else
-                                nullable14 = new double?(num13 + nullable2.GetValueOrDefault());
-                            this.FirstBaffleDistanceCalc = nullable14;
+                                firstBaffleDistance = new double?(baffleStart + nullable2.GetValueOrDefault());
+                            this.FirstBaffleDistanceCalc = firstBaffleDistance;
                         }
                         if (this.TemaShell == TemaShellType.G || this.TemaShell == TemaShellType.H)
                             this.FirstBaffleDistanceCalc = this.CentralSpacing;
@@ -773,8 +773,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                     return;
                 if (this.BaffleType == BaffleType.NoTubesInWindow)
                 {
-                    int? nullable = this.SupportPlatesPerBaffleSpaceInput;
-                    if (!nullable.HasValue)
+                    int? supportPlatesPerBaffleSpaceInput = this.SupportPlatesPerBaffleSpaceInput;
+                    if (!supportPlatesPerBaffleSpaceInput.HasValue)
                     {
                         this.SupportPlatesPerBaffleSpaceInput = new int?(1);
                         this.CentralSpacingCalc = new double?();
