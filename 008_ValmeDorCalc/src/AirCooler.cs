@@ -127,7 +127,7 @@ namespace ValmeDor.Calc
             {
                 var surfaceAreaCalculated = Bundle.Tubes.TubesheetHoleCount *
                                             Bundle.Tubes.StraightLengthFeet * Math.PI * (
-                    (((double)Bundle.Tubes.OutsideDiameter) / 12.0));
+                    (Bundle.Tubes.OutsideDiameter / 12.0));
                 var delta = OptimizerMath.Abs(surfaceAreaCalculated / Bundle.Tubes.BundleBareArea - 1);
                 // The 5% tolerance only produces a warning. The specified area is overwritten in
                 // the else branch below.
@@ -155,7 +155,7 @@ namespace ValmeDor.Calc
                 Bundle.Tubes.BundlePurchasedLengthFeetCalculated =
                     Bundle.Tubes.TubesheetHoleCount * Bundle.Tubes.StraightLengthFeet;
                 Bundle.Tubes.BundleBareArea = Bundle.Tubes.BundlePurchasedLengthFeet * Math.PI *
-                                              (((double)Bundle.Tubes.OutsideDiameter) / 12.0);
+                                              (Bundle.Tubes.OutsideDiameter / 12.0);
             }
         }
 

@@ -121,7 +121,7 @@ namespace ValmeDor.Calc
                 dish.CalcAllowableStress();
             }
             this.Part = dish;
-            double corrosionAllowance = (double)(dish.TubesideCorrosionAllowance ?? 0);
+            double corrosionAllowance = dish.TubesideCorrosionAllowance ?? 0;
             // The inside radius grows by the corrosion allowance. The thickness comes later, from
             // HeadThicknessHold or the head search.
             this.Ri = dish.SphereInsideRadius + corrosionAllowance;

@@ -209,10 +209,10 @@ namespace ValmeDor.Calc
             // Sizes are clamped to 0.5..48. Anything above 48 is looked up as 48, the largest
             // size in the table. Sizes under 2 fall to
             // the size 2 rows.
-            double nomSize = OptimizerMath.Max((double)OptimizerMath.Min(nominalSize, 48), 0.5);
+            double nomSize = OptimizerMath.Max(OptimizerMath.Min(nominalSize, 48), 0.5);
             // Temperatures are clamped to 140..1100, the highest band in the table. A
             // temperature above 1100 is looked up in the 1100 band.
-            double temp = OptimizerMath.Max((double)OptimizerMath.Min(operatingTemp, 1100), 140);
+            double temp = OptimizerMath.Max(OptimizerMath.Min(operatingTemp, 1100), 140);
             // Each row means "up to MaxTemp, for sizes up to NominalSize", so both filters use >=.
             // Row order in the list does not affect the result, since only the minimum is taken.
             IEnumerable<InsulationTableRow> query = HotInsulationRows.Where(x => x.NominalSize >= nomSize && x.MaxTemp >= temp);

@@ -854,19 +854,19 @@ namespace ValmeDor.Calc
             {
                 if (part is NozzleRepad repad)
                 {
-                    sum += (ZeroHeightNozzleProjection + repad.Thickness / 2) * (double)(part.WeightFinishedPerExch ?? 0);
+                    sum += (ZeroHeightNozzleProjection + repad.Thickness / 2) * (part.WeightFinishedPerExch ?? 0);
                 }
                 if (part is Flange barrel)
                 {
-                    sum += (ZeroHeightNozzleProjection + HeightAboveVessel - barrel.MaximumThickness) * (double)(part.WeightFinishedPerExch ?? 0);
+                    sum += (ZeroHeightNozzleProjection + HeightAboveVessel - barrel.MaximumThickness) * (part.WeightFinishedPerExch ?? 0);
                 }
                 if (part == Neck)
                 {
-                    sum += (ZeroHeightNozzleProjection + (NeckHeightAboveVessel - ParentPartThickness - InsideProjectionNew) / 2) * (double)(part.WeightFinishedPerExch ?? 0);
+                    sum += (ZeroHeightNozzleProjection + (NeckHeightAboveVessel - ParentPartThickness - InsideProjectionNew) / 2) * (part.WeightFinishedPerExch ?? 0);
                 }
                 if (part is FlatCoverPlate cover)
                 {
-                    sum += (ZeroHeightNozzleProjection + HeightAboveVessel + cover.Thickness / 2) * (double)(part.WeightFinishedPerExch ?? 0);
+                    sum += (ZeroHeightNozzleProjection + HeightAboveVessel + cover.Thickness / 2) * (part.WeightFinishedPerExch ?? 0);
                 }
             }
 

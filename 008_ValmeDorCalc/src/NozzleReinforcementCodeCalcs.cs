@@ -341,7 +341,7 @@ namespace ValmeDor.Calc
 
             // Nominal wall of the STD pipe for this size, half of OD minus ID. Neck and head types
             // without a StandardPipe fall back to 0.
-            Ddiv2n = (double)(((StandardPipe?.OD - StandardPipe?.ID) / 2) ?? 0);
+            Ddiv2n = ((StandardPipe?.OD - StandardPipe?.ID) / 2) ?? 0;
             // A 0.875 factor allows a 12.5% mill undertolerance on the STD wall. For example, a
             // 0.280 wall gives 0.245 plus the nozzle corrosion allowance.
             ThickUG45b4 = Ddiv2n * 0.875 + Nozzle.CorrosionAllowance;
