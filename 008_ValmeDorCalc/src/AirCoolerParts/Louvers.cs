@@ -11,8 +11,8 @@ namespace ValmeDor.Calc.AirCoolerParts
         /// 0.09290304 converts ft² to m². The area is multiplied by the part count, so with a count
         /// above 1 the figure covers more than one louver.
         /// </summary>
-        public override string MetricFinishedDimensions => string.Format("{0} x {1} - {2} m² per bay", (object)this.FrameWidth.ToMm(0), (object)this.FrameLength.ToMm(0), (object)(this.AreaFeetSquared * 0.09290304 * this.PartCountPerExch).Rnd(1));
-        public override string UsFinishedDimensions => string.Format("{0} x {1} - {2} ft² per bay", (object)this.FrameWidth.ToInch(-1), (object)this.FrameLength.ToInch(-1), (object)(this.AreaFeetSquared.Rnd(1) * this.PartCountPerExch));
+        public override string MetricFinishedDimensions => string.Format("{0} x {1} - {2} m² per bay", this.FrameWidth.ToMm(0), this.FrameLength.ToMm(0), (this.AreaFeetSquared * 0.09290304 * this.PartCountPerExch).Rnd(1));
+        public override string UsFinishedDimensions => string.Format("{0} x {1} - {2} ft² per bay", this.FrameWidth.ToInch(-1), this.FrameLength.ToInch(-1), (this.AreaFeetSquared.Rnd(1) * this.PartCountPerExch));
         public override PartProcurementForm ProcurementForm => PartProcurementForm.Unspecified;
         public double? AreaFeetSquared { get; private set; }
         public AirCoolerLouverLocation AirCoolerLouverLocation { get; set; }
