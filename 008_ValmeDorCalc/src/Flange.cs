@@ -68,7 +68,7 @@ namespace ValmeDor.Calc {
       get {
         // The joint efficiency comes from the welded part on the To side, falling back to the From
         // side. It is null when neither side is welded.
-        var weldedCodePart = ((object)PartTo as WeldedCodePart) ?? ((object)PartFrom as WeldedCodePart);
+        var weldedCodePart = (PartTo as WeldedCodePart) ?? (PartFrom as WeldedCodePart);
         if (weldedCodePart == null) {
           return null;
         }
