@@ -639,17 +639,17 @@ namespace ValmeDor.Calc
             get
             {
                 double? emissionsFactorInput = Emissions_Factor_Input;
-                double valueOrDefault;
+                double emissionsFactor;
                 if (!emissionsFactorInput.HasValue)
                 {
                     double? co2EFactor = this.Material?.CO2e_Factor;
-                    valueOrDefault = co2EFactor.GetValueOrDefault(1.45);
+                    emissionsFactor = co2EFactor.GetValueOrDefault(1.45);
                 }
                 else
                 {
-                    valueOrDefault = emissionsFactorInput.GetValueOrDefault();
+                    emissionsFactor = emissionsFactorInput.GetValueOrDefault();
                 }
-                return new double?(valueOrDefault);
+                return new double?(emissionsFactor);
             }
         }
 
