@@ -327,21 +327,21 @@ namespace ValmeDor.Calc
                 var A_diff = this.Calc.A_req - this.Calc.At;
                 var A5_W_diff = A_diff + this.Calc.A5;
                 var tn_fr4 = this.Calc.te * this.Calc.fr4;
-                var temp1 = A5_W_diff / tn_fr4;
-                var temp2 = temp1 + this.Calc.d;
-                var temp3 = 2 * this.Calc.tn;
-                var temp4 = temp2 + temp3;
+                var extraPadWidth = A5_W_diff / tn_fr4;
+                var padWidthPlusOpening = extraPadWidth + this.Calc.d;
+                var neckWallsThickness = 2 * this.Calc.tn;
+                var requiredRepadOD = padWidthPlusOpening + neckWallsThickness;
                 // The required repad OD is rounded up to the next 1/8, so the area it supplies is
                 // never less than needed. For example, 9.31 becomes 74.48 eighths, rounded up to
                 // 75, which is 9.375.
-                var temp5 = temp4 * 8;
-                var temp6 = OptimizerMath.Ceiling(temp5);
-                var temp7 = (temp6 / 8);
-                var temp8 = OptimizerMath.Max(temp7, maxRepadMinOD);
-                var od = temp8;
+                var requiredODInEighths = requiredRepadOD * 8;
+                var roundedEighths = OptimizerMath.Ceiling(requiredODInEighths);
+                var roundedRepadOD = (roundedEighths / 8);
+                var repadOD = OptimizerMath.Max(roundedRepadOD, maxRepadMinOD);
+                var od = repadOD;
                 var id = this.Nozzle.Repad.InsideDiameter;
-                var temp9 = od - id;
-                var width = temp9 / 2;
+                var diameterDifference = od - id;
+                var width = diameterDifference / 2;
                 this.Nozzle.Repad.WidthCalc = width;
 
                 if (this.Calc.IsApp_1_7Required)
@@ -351,24 +351,24 @@ namespace ValmeDor.Calc
                     A5_W_diff = A_diff + this.Calc.A5_App_1_7;
                     tn_fr4 = this.Calc.te * this.Calc.fr4;
 
-                    temp1 = A5_W_diff / tn_fr4;
-                    temp2 = temp1 + this.Calc.d;
+                    extraPadWidth = A5_W_diff / tn_fr4;
+                    padWidthPlusOpening = extraPadWidth + this.Calc.d;
 
-                    temp3 = 2 * this.Calc.tn;
-                    temp4 = temp2 + temp3;
+                    neckWallsThickness = 2 * this.Calc.tn;
+                    requiredRepadOD = padWidthPlusOpening + neckWallsThickness;
 
-                    temp5 = temp4 * 8;
-                    temp6 = OptimizerMath.Ceiling(temp5);
+                    requiredODInEighths = requiredRepadOD * 8;
+                    roundedEighths = OptimizerMath.Ceiling(requiredODInEighths);
 
-                    temp7 = (temp6 / 8);
-                    temp8 = OptimizerMath.Max(temp7, maxRepadMinOD);
+                    roundedRepadOD = (roundedEighths / 8);
+                    repadOD = OptimizerMath.Max(roundedRepadOD, maxRepadMinOD);
 
                     // For an Appendix 1-7 opening the OD is never allowed to fall below the
                     // repad's current OD, so this pass can only widen the pad.
-                    od = OptimizerMath.Max(this.Nozzle.Repad.OutsideDiameter, temp8);
+                    od = OptimizerMath.Max(this.Nozzle.Repad.OutsideDiameter, repadOD);
                     id = this.Nozzle.Repad.InsideDiameter;
-                    temp9 = od - id;
-                    width = temp9 / 2;
+                    diameterDifference = od - id;
+                    width = diameterDifference / 2;
                     this.Nozzle.Repad.WidthCalc = width;
                 }
                 this.Calc.CalcAreas();
