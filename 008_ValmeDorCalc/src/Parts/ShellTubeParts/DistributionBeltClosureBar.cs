@@ -33,28 +33,28 @@ namespace ValmeDor.Calc.Parts.ShellTubeParts
 
             AllowableStressDesignCalc = GetAllowStress(DesignTemp);
 
-            var temp1 = 2 * AllowableStressDesign;
-            var temp2 = temp1 * ShellCylinder.Thickness.Square();
-            var temp3 = DesignPress * OuterCylinder.InsideDiameter;
-            var temp4 = temp3 / 2;
-            var temp5 = temp2 / temp4;
+            var twiceAllowableStress = 2 * AllowableStressDesign;
+            var stressThicknessSquared = twiceAllowableStress * ShellCylinder.Thickness.Square();
+            var pressureTimesDiameter = DesignPress * OuterCylinder.InsideDiameter;
+            var halfPressureTimesDiameter = pressureTimesDiameter / 2;
+            var clearanceBeforeWalls = stressThicknessSquared / halfPressureTimesDiameter;
 
             // Maximum clearance is 2*S*ts^2 / (P*Do/2) less half the two wall thicknesses;
             // exceeding it only adds a design message and the sizing still runs.
-            jMax = temp5 - 0.5 * (ShellCylinder.Thickness + OuterCylinder.Thickness);
+            jMax = clearanceBeforeWalls - 0.5 * (ShellCylinder.Thickness + OuterCylinder.Thickness);
 
             if (r > jMax)
                 Messages.Design.Add($"The specified radial clearance of {r.ToInchesAndMm(0)} is larger than the code allowed maximum of {jMax.ToInchesAndMm(0)}.  Specify a different type of distribution belt.");
 
             // 1.414 is the square root of 2, so this is sqrt(2 * P * Rs * r / S) plus corrosion
             // allowance.
-            var temp6 = 1.414;
-            var temp7 = DesignPress * (ShellCylinder.BaseOutsideDiameter / 2);
-            var temp8 = temp7 * r;
+            var squareRootOfTwo = 1.414;
+            var pressureTimesShellRadius = DesignPress * (ShellCylinder.BaseOutsideDiameter / 2);
+            var pressureRadiusClearance = pressureTimesShellRadius * r;
 
             // A missing allowable stress makes the ratio null, and GetValueOrDefault then turns it
             // into a zero-thickness term.
-            ThicknessRC = temp6 * Math.Pow((temp8 / AllowableStressDesign).GetValueOrDefault(), 0.5) + CorrosionAllowance;
+            ThicknessRC = squareRootOfTwo * Math.Pow((pressureRadiusClearance / AllowableStressDesign).GetValueOrDefault(), 0.5) + CorrosionAllowance;
             ThicknessRJ = OuterCylinder.ThicknessCalc;
 
             ThicknessCalc = PlateHelpers.CommonPlateThickness(Math.Max(ThicknessRC.GetValueOrDefault(), ThicknessRJ.GetValueOrDefault()));
