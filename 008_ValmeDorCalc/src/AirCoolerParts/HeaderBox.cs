@@ -400,11 +400,11 @@ namespace ValmeDor.Calc.AirCoolerParts
 
 			PlugSheet.HoleCount = TubeHoleCount;
 			Tubesheet.TubeHoleCount = TubeHoleCount;
-            var temp = AC.Bundle.Tubes.TransversePitch / 1.145;
+            var verticalPitch = AC.Bundle.Tubes.TransversePitch / 1.145;
 			// Box height is the vertical pitch times (rows - 1), plus 0.8125, plus one tube OD.
 			// For example, a pitch of 2.5 gives 2.5 / 1.145 ≈ 2.183; with 4 rows and a 1.0 OD that
 			// is 2.183 * 3 + 0.8125 + 1.0 ≈ 8.36.
-			double? powerBoxHeightCalc = temp * (TubeRows - 1) + 0.8125 + (AC.Bundle.Tubes.OutsideDiameter);
+			double? powerBoxHeightCalc = verticalPitch * (TubeRows - 1) + 0.8125 + (AC.Bundle.Tubes.OutsideDiameter);
 			//Should not be smaller than
 			DistanceBetweenTopBottomPlatesCalc = OptimizerMath.Max(powerBoxHeightCalc, 3.3125);
 			if (IncreaseHeightForTubeSloping)
