@@ -296,14 +296,14 @@ namespace ValmeDor.Calc
             var myu_ = StT / S;
             // The area term is capped at 4 * Do * p before it enters p_star, which limits how far
             // the untubed-lane correction can enlarge the pitch.
-            var tmp = OptimizerMath.Min(TC.Al, 4 * TC.Do * TC.p);
+            var cappedUntubedArea = OptimizerMath.Min(TC.Al, 4 * TC.Do * TC.p);
             // d_star is the larger of the two candidates, so the tube wall credit never exceeds
             // the full wall: d_star is never smaller than dt - 2 * tt.
             d_star = OptimizerMath.Max(TC.dt - 2 * TC.tt * kx * myu_ * TC.rho, TC.dt - 2 * TC.tt);
-            // p_star grows with the untubed area. Example: Do = 20 and tmp = 31.4 give 1 - 4 *
-            // 31.4 / (PI * 400) ≈ 0.9, so p_star ≈ p / 0.949. If the term under the root reaches
-            // zero or goes negative, p_star becomes infinite or NaN.
-            p_star = TC.p / OptimizerMath.Sqrt(1 - 4 * tmp / (Math.PI * TC.Do * TC.Do));
+            // p_star grows with the untubed area. Example: Do = 20 and cappedUntubedArea = 31.4
+            // give 1 - 4 * 31.4 / (PI * 400) ≈ 0.9, so p_star ≈ p / 0.949. If the term under the
+            // root reaches zero or goes negative, p_star becomes infinite or NaN.
+            p_star = TC.p / OptimizerMath.Sqrt(1 - 4 * cappedUntubedArea / (Math.PI * TC.Do * TC.Do));
             // u_star is the effective ligament efficiency, the fraction of p_star that is not
             // hole. Example: p_star = 25, d_star = 19 gives 0.24.
             u_star = (p_star - d_star) / p_star;
