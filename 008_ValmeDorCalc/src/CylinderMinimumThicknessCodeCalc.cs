@@ -33,8 +33,8 @@ namespace ValmeDor.Calc
             var r = (di / 2) + Cylinder.CorrosionAllowanceForCodeCalcs;
             var numerator = P * r;
             var denominator = (Cylinder.AllowableStressDesign * Cylinder.JointEfficiencyLong) - (0.6 * P);
-            var p = numerator / denominator;
-            InternalPressureThicknessWithoutTolerance = p + Cylinder.CorrosionAllowanceForCodeCalcs;
+            var t = numerator / denominator;
+            InternalPressureThicknessWithoutTolerance = t + Cylinder.CorrosionAllowanceForCodeCalcs;
 
             // Pipe thickness is divided by the tolerance factor, e.g. 0.3 / 0.875 ≈ 0.343, so the
             // ordered wall still meets the minimum after mill undertolerance.
@@ -59,8 +59,8 @@ namespace ValmeDor.Calc
             // 1000/20040 ≈ 0.0499.
             var r = numerator / 2;
             var denominator = (Cylinder.AllowableStressDesign * Cylinder.JointEfficiencyLong) + (0.4 * P);
-            var p = r / denominator;
-            InternalPressureThicknessWithoutTolerance = p + Cylinder.CorrosionAllowanceForCodeCalcs;
+            var t = r / denominator;
+            InternalPressureThicknessWithoutTolerance = t + Cylinder.CorrosionAllowanceForCodeCalcs;
 
             InternalPressureThickness =
                 Cylinder.ProductForm == ProductForm.Pipe ?
