@@ -87,7 +87,7 @@ namespace ValmeDor.Calc.Entities
         /// too.
         /// </summary>
         [Admin.Currency, Display(Description = "The program calculated cost for a single item that excludes the markup.  The price shown the bill of materials includes the markup.")]
-        internal double? bom_item_cost => Part?.CostCalcSingle != null ? Part?.CostCalcSingle : (double?)Part?.CostCalcTotal == null ? null : (double)Part?.CostCalcTotal / (double?)Part?.PartCountTotal;
+        internal double? bom_item_cost => Part?.CostCalcSingle != null ? Part?.CostCalcSingle : Part?.CostCalcTotal == null ? null : (double)Part?.CostCalcTotal / (double?)Part?.PartCountTotal;
 
         [Display(Description = "The total number of items required to construct all of the bundle and bays.")]
         internal int? bom_item_count => Part?.PartCountTotal;
