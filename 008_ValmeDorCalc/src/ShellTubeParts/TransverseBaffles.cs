@@ -493,7 +493,7 @@ namespace ValmeDor.Calc.ShellTubeParts
             if (this.ShellTube.Bundle.TotalLengthForBaffles < 0.0)
                 return;
             double? nullable4;
-            double? nullable5;
+            double? noValue;
             if (this.BaffleType == BaffleType.None)
             {
                 this.FirstBaffleDistanceCalc = new double?();
@@ -518,8 +518,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                 double? totalLengthWithBend;
                 if (!nullable2.HasValue)
                 {
-                    nullable5 = new double?();
-                    totalLengthWithBend = nullable5;
+                    noValue = new double?();
+                    totalLengthWithBend = noValue;
                 }
                 else
                     totalLengthWithBend = new double?(totalLengthForBaffles + nullable2.GetValueOrDefault());
@@ -532,8 +532,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                     double? calculatedSpacing;
                     if (!nullable2.HasValue)
                     {
-                        nullable5 = new double?();
-                        calculatedSpacing = nullable5;
+                        noValue = new double?();
+                        calculatedSpacing = noValue;
                     }
                     else
                         calculatedSpacing = new double?(nullable2.GetValueOrDefault() / spanCount);
@@ -584,8 +584,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                     double? calculatedSpacing;
                     if (!nullable2.HasValue)
                     {
-                        nullable5 = new double?();
-                        calculatedSpacing = nullable5;
+                        noValue = new double?();
+                        calculatedSpacing = noValue;
                     }
                     else
                         calculatedSpacing = new double?(nullable2.GetValueOrDefault() / spanCount);
@@ -721,8 +721,8 @@ namespace ValmeDor.Calc.ShellTubeParts
                             double? firstBaffleDistance;
                             if (!nullable4.HasValue)
                             {
-                                nullable5 = new double?();
-                                firstBaffleDistance = nullable5;
+                                noValue = new double?();
+                                firstBaffleDistance = noValue;
                             }
                             else
                                 firstBaffleDistance = new double?(baffleStart + nullable4.GetValueOrDefault());
