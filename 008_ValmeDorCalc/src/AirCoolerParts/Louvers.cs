@@ -72,8 +72,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             // Widths and lengths are in inches, so dividing by 144 gives ft². For example, 100 ×
             // 240 / 144 = 166.7 ft², which at 5.5 per ft² weighs 916.7.
             this.AreaFeetSquared = this.FrameWidth * this.FrameLength / 144.0;
-            Louvers louvers = this;
-            louvers.WeightFinishedSingleCalc = this.AreaFeetSquared * this.WeightPerAreaFeetSquared;
+            this.WeightFinishedSingleCalc = this.AreaFeetSquared * this.WeightPerAreaFeetSquared;
             this.WeightRoughSingleCalc = this.WeightFinishedSingle;
         }
 
