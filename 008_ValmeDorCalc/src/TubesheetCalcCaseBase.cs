@@ -505,9 +505,7 @@ namespace ValmeDor.Calc
             //Eq 5
             double? eq7 = eq5 + p2;
 
-            double? ret = eq7;
-
-            return ret;
+            return eq7;
         }
 
         /// <summary>
