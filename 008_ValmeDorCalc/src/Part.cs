@@ -258,7 +258,7 @@ namespace ValmeDor.Calc
         {
             get
             {
-                return this.ProductFormInput != 0 ? this.ProductFormInput : this.ProductFormCalc;
+                return this.ProductFormInput != ProductForm.Unspecified ? this.ProductFormInput : this.ProductFormCalc;
             }
         }
 
