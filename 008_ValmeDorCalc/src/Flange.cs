@@ -20,7 +20,7 @@ namespace ValmeDor.Calc {
         if (!IsAnsiFlange) {
           return FlangeDesign.Custom;
         }
-        if (FlangeDesignInput != 0) {
+        if (FlangeDesignInput != FlangeDesign.Program) {
           return FlangeDesignInput;
         }
         return FlangeDesignCalc;
@@ -173,8 +173,8 @@ namespace ValmeDor.Calc {
         return AnsiFlangeDimensions;
       }
     }
-    string AnsiFlangeDimensions => string.Format("{0} NPS {1}", NominalSize, (FlangeDesignInput == 0) ? FlangeDesignCalc.Description() : FlangeDesignInput.Description()) + " " + ((FlangeType == FlangeType.WeldNeck) ? "WELD NECK" : "SLIP ON");
-    string DnFlangeDimensions => string.Format("{0} DN {1}", ValmeDor.Calc.PipingParts.PipeStandardConverter.Convert(NominalSize, "DN"), (FlangeDesignInput == 0) ? FlangeDesignCalc.Description() : FlangeDesignInput.Description()) + " " + ((FlangeType == FlangeType.WeldNeck) ? "WN" : "SO");
+    string AnsiFlangeDimensions => string.Format("{0} NPS {1}", NominalSize, (FlangeDesignInput == FlangeDesign.Program) ? FlangeDesignCalc.Description() : FlangeDesignInput.Description()) + " " + ((FlangeType == FlangeType.WeldNeck) ? "WELD NECK" : "SLIP ON");
+    string DnFlangeDimensions => string.Format("{0} DN {1}", ValmeDor.Calc.PipingParts.PipeStandardConverter.Convert(NominalSize, "DN"), (FlangeDesignInput == FlangeDesign.Program) ? FlangeDesignCalc.Description() : FlangeDesignInput.Description()) + " " + ((FlangeType == FlangeType.WeldNeck) ? "WN" : "SO");
     public double? FlowLengthFeet { get; set; }
     public double? NominalSize { get; set; }
     public double RecessDepth { get; set; } = 0.1875;
@@ -285,7 +285,7 @@ namespace ValmeDor.Calc {
       RingFlangeClearanceHold = flange.RingFlangeClearanceHold;
       // The input is copied only when nonzero, so an unset user rating never clears a rating set
       // here.
-      if (flange.FlangeDesignInput != 0) {
+      if (flange.FlangeDesignInput != FlangeDesign.Program) {
         FlangeDesignInput = flange.FlangeDesignInput;
       }
       CodeCalc.BoltLoadConcentrationMethod = flange.CodeCalc.BoltLoadConcentrationMethod;
@@ -524,7 +524,7 @@ namespace ValmeDor.Calc {
         }
       }
       // A user-given rating overrides the calculated one. A mismatch is reported but not rejected.
-      if (FlangeDesignInput != 0) {
+      if (FlangeDesignInput != FlangeDesign.Program) {
         if (FlangeDesignCalc != FlangeDesignInput) {
           Messages.Design.Add("The specificed flange rating " + FlangeDesignInput.Description() + " does not match calculated rating of " + FlangeDesignCalc.Description() + ".  The specified flange rating is used for the estimate.");
         }
