@@ -140,8 +140,8 @@ namespace ValmeDor.Calc.ShellTubeParts
         {
             get 
             {
-                TubeSheet shellTubesheetFront = this.ShellTube.Bundle.FrontDoubleTubesheet;
-                return shellTubesheetFront != null ? shellTubesheetFront.DatumShellsideFace : this.ShellTube.Bundle.FrontTubesheet.DatumShellsideFace;
+                TubeSheet frontDoubleTubesheet = this.ShellTube.Bundle.FrontDoubleTubesheet;
+                return frontDoubleTubesheet != null ? frontDoubleTubesheet.DatumShellsideFace : this.ShellTube.Bundle.FrontTubesheet.DatumShellsideFace;
             }
         }
 
