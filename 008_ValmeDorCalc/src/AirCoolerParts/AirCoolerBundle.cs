@@ -242,19 +242,19 @@ namespace ValmeDor.Calc.AirCoolerParts
 
             foreach (var nozzle in this.Nozzles)
             {
-                var x = (HeaderBox)null;
+                var headerBox = (HeaderBox)null;
                 // Service wins over the parent part id; a nozzle matching nothing is put on
                 // HeaderBox1.
-                if (nozzle.Service == NozzleService.LiquidInlet || nozzle.Service == NozzleService.Inlet) x = inletHeaderBox;
-                else if (nozzle.Service == NozzleService.LiquidOutlet || nozzle.Service == NozzleService.Outlet) x = outletHeaderBox;
-                else if (nozzle.Service == NozzleService.Vent) x = ventHeaderBox;
-                else if (nozzle.Service == NozzleService.Drain) x = drainHeaderBox;
-                else if (nozzle.ParentPartIdInput?.Contains("header_box_1") ?? false) x = this.HeaderBox1;
-                else if (nozzle.ParentPartIdInput?.Contains("header_box_2") ?? false) x = this.HeaderBox2;
-                else if (nozzle.ParentPartIdInput?.Contains("header_box_3") ?? false) x = this.HeaderBox3;
-                else if (nozzle.ParentPartIdInput?.Contains("header_box_4") ?? false) x = this.HeaderBox4;
+                if (nozzle.Service == NozzleService.LiquidInlet || nozzle.Service == NozzleService.Inlet) headerBox = inletHeaderBox;
+                else if (nozzle.Service == NozzleService.LiquidOutlet || nozzle.Service == NozzleService.Outlet) headerBox = outletHeaderBox;
+                else if (nozzle.Service == NozzleService.Vent) headerBox = ventHeaderBox;
+                else if (nozzle.Service == NozzleService.Drain) headerBox = drainHeaderBox;
+                else if (nozzle.ParentPartIdInput?.Contains("header_box_1") ?? false) headerBox = this.HeaderBox1;
+                else if (nozzle.ParentPartIdInput?.Contains("header_box_2") ?? false) headerBox = this.HeaderBox2;
+                else if (nozzle.ParentPartIdInput?.Contains("header_box_3") ?? false) headerBox = this.HeaderBox3;
+                else if (nozzle.ParentPartIdInput?.Contains("header_box_4") ?? false) headerBox = this.HeaderBox4;
 
-                (x ?? this.HeaderBox1).Nozzles.Add(nozzle);
+                (headerBox ?? this.HeaderBox1).Nozzles.Add(nozzle);
             }
 
             // Nozzles must be attached before each header initializes.
