@@ -802,15 +802,15 @@ namespace ValmeDor.Calc
         }
         private void DistributeNozzles(NozzleRadialPosition nozzleRadialPosition, Cylinder cylinder)
         {
-            var nl = this.Nozzles
+            var nozzleLocations = this.Nozzles
                 .Where(x => x.RadialPosition == nozzleRadialPosition && x.ParentPart == cylinder)
                 .SelectMany(x => x.NozzleLocations).ToList();
-            int nozzleCount = nl.Count();
+            int nozzleCount = nozzleLocations.Count();
             // With no nozzles the division is by zero but the loop body does not run.
             double? quarterLength = cylinder.Length / (2 * nozzleCount);
-            for (int nozzleIndex = 0; nozzleIndex < nl.Count(); nozzleIndex++)
+            for (int nozzleIndex = 0; nozzleIndex < nozzleLocations.Count(); nozzleIndex++)
             {
-                NozzleLocation nozzleLocation = nl[nozzleIndex];
+                NozzleLocation nozzleLocation = nozzleLocations[nozzleIndex];
                 nozzleLocation.RefDistanceCalc = OptimizerMath.RoundEighthNearest((cylinder.DatumStart + (quarterLength * ((2 * nozzleIndex) + 1))));
             }
         }
