@@ -33,8 +33,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             double? materialCost;
             if (!weightRoughPerExch.HasValue)
             {
-                weightRoughPerExch = new double?();
-                materialCost = weightRoughPerExch;
+                materialCost = new double?();
             }
             else
                 materialCost = new double?(aluminumPricePerPound * weightRoughPerExch.GetValueOrDefault());
@@ -43,8 +42,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             double? markedUpCost;
             if (!costBeforeMarkup.HasValue)
             {
-                weightRoughPerExch = new double?();
-                markedUpCost = weightRoughPerExch;
+                markedUpCost = new double?();
             }
             else
                 markedUpCost = new double?(costBeforeMarkup.GetValueOrDefault() * aluminumMarkup);
@@ -52,8 +50,7 @@ namespace ValmeDor.Calc.AirCoolerParts
             double? costPerExch;
             if (!costBeforeSiteFactor.HasValue)
             {
-                weightRoughPerExch = new double?();
-                costPerExch = weightRoughPerExch;
+                costPerExch = new double?();
             }
             else
                 costPerExch = new double?(costBeforeSiteFactor.GetValueOrDefault() * carbonSteelMaterialFactor);
