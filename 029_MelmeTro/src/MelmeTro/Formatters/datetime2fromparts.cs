@@ -112,7 +112,7 @@ namespace MelmeTro.Formatters
 				int zerosToAdd = precision - fractionsOfSecond.Length;
 				while(zerosToAdd-- > 0)
 				{
-					fractionsOfSecond += "0";
+					fractionsOfSecond = "0" + fractionsOfSecond;
 				}
 			}
 			else
