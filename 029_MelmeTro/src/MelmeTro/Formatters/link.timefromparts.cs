@@ -93,14 +93,14 @@ namespace MelmeTro.Formatters
             // A negative fractions value keeps its '-' sign among the characters that get padded
             // or truncated.
             string fraction = "" + fractions;
-            // The fraction digits are right-padded or truncated to the precision. For example,
-            // fractions=5 with precision=3 gives ".500", and fractions=12345 with precision=2
+            // The fraction digits are left-padded or truncated to the precision. For example,
+            // fractions=5 with precision=3 gives ".005", and fractions=12345 with precision=2
             // gives ".12".
             if (precision > fraction.Length)
             {
                 for (int i = precision - fraction.Length; i > 0; i--)
                 {
-                    fraction += "0";
+                    fraction = "0" + fraction;
                 }
             }
             else
