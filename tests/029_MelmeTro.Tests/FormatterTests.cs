@@ -30,6 +30,13 @@ public class FormatterTests
     }
 
     [Fact]
+    public void FromPartsFractionsCountInUnitsOfThePrecision()
+    {
+        Assert.Equal("2024-02-29 13:45:30.005", Run(new datetime2fromparts(), "2024", "2", "29", "13", "45", "30", "5", "3"));
+        Assert.Equal("13:45:30.005", Run(new timefromparts(), "13", "45", "30", "5", "3"));
+    }
+
+    [Fact]
     public void MathFormatters()
     {
         Assert.Equal("2.5", Run(new abs2(), "-2.5"));
