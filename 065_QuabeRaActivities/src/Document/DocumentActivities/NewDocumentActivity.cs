@@ -80,9 +80,9 @@ public sealed class FindDocumentActivity<T> : NativeActivity<DocumentItem>
                 {
                     string pfield = "{" + param.Name + "}";
 
-                    // Values are inserted as raw text, so any quoting the criteria language needs
-                    // has to be written into the template itself.
-                    criteria = criteria.Replace(pfield, param.Value);
+                    // Any quoting the criteria language needs has to be written into the template
+                    // itself; quotes in a value are doubled, so the value stays one quoted string.
+                    criteria = criteria.Replace(pfield, param.Value.Replace("'", "''"));
                 }
             }
         }
