@@ -14,9 +14,12 @@ using DevExpress.ExpressApp.DC.Xpo;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using IMainObjectSpace = QuabeRa.Data.Interfaces.IMainObjectSpace;
+using QuabeRa.Activities.Common;
+using QuabeRa.Activities.Document;
 using QuabeRa.Data.Providers;
 using QuabeRa.Office.Kanban;
 using QuabeRa.Office.SnapReport;
+using QuabeRa.Office.Word;
 using QuabeRa.Utils.Repository;
 using Xunit;
 
@@ -128,6 +131,25 @@ namespace QuabeRa.Activities.Office.Tests
             var card = (KanbanCard)Run("FindCard.xaml", new Dictionary<string, object>())["ScriptOutput"];
 
             Assert.Equal("Write the notes", card.Caption);
+        }
+
+        [Fact]
+        public void AScriptFindsADocumentWhoseNameHasAQuote()
+        {
+            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
+            string key;
+            using (var objectSpace = ScriptObjectSpaces.Provider.CreateObjectSpace())
+            {
+                var document = objectSpace.CreateObject<DocumentObject>();
+                document.Name = "Mary's letter";
+                objectSpace.CommitChanges();
+                key = document.Oid.ToString();
+            }
+            var parameters = new ParameterList { new Parameter("name", "Mary's letter") };
+
+            var found = (DocumentItem)Run("FindLetter.xaml", new Dictionary<string, object> { { "Criteria", "Name = '{name}'" }, { "Parameters", parameters } })["ScriptOutput"];
+
+            Assert.Equal(key, found.DocumentId);
         }
 
         [Fact]
