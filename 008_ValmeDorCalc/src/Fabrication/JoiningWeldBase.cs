@@ -6,8 +6,8 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ValmeDor.Calc.Fabrication
 {
     /// <summary>
-    /// Common weld data; derived classes call the base CalcWeldProperties first, then set volume
-    /// and cost.
+    /// Common weld data; derived classes call the base CalcWeldProperties, then set volume and
+    /// cost.
     /// </summary>
     public abstract class JoiningWeldBase : IWeld
     {
@@ -67,9 +67,6 @@ namespace ValmeDor.Calc.Fabrication
             if  (primaryPartMaterialWeldMaterialCost < secondaryPartMaterialWeldMaterialCost)
             {
                 Material = SecondaryPart?.Material;
-                // Returning here skips the heat-treatment and process-number updates when the
-                // secondary material is used.
-                return;
             }
             else
             {
