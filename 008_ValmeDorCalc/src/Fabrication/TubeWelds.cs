@@ -13,10 +13,10 @@ namespace ValmeDor.Calc.Fabrication
         public TubeJointType TubeJointType;
         internal override void CalcWeldProperties()
         {
-            // Runs before Length is set here, so Full radiography film uses the previous Length.
-            base.CalcWeldProperties();
             Length = OutsideDiameter * Math.PI; //Circumferential Length
             Size = 0.125;
+            // Runs after Length and Size are set, so film length and heat treatment use them.
+            base.CalcWeldProperties();
 
             if (TubeJointType == TubeJointType.StrengthWeldAndExpand || TubeJointType == TubeJointType.StrengthWeldOnly)
             {
