@@ -208,10 +208,6 @@ namespace ValmeDor.Calc
                 InternalPressureThicknessWithoutTolerance = numerator / denominator + CorrosionAllowanceForCodeCalcs;
             }
 
-            if (this.Nozzle.NozzleType == NozzleType.EqualBarrel || this.Nozzle.NozzleType == NozzleType.I1Barrel || this.Nozzle.NozzleType == NozzleType.I2Barrel || this.Nozzle.NozzleType == NozzleType.I3Barrel)
-                ThicknessAtFlange = (items?.Nut_Stop_Diameter - InsideDiameter) / 2 ?? OptimizerMath.RoundEighthUp(InternalPressureThicknessWithoutTolerance);
-            else
-                ThicknessAtFlange = Thickness ?? OptimizerMath.RoundEighthUp(InternalPressureThicknessWithoutTolerance);
             this.Nozzle.Flange.CalcWeight();
 
             // Without catalog data, the nut relief length is the bolt diameter plus 1/8.
@@ -252,6 +248,12 @@ namespace ValmeDor.Calc
                 // minimum, g1Cor plus corrosion allowance.
                 ThicknessCalc = ((OD - InsideDiameter) / 2) ?? (this.Nozzle.Flange.g1Cor + CorrosionAllowance) * 1.5;
             }
+
+            // Set after the barrel thickness above, so Thickness is this type's and not the last one's.
+            if (this.Nozzle.NozzleType == NozzleType.EqualBarrel || this.Nozzle.NozzleType == NozzleType.I1Barrel || this.Nozzle.NozzleType == NozzleType.I2Barrel || this.Nozzle.NozzleType == NozzleType.I3Barrel)
+                ThicknessAtFlange = (items?.Nut_Stop_Diameter - InsideDiameter) / 2 ?? OptimizerMath.RoundEighthUp(InternalPressureThicknessWithoutTolerance);
+            else
+                ThicknessAtFlange = Thickness ?? OptimizerMath.RoundEighthUp(InternalPressureThicknessWithoutTolerance);
         }
 
         internal override void SetUserDefinedProperties()
