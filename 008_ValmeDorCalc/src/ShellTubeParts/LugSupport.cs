@@ -187,10 +187,10 @@ namespace ValmeDor.Calc.ShellTubeParts
             // A null diameter falls to 4 lugs, because the null check fails and the comparison
             // with null is false.
             LugCountCalc = ParentCylinder.OutsideDiameter < 29.5 && ParentCylinder.OutsideDiameter != null ? 2 : 4;
+            PartCountPerExch = LugCount;
             // Get the lightest one that will work.
             ll = PressureVesselManualStandardLugSupports.FirstOrDefault(x => x.MaximumAllowableLoadPerLug > LoadPerLug && x.MaximumAllowableLoadPerLug != null)
                 ?? PressureVesselManualStandardLugSupports.Last();
-            PartCountPerExch = LugCount;
 
             if (ParentCylinder.OutsideDiameter != null && ParentCylinder.OutsideDiameter < 44.5)
             {
