@@ -207,8 +207,28 @@ namespace ValmeDor.Calc
             // nullable sequence is null and the later "> 0" checks are false.
             var largestZoneRadiusOfInfluence = allNozzles.Select(x => x.Neck.BaseOutsideDiameter)?.Max() + 0.5;
 
-            // An h_min already supplied is kept as given. This return also skips the joint type
-            // classification below, so ASMETubeJointType keeps its previous value.
+            if (this.ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldOnly)
+            {
+                this.ASMETubeJointType = ASMETubeJointType.a;
+            }
+            else if (this.ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldAndExpand)
+            {
+                this.ASMETubeJointType = ASMETubeJointType.e;
+            }
+            else if (this.ShellTube.Bundle.Tubes.JointGrooveCount <= 0)
+            {
+                this.ASMETubeJointType = ASMETubeJointType.k;
+            }
+            else if (this.ShellTube.Bundle.Tubes.JointGrooveCount == 1)
+            {
+                this.ASMETubeJointType = ASMETubeJointType.j;
+            }
+            else
+            {
+                this.ASMETubeJointType = ASMETubeJointType.i;
+            }
+
+            // An h_min already supplied is kept as given.
             if (this.h_min.HasValue)
             {
                 return;
@@ -246,27 +266,6 @@ namespace ValmeDor.Calc
             // Applies a floor of 1.5 whatever the front type. Any front other than A, B, C, D or N
             // reaches this point with h_min still null.
             this.h_min = OptimizerMath.Max(this.h_min, 1.5);
-
-            if (this.ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldOnly)
-            {
-                this.ASMETubeJointType = ASMETubeJointType.a;
-            }
-            else if (this.ShellTube.Bundle.Tubes.JointType == TubeJointType.StrengthWeldAndExpand)
-            {
-                this.ASMETubeJointType = ASMETubeJointType.e;
-            }
-            else if (this.ShellTube.Bundle.Tubes.JointGrooveCount <= 0)
-            {
-                this.ASMETubeJointType = ASMETubeJointType.k;
-            }
-            else if (this.ShellTube.Bundle.Tubes.JointGrooveCount == 1)
-            {
-                this.ASMETubeJointType = ASMETubeJointType.j;
-            }
-            else
-            {
-                this.ASMETubeJointType = ASMETubeJointType.i;
-            }
 
 
         }
