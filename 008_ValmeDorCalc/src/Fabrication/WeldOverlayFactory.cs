@@ -332,7 +332,7 @@ namespace ValmeDor.Calc.Fabrication
                 Lining = cover.Lining,
                 SurfaceArea = Math.PI / 4 * cover.RecessDiamHigh * cover.RecessDiamHigh,
                 Parts = { cover },
-                Diameter = cover.RecessDepthHigh,
+                Diameter = cover.RecessDiamHigh,
                 Type = WeldOverlayEntityTypes.FlatCoverOverlay,
             };
         }
