@@ -82,7 +82,7 @@ namespace ValmeDor.DataMapping
             //Add shell expansion joint
             if (isFixedTubesheet)
             {
-                if (shellTube.ShellAssembly.ShellExpansionJointType == ShellExpansionJointType.None && shellTube.ShellAssembly.Cylinder.IncludeInEstimate)
+                if ((shellTube.ShellAssembly.ShellExpansionJointType == ShellExpansionJointType.None || shellTube.ShellAssembly.ShellExpansionJointType == ShellExpansionJointType.Program) && shellTube.ShellAssembly.Cylinder.IncludeInEstimate)
                 {
                     salesQuoteItemViewModels.Add(new SalesQuoteItemViewModel { Name = "Shell Expansion Joint", Description = "None" });
                 }

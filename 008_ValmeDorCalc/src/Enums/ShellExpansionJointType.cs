@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace ValmeDor.Calc.Enums
 {
     /// <summary>
-    /// Program and None both equal zero, so they cannot be told apart at runtime; FlangedAndFlued
+    /// Program is zero and None has its own value, so the two are told apart; FlangedAndFlued
     /// is 1 and Bellows is 2.
     /// </summary>
     public enum ShellExpansionJointType
@@ -11,9 +11,9 @@ namespace ValmeDor.Calc.Enums
         [Description("Program")]
         Program,
         [Description("None")]
-        None = 0,
+        None = 6,
         [Description("Flanged and Flued")]
-        FlangedAndFlued,
+        FlangedAndFlued = 1,
         [Description("Bellows")]
         Bellows,
         [Description("Fixed")]
