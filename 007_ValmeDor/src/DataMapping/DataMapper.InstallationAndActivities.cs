@@ -274,27 +274,28 @@ namespace ValmeDor.DataMapping
                 {
                     sb.AppendLine("ERROR! " + activity.OperationResult.FormulaResult.ErrorDescription);
                     activityViewModel.OperationResultViewModel.Summary = sb.ToString();
-                    return;
-                }
-
-                sb.AppendLine("=" + activityViewModel.OperationResultViewModel.FormulaWithParameters);
-
-                var result = SignificantDidgetsFormat(activity.OperationResult.FormulaResult.Value) ?? "#VALUE";
-                if (activity.OperationResult.Operation.ResultType == LaborResultType.Hours)
-                {
-                    // A time result is shown with the labor rate converted from USD into the
-                    // shop's display currency, for example 2.5 hours at 85 USD/hr with a rate of
-                    // 0.9 reads "at 76.5". If the currency is missing, the rate is shown as
-                    // "#VALUE".
-                    sb.AppendLine(
-                        $"= {result} {uom} at {SignificantDidgetsFormat(activity.LaborRate * exch.ShopViewModelOutput?.Currency?.ConvRateFromUSD)} {exch.ShopViewModelOutput?.Currency?.ShortName}/hr");
                 }
                 else
                 {
-                    sb.AppendLine($"= {result} {uom}");
-                }
+                    sb.AppendLine("=" + activityViewModel.OperationResultViewModel.FormulaWithParameters);
 
-                activityViewModel.OperationResultViewModel.Summary = sb.ToString();
+                    var result = SignificantDidgetsFormat(activity.OperationResult.FormulaResult.Value) ?? "#VALUE";
+                    if (activity.OperationResult.Operation.ResultType == LaborResultType.Hours)
+                    {
+                        // A time result is shown with the labor rate converted from USD into the
+                        // shop's display currency, for example 2.5 hours at 85 USD/hr with a rate of
+                        // 0.9 reads "at 76.5". If the currency is missing, the rate is shown as
+                        // "#VALUE".
+                        sb.AppendLine(
+                            $"= {result} {uom} at {SignificantDidgetsFormat(activity.LaborRate * exch.ShopViewModelOutput?.Currency?.ConvRateFromUSD)} {exch.ShopViewModelOutput?.Currency?.ShortName}/hr");
+                    }
+                    else
+                    {
+                        sb.AppendLine($"= {result} {uom}");
+                    }
+
+                    activityViewModel.OperationResultViewModel.Summary = sb.ToString();
+                }
             }
 
             if (activity.SpreadsheetActivity is object)
