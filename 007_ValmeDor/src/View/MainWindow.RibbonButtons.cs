@@ -159,12 +159,12 @@ namespace ValmeDor.View
         private void importAsNewItem_Click(object sender, EventArgs e)
         {
             // The clone is taken before the HTRI link is removed from the original, and the sync
-            // then targets the clone's id rather than the original item.
+            // and the calculation then target the clone's id rather than the original item.
             var selectedExchClone = IocContainer.Project.GetHeatExchClone(SelectedExch, exchExpGridView.FocusedRowHandle);
             _projectController.RemoveLinkWithHtri(SelectedExch);
             _projectController.ShowExchForm(selectedExchClone.Id);
             _projectController.SyncWithHtriFile(selectedExchClone.Id);
-            _projectController.RunCalcs(new List<string>() { SelectedExchId });
+            _projectController.RunCalcs(new List<string>() { selectedExchClone.Id });
         }
 
         private void linkEvvotixBtn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
