@@ -91,16 +91,16 @@ namespace ValmeDor.View
                         spreadsheetCalc.MasterSpreadsheetDateModified = DateTime.Now;
                     }
 
-                    userDefinedConfig.FormulaCurrency = currencyEdit.EditValue as ValmeDor.Units.Currency;
-                    // The unboxing cast needs unitsEdit to hold a FormulaUnitSystem value, which
-                    // SelectedIndex = 0 after AddEnum supplies unless the list is empty.
-                    userDefinedConfig.FormulaUnitSystem = (Calc.Enums.FormulaUnitSystem)this.unitsEdit.EditValue;
-
-                    // Only default configurations get their formulas converted; a user-defined
-                    // source keeps its own units and currency, and the two assignments above
-                    // simply copy the editors' values.
+                    // Only default configurations take the editors' units and currency and get
+                    // their formulas converted; a user-defined source keeps its own units and
+                    // currency.
                     if (!IsSelectedShopConfigurationUserDefined)
                     {
+                        userDefinedConfig.FormulaCurrency = currencyEdit.EditValue as ValmeDor.Units.Currency;
+                        // The unboxing cast needs unitsEdit to hold a FormulaUnitSystem value, which
+                        // SelectedIndex = 0 after AddEnum supplies unless the list is empty.
+                        userDefinedConfig.FormulaUnitSystem = (Calc.Enums.FormulaUnitSystem)this.unitsEdit.EditValue;
+
                         // Passing true means the formulas are converted to SI; any other unit
                         // system passes false.
                         userDefinedConfig.ConvertOperationFormulas(userDefinedConfig.FormulaUnitSystem == Calc.Enums.FormulaUnitSystem.SI, userDefinedConfig.FormulaCurrency);
