@@ -96,20 +96,20 @@ namespace ValmeDor.ViewModels
 
         private double? _cP_Input = null;
         [Display(Name = "Perimeter of the tube layout (Cp)", Description = "Perimeter of the tube layout measured stepwise in increments of one tube pitch from the center-to-center of the outermost tubes(see Fig. UHX-12.2).  Value is needed only when shear is controlling tubesheet thickness.")]
-        [Area]
+        [Length]
         public double? CP_Input { get => _cP_Input; set => SetInput(ref _cP_Input, value); }
 
         private double? _cP_Calc = null;
-        [Area]
+        [Length]
         public double? CP_Calc { get => _cP_Calc; set => SetOutput(ref _cP_Calc, value); }
 
         private double? _aP_Input = null;
         [Display(Name = "Area enclosed by Cp (Ap)", Description = "Total area enclosed by Cp.  Value is needed only when shear is controlling tubesheet thickness.")]
-        [Length]
+        [Area]
         public double? AP_Input { get => _aP_Input; set => SetInput(ref _aP_Input, value); }
 
         private double? _aP_Calc = null;
-        [Length]
+        [Area]
         public double? AP_Calc { get => _aP_Calc; set => SetOutput(ref _aP_Calc, value); }
 
         private double? _Esw_Input = null;
