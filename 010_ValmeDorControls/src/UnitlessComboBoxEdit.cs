@@ -195,9 +195,7 @@ namespace ValmeDor.Controls
 			set
 			{
 				this._nullValueText = value;
-				// Setting this before InitializeComponent only stores the value. The constructor
-				// sets it first, so the editor's null text stays at its defaults unless it is set
-				// again later.
+				// Setting this before InitializeComponent only stores the value.
 				if (this.myComboBoxEdit1 == null)
 					return;
 				this.myComboBoxEdit1.Properties.NullText = value;
@@ -240,8 +238,8 @@ namespace ValmeDor.Controls
 
 		public UnitlessComboBoxEdit()
 		{
-			this.NullValueText = "Required";
 			this.InitializeComponent();
+			this.NullValueText = "Required";
 			// Wheel events are redirected from the label and the control so that scrolling over
 			// them is not swallowed.
 			MouseWheelRedirector.Attach(this.label);
