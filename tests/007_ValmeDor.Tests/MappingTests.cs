@@ -124,5 +124,56 @@ namespace ValmeDor.Tests
                 Assert.Equal(10.55, mapped.RecurringCostPerMMBtu.Value, 2);
             });
         }
+
+        /// <summary>
+        /// An activity with both an operation result whose formula errors and a spreadsheet
+        /// activity: the spreadsheet's category, description and code still reach its row.
+        /// </summary>
+        [Fact]
+        public void SpreadsheetActivityIsMappedAfterAFormulaError()
+        {
+            UiThread.Run(() =>
+            {
+                BehindLicenceStart.CreateMainWindow(null);
+                var viewModel = new ShellTubeViewModel();
+                IocContainer.ProjectController.AddHeatExchanger(viewModel, "New Shell and Tube");
+                var activity = new Calc.Fabrication.Activity
+                {
+                    OperationResult = new Calc.Fabrication.OperationResult
+                    {
+                        Operation = new Calc.Fabrication.Operation { Category = "Welding", Description = "Seam", Code = "W1", LaborFormula = "LEN/0" },
+                        FormulaResult = new Calc.Fabrication.FormulaResult { IsError = true, ErrorDescription = "#DIV/0!" },
+                        Entity = new Calc.Entities.TrayedSectionEntity()
+                    },
+                    SpreadsheetActivity = new Calc.Entities.SpreadsheetActivity { Category = "Machining", Description = "Drill tubesheet", Code = "M7" }
+                };
+                var row = new ActivityViewModel();
+
+                typeof(DataMapping.DataMapper).GetMethod("MapActivityToActivityViewModel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(IocContainer.ProjectController.DataMapper, new object[] { row, activity, new Calc.Fabrication.ShellTubeShopConfiguration(), viewModel });
+
+                Assert.StartsWith("LEN/0", row.OperationResultViewModel.Summary);
+                Assert.Contains("ERROR! #DIV/0!", row.OperationResultViewModel.Summary);
+                Assert.Equal(("Machining", "Drill tubesheet", "M7"), (row.Category, row.Description, row.Code));
+            });
+        }
+
+        /// <summary>
+        /// The tube layout perimeter Cp is a length and the area Ap it encloses an area: 10 in
+        /// and 10 in² read 254 mm and 6451.6 mm² in SI units.
+        /// </summary>
+        [Fact]
+        public void TubeLayoutPerimeterAndAreaConvertByTheirOwnUnits()
+        {
+            var calc = new TubesheetCodeCalcViewModel();
+            calc.SetUomSystem(new Units.UnitConversionArgs(Units.UomRepository.US, Repository.CurrencyRepository.UnitedStatesCurrency, false));
+            calc.CP_Input = 10;
+            calc.AP_Input = 10;
+
+            calc.SetUomSystem(new Units.UnitConversionArgs(Units.UomRepository.SI, Repository.CurrencyRepository.UnitedStatesCurrency));
+
+            Assert.Equal(254, calc.CP_Input.Value, 6);
+            Assert.Equal(6451.6, calc.AP_Input.Value, 6);
+        }
     }
 }
