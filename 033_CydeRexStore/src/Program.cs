@@ -200,7 +200,7 @@ namespace CydeRex.Store
             };
 
             if (so.Protocol == Protocol.Sftp)
-                so.SshHostKeyPolicy = SshHostKeyPolicy.GiveUpSecurityAndAcceptAny;
+                so.SshHostKeyPolicy = SshHostKeyPolicy.AcceptNew;
 
             string eamcsPath = "/opt/vx4690/fuse/c_drive/eamcscf1";
             string localPath = "";

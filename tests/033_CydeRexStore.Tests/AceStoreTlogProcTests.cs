@@ -20,6 +20,11 @@ namespace CydeRex.Tests
         const string CDrive = "/srv/acecontroller/opt/vx4690/fuse/c_drive";
         readonly string _tlogPath = Path.Combine(Path.GetTempPath(), "033-tlogs-" + Guid.NewGuid().ToString("N"));
 
+        // The host keys that SFTP sessions remember go to the application data folder, which Mono takes from
+        // XDG_CONFIG_HOME: this run keeps its own, apart from the user's.
+        static AceStoreTlogProcTests() =>
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "033-config-" + Guid.NewGuid().ToString("N")));
+
         public void Dispose()
         {
             File.Delete(Path.Combine(CDrive, "eamcscf1"));
@@ -36,8 +41,8 @@ namespace CydeRex.Tests
 
         static Hashtable Static(string field) => (Hashtable)Program.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 
-        [Fact]
-        public void TheActiveTlogNamedByEamcscf1IsFetchedParsedAndSummarised()
+        /// <summary>The controller holds EAMCSCF1 naming EAMTRANB, and the store's settings point at it.</summary>
+        void ServeActiveTlog()
         {
             // EAMCSCF1: byte 42 is the first directory block and byte 43 the count of further
             // 256-block runs; the second 36-byte entry of block 1 marks EAMTRANB as the active tlog.
@@ -53,6 +58,23 @@ namespace CydeRex.Tests
                 new LicensingSettings { StoreType = StoreType.StandAloneStore },
                 new SharedSettings { StoreNumber = 12, Dw_TlogPath = _tlogPath },
                 new StoreSettings { Pos_ToshibaAceController = "localhost", Pos_ToshibaAceUserId = "acectl", Pos_ToshibaAcePassword = "acectl-local" });
+        }
+
+        [Fact]
+        public void TheControllersHostKeyIsRememberedAtTheFirstFetch()
+        {
+            ServeActiveTlog();
+            Directory.CreateDirectory(_tlogPath);
+            Assert.True(((FileInfo)Call("GetCurrentTlog")).Exists);
+            // A later fetch is checked against the key remembered here.
+            var known = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WinSCP", "hostkeys.txt");
+            Assert.Contains(File.ReadAllLines(known), l => l.StartsWith("localhost "));
+        }
+
+        [Fact]
+        public void TheActiveTlogNamedByEamcscf1IsFetchedParsedAndSummarised()
+        {
+            ServeActiveTlog();
 
             // DoWork first waits up to five minutes for SQL Server, which is not here, and fills
             // these lookups from the DW; the job is run behind that, step by step as DoWork does.
