@@ -393,6 +393,7 @@ namespace CydeRex.Shared
 			// 
 			this.txtPassword.Location = new System.Drawing.Point(483, 31);
 			this.txtPassword.Name = "txtPassword";
+			this.txtPassword.Properties.PasswordChar = '*';
 			this.txtPassword.Size = new System.Drawing.Size(89, 20);
 			this.txtPassword.TabIndex = 35;
 			this.txtPassword.EditValueChanged += new System.EventHandler(this.Any_EditValueChanged);
@@ -637,7 +638,7 @@ namespace CydeRex.Shared
 			var builder = new SqlConnectionStringBuilder(row.ConnectString);
 			if (e.Column == this.gcServer) e.DisplayText = builder.DataSource;
 			else if (e.Column == this.gcUser) e.DisplayText = builder.UserID;
-			else if (e.Column == this.gcPassword) e.DisplayText = builder.Password;
+			else if (e.Column == this.gcPassword) e.DisplayText = new string('*', builder.Password.Length);
 			else if (e.Column == this.gcDatabase) e.DisplayText = builder.InitialCatalog;
 			else if (e.Column == this.gcEdit) e.DisplayText = "Edit";
 			else if (e.Column == this.gcDelete) e.DisplayText = "Delete";
