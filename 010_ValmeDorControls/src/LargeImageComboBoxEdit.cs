@@ -224,10 +224,8 @@ namespace ValmeDor.Controls
 
 		public LargeImageComboBoxEdit()
 		{
-			// Set before InitializeComponent while the inner editor is still null, so only the
-			// field is stored and the null check skips the editor and the recolouring.
-			NullValueText = "Required";
 			InitializeComponent();
+			NullValueText = "Required";
 			MouseWheelRedirector.Attach(label);
 			MouseWheelRedirector.Attach(this);
 		}
