@@ -177,10 +177,8 @@ namespace ValmeDor.Controls
 
 		public UnitlessCheckedComboBoxEdit()
 		{
-			// Set before InitializeComponent, when the inner editor is still null, so only the
-			// field is stored; the null check in the setter keeps this from throwing.
-			this.NullValueText = "Required";
 			InitializeComponent();
+			this.NullValueText = "Required";
 			MouseWheelRedirector.Attach(label);
 			MouseWheelRedirector.Attach(this);
 		}
