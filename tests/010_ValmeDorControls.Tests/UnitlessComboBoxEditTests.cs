@@ -27,4 +27,14 @@ public class UnitlessComboBoxEditTests
             Assert.Equal("Required", edit.Editor.Properties.NullText);
         }
     }
+
+    [Fact]
+    public void TheOtherRequiredComboBoxesShowTheRequiredPromptToo()
+    {
+        var image = new LargeImageComboBoxEdit();
+        var check = new UnitlessCheckedComboBoxEdit();
+
+        Assert.Equal("Required", image.Editor.Properties.NullValuePrompt);
+        Assert.Equal("Required", check.Editor.Properties.NullText);
+    }
 }
