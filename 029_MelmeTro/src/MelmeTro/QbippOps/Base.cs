@@ -510,8 +510,6 @@ namespace MelmeTro.QbippOps {
 					root.ReadData("", "Root", value);							
 					rqo40A.ObjectList rootElements = root.GetRootElements();
 					ReplaceAggregate(template, rootElements, name);
-				}else {
-					value = rqo40A.EngineHelpers.NE(value);
 				}
 
 				if(name.IndexOf("#") > 0) {
