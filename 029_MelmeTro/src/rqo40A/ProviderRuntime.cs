@@ -735,6 +735,7 @@ namespace rqo40A
 			}
 			string fileName = "cache.db";
 			bool writable = false;
+			bool existed = false;
 			FileStream probe = null;
 			try
 			{
@@ -743,6 +744,7 @@ namespace rqo40A
 				if (!assembly.GlobalAssemblyCache)
 				{
 					path = H(fileName, true);
+					existed = File.Exists(path);
 					probe = File.Open(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
 					writable = true;
 				}
@@ -757,7 +759,10 @@ namespace rqo40A
 					probe.Close();
 					try
 					{
-						File.Delete(path);
+						if (!existed)
+						{
+							File.Delete(path);
+						}
 					}
 					catch
 					{
