@@ -86,68 +86,70 @@ namespace CydeRex {
             // store-keyed rows while they are being renumbered.
             ManageServices(true);
 
-            switch(sType) {
-              case StoreType.ChainStore:
-                using(var cn = Utils.NewConnection(ConnectionType.CydeRex)) {
-                  CydeRexDb(cn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
-                }
-                break;
-
-              case StoreType.Region:
-                // Only the region's secondary database is always renumbered. The warehouse is
-                // renumbered only when the new number's StoreConfig row marks a chain store.
-                var chainStore = false;
-                //  chainstore
-                using(var scn = Utils.NewConnection(ConnectionType.CydeRexSec)) {
-                  CydeRexDb(scn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.CydeRexSec), oldStoreId, newStoreId, sType, ConnectionType.CydeRexSec);
-                  // This reads the new id's row, which CydeRexDb has just copied from the old
-                  // id unless it already existed.
-                  var store = scn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = newStoreId }).FirstOrDefault();
-                  if(store != null) {
-                    // Any SoftwareVersion other than "HQ", compared after trimming and
-                    // upper-casing, counts as a chain store.
-                    chainStore = (store.SoftwareVersion.ToUpper().Trim() != "HQ");
+            try {
+              switch(sType) {
+                case StoreType.ChainStore:
+                  using(var cn = Utils.NewConnection(ConnectionType.CydeRex)) {
+                    CydeRexDb(cn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
                   }
-                }
-                Log.Debug($"Is store number for a ChainStore? {BooleanUtils.ToYesNo(chainStore)}");
+                  break;
 
-                if(chainStore) {
-                  // For a chain store, the renumbering applies only to the data held for that
-                  // store, so the machine's own StoreNumber setting is kept.
-                  updateSettings = false;
+                case StoreType.Region:
+                  // Only the region's secondary database is always renumbered. The warehouse is
+                  // renumbered only when the new number's StoreConfig row marks a chain store.
+                  var chainStore = false;
+                  //  chainstore
+                  using(var scn = Utils.NewConnection(ConnectionType.CydeRexSec)) {
+                    CydeRexDb(scn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.CydeRexSec), oldStoreId, newStoreId, sType, ConnectionType.CydeRexSec);
+                    // This reads the new id's row, which CydeRexDb has just copied from the old
+                    // id unless it already existed.
+                    var store = scn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = newStoreId }).FirstOrDefault();
+                    if(store != null) {
+                      // Any SoftwareVersion other than "HQ", compared after trimming and
+                      // upper-casing, counts as a chain store.
+                      chainStore = (store.SoftwareVersion.ToUpper().Trim() != "HQ");
+                    }
+                  }
+                  Log.Debug($"Is store number for a ChainStore? {BooleanUtils.ToYesNo(chainStore)}");
+
+                  if(chainStore) {
+                    // For a chain store, the renumbering applies only to the data held for that
+                    // store, so the machine's own StoreNumber setting is kept.
+                    updateSettings = false;
+                    using(var dcn = Utils.NewConnection(ConnectionType.Dw)) {
+                      CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.Dw), oldStoreId, newStoreId, sType);
+                    }
+                  }
+                  break;
+
+                case StoreType.ChainHq:
+                  using(var scnHq = Utils.NewConnection(ConnectionType.CydeRex)) {
+                    // HQ renumbers both its main database and the warehouse.
+                    CydeRexDb(scnHq, GetDataSourcesByStoreTypeConnectionType(StoreType.ChainHq, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
+                  }
+
                   using(var dcn = Utils.NewConnection(ConnectionType.Dw)) {
-                    CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(sType, ConnectionType.Dw), oldStoreId, newStoreId, sType);
+                     CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(StoreType.ChainHq, ConnectionType.Dw), oldStoreId, newStoreId, sType);
                   }
-                }
-                break;
+                  break;
 
-              case StoreType.ChainHq:
-                using(var scnHq = Utils.NewConnection(ConnectionType.CydeRex)) {
-                  // HQ renumbers both its main database and the warehouse.
-                  CydeRexDb(scnHq, GetDataSourcesByStoreTypeConnectionType(StoreType.ChainHq, ConnectionType.CydeRex), oldStoreId, newStoreId, sType, ConnectionType.CydeRex);
-                }
+                // An unsupported store type changes no data, but the settings are still updated and
+                // the services restarted.
+                default:
+                  Log.Warning("Unsupported StoreType");
+                  break;
+              }
 
-                using(var dcn = Utils.NewConnection(ConnectionType.Dw)) {
-                   CydeRexDwDb(dcn, GetDataSourcesByStoreTypeConnectionType(StoreType.ChainHq, ConnectionType.Dw), oldStoreId, newStoreId, sType);
-                }
-                break;
-
-              // An unsupported store type changes no data, but the settings are still updated and
-              // the services restarted.
-              default:
-                Log.Warning("Unsupported StoreType");
-                break;
+              // The new number is saved only after the database work has returned. An exception
+              // before this point leaves the setting at the old number.
+              if(updateSettings) {
+                Log.Debug("changing store # in settings to {0:g0}", newStoreId);
+                Settings.Shared.StoreNumber = newStoreId;
+                Settings.Save(Settings.Shared, "Change StoreId");
+              }
+            } finally {
+              ManageServices(false);
             }
-
-            // The new number is saved only after the database work has returned. An exception
-            // before this point leaves the setting at the old number.
-            if(updateSettings) {
-              Log.Debug("changing store # in settings to {0:g0}", newStoreId);
-              Settings.Shared.StoreNumber = newStoreId;
-              Settings.Save(Settings.Shared, "Change StoreId");
-            }
-
-            ManageServices(false);
           }
         }
       }
@@ -212,31 +214,32 @@ namespace CydeRex {
       // reference a store id that other tables, or StoreConfig, do not yet hold. Disabling them
       // first allows those in-between states.
       Log.Information("Disable triggers and constraints");
-      DbTriggerUtils.DisableTriggersConstraintsForStoreNumberChange(cn, storeType, connType);
+      try {
+        DbTriggerUtils.DisableTriggersConstraintsForStoreNumberChange(cn, storeType, connType);
 
-      // Tracks whether the StoreConfig row is copied to the new id and the old row deleted at the
-      // end.
-      bool removeCurrent = true;
+        // Tracks whether the StoreConfig row is copied to the new id and the old row deleted at the
+        // end.
+        bool removeCurrent = true;
 
-      // Only a Store database skips the StoreConfig copy and delete when the old id has no
-      // StoreConfig row. Region and HQ databases always attempt both, and the INSERT…SELECT simply
-      // adds nothing if the old row is missing.
-      if(storeType == StoreType.ChainStore) {
-        var cursc = cn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = oldStoreId }).FirstOrDefault();
-        if(cursc == null)
-          removeCurrent = false;
-      }
+        // Only a Store database skips the StoreConfig copy and delete when the old id has no
+        // StoreConfig row. Region and HQ databases always attempt both, and the INSERT…SELECT simply
+        // adds nothing if the old row is missing.
+        if(storeType == StoreType.ChainStore) {
+          var cursc = cn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = oldStoreId }).FirstOrDefault();
+          if(cursc == null)
+            removeCurrent = false;
+        }
 
-      if(removeCurrent) {
-        Log.Information($"Insert new StoreConfig [{newStoreId:g0}]");
-        // If the new id already has a StoreConfig row, it is kept as is and nothing is copied over
-        // it. The table updates and the delete of the old row still run.
-        var newsc = cn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = newStoreId }).FirstOrDefault();
-        if(newsc == null) {
-          // Every column is copied from the old row except StoreId, which takes the new id.
-          // Columns added to StoreConfig later must be listed here, or the new row gets their
-          // default values.
-          cn.Execute($@"
+        if(removeCurrent) {
+          Log.Information($"Insert new StoreConfig [{newStoreId:g0}]");
+          // If the new id already has a StoreConfig row, it is kept as is and nothing is copied over
+          // it. The table updates and the delete of the old row still run.
+          var newsc = cn.Query<StoreConfigPoco>("SELECT * FROM StoreConfig WHERE StoreId = @StoreId", new { StoreId = newStoreId }).FirstOrDefault();
+          if(newsc == null) {
+            // Every column is copied from the old row except StoreId, which takes the new id.
+            // Columns added to StoreConfig later must be listed here, or the new row gets their
+            // default values.
+            cn.Execute($@"
 INSERT INTO StoreConfig
            ([StoreId]
            ,[StoreName]
@@ -345,113 +348,115 @@ SELECT
            ,ConnectString
 FROM StoreConfig
 WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-        } else
-          Log.Warning(string.Format("Store number {0:g0} already found in system", newStoreId));
-      }
-
-      // One stopwatch is reused for each table. It is reset and started before each table, so the
-      // elapsed time logged covers that table only.
-      var sw = new Stopwatch();
-      foreach(var src in sources) {
-        // A TruncateData source is emptied completely instead of having its store column
-        // rewritten. Rows for every store are removed, not just the old one.
-        if(src.TruncateData) {
-          Log.Information($"clearing {src.TableName}");
-          var sbt = new StringBuilder();
-          sbt.AppendFormat("TRUNCATE TABLE {0}", src.TableName);
-          sw.Reset();
-          sw.Start();
-          // ADO.NET returns -1 from a non-query command that is not INSERT, UPDATE or DELETE. The
-          // logged count below is what Execute returned, not the number of rows removed.
-          var trcnt = cn.Execute(sbt.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-          sw.Stop();
-          Log.Debug($"     > {trcnt:n0} Total Rows");
-          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
-        } else {
-          Log.Information($"updating {src.TableName}.{src.ColumnName}");
-          var sbu = new StringBuilder();
-          switch(vrs.Major) {
-            case 8:
-              // Argument {0} is passed but not used in this format, so both branches share one
-              // argument list. The store ids are shorts formatted as plain integers, and the table
-              // and column names come from GetDataSourcesByStoreTypeConnectionType.
-              sbu.AppendFormat("UPDATE {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
-              break;
-            default:
-              sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
-              break;
-          }
-          sw.Reset();
-          sw.Start();
-          var frct = 0;
-          var trw = 0;
-          if(vrs.Major == 8)
-            cn.Execute($"SET ROWCOUNT {BATCH_SIZE}");
-          // Each pass rewrites up to BATCH_SIZE rows from the old id to the new one, so those rows
-          // drop out of the WHERE filter. The loop ends on the first pass that changes zero rows.
-          // For example, 250,000 matching rows take four statements: 100,000, 100,000, 50,000,
-          // then 0. Ending the loop depends on newStoreId differing from oldStoreId, which DoWork
-          // checks before any database work.
-          do {
-            frct = cn.Execute(sbu.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-            trw += frct;
-            if(frct == 0)
-              break;
-            Log.Debug($"     {trw:n0} rows updated");
-          } while(true);
-          // SET ROWCOUNT stays in force for the whole session. Without this reset, every later
-          // statement on this connection would be capped at BATCH_SIZE rows, including the next
-          // table's TRUNCATE handling, the description updates and the StoreConfig delete.
-          if(vrs.Major == 8)
-            cn.Execute("SET ROWCOUNT 0");
-          sw.Stop();
-          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
+          } else
+            Log.Warning(string.Format("Store number {0:g0} already found in system", newStoreId));
         }
-      }
 
-      // Operates on the same open connection, so it sees the renumbered rows. The store type comes
-      // from the licensing settings, the same value DoWork switched on.
-      using(var db = new AppDb(cn, App.Instance.EntryAssemblyName)) {
-        //  raw_ProductStore.description custom processing
-        if(Settings.Licensing.StoreType == StoreType.Region || Settings.Licensing.StoreType == StoreType.ChainHq) {
-          // The store number can appear in price batch descriptions in two forms, so there are two
-          // passes. The first pass uses the plain form, such as "1234". The second uses the "n0"
-          // form, which adds the current culture's group separator, such as "1,234". For ids below
-          // 1000 the two forms are identical.
-          List<ProductBatchHeader> descs = db.ProductBatchHeader.Where($"Description like '%{oldStoreId:g0}%'");
-          if (descs.Count > 0)
-            Log.Debug(" replacing '{0:g0}' with '{1:g0}' in {2} price batch descriptions...", oldStoreId, newStoreId, descs.Count);
-
-          foreach (var d in descs) {
-            // For a short, "{0}" gives the same text as "{0:g0}". The replacement therefore uses
-            // the same form as the search in this first pass.
-            d.Description = d.Description.Replace(string.Format("{0:g0}", oldStoreId), string.Format("{0}", newStoreId));
-            db.ProductBatchHeader.Update(d);
-          }
-
-          descs = db.ProductBatchHeader.Where($"Description like '%{oldStoreId:n0}%'");
-          if (descs.Count > 0)
-            Log.Debug(" replacing '{0:n0}' with '{1:n0}' in {2} price batch descriptions...", oldStoreId, newStoreId, descs.Count);
-
-          foreach (var d in descs) {
-            // Both the old and new numbers use the "n0" form, so a description keeps its grouping
-            // style after the change.
-            d.Description = d.Description.Replace(string.Format("{0:n0}", oldStoreId), string.Format("{0:n0}", newStoreId));
-            db.ProductBatchHeader.Update(d);
+        // One stopwatch is reused for each table. It is reset and started before each table, so the
+        // elapsed time logged covers that table only.
+        var sw = new Stopwatch();
+        foreach(var src in sources) {
+          // A TruncateData source is emptied completely instead of having its store column
+          // rewritten. Rows for every store are removed, not just the old one.
+          if(src.TruncateData) {
+            Log.Information($"clearing {src.TableName}");
+            var sbt = new StringBuilder();
+            sbt.AppendFormat("TRUNCATE TABLE {0}", src.TableName);
+            sw.Reset();
+            sw.Start();
+            // ADO.NET returns -1 from a non-query command that is not INSERT, UPDATE or DELETE. The
+            // logged count below is what Execute returned, not the number of rows removed.
+            var trcnt = cn.Execute(sbt.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+            sw.Stop();
+            Log.Debug($"     > {trcnt:n0} Total Rows");
+            Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
+          } else {
+            Log.Information($"updating {src.TableName}.{src.ColumnName}");
+            var sbu = new StringBuilder();
+            switch(vrs.Major) {
+              case 8:
+                // Argument {0} is passed but not used in this format, so both branches share one
+                // argument list. The store ids are shorts formatted as plain integers, and the table
+                // and column names come from GetDataSourcesByStoreTypeConnectionType.
+                sbu.AppendFormat("UPDATE {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
+                break;
+              default:
+                sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
+                break;
+            }
+            sw.Reset();
+            sw.Start();
+            var frct = 0;
+            var trw = 0;
+            if(vrs.Major == 8)
+              cn.Execute($"SET ROWCOUNT {BATCH_SIZE}");
+            // Each pass rewrites up to BATCH_SIZE rows from the old id to the new one, so those rows
+            // drop out of the WHERE filter. The loop ends on the first pass that changes zero rows.
+            // For example, 250,000 matching rows take four statements: 100,000, 100,000, 50,000,
+            // then 0. Ending the loop depends on newStoreId differing from oldStoreId, which DoWork
+            // checks before any database work.
+            do {
+              frct = cn.Execute(sbu.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+              trw += frct;
+              if(frct == 0)
+                break;
+              Log.Debug($"     {trw:n0} rows updated");
+            } while(true);
+            // SET ROWCOUNT stays in force for the whole session. Without this reset, every later
+            // statement on this connection would be capped at BATCH_SIZE rows, including the next
+            // table's TRUNCATE handling, the description updates and the StoreConfig delete.
+            if(vrs.Major == 8)
+              cn.Execute("SET ROWCOUNT 0");
+            sw.Stop();
+            Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
           }
         }
 
-        // StoreConfig for the old id is deleted only after every store-keyed table has been
-        // repointed, and while triggers and constraints are still disabled. When removeCurrent is
-        // false, no new row was inserted and the old one is left alone.
-        if(removeCurrent) {
-          Log.Information($"Delete old StoreConfig [{oldStoreId:g0}]");
-          cn.Execute("DELETE FROM StoreConfig WHERE StoreId = @StoreId",
-            new { StoreId = oldStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-        }
+        // Operates on the same open connection, so it sees the renumbered rows, and leaves it open
+        // for the re-enable below and for the caller. The store type comes from the licensing
+        // settings, the same value DoWork switched on.
+        using(var db = new AppDb(cn, App.Instance.EntryAssemblyName, leaveConnectionOpen: true)) {
+          //  raw_ProductStore.description custom processing
+          if(Settings.Licensing.StoreType == StoreType.Region || Settings.Licensing.StoreType == StoreType.ChainHq) {
+            // The store number can appear in price batch descriptions in two forms, so there are two
+            // passes. The first pass uses the plain form, such as "1234". The second uses the "n0"
+            // form, which adds the current culture's group separator, such as "1,234". For ids below
+            // 1000 the two forms are identical.
+            List<ProductBatchHeader> descs = db.ProductBatchHeader.Where($"Description like '%{oldStoreId:g0}%'");
+            if (descs.Count > 0)
+              Log.Debug(" replacing '{0:g0}' with '{1:g0}' in {2} price batch descriptions...", oldStoreId, newStoreId, descs.Count);
 
-        // Triggers and constraints are re-enabled only after the description fixes and the
-        // StoreConfig delete. Nothing after this point changes store ids.
+            foreach (var d in descs) {
+              // For a short, "{0}" gives the same text as "{0:g0}". The replacement therefore uses
+              // the same form as the search in this first pass.
+              d.Description = d.Description.Replace(string.Format("{0:g0}", oldStoreId), string.Format("{0}", newStoreId));
+              db.ProductBatchHeader.Update(d);
+            }
+
+            descs = db.ProductBatchHeader.Where($"Description like '%{oldStoreId:n0}%'");
+            if (descs.Count > 0)
+              Log.Debug(" replacing '{0:n0}' with '{1:n0}' in {2} price batch descriptions...", oldStoreId, newStoreId, descs.Count);
+
+            foreach (var d in descs) {
+              // Both the old and new numbers use the "n0" form, so a description keeps its grouping
+              // style after the change.
+              d.Description = d.Description.Replace(string.Format("{0:n0}", oldStoreId), string.Format("{0:n0}", newStoreId));
+              db.ProductBatchHeader.Update(d);
+            }
+          }
+
+          // StoreConfig for the old id is deleted only after every store-keyed table has been
+          // repointed, and while triggers and constraints are still disabled. When removeCurrent is
+          // false, no new row was inserted and the old one is left alone.
+          if(removeCurrent) {
+            Log.Information($"Delete old StoreConfig [{oldStoreId:g0}]");
+            cn.Execute("DELETE FROM StoreConfig WHERE StoreId = @StoreId",
+              new { StoreId = oldStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+          }
+        }
+      } finally {
+        // Triggers and constraints are re-enabled after the description fixes and the StoreConfig
+        // delete, or after the step that failed. Nothing after this point changes store ids.
         DbTriggerUtils.EnableTriggersConstraintsForStoreNumberChange(cn, storeType, connType);
       }
     }
@@ -466,17 +471,18 @@ WHERE StoreId = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newSto
       Log.Debug($"Handle CydeRexDw database [SQL Version: {vrs}]");
 
       // Triggers and constraints stay disabled from here until after the old store_dim row is
-      // deleted. This lets fact tables point at a store_key that does not yet exist, or no longer
-      // exists, during the moves.
-      DbTriggerUtils.DisableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.Dw);
+      // deleted, or until a step fails. This lets fact tables point at a store_key that does not
+      // yet exist, or no longer exists, during the moves.
+      try {
+        DbTriggerUtils.DisableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.Dw);
 
-      Log.Information($"Insert new store_dim [{newStoreId:g0}]");
-      // In the warehouse, the store row is keyed by store_key.
-      var newstore = cn.Query<dynamic>("SELECT * FROM store_dim WHERE store_key = @StoreId", new { StoreId = newStoreId }).FirstOrDefault();
-      if (newstore == null) {
-        // store_key, store_id and pharmacy_store_number all take the new id. The other columns are
-        // copied from the old row.
-        cn.Execute($@"
+        Log.Information($"Insert new store_dim [{newStoreId:g0}]");
+        // In the warehouse, the store row is keyed by store_key.
+        var newstore = cn.Query<dynamic>("SELECT * FROM store_dim WHERE store_key = @StoreId", new { StoreId = newStoreId }).FirstOrDefault();
+        if (newstore == null) {
+          // store_key, store_id and pharmacy_store_number all take the new id. The other columns are
+          // copied from the old row.
+          cn.Execute($@"
 INSERT INTO [store_dim]
            ([store_key]
            ,[store_id]
@@ -499,64 +505,65 @@ SELECT
            ,store_group
 FROM store_dim 
 WHERE store_key = @OldStoreId", new { OldStoreId = oldStoreId, NewStoreId = newStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-      } else
-        Log.Warning(string.Format("Store number {0:g0} already found in system", newStoreId));
+        } else
+          Log.Warning(string.Format("Store number {0:g0} already found in system", newStoreId));
 
-      var sw = new Stopwatch();
-      foreach(var src in sources) {
-        if(src.TruncateData) {
-          Log.Information($"clearing {src.TableName}");
-          var sbt = new StringBuilder();
-          sbt.AppendFormat("TRUNCATE TABLE {0}", src.TableName);
-          sw.Reset();
-          sw.Start();
-          var trcnt = cn.Execute(sbt.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-          sw.Stop();
-          Log.Debug($"     > {trcnt:n0} Total Rows");
-          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
-        } else {
-          Log.Information($"updating {src.TableName}.{src.ColumnName}");
-          var sbu = new StringBuilder();
-          switch(vrs.Major) {
-            case 8:
-              sbu.AppendFormat("UPDATE {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
-              break;
-            default:
-              sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
-              break;
+        var sw = new Stopwatch();
+        foreach(var src in sources) {
+          if(src.TruncateData) {
+            Log.Information($"clearing {src.TableName}");
+            var sbt = new StringBuilder();
+            sbt.AppendFormat("TRUNCATE TABLE {0}", src.TableName);
+            sw.Reset();
+            sw.Start();
+            var trcnt = cn.Execute(sbt.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+            sw.Stop();
+            Log.Debug($"     > {trcnt:n0} Total Rows");
+            Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
+          } else {
+            Log.Information($"updating {src.TableName}.{src.ColumnName}");
+            var sbu = new StringBuilder();
+            switch(vrs.Major) {
+              case 8:
+                sbu.AppendFormat("UPDATE {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
+                break;
+              default:
+                sbu.AppendFormat("UPDATE TOP ({0:g0}) {1} SET {2} = {3:g0} WHERE {2} = {4:g0}", BATCH_SIZE, src.TableName, src.ColumnName, newStoreId, oldStoreId);
+                break;
+            }
+            sw.Reset();
+            sw.Start();
+            var frct = 0;
+            var trw = 0;
+            if(vrs.Major == 8)
+              cn.Execute($"SET ROWCOUNT {BATCH_SIZE}");
+            // Same batching as in CydeRexDb. Each pass moves rows off the old id until a pass
+            // changes nothing.
+            do {
+              frct = cn.Execute(sbu.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+              trw += frct;
+              if(frct == 0)
+                break;
+              Log.Debug($"     {trw:n0} rows updated");
+            } while(true);
+            // Resets the session row cap so it does not limit the store_dim delete or the constraint
+            // checks that follow.
+            if(vrs.Major == 8)
+              cn.Execute("SET ROWCOUNT 0");
+            sw.Stop();
+            Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
           }
-          sw.Reset();
-          sw.Start();
-          var frct = 0;
-          var trw = 0;
-          if(vrs.Major == 8)
-            cn.Execute($"SET ROWCOUNT {BATCH_SIZE}");
-          // Same batching as in CydeRexDb. Each pass moves rows off the old id until a pass
-          // changes nothing.
-          do {
-            frct = cn.Execute(sbu.ToString(), commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-            trw += frct;
-            if(frct == 0)
-              break;
-            Log.Debug($"     {trw:n0} rows updated");
-          } while(true);
-          // Resets the session row cap so it does not limit the store_dim delete or the constraint
-          // checks that follow.
-          if(vrs.Major == 8)
-            cn.Execute("SET ROWCOUNT 0");
-          sw.Stop();
-          Log.Information($"     >> {sw.Elapsed.Hours}h {sw.Elapsed.Minutes}m {sw.Elapsed.Seconds}.{sw.Elapsed.Milliseconds:00}s");
         }
+
+        // The old store_dim row is always deleted here, even when the new row already existed and
+        // nothing was copied.
+        Log.Information($"Delete old store_dim [{oldStoreId:g0}]");
+        cn.Execute("DELETE FROM store_dim WHERE store_key = @StoreId",
+          new { StoreId = oldStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
+      } finally {
+        Log.Information("Enable triggers and constraints");
+        DbTriggerUtils.EnableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.Dw);
       }
-
-      // The old store_dim row is always deleted here, even when the new row already existed and
-      // nothing was copied.
-      Log.Information($"Delete old store_dim [{oldStoreId:g0}]");
-      cn.Execute("DELETE FROM store_dim WHERE store_key = @StoreId",
-        new { StoreId = oldStoreId }, commandTimeout: CN_TIMEOUT, commandType: CommandType.Text);
-
-      Log.Information("Enable triggers and constraints");
-      DbTriggerUtils.EnableTriggersConstraintsForStoreNumberChange(cn, storeType, ConnectionType.Dw);
 
       // The yearly daily_sales_fact_NNNN tables each carry a check constraint named CK_<table>.
       // WITH CHECK CHECK re-enables it and revalidates all existing rows against it. The statement
