@@ -67,9 +67,10 @@ namespace CydeRex.Tests
             WELVANIX.Data.DataController.ConnectionProfile = profile;
 
             // Mono has no Windows service control: stopping sgcrond fails, is logged, and the run
-            // goes on to the store database, where it stops here.
+            // goes on to the store database, where it stops here. Starting sgcrond again is still
+            // tried after that failure, so the service is handled twice.
             var ex = Assert.Throws<TargetInvocationException>(() => DoWork("-oid", "12", "-nid", "14"));
-            Assert.Contains(_log.Lines, l => l.StartsWith("there was a problem managing service") && l.Contains("sgcrond"));
+            Assert.Equal(2, _log.Lines.Count(l => l.StartsWith("there was a problem managing service") && l.Contains("sgcrond")));
             Assert.IsType<System.Data.SqlClient.SqlException>(ex.InnerException);
             Assert.DoesNotContain(_log.Lines, l => l.StartsWith("changing store # in settings"));
         }
