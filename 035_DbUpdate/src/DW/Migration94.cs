@@ -701,7 +701,7 @@ SET @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
 RAISERROR('[%s] populate psh_audit_id ',10,1, @timeStr) WITH NOWAIT
 UPDATE ttc SET
 	--ttc.psh_audit_id = dsif.psdh_audit_id
-	ttc.psh_audit_id = (SELECT TOP 1 audit_id FROM product_store_dim_history psdh WHERE psdh.store_key = @storeKey AND psdh.product_key = ttc.product_key AND psdh.audit_date_key <= @yestDateKey)
+	ttc.psh_audit_id = (SELECT TOP 1 audit_id FROM product_store_dim_history psdh WHERE psdh.store_key = @storeKey AND psdh.product_key = ttc.product_key AND psdh.audit_date_key <= @yestDateKey ORDER BY psdh.audit_date_key DESC, psdh.audit_id DESC)
 FROM
 	tlog_temp_costs ttc
 --INNER JOIN tlog_history th WITH (NOLOCK) ON
@@ -729,9 +729,9 @@ SET @timeStr = CONVERT(VARCHAR, GETDATE(), 109)
 RAISERROR('[%s] populate costs ',10,1, @timeStr) WITH NOWAIT
 UPDATE ttc SET
 	extended_unit_cost = (SELECT TOP 1 extended_unit_cost FROM supplier_product_dim_history spdh WHERE 
-		spdh.supplier_key = ttc.primary_vendor_key AND spdh.product_key = ttc.product_key AND spdh.audit_date_key <= @yestDateKey)
+		spdh.supplier_key = ttc.primary_vendor_key AND spdh.product_key = ttc.product_key AND spdh.audit_date_key <= @yestDateKey ORDER BY spdh.audit_date_key DESC, spdh.audit_id DESC)
 	,base_unit_cost = (SELECT TOP 1 base_unit_cost FROM supplier_product_dim_history spdh WHERE 
-		spdh.supplier_key = ttc.primary_vendor_key AND spdh.product_key = ttc.product_key AND spdh.audit_date_key <= @yestDateKey)
+		spdh.supplier_key = ttc.primary_vendor_key AND spdh.product_key = ttc.product_key AND spdh.audit_date_key <= @yestDateKey ORDER BY spdh.audit_date_key DESC, spdh.audit_id DESC)
 FROM
 	tlog_temp_costs ttc
 
