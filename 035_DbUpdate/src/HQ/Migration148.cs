@@ -20,7 +20,7 @@ SELECT
 	iv.*
 FROM 
 	item_view iv 
-WHERE upc = @upc
+WHERE upc = @upc AND (StoreId = @storeId OR @storeId IS NULL)
 
 SELECT * FROM ProductPrice WHERE upc = @upc AND PriceType = 'N' AND (StoreId = @storeId OR @storeId IS NULL)
 SELECT * FROM ProductStore WHERE upc = @upc AND (StoreId = @storeId OR @storeId IS NULL)
