@@ -21,9 +21,10 @@ namespace DbUpdate.SS
         public void Up(IDatabase db)
         {
             // Total cases have two parts. Lines with a null or empty UPC (not on file) add their
-            // units unchanged. Lines with a UPC count only when supplierproduct matches on
-            // supplier, SKU and UPC; their units are divided by that pack size, and a pack below 1
-            // is treated as 1. Division is integer, so 25 units in a pack of 12 gives 2 cases.
+            // units unchanged. Lines with a UPC count only when supplierproduct, or else
+            // ProductXRef, matches on supplier, SKU and UPC; their units are divided by that pack
+            // size, and a pack below 1 is treated as 1. Division is integer, so 25 units in a
+            // pack of 12 gives 2 cases.
             // NOCOUNT is switched off only before the UPDATE, so the caller sees just that row
             // count. The total goes into orderheader.TotalCase and is also returned through
             // @casesOUT.
@@ -51,20 +52,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
