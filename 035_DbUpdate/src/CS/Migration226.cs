@@ -19,7 +19,8 @@ namespace DbUpdate.CS
             // also returns it through @casesOUT. A line with a blank or NULL UPC counts one case
             // per unit. A line with a UPC counts units divided by its pack, and a pack below 1 is
             // treated as 1. For example, 24 units at pack 12 plus 3 not-on-file units gives 2 + 3
-            // = 5. A line with a UPC but no matching SupplierProduct row is not counted at all.
+            // = 5. A line with no matching SupplierProduct row takes the ProductXRef pack, and one
+            // with a UPC but neither row is not counted at all.
             // NOCOUNT is switched off just before the UPDATE, so the caller sees only that
             // statement's row count.
             string q = @"ALTER PROCEDURE [dbo].[OrderHeader_UpdateCounts]
@@ -46,20 +47,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
