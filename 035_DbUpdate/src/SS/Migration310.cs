@@ -245,8 +245,9 @@ SET @orderTotalCaseQuantity = @newTotalCases
 		}
 		/// <summary>
 		/// Total cases for an order. Items with no UPC count their units directly as cases. Items
-		/// with a UPC only count when a SupplierProduct row matches all three keys. A pack size
-		/// below 1 is treated as 1, so the division never divides by zero or a negative.
+		/// with a UPC only count when a SupplierProduct row, or else a ProductXRef row, matches all
+		/// three keys. A pack size below 1 is treated as 1, so the division never divides by zero
+		/// or a negative.
 		/// </summary>
 		void Step05(IDatabase db) {
 			string sql = @"ALTER PROCEDURE [dbo].[OrderHeader_GetTotalCaseCount]
@@ -272,20 +273,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
@@ -324,20 +330,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
@@ -438,20 +449,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
