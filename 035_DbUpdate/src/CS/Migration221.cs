@@ -260,8 +260,8 @@ SET @orderTotalCaseQuantity = @newTotalCases
 
 		/// <summary>
 		/// Items not on file, meaning rows with a NULL or blank UPC, count their units directly as
-		/// cases. Rows with a UPC only count when they match a SupplierProduct row, and a pack size
-		/// below 1 is treated as 1. Integer division drops partial cases, so 30 units with a pack
+		/// cases. Rows with a UPC only count when they match a SupplierProduct row, or else a
+		/// ProductXRef row, and a pack size below 1 is treated as 1. Integer division drops partial cases, so 30 units with a pack
 		/// of 12 count as 2.
 		/// </summary>
 		private void Step05( IDatabase db ) {
@@ -288,20 +288,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
@@ -340,20 +345,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
@@ -462,20 +472,25 @@ SELECT
 	od.orderid,
 	od.suppliersku,
 	od.upc,
-	cases = ISNULL(units / CASE 
-				WHEN packagesize < 1 THEN 1
-				ELSE packagesize
+	cases = ISNULL(od.units / CASE 
+				WHEN ISNULL(sp.packagesize, xr.PackageSize) < 1 THEN 1
+				ELSE ISNULL(sp.packagesize, xr.PackageSize)
 		              END, 0)
 INTO #temp
 FROM 
 	orderdetail od 
-INNER JOIN supplierproduct sp ON
+LEFT OUTER JOIN supplierproduct sp ON
 	sp.suppliersku = od.suppliersku
 	AND sp.upc = od.upc
 	AND sp.supplierid = od.SupplierId
+LEFT OUTER JOIN ProductXRef xr ON
+	xr.SupplierId = od.SupplierId
+	AND xr.SupplierSKU = od.SupplierSKU
+	AND xr.UPC = od.UPC
 WHERE
 	od.orderid = @orderId
 	AND od.upc IS NOT NULL
+	AND (sp.upc IS NOT NULL OR xr.UPC IS NOT NULL)
 
 SELECT @cases = ISNULL(SUM(cases),0) FROM #temp
 SET @cases = @cases + @nof_cases
