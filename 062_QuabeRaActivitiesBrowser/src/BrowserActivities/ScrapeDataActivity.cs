@@ -118,13 +118,13 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
 
         /// <summary>
         /// Runs after Body completes. On stop it cancels the children and publishes DataCollection.
-        /// Otherwise it scrapes again before clicking the next button.
+        /// Otherwise it clicks the next button and scrapes the page it opens.
         /// </summary>
         private void GetStateAndExecute(NativeActivityContext context, ActivityInstance completedInstance)
         {
             var html = Element.DataObject;
 
-            if (html != null)
+            if (html?.NextButton != null)
                 nextButton = GetElement(html.NextButton.Id);
 
             if (IsCancelledVariable.Get(context) || nextButton == null || !nextButton.IsEnabled())
@@ -134,12 +134,12 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
                 return;
             }
 
-            InternalExecute(context, completedInstance);
             nextButton.Click();
+            InternalExecute(context, completedInstance);
         }
 
         /// <summary>
-        /// elementId only decides whether a lookup happens; the match is on ObjectId equal to Key.
+        /// The match is on the script's element definition whose Id equals elementId.
         /// The element is found through its frame when HtmlFrame is set, otherwise on the page.
         /// Throws when nothing is found, including when elementId is null.
         /// </summary>
@@ -148,7 +148,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
             IHtmlElement element = null;
 
             if (elementId != null)
-                element = Script.HtmlElements.FirstOrDefault(c => c.ObjectId == Key);
+                element = Script.HtmlElements.FirstOrDefault(c => c.Id == elementId);
 
             HtmlElementItem foundElement = null;
 
