@@ -17,11 +17,12 @@ namespace QuabeRa.Activities.Browser.Tests
 {
     /// <summary>
     /// The browser the automation host hands to scripts, in place of Chromium (which these machines lack): its page is
-    /// the HTML the test gives, and its elements answer with that page's HTML.
+    /// the HTML the test gives, and its elements answer with that page's HTML. A click opens NextHtml once, when given.
     /// </summary>
     public class PageBrowser : QuabeRa.Automation.Browser.Interfaces.IBrowser, IAutomationBrowser
     {
         public static string Html { get; set; }
+        public static string NextHtml { get; set; }
 
         private readonly HtmlDocument page = new HtmlDocument();
 
@@ -33,7 +34,7 @@ namespace QuabeRa.Activities.Browser.Tests
         public HtmlElementItem GetPageElement(IHtmlElement criteria)
         {
             string selector = !string.IsNullOrEmpty(criteria.Id) ? "#" + criteria.Id.TrimStart('#') : criteria.Css;
-            return new HtmlElementItem((ILocator)new PageLocator(page.DocumentNode.QuerySelectorAll(selector).FirstOrDefault()).GetTransparentProxy());
+            return new HtmlElementItem((ILocator)new PageLocator(page, page.DocumentNode.QuerySelectorAll(selector).FirstOrDefault()).GetTransparentProxy());
         }
 
         public bool IsInitialized => true;
@@ -85,14 +86,16 @@ namespace QuabeRa.Activities.Browser.Tests
         public PageTableElement GetTableElement(PageSearchCriteria criteria) => throw new NotSupportedException();
         public bool DoesElementExist(PageSearchCriteria criteria) => throw new NotSupportedException();
 
-        /// <summary>An element of the page as Playwright's locator: its inner HTML, and enabled while it exists without "disabled".</summary>
+        /// <summary>An element of the page as Playwright's locator: its inner HTML, enabled while it exists without "disabled", and its click.</summary>
         private class PageLocator : RealProxy
         {
+            private readonly HtmlDocument page;
             private readonly HtmlNode node;
 
-            public PageLocator(HtmlNode node)
+            public PageLocator(HtmlDocument page, HtmlNode node)
                 : base(typeof(ILocator))
             {
+                this.page = page;
                 this.node = node;
             }
 
@@ -104,6 +107,7 @@ namespace QuabeRa.Activities.Browser.Tests
                 {
                     case "InnerHTMLAsync": result = Task.FromResult(node?.InnerHtml ?? ""); break;
                     case "IsEnabledAsync": result = Task.FromResult(node != null && node.Attributes["disabled"] == null); break;
+                    case "ClickAsync" when NextHtml != null: page.LoadHtml(NextHtml); NextHtml = null; result = Task.CompletedTask; break;
                     default: throw new NotSupportedException(call.MethodName);
                 }
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);

@@ -6,6 +6,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using DevExpress.ExpressApp;
+using DevExpress.Xpo;
 using QuabeRa.Automation.Browser.BusinessObjects;
 using QuabeRa.Automation.BusinessObjects.ScheduledWorkflows;
 using QuabeRa.Automation.Core.Browser.BusinessObjects;
@@ -13,15 +14,26 @@ using QuabeRa.Automation.Core.Browser.Elements;
 using QuabeRa.Automation.Core.Browser.Enums;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Providers;
+using QuabeRa.Data.Sessions;
 using QuabeRa.Utils.Repository;
 using Xunit;
 
 namespace QuabeRa.Activities.Browser.Tests
 {
-    /// <summary>The object spaces the automation host hands to scripts, here over an in-memory data layer.</summary>
+    /// <summary>
+    /// The object spaces the automation host hands to scripts, here over an in-memory data layer; like the host's, their
+    /// units of work are XpoUnitOfWork, through which a script's element definitions are listed.
+    /// </summary>
     public class ScriptObjectSpaces : IApplicationObjectSpace
     {
-        public static readonly IObjectSpaceProvider Provider = new MainPersistentObjectSpaceProvider((IDbConnection)null);
+        public static readonly IObjectSpaceProvider Provider = new HostObjectSpaceProvider();
+
+        private class HostObjectSpaceProvider : MainPersistentObjectSpaceProvider
+        {
+            public HostObjectSpaceProvider() : base((IDbConnection)null) { }
+
+            protected override UnitOfWork CreateUnitOfWork(IDataLayer dataLayer) => new XpoUnitOfWork(dataLayer);
+        }
 
         public IObjectSpace CreateObjectSpace() => Provider.CreateObjectSpace();
         public IObjectSpace CreateObjectSpace(Type type) => Provider.CreateObjectSpace();
@@ -71,6 +83,60 @@ namespace QuabeRa.Activities.Browser.Tests
             var rows = (WebDataCollection)WorkflowInvoker.Invoke(activity)["ScriptOutput"];
 
             Assert.Equal(new[] { "Apples|1.20|-", "Pears|0.95|-", "Total|2.15|-" }, rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value))));
+        }
+
+        [Fact]
+        public void ADataScrapeReadsEachPageOnceAndStopsAtTheDisabledNextButton()
+        {
+            PageBrowser.Html = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Apples</td></tr><tr><td class=""fruit"">Pears</td></tr></table>
+<button id=""next"">Next</button></body></html>";
+            PageBrowser.NextHtml = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Plums</td></tr></table><button id=""next"" disabled>Next</button></body></html>";
+
+            Assert.Equal(new[] { "Apples|Pears", "Plums" }, ScrapeFruit(withNextButton: true));
+        }
+
+        [Fact]
+        public void ADataScrapeWithoutANextButtonReadsItsOnePage()
+        {
+            PageBrowser.Html = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Apples</td></tr><tr><td class=""fruit"">Pears</td></tr></table></body></html>";
+            PageBrowser.NextHtml = null;
+
+            Assert.Equal(new[] { "Apples|Pears" }, ScrapeFruit(withNextButton: false));
+        }
+
+        /// <summary>Runs a script with the data scrape of the "fruit" table, its rows read by the CSS selector td.fruit.</summary>
+        private static IEnumerable<string> ScrapeFruit(bool withNextButton)
+        {
+            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
+            TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
+            string key;
+            using (var objectSpace = ScriptObjectSpaces.Provider.CreateObjectSpace())
+            {
+                var script = objectSpace.CreateObject<ScheduledWorkflow>();
+                script.Name = "Fruit";
+                var data = objectSpace.CreateObject<HtmlDataObject>();
+                data.DataType = WebDataTypeEnum.Scraper;
+                if (withNextButton)
+                {
+                    var next = objectSpace.CreateObject<HtmlElementObject>();
+                    next.Id = "next";
+                    next.Script = script;
+                    data.NextButton = next;
+                }
+                var column = objectSpace.CreateObject<HtmlDataColumnObject>();
+                column.Css = "td.fruit";
+                data.DataColumns.Add(column);
+                var table = objectSpace.CreateObject<HtmlElementObject>();
+                table.Id = "fruit";
+                table.DataObject = data;
+                table.Script = script;
+                objectSpace.CommitChanges();
+                key = table.ObjectId;
+            }
+
+            string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScrapeFruit.xaml")).Replace("{ElementKey}", key);
+            var rows = (WebDataCollection)WorkflowInvoker.Invoke(ActivityXamlServices.Load(new StringReader(xaml)))["ScriptOutput"];
+            return rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value)));
         }
 
         [Fact]
