@@ -111,13 +111,13 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
 
         /// <summary>
         /// Runs after Body completes. On stop it cancels the children and publishes DataCollection.
-        /// Otherwise it scrapes again before clicking the next button.
+        /// Otherwise it clicks the next button and scrapes the page it opens.
         /// </summary>
         private void GetStateAndExecute(NativeActivityContext context, ActivityInstance completedInstance)
         {
             var html = Element.DataObject;
 
-            if (html != null)
+            if (html?.NextButton != null)
                 nextButton = GetElement(html.NextButton.Id);
 
             if (IsCancelledVariable.Get(context) || nextButton == null || !nextButton.IsEnabled())
@@ -127,8 +127,8 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
                 return;
             }
 
-            InternalExecute(context, completedInstance);
             nextButton.Click();
+            InternalExecute(context, completedInstance);
         }
     }
 }
