@@ -47,8 +47,23 @@ namespace QuabeRa.Activities.Browser.Tests
         public void AScriptScrapesTheRowsOfATableOnThePage()
         {
             PageBrowser.Html = @"<html><body><table id=""prices""><thead><tr><td>Fruit</td><td>Price</td><td>Note</td></tr></thead><tbody>
-<tr><td>Apples</td><td>1.20</td><td>-</td></tr><tr><td>Pears</td><td>0.95</td><td>-</td></tr><tr><td>Total</td><td>2.15</td><td>-</td></tr>
-</tbody></table><button id=""next"" disabled>Next</button></body></html>";
+<tr><td>Apples</td><td>1.20</td><td>-</td></tr><tr><td>Pears</td><td>0.95</td><td>-</td></tr>
+</tbody></table><button id=""next"">Next</button></body></html>";
+            string lastPage = @"<html><body><table id=""prices""><thead><tr><td>Fruit</td><td>Price</td><td>Note</td></tr></thead><tbody>
+<tr><td>Total</td><td>2.15</td><td>-</td></tr></tbody></table><button id=""next"" disabled>Next</button></body></html>";
+            PageBrowser.NextHtml = lastPage;
+
+            // Each page is read once: the next button is clicked before the page it opens is read.
+            Assert.Equal(new[] { "Apples|1.20|-", "Pears|0.95|-", "Total|2.15|-" }, ScrapePrices(withNextButton: true));
+
+            // A table with no next button is read on its one page.
+            PageBrowser.Html = lastPage;
+            Assert.Equal(new[] { "Total|2.15|-" }, ScrapePrices(withNextButton: false));
+        }
+
+        /// <summary>Runs a script with the table scrape of the "prices" table and its three columns.</summary>
+        private static IEnumerable<string> ScrapePrices(bool withNextButton)
+        {
             TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
             TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
             string key;
@@ -56,12 +71,15 @@ namespace QuabeRa.Activities.Browser.Tests
             {
                 var script = objectSpace.CreateObject<ScheduledWorkflow>();
                 script.Name = "Prices";
-                var next = objectSpace.CreateObject<HtmlElementObject>();
-                next.Id = "next";
-                next.Script = script;
                 var data = objectSpace.CreateObject<HtmlDataObject>();
                 data.DataType = WebDataTypeEnum.Table;
-                data.NextButton = next;
+                if (withNextButton)
+                {
+                    var next = objectSpace.CreateObject<HtmlElementObject>();
+                    next.Id = "next";
+                    next.Script = script;
+                    data.NextButton = next;
+                }
                 for (int i = 0; i < 3; i++)
                 {
                     var column = objectSpace.CreateObject<HtmlDataColumnObject>();
@@ -81,8 +99,7 @@ namespace QuabeRa.Activities.Browser.Tests
             string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScrapePrices.xaml")).Replace("{ElementKey}", key);
             Activity activity = ActivityXamlServices.Load(new StringReader(xaml));
             var rows = (WebDataCollection)WorkflowInvoker.Invoke(activity)["ScriptOutput"];
-
-            Assert.Equal(new[] { "Apples|1.20|-", "Pears|0.95|-", "Total|2.15|-" }, rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value))));
+            return rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value)));
         }
 
         [Fact]
