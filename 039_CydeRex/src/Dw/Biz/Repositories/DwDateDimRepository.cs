@@ -14,7 +14,7 @@ using System.Linq.Expressions;
 namespace CydeRex.Dw.Biz.Repositories
 {
 	/// <summary>
-	/// Reads calendar rows from date_dim; the default connection is GreenWeb.
+	/// Reads calendar rows from date_dim; the default connection is Dw.
 	/// </summary>
 	public class DwDateDimRepository : IDateDimRepository
 	{
