@@ -261,8 +261,8 @@ SET @orderTotalCaseQuantity = @newTotalCases
 		/// <summary>
 		/// Items not on file, meaning rows with a NULL or blank UPC, count their units directly as
 		/// cases. Rows with a UPC only count when they match a SupplierProduct row, or else a
-		/// ProductXRef row, and a pack size below 1 is treated as 1. Integer division drops partial cases, so 30 units with a pack
-		/// of 12 count as 2.
+		/// ProductXRef row, and a pack size below 1 is treated as 1. Integer division drops
+		/// partial cases, so 30 units with a pack of 12 count as 2.
 		/// </summary>
 		private void Step05( IDatabase db ) {
 			string sql = @"ALTER PROCEDURE [dbo].[OrderHeader_GetTotalCaseCount]
