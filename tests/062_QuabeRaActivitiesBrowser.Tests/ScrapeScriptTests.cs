@@ -61,8 +61,26 @@ namespace QuabeRa.Activities.Browser.Tests
             Assert.Equal(new[] { "Total|2.15|-" }, ScrapePrices(withNextButton: false));
         }
 
-        /// <summary>Runs a script with the table scrape of the "prices" table and its three columns.</summary>
-        private static IEnumerable<string> ScrapePrices(bool withNextButton)
+        [Fact]
+        public void ADataScrapeReadsEachPageOnceAndStopsAtTheDisabledNextButton()
+        {
+            string firstPage = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Apples</td></tr><tr><td class=""fruit"">Pears</td></tr></table>
+<button id=""next"">Next</button></body></html>";
+            PageBrowser.Html = firstPage;
+            PageBrowser.NextHtml = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Plums</td></tr></table><button id=""next"" disabled>Next</button></body></html>";
+            Assert.Equal(new[] { "Apples|Pears", "Plums" }, Scrape("ScrapeFruit.xaml", "fruit", WebDataTypeEnum.Scraper, true, c => c.Css = "td.fruit"));
+
+            // Data with no next button is read on its one page.
+            PageBrowser.Html = firstPage;
+            Assert.Equal(new[] { "Apples|Pears" }, Scrape("ScrapeFruit.xaml", "fruit", WebDataTypeEnum.Scraper, false, c => c.Css = "td.fruit"));
+        }
+
+        /// <summary>The "prices" table's scrape and its three columns.</summary>
+        private static IEnumerable<string> ScrapePrices(bool withNextButton) =>
+            Scrape("ScrapePrices.xaml", "prices", WebDataTypeEnum.Table, withNextButton, Enumerable.Range(0, 3).Select(i => (Action<HtmlDataColumnObject>)(c => { c.ColumnIndex = i; c.SheetColumnIndex = i; })).ToArray());
+
+        /// <summary>Runs the script of the given file with the scrape of the table whose id is given, of the given data type and columns.</summary>
+        private static IEnumerable<string> Scrape(string scriptFile, string tableId, WebDataTypeEnum dataType, bool withNextButton, params Action<HtmlDataColumnObject>[] columns)
         {
             TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
             TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
@@ -70,9 +88,9 @@ namespace QuabeRa.Activities.Browser.Tests
             using (var objectSpace = ScriptObjectSpaces.Provider.CreateObjectSpace())
             {
                 var script = objectSpace.CreateObject<ScheduledWorkflow>();
-                script.Name = "Prices";
+                script.Name = tableId;
                 var data = objectSpace.CreateObject<HtmlDataObject>();
-                data.DataType = WebDataTypeEnum.Table;
+                data.DataType = dataType;
                 if (withNextButton)
                 {
                     var next = objectSpace.CreateObject<HtmlElementObject>();
@@ -80,15 +98,14 @@ namespace QuabeRa.Activities.Browser.Tests
                     next.Script = script;
                     data.NextButton = next;
                 }
-                for (int i = 0; i < 3; i++)
+                foreach (var set in columns)
                 {
                     var column = objectSpace.CreateObject<HtmlDataColumnObject>();
-                    column.ColumnIndex = i;
-                    column.SheetColumnIndex = i;
+                    set(column);
                     data.DataColumns.Add(column);
                 }
                 var table = objectSpace.CreateObject<HtmlElementObject>();
-                table.Id = "prices";
+                table.Id = tableId;
                 table.DataObject = data;
                 table.Script = script;
                 objectSpace.CommitChanges();
@@ -96,63 +113,9 @@ namespace QuabeRa.Activities.Browser.Tests
             }
 
             // The designer writes the key of the element definition into the script.
-            string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScrapePrices.xaml")).Replace("{ElementKey}", key);
+            string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", scriptFile)).Replace("{ElementKey}", key);
             Activity activity = ActivityXamlServices.Load(new StringReader(xaml));
             var rows = (WebDataCollection)WorkflowInvoker.Invoke(activity)["ScriptOutput"];
-            return rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value)));
-        }
-
-        [Fact]
-        public void ADataScrapeReadsEachPageOnceAndStopsAtTheDisabledNextButton()
-        {
-            PageBrowser.Html = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Apples</td></tr><tr><td class=""fruit"">Pears</td></tr></table>
-<button id=""next"">Next</button></body></html>";
-            PageBrowser.NextHtml = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Plums</td></tr></table><button id=""next"" disabled>Next</button></body></html>";
-
-            Assert.Equal(new[] { "Apples|Pears", "Plums" }, ScrapeFruit(withNextButton: true));
-        }
-
-        [Fact]
-        public void ADataScrapeWithoutANextButtonReadsItsOnePage()
-        {
-            PageBrowser.Html = @"<html><body><table id=""fruit""><tr><td class=""fruit"">Apples</td></tr><tr><td class=""fruit"">Pears</td></tr></table></body></html>";
-            PageBrowser.NextHtml = null;
-
-            Assert.Equal(new[] { "Apples|Pears" }, ScrapeFruit(withNextButton: false));
-        }
-
-        /// <summary>Runs a script with the data scrape of the "fruit" table, its rows read by the CSS selector td.fruit.</summary>
-        private static IEnumerable<string> ScrapeFruit(bool withNextButton)
-        {
-            TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
-            TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
-            string key;
-            using (var objectSpace = ScriptObjectSpaces.Provider.CreateObjectSpace())
-            {
-                var script = objectSpace.CreateObject<ScheduledWorkflow>();
-                script.Name = "Fruit";
-                var data = objectSpace.CreateObject<HtmlDataObject>();
-                data.DataType = WebDataTypeEnum.Scraper;
-                if (withNextButton)
-                {
-                    var next = objectSpace.CreateObject<HtmlElementObject>();
-                    next.Id = "next";
-                    next.Script = script;
-                    data.NextButton = next;
-                }
-                var column = objectSpace.CreateObject<HtmlDataColumnObject>();
-                column.Css = "td.fruit";
-                data.DataColumns.Add(column);
-                var table = objectSpace.CreateObject<HtmlElementObject>();
-                table.Id = "fruit";
-                table.DataObject = data;
-                table.Script = script;
-                objectSpace.CommitChanges();
-                key = table.ObjectId;
-            }
-
-            string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", "ScrapeFruit.xaml")).Replace("{ElementKey}", key);
-            var rows = (WebDataCollection)WorkflowInvoker.Invoke(ActivityXamlServices.Load(new StringReader(xaml)))["ScriptOutput"];
             return rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value)));
         }
 
