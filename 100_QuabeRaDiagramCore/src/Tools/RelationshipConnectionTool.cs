@@ -75,7 +75,7 @@ using ICommand = Telerik.Windows.Diagrams.Core.ICommand;
             activeConnection.TargetConnectorPosition = "Gliding";
             activeConnection.Target = this.target;
             activeConnection.IsModified = true;
-            Graph.AddConnection(activeConnection, true);
+            UndoRedoService.ExecuteCommand(ControllerService.CompleteConnectionCreation(activeConnection));
             CompleteToolAction();
             ToolService.ActivateTool("Pointer Tool");
 
