@@ -420,9 +420,9 @@ namespace QuabeRa.Diagram.Core.ViewModels
                 if (ms.Length > 0)
                 {
                     ms.Seek(0, SeekOrigin.Begin);
-                    // The Bitmap is built from a stream disposed on return; GDI+ expects its
-                    // source stream to stay open for the bitmap's lifetime.
-                    return new Bitmap(ms);
+                    // GDI+ expects a bitmap's source stream to stay open for the bitmap's
+                    // lifetime, so the bitmap reads a copy of the bytes that is not disposed here.
+                    return new Bitmap(new MemoryStream(ms.ToArray()));
                 }
             }
             return null;
@@ -437,7 +437,7 @@ namespace QuabeRa.Diagram.Core.ViewModels
                 if (ms.Length > 0)
                 {
                     ms.Seek(0, SeekOrigin.Begin);
-                    return new Bitmap(ms);
+                    return new Bitmap(new MemoryStream(ms.ToArray()));
                 }
             }
             return null;
@@ -458,7 +458,7 @@ namespace QuabeRa.Diagram.Core.ViewModels
                 if (ms.Length > 0)
                 {
                     ms.Seek(0, SeekOrigin.Begin);
-                    return new Bitmap(ms);
+                    return new Bitmap(new MemoryStream(ms.ToArray()));
                 }
             }
             return null;
@@ -476,7 +476,7 @@ namespace QuabeRa.Diagram.Core.ViewModels
                 if (ms.Length > 0)
                 {
                     ms.Seek(0, SeekOrigin.Begin);
-                    return new Bitmap(ms);
+                    return new Bitmap(new MemoryStream(ms.ToArray()));
                 }
             }
             return null;
