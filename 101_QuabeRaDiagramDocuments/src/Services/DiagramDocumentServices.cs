@@ -117,7 +117,7 @@ namespace QuabeRa.Diagram.Documents.Services
         {
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
-                foreach (var item in e.NewItems)
+                foreach (var item in e.OldItems)
                 {
                     if (item is IDocumentItem)
                     {
