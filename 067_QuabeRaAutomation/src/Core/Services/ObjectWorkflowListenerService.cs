@@ -42,7 +42,7 @@ namespace QuabeRa.Automation.Core.Services
                 {
                     try
                     {
-                        IWorkflowDefinition definition = GetService<IWorkflowDefinitionProvider>().FindDefinition(currentRequest.TargetWorkflowUniqueId);
+                        IAutomationDefinition definition = GetService<IAutomationDefinitionProvider>().FindDefinition(currentRequest.TargetWorkflowUniqueId);
                         // A request whose definition is missing or cannot open a host is skipped
                         // and stays in the database for the next tick.
                         if (definition is null || definition.CanOpenHost == false) continue;
