@@ -10,6 +10,7 @@ using System.ServiceModel;
 using System.Threading;
 using DevExpress.Xpo;
 using QuabeRa.Automation.BusinessObjects;
+using QuabeRa.Automation.BusinessObjects.ObjectWorkflows;
 using QuabeRa.Automation.BusinessObjects.ScheduledWorkflows;
 using QuabeRa.Automation.Browser.BusinessObjects;
 using QuabeRa.Automation.Core.Browser.BusinessObjects;
@@ -121,6 +122,45 @@ namespace QuabeRa.Automation.Tests
             {
                 Assert.Equal(DateTime.Now.Date, session.GetObject<ScheduledWorkflow>().LastRun.Date);
                 Assert.Equal("Nightly export", session.GetObject<AutomationScriptRunObject>().ScriptName);
+            }
+        }
+
+        /// <summary>The server starts the object script a stored request asks for, once: the request is deleted.</summary>
+        [Fact]
+        public void TheServerStartsTheScriptOfAStoredRequestOnce()
+        {
+            string output = Path.Combine(directory, "welcome.txt");
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                var script = session.GetNewObject<BusinessObjectWorkflow>();
+                script.Name = "Welcome new customer";
+                script.Xaml = Script("ObjectWriteFile.xaml").Replace("FILE", output);
+                script.IsActive = true;
+                session.Save();
+                var request = session.GetNewObject<DataObjectWorkflowRequest>();
+                request.TargetWorkflowUniqueId = script.GetUniqueId();
+                request.TargetObjectKey = "42";
+                session.Save();
+            }
+
+            Process process = StartServer();
+            try
+            {
+                for (int i = 0; i < 150 && !File.Exists(output); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Thread.Sleep(2000);
+            }
+            finally
+            {
+                StopServer(process);
+            }
+
+            Assert.Equal("42", File.ReadAllText(output));
+            using (IDbSession session = TypeRepository.GetItem<IConnectionManager>().GetSession())
+            {
+                Assert.Empty(session.GetObjects<DataObjectWorkflowRequest>());
             }
         }
 

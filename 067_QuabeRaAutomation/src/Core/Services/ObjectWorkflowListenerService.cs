@@ -31,11 +31,11 @@ namespace QuabeRa.Automation.Core.Services
         }
         /// <summary>
         /// Scans every stored request in one session, starts the requested workflow for each, and
-        /// saves once at the end.
+        /// saves once at the end, deleting each request whose workflow was started.
         /// </summary>
         public virtual void ProcessRequestsToStartWorkflows()
         {
-            List<IAutomationRequest> requestsToRemove = new List<IAutomationRequest>();
+            HashSet<IAutomationRequest> requestsToRemove = new HashSet<IAutomationRequest>();
             using (IDbSession unitOfWork = TypeRepository.GetItem<IConnectionManager>().GetSession())
             {
                 foreach (DataObjectWorkflowRequest currentRequest in unitOfWork.GetObjects<DataObjectWorkflowRequest>("", true))
@@ -58,7 +58,7 @@ namespace QuabeRa.Automation.Core.Services
                                     , currentRequest.TargetObjectKey.ToString()))
                                 {
                                     OnRequestProcessed(currentRequest);
-
+                                    requestsToRemove.Add(currentRequest);
                                 }
                             }
                         else if (GetService<ObjectWorkflowStartService>().StartWorkflow(definition.Name
@@ -66,9 +66,8 @@ namespace QuabeRa.Automation.Core.Services
                             , currentRequest.TargetObjectKey.ToString()))
                         {
                             OnRequestProcessed(currentRequest);
-
+                            requestsToRemove.Add(currentRequest);
                         }
-                        requestsToRemove.Add(currentRequest);
                     }
                     catch (FaultException exception)
                     {
@@ -84,6 +83,8 @@ namespace QuabeRa.Automation.Core.Services
                         throw;
                     }
                 }
+                foreach (DataObjectWorkflowRequest request in requestsToRemove)
+                    request.Delete();
                 unitOfWork.Save();
             }
         }
