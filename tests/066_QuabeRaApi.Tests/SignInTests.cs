@@ -3,14 +3,48 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using DevExpress.Xpo;
 using OAuthServer;
+using QuabeRa.Api.BusinessObjects;
 using QuabeRa.Api.Services;
 using Xunit;
 
 namespace QuabeRa.Api.Tests
 {
+    /// <summary>A stored account as the code parser writes one; its sign-in server grants a token.</summary>
+    public class GrantedAccount : OauthAccount
+    {
+        public GrantedAccount(Session session) : base(session) { }
+
+        protected override Auth2Service GetAuthService(AuthParams authParams) => new GrantedSignIn(authParams);
+
+        private class GrantedSignIn : Auth2Service
+        {
+            public GrantedSignIn(AuthParams parameters) : base(parameters) { }
+
+            public override bool Authorize()
+            {
+                Token = "granted-token";
+                return true;
+            }
+        }
+    }
+
     public class SignInTests
     {
+        /// <summary>A granted sign-in stores its token and returns it, with no dialog to wait on.</summary>
+        [Fact]
+        public void AGrantedSignInStoresTheTokenWithoutADialog()
+        {
+            var account = new GrantedAccount(new Session());
+            string token = null;
+            var thread = new Thread(() => token = account.GetToken()) { IsBackground = true };
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(20)), "the sign-in waits on a dialog");
+            Assert.Equal("granted-token", token);
+            Assert.Equal("granted-token", account.Token);
+        }
+
         private static string FreePrefix()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

@@ -218,8 +218,6 @@ namespace QuabeRa.Api.BusinessObjects
 
             IsRefreshAvailable = !string.IsNullOrEmpty(RefreshToken);
 
-            MessageBox.Show("Remove code when authorization is tested");
-
             // Saving and committing happen only when no debugger is attached.
             if (!Debugger.IsAttached)
             {
