@@ -92,6 +92,12 @@ namespace QuabeRa.Activities.Office.Tests
         }
 
         [Fact]
+        public void AScriptReadsTheDecimalItPutInACellByIndex()
+        {
+            Assert.Equal(12.75m, Run("SheetDecimal.xaml", new Dictionary<string, object>())["ScriptOutput"]);
+        }
+
+        [Fact]
         public void AScriptSavesASheetItLoadedFromAFileToAnotherFile()
         {
             string file = TempFile(".xlsx"), copy = TempFile(".xlsx");

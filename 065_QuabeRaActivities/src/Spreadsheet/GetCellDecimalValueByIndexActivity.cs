@@ -44,10 +44,9 @@ namespace QuabeRa.Activities.Spreadsheet
             int column = Column.Get(context);
             int row = Row.Get(context);
 
-            // This overload goes through the cell's text rather than a number. Convert.ToDecimal
-            // parses that text with the current culture, so "1,5" and "1.5" read differently by
-            // locale. A null string gives 0, and non-numeric text throws FormatException.
-            decimal value = Convert.ToDecimal(spreadsheet.GetCellValueText(column, row));
+            // Convert.ToDecimal throws OverflowException when the number lies outside the decimal
+            // range, for example infinity or NaN.
+            decimal value = Convert.ToDecimal(spreadsheet.GetCellValueNumber(column, row));
 
             Result.Set(context, value);
         }
