@@ -119,6 +119,28 @@ namespace QuabeRa.Activities.Office.Tests
             }
         }
 
+        /// <summary>A new sheet saved without a file goes to the desktop as spreadsheet.xlsx.</summary>
+        [Fact]
+        public void AScriptSavesANewSheetWithoutAFileToTheDesktop()
+        {
+            string desktop = TempFile("");
+            Directory.CreateDirectory(desktop);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            try
+            {
+                Run("SheetSaveNew.xaml", new Dictionary<string, object>());
+
+                var saved = new Workbook();
+                saved.LoadDocument(Path.Combine(desktop, "spreadsheet.xlsx"));
+                Assert.Equal(6, saved.Worksheets[0].Cells["A1"].Value.NumericValue);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+                Directory.Delete(desktop, true);
+            }
+        }
+
         [Fact]
         public void AScriptMovesACardOfANewBoardToAnotherStatus()
         {

@@ -103,15 +103,15 @@ namespace QuabeRa.Activities.Spreadsheet {
 
         /// <summary>
         /// The path argument comes first; without one, the loaded object's SaveFileLocation, else a
-        /// file named after the loaded object on the desktop.
+        /// file named after the loaded object (or "spreadsheet" when none is loaded) on the desktop.
         /// </summary>
         public void Save(string path) {
-            if (path.IsNullOrEmpty() && spreadsheetObject.SaveFileLocation.IsNotNullOrEmpty()) {
+            if (path.IsNullOrEmpty() && spreadsheetObject != null && spreadsheetObject.SaveFileLocation.IsNotNullOrEmpty()) {
                 path = spreadsheetObject.SaveFileLocation;
             } else if (path.IsNullOrEmpty()) {
-                var name = spreadsheetObject.Name;
+                var name = spreadsheetObject?.Name;
 
-                if (spreadsheetObject.Name.IsNullOrEmpty()) {
+                if (name.IsNullOrEmpty()) {
                     name = "spreadsheet";
                 }
 
