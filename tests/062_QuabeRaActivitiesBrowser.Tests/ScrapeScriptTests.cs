@@ -12,6 +12,7 @@ using QuabeRa.Automation.BusinessObjects.ScheduledWorkflows;
 using QuabeRa.Automation.Core.Browser.BusinessObjects;
 using QuabeRa.Automation.Core.Browser.Elements;
 using QuabeRa.Automation.Core.Browser.Enums;
+using QuabeRa.Activities.Spreadsheet;
 using QuabeRa.Core.Interfaces;
 using QuabeRa.Data.Providers;
 using QuabeRa.Data.Sessions;
@@ -75,12 +76,28 @@ namespace QuabeRa.Activities.Browser.Tests
             Assert.Equal(new[] { "Apples|Pears" }, Scrape("ScrapeFruit.xaml", "fruit", WebDataTypeEnum.Scraper, false, c => c.Css = "td.fruit"));
         }
 
+        [Fact]
+        public void AScriptPutsTheScrapedRowsOfATableIntoANewSheet()
+        {
+            PageBrowser.Html = @"<html><body><table id=""prices""><thead><tr><td>Fruit</td><td>Price</td></tr></thead><tbody>
+<tr><td>Apples</td><td>1.20</td></tr><tr><td>Pears</td><td>0.95</td></tr></tbody></table></body></html>";
+            var sheet = (SpreadsheetItem)Run("PricesToSheet.xaml", "prices", WebDataTypeEnum.Table, false, PriceColumns(2));
+
+            Assert.Equal(new[] { "Pears", "0.95" }, new[] { sheet.GetCellValueText(0, 1), sheet.GetCellValueText(1, 1) });
+        }
+
         /// <summary>The "prices" table's scrape and its three columns.</summary>
         private static IEnumerable<string> ScrapePrices(bool withNextButton) =>
-            Scrape("ScrapePrices.xaml", "prices", WebDataTypeEnum.Table, withNextButton, Enumerable.Range(0, 3).Select(i => (Action<HtmlDataColumnObject>)(c => { c.ColumnIndex = i; c.SheetColumnIndex = i; })).ToArray());
+            Scrape("ScrapePrices.xaml", "prices", WebDataTypeEnum.Table, withNextButton, PriceColumns(3));
+
+        private static Action<HtmlDataColumnObject>[] PriceColumns(int count) =>
+            Enumerable.Range(0, count).Select(i => (Action<HtmlDataColumnObject>)(c => { c.ColumnIndex = i; c.SheetColumnIndex = i; })).ToArray();
+
+        private static IEnumerable<string> Scrape(string scriptFile, string tableId, WebDataTypeEnum dataType, bool withNextButton, params Action<HtmlDataColumnObject>[] columns) =>
+            ((WebDataCollection)Run(scriptFile, tableId, dataType, withNextButton, columns)).Select(r => string.Join("|", r.Columns.Select(c => c.Value)));
 
         /// <summary>Runs the script of the given file with the scrape of the table whose id is given, of the given data type and columns.</summary>
-        private static IEnumerable<string> Scrape(string scriptFile, string tableId, WebDataTypeEnum dataType, bool withNextButton, params Action<HtmlDataColumnObject>[] columns)
+        private static object Run(string scriptFile, string tableId, WebDataTypeEnum dataType, bool withNextButton, params Action<HtmlDataColumnObject>[] columns)
         {
             TypeRepository.Register<IApplicationObjectSpace>(typeof(ScriptObjectSpaces));
             TypeRepository.Register<IAutomationBrowser>(typeof(PageBrowser));
@@ -115,8 +132,7 @@ namespace QuabeRa.Activities.Browser.Tests
             // The designer writes the key of the element definition into the script.
             string xaml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", scriptFile)).Replace("{ElementKey}", key);
             Activity activity = ActivityXamlServices.Load(new StringReader(xaml));
-            var rows = (WebDataCollection)WorkflowInvoker.Invoke(activity)["ScriptOutput"];
-            return rows.Select(r => string.Join("|", r.Columns.Select(c => c.Value)));
+            return WorkflowInvoker.Invoke(activity)["ScriptOutput"];
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
     {
         [RequiredArgument]
         public InArgument<WebDataCollection> Data { get; set; }
-        private OutArgument<SpreadsheetItem> Result { get; set; }
+        public OutArgument<SpreadsheetItem> Result { get; set; }
 
         protected override void Execute(NativeActivityContext context)
         {
@@ -72,6 +72,8 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
                         spreadsheet.SetCellValue(i, index, webColumn.Value.ToString());
                 }
             }
+
+            Result.Set(context, spreadsheet);
         }
     }
 
