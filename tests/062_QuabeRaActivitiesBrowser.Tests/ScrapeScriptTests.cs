@@ -86,6 +86,15 @@ namespace QuabeRa.Activities.Browser.Tests
             Assert.Equal(new[] { "Pears", "0.95" }, new[] { sheet.GetCellValueText(0, 1), sheet.GetCellValueText(1, 1) });
         }
 
+        [Fact]
+        public void AScriptAddsTheScrapedRowsOfATableBelowTheRowsOfASheet()
+        {
+            PageBrowser.Html = @"<html><body><table id=""prices""><tbody><tr><td>Apples</td></tr><tr><td>Pears</td></tr></tbody></table></body></html>";
+            var sheet = (SpreadsheetItem)Run("PricesAddedToSheet.xaml", "prices", WebDataTypeEnum.Table, false, PriceColumns(1));
+
+            Assert.Equal(new[] { "Apples", "Pears", "Apples", "Pears" }, Enumerable.Range(0, 4).Select(row => sheet.GetCellValueText(0, row)));
+        }
+
         /// <summary>The "prices" table's scrape and its three columns.</summary>
         private static IEnumerable<string> ScrapePrices(bool withNextButton) =>
             Scrape("ScrapePrices.xaml", "prices", WebDataTypeEnum.Table, withNextButton, PriceColumns(3));

@@ -98,9 +98,9 @@ namespace QuabeRa.Activities.Browser.BrowserActivities
 
             foreach (var dataRow in dataCollection)
             {
-                // Inserts a row at the last index and then writes into whatever index is now last.
-                spreadsheet.AddRow(spreadsheet.GetLastRowIndex());
-                var index = spreadsheet.GetLastRowIndex();
+                // Inserts a row below the last used row and writes into it.
+                var index = spreadsheet.GetLastRowIndex() + 1;
+                spreadsheet.AddRow(index);
 
                 var webColumns = dataRow.Columns.OrderBy(c => c.SheetColumn);
 
