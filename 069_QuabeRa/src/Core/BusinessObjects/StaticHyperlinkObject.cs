@@ -8,7 +8,7 @@ using QuabeRa.Core.Interfaces;
 namespace QuabeRa.Core.BusinessObjects
 {
     /// <summary>
-    /// Hyperlink element that can be shared by plain, web database and REST forms through three
+    /// Hyperlink element that can be shared by plain, web database, web API and REST forms through four
     /// separate many-to-many associations.
     /// </summary>
     [DesignerObject]
@@ -47,6 +47,14 @@ namespace QuabeRa.Core.BusinessObjects
             get
             {
                 return GetCollection<RestFormObject>("RestForm");
+            }
+        }
+        [Association("WebDataForm-Hyperlinks")]
+        public XPCollection<WebDataFormObject> WebDataForm
+        {
+            get
+            {
+                return GetCollection<WebDataFormObject>("WebDataForm");
             }
         }
         public string HyperlinkCaption

@@ -11,7 +11,7 @@ using QuabeRa.Core.Interfaces;
 namespace QuabeRa.Core.BusinessObjects
 {
     /// <summary>
-    /// Static image element that can be shared across plain, web database and REST forms; it holds
+    /// Static image element that can be shared across plain, web database, web API and REST forms; it holds
     /// image data and a URL side by side.
     /// </summary>
     [DesignerObject]
@@ -81,6 +81,14 @@ namespace QuabeRa.Core.BusinessObjects
             get
             {
                 return GetCollection<RestFormObject>("RestForm");
+            }
+        }
+        [Association("WebDataForm-StaticImages")]
+        public XPCollection<WebDataFormObject> WebDataForm
+        {
+            get
+            {
+                return GetCollection<WebDataFormObject>("WebDataForm");
             }
         }
     }

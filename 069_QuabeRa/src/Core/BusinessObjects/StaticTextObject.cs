@@ -10,7 +10,7 @@ using QuabeRa.Core.Interfaces;
 namespace QuabeRa.Core.BusinessObjects
 {
     /// <summary>
-    /// Formatted text block that can be shared across plain, web database and REST forms, with a
+    /// Formatted text block that can be shared across plain, web database, web API and REST forms, with a
     /// short description and unlimited RTF content.
     /// </summary>
     [DesignerObject]
@@ -46,6 +46,14 @@ namespace QuabeRa.Core.BusinessObjects
             get
             {
                 return GetCollection<RestFormObject>("RestForm");
+            }
+        }
+        [Association("WebDataForm-StaticTexts")]
+        public XPCollection<WebDataFormObject> WebDataForm
+        {
+            get
+            {
+                return GetCollection<WebDataFormObject>("WebDataForm");
             }
         }
         /// <summary>

@@ -9,7 +9,7 @@ namespace QuabeRa.Core.BusinessObjects
 {
     /// <summary>
     /// Embedded browser that can be shared: each association is many-to-many, so one instance can
-    /// appear on many forms of each of the three kinds.
+    /// appear on many forms of each of the four kinds.
     /// </summary>
     [DesignerObject]
     [MemberDesignTimeVisibility(true)]
@@ -46,6 +46,14 @@ namespace QuabeRa.Core.BusinessObjects
             get
             {
                 return GetCollection<RestFormObject>("RestForm");
+            }
+        }
+        [Association("WebDataForm-WebBrowsers")]
+        public XPCollection<WebDataFormObject> WebDataForm
+        {
+            get
+            {
+                return GetCollection<WebDataFormObject>("WebDataForm");
             }
         }
         public string URL
