@@ -78,10 +78,10 @@ namespace QuabeRa.Core.BusinessObjects
         }
 
         /// <summary>
-        /// This is the non-aggregated side of "WebApi-Database", so linked databases outlive the
+        /// This is the non-aggregated side of "WebsiteApi-Databases", so linked databases outlive the
         /// project. The name must match the other end of the association.
         /// </summary>
-        [Association("WebApi-Database")]
+        [Association("WebsiteApi-Databases")]
         public XPCollection<WebsiteDatabaseObject> Databases
         {
             get { return GetCollection<WebsiteDatabaseObject>("Databases"); }

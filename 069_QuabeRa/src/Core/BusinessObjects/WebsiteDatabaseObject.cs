@@ -71,6 +71,12 @@ namespace QuabeRa.Core.BusinessObjects
         [Association("WebApi-Database")]
         public XPCollection<WebsiteDatabaseProject> Projects { get { return GetCollection<WebsiteDatabaseProject>("Projects"); } }
 
+        /// <summary>
+        /// Association name must match the one declared on WebsiteApiProjectObject.
+        /// </summary>
+        [Association("WebsiteApi-Databases")]
+        public XPCollection<WebsiteApiProjectObject> ApiProjects { get { return GetCollection<WebsiteApiProjectObject>("ApiProjects"); } }
+
         #endregion
 
         #region Overrides
