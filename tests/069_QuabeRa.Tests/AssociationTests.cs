@@ -12,11 +12,11 @@ namespace QuabeRa.Core.Tests
         /// must refer to the collection's owner.
         /// </summary>
         [Fact]
-        public void EachCollectionOfAWebApiFormAndOfAWebsiteApiProjectHasItsOtherEnd()
+        public void EachCollectionOfAWebApiFormAndOfTheApiProjectsHasItsOtherEnd()
         {
             var session = new XpoUnitOfWork();
             var ends = new[] { "Hyperlinks", "StaticImages", "StaticTexts", "WebBrowser" }.Select(new WebDataFormObject(session).ClassInfo.GetMember)
-                .Concat(new[] { new WebsiteApiProjectObject(session).ClassInfo.GetMember("Databases") });
+                .Concat(new[] { new WebsiteApiProjectObject(session).ClassInfo.GetMember("Databases"), new WebDataProjectObject(session).ClassInfo.GetMember("Databases") });
 
             foreach (var end in ends)
             {

@@ -77,6 +77,12 @@ namespace QuabeRa.Core.BusinessObjects
         [Association("WebsiteApi-Databases")]
         public XPCollection<WebsiteApiProjectObject> ApiProjects { get { return GetCollection<WebsiteApiProjectObject>("ApiProjects"); } }
 
+        /// <summary>
+        /// Association name must match the one declared on WebDataProjectObject.
+        /// </summary>
+        [Association("WebDataProject-Database")]
+        public XPCollection<WebDataProjectObject> WebDataProjects { get { return GetCollection<WebDataProjectObject>("WebDataProjects"); } }
+
         #endregion
 
         #region Overrides
