@@ -12,11 +12,12 @@ namespace QuabeRa.Core.Tests
         /// must refer to the collection's owner.
         /// </summary>
         [Fact]
-        public void EachCollectionOfAWebApiFormAndOfTheApiProjectsHasItsOtherEnd()
+        public void EachCollectionOfAWebApiFormAndOfTheProjectsHasItsOtherEnd()
         {
             var session = new XpoUnitOfWork();
             var ends = new[] { "Hyperlinks", "StaticImages", "StaticTexts", "WebBrowser" }.Select(new WebDataFormObject(session).ClassInfo.GetMember)
-                .Concat(new[] { new WebsiteApiProjectObject(session).ClassInfo.GetMember("Databases"), new WebDataProjectObject(session).ClassInfo.GetMember("Databases") });
+                .Concat(new[] { new WebsiteApiProjectObject(session).ClassInfo.GetMember("Databases"), new WebDataProjectObject(session).ClassInfo.GetMember("Databases"),
+                    new DataProjectObject(session).ClassInfo.GetMember("FormRelations") });
 
             foreach (var end in ends)
             {

@@ -450,6 +450,14 @@ namespace QuabeRa.Core.BusinessObjects
             set { SetPropertyValue(nameof(Software), ref _Software, value); }
         }
 
+        private DataProjectObject _DataProject;
+        [Association("DataProject-FormRelations")]
+        public DataProjectObject DataProject
+        {
+            get { return _DataProject; }
+            set { SetPropertyValue(nameof(DataProject), ref _DataProject, value); }
+        }
+
         void IDataObject.Reload() => this.Reload();
         bool IDataObject.IsDeleted => this.IsDeleted;
         void IDataObject.Delete() => this.Delete();
