@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+using DevExpress.Xpo;
 using QuabeRa.Core.BusinessObjects;
 using QuabeRa.Core.Enums;
 using QuabeRa.Core.Interfaces;
@@ -155,22 +156,20 @@ namespace Brirera.Desktop.Builder
 			ab.AddUsingStatement("DocumentObject = QuabeRa.Office.Word.DocumentObject");
 			ab.AddUsingStatement("SpreadsheetObject = QuabeRa.Office.Spreadsheet.SpreadsheetObject");
 
-			// Classes come from the software in the type repository, not from the software passed
-			// to the constructor.
-			ISoftware currentSoftware = TypeRepository.GetItem<ISoftware>();
-
-			foreach (FormObject f in currentSoftware.Forms)
+			// Classes come from the software passed to the constructor: its forms, and the REST and
+			// web API forms of its session.
+			foreach (FormObject f in software.Forms)
 			{
 				// One generated class per form, REST form and web API form definition.
 				ab.AddClassBuilder(new FormClassBuilder(f));
 			}
 
-			foreach (RestFormObject rest in currentSoftware.RestForms)
+			foreach (RestFormObject rest in new XPCollection<RestFormObject>(software.Session))
 			{
 				ab.AddClassBuilder(new RestClassBuilder(rest));
 			}
 
-			foreach (WebDataFormObject wrest in currentSoftware.WebApiForms)
+			foreach (WebDataFormObject wrest in new XPCollection<WebDataFormObject>(software.Session))
 			{
 				ab.AddClassBuilder(new WebsiteDatabaseClassBuilder(wrest));
 			}
