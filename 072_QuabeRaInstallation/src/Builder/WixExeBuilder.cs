@@ -121,6 +121,17 @@ public class WixExeBuilder
                     Variable = "NetVersion"
                 }
             );
+            // Reads the installed WebView2 runtime's version into the bundle variable WVRTInstalled.
+            setup.AddWixFragment(
+                "Wix/Bundle",
+                new UtilRegistrySearch
+                {
+                    Root = RegistryHive.LocalMachine,
+                    Key = @"SOFTWARE\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}",
+                    Value = "pv",
+                    Variable = "WVRTInstalled"
+                }
+            );
             
            var vcMSI = new ExePackage("vc.exe")
             {
@@ -132,8 +143,8 @@ public class WixExeBuilder
             };
            setup.Chain.Add(vcMSI); 
 
-           // Skipped when the bundle variable WVRTInstalled is false as a string; both
-           // prerequisites are non-vital, so a failed install does not stop setup.
+           // Skipped when the bundle variable WVRTInstalled holds the installed runtime's version;
+           // both prerequisites are non-vital, so a failed install does not stop setup.
            var websview = new ExePackage("WebView2.exe")
             {
                 Name = "Microsoft WebView",
@@ -141,7 +152,7 @@ public class WixExeBuilder
                 InstallCommand = "/silent /install",
                 Permanent = false,
                 Vital = false,
-                DetectCondition = new Condition("WVRTInstalled=false")
+                DetectCondition = new Condition("WVRTInstalled")
             };
             
              setup.Chain.Add(websview);   
