@@ -102,7 +102,15 @@ namespace Microsoft.Web.WebView2.Core
             hostObjects[name] = rawObject;
         }
 
-        public Task<string> ExecuteScriptAsync(string javaScript) => Task.FromResult("null");
+        /// <summary>Runs no script; as WebView2 does, the result comes back through the web view's own thread.</summary>
+        public Task<string> ExecuteScriptAsync(string javaScript)
+        {
+            if (!view.IsHandleCreated)
+                return Task.FromResult("null");
+            var result = new TaskCompletionSource<string>();
+            view.BeginInvoke(new Action(() => result.SetResult("null")));
+            return result.Task;
+        }
 
         private void Load(string uri)
         {
