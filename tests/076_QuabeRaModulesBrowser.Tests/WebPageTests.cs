@@ -77,5 +77,34 @@ namespace QuabeRa.Modules.Browser.Tests
                 Assert.Equal(new[] { site + "first Page first", site + "second Page second", site + "first Page first" }, shown);
             }
         }
+
+        /// <summary>
+        /// A script's answer asked for on the window's own thread, where the page is used, comes
+        /// back, and the window goes on.
+        /// </summary>
+        [Fact]
+        public void AScriptsAnswerAskedOnTheWindowsThreadComesBack()
+        {
+            string answer = null;
+            var thread = new Thread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var page = new WebUrlControl();
+                    form.Controls.Add(page);
+                    page.WebViewModel.PageIsReadyEvent += (s, e) => form.BeginInvoke(new Action(() =>
+                    {
+                        answer = page.WebViewModel.GetJavascriptResponse("document.title");
+                        form.Close();
+                    }));
+                    form.Shown += (s, e) => page.WebViewModel.LoadHtml("<html><head><title>Ready</title></head></html>");
+                    Application.Run(form);
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "the window hangs on the script's answer");
+            Assert.Equal("null", answer);
+        }
     }
 }

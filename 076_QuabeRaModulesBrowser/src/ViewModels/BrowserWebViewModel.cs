@@ -231,15 +231,17 @@ namespace QuabeRa.Modules.Browser.ViewModels
         }
 
         /// <summary>
-        /// Blocks on Result; on the UI thread this waits on work that itself needs the UI thread. A
-        /// canceled task yields an empty string. The value is the script result as JSON text.
+        /// Waits for the result while handling the UI thread's messages, through which the result
+        /// comes back. A failed or canceled task yields an empty string. The value is the script
+        /// result as JSON text.
         /// </summary>
         public string GetJavascriptResponse(string script)
         {
             var retVal = webView.ExecuteScriptAsync(script);
             try
             {
-                retVal.Wait();
+                while (!retVal.Wait(10))
+                    System.Windows.Forms.Application.DoEvents();
             }
             catch (AggregateException)
             {
