@@ -40,10 +40,13 @@ namespace QuabeRa.Spreadsheet.Tests
         /// <summary>
         /// In a list of customers the "Spreadsheet Templates" action is offered once a template is
         /// stored for customers; with the template chosen in its dialog, the selected customer is
-        /// merged into a workbook, which is shown in its own window.
+        /// merged into the template's workbook (a blank one for a template not yet designed), which
+        /// is shown in its own window.
         /// </summary>
-        [Fact]
-        public void TheSelectedRecordIsMergedAndTheWorkbookShown()
+        [Theory]
+        [InlineData(false, "Sheet1 ")]
+        [InlineData(true, "Prices Acme")]
+        public void TheSelectedRecordIsMergedAndTheWorkbookShown(bool designed, string expected)
         {
             string folder = Path.Combine(Path.GetTempPath(), "quabera-spreadsheet-merge-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -52,6 +55,13 @@ namespace QuabeRa.Spreadsheet.Tests
             using (var session = DefaultConnectionManager.Instance.GetSession())
             {
                 var template = new SpreadsheetTemplateObject(session) { Name = "Price list", DataObject = typeof(Customer) };
+                if (designed)
+                {
+                    var workbook = new DevExpress.Spreadsheet.Workbook();
+                    workbook.Worksheets.Add("Prices").Cells["A1"].FormulaInvariant = "=FIELD(\"Name\")";
+                    workbook.Worksheets.ActiveWorksheet = workbook.Worksheets["Prices"];
+                    template.Content = workbook.SaveDocument(DevExpress.Spreadsheet.DocumentFormat.Xlsm);
+                }
                 customer = new Customer(session) { Name = "Acme" };
                 session.CommitChanges();
             }
@@ -87,7 +97,10 @@ namespace QuabeRa.Spreadsheet.Tests
                     foreach (var window in Application.OpenForms.OfType<MainForm>().ToList())
                     {
                         if (window.Visible)
-                            shown = window.Controls.OfType<SpreadsheetControl>().Single().ActiveWorksheet.Name;
+                        {
+                            var sheet = window.Controls.OfType<SpreadsheetControl>().Single().ActiveWorksheet;
+                            shown = sheet.Name + " " + sheet.Cells["A1"].DisplayText;
+                        }
                         window.Close();
                     }
                 }
@@ -101,7 +114,7 @@ namespace QuabeRa.Spreadsheet.Tests
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the template dialog was not answered");
             Assert.Null(error);
             Assert.True(merge.Active, "the action is not offered although a template is stored for the type");
-            Assert.Equal("Sheet1", shown);
+            Assert.Equal(expected, shown);
         }
 
         private class Designer : QuabeRa.Core.Interfaces.IMergeDesigner

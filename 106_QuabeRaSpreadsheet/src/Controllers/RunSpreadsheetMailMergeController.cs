@@ -42,6 +42,10 @@ namespace QuabeRa.Spreadsheet.Controllers {
             using (TemplatesForm f = new TemplatesForm(View.ObjectTypeInfo.Type)) {
                 if (f.ShowDialog() == DialogResult.OK) {
                     Workbook w = new Workbook();
+                    // The chosen template is merged; one not yet designed leaves the blank workbook.
+                    if (f.SelectedTemplate?.Content != null) {
+                        w.LoadDocument(f.SelectedTemplate.Content, DocumentFormat.Xlsm);
+                    }
                     // The data source is the selection taken at the moment of execution.
                     w.MailMergeDataSource = View.SelectedObjects;
                     // Only the first generated document is used; with one selected object there is
