@@ -111,6 +111,32 @@ namespace QuabeRa.Pdf.Tests
             Assert.Empty(stored.Webpages);
         }
 
+        /// <summary>
+        /// Document items stored with the old free-text document type load, whatever its case or
+        /// wording, and the type moves into the content type (a kind it does not name is Unknown).
+        /// </summary>
+        [Fact]
+        public void ItemsWithAnOldDocumentTypeLoadWithTheirKind()
+        {
+            var connections = QuabeRaOfficeDatabase.Open();
+            var types = new[] { typeof(PdfDocumentItem), typeof(QuabeRa.Office.Word.WordDocumentItem), typeof(QuabeRa.Office.Spreadsheet.SpreadsheetDocumentItem) };
+            foreach (var type in types)
+                foreach (var documentType in new[] { "spreadsheet", "Link" })
+                {
+                    var item = (QuabeRa.Office.Interfaces.IDocumentModuleObject)connections.GetSession().GetNewObject(type);
+                    item.Name = documentType;
+                    item.DocumentType = documentType;
+                    ((QuabeRa.Core.BusinessObjects.CalneMex)item).SaveChanges(true);
+                }
+
+            foreach (var type in types)
+            {
+                var kinds = connections.GetSession().GetObjects(type).Cast<QuabeRa.Office.Interfaces.IDocumentModuleObject>().OrderBy(i => i.Name)
+                    .Select(i => i.Name + " " + i.ContentType + " " + i.DocumentType);
+                Assert.Equal(new[] { "Link Unknown ", "spreadsheet " + QuabeRa.Office.Enums.ContentTypeEnum.Spreadsheet + " " }, kinds);
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)

@@ -75,8 +75,8 @@ namespace QuabeRa.Office.Pdf
 
         /// <summary>
         /// One-time migration: an old DocumentType string is parsed into ContentType, cleared and
-        /// saved, so later loads skip this. Enum.Parse throws if the stored text names no
-        /// ContentTypeEnum member.
+        /// saved, so later loads skip this. The text is read whatever its case; one that names no
+        /// ContentTypeEnum member gives Unknown.
         /// </summary>
         protected override void OnLoaded()
         {
@@ -84,7 +84,7 @@ namespace QuabeRa.Office.Pdf
 
             if (!string.IsNullOrEmpty(DocumentType))
             {
-                var value = (ContentTypeEnum)Enum.Parse(typeof(ContentTypeEnum), this.DocumentType);                
+                var value = Enum.TryParse(this.DocumentType, true, out ContentTypeEnum parsed) ? parsed : ContentTypeEnum.Unknown;
                 this.ContentType = value;
                 this.DocumentType = string.Empty;
                 // Saving inside OnLoaded persists the migration immediately instead of waiting for
