@@ -273,9 +273,9 @@ namespace QuabeRa.Office.Word
             base.OnLoaded();
             if (!string.IsNullOrEmpty(this.DocumentType))
             {
-                // Enum.Parse throws if the stored text names no ContentTypeEnum member, and that
-                // makes the load fail.
-                ContentType = (ContentTypeEnum)Enum.Parse(typeof(ContentTypeEnum), this.DocumentType);
+                // The text is read whatever its case; one that names no ContentTypeEnum member
+                // gives Unknown.
+                ContentType = Enum.TryParse(this.DocumentType, true, out ContentTypeEnum parsed) ? parsed : ContentTypeEnum.Unknown;
                 this.DocumentType = string.Empty;
                 // Saves at once so the moved value is written even if nothing else is edited.
                 this.Save();
