@@ -100,9 +100,9 @@ namespace QuabeRa.Office.Spreadsheet
             // Empty DocumentType means the record already uses ContentType and is left untouched.
             if (!string.IsNullOrEmpty(DocumentType))
             {
-                // Enum.Parse throws if the text does not name a ContentTypeEnum member, which
-                // stops loading of this record.
-                var contentType = (ContentTypeEnum)Enum.Parse(typeof(ContentTypeEnum), DocumentType);
+                // The text is read whatever its case; one that names no ContentTypeEnum member
+                // gives Unknown.
+                var contentType = Enum.TryParse(DocumentType, true, out ContentTypeEnum parsed) ? parsed : ContentTypeEnum.Unknown;
 
                 this.ContentType = contentType;
                 // Clearing the old field keeps the conversion from running again on the next load.
