@@ -78,15 +78,15 @@ namespace QuabeRa.Pdf.BusinessObjects
         }
 
         /// <summary>
-        /// Moves a stored DocumentType string into ContentType and saves. A string that is neither
-        /// a member name nor a number makes Enum.Parse throw.
+        /// Moves a stored DocumentType string into ContentType and saves. The string is read
+        /// whatever its case; one that is neither a member name nor a number gives Unknown.
         /// </summary>
         protected override void OnLoaded()
         {
             base.OnLoaded();
             if (!string.IsNullOrEmpty(DocumentType))
             {
-                ContentTypeEnum type = (ContentTypeEnum)Enum.Parse(typeof(ContentTypeEnum), DocumentType);
+                ContentTypeEnum type = Enum.TryParse(DocumentType, true, out ContentTypeEnum parsed) ? parsed : ContentTypeEnum.Unknown;
                 ContentType = type;
                 // Emptying the string stops the conversion and save from running on every later
                 // load.
