@@ -41,7 +41,7 @@ namespace QuabeRa.Modules.Controls
 
         protected override RepositoryItem CreateRepositoryItem()
         {
-            var item = new RepositoryFilePathEdit();
+            var item = new DocRepositorySavePathEdit();
 
             item.Appearance.Font = SystemHelper.SystemFont;
             item.AppearanceDisabled.Font = SystemHelper.SystemFont;
@@ -63,9 +63,9 @@ namespace QuabeRa.Modules.Controls
 
         static DocSavePathEdit()
         {
-            // This registers RepositoryFilePathEdit, while EditorTypeName below returns that
-            // type's name too, so both must stay in step.
-            RepositoryFilePathEdit.Register();
+            // This registers DocRepositorySavePathEdit, whose name EditorTypeName below returns
+            // too, so both must stay in step.
+            DocRepositorySavePathEdit.Register();
         }
         public DocSavePathEdit()
         {
@@ -160,12 +160,12 @@ namespace QuabeRa.Modules.Controls
             MaskBox.Cursor = Cursors.Default;
         }
 
-        public override string EditorTypeName => RepositoryFilePathEdit.EditorName;
+        public override string EditorTypeName => DocRepositorySavePathEdit.EditorName;
         /// <summary>
         /// Throws InvalidCastException if the base properties object is not a
-        /// RepositoryFilePathEdit.
+        /// DocRepositorySavePathEdit.
         /// </summary>
-        public RepositoryFilePathEdit Properties => (RepositoryFilePathEdit)base.Properties;
+        public DocRepositorySavePathEdit Properties => (DocRepositorySavePathEdit)base.Properties;
     }
 
     /// <summary>

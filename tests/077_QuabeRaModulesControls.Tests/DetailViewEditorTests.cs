@@ -67,6 +67,23 @@ namespace QuabeRa.Modules.Controls.Tests
             Assert.Equal("/tmp/made-up.snx", Convert.ToString(Editor(view, nameof(ExportSettings.SnapPath)).ControlValue));
         }
 
+        private class DocumentCellEditor : DocSavePropertyEditor
+        {
+            public DocumentCellEditor() : base(typeof(ExportSettings), null) { }
+            public DevExpress.XtraEditors.Repository.RepositoryItem CellItem() => CreateRepositoryItem();
+        }
+
+        /// <summary>
+        /// The document save editor edits a list's cells, and makes editors from its settings,
+        /// with its own document save editor, not the plain file path editor.
+        /// </summary>
+        [Fact]
+        public void TheDocumentSaveEditorEditsCellsWithItsOwnEditor()
+        {
+            Assert.IsType<DocSavePathEdit>(new DocumentCellEditor().CellItem().CreateEditor());
+            Assert.IsType<DocSavePathEdit>(new DocSavePathEdit().Properties.CreateEditor());
+        }
+
         /// <summary>
         /// A detail view moved from an object with a folder and a web address to one without shows
         /// neither the previous folder nor the previous address, and writes neither into it.
