@@ -52,7 +52,8 @@ namespace QuabeRa.Word.Services
         }
 
         /// <summary>
-        /// The caret is parked at the document start while the page index is read, then put back.
+        /// The caret is parked at the start of the visible pages while the page index is read, then
+        /// put back.
         /// EndUpdate in finally balances BeginUpdate on every path.
         /// </summary>
         private void Viewer_VisiblePagesChanged(object sender, EventArgs e)
@@ -61,7 +62,7 @@ namespace QuabeRa.Word.Services
             {
                 viewer.BeginUpdate();
                 DocumentPosition initPosition = viewer.Document.CaretPosition;
-                viewer.Document.CaretPosition = viewer.Document.Range.Start;
+                viewer.Document.CaretPosition = viewer.ActiveView.GetVisiblePagesRange().Start;
                 if (currentPageNumber != CurrentPageIndex)
                 {
                     currentPageNumber = CurrentPageIndex;
