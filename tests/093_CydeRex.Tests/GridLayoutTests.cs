@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -70,6 +72,15 @@ namespace CydeRex.UI.Tests
                     Assert.Equal(1, form.View.Columns["Upc"].VisibleIndex);
                     // The grid shows the columns in the restored order.
                     Assert.Equal("Description", form.Grid.Columns[0].HeaderText);
+
+                    // The user restores the default layout; a double click then opens the row's link once.
+                    typeof(XtraGridHelper).GetMethod("RestoreDefaultLayout", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Helper, null);
+                    int opened = 0;
+                    var link = new RepositoryItemHyperLinkEdit();
+                    link.OpenLink += (s, e) => { opened++; e.Handled = true; };
+                    form.View.Columns["Description"].ColumnEdit = link;
+                    typeof(GridControl).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Grid, new object[] { EventArgs.Empty });
+                    Assert.Equal(1, opened);
                 }
             }
             finally

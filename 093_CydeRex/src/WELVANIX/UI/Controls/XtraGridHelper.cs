@@ -780,7 +780,10 @@ namespace WELVANIX.UI.Controls
             SetGridDefaults();
 
             if (string.IsNullOrEmpty(_currentLayoutName))
+            {
+                _currentLayoutName = "";
                 DeleteLayout();
+            }
 
             _userLayoutIsActive = false;
             _currentLayoutName = "";
