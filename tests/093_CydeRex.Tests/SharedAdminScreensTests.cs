@@ -510,7 +510,10 @@ namespace CydeRex.UI.Tests
                         AnswerDialogs(f => f == task, () => done);
                         task.Show();
                         Pump(() => false, 1);
-                        // Sent without a program, which the service refuses; then the name is corrected and the program given.
+                        // A cleared max run time is asked for again, then the task is sent without a program, which the
+                        // service refuses; then the name is corrected and the program given.
+                        Field<Control>(task, "maxRunTimeTextEdit").Text = "";
+                        Field<Button>(task, "okButton").PerformClick();
                         Field<Control>(task, "nameTextEdit").Text = "Price exprot";
                         Field<Control>(task, "maxRunTimeTextEdit").Text = "30";
                         Field<Button>(task, "okButton").PerformClick();

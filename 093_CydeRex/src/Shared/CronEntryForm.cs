@@ -61,6 +61,8 @@ namespace CydeRex.Shared
 
 		private void okButton_Click(object sender, EventArgs e)
 		{
+			// A cleared max run time shows its rule's error and keeps the form open.
+			if (!dxValidationProvider1.Validate(maxRunTimeTextEdit)) return;
 			// The using block restores the cursor on every exit, including the early return and
 			// exceptions from the service call.
 			using (new CursorChanger())
