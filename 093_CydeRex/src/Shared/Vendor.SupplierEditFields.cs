@@ -37,8 +37,8 @@ namespace CydeRex.Shared
 	public partial class Vendor : PluginModule
 	{
 		/// <summary>
-		/// Lays out the grid bands and the supplier edit fields. Order quantity masks take three or
-		/// four digits with no leading zero (100 to 9999). Tolerance type stores V, P, or blank for
+		/// Lays out the grid bands and the supplier edit fields. Order quantity masks take one to
+		/// four digits with no leading zero (1 to 9999). Tolerance type stores V, P, or blank for
 		/// System.
 		/// </summary>
 		private void InitializeComponentPart3() {
@@ -444,7 +444,7 @@ namespace CydeRex.Shared
 			this.txtMinOrdQty.MenuManager = this.barManager1;
 			this.txtMinOrdQty.Name = "txtMinOrdQty";
 			this.txtMinOrdQty.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-			this.txtMinOrdQty.Properties.Mask.EditMask = "[1-9][0-9][0-9][0-9]?";
+			this.txtMinOrdQty.Properties.Mask.EditMask = "[1-9][0-9]?[0-9]?[0-9]?";
 			this.txtMinOrdQty.Properties.Mask.IgnoreMaskBlank = false;
 			this.txtMinOrdQty.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.txtMinOrdQty.Properties.Mask.ShowPlaceHolders = false;
@@ -459,7 +459,7 @@ namespace CydeRex.Shared
 			this.txtWarnOrdQty.MenuManager = this.barManager1;
 			this.txtWarnOrdQty.Name = "txtWarnOrdQty";
 			this.txtWarnOrdQty.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-			this.txtWarnOrdQty.Properties.Mask.EditMask = "[1-9][0-9][0-9][0-9]?";
+			this.txtWarnOrdQty.Properties.Mask.EditMask = "[1-9][0-9]?[0-9]?[0-9]?";
 			this.txtWarnOrdQty.Properties.Mask.IgnoreMaskBlank = false;
 			this.txtWarnOrdQty.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.txtWarnOrdQty.Properties.Mask.ShowPlaceHolders = false;
@@ -474,7 +474,7 @@ namespace CydeRex.Shared
 			this.txtMaxOrdQty.MenuManager = this.barManager1;
 			this.txtMaxOrdQty.Name = "txtMaxOrdQty";
 			this.txtMaxOrdQty.Properties.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-			this.txtMaxOrdQty.Properties.Mask.EditMask = "[1-9][0-9][0-9][0-9]?";
+			this.txtMaxOrdQty.Properties.Mask.EditMask = "[1-9][0-9]?[0-9]?[0-9]?";
 			this.txtMaxOrdQty.Properties.Mask.IgnoreMaskBlank = false;
 			this.txtMaxOrdQty.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.txtMaxOrdQty.Properties.Mask.ShowPlaceHolders = false;
