@@ -533,6 +533,8 @@ namespace CydeRex.Store
     {
       this.Caption = string.Format("Order {0:n0}", Args.OrdId);
       RefreshAll();
+      // RefreshAll has closed the page if the order was deleted.
+      if (_oh == null) return;
       // The ABS warning follows the initial load because it reads the loaded header and the date
       // control filled from it.
       _initialLoadComplete = true;
