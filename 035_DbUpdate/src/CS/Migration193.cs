@@ -59,7 +59,7 @@ WHERE
 	OR ISNULL(t.ContainerUpc,'') <> ISNULL(sp.ContainerUpc,'')
 
 -- fix 'new' values that are invalid so that existing values are retained
-UPDATE #changes SET new_packagesize = old_packagesize WHERE new_packagesize IS NULL
+UPDATE #changes SET new_packagesize = old_packagesize WHERE ISNULL(new_packagesize,0) = 0
 UPDATE #changes SET new_packagesize = 1 WHERE ISNULL(new_packagesize,0) = 0
 UPDATE #changes SET new_cost = old_cost WHERE ISNULL(new_cost,0.00) = 0.00
 UPDATE #changes SET new_sku = old_sku WHERE new_sku IS NULL
