@@ -229,7 +229,10 @@ WHILE @@FETCH_STATUS = 0 BEGIN
 			-- FUTURE: pull from ProductSalesStatistic,lbd.SalesVelocityIndicator = ps.SalesVelocityIndicator
 			,lbd.SupplierName = sv.SupplierName
 			,lbd.SupplierId = sp.SupplierId
-			,lbd.SupplierSKU = RIGHT(sp.SupplierSKU, 6)
+			,lbd.SupplierSKU = CASE
+				WHEN CONVERT(INT, sp.SupplierId) <= 20 THEN RIGHT(sp.SupplierSKU, 6)
+				ELSE RIGHT(sp.SupplierSKU, 7)
+			END
 			,lbd.PackageSize = sp.PackageSize
 			,lbd.SMI = sp.SMI
 			,lbd.IsDsd = sv.IsDsd
