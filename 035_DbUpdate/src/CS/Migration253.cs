@@ -296,7 +296,7 @@ WHERE coupon_type = 'E' AND coupon_price > 990.00 AND coupon_price < 999.01 AND 
 
 -- cents OFF
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 
 
 	handled = 4
@@ -304,8 +304,8 @@ UPDATE #price SET
 		CASE
 			WHEN coupon_deal_qty BETWEEN 90 AND 99 THEN 
 				CASE 
-					WHEN price - (coupon_price / limit) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(price - (coupon_price / limit) AS SMALLMONEY)), 2) + CHAR(162)
-					ELSE '$' + CAST(price - (coupon_price / limit) AS VARCHAR)
+					WHEN price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END) AS SMALLMONEY)), 2) + CHAR(162)
+					ELSE '$' + CAST(price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END) AS VARCHAR)
 				END				 
 			ELSE '???'
 		END
@@ -313,10 +313,10 @@ UPDATE #price SET
 		CASE
 			WHEN coupon_deal_qty BETWEEN 90 AND 99 THEN
 				CASE
-					WHEN reg_unit_price - price + (coupon_price/limit) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/limit) AS SMALLMONEY)), 2) + CHAR(162)
+					WHEN reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) AS SMALLMONEY)), 2) + CHAR(162)
 					ELSE '$' + CASE
-									WHEN CAST(CAST(reg_unit_price - price + (coupon_price/limit) AS INT) AS SMALLMONEY) = reg_unit_price - price + (coupon_price/limit) THEN CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/limit) AS INT))
-									ELSE CONVERT(VARCHAR, reg_unit_price - price + (coupon_price/limit))
+									WHEN CAST(CAST(reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) AS INT) AS SMALLMONEY) = reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) THEN CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) AS INT))
+									ELSE CONVERT(VARCHAR, reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END))
 								END
 
 				END
@@ -326,14 +326,14 @@ WHERE coupon_type = 'A' AND (advertized IS NOT NULL AND advertized = 0) AND hand
 
 -- cents OFF 'D' coupon
 UPDATE #price SET 
-	coupon_reduction_amount = coupon_price / limit, 
+	coupon_reduction_amount = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
 	handled=12
 	,promoted_formatted_price = 
 		CASE
 			WHEN coupon_deal_qty BETWEEN 90 AND 99 THEN 
 				CASE 
-					WHEN price - (coupon_price / limit) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(price - (coupon_price / limit) AS SMALLMONEY)), 2) + CHAR(162)
-					ELSE '$' + CAST(price - (coupon_price / limit) AS VARCHAR)
+					WHEN price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END) AS SMALLMONEY)), 2) + CHAR(162)
+					ELSE '$' + CAST(price - (coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END) AS VARCHAR)
 				END				 
 			ELSE '???'
 		END
@@ -341,10 +341,10 @@ UPDATE #price SET
 		CASE
 			WHEN coupon_deal_qty BETWEEN 90 AND 99 THEN
 				CASE
-					WHEN reg_unit_price - price + (coupon_price/limit) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/limit) AS SMALLMONEY)), 2) + CHAR(162)
+					WHEN reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) AS SMALLMONEY)), 2) + CHAR(162)
 					ELSE '$' + CASE
-									WHEN CAST(CAST(reg_unit_price - price + (coupon_price/limit) AS INT) AS SMALLMONEY) = reg_unit_price - price + (coupon_price/limit) THEN CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/limit) AS INT))
-									ELSE CONVERT(VARCHAR, reg_unit_price - price + (coupon_price/limit))
+									WHEN CAST(CAST(reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) AS INT) AS SMALLMONEY) = reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) THEN CONVERT(VARCHAR, CAST(reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END) AS INT))
+									ELSE CONVERT(VARCHAR, reg_unit_price - price + (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END))
 								END
 
 				END
@@ -415,7 +415,7 @@ UPDATE #price SET
 			WHEN reg_unit_price - (coupon_price/limit) < 1.00 THEN RIGHT(CONVERT(VARCHAR, CAST(reg_unit_price - (coupon_price/limit) AS SMALLMONEY)), 2) + CHAR(162)
 			ELSE '$' + CONVERT(VARCHAR, reg_unit_price - (coupon_price/limit))
 		END
-WHERE coupon_type = 'E' AND coupon_price <> 0 AND handled IS NULL
+WHERE coupon_type = 'E' AND coupon_price <> 0 AND limit <> 0 AND handled IS NULL
 
 -- turkey buck
 -- SET scan_price TO 0.02 TO make it beat ALL pricing schemes EXCEPT 'meal deal'
@@ -433,8 +433,8 @@ WHERE coupon_type = 'A' AND advertized = 1 AND handled IS NULL
 -- meal deal
 -- SET scan_price TO 0.01 TO make it beat ALL pricing schemes including 'turkey buck'
 UPDATE #price SET 
-	scan_price = coupon_price / limit, 
-	coupon_reduction_amount = price - (coupon_price/limit), 
+	scan_price = coupon_price / CASE WHEN limit = 0 THEN 1 ELSE limit END, 
+	coupon_reduction_amount = price - (coupon_price/CASE WHEN limit = 0 THEN 1 ELSE limit END), 
 	handled = 9 
 WHERE coupon_type IN ('A', 'B', 'C', 'D') AND coupon_price = .01 AND handled IS NULL
 
