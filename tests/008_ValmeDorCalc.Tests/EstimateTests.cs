@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using ValmeDor.Calc.Entities;
 using ValmeDor.Calc.Enums;
+using ValmeDor.Calc.Fabrication;
 using ValmeDor.Calc.ShellTubeParts;
 using Xunit;
 
@@ -300,6 +303,29 @@ namespace ValmeDor.Calc.Tests
             BehindLicenceCheck.Run(vessel);
             var vesselPier = Assert.IsType<HorizontalVesselFoundation>(vessel.Foundation);
             Assert.Equal(vessel.OverallLength.Value, vesselPier.OverallLength, 6);
+        }
+
+        /// <summary>
+        /// A shop's own labour formulas read each part's values by name: a machined flange's
+        /// finished weight, a lug's height along the shell and a stiffening ring's thickness.
+        /// </summary>
+        [Fact]
+        public void AShopFormulaReadsAMachinedFlangesFinishedWeight()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.ShopSite.ShellTubeShopConfiguration.Operations = new List<Operation>
+            {
+                new Operation { Id = "flange_finished_weight", Category = "Machining", LaborFormula = "weight_finished", Entity = new FlangeEntity { Types = FlangeEntityTypes.CustomRingFlange | FlangeEntityTypes.CustomWeldNeckFlange } }
+            };
+            BehindLicenceCheck.Run(shellTube);
+
+            Assert.NotEmpty(shellTube.Activities);
+            foreach (var activity in shellTube.Activities)
+            {
+                var flange = Assert.IsType<Flange>(activity.Parts.Single());
+                Assert.True(flange.WeightFinishedSingle < flange.WeightRoughSingle);
+                Assert.Equal(flange.WeightFinishedSingle.Value, activity.OperationResult.FormulaResult.Value.Value, 6);
+            }
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace ValmeDor.Calc.Entities
         {
             get
             {
-                return Flange?.WeightRoughSingle;
+                return Flange?.WeightFinishedSingle;
             }
         }
 
