@@ -328,6 +328,23 @@ namespace ValmeDor.Calc.Tests
             }
         }
 
+        [Fact]
+        public void AShopFormulaReadsALugsHeightAlongTheShell()
+        {
+            var vessel = ReadmeExample.BuildVessel();
+            vessel.IsOrientationHorizontal = false;
+            vessel.Assembly.SupportType = VesselSupportType.Lugs;
+            vessel.ShopSite.ShellTubeShopConfiguration.Operations = new List<Operation>
+            {
+                new Operation { Id = "lug_height", Category = "Fitup", LaborFormula = "lug_height", Entity = new LugSupportsEntity() }
+            };
+            BehindLicenceCheck.Run(vessel);
+
+            var lug = vessel.Parts.OfType<LugSupport>().Single();
+            Assert.NotEqual(lug.ll_LengthBeyondVessel, lug.hl_longitudinal_length);
+            Assert.Equal(lug.hl_longitudinal_length.Value, vessel.Activities.Single().OperationResult.FormulaResult.Value.Value, 6);
+        }
+
         /// <summary>
         /// Hot insulation at the ends of the table: a 48 in pipe at 900 °F takes the size-48 row
         /// (5 in), and a 6 in pipe at 1200 °F takes the highest band (4 in).

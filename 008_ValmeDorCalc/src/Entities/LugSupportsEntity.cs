@@ -22,7 +22,7 @@ namespace ValmeDor.Calc.Entities
 		internal double? lug_width { get => Lug?.bl_baseplate_width; }
 		[Length]
 		[Display(Description = "The height of the lug.  The distance is measured is parallel to the shell longitudinal axis.")]
-		internal double? lug_height { get => Lug?.ll_LengthBeyondVessel; }
+		internal double? lug_height { get => Lug?.hl_longitudinal_length; }
 		[Display(Description = "The total number of lug supports on the shell.")]
 		internal int? lug_quantity { get => Lug?.PartCountPerExch; }
 		[Weight]
