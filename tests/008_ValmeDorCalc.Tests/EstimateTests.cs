@@ -345,6 +345,28 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(lug.hl_longitudinal_length.Value, vessel.Activities.Single().OperationResult.FormulaResult.Value.Value, 6);
         }
 
+        [Fact]
+        public void AShopFormulaReadsAStiffeningRingsThickness()
+        {
+            // A long, wide drum under full vacuum takes stiffening rings.
+            var vessel = ReadmeExample.BuildVessel();
+            vessel.Sections.Clear();
+            vessel.Sections.Add(new VesselShellSection { ID = "shell_1", Name = "Shell", IsDiameterInside = true, DiameterInput = 144, LengthInput = 960 });
+            vessel.Assembly.DesignPressure = 15;
+            vessel.Assembly.VacuumPressure = 15;
+            vessel.Assembly.VacuumTemp = 300;
+            vessel.ShopSite.ShellTubeShopConfiguration.Operations = new List<Operation>
+            {
+                new Operation { Id = "ring_thickness", Category = "Rolling", LaborFormula = "thickness", Entity = new StiffeningRingEntity() }
+            };
+            BehindLicenceCheck.Run(vessel);
+
+            var rings = vessel.Parts.OfType<StiffeningRingGroup>().Single();
+            Assert.NotEqual(rings.RingDepth, rings.RingThickness);
+            Assert.Equal(rings.Locations.Count, vessel.Activities.Count);
+            Assert.All(vessel.Activities, x => Assert.Equal(rings.RingThickness.Value, x.OperationResult.FormulaResult.Value.Value, 6));
+        }
+
         /// <summary>
         /// Hot insulation at the ends of the table: a 48 in pipe at 900 °F takes the size-48 row
         /// (5 in), and a 6 in pipe at 1200 °F takes the highest band (4 in).

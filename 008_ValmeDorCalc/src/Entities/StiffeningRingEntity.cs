@@ -42,8 +42,7 @@ namespace ValmeDor.Calc.Entities
         [Display(Description = "The thickness vertical part of the ring that is perendicular to the vessel wall.")]
         internal double? thickness
         {
-            // Reads RingDepth, so it currently returns the same value as depth.
-            get { return Ring?.StiffeningRingGroup?.RingDepth; }
+            get { return Ring?.StiffeningRingGroup?.RingThickness; }
         }
 
         [Dimensionless]
