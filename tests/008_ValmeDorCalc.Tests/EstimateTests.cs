@@ -368,6 +368,30 @@ namespace ValmeDor.Calc.Tests
         }
 
         /// <summary>
+        /// The nozzle hole is cut in the vessel wall, so its hours take the cutting factor of the
+        /// wall's material: 0.35 × OD × MAX(wall, 0.3) × cutting factor + 0.0055 × OD² + 0.5.
+        /// </summary>
+        [Fact]
+        public void TheNozzleHoleCutoutTakesTheVesselsCuttingFactor()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.ShopSite.ShellTubeShopConfiguration.PFactorGroups = new List<PFactorGroup>
+            {
+                new PFactorGroup { PNumberList = { DefaultPFactors.DefaultGroupName }, CuttingFactor = 2, WeldingFactor = 1.5 }
+            };
+            BehindLicenceCheck.Run(shellTube);
+
+            var cutouts = shellTube.Activities.Where(x => x.OperationResult.Id == "nozzle_hole_cutout").ToList();
+            Assert.NotEmpty(cutouts);
+            foreach (var cutout in cutouts)
+            {
+                var values = cutout.OperationResult.Entity.GenerateFormulaParameters();
+                double neck = Convert.ToDouble(values["neck_outside_diameter"]), wall = Convert.ToDouble(values["vessel_thickness"]);
+                Assert.Equal(0.35 * neck * Math.Max(wall, 0.3) * 2 + 0.0055 * neck * neck + 0.5, cutout.OperationResult.FormulaResult.Value.Value, 6);
+            }
+        }
+
+        /// <summary>
         /// Hot insulation at the ends of the table: a 48 in pipe at 900 °F takes the size-48 row
         /// (5 in), and a 6 in pipe at 1200 °F takes the highest band (4 in).
         /// </summary>

@@ -54,11 +54,11 @@ namespace ValmeDor.Calc.Entities
     internal double? welding_factor => this.PFactorGroup?.WeldingFactor;
 
     /// <summary>
-    /// Gets the welding factor property of the current instance of <see cref="VesselPFactorGroup"/>.
+    /// Gets the cutting factor property of the current instance of <see cref="VesselPFactorGroup"/>.
     /// </summary>
     [Dimensionless]
     [Display(Description = "The factor used to adjust cutting rate based on the P-number of the vessel material.")]
-    internal double? vessel_cutting_factor => this.VesselPFactorGroup?.WeldingFactor;
+    internal double? vessel_cutting_factor => this.VesselPFactorGroup?.CuttingFactor;
 
     /// <summary>
     /// Gets the xray_factor property of the current instance of <see cref="PFactorGroup"/>.
