@@ -47,6 +47,13 @@ public class FormatterTests
     }
 
     [Fact]
+    public void Atn2GivesTheAngleOfAPointWithANegativeCoordinate()
+    {
+        Assert.Equal(Math.Atan2(-1, -1) + "", Run(new atn2(), "-1", "-1"));
+        Assert.Equal(Math.Atan2(1, -2) + "", Run(new atn2(), "1", "-2"));
+    }
+
+    [Fact]
     public void HtmlFormatters()
     {
         Assert.Equal("&lt;b&gt;A &amp; B&lt;/b&gt;", Run(new htmlencode(), "<b>A & B</b>"));

@@ -182,12 +182,9 @@ namespace MelmeTro.Formatters {
 
 			double[] value = new double[1];
 			if (!Math12.GetDouble(param[0], value)) { Math12.CannotCast("ATN2", param[0]); }
-			// Negative coordinates are passed to Math12.NotPositive even though Atan2 accepts them.
-			if (value[0] < 0) { Math12.NotPositive("ATN2", param[0]); }
 			double y = value[0];
 
 			if (!Math12.GetDouble(param[1], value)) { Math12.CannotCast("ATN2", param[1]); }
-			if (value[0] < 0) { Math12.NotPositive("ATN2", param[1]); }
 			double x = value[0];
 
 			return Math.Atan2(y, x) + "";
