@@ -30,6 +30,13 @@ public class FormatterTests
     }
 
     [Fact]
+    public void DatepartIsoWeekCountsMondayWeeksWithTheYearsFirstThursday()
+    {
+        Assert.Equal("53", Run(new datepart(), "isowk", "2021-01-01"));
+        Assert.Equal("1", Run(new datepart(), "iso_week", "2024-12-30"));
+    }
+
+    [Fact]
     public void FromPartsFractionsCountInUnitsOfThePrecision()
     {
         Assert.Equal("2024-02-29 13:45:30.005", Run(new datetime2fromparts(), "2024", "2", "29", "13", "45", "30", "5", "3"));

@@ -126,7 +126,8 @@ namespace MelmeTro.Formatters
                 case 13:
                 throw new MIRORELException(RuntimeUtils.getFunctionName(this), "TZoffset is not yet supported.");
                 case 14:
-                return CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(date1Time.getTime(), CalendarWeekRule.FirstDay, (System.DayOfWeek)(datefirst - 1)).ToString();
+                DateTime isoThursday = date1Time.getTime().AddDays(3 - (date1Time.getDayOfWeek() + 6) % 7);
+                return ((isoThursday.DayOfYear - 1) / 7 + 1).ToString();
                 default:
                 throw new RuntimeException("Invalid date part string.");
             }
