@@ -37,6 +37,13 @@ public class FormatterTests
     }
 
     [Fact]
+    public void DatepartMicrosecondAndNanosecondCountTheFractionOfTheSecond()
+    {
+        Assert.Equal("123000", Run(new datepart(), "mcs", "2024-02-10 13:45:30.123"));
+        Assert.Equal("123000000", Run(new datepart(), "nanosecond", "2024-02-10 13:45:30.123"));
+    }
+
+    [Fact]
     public void FromPartsFractionsCountInUnitsOfThePrecision()
     {
         Assert.Equal("2024-02-29 13:45:30.005", Run(new datetime2fromparts(), "2024", "2", "29", "13", "45", "30", "5", "3"));

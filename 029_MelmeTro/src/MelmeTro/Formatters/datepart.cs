@@ -120,9 +120,9 @@ namespace MelmeTro.Formatters
                 case 10:
                 return date1Time.getMillisecond().ToString();
                 case 11:
-                return date1Time.ToString("");
+                return (date1Time.getTime().Ticks % TimeSpan.TicksPerSecond / 10).ToString();
                 case 12:
-                return date1Time.ToString("");
+                return (date1Time.getTime().Ticks % TimeSpan.TicksPerSecond * 100).ToString();
                 case 13:
                 throw new MIRORELException(RuntimeUtils.getFunctionName(this), "TZoffset is not yet supported.");
                 case 14:
