@@ -1312,7 +1312,7 @@ namespace rqo40A
 			string value = NormalizeValue(row.A(0), rqo40A.f.H(column[rqo40A.UD.Nv] as Type));
 			try
 			{
-				changeLogWriter.Write("DELETE FROM [" + table + "] WHERE " + columnName + "='" + value + "';" + EngineHelpers.dcg);
+				changeLogWriter.Write("DELETE FROM [" + table + "] WHERE " + columnName + "=" + value + ";" + EngineHelpers.dcg);
 			}
 			catch (Exception ex)
 			{
@@ -1348,7 +1348,7 @@ namespace rqo40A
 			string text = value == null ? "NULL" : value.ToString();
 			if (EngineHelpers.IsEmpty(text) || StringPieces.EqualsIgnoreCase(text, "NULL"))
 			{
-				return text;
+				return EngineHelpers.IsEmpty(text) ? "''" : text;
 			}
 			dataType = EngineHelpers.IsEmpty(dataType) ? "string" : dataType.ToLower();
 			if (dataType.Equals("boolean"))
