@@ -25,7 +25,7 @@ namespace CydeRex.Dw.Biz.Repositories
 		public ConnectionType ConnectionType { get; set; }
 
 		/// <summary>
-		/// Uses GreenWeb when no connection type is given.
+		/// Uses Dw when no connection type is given.
 		/// </summary>
 		public BatchRepository()
 		{

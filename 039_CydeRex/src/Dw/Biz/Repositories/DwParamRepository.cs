@@ -3,7 +3,7 @@ using CydeRex.Dw.Dal.EntityClasses;
 namespace CydeRex.Dw.Biz.Repositories
 {
 	/// <summary>
-	/// Reads warehouse parameters by name; the default connection is GreenWeb.
+	/// Reads warehouse parameters by name; the default connection is Dw.
 	/// </summary>
 	public class DwParamRepository : IDwParamRepository
 	{

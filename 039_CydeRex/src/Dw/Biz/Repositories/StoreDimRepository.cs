@@ -14,7 +14,7 @@ namespace CydeRex.Dw.Biz.Repositories
 {
 	/// <summary>
 	/// Reads store dimension rows as an entity or as DataTables; the default connection is
-	/// GreenWeb.
+	/// Dw.
 	/// </summary>
 	public class StoreDimRepository : IStoreDimRepository
 	{
