@@ -25,5 +25,22 @@ namespace ValmeDor.Calc.Tests
             Assert.Equal(cover.RecessDiamHigh, overlay.Diameter);
             Assert.Equal(System.Math.PI / 4 * overlay.Diameter * overlay.Diameter, overlay.SurfaceArea);
         }
+
+        [Fact]
+        public void CladShellSeamOverlayTakesTheTypeOfTheSeamItCovers()
+        {
+            // The README's exchanger with a clad shell: its seams are stripped back and overlaid.
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.ShellAssembly.Lining.Material = Material.GetDefaultCarbonSteel();
+            BehindLicenceCheck.Run(shellTube);
+
+            var seamOverlays = shellTube.WeldOverlays
+                .Where(x => x.Type == WeldOverlayEntityTypes.LongSeamOverlay || x.Type == WeldOverlayEntityTypes.GirthSeamOverlay).ToList();
+            Assert.Contains(seamOverlays, x => x.Type == WeldOverlayEntityTypes.LongSeamOverlay);
+            Assert.Contains(seamOverlays, x => x.Type == WeldOverlayEntityTypes.GirthSeamOverlay);
+            // A long seam lies on one rolled part; a girth seam joins two parts.
+            Assert.All(seamOverlays, x => Assert.Equal(
+                x.Parts[1] == null ? WeldOverlayEntityTypes.LongSeamOverlay : WeldOverlayEntityTypes.GirthSeamOverlay, x.Type));
+        }
     }
 }

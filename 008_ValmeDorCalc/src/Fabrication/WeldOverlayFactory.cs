@@ -82,8 +82,8 @@ namespace ValmeDor.Calc.Fabrication
                     Lining = (weld.Part as ILinable)?.Lining,
                     Quantity = weld.Count,
                     Type = weld.SecondaryPart == null
-                        ? WeldOverlayEntityTypes.GirthSeamOverlay
-                        : WeldOverlayEntityTypes.LongSeamOverlay
+                        ? WeldOverlayEntityTypes.LongSeamOverlay
+                        : WeldOverlayEntityTypes.GirthSeamOverlay
                 };
 
 
