@@ -439,7 +439,7 @@ namespace ValmeDor.Calc
             else
             {
                 IsSigma_s_OK = OptimizerMath.Abs(sigma_s) <= sigma_s_allowed;
-                IsSigma_s_m_OK = OptimizerMath.Abs(sigma_s_m) <= sigma_s_allowed;
+                IsSigma_s_m_OK = OptimizerMath.Abs(sigma_s_m) <= sigma_s_m_allowed;
             }
 
             // The channel stress is only computed in configuration a; other configurations pass.

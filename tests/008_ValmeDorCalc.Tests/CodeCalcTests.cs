@@ -152,6 +152,25 @@ namespace ValmeDor.Calc.Tests
         }
 
         /// <summary>
+        /// UHX-13.5 for a fixed tubesheet: the shell's axial membrane stress is checked against its
+        /// own allowable (Ss·Es_w when not operating), not the larger total-stress allowable. With
+        /// a shell joint efficiency of 0.1 the membrane allowable is 2000 psi.
+        /// </summary>
+        [Fact]
+        public void FixedTubesheetShellMembraneStressIsCheckedAgainstItsOwnAllowable()
+        {
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.TemaFront = TemaFrontType.B;
+            shellTube.TemaRear = TemaRearType.M;
+            shellTube.Bundle.FixedTubesheetCodeCalc = new FixedTubesheetCodeCalc { Es_w_Input = 0.1 };
+            BehindLicenceCheck.Run(shellTube);
+
+            var cases = shellTube.Bundle.FixedTubesheetCodeCalc.TubesheetCalcCases;
+            Assert.Contains(cases, x => Math.Abs(x.sigma_s_m.Value) > x.sigma_s_m_allowed);
+            Assert.All(cases, x => Assert.Equal(Math.Abs(x.sigma_s_m.Value) <= x.sigma_s_m_allowed, x.IsSigma_s_m_OK));
+        }
+
+        /// <summary>
         /// The standard longitudinal stress set checks each combination once, and internal
         /// pressure with seismic bending in new condition is one of them.
         /// </summary>
