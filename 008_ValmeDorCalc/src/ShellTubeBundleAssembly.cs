@@ -792,6 +792,7 @@ namespace ValmeDor.Calc
             Parts.AddRange(tmpPartList.Where(x => (x?.PartCountPerExch ?? 0) > 0));
 
 			// these should only be added to the axial assembly
+			AxialAssembly.Clear();
 			AxialAssembly.Add(FrontTubesheet);
 			AxialAssembly.Add(Tubes);
 			AxialAssembly.Add(FrontDoubleTubesheetShroud);
