@@ -32,6 +32,24 @@ namespace ValmeDor.Calc.Tests
         }
 
         [Fact]
+        public void FlangedAndFluedJointPiecesInTheShellCountOneEach()
+        {
+            // Fixed tubesheets with a flanged and flued expansion joint: the shell is split and the
+            // joint's elements, two per convolution, are laid in its axial assembly one piece each.
+            var shellTube = ReadmeExample.BuildShellTube();
+            shellTube.TemaFront = TemaFrontType.B;
+            shellTube.TemaRear = TemaRearType.M;
+            shellTube.ShellAssembly.ShellExpansionJointType = ShellExpansionJointType.FlangedAndFlued;
+            BehindLicenceCheck.Run(shellTube);
+
+            var joint = shellTube.ShellAssembly.FlexibleShellElement;
+            var pieces = shellTube.ShellAssembly.ShellAxialAssembly.OfType<FlexibleShellElements>().ToList();
+            Assert.Equal(joint.Convolutions * 2, joint.PartCountPerExch);
+            Assert.Equal(joint.Convolutions * 2, pieces.Count);
+            Assert.All(pieces, x => Assert.Equal(1, x.PartCountPerExch));
+        }
+
+        [Fact]
         public void TubeWeldFilmCoversTheTubeCircumference()
         {
             var shellTube = ReadmeExample.BuildShellTube();

@@ -72,7 +72,8 @@ namespace ValmeDor.Calc.ShellTubeParts
         public int ConvolutionsCalc { get; set; } = 1;
         public int? ConvolutionsHold { get; set; }
 
-        public override int? PartCountPerExch => Convolutions * 2;
+        public override int? PartCountPerExch { get => partCountPerExchSet ?? Convolutions * 2; set => partCountPerExchSet = value; }
+        private int? partCountPerExchSet;
 
         public override string UsFinishedDimensions => OutsideDiameter.ToInch(-1) + " O.D. x " + Thickness.ToInch(-1) + " THK.";
 
