@@ -275,6 +275,7 @@ namespace ValmeDor.Calc
 			TransverseBaffles.TubeOD = Tubes.OutsideDiameter;
 			TransverseBaffles.HeatExch = ShellTube;
 			TransverseBaffles.Api660Requirement = ShellTube.Api660Requirement;
+			TransverseBaffles.TemaClass = ShellTube.TemaClass;
 
 			TransverseBaffles.CorrosionAllowance = ShellTube.ShellAssembly.CorrosionAllowance;
 			TransverseBaffles.SealRods = SealRods;

@@ -196,6 +196,26 @@ namespace ValmeDor.Calc.Tests
         }
 
         /// <summary>
+        /// TEMA minimum baffle thickness for a class C 24 in shell without API 660: 1/8 in for
+        /// baffles 12 in apart (class R takes 3/16 in).
+        /// </summary>
+        [Fact]
+        public void ClassCBafflesTakeTheClassCAndBMinimumThickness()
+        {
+            double BaffleThickness(double centralSpacing)
+            {
+                var shellTube = ReadmeExample.BuildShellTube();
+                shellTube.TemaClass = TemaClass.C;
+                shellTube.Api660Requirement = Api660Requirement.No;
+                shellTube.Bundle.TransverseBaffles.CentralSpacingInput = centralSpacing;
+                BehindLicenceCheck.Run(shellTube);
+                return shellTube.Bundle.TransverseBaffles.ThicknessCalc.Value;
+            }
+
+            Assert.Equal(0.125, BaffleThickness(12), 9);
+        }
+
+        /// <summary>
         /// Calculating a vertical vessel again leaves one longitudinal stress result per location
         /// in each load case.
         /// </summary>
