@@ -44,7 +44,7 @@ namespace ValmeDor.Calc
         private static readonly TemaMinBaffleThickness[] CbMinBaffleThicknessesList = new TemaMinBaffleThickness[]
         {
           new TemaMinBaffleThickness {MaxShellDiam = 14, TwelveAndUnder = 0.0625, Over12To24 = 0.125, Over24To36 = 0.1875, Over36To48 = 0.25, Over48To60 = 0.375, Over60 = 0.375},
-          new TemaMinBaffleThickness {MaxShellDiam = 28, TwelveAndUnder = 0.125, Over12To24 = 0.1875, Over24To36 = 0.25, Over36To48 = 0.375, Over48To60 = 0.375, Over60 = 0.250},
+          new TemaMinBaffleThickness {MaxShellDiam = 28, TwelveAndUnder = 0.125, Over12To24 = 0.1875, Over24To36 = 0.25, Over36To48 = 0.375, Over48To60 = 0.375, Over60 = 0.500},
           new TemaMinBaffleThickness {MaxShellDiam = 38, TwelveAndUnder = 0.1875, Over12To24 = 0.25, Over24To36 = 0.3125, Over36To48 = 0.375, Over48To60 = 0.5, Over60 = 0.625},
           new TemaMinBaffleThickness {MaxShellDiam = 60, TwelveAndUnder = 0.25, Over12To24 = 0.25, Over24To36 = 0.375, Over36To48 = 0.5, Over48To60 = 0.625, Over60 = 0.625},
           new TemaMinBaffleThickness {MaxShellDiam = 100, TwelveAndUnder = 0.25, Over12To24 = 0.375, Over24To36 = 0.5, Over36To48 = 0.625, Over48To60 = 0.75, Over60 = 0.75},

@@ -197,7 +197,8 @@ namespace ValmeDor.Calc.Tests
 
         /// <summary>
         /// TEMA minimum baffle thickness for a class C 24 in shell without API 660: 1/8 in for
-        /// baffles 12 in apart (class R takes 3/16 in).
+        /// baffles 12 in apart (class R takes 3/16 in); over 60 in apart no thinner than the 3/8 in
+        /// of 48 to 60 in, 1/2 in as in class R.
         /// </summary>
         [Fact]
         public void ClassCBafflesTakeTheClassCAndBMinimumThickness()
@@ -213,6 +214,7 @@ namespace ValmeDor.Calc.Tests
             }
 
             Assert.Equal(0.125, BaffleThickness(12), 9);
+            Assert.Equal(0.5, BaffleThickness(72), 9);
         }
 
         /// <summary>
