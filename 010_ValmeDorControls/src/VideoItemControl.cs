@@ -197,9 +197,9 @@ namespace ValmeDor.Controls
                 Network network = new Network();
                 try
                 {
-                    // Shows the download progress dialog with a 100 ms timeout and overwrites an
+                    // Shows the download progress dialog with a 100 s timeout and overwrites an
                     // existing file; errors are ignored.
-                    network.DownloadFile(uri, dlg.FileName, "", "", true, 100, true);
+                    network.DownloadFile(uri, dlg.FileName, "", "", true, 100000, true);
                 }
                 catch
                 {
