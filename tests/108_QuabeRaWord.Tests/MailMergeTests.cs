@@ -146,5 +146,35 @@ namespace QuabeRa.Word.Tests
             Assert.NotEmpty(customer.ReadOnThreads);
             Assert.All(customer.ReadOnThreads, id => Assert.Equal(actionThread, id));
         }
+
+        /// <summary>
+        /// While the list of templates is shown, a template saved in the designer's own object space
+        /// appears in the list.
+        /// </summary>
+        [Fact]
+        public void ATemplateSavedInTheDesignerAppearsInTheShownTemplateList()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "quabera-word-templates-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            DefaultConnectionManager.Instance.SetDefaultConnection(Path.Combine(folder, "word.cysalin"), true);
+            Func<IObjectSpace> newObjectSpace = () => new QuabeRa.Data.Providers.MainPersistentObjectSpace(DevExpress.ExpressApp.XafTypesInfo.Instance, DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource(), () => DefaultConnectionManager.Instance.GetSession());
+            var application = new WaitingApplication();
+            var list = new DevExpress.ExpressApp.ListView("DocumentTemplateObject_ListView", new CollectionSource(newObjectSpace(), typeof(DocumentTemplateObject)), typeof(DocumentTemplateObject));
+            using (var frame = new Frame(application, TemplateContext.View, new Controller[] { new WordTemplatesController() }))
+            {
+                frame.SetView(list);
+                Assert.Empty(list.CollectionSource.List);
+
+                var designerSpace = newObjectSpace();
+                var template = designerSpace.CreateObject<DocumentTemplateObject>();
+                template.Name = "Welcome letter";
+                template.DataObject = typeof(Customer);
+                var designer = new QuabeRa.Word.ViewModels.DocumentMergeViewModel(template, designerSpace, application);
+                designer.Load(new DevExpress.XtraRichEdit.RichEditControl { Text = "Dear customer" }.Document);
+                designer.Save();
+
+                Assert.Equal(new[] { "Welcome letter" }, list.CollectionSource.List.Cast<DocumentTemplateObject>().Select(t => t.Name));
+            }
+        }
     }
 }

@@ -65,6 +65,10 @@ namespace QuabeRa.Word.Controllers
             {
                 processCurrentObjectController.CustomProcessSelectedItem += processCurrentObjectController_CustomProcessSelectedItem;
             }
+
+            // Registers for save and delete events so that templates changed in other object
+            // spaces refresh this list; unregistered in OnDeactivated.
+            EventPublisher.RegisterListener(this);
         }
 
         protected override void OnDeactivated()
@@ -82,6 +86,8 @@ namespace QuabeRa.Word.Controllers
                 processCurrentObjectController.CustomProcessSelectedItem -= processCurrentObjectController_CustomProcessSelectedItem;
                 processCurrentObjectController = null;
             }
+
+            EventPublisher.UnregisterListener(this);
         }
 
         #endregion VModel Methods
