@@ -16,6 +16,26 @@ using Xunit;
 
 namespace QuabeRa.Xtreme.Common.Tests
 {
+    /// <summary>The documents of a project as a document module hands them to its merge list.</summary>
+    internal class ProjectDocuments : QuabeRa.Diagram.Documents.Interfaces.IDocumentModuleViewModel
+    {
+        private readonly List<IModuleViewModelObject> documents;
+        public ProjectDocuments(params IModuleViewModelObject[] documents) { this.documents = documents.ToList(); }
+        public string ProjectId => "project";
+        public void SaveChanges() { }
+        public List<IModuleViewModelObject> SelectedDocuments { get; set; }
+        public List<IModuleViewModelObject> Documents(QuabeRa.Office.Enums.ContentTypeEnum content) => documents;
+        public int DocumentCount(QuabeRa.Office.Enums.ContentTypeEnum content) => documents.Count;
+        public void AddContent(QuabeRa.Office.Enums.ContentTypeEnum type, bool showAllDocuments = false) { }
+        public void OpenDocument(string id, bool readOnly = false) { }
+        public IModuleViewModelObject GetDocument(string id, QuabeRa.Office.Enums.ContentTypeEnum contentType) => documents.FirstOrDefault(d => d.Id == id);
+        public IModuleViewModelObject GetDocument(string id, QuabeRa.Office.Enums.ContentTypeEnum contentType, DevExpress.Xpo.Session session) => GetDocument(id, contentType);
+        public bool DocumentsAvailable() => documents.Count > 0;
+        public void RemoveDocuments() { }
+        public bool CanAddDocuments() => true;
+        public Control DocumentsControl => null;
+    }
+
     public class MergeTests
     {
         /// <summary>
@@ -54,6 +74,27 @@ namespace QuabeRa.Xtreme.Common.Tests
             int budget = merged.IndexOf("Budget"), first = merged.IndexOf("First part"), summary = merged.IndexOf("Summary"), second = merged.IndexOf("Second part");
             Assert.True(budget >= 0 && budget < first && first < summary && summary < second, merged);
             Assert.DoesNotContain("Left out", merged);
+        }
+
+        /// <summary>
+        /// A merge list made for a project's document view model lists that project's documents.
+        /// </summary>
+        [Fact]
+        public void AMergeListMadeForAProjectListsItsDocuments()
+        {
+            QuabeRa.Xtreme.Common.Builder.RepositoryBuilder.MapClasses();
+            string folder = Path.Combine(Path.GetTempPath(), "xtreme-merge-project-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var session = ConnectionHelper.GetSession(Path.Combine(folder, "pxtreme.pxe"), true);
+            var budget = new ModuleDocumentObject(session) { Name = "Budget" };
+            var summary = new ModuleDocumentObject(session) { Name = "Summary" };
+            session.CommitChanges();
+
+            using (var viewModel = new DocumentMergeListViewModel(new ProjectDocuments(budget, summary)))
+            {
+                Assert.NotNull(viewModel.Documents);
+                Assert.Equal(new[] { "Budget", "Summary" }, viewModel.Documents.Select(d => d.Name));
+            }
         }
 
         /// <summary>

@@ -33,9 +33,12 @@ namespace QuabeRa.Xtreme.Common.ViewModels
             Initialize();
         }
 
-        public DocumentMergeListViewModel(IDocumentModuleViewModel documentViewModel) : base(documentViewModel)
+        public DocumentMergeListViewModel(IDocumentModuleViewModel documentViewModel)
         {
             Initialize();
+            // Set after Initialize, so that its change notification reaches the handler and loads
+            // Documents.
+            DocumentViewModel = documentViewModel;
         }
 
         private void Initialize()
