@@ -361,6 +361,40 @@ namespace QuabeRa.Automation.Tests
             }
         }
 
+        /// <summary>
+        /// A browser whose launch fails, and whose offer to install Chromium is cancelled, reports why
+        /// the launch failed instead of leaving a browser without a page.
+        /// </summary>
+        [Fact]
+        public void ABrowserWhoseLaunchFailsReportsWhyWhenTheInstallIsCancelled()
+        {
+            string browsers = Environment.GetEnvironmentVariable("PLAYWRIGHT_BROWSERS_PATH");
+            Environment.SetEnvironmentVariable("PLAYWRIGHT_BROWSERS_PATH", directory);
+            var browser = new QuabeRa.Automation.Browser.HeadlessBrowser();
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var prompt in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Text == "Confirmation").ToList())
+                        prompt.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                timer.Start();
+                error = Record.Exception(() => browser.Initialize());
+                timer.Stop();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            bool ended = thread.Join(TimeSpan.FromSeconds(60));
+            Environment.SetEnvironmentVariable("PLAYWRIGHT_BROWSERS_PATH", browsers);
+
+            Assert.True(ended, "the install prompt was not answered");
+            Assert.False(browser.IsInitialized);
+            Assert.NotNull(error);
+            Assert.Contains("Executable doesn't exist", error.InnerException.Message);
+        }
+
         /// <summary>Scraped data keeps every column a CSS definition names; a table without body rows gives no rows.</summary>
         [Fact]
         public void ScrapingByCssReadsEveryColumn()

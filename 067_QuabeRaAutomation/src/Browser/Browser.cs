@@ -131,12 +131,16 @@ namespace QuabeRa.Automation.Browser
             {
                 // A missing browser executable triggers an offer to install Chromium; on OK it
                 // installs and then retries recursively. Any other failure, or a cancel, leaves
-                // IsInitialized false.
+                // IsInitialized false and is rethrown to the caller.
                 if (ex.InnerException.Message.Contains("Executable doesn't exist at") &&  XtraMessageBox.Show("Automation Needs To Install Chrome Files...", "Confirmation", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     Program.Main(new string[] { "install", "chromium" });
                     Initialize();
-                }                
+                }
+                else
+                {
+                    throw;
+                }
             }
         }
 
