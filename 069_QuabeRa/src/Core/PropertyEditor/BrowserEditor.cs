@@ -48,18 +48,18 @@ namespace QuabeRa.Core.PropertyEditor
             }
         }
         /// <summary>
-        /// The HTML is assigned only after a request to a fixed web address returns a response. Any
-        /// exception keeps the old content.
+        /// The HTML is assigned before a request to a fixed web address is made, so it is shown
+        /// whether or not that request gets a response; a failed request is ignored.
         /// </summary>
         private void SetWebsite(String website)
         {
+            _Browser.HTMLText = website;
             Uri x = new Uri("http://Google.com");
             System.Net.WebRequest myRequest = System.Net.WebRequest.Create(x);
             try
             {
                 System.Net.WebResponse myResp = myRequest.GetResponse();
                 myResp.Close();
-                _Browser.HTMLText = website;
             }
             catch (Exception)
             {
