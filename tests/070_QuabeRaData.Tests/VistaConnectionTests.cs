@@ -145,5 +145,21 @@ namespace QuabeRa.Data.Tests
             Assert.Equal(new[] { "c1" }, Column("SELECT Oid FROM DocumentBase"));
             Assert.Equal(new[] { "c1" }, Column("SELECT Oid FROM Customers"));
         }
+
+        [Fact]
+        public void ATableWhoseDropFailsKeepsItsTypeAndItsBaseRows()
+        {
+            Run("CREATE TABLE XPObjectType (Oid INTEGER PRIMARY KEY, TypeName TEXT, AssemblyName TEXT)",
+                "INSERT INTO XPObjectType VALUES (7, 'QuabeRa.BusinessObjects.Order', 'QuabeRa.BusinessObjects')",
+                "CREATE TABLE CalneMex (Oid TEXT PRIMARY KEY, ObjectType INTEGER)",
+                "CREATE TABLE \"Order\" (Oid TEXT PRIMARY KEY REFERENCES CalneMex(Oid), Number INTEGER)",
+                "INSERT INTO CalneMex VALUES ('o1', 7)", "INSERT INTO \"Order\" VALUES ('o1', 1)");
+
+            new VistaConnection(path, "").DropTables(new List<string> { "Order" });
+
+            Assert.Equal(new[] { "Order" }, Column("SELECT name FROM sqlite_master WHERE type = 'table' AND name = 'Order'"));
+            Assert.Equal(new[] { "7" }, Column("SELECT Oid FROM XPObjectType"));
+            Assert.Equal(new[] { "o1" }, Column("SELECT Oid FROM CalneMex"));
+        }
     }
 }

@@ -299,18 +299,20 @@ namespace QuabeRa.Data.Connections {
                     }
                     command.Parameters.Clear();
 
-                    if (dtTbl.Rows.Count > 0) {
-                        // Uses the first column of the XPObjectType row as the type id.
-                        object value = dtTbl.Rows[0].ItemArray[0];
-                        command.CommandText = string.Format("Delete from CalneMex WHERE ObjectType = {0}", value);
-                        command.ExecuteNonQuery();
-                        command.CommandText = string.Format("Delete from XPObjectType WHERE Oid = {0}", value);
-                        command.ExecuteNonQuery();
-                    }
-
                     List<TableConstraint> parentTables = GetParentConstraints(tableName, schemaTable);
                     using (VistaDBTransaction transaction = sqlConnection.BeginTransaction()) {
                         try {
+                            // The type row and base records go in the same transaction as the
+                            // drop, so a failed drop keeps them.
+                            if (dtTbl.Rows.Count > 0) {
+                                // Uses the first column of the XPObjectType row as the type id.
+                                object value = dtTbl.Rows[0].ItemArray[0];
+                                command.CommandText = string.Format("Delete from CalneMex WHERE ObjectType = {0}", value);
+                                command.ExecuteNonQuery();
+                                command.CommandText = string.Format("Delete from XPObjectType WHERE Oid = {0}", value);
+                                command.ExecuteNonQuery();
+                            }
+
                             DataTable dataTable = new DataTable();
                             // The Oids are read before the table is dropped so that matching
                             // parent rows can be cleaned up afterwards. A table that does not
